@@ -1,0 +1,49 @@
+using System.Runtime.CompilerServices;
+using RecompOne.Runtime.Context;
+using RecompOne.Runtime.Memory;
+using RecompOne.Runtime.Dispatch;
+using RecompOne.Runtime.Interrupts;
+
+namespace Recompiled
+{
+    public static partial class GranTurismo2
+    {
+        /// <summary>
+        /// Resumes after the first table build. RA, A0..A3 and the SP+16..32 words are set again
+        /// for the second build.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void entry_8008574C(CpuContext c, IMemory m)
+        {
+            // Thirty entries start at SP+2456. The 5 at SP+32 fills the slot that held 7 for the
+            // first table.
+            c.A0 = c.S0; c.A1 = c.SP + 2456u; c.A2 = 30u; c.A3 = 0u; c.V0 = 0x800A0000u; c.V0 = c.V0 + 28736u; m.WriteU32(c.SP + 16u, c.V0); c.V0 = 0x800A0000u; c.V0 = c.V0 + 28796u; m.WriteU32(c.SP + 20u, c.V0); c.V0 = c.S0 + 60u; m.WriteU32(c.SP + 24u, c.V0); c.V0 = c.S0 + 68u; m.WriteU32(c.SP + 28u, c.V0); c.V0 = 5u; m.WriteU32(c.SP + 32u, c.V0); c.RA = 0x80085794u;
+            Dispatcher.Call(c, m, 0x80083E00u);
+            c.V0 = m.ReadU32(c.S0 + 0u);
+            // A zero word at S0+0 means no handler runs and S0 is kept.
+            if (c.V0 == 0)
+            {
+                c.A0 = c.S0;
+            }
+            else
+            {
+                c.A0 = c.S0; m.WriteU32(c.A0 + 12u, c.S4); m.WriteU32(c.A0 + 16u, c.S5); m.WriteU32(c.A0 + 20u, c.S3); m.WriteU32(c.A0 + 24u, c.S1); m.WriteU32(c.A0 + 36u, c.S7); m.WriteU32(c.A0 + 40u, c.FP); m.WriteU32(c.A0 + 72u, c.S6); c.RA = 0x800857C4u;
+                Dispatcher.Call(c, m, c.V0);
+                // S0 now comes from the handler, so every later field access uses its block.
+                c.S0 = c.V0; c.S4 = m.ReadU32(c.S0 + 12u); c.S5 = m.ReadU32(c.S0 + 16u); c.S3 = m.ReadU32(c.S0 + 20u); c.S1 = m.ReadU32(c.S0 + 24u); c.S7 = m.ReadU32(c.S0 + 36u); c.FP = m.ReadU32(c.S0 + 40u);
+            }
+            c.A0 = c.S0; m.WriteU32(c.S0 + 36u, c.S7); m.WriteU32(c.S0 + 40u, c.FP); m.WriteU32(c.S0 + 12u, c.S4); m.WriteU32(c.S0 + 16u, c.S5); m.WriteU32(c.S0 + 20u, c.S3); m.WriteU32(c.S0 + 24u, c.S1); c.RA = 0x80085800u;
+            Dispatcher.Call(c, m, 0x80084364u);
+            c.S7 = m.ReadU32(c.S0 + 36u); c.FP = m.ReadU32(c.S0 + 40u); c.S4 = m.ReadU32(c.S0 + 12u); c.S5 = m.ReadU32(c.S0 + 16u); c.S3 = m.ReadU32(c.S0 + 20u); c.S1 = m.ReadU32(c.S0 + 24u); c.T1 = m.ReadU32(c.SP + 2584u);
+            // Only a nonzero word pops the frame and reloads RA. Zero jumps to 0x80084B5C with SP
+            // unchanged.
+            if (c.T1 == 0)
+            {
+                c.S6 = c.S3 & 1u; Irq.Poll(c, m);
+                Dispatcher.Call(c, m, 0x80084B5Cu);
+                return;
+            }
+            c.S6 = c.S3 & 1u; c.RA = m.ReadU32(c.SP + 2660); c.FP = m.ReadU32(c.SP + 2656); c.S7 = m.ReadU32(c.SP + 2652); c.S6 = m.ReadU32(c.SP + 2648); c.S5 = m.ReadU32(c.SP + 2644); c.S4 = m.ReadU32(c.SP + 2640); c.S3 = m.ReadU32(c.SP + 2636); c.S2 = m.ReadU32(c.SP + 2632); c.S1 = m.ReadU32(c.SP + 2628); c.S0 = m.ReadU32(c.SP + 2624); c.SP = c.SP + 2664;
+        }
+    }
+}
