@@ -11,7 +11,7 @@ namespace Recompiled
     /// return in V0, while S0..S2 and RA are saved to the stack and restored before a normal
     /// return.
     /// </summary>
-    public static class GranTurismo2
+    public static partial class GranTurismo2
     {
         /// <summary>
         /// Fills in a screen object at A0: +0 gets A2, +4 gets A1 and +12 gets the slot table

@@ -6,7 +6,7 @@ using RecompOne.Runtime.Interrupts;
 
 namespace Recompiled;
 
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void entry_8001239C(CpuContext c, IMemory m)

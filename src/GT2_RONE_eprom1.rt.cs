@@ -9,7 +9,7 @@ namespace Recompiled
     /// own stack frame and reloading them before return. Arguments come in A0-A3 and V0 holds the
     /// result; a fifth and later argument goes on the stack from SP+16 upward.
     /// </summary>
-    public static class GranTurismo2
+    public static partial class GranTurismo2
     {
         /// <summary>
         /// Advances the selection state of the object in A0. It runs down the countdown at +20 of

@@ -9,7 +9,6 @@ using System.Security.Cryptography;
 using System.Threading.Channels;
 using static System.Net.Mime.MediaTypeNames;
 
-using ImGuiEnable = Recompiled.ImGuiWindow;
 using RecompOne.Runtime.Dispatch;
 namespace Recompiled
 {

@@ -6,7 +6,7 @@ using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Interrupts;
 using System.Runtime.CompilerServices;
 
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     /// <summary>
     /// Returns in V0 the first index i, from 1 up to count-1, whose computed result is above A1. A0

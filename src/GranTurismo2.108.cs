@@ -5,7 +5,7 @@ using RecompOne.Runtime.Interrupts;
 
 namespace Recompiled
 {
-  public static class GranTurismo2
+  public static partial class GranTurismo2
   {
     #region Entry entry_80045BEC
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

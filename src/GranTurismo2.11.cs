@@ -6,7 +6,7 @@ using RecompOne.Runtime.Memory;
 
 namespace Recompiled
 {
-    public static class GranTurismo2
+    public static partial class GranTurismo2
     {
         /// <summary>
         /// Builds nine 16-bit 4.12 fixed-point entries (4096 = 1.0) at the address passed in A0.

@@ -11,7 +11,7 @@ namespace Recompiled
     /// and SP+28 and the pair at S6+116 and S6+120 are seeded. From the lead snapshot onward the
     /// bodies are identical, and each ends by dispatching onward instead of returning.
     /// </summary>
-    public static class GranTurismo2
+    public static partial class GranTurismo2
     {
         /// <summary>
         /// 0x800462CC

@@ -7,7 +7,7 @@ using global::RecompOne.Runtime.Context;
 using global::RecompOne.Runtime.Dispatch;
 using global::RecompOne.Runtime.Memory;
 
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_80047024(CpuContext c, IMemory m)

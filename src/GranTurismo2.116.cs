@@ -5,7 +5,7 @@ using RecompOne.Runtime.Memory;
 
 namespace Recompiled;
 
-public static class GranTurismo2 {
+public static partial class GranTurismo2 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_80047EA0(CpuContext c, IMemory m) {
         c.SP = c.SP - 32u;

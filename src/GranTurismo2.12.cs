@@ -9,7 +9,7 @@ namespace Recompiled;
 /// Each method works on the guest register file c and guest memory m. Registers are 32-bit words,
 /// and signed operations cast to int explicitly.
 /// </summary>
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     /// <summary>
     /// Builds a 3x3 fixed-point matrix from the components in A2, S3 and S2. There is no prologue:

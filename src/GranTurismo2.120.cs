@@ -9,7 +9,7 @@ namespace Recompiled;
 /// Every routine works only on the emulated CPU context and memory. Results go back in V0, and each
 /// one restores the callee-saved registers and SP it changed.
 /// </summary>
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     /// <summary>
     /// Runs one step of a dialog. The 16-bit counter at S4+20 counts down to a one-shot setup, and

@@ -3,10 +3,7 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.Events;
 using RecompOne.Runtime.Interrupts;
-using RecompOne.Runtime.Mmio;
-using RecompOne.Runtime.Devices;
 
 namespace Recompiled
 {

@@ -5,7 +5,7 @@ using RecompOne.Runtime.Interrupts;
 using RecompOne.Runtime.Memory;
 
 namespace Recompiled;
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     /// <summary>
     /// Builds the screen: one slot per entry, a final slot from S5+208, blocks copied from the

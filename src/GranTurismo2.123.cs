@@ -6,7 +6,7 @@ namespace Recompiled
     using RecompOne.Runtime.Memory;
     using System.Runtime.CompilerServices;
 
-    public static class GranTurismo2
+    public static partial class GranTurismo2
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_8004B530(CpuContext c, IMemory m)

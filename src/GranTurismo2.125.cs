@@ -6,7 +6,7 @@ using RecompOne.Runtime.Memory;
 namespace Recompiled
 {
     /// <summary>Recompiled functions for GranTurismo2.</summary>
-    public static class GranTurismo2
+    public static partial class GranTurismo2
     {
         /// <summary>
         /// Per-frame step of a timed menu. A nonzero A0 lets the second poll below receive S2+424.

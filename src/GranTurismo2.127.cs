@@ -10,7 +10,7 @@ using RecompOne.Runtime.Memory;
 /// <summary>
 /// Contains recompiled methods for GranTurismo2.
 /// </summary>
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     /// <summary>
     /// Recompiled method at 0x8004CFC0 to 0x8004D074 (size: 0xB4).

@@ -11,7 +11,7 @@ namespace Recompiled {
     /// into a longer routine and rely on registers and a 32-, 64- or 72-byte stack frame that are
     /// already in place when they are called.
     /// </summary>
-    public static class GranTurismo2 {
+    public static partial class GranTurismo2 {
         /// <summary>
         /// Sets the three flag bytes at S0+264/266/267, then runs the same steps as func_8001145C.
         /// S0 must be the object, S1 a record, and S2 a value compared against 12.

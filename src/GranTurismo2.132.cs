@@ -5,7 +5,7 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Dispatch;
 namespace Recompiled;
 
-public static class GranTurismo2 {
+public static partial class GranTurismo2 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_80050D00(CpuContext c, IMemory m) {
 c.V0 = 2149384192u;

@@ -3,7 +3,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Interrupts;
-using static RecompOne.Runtime.Support.Intrinsics;
 
 namespace Recompiled;
 

@@ -10,7 +10,7 @@ namespace Recompiled {
     /// changed from that frame. Stack slots from SP+16 upward carry arguments past the fourth.
     /// Below, "base" means 2149384192.
     /// </summary>
-    public static class GranTurismo2 {
+    public static partial class GranTurismo2 {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_80051BF4(CpuContext c, IMemory mem) {
             c.SP -= 104;

@@ -3,7 +3,7 @@ using RecompOne.Runtime.Interrupts;
 
 namespace Recompiled
 {
-    public static class GranTurismo2
+    public static partial class GranTurismo2
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void func_80053558(RecompOne.Runtime.Context.CpuContext c, RecompOne.Runtime.Memory.IMemory m)

@@ -5,7 +5,7 @@ using RecompOne.Runtime.Dispatch;
 
 namespace Recompiled
 {
-    public static class GranTurismo2
+    public static partial class GranTurismo2
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void func_80055328(CpuContext c, IMemory m)

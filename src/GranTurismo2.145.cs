@@ -4,7 +4,7 @@ using RecompOne.Runtime.Interrupts;
 using RecompOne.Runtime.Memory;
 
 namespace Recompiled {
-    public static class GranTurismo2 {
+    public static partial class GranTurismo2 {
         /// <summary>
         /// Advances the counters in the record at A0, then acts on its state byte (+4) using the
         /// input block at A1, which may be null. Returns a status in V0: -1 when nothing changed,

@@ -9,7 +9,7 @@ using RecompOne.Runtime.Memory;
 /// Each routine is one entry address into the same block of game code. They share registers and the
 /// frame, and most expect registers already set by code running before them.
 /// </summary>
-public static class GranTurismo2 {
+public static partial class GranTurismo2 {
 
     // func_80011944 from GT2.exe
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -3,8 +3,6 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
 using System.Runtime.CompilerServices;
-using static RecompOne.Runtime.Memory.Globals;
-using static RecompOne.Runtime.Helpers.MuldivHelpers;
 
 using _real_bool = System.Boolean;
 using _real_sbyte = System.SByte;

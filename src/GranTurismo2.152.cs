@@ -9,7 +9,7 @@ namespace Recompiled
     /// and results leave in V0. Any S register or RA that a method changes is saved in its stack
     /// frame and restored before it returns.
     /// </summary>
-    public static class GranTurismo2
+    public static partial class GranTurismo2
     {
         /// <summary>
         /// Arms the countdown that func_8005A4A8 steps. The countdown is the halfword at offset 20

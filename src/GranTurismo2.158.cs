@@ -6,7 +6,7 @@ using System.Runtime.CompilerServices;
 
 namespace Recompiled;
 
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_80012B84(CpuContext c, IMemory m)

@@ -11,7 +11,7 @@ namespace Recompiled
     /// relative to that block. The flag bytes for 32 slots start at +12200, and slot i has a signed
     /// 16-bit amount at +9206+92*i.
     /// </summary>
-    public static class GranTurismo2
+    public static partial class GranTurismo2
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_8001330C(CpuContext c, IMemory m)

@@ -10,7 +10,7 @@ namespace Recompiled
     /// returns -1 unless handled below. The test against 2 is signed, so negative phases also
     /// return -1. The next state code comes back in V0.
     /// </summary>
-    public static class GranTurismo2
+    public static partial class GranTurismo2
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_8001420C(CpuContext c, IMemory m)

@@ -9,7 +9,7 @@ namespace Recompiled;
 /// A0 selects the branch: 1 steps, while 0 and 2 go to Mode0 and Mode2. Any other value returns -1
 /// at once, and negatives reach that path through the signed compare. Status is returned in V0.
 /// </summary>
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     /// <summary>
     /// Function at 0x80014A00 (PS1 0x80014A00)

@@ -12,7 +12,7 @@ namespace Recompiled
     /// Every routine here works on the state block whose pointer is stored at 0x800A8DD8
     /// (0x800B0000 - 0x7228); func_80015CF8 sets that pointer.
     /// </summary>
-    public static class GranTurismo2
+    public static partial class GranTurismo2
     {
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

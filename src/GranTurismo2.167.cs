@@ -3,7 +3,7 @@ using RecompOne.Runtime.Memory;
 
 namespace Recompiled;
 
-public static class GranTurismo2 {
+public static partial class GranTurismo2 {
     /// <summary>
     /// Vram: 0x80016C28
     /// </summary>

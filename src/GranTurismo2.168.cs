@@ -9,7 +9,7 @@ namespace Recompiled
     /// SP, and restores them at the same offsets. Results are returned in V0. Addresses are formed
     /// as a base plus or minus an offset, e.g. 0x80050000 - 0x479C = 0x8004B864.
     /// </summary>
-    public static class GranTurismo2
+    public static partial class GranTurismo2
     {
         /// <summary>
         /// Steps the counter at 0x8004B864 toward 20 or toward 0, depending on the flag halfword at

@@ -6,7 +6,7 @@ using RecompOne.Runtime.Memory;
 
 namespace Recompiled;
 
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_8001A834(CpuContext c, IMemory m) {

@@ -4,7 +4,7 @@ using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Memory;
 
 namespace Recompiled {
-    public static class GranTurismo2 {
+    public static partial class GranTurismo2 {
         /// <summary>
         /// Draws a panel of three labelled lines and three numbers. A0 points at three words, A1 is
         /// stored in the work block, A2/A3 give the origin, and stack arguments 5 to 7 are read

@@ -9,7 +9,7 @@ using RecompOne.Runtime.Memory;
 
 namespace Recompiled
 {
-    public static class GranTurismo2
+    public static partial class GranTurismo2
     {
         /// <summary>
         /// <para>Function [00]func_8001DC38 starts here</para>

@@ -2,7 +2,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Interrupts;
 using RecompOne.Runtime.Memory;
-using static RecompOne.Runtime.RT;
 
 namespace Recompiled {
     /// <summary>
@@ -10,7 +9,7 @@ namespace Recompiled {
     /// the stack, and results leave in V0. S registers and RA are saved on entry and restored
     /// before return, so callers reached through Dispatcher.Call keep their values.
     /// </summary>
-    public static class GranTurismo2 {
+    public static partial class GranTurismo2 {
         /// <summary>
         /// Fills the block at 0x801D0000 - 0x6720 + 0x3B2C from the list returned by 0x80020D64.
         /// The list's first byte is a signed entry count, and 20-byte entries start at offset 4, so

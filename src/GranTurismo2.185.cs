@@ -12,7 +12,7 @@ namespace Recompiled;
 /// unless a routine handles 2. Callee-saved registers are spilled to the stack, and every exit must
 /// pass through the restore block at the end.
 /// </summary>
-public static class GranTurismo2 {
+public static partial class GranTurismo2 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_8001FB20(CpuContext c, IMemory m) {
         c.SP = c.SP - 40u;

@@ -11,7 +11,7 @@ namespace Recompiled
     /// arrive in A0–A3, with any further ones at SP+16 and up, and results leave in V0. S registers
     /// and RA are saved in the frame and restored before return.
     /// </summary>
-    public static class GranTurismo2
+    public static partial class GranTurismo2
     {
         /// <summary>
         /// Builds one screen's draw calls for the target in A0, which is kept in S3 for every later

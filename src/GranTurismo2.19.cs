@@ -1,11 +1,9 @@
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Intrinsics;
 using RecompOne.Runtime.Memory;
-using static RecompOne.Runtime.Context.CpuIntrinsics;
 
 namespace Recompiled;
 
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     /// <summary>
     /// Runs the same steps as func_80011B68, but T1 is set to 0 first. So t, t² and t³ are all

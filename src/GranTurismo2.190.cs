@@ -11,7 +11,7 @@ namespace Recompiled
     /// on the caller's stack from SP+16, results come back in V0, and any of S0-S7, FP and RA a
     /// routine changes is saved in its frame and restored before it returns.
     /// </summary>
-    public static class GranTurismo2
+    public static partial class GranTurismo2
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_80011C48(CpuContext c, IMemory m)

@@ -6,7 +6,7 @@ using RecompOne.Runtime.Interrupts;
 using RecompOne.Runtime.Memory;
 
 namespace Recompiled {
-public static class GranTurismo2 {
+public static partial class GranTurismo2 {
 [MethodImpl(MethodImplOptions.NoInlining)]
 public static void func_80012368(CpuContext c, IMemory m) {
 	c.A3 = c.A0;

@@ -1,12 +1,9 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Interrupts;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Rcp;
-using RecompOne.Runtime.Rsp;
 
 namespace Recompiled;
 
@@ -14,7 +11,7 @@ namespace Recompiled;
 /// Game-specific function bank. Contains one
 /// [MethodImpl(NoInlining)] function per recompiled routine.
 /// </summary>
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     /// <summary>
     /// The signed halfword at A0+0x30 picks the path. A value of -1 does nothing. A value of 0 or

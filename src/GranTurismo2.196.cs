@@ -6,7 +6,7 @@ using RecompOne.Runtime.Interrupts;
 using RecompOne.Runtime.Memory;
 
 namespace Recompiled {
-    public static class GranTurismo2 {
+    public static partial class GranTurismo2 {
             /// <summary>
             /// Copies 104 bytes from A0+8 into the block at 528482304 and fills offsets 920 to 943
             /// from the record in A1. It then passes the block, the record and A0+124 to further

@@ -6,7 +6,7 @@ using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Interrupts;
 using RecompOne.Runtime.Memory;
 
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     // MIPS: 0x80014EFC
     [MethodImpl(MethodImplOptions.NoInlining)]

@@ -1,6 +1,6 @@
 namespace Recompiled
 {
-    public static class GranTurismo2
+    public static partial class GranTurismo2
     {
         /// <summary>
         /// Per-object stage machine. S2 points at the object and S3 at a parameter block; A2 and A3

@@ -1,7 +1,5 @@
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Blocks;
 using RecompOne.Runtime.Interrupts;
-using RecompOne.Runtime.BoundaryStubs;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Dispatch;
 

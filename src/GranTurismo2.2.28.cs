@@ -5,7 +5,6 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Interrupts;
 using System.Runtime.Intrinsics;
-using static Recompiled.RuntimeHelpers;
 using System.Runtime.CompilerServices;
 
 namespace Recompiled;

@@ -1,10 +1,8 @@
 namespace Recompiled;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.Exceptions;
 using RecompOne.Runtime.Interrupts;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Search;
 public partial class GranTurismo2
 {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

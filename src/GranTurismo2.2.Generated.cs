@@ -12,7 +12,7 @@ namespace Recompiled;
 /// instead of looping locally, so a change to one copy of the loop must be repeated in all the
 /// others.
 /// </summary>
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void entry_80010394(CpuContext c, IMemory m)

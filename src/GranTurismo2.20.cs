@@ -3,7 +3,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Interrupts;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.MipsHelpers;
 using i8 = sbyte;   using u8 = byte;
 using i16 = short;  using u16 = ushort;
 using i32 = int;    using u32 = uint;   using f32 = float;

@@ -4,7 +4,7 @@ using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Interrupts;
 
 namespace Recompiled {
-	public static class GranTurismo2 {
+	public static partial class GranTurismo2 {
 		/// <summary>
 		/// Calls 2147590596 on the same six elements that func_80018ED4 positions, at offsets 0,
 		/// 44, 152, 196, 368 and 412.

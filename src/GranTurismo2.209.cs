@@ -11,7 +11,7 @@ namespace Recompiled;
 /// another address, it returns after restoring the saved registers, or it dispatches back to the
 /// loop head 2147589152 (0x80019C20).
 /// </summary>
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     /// <summary>
     /// Loop head. FP is the entry index. S1 is the base of the per-player data. Frame slots 36–56

@@ -10,7 +10,7 @@ using RecompOne.Runtime.Interrupts;
 /// Each routine takes the emulated register file and memory and follows the guest calling
 /// convention: arguments arrive in A0–A3 and the caller's stack slots, and results come back in V0.
 /// </summary>
-public static class GranTurismo2 {
+public static partial class GranTurismo2 {
     /// <summary>
     /// The timing save and data copies run only when the byte at A0+1116 and the byte at
     /// 0x800A9500+28 are both zero; otherwise the routine just restores registers and returns. A1

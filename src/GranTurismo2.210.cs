@@ -6,7 +6,7 @@ using RecompOne.Runtime.Interrupts;
 
 namespace Recompiled;
 
-public static class GranTurismo2 {
+public static partial class GranTurismo2 {
     #region functions
     /// <summary>
     /// One loop step: advances six stack-held cursors by 592, 134, 68, 156, 68 and 24, and S2, S7,

@@ -5,7 +5,7 @@ using RecompOne.Runtime.Memory;
 using System.Runtime.CompilerServices;
 
 namespace Recompiled {
-    public static class GranTurismo2 {
+    public static partial class GranTurismo2 {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_8001A220(RecompOne.Runtime.Context.CpuContext c, RecompOne.Runtime.Memory.IMemory m) {
             long product;

@@ -12,7 +12,7 @@ namespace Recompiled;
 /// +12 points to an array of 20-byte items, +20 is the signed cursor index, +21 is how many items
 /// have been revealed, and +22, +24, +26 and +28 are 16-bit timers.
 /// </summary>
-public static class GranTurismo2 {
+public static partial class GranTurismo2 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_8001B680(CpuContext c, IMemory m) {
         // Bit 0 of the item's first byte chooses how the object at item+4 is cleared: halfword bit

@@ -8,7 +8,7 @@ using static RecompOne.Runtime.Context.CpuContext;
 
 namespace Recompiled;
 
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_8001BB88(CpuContext c, IMemory m)

@@ -5,7 +5,7 @@ using RecompOne.Runtime.Interrupts;
 
 namespace Recompiled;
 
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     // func_8001C234 at 0x8001C234
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -5,7 +5,7 @@ namespace Recompiled;
 /// the caller's frame, and results return in V0. S0–S7, FP and RA are saved in the frame and
 /// restored before returning.
 /// </summary>
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static void func_8001F238(RecompOne.Runtime.Context.CpuContext c, RecompOne.Runtime.Memory.IMemory m)

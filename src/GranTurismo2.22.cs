@@ -2,7 +2,6 @@ namespace Recompiled;
 
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Cpu;
 using RecompOne.Runtime.Context;
 using System.Runtime.CompilerServices;
 

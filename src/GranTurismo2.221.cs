@@ -5,7 +5,7 @@ using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Interrupts;
 
 namespace Recompiled {
-	public static class GranTurismo2 {
+	public static partial class GranTurismo2 {
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static void func_8002071C(CpuContext c, IMemory m) {
 			// The 40-byte frame saves S0 to S4 and RA. RA is overwritten before each call and

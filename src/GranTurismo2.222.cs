@@ -1,7 +1,6 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.Helpers;
 using RecompOne.Runtime.Memory;
 
 namespace Recompiled;
@@ -1675,5 +1674,29 @@ public static partial class GranTurismo2
         c.S0 = m.ReadU32(c.SP + 72u);
         c.SP = c.SP + 112u;
         return;
+    }
+
+    /// <summary>
+    /// The jump-table target L_80021DE8 of func_80020DA4: A0 = 5 goes to 0x80042E40, then
+    /// func_80020DA4's 112-byte frame is unwound as at L_80022040.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public static void entry_80021DE8(CpuContext c, IMemory m)
+    {
+        c.A0 = 5u;
+        c.RA = 2147622384u;
+        Dispatcher.Call(c, m, 2147878976u);
+        c.V0 = m.ReadU32(c.SP + 56u);
+        c.RA = m.ReadU32(c.SP + 108u);
+        c.FP = m.ReadU32(c.SP + 104u);
+        c.S7 = m.ReadU32(c.SP + 100u);
+        c.S6 = m.ReadU32(c.SP + 96u);
+        c.S5 = m.ReadU32(c.SP + 92u);
+        c.S4 = m.ReadU32(c.SP + 88u);
+        c.S3 = m.ReadU32(c.SP + 84u);
+        c.S2 = m.ReadU32(c.SP + 80u);
+        c.S1 = m.ReadU32(c.SP + 76u);
+        c.S0 = m.ReadU32(c.SP + 72u);
+        c.SP = c.SP + 112u;
     }
 }

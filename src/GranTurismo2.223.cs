@@ -5,7 +5,7 @@ using RecompOne.Runtime.Memory;
 
 namespace Recompiled
 {
-    public static class GranTurismo2
+    public static partial class GranTurismo2
     {
         /// <summary>
         /// Runs the display routine for one side. A0 is the side index (0 or 1), and A1 points at

@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 
 namespace Recompiled;
 
-public static class GranTurismo2 {
+public static partial class GranTurismo2 {
 
     /// <summary>
     /// Per-call handler for object A0. It runs the countdowns and the fixed refresh calls, then

@@ -1,27 +1,11 @@
-using RecompOne.Runtime.Execution.Interpreter.Branches;
-using RecompOne.Runtime.Execution.Interpreter.Control;
-using RecompOne.Runtime.Execution.Interpreter.FloatingPoint;
-using RecompOne.Runtime.Execution.Interpreter.Helpers.Alu;
-using RecompOne.Runtime.Execution.Interpreter.Helpers.BranchLikely;
-using RecompOne.Runtime.Execution.Interpreter.Helpers.Comparison;
-using RecompOne.Runtime.Execution.Interpreter.Helpers.CopInterrupts;
-using RecompOne.Runtime.Execution.Interpreter.Helpers.MulDiv;
-using RecompOne.Runtime.Execution.Interpreter.Loads;
-using RecompOne.Runtime.Execution.Interpreter.Shifter;
-using RecompOne.Runtime.Execution.Interpreter.Stores;
-using RecompOne.Runtime.Execution.Interpreter.SystemControl;
-using RecompOne.Runtime.CodeGen.Descriptors;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.Execution.Interpreter.Helpers.Div;
-using RecompOne.Runtime.Execution.Interpreter.Helpers.Mul;
-using RecompOne.Runtime.Execution.Interpreter.Helpers.Fpu;
 using RecompOne.Runtime.Memory;
 using System.Runtime.CompilerServices;
 
 namespace Recompiled;
 
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     /// <summary>
     /// Per-frame step of one operation. It counts down the word at +20 of the block at +456, then

@@ -6,7 +6,7 @@ using RecompOne.Runtime.Memory;
 
 namespace Recompiled;
 
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     /// <summary>
     /// Draws a two-byte string as sprite glyphs. A0 is passed on to the glyph setup call, A1 points

@@ -6,7 +6,7 @@ using static RecompOne.Runtime.Dispatch.Dispatcher;
 
 namespace Recompiled
 {
-    public static class GranTurismo2
+    public static partial class GranTurismo2
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void gt2_ovr1_race_car_build_the_matrices_it_is_drawn_from_Impl(CpuContext c, IMemory m)

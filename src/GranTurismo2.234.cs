@@ -1,7 +1,7 @@
 using System.Buffers.Binary;
 using System.Runtime.CompilerServices;
-using PrilaVelne.Runtime.Context;
-using PrilaVelne.Runtime.Memory;
+using RecompOne.Runtime.Context;
+using RecompOne.Runtime.Memory;
 
 namespace Recompiled;
 
@@ -45,14 +45,14 @@ public static partial class GranTurismo2
         // RA is set to the address just after the call site before each dispatch, so the
         // dispatched routine sees the same link value it would see on the console.
         c.RA = 0x80010064;
-        PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076954);
+        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076954);
         // The zero-extended halfword is both the lookup key for selector 18 and the value stored
         // at 2744 for slot 0's entry.
         c.S1 = m.ReadU16(c.SP + 34);
         c.A0 = 18;
         c.A1 = c.S1;
         c.RA = 0x80010074;
-        PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
         c.V1 = c.V0;
         c.A0 = m.ReadU8(c.V1 + 8);
         c.A1 = c.V1 + 64;
@@ -84,7 +84,7 @@ public static partial class GranTurismo2
                 break;
             }
             c.V0 = c.V0 + 16;
-            PrilaVelne.Runtime.Interrupts.Irq.Poll(c, m);
+            RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
         }
         // 12 more bytes finish the record: 4*16 + 12 = 76, which matches the slot stride.
         c.V0 = c.V0 + 16;
@@ -110,7 +110,7 @@ public static partial class GranTurismo2
             c.A1 = m.ReadU32(c.SP + 204);
             c.A2 = 0;
             c.RA = 0x80010108;
-            PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076570);
+            RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076570);
             c.S1 = c.V0;
             // A negative result skips both the record copy and the entry store, so the slot keeps
             // whatever it held before this call.
@@ -123,7 +123,7 @@ public static partial class GranTurismo2
                 c.A0 = 18;
                 c.A1 = c.S1;
                 c.RA = 0x8001011C;
-                PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+                RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
                 // V1 = S4 + 2440 + 76*slot. S0 advances by 76 only after a pass, so pass 0 writes
                 // slot 1.
                 c.V1 = c.S4 + c.S0;
@@ -145,7 +145,7 @@ public static partial class GranTurismo2
                         break;
                     }
                     c.V1 = c.V1 + 16;
-                    PrilaVelne.Runtime.Interrupts.Irq.Poll(c, m);
+                    RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
                 }
                 c.V1 = c.V1 + 16;
                 c.A3 = m.ReadU32(c.V0);
@@ -168,7 +168,7 @@ public static partial class GranTurismo2
                 break;
             }
             c.S0 = c.S0 + 76;
-            PrilaVelne.Runtime.Interrupts.Irq.Poll(c, m);
+            RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
         }
         c.S0 = c.S0 + 76;
         // Selector 0 uses 12-byte records at S4+2760 and entries at S4+2784. Since 2760 + 2*12 =
@@ -177,7 +177,7 @@ public static partial class GranTurismo2
         c.A0 = 0;
         c.A1 = c.S1;
         c.RA = 0x80010198;
-        PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
         c.V1 = c.V0;
         c.A0 = m.ReadU8(c.V1 + 8);
         c.S2 = 0;
@@ -202,7 +202,7 @@ public static partial class GranTurismo2
             c.A1 = m.ReadU32(c.SP + 204);
             c.A2 = 0;
             c.RA = 0x800101EC;
-            PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076570);
+            RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076570);
             c.S1 = c.V0;
             if ((int)c.S1 < 0)
             {
@@ -213,7 +213,7 @@ public static partial class GranTurismo2
                 c.A0 = 0;
                 c.A1 = c.S1;
                 c.RA = 0x80010200;
-                PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+                RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
                 c.V1 = c.S0 << 1;
                 c.V1 = c.V1 + c.S0;
                 c.V1 = c.V1 << 2;
@@ -235,7 +235,7 @@ public static partial class GranTurismo2
                 break;
             }
             c.S0 = c.S2 + 1;
-            PrilaVelne.Runtime.Interrupts.Irq.Poll(c, m);
+            RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
         }
         c.S0 = c.S2 + 1;
         c.A0 = 1;
@@ -246,7 +246,7 @@ public static partial class GranTurismo2
         c.S3 = 4;
         c.A1 = c.S1;
         c.RA = 0x80010258;
-        PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
         c.V1 = c.V0;
         c.A0 = m.ReadU8(c.V1 + 8);
         c.S0 = 16;
@@ -272,7 +272,7 @@ public static partial class GranTurismo2
             c.A1 = m.ReadU32(c.SP + 204);
             c.A2 = 0;
             c.RA = 0x800102A8;
-            PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076570);
+            RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076570);
             c.S1 = c.V0;
             if ((int)c.S1 < 0)
             {
@@ -283,7 +283,7 @@ public static partial class GranTurismo2
                 c.A0 = 1;
                 c.A1 = c.S1;
                 c.RA = 0x800102BC;
-                PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+                RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
                 c.V1 = c.S4 + c.S0;
                 c.A3 = m.ReadU32(c.V0);
                 c.T0 = m.ReadU32(c.V0 + 4);
@@ -303,14 +303,14 @@ public static partial class GranTurismo2
                 break;
             }
             c.S0 = c.S0 + 16;
-            PrilaVelne.Runtime.Interrupts.Irq.Poll(c, m);
+            RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
         }
         c.S0 = c.S0 + 16;
         c.S1 = m.ReadU16(c.SP + 38);
         c.A0 = 22;
         c.A1 = c.S1;
         c.RA = 0x80010308;
-        PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
         // S3 keeps this record pointer through the next three lookups. They read its halfwords at
         // +10, +12 and +14.
         c.S3 = c.V0;
@@ -346,7 +346,7 @@ public static partial class GranTurismo2
         c.A1 = m.ReadU16(c.S3 + 10);
         c.A0 = 24;
         c.RA = 0x80010384;
-        PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
         // This single word is always copied with the left/right pairs and never with ReadU32, so
         // it is copied whatever the source address's alignment.
         c.A3 = m.ReadWordLeft(c.A3, c.V0 + 3);
@@ -366,7 +366,7 @@ public static partial class GranTurismo2
         c.A1 = m.ReadU16(c.S3 + 12);
         c.A0 = 25;
         c.RA = 0x800103CC;
-        PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
         // (source | destination) & 3 is zero only when both addresses are multiples of 4. Only
         // then are whole-word reads and writes used. Otherwise the left/right pairs copy the same
         // 64 bytes.
@@ -394,7 +394,7 @@ public static partial class GranTurismo2
                     break;
                 }
                 c.A1 = c.A1 + 16;
-                PrilaVelne.Runtime.Interrupts.Irq.Poll(c, m);
+                RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
             }
             c.A1 = c.A1 + 16;
             c.A0 = 26;
@@ -427,7 +427,7 @@ public static partial class GranTurismo2
                     break;
                 }
                 c.A1 = c.A1 + 16;
-                PrilaVelne.Runtime.Interrupts.Irq.Poll(c, m);
+                RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
             }
             c.A1 = c.A1 + 16;
             c.A0 = 26;
@@ -439,7 +439,7 @@ public static partial class GranTurismo2
         c.A1 = m.ReadU16(c.S3 + 14);
         c.S5 = 16;
         c.RA = 0x8001048C;
-        PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
         // 8 bytes go to 3712, 3776 and 3784, which are slots 0, 8 and 9 of the 8-byte array (3712
         // + 8*8, + 9*8).
         c.A3 = m.ReadWordLeft(c.A3, c.V0 + 3);
@@ -475,7 +475,7 @@ public static partial class GranTurismo2
             c.A1 = m.ReadU32(c.SP + 204);
             c.A2 = 0;
             c.RA = 0x800104FC;
-            PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076570);
+            RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076570);
             c.S1 = c.V0;
             // Unlike the other loops, the test is inverted and the whole body sits under it. A
             // negative result skips all four copies for that slot.
@@ -484,7 +484,7 @@ public static partial class GranTurismo2
                 c.A0 = 22;
                 c.A1 = c.S1;
                 c.RA = 0x80010514;
-                PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+                RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
                 c.S3 = c.V0;
                 // S0 = S4 + 4*slot serves both the entry array at 2992 and the 4-byte array at
                 // 3032, because both have a 4-byte stride.
@@ -502,7 +502,7 @@ public static partial class GranTurismo2
                 c.A1 = m.ReadU16(c.S3 + 10);
                 c.A0 = 24;
                 c.RA = 0x80010550;
-                PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+                RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
                 c.A3 = m.ReadWordLeft(c.A3, c.V0 + 3);
                 c.A3 = m.ReadWordRight(c.A3, c.V0);
                 m.WriteWordLeft(c.S0 + 3035, c.A3);
@@ -510,7 +510,7 @@ public static partial class GranTurismo2
                 c.A1 = m.ReadU16(c.S3 + 12);
                 c.A0 = 25;
                 c.RA = 0x80010570;
-                PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+                RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
                 // V1 = S4 + 3072 + 64*slot. The alignment test below uses this destination and the
                 // new source.
                 c.V1 = c.S4 + c.S7;
@@ -537,7 +537,7 @@ public static partial class GranTurismo2
                             break;
                         }
                         c.V1 = c.V1 + 16;
-                        PrilaVelne.Runtime.Interrupts.Irq.Poll(c, m);
+                        RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
                     }
                     c.V1 = c.V1 + 16;
                 }
@@ -568,14 +568,14 @@ public static partial class GranTurismo2
                             break;
                         }
                         c.V1 = c.V1 + 16;
-                        PrilaVelne.Runtime.Interrupts.Irq.Poll(c, m);
+                        RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
                     }
                     c.V1 = c.V1 + 16;
                 }
                 c.A1 = m.ReadU16(c.S3 + 14);
                 c.A0 = 26;
                 c.RA = 0x80010618;
-                PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+                RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
                 // FP steps by 8 per pass, matching the 8-byte stride of the array at 3712.
                 c.V1 = c.S4 + c.FP;
                 c.A3 = m.ReadWordLeft(c.A3, c.V0 + 3);
@@ -597,14 +597,14 @@ public static partial class GranTurismo2
                 break;
             }
             c.S5 = c.S5 + 16;
-            PrilaVelne.Runtime.Interrupts.Irq.Poll(c, m);
+            RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
         }
         c.S5 = c.S5 + 16;
         c.S1 = m.ReadU16(c.SP + 40);
         c.A0 = 23;
         c.A1 = c.S1;
         c.RA = 0x80010668;
-        PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
         c.S3 = c.V0;
         c.A3 = m.ReadU32(c.S3);
         c.T0 = m.ReadU32(c.S3 + 4);
@@ -631,7 +631,7 @@ public static partial class GranTurismo2
         c.A1 = m.ReadU16(c.S3 + 6);
         c.A0 = 24;
         c.RA = 0x800106CC;
-        PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
         c.A3 = m.ReadWordLeft(c.A3, c.V0 + 3);
         c.A3 = m.ReadWordRight(c.A3, c.V0);
         m.WriteWordLeft(c.S4 + 3955, c.A3);
@@ -649,7 +649,7 @@ public static partial class GranTurismo2
         c.A1 = m.ReadU16(c.S3 + 8);
         c.A0 = 25;
         c.RA = 0x80010714;
-        PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
         c.A1 = c.S4 + 3992;
         // A0 keeps the source address through all three copies, and only the destination changes.
         // All three offsets are multiples of 4, so each alignment test depends on S4 and the
@@ -677,7 +677,7 @@ public static partial class GranTurismo2
                     break;
                 }
                 c.A1 = c.A1 + 16;
-                PrilaVelne.Runtime.Interrupts.Irq.Poll(c, m);
+                RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
             }
             c.A1 = c.A1 + 16;
             c.A1 = c.S4 + 4504;
@@ -710,7 +710,7 @@ public static partial class GranTurismo2
                     break;
                 }
                 c.A1 = c.A1 + 16;
-                PrilaVelne.Runtime.Interrupts.Irq.Poll(c, m);
+                RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
             }
             c.A1 = c.A1 + 16;
             c.A1 = c.S4 + 4504;
@@ -737,7 +737,7 @@ public static partial class GranTurismo2
                     break;
                 }
                 c.A1 = c.A1 + 16;
-                PrilaVelne.Runtime.Interrupts.Irq.Poll(c, m);
+                RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
             }
             c.A1 = c.A1 + 16;
             c.A1 = c.S4 + 4568;
@@ -770,7 +770,7 @@ public static partial class GranTurismo2
                     break;
                 }
                 c.A1 = c.A1 + 16;
-                PrilaVelne.Runtime.Interrupts.Irq.Poll(c, m);
+                RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
             }
             c.A1 = c.A1 + 16;
             c.A1 = c.S4 + 4568;
@@ -797,7 +797,7 @@ public static partial class GranTurismo2
                     break;
                 }
                 c.A1 = c.A1 + 16;
-                PrilaVelne.Runtime.Interrupts.Irq.Poll(c, m);
+                RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
             }
             c.A1 = c.A1 + 16;
             // S2 is zeroed in both branches because the loop below starts from it.
@@ -831,7 +831,7 @@ public static partial class GranTurismo2
                     break;
                 }
                 c.A1 = c.A1 + 16;
-                PrilaVelne.Runtime.Interrupts.Irq.Poll(c, m);
+                RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
             }
             c.A1 = c.A1 + 16;
             c.S2 = 0;
@@ -845,7 +845,7 @@ public static partial class GranTurismo2
             c.A1 = m.ReadU32(c.SP + 204);
             c.A2 = 0;
             c.RA = 0x8001090C;
-            PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076570);
+            RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076570);
             c.S1 = c.V0;
             if ((int)c.S1 < 0)
             {
@@ -856,7 +856,7 @@ public static partial class GranTurismo2
                 c.A0 = 23;
                 c.A1 = c.S1;
                 c.RA = 0x80010920;
-                PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+                RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
                 c.S3 = c.V0;
                 c.V0 = c.S4 + c.S5;
                 c.S0 = c.S4 + c.S6;
@@ -870,7 +870,7 @@ public static partial class GranTurismo2
                 c.A1 = m.ReadU16(c.S3 + 6);
                 c.A0 = 24;
                 c.RA = 0x80010954;
-                PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+                RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
                 c.A3 = m.ReadWordLeft(c.A3, c.V0 + 3);
                 c.A3 = m.ReadWordRight(c.A3, c.V0);
                 m.WriteWordLeft(c.S0 + 3955, c.A3);
@@ -878,7 +878,7 @@ public static partial class GranTurismo2
                 c.A1 = m.ReadU16(c.S3 + 8);
                 c.A0 = 25;
                 c.RA = 0x80010974;
-                PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+                RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
                 c.V1 = c.S4 + c.S7;
                 c.V1 = c.V1 + 3992;
                 c.A0 = c.V0;
@@ -903,7 +903,7 @@ public static partial class GranTurismo2
                             break;
                         }
                         c.V1 = c.V1 + 16;
-                        PrilaVelne.Runtime.Interrupts.Irq.Poll(c, m);
+                        RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
                     }
                     c.V1 = c.V1 + 16;
                 }
@@ -934,7 +934,7 @@ public static partial class GranTurismo2
                             break;
                         }
                         c.V1 = c.V1 + 16;
-                        PrilaVelne.Runtime.Interrupts.Irq.Poll(c, m);
+                        RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
                     }
                     c.V1 = c.V1 + 16;
                 }
@@ -948,7 +948,7 @@ public static partial class GranTurismo2
                 break;
             }
             c.S5 = c.S5 + 12;
-            PrilaVelne.Runtime.Interrupts.Irq.Poll(c, m);
+            RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
         }
         c.S5 = c.S5 + 12;
         // Selector 17 uses 36-byte records at S4+4632 and entries at S4+4776. Since 4632 + 4*36 =
@@ -957,7 +957,7 @@ public static partial class GranTurismo2
         c.A0 = 17;
         c.A1 = c.S1;
         c.RA = 0x80010A38;
-        PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
         c.V1 = c.V0;
         c.A0 = m.ReadU8(c.V1 + 8);
         c.A1 = c.V1 + 32;
@@ -983,7 +983,7 @@ public static partial class GranTurismo2
                 break;
             }
             c.V0 = c.V0 + 16;
-            PrilaVelne.Runtime.Interrupts.Irq.Poll(c, m);
+            RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
         }
         // The loop copied 32 bytes, and this final word makes 36.
         c.V0 = c.V0 + 16;
@@ -1002,7 +1002,7 @@ public static partial class GranTurismo2
             c.A1 = m.ReadU32(c.SP + 204);
             c.A2 = 0;
             c.RA = 0x80010AB8;
-            PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076570);
+            RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076570);
             c.S1 = c.V0;
             if ((int)c.S1 < 0)
             {
@@ -1013,7 +1013,7 @@ public static partial class GranTurismo2
                 c.A0 = 17;
                 c.A1 = c.S1;
                 c.RA = 0x80010ACC;
-                PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+                RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
                 c.V1 = c.S4 + c.S0;
                 c.V1 = c.V1 + 4632;
                 c.A0 = c.V0 + 32;
@@ -1033,7 +1033,7 @@ public static partial class GranTurismo2
                         break;
                     }
                     c.V1 = c.V1 + 16;
-                    PrilaVelne.Runtime.Interrupts.Irq.Poll(c, m);
+                    RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
                 }
                 c.V1 = c.V1 + 16;
                 c.A3 = m.ReadU32(c.V0);
@@ -1049,7 +1049,7 @@ public static partial class GranTurismo2
                 break;
             }
             c.S0 = c.S0 + 36;
-            PrilaVelne.Runtime.Interrupts.Irq.Poll(c, m);
+            RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
         }
         c.S0 = c.S0 + 36;
         // Selector 15 uses 16-byte records at S4+4792 and entries at S4+4856. Since 4792 + 4*16 =
@@ -1060,7 +1060,7 @@ public static partial class GranTurismo2
         c.S3 = 4;
         c.A1 = c.S1;
         c.RA = 0x80010B44;
-        PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
         c.V1 = c.V0;
         c.A0 = m.ReadU8(c.V1 + 8);
         c.S0 = 16;
@@ -1084,7 +1084,7 @@ public static partial class GranTurismo2
             c.A1 = m.ReadU32(c.SP + 204);
             c.A2 = 0;
             c.RA = 0x80010B94;
-            PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076570);
+            RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076570);
             c.S1 = c.V0;
             if ((int)c.S1 < 0)
             {
@@ -1095,7 +1095,7 @@ public static partial class GranTurismo2
                 c.A0 = 15;
                 c.A1 = c.S1;
                 c.RA = 0x80010BA8;
-                PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+                RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
                 c.V1 = c.S4 + c.S0;
                 c.A3 = m.ReadU32(c.V0);
                 c.T0 = m.ReadU32(c.V0 + 4);
@@ -1116,7 +1116,7 @@ public static partial class GranTurismo2
                 break;
             }
             c.S0 = c.S0 + 16;
-            PrilaVelne.Runtime.Interrupts.Irq.Poll(c, m);
+            RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
         }
         c.S0 = c.S0 + 16;
         // Selector 14 uses 12-byte records at S4+4872 and entries at S4+4920 (4872 + 4*12), four
@@ -1127,7 +1127,7 @@ public static partial class GranTurismo2
         c.S3 = 4;
         c.A1 = c.S1;
         c.RA = 0x80010C00;
-        PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
         c.V1 = c.V0;
         c.A0 = m.ReadU8(c.V1 + 8);
         c.S0 = 12;
@@ -1150,7 +1150,7 @@ public static partial class GranTurismo2
             c.A1 = m.ReadU32(c.SP + 204);
             c.A2 = 0;
             c.RA = 0x80010C50;
-            PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076570);
+            RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076570);
             c.S1 = c.V0;
             if ((int)c.S1 < 0)
             {
@@ -1161,7 +1161,7 @@ public static partial class GranTurismo2
                 c.A0 = 14;
                 c.A1 = c.S1;
                 c.RA = 0x80010C64;
-                PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+                RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
                 c.V1 = c.S4 + c.S0;
                 c.A3 = m.ReadU32(c.V0);
                 c.T0 = m.ReadU32(c.V0 + 4);
@@ -1180,7 +1180,7 @@ public static partial class GranTurismo2
                 break;
             }
             c.S0 = c.S0 + 12;
-            PrilaVelne.Runtime.Interrupts.Irq.Poll(c, m);
+            RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
         }
         c.S0 = c.S0 + 12;
         // Selector 16 uses 12-byte records at 4936 and entries at 4960, two slots in all. The loop
@@ -1191,7 +1191,7 @@ public static partial class GranTurismo2
         c.S3 = 4;
         c.A1 = c.S1;
         c.RA = 0x80010CB4;
-        PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
         c.V1 = c.V0;
         c.A0 = m.ReadU8(c.V1 + 8);
         c.S0 = 12;
@@ -1214,7 +1214,7 @@ public static partial class GranTurismo2
             c.A1 = m.ReadU32(c.SP + 204);
             c.A2 = 0;
             c.RA = 0x80010D04;
-            PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076570);
+            RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076570);
             c.S1 = c.V0;
             if ((int)c.S1 < 0)
             {
@@ -1225,7 +1225,7 @@ public static partial class GranTurismo2
                 c.A0 = 16;
                 c.A1 = c.S1;
                 c.RA = 0x80010D18;
-                PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+                RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
                 c.V1 = c.S4 + c.S0;
                 c.A3 = m.ReadU32(c.V0);
                 c.T0 = m.ReadU32(c.V0 + 4);
@@ -1243,7 +1243,7 @@ public static partial class GranTurismo2
                 break;
             }
             c.S0 = c.S0 + 12;
-            PrilaVelne.Runtime.Interrupts.Irq.Poll(c, m);
+            RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
         }
         c.S0 = c.S0 + 12;
         // Selector 10 uses 12-byte records at 4968 and entries at 4992, two slots in all. One
@@ -1254,7 +1254,7 @@ public static partial class GranTurismo2
         c.S3 = 4;
         c.A1 = c.S1;
         c.RA = 0x80010D64;
-        PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
         c.V1 = c.V0;
         c.A0 = m.ReadU8(c.V1 + 8);
         c.S0 = 12;
@@ -1277,7 +1277,7 @@ public static partial class GranTurismo2
             c.A1 = m.ReadU32(c.SP + 204);
             c.A2 = 0;
             c.RA = 0x80010DB4;
-            PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076570);
+            RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076570);
             c.S1 = c.V0;
             if ((int)c.S1 < 0)
             {
@@ -1288,7 +1288,7 @@ public static partial class GranTurismo2
                 c.A0 = 10;
                 c.A1 = c.S1;
                 c.RA = 0x80010DC8;
-                PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+                RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
                 c.V1 = c.S4 + c.S0;
                 c.A3 = m.ReadU32(c.V0);
                 c.T0 = m.ReadU32(c.V0 + 4);
@@ -1306,7 +1306,7 @@ public static partial class GranTurismo2
                 break;
             }
             c.S0 = c.S0 + 12;
-            PrilaVelne.Runtime.Interrupts.Irq.Poll(c, m);
+            RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
         }
         c.S0 = c.S0 + 12;
         // Selector 7 uses 12-byte records at 5000 and entries at 5024, two slots in all. One pass,
@@ -1317,7 +1317,7 @@ public static partial class GranTurismo2
         c.S3 = 4;
         c.A1 = c.S1;
         c.RA = 0x80010E14;
-        PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
         c.V1 = c.V0;
         c.A0 = m.ReadU8(c.V1 + 8);
         c.S0 = 12;
@@ -1340,7 +1340,7 @@ public static partial class GranTurismo2
             c.A1 = m.ReadU32(c.SP + 204);
             c.A2 = 0;
             c.RA = 0x80010E64;
-            PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076570);
+            RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076570);
             c.S1 = c.V0;
             if ((int)c.S1 < 0)
             {
@@ -1351,7 +1351,7 @@ public static partial class GranTurismo2
                 c.A0 = 7;
                 c.A1 = c.S1;
                 c.RA = 0x80010E78;
-                PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+                RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
                 c.V1 = c.S4 + c.S0;
                 c.A3 = m.ReadU32(c.V0);
                 c.T0 = m.ReadU32(c.V0 + 4);
@@ -1369,7 +1369,7 @@ public static partial class GranTurismo2
                 break;
             }
             c.S0 = c.S0 + 12;
-            PrilaVelne.Runtime.Interrupts.Irq.Poll(c, m);
+            RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
         }
         c.S0 = c.S0 + 12;
         // Selector 8 uses 12-byte records at 5032 and entries at 5056, two slots in all. One pass,
@@ -1380,7 +1380,7 @@ public static partial class GranTurismo2
         c.S3 = 4;
         c.A1 = c.S1;
         c.RA = 0x80010EC4;
-        PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
         c.V1 = c.V0;
         c.A0 = m.ReadU8(c.V1 + 8);
         c.S0 = 12;
@@ -1403,7 +1403,7 @@ public static partial class GranTurismo2
             c.A1 = m.ReadU32(c.SP + 204);
             c.A2 = 0;
             c.RA = 0x80010F14;
-            PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076570);
+            RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076570);
             c.S1 = c.V0;
             if ((int)c.S1 < 0)
             {
@@ -1414,7 +1414,7 @@ public static partial class GranTurismo2
                 c.A0 = 8;
                 c.A1 = c.S1;
                 c.RA = 0x80010F28;
-                PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+                RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
                 c.V1 = c.S4 + c.S0;
                 c.A3 = m.ReadU32(c.V0);
                 c.T0 = m.ReadU32(c.V0 + 4);
@@ -1432,7 +1432,7 @@ public static partial class GranTurismo2
                 break;
             }
             c.S0 = c.S0 + 12;
-            PrilaVelne.Runtime.Interrupts.Irq.Poll(c, m);
+            RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
         }
         c.S0 = c.S0 + 12;
         // Selector 11 uses 12-byte records at 5064 and entries at 5112 (5064 + 4*12), four slots
@@ -1443,7 +1443,7 @@ public static partial class GranTurismo2
         c.S3 = 4;
         c.A1 = c.S1;
         c.RA = 0x80010F74;
-        PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
         c.V1 = c.V0;
         c.A0 = m.ReadU8(c.V1 + 8);
         c.S0 = 12;
@@ -1466,7 +1466,7 @@ public static partial class GranTurismo2
             c.A1 = m.ReadU32(c.SP + 204);
             c.A2 = 0;
             c.RA = 0x80010FC4;
-            PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076570);
+            RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076570);
             c.S1 = c.V0;
             if ((int)c.S1 < 0)
             {
@@ -1477,7 +1477,7 @@ public static partial class GranTurismo2
                 c.A0 = 11;
                 c.A1 = c.S1;
                 c.RA = 0x80010FD8;
-                PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+                RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
                 c.V1 = c.S4 + c.S0;
                 c.A3 = m.ReadU32(c.V0);
                 c.T0 = m.ReadU32(c.V0 + 4);
@@ -1496,7 +1496,7 @@ public static partial class GranTurismo2
                 break;
             }
             c.S0 = c.S0 + 12;
-            PrilaVelne.Runtime.Interrupts.Irq.Poll(c, m);
+            RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
         }
         c.S0 = c.S0 + 12;
         // Selector 9 uses 12-byte records at 5128 and entries at 5152, two slots in all. One pass,
@@ -1507,7 +1507,7 @@ public static partial class GranTurismo2
         c.S3 = 4;
         c.A1 = c.S1;
         c.RA = 0x80011028;
-        PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
         c.V1 = c.V0;
         c.A0 = m.ReadU8(c.V1 + 8);
         c.S0 = 12;
@@ -1530,7 +1530,7 @@ public static partial class GranTurismo2
             c.A1 = m.ReadU32(c.SP + 204);
             c.A2 = 0;
             c.RA = 0x80011078;
-            PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076570);
+            RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076570);
             c.S1 = c.V0;
             if ((int)c.S1 < 0)
             {
@@ -1541,7 +1541,7 @@ public static partial class GranTurismo2
                 c.A0 = 9;
                 c.A1 = c.S1;
                 c.RA = 0x8001108C;
-                PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+                RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
                 c.V1 = c.S4 + c.S0;
                 c.A3 = m.ReadU32(c.V0);
                 c.T0 = m.ReadU32(c.V0 + 4);
@@ -1559,7 +1559,7 @@ public static partial class GranTurismo2
                 break;
             }
             c.S0 = c.S0 + 12;
-            PrilaVelne.Runtime.Interrupts.Irq.Poll(c, m);
+            RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
         }
         c.S0 = c.S0 + 12;
         // Selector 12 uses 20-byte records at 5160 and entries at 5260 (5160 + 5*20), five slots
@@ -1570,7 +1570,7 @@ public static partial class GranTurismo2
         c.S3 = 20;
         c.A1 = c.S1;
         c.RA = 0x800110D8;
-        PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
         c.A1 = c.V0;
         c.A0 = m.ReadU8(c.A1 + 8);
         c.S0 = 4;
@@ -1600,7 +1600,7 @@ public static partial class GranTurismo2
             c.A1 = m.ReadU32(c.SP + 204);
             c.A2 = 0;
             c.RA = 0x80011138;
-            PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076570);
+            RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076570);
             c.S1 = c.V0;
             if ((int)c.S1 < 0)
             {
@@ -1611,7 +1611,7 @@ public static partial class GranTurismo2
                 c.A0 = 12;
                 c.A1 = c.S1;
                 c.RA = 0x8001114C;
-                PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+                RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
                 c.V1 = c.S4 + c.S3;
                 c.A3 = m.ReadU32(c.V0);
                 c.T0 = m.ReadU32(c.V0 + 4);
@@ -1634,7 +1634,7 @@ public static partial class GranTurismo2
                 break;
             }
             c.S0 = c.S0 + 4;
-            PrilaVelne.Runtime.Interrupts.Irq.Poll(c, m);
+            RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
         }
         c.S0 = c.S0 + 4;
         // Selector 19 uses 12-byte records at 5280 and entries at 5316 (5280 + 3*12), three slots
@@ -1645,7 +1645,7 @@ public static partial class GranTurismo2
         c.S3 = 4;
         c.A1 = c.S1;
         c.RA = 0x800111B0;
-        PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
         c.V1 = c.V0;
         c.A0 = m.ReadU8(c.V1 + 8);
         c.S0 = 12;
@@ -1668,7 +1668,7 @@ public static partial class GranTurismo2
             c.A1 = m.ReadU32(c.SP + 204);
             c.A2 = 0;
             c.RA = 0x80011200;
-            PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076570);
+            RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076570);
             c.S1 = c.V0;
             if ((int)c.S1 < 0)
             {
@@ -1679,7 +1679,7 @@ public static partial class GranTurismo2
                 c.A0 = 19;
                 c.A1 = c.S1;
                 c.RA = 0x80011214;
-                PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+                RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
                 c.V1 = c.S4 + c.S0;
                 c.A3 = m.ReadU32(c.V0);
                 c.T0 = m.ReadU32(c.V0 + 4);
@@ -1698,7 +1698,7 @@ public static partial class GranTurismo2
                 break;
             }
             c.S0 = c.S0 + 12;
-            PrilaVelne.Runtime.Interrupts.Irq.Poll(c, m);
+            RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
         }
         c.S0 = c.S0 + 12;
         // Selector 20 uses 12-byte records at 5328 and entries at 5376, four slots in all.
@@ -1709,7 +1709,7 @@ public static partial class GranTurismo2
         c.S3 = 4;
         c.A1 = c.S1;
         c.RA = 0x80011264;
-        PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
         c.V1 = c.V0;
         c.A0 = m.ReadU8(c.V1 + 8);
         c.S0 = 12;
@@ -1732,7 +1732,7 @@ public static partial class GranTurismo2
             c.A1 = m.ReadU32(c.SP + 204);
             c.A2 = 0;
             c.RA = 0x800112B4;
-            PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076570);
+            RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076570);
             c.S1 = c.V0;
             if ((int)c.S1 < 0)
             {
@@ -1743,7 +1743,7 @@ public static partial class GranTurismo2
                 c.A0 = 20;
                 c.A1 = c.S1;
                 c.RA = 0x800112C8;
-                PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+                RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
                 c.V1 = c.S4 + c.S0;
                 c.A3 = m.ReadU32(c.V0);
                 c.T0 = m.ReadU32(c.V0 + 4);
@@ -1762,7 +1762,7 @@ public static partial class GranTurismo2
                 break;
             }
             c.S0 = c.S0 + 12;
-            PrilaVelne.Runtime.Interrupts.Irq.Poll(c, m);
+            RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
         }
         c.S0 = c.S0 + 12;
         // Selector 4 uses 12-byte records at 5392 and entries at 5440, with arguments 18..20 for
@@ -1774,7 +1774,7 @@ public static partial class GranTurismo2
         c.S3 = c.A0;
         c.A1 = c.S1;
         c.RA = 0x80011318;
-        PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
         c.V1 = c.V0;
         // For this record the slot byte is at +11, not +8.
         c.A0 = m.ReadU8(c.V1 + 11);
@@ -1798,7 +1798,7 @@ public static partial class GranTurismo2
             c.A1 = m.ReadU32(c.SP + 204);
             c.A2 = 0;
             c.RA = 0x80011368;
-            PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076570);
+            RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076570);
             c.S1 = c.V0;
             if ((int)c.S1 < 0)
             {
@@ -1809,7 +1809,7 @@ public static partial class GranTurismo2
                 c.A0 = 4;
                 c.A1 = c.S1;
                 c.RA = 0x8001137C;
-                PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+                RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
                 c.V1 = c.S4 + c.S0;
                 c.A3 = m.ReadU32(c.V0);
                 c.T0 = m.ReadU32(c.V0 + 4);
@@ -1828,7 +1828,7 @@ public static partial class GranTurismo2
                 break;
             }
             c.S0 = c.S0 + 12;
-            PrilaVelne.Runtime.Interrupts.Irq.Poll(c, m);
+            RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
         }
         c.S0 = c.S0 + 12;
         // Selector 5 uses 28-byte records at 5456 and entries at 5596 (5456 + 5*28). The slot byte
@@ -1838,7 +1838,7 @@ public static partial class GranTurismo2
         c.S2 = 1;
         c.A1 = c.S1;
         c.RA = 0x800113C8;
-        PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
         // Here S3 and S0 hold full addresses (S4 already added), unlike the offsets kept by the
         // other loops.
         c.S3 = c.S4 + 4;
@@ -1884,7 +1884,7 @@ public static partial class GranTurismo2
             // SP+152 lies between the buffer read above and the saved registers at SP+160.
             c.A2 = c.SP + 152;
             c.RA = 0x80011444;
-            PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076500);
+            RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076500);
             c.S1 = c.V0;
             if ((int)c.S1 < 0)
             {
@@ -1895,7 +1895,7 @@ public static partial class GranTurismo2
                 c.A0 = 5;
                 c.A1 = c.S1;
                 c.RA = 0x80011458;
-                PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+                RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
                 c.A3 = m.ReadU32(c.V0);
                 c.T0 = m.ReadU32(c.V0 + 4);
                 c.T1 = m.ReadU32(c.V0 + 8);
@@ -1915,7 +1915,7 @@ public static partial class GranTurismo2
             c.S3 = c.S3 + 4;
             c.S0 = c.S0 + 28;
             c.S2 = c.S2 + 1;
-            PrilaVelne.Runtime.Interrupts.Irq.Poll(c, m);
+            RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
         }
         // Selector 27 uses 16-byte records at 5616 and entries at 5648, two slots in all. One
         // pass, with argument 0, fills slot 1.
@@ -1925,7 +1925,7 @@ public static partial class GranTurismo2
         c.S3 = 4;
         c.A1 = c.S1;
         c.RA = 0x800114BC;
-        PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
         c.V1 = c.V0;
         c.A0 = m.ReadU8(c.V1 + 8);
         c.S0 = 16;
@@ -1948,7 +1948,7 @@ public static partial class GranTurismo2
             c.A1 = m.ReadU32(c.SP + 204);
             c.A2 = 0;
             c.RA = 0x8001150C;
-            PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076570);
+            RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076570);
             c.S1 = c.V0;
             if ((int)c.S1 < 0)
             {
@@ -1959,7 +1959,7 @@ public static partial class GranTurismo2
                 c.A0 = 27;
                 c.A1 = c.S1;
                 c.RA = 0x80011520;
-                PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+                RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
                 c.V1 = c.S4 + c.S0;
                 c.A3 = m.ReadU32(c.V0);
                 c.T0 = m.ReadU32(c.V0 + 4);
@@ -1979,7 +1979,7 @@ public static partial class GranTurismo2
                 break;
             }
             c.S0 = c.S0 + 16;
-            PrilaVelne.Runtime.Interrupts.Irq.Poll(c, m);
+            RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
         }
         c.S0 = c.S0 + 16;
         // Selector 28 uses 16-byte records at 5656 and entries at 5688, two slots in all. One
@@ -1990,7 +1990,7 @@ public static partial class GranTurismo2
         c.S3 = 4;
         c.A1 = c.S1;
         c.RA = 0x80011574;
-        PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
         c.V1 = c.V0;
         c.A0 = m.ReadU8(c.V1 + 8);
         c.S0 = 16;
@@ -2013,7 +2013,7 @@ public static partial class GranTurismo2
             c.A1 = m.ReadU32(c.SP + 204);
             c.A2 = 0;
             c.RA = 0x800115C4;
-            PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076570);
+            RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076570);
             c.S1 = c.V0;
             if ((int)c.S1 < 0)
             {
@@ -2024,7 +2024,7 @@ public static partial class GranTurismo2
                 c.A0 = 28;
                 c.A1 = c.S1;
                 c.RA = 0x800115D8;
-                PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+                RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
                 c.V1 = c.S4 + c.S0;
                 c.A3 = m.ReadU32(c.V0);
                 c.T0 = m.ReadU32(c.V0 + 4);
@@ -2044,7 +2044,7 @@ public static partial class GranTurismo2
                 break;
             }
             c.S0 = c.S0 + 16;
-            PrilaVelne.Runtime.Interrupts.Irq.Poll(c, m);
+            RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
         }
         c.S0 = c.S0 + 16;
         // Selector 21 uses 32-byte records at 5696 and entries at 5888 (5696 + 6*32), six slots in
@@ -2055,7 +2055,7 @@ public static partial class GranTurismo2
         c.S3 = 4;
         c.A1 = c.S1;
         c.RA = 0x8001162C;
-        PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
         c.V1 = c.V0;
         c.A0 = m.ReadU8(c.V1 + 8);
         c.S0 = 32;
@@ -2087,7 +2087,7 @@ public static partial class GranTurismo2
             c.A1 = m.ReadU32(c.SP + 204);
             c.A2 = 0;
             c.RA = 0x8001169C;
-            PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076570);
+            RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076570);
             c.S1 = c.V0;
             if ((int)c.S1 < 0)
             {
@@ -2098,7 +2098,7 @@ public static partial class GranTurismo2
                 c.A0 = 21;
                 c.A1 = c.S1;
                 c.RA = 0x800116B0;
-                PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+                RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
                 c.V1 = c.S4 + c.S0;
                 c.A3 = m.ReadU32(c.V0);
                 c.T0 = m.ReadU32(c.V0 + 4);
@@ -2127,7 +2127,7 @@ public static partial class GranTurismo2
                 break;
             }
             c.S0 = c.S0 + 32;
-            PrilaVelne.Runtime.Interrupts.Irq.Poll(c, m);
+            RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
         }
         c.S0 = c.S0 + 32;
         // The last four selectors have one fixed slot each, with no slot byte and no further
@@ -2136,7 +2136,7 @@ public static partial class GranTurismo2
         c.A0 = 2;
         c.A1 = c.S1;
         c.RA = 0x80011720;
-        PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
         c.A3 = m.ReadU32(c.V0);
         c.T0 = m.ReadU32(c.V0 + 4);
         c.T1 = m.ReadU32(c.V0 + 8);
@@ -2155,7 +2155,7 @@ public static partial class GranTurismo2
         c.A0 = 3;
         c.A1 = c.S1;
         c.RA = 0x80011764;
-        PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
         c.A3 = m.ReadU32(c.V0);
         c.T0 = m.ReadU32(c.V0 + 4);
         c.T1 = m.ReadU32(c.V0 + 8);
@@ -2173,7 +2173,7 @@ public static partial class GranTurismo2
         c.A0 = 6;
         c.A1 = c.S1;
         c.RA = 0x800117A4;
-        PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
         c.V1 = c.S4 + 5964;
         c.A0 = c.V0 + 64;
         while (true)
@@ -2192,7 +2192,7 @@ public static partial class GranTurismo2
                 break;
             }
             c.V1 = c.V1 + 16;
-            PrilaVelne.Runtime.Interrupts.Irq.Poll(c, m);
+            RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
         }
         c.V1 = c.V1 + 16;
         c.A3 = m.ReadU32(c.V0);
@@ -2207,7 +2207,7 @@ public static partial class GranTurismo2
         c.A0 = 13;
         c.A1 = c.S1;
         c.RA = 0x80011804;
-        PrilaVelne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
+        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80076F2C);
         c.A3 = m.ReadU32(c.V0);
         c.T0 = m.ReadU32(c.V0 + 4);
         c.T1 = m.ReadU32(c.V0 + 8);

@@ -7,7 +7,7 @@ using RecompOne.Runtime.Memory;
 
 namespace Recompiled;
 
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     /// <summary>
     /// Copies the 132-byte settings block from A1 to A0. It then fills halfwords from A0+6064

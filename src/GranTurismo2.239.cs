@@ -3,7 +3,7 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Context;
 
 namespace Recompiled {
-    public static class GranTurismo2 {
+    public static partial class GranTurismo2 {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void gt2_ovr5_load_event_task2(CpuContext c, IMemory m) {
             c.SP -= 0x30u;

@@ -1,14 +1,12 @@
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.Host;
 using RecompOne.Runtime.Interrupts;
-using RecompOne.Runtime.Jit;
 using RecompOne.Runtime.Memory;
 using System.Runtime.CompilerServices;
 
 namespace Recompiled;
 
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
 /// <summary>
 /// Copies each selected part's record into the settings block at S4, one part kind after another.

@@ -11,7 +11,7 @@ namespace Recompiled;
 /// allocate. RA is at SP+84, FP at SP+80, S7 down to S0 at SP+76 to SP+48 in 4-byte steps, and the
 /// result word is at SP+44.
 /// </summary>
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void entry_80014A2C(CpuContext c, IMemory m)

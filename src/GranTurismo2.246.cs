@@ -7,7 +7,7 @@ namespace Recompiled
     using System.Runtime.CompilerServices;
 
     // Generated Output
-    public static class GranTurismo2
+    public static partial class GranTurismo2
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void entry_80015428(CpuContext c,IMemory m)

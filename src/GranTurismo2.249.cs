@@ -865,4 +865,6 @@ public static partial class GranTurismo2
         c.SP = c.SP + 40;
     }
 
+    // LH: the halfword read as a signed value.
+    private static int SignExtend16(ushort value) => (short)value;
 }

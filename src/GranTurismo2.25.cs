@@ -10,7 +10,7 @@ namespace Recompiled;
 /// Each routine takes the register file and memory. Arguments are in A0-A3 with a fifth at SP+16,
 /// the result is in V0, and registers saved in the frame are restored before return.
 /// </summary>
-public static class GranTurismo2 {
+public static partial class GranTurismo2 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void entry_800156EC(CpuContext c, IMemory m) {
         c.SP = c.SP - 40u;

@@ -1,8 +1,8 @@
 using System.Runtime.CompilerServices;
-using ZalriVel.Runtime.Context;
-using ZalriVel.Runtime.Memory;
-using ZalriVel.Runtime.Dispatch;
-using ZalriVel.Runtime.Interrupts;
+using RecompOne.Runtime.Context;
+using RecompOne.Runtime.Memory;
+using RecompOne.Runtime.Dispatch;
+using RecompOne.Runtime.Interrupts;
 
 namespace Recompiled {
     public static partial class GranTurismo2 {
@@ -493,6 +493,16 @@ namespace Recompiled {
             c.V0 = c.A0;
             c.SP += 8u;
         }
+
+        // Jump-table targets 0x80019924, 0x80019938 and 0x80019954 of the entry checks above.
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void entry_80019924_gt2_05(CpuContext c, IMemory m) => CheckEntryLimit(c, m, 5, 21u);
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void entry_80019938(CpuContext c, IMemory m) => CheckEntryLimit(c, m, 6, 23u);
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void entry_80019954(CpuContext c, IMemory m) => CheckEntryFlags(c, m);
 
         private static void CheckEntryLimit(CpuContext c, IMemory m, int limit, uint code) {
             // Signed compare of S1 with the limit. Below the limit, 0x80000000 | code goes to the

@@ -8,7 +8,7 @@ namespace Recompiled;
 /// Static routines that take the CPU register file and memory. Results come back in V0, and
 /// registers that must survive a call are kept in the stack frame.
 /// </summary>
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     // Function 'FUN_80019690'
     [MethodImpl(MethodImplOptions.NoInlining)]

@@ -6,7 +6,7 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Dispatch;
 using static RecompOne.Runtime.Dispatch.Dispatcher;
 
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     #region Generated entries
 

@@ -1,5 +1,5 @@
 namespace Recompiled {
-    public static class GranTurismo2 {
+    public static partial class GranTurismo2 {
         // Promoted function: entry_8001B6F0
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void entry_8001B6F0(RecompOne.Runtime.Context.CpuContext c, RecompOne.Runtime.Memory.IMemory m) {

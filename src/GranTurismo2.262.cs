@@ -10,7 +10,7 @@ namespace Recompiled;
 /// Each routine works on the register set in c and the address space in m. It passes control on
 /// through Dispatcher.Call rather than returning a value, so results live in registers and memory.
 /// </summary>
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     /// <summary>
     /// Draws one sprite for the record picked by S3 - 94 in a table of 164-byte records; the five

@@ -11,7 +11,7 @@ namespace Recompiled;
 /// 2147606832 is 0x8001E130, and 2147607060 is 0x8001E214. A result in V0 is either 0, meaning no
 /// reason was set, or has bit 31 (0x80000000) set with a reason number in the low bits.
 /// </summary>
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     /// <summary>
     /// Checks the record whose address arrives in A0 and returns the status in V0. The halfword at

@@ -9,7 +9,7 @@ namespace Recompiled;
 /// 2, y offset at 4, advance at 6). A 24-entry array with the same layout sits directly before it.
 /// Each glyph also has a 12-byte record in a parallel array.
 /// </summary>
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static void entry_8001F210(CpuContext c, IMemory m)

@@ -6,7 +6,7 @@ using static RecompOne.Runtime.Dispatch.Dispatcher;
 
 namespace Recompiled;
 
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     /// <summary>
     /// Steps the sector stream whose record is at A0 by one 2048-byte sector. Byte +36 is the

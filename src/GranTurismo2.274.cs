@@ -5,7 +5,7 @@ namespace Recompiled
     using RecompOne.Runtime.Dispatch;
     using RecompOne.Runtime.Memory;
 
-    public static class GranTurismo2
+    public static partial class GranTurismo2
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void entry_80022634(CpuContext c, IMemory m)

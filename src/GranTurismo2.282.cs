@@ -2,7 +2,7 @@ using System;
 
 namespace Recompiled;
 
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     /// <summary>
     /// Copies template records into two structures based at S1, sets flag bytes after them, then

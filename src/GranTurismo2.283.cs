@@ -6,7 +6,7 @@ using System.Runtime.CompilerServices;
 
 namespace Recompiled;
 
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     /// <summary>
     /// Takes S1 as the structure base, S2 as the starting index and T0 as the base of the first

@@ -1,10 +1,8 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Control;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Interrupts;
 using RecompOne.Runtime.Memory;
-using static RecompOne.Runtime.Hle.SystemCalls.SystemCallsHle;
 namespace Recompiled;
 /// <summary>
 /// GeneratedFunction (entry-only slice); callees use Dispatcher.Call.

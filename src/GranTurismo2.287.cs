@@ -1,11 +1,9 @@
 using System.Runtime;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Control;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Interrupts;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.State;
 
 namespace Recompiled;
 

@@ -7,7 +7,7 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 
 namespace Recompiled {
-    public static class GranTurismo2 {
+    public static partial class GranTurismo2 {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void entry_80017784(CpuContext c, IMemory m) {
             // Opens a 32-byte frame holding S0, S1, S2 and RA at SP+16..28. The entry_ methods

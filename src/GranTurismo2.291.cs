@@ -11,7 +11,7 @@ namespace Recompiled
     /// Each routine works only on the emulated registers in c and the memory in m. Values are
     /// passed in and out through registers, as on the emulated processor.
     /// </summary>
-    public static class GranTurismo2
+    public static partial class GranTurismo2
     {
         /// <summary>
         /// The caller must already have lowered SP by 32 and stored S0 at SP+16 and S1 at SP+20,

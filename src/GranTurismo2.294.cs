@@ -10,7 +10,7 @@ namespace Recompiled
     /// Each method takes the CPU state and memory for one routine or a point to resume inside it.
     /// All of them share one 200-byte frame, with S0..S5 and RA saved at SP+168..SP+192.
     /// </summary>
-    public static class GranTurismo2
+    public static partial class GranTurismo2
     {
         // void gt2_main_task07(void)
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -10,7 +10,7 @@ namespace Recompiled {
     /// Each entry point keeps the emulated CPU state in the context and memory it is given;
     /// register values carry across calls through that context.
     /// </summary>
-    public static class GranTurismo2 {
+    public static partial class GranTurismo2 {
         /// <summary>
         /// Walks entries by index, starting from the caller's S1. Each lookup result is checked for
         /// a five-byte tag after its first byte. A type-1 entry has its 34-byte block copied into

@@ -16,7 +16,7 @@ namespace Recompiled;
 /// Each entry_ method is a resume point inside one lookup routine. All of them share a 40-byte
 /// stack frame and expect RA and S0 to S3 saved in it at SP+16 to SP+32.
 /// </summary>
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     /// <summary>
     /// For each index in S1, fetches a record for S2 into S0. The search stops on a null record, a

@@ -2,7 +2,6 @@ using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using GT2Port;
-using static RecompOne.Runtime.RuntimeHelpers;
 
 namespace Recompiled;
 

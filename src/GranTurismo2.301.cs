@@ -9,7 +9,7 @@ namespace Recompiled;
 /// one contract: V1 is the source cursor, A0 the destination cursor and V0 the end mark for V1.
 /// They finish with a two-byte tail copy and a 40-byte frame pop.
 /// </summary>
-public static class GranTurismo2 {
+public static partial class GranTurismo2 {
     /// <summary>
     /// Finishes a two-byte tail copy from V1 to A1, then moves 34 bytes from S2+34 down to S2. If
     /// V1 has not reached V0, the earlier loop still has blocks left, so control goes back to

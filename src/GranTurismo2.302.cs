@@ -4,7 +4,7 @@ using RecompOne.Runtime.Interrupts;
 using RecompOne.Runtime.Memory;
 namespace Recompiled;
 
-public static class GranTurismo2 {
+public static partial class GranTurismo2 {
     /// <summary>
     /// Pops the 296-byte file loader frame. Only valid while SP still points at that frame.
     /// </summary>

@@ -11,7 +11,7 @@ namespace Recompiled;
 /// skip prologue steps and expect the registers and stack frame that an earlier entry would have
 /// set up.
 /// </summary>
-public static class GranTurismo2 {
+public static partial class GranTurismo2 {
     /// <summary>
     /// Searches directory records for a name built from the caller's A2, with S4 pointing at a
     /// state block. A1 is kept in S6 and passed to every sector fetch. On a match V0 points at the

@@ -6,7 +6,7 @@ using RecompOne.Runtime.Memory;
 
 namespace Recompiled;
 
-public static class GranTurismo2 {
+public static partial class GranTurismo2 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void entry_80011400(CpuContext c, IMemory m) {
         // The left/right pair stores T1 as one word at A0+12 even when A0 is not word-aligned.

@@ -10,7 +10,7 @@ namespace Recompiled;
 /// registers, mostly V0. Methods named entry_ plus an address resume the same steps partway
 /// through, so they read registers the skipped steps would have set.
 /// </summary>
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     /// <summary>
     /// Packs a code into V0. From bit 0 up it holds the signed byte at A0+7 in 13 bits, then a

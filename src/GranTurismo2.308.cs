@@ -6,7 +6,7 @@ using RecompOne.Runtime.Interrupts;
 
 namespace Recompiled;
 
-public static class GranTurismo2 {
+public static partial class GranTurismo2 {
     /// <summary>
     /// Builds a list of 8-byte entries at a fixed address from a table of 128-byte records, then
     /// stores the entry count and adds one closing entry. The walk stops only at a record whose end

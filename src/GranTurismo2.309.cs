@@ -8,7 +8,7 @@ using System.Runtime.CompilerServices;
 
 namespace Recompiled;
 
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     /// <summary>
     /// This is the tail of a routine with a 40-byte frame. It restores RA and S0 to S4 from offsets

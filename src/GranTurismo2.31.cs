@@ -7,7 +7,7 @@ using RecompOne.Runtime.Memory;
 
 namespace Recompiled
 {
-    public static class GranTurismo2
+    public static partial class GranTurismo2
     {
         /// <summary>
         /// Sets up the record at A0 for the mode byte in A2. Mode 0 opens channels +36 and +76 from

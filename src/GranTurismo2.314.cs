@@ -4,7 +4,7 @@ using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Interrupts;
 using RecompOne.Runtime.Memory;
 namespace Recompiled {
-    public static class GranTurismo2 {
+    public static partial class GranTurismo2 {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void start(CpuContext c, IMemory m) {
             // The save area is at 0x80091144. A0 and A1 go to 0x8009113C and 0x80091140, S0 to S7

@@ -1,18 +1,14 @@
 using System.Numerics;
 using System.Runtime.CompilerServices;
-using RecompOne.Runtime.Abi;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Overrides;
 using RR = RecompOne.Runtime;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Interrupts;
-using static RecompOne.Runtime.Abi.RegisterNames;
-using static RecompOne.Runtime.Abi.Helpers;
 
 namespace Recompiled;
 
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     // main.race_func1
     [MethodImpl(MethodImplOptions.NoInlining)]

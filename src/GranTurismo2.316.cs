@@ -6,7 +6,7 @@ namespace Recompiled
     using System.Runtime.CompilerServices;
     using static Recompiled.GranTurismo2;
 
-    public static class GranTurismo2
+    public static partial class GranTurismo2
     {
         /// <summary>
         /// Records an entry into a rolling list of at most 10 entries of 20 bytes each at A0+8,

@@ -5,7 +5,7 @@ using RecompOne.Runtime.Memory;
 
 namespace Recompiled;
 
-public static class GranTurismo2 {
+public static partial class GranTurismo2 {
     /// <summary>
     /// Shared tail of the store-a-setting entries. It copies the 16-bit value at S0 + S1*4 + 5440
     /// into S0+26, then unwinds a 48-byte frame. With S1 = 3 the read address is S0 + 5452.

@@ -3,11 +3,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Interrupts;
-using RecompOne.Runtime.Bus;
-using RecompOne.Runtime.Cp0;
-using RecompOne.Runtime.Cop1;
-using RecompOne.Runtime.Cop2;
-using RecompOne.Runtime.Timing;
 
 namespace Recompiled;
 

@@ -7,7 +7,7 @@ using System.Runtime.CompilerServices;
 
 namespace Recompiled
 {
-    public static class GranTurismo2
+    public static partial class GranTurismo2
     {
         /// <summary>
         /// Copies 0x68 bytes from S4+8 into scratch memory and runs three calls on a local buffer.

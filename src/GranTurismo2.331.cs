@@ -8,7 +8,7 @@ using RecompOne.Runtime.Memory;
 
 namespace Recompiled;
 
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     /// <summary>
     /// Counts the halfwords following the signed 16-bit count at A0 that differ from 960. A count

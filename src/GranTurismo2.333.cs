@@ -1,5 +1,4 @@
 using System.Runtime.CompilerServices;
-using RecompOne.Runtime.Addressing;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
 
@@ -9,7 +8,7 @@ namespace Recompiled;
 /// Every routine works on the emulated registers in c and memory in m. Arguments, results and saved
 /// registers pass through c and the emulated stack, never through C# parameters or return values.
 /// </summary>
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
 
     /// <summary>

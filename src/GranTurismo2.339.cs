@@ -2,17 +2,12 @@ using System.Numerics;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.Dispatch.Generated;
 using RecompOne.Runtime.Interrupts;
-using RecompOne.Runtime.Invokers;
-using RecompOne.Runtime.Matrix;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Module;
-using RecompOne.Runtime.Syscall.Generated;
 
 namespace Recompiled;
 
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     /// <summary>
     /// Returns in V0 the width of the string at [A0+28], measured with the data at A1. Digits and

@@ -12,7 +12,7 @@ namespace Recompiled;
 /// registers go to the emulated stack on entry and come back only at the final exit label, so every
 /// path must end there.
 /// </summary>
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     /// <summary>
     /// Phase 0 sets up the block at S1+0x3E0 and returns -1. Phase 1 decides from the halfword at

@@ -10,7 +10,7 @@ namespace Recompiled
     /// Menu screen handlers. A0 selects the mode and the next screen state comes back in V0. Every
     /// path that sets no other value returns -1.
     /// </summary>
-    public static class GranTurismo2
+    public static partial class GranTurismo2
     {
         /// <summary>
         /// These mirror byte, halfword and word stores and loads. LH returns the raw 16 bits, and

@@ -4,7 +4,7 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Interrupts;
 using RecompOne.Runtime.Memory;
 namespace Recompiled;
-public static class GranTurismo2 {
+public static partial class GranTurismo2 {
     /// <summary>
     /// Builds line segments from the object at A0 and the halfword samples at A2. A3 picks the
     /// scale and the source word: nonzero takes ten times the halfword at +46 and the word at +24,

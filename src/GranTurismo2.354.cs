@@ -1,4 +1,3 @@
-using RecompOne.Runtime.CodeCache;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Interrupts;
@@ -12,7 +11,7 @@ namespace Recompiled {
     /// results leave in V0 with V1 as the high word of 64-bit results, and multiplies also set LO
     /// and HI.
     /// </summary>
-    public static class GranTurismo2 {
+    public static partial class GranTurismo2 {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void gt2_main_race_func2D(CpuContext c, IMemory m) {
             long full = (long)(int)c.A0 * (long)(int)c.A1;

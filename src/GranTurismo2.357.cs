@@ -15,7 +15,7 @@ namespace Recompiled {
 /// lookup fails, it retries once with a fourth argument from a helper call. The index comes back in
 /// V0, and -1 (all bits set) means no entry.
 /// </summary>
-public static class GranTurismo2 {
+public static partial class GranTurismo2 {
 
     /// <summary>
     /// Takes the index from the low byte of A1, so bits above 0xFF never reach the lookup. On

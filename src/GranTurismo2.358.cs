@@ -12,7 +12,7 @@ namespace Recompiled
     /// and restored before return. The words at 0x80090000 + 10348, 10352, 10356, 10364 and 10368
     /// hold table pointers. The setup methods here write them and the lookups read them.
     /// </summary>
-    public static class GranTurismo2 {
+    public static partial class GranTurismo2 {
         /// <summary>
         /// This enters partway into a routine and reserves no frame, yet its exit restores S0–S5
         /// and RA from SP+16..40 and releases 48 bytes. The caller's frame must already hold those

@@ -6,7 +6,7 @@ using RecompOne.Runtime.Interrupts;
 
 namespace Recompiled
 {
-    public static class GranTurismo2
+    public static partial class GranTurismo2
     {
         /// <summary>
         /// Scales S6 by a percentage: S6 = S6 * (k + 100) / 100, truncated toward zero, where k is

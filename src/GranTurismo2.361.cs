@@ -9,7 +9,7 @@ namespace Recompiled;
 /// Every method follows the guest calling convention: arguments in A0–A3, a fifth argument at
 /// SP+16, a result in V0, and S0–S7, FP and RA reloaded from the stack frame before returning.
 /// </summary>
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     /// <summary>
     /// Resumes partway through a routine. It relies on a 56-byte frame and saved registers placed

@@ -5,7 +5,7 @@ using RecompOne.Runtime.Interrupts;
 
 namespace Recompiled
 {
-    public static class GranTurismo2
+    public static partial class GranTurismo2
     {
         /// <summary>
         /// Claims voice slots for one note. A0 is an owner record whose +20 and +24 words are read,

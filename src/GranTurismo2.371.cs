@@ -533,9 +533,9 @@ public static partial class GranTurismo2 {
   // set when bit 7 changed or was already set, and A0+353 gets A1 & 0x41.
   [MethodImpl(MethodImplOptions.NoInlining)]
   public static void gt2_switchtable_user01(CpuContext c, IMemory m) {
-    c.V0 = /*[a0+116]*/unchecked((uint)(m.ReadU8(unchecked(c.A0 + unchecked((short)116)))));
-    c.V1 = /*[a0+352]*/unchecked((uint)(m.ReadU8(unchecked(c.A0 + unchecked((short)352)))));
-    m.WriteU8(unchecked(c.A0 + unchecked((short)116)), ((byte)(c.A1)));
+    c.V0 = /*[a0+116]*/unchecked((uint)(m.ReadU8(unchecked(c.A0 + unchecked((uint)(short)116)))));
+    c.V1 = /*[a0+352]*/unchecked((uint)(m.ReadU8(unchecked(c.A0 + unchecked((uint)(short)352)))));
+    m.WriteU8(unchecked(c.A0 + unchecked((uint)(short)116)), ((byte)(c.A1)));
     c.V0 = unchecked(c.V0 ^ c.A1);
     c.V0 = unchecked(c.V0 & 128u);
     if (c.V0 == 0) {
@@ -548,7 +548,7 @@ public static partial class GranTurismo2 {
     }
     // The mask 65 keeps bits 0 and 6 of A1.
     c.V0 = unchecked(c.A1 & (65));
-    m.WriteU8(unchecked(c.A0 + unchecked((short)352)), ((byte)(c.V1)));
-    m.WriteU8(unchecked(c.A0 + unchecked((short)353)), ((byte)(c.V0)));
+    m.WriteU8(unchecked(c.A0 + unchecked((uint)(short)352)), ((byte)(c.V1)));
+    m.WriteU8(unchecked(c.A0 + unchecked((uint)(short)353)), ((byte)(c.V0)));
   }
 }

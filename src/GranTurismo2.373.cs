@@ -4,9 +4,7 @@ using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Interrupts;
 using RecompOne.Runtime.Memory;
 using System.Runtime.CompilerServices;
-using static Recompiled.Functions;
 using static Recompiled.GranTurismo2;
-using static Recompiled.Rom;
 
 namespace Recompiled {
     public static partial class GranTurismo2 {

@@ -8,7 +8,7 @@ namespace Recompiled;
 #pragma warning disable IDE0007, IDE1006
 using System.Runtime.CompilerServices;
 
-public static class GranTurismo2 {
+public static partial class GranTurismo2 {
     /// <summary>
     /// Projects the two 12-byte vertices at A1, offset by the words at A0+32..+40, into records at
     /// SP+16 and SP+48. Clips the segment against five planes when flagged, then writes the two

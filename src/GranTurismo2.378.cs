@@ -13,7 +13,7 @@ namespace Recompiled
 	/// saved registers at SP+32..SP+68, and the same tail that writes the record at S1 and restores
 	/// registers.
 	/// </summary>
-	public static class GranTurismo2
+	public static partial class GranTurismo2
 	{
 		/// <summary>
 		/// Nonzero S3 skips every record write and only restores registers. Zero S3 is replaced by

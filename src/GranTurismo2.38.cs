@@ -5,7 +5,7 @@ using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Interrupts;
 
 namespace Recompiled;
-public static class GranTurismo2 {
+public static partial class GranTurismo2 {
 /// <summary>
 /// For each set bit i of A2, calls 0x8001f7f8 with A0 and the word at A1+280+4*i, then always once
 /// more for slot 32. S0–S4 and RA live in the 40-byte frame.

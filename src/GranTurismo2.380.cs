@@ -10,7 +10,7 @@ namespace Recompiled;
 /// Each method here runs one block of console code against the emulated register file in c and
 /// emulated memory in m, so every effect is a register or memory write.
 /// </summary>
-public static class GranTurismo2 {
+public static partial class GranTurismo2 {
     /// <summary>
     /// Stores one result into a 20-slot row, advances the row and column counters, optionally runs
     /// the per-row handler from a table, then writes the counters back and pops the 72-byte frame.

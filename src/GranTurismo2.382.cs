@@ -10,7 +10,7 @@ namespace Recompiled
     /// V0. Objects keep a function-table address at +0, and their slots are called through
     /// Dispatcher.Call with the object in A0.
     /// </summary>
-    public static class GranTurismo2
+    public static partial class GranTurismo2
     {
         /// <summary>
         /// A0 is compared signed. Below 33 it computes V0 = T0 + 30*(94*A3 + A1 + T1). From 33 to

@@ -7,7 +7,7 @@ using RecompOne.Runtime.Interrupts;
 
 namespace Recompiled
 {
-    public static class GranTurismo2
+    public static partial class GranTurismo2
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         static public void gt2_main_shared_racegtarcade_func5_gte(CpuContext c, IMemory m)

@@ -3,14 +3,11 @@ using System.Numerics;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.Intrinsics;
 using RecompOne.Runtime.Interrupts;
-using RecompOne.Runtime.Exceptions;
-using RecompOne.Runtime.Audio;
 
 namespace Recompiled
 {
-    public static class GranTurismo2
+    public static partial class GranTurismo2
     {
         /// <summary>
         /// Inserts node A1 into the list whose head word is at A0, kept in order of the unsigned

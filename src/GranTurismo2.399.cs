@@ -5,7 +5,7 @@ using RecompOne.Runtime.Interrupts;
 
 namespace Recompiled;
 
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     /// <summary>
     /// Inflates a gzip-wrapped deflate stream whose state block is passed in A0. The block's words

@@ -1,4 +1,3 @@
-using static RecompOne.Runtime.Port.RuntimeStubs;
 namespace Recompiled;
 
 public static partial class GranTurismo2

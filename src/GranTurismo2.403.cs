@@ -7,7 +7,7 @@ namespace Recompiled;
 /// Holds the block decoder as one static method. All working values live in CpuContext fields and
 /// in memory reached through IMemory.
 /// </summary>
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     /// <summary>
     /// Reads a ten-byte header, may skip a zero-terminated byte run, then decodes blocks until one

@@ -9,7 +9,6 @@ namespace Recompiled
     using RecompOne.Runtime.Memory;
     using RecompOne.Runtime.Dispatch;
     using RecompOne.Runtime.Context;
-    using RecompOne.Runtime.Gfx;
     using RecompOne.Runtime.Interrupts;
 
     public static partial class GranTurismo2

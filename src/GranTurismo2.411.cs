@@ -6,7 +6,7 @@ using RecompOne.Runtime.Interrupts;
 
 namespace Recompiled;
 
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     /// <summary>
     /// Decodes a compressed stream described by the state record whose address arrives in V0. It

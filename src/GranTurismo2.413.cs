@@ -1,7 +1,6 @@
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.Exceptions;
 using RecompOne.Runtime.Interrupts;
 using RecompOne.Runtime.Memory;
 using System.Runtime.CompilerServices;
@@ -13,7 +12,7 @@ namespace Recompiled;
 /// IMemory. Any change has to keep the register and memory effects that the guest code around it
 /// expects.
 /// </summary>
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
 	/// <summary>
 	/// Mid-function entry into a block decoder that uses a 2664-byte guest frame. The frame holds

@@ -11,7 +11,7 @@ namespace Recompiled;
 /// Guest code for the block loop of the inflater: header skipping, block headers, stored copies and
 /// code-table setup, with decoding handed to guest routines through the dispatcher.
 /// </summary>
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     /// <summary>
     /// Registers in use: S0 is the state struct, S3 the bit buffer, S1 the valid bit count minus

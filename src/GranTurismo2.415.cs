@@ -1,17 +1,15 @@
 using System.Runtime.CompilerServices;
-using RecompOne.Runtime.CodeCache;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Interrupts;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.SyscallBridge;
 
 namespace Recompiled
 {
     /// <summary>
     /// Gran Turismo 2 (Europe) — MIPS R3000A PS1 to C# recompiled functions.
     /// </summary>
-    public static class GranTurismo2
+    public static partial class GranTurismo2
     {
         /// <summary>
         /// Continues inflating a compressed stream in emulated memory. S0 points to a state block.

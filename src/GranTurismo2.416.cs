@@ -9,7 +9,7 @@ namespace Recompiled;
 /// Host form of guest code working on CPU registers in CpuContext and guest memory in IMemory.
 /// Guest addresses stay as literals.
 /// </summary>
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     /// <summary>
     /// Unpacks blocks until the last-block flag is seen. S0 is the state block, S3/S1 the bit

@@ -7,7 +7,7 @@ namespace Recompiled {
     /// <summary>
     /// Holds routines that each take the CPU context and memory and pass all values through them.
     /// </summary>
-    public static class GranTurismo2 {
+    public static partial class GranTurismo2 {
         /// <summary>
         /// Reads deflate blocks until one whose final flag is set has been handled. The state
         /// address arrives in c.V0. While the loop runs, its fields at +12, +16, +20, +24, +36, +40

@@ -4,7 +4,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Interrupts;
-using RecompOne.Runtime.Hardware;
 
 namespace Recompiled
 {

@@ -1,7 +1,6 @@
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.IO;
 using RecompOne.Runtime.Interrupts;
 using RecompOne.Runtime.Memory;
 using System.Runtime.CompilerServices;

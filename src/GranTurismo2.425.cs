@@ -10,7 +10,7 @@ namespace Recompiled
     /// Holds the block-decoding routine at 0x80084C2C, which works directly on the emulated
     /// register file and memory.
     /// </summary>
-    public static class GranTurismo2
+    public static partial class GranTurismo2
     {
         /// <summary>
         /// Decodes the header and body of one block whose type is in S6 (0 stored, 1 fixed codes, 2

@@ -10,7 +10,7 @@ namespace Recompiled
     /// Static holder for one recompiled routine. All guest state lives in the CpuContext registers
     /// and in emulated memory.
     /// </summary>
-    public static class GranTurismo2
+    public static partial class GranTurismo2
     {
         /// <summary>
         /// Reads one compressed block whose type is in S6: 0 stored, 1 fixed tables, 2 dynamic

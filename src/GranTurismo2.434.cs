@@ -5,7 +5,7 @@ using RecompOne.Runtime.Interrupts;
 using RecompOne.Runtime.Memory;
 using System.Runtime.CompilerServices;
 namespace Recompiled;
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     /// <summary>
     /// Reads the code-length header of a compressed block, builds three decoding tables through the

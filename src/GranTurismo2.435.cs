@@ -6,7 +6,7 @@ using RecompOne.Runtime.Memory;
 
 namespace Recompiled
 {
-    public static class GranTurismo2
+    public static partial class GranTurismo2
     {
 		/// <summary>
 		/// Continues a block decode inside a 2664-byte stack frame it does not allocate; only the

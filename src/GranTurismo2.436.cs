@@ -2,12 +2,7 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.Mmio;
-using RecompOne.Runtime.Rsp;
-using RecompOne.Runtime.Rdp;
-using RecompOne.Runtime.Kernel;
 using RecompOne.Runtime.Interrupts;
-using RecompOne.Runtime.Quarantine;
 using Shim = Recompiled.GranTurismo2;
 using n = Recompiled.GranTurismo2;
 

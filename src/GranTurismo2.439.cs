@@ -1,12 +1,11 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.Lifter;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Interrupts;
 using RecompOne.Runtime;
 namespace Recompiled {
-public static class GranTurismo2 {
+public static partial class GranTurismo2 {
     /// <summary>
     /// Reads the code lengths into the u32 array at [SP+0xA2C], builds two lookup tables, then
     /// either jumps to 0x80084B5C or returns. S3 is the bit buffer, S1 the bit count, S4 the input

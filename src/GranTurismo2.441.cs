@@ -1,5 +1,4 @@
 using System.Runtime.CompilerServices;
-using RecompOne.Runtime.Absolute;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Interrupts;

@@ -1,8 +1,6 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.GlobalLabels;
-using RecompOne.Runtime.Indirect;
 using RecompOne.Runtime.Interrupts;
 using RecompOne.Runtime.Memory;
 

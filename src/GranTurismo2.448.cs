@@ -11,7 +11,7 @@ namespace Recompiled;
 /// later entries repeat the tail of entry_800852B4 instruction for instruction, so a change to that
 /// tail has to be made in all four.
 /// </summary>
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     /// <summary>
     /// Full block: a signed loop test, an optional callback through the word at S0, two calls to

@@ -5,12 +5,12 @@ using RecompOne.Runtime.Interrupts;
 
 namespace Recompiled;
 
-public static class GranTurismo2 {
+public static partial class GranTurismo2 {
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static void entry_80085404(CpuContext c, IMemory m) {
         // S2 selects the path: 0 copies a stored block, 1 builds the fixed tables, and any other
-        // value goes straight to FinishBlock.
+        // value goes straight to FinishBlock_80085404.
         if (c.S2 != 0u) {
             c.V0 = 1u;
             if (c.S2 != c.V0) {
@@ -27,7 +27,7 @@ public static class GranTurismo2 {
             DropBits(c, m, c.V0, 0x8008544Cu, false);
             CopyStoredBlock(c, m);
         }
-        FinishBlock(c, m);
+        FinishBlock_80085404(c, m);
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -38,7 +38,7 @@ public static class GranTurismo2 {
         LoadState(c, m, false);
         MergeNextHalfword(c, m);
         CopyStoredBlock(c, m);
-        FinishBlock(c, m);
+        FinishBlock_80085404(c, m);
     }
 
     // Stored block: reads the length and its complement, then copies that many bytes to the output.
@@ -224,7 +224,7 @@ public static class GranTurismo2 {
     }
 
     // Reads the final-block flag and either continues with the next block or returns to the caller.
-    private static void FinishBlock(CpuContext c, IMemory m) {
+    private static void FinishBlock_80085404(CpuContext c, IMemory m) {
         c.T1 = m.ReadU32(c.SP + 0xa18u);
         c.S6 = c.S3 & 1u;
         // Zero continues at 0x80084B5C. Otherwise the saved registers are restored and the

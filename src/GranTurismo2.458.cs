@@ -11,7 +11,7 @@ namespace Recompiled
     /// Each routine takes the emulated registers in c and the address space in m. It returns
     /// results in registers, mostly V0.
     /// </summary>
-    public static class GranTurismo2
+    public static partial class GranTurismo2
     {
         /// <summary>
         /// T1 must be set before the call, since the callee only sees the register values in c at

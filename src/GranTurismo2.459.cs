@@ -5,7 +5,7 @@ using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Interrupts;
 
 namespace Recompiled {
-    public static class GranTurismo2 {
+    public static partial class GranTurismo2 {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void _padIntPad(CpuContext c, IMemory m) {
             c.V1 = 2148139008u; // 0x800A0000

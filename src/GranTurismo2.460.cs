@@ -1,10 +1,8 @@
-using ImGuiNET;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Interrupts;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Hle;
 
 namespace Recompiled;
 public static partial class GranTurismo2

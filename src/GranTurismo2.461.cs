@@ -9,7 +9,7 @@ namespace Recompiled
     /// at fixed or stored code addresses, and RA is loaded with the return point first because the
     /// callee returns through it.
     /// </summary>
-    public static class GranTurismo2
+    public static partial class GranTurismo2
     {
         /// <summary>
         /// Adds V0 to the cursor in V1 and stores the sum both at T0+4 and in the shared

@@ -1,6 +1,5 @@
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
-using GT2Port.Rendezvous;
 using Recompiled;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;

@@ -11,7 +11,7 @@ namespace Recompiled;
 /// CD_cw builds one 56-byte frame that the entry_ and BIOS_1_OBJ_ methods keep using until
 /// BIOS_1_OBJ_E90 pops it.
 /// </summary>
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     /// <summary>
     /// Sends command A0 with the parameter bytes at A1 and copies the reply to A2 when A2 is

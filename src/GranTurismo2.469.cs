@@ -7,7 +7,7 @@ using RecompOne.Runtime.Memory;
 using static RecompOne.Runtime.Interrupts.Irq;
 using static RecompOne.Runtime.Gte;
 
-public static class GranTurismo2 {
+public static partial class GranTurismo2 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void CD_init(CpuContext c, IMemory m) {
         // The 24-byte frame holds RA at +16, which BIOS_1_OBJ_1320 restores on the normal exit.

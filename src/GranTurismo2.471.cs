@@ -7,7 +7,7 @@ using System.Runtime.CompilerServices;
 
 namespace Recompiled
 {
-    public static class GranTurismo2
+    public static partial class GranTurismo2
     {
         // ── gt2_unknown_task14_0010 ───────────────────────────────────────────
         // emit a padded number field through a character callback

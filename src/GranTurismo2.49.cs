@@ -2,11 +2,7 @@ using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Interrupts;
-using RecompOne.Runtime.Exceptions;
-using RecompOne.Runtime.InternalCalls;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.SavesAndCheckpoints;
-using static RecompOne.Runtime.Context.Regs;
 
 namespace Recompiled {
     public static partial class GranTurismo2 {

@@ -2,7 +2,6 @@
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.Harness;
 using RecompOne.Runtime.Memory;
 
 namespace Recompiled {

@@ -14,7 +14,7 @@ namespace Recompiled
         /// handler call. A caller must name every one it still needs after the refill.
         /// </summary>
         [Flags]
-        private enum InflateSpill
+        private enum InflateSpill_80084AA8
         {
             None = 0,
             V1 = 1,
@@ -144,7 +144,7 @@ namespace Recompiled
             m.WriteU32(c.A0 + 72u, c.S6);
         }
 
-        private static void InflateLoadStream(CpuContext c, IMemory m, bool reloadS6)
+        private static void InflateLoadStream_80084AA8(CpuContext c, IMemory m, bool reloadS6)
         {
             c.S0 = c.V0;
             c.S4 = m.ReadU32(c.S0 + 12u);
@@ -167,7 +167,7 @@ namespace Recompiled
             InflateSaveStream(c, m, c.S4);
             c.RA = returnAddress;
             Dispatcher.Call(c, m, c.V0);
-            InflateLoadStream(c, m, reloadS6);
+            InflateLoadStream_80084AA8(c, m, reloadS6);
         }
 
         /// <summary>
@@ -176,7 +176,7 @@ namespace Recompiled
         /// S1=2 (18 bits); taking 5 leaves S1=-3; adding 16 gives 13, the next halfword lands at
         /// bit 13, and 29 bits are valid with S1=13.
         /// </summary>
-        private static void InflateRefill(CpuContext c, IMemory m, uint returnAddress, bool reloadS6 = true, InflateSpill spill = InflateSpill.None)
+        private static void InflateRefill(CpuContext c, IMemory m, uint returnAddress, bool reloadS6 = true, InflateSpill_80084AA8 spill = InflateSpill_80084AA8.None)
         {
             if ((int)c.S1 >= 0) {
                 return;
@@ -190,31 +190,31 @@ namespace Recompiled
                 InflateSaveStream(c, m, c.S5);
                 // A dispatched handler may overwrite any scratch register, so the caller's live V1
                 // and A1–A3 are spilled to fixed frame slots and read back afterwards.
-                if ((spill & InflateSpill.V1) != 0) {
+                if ((spill & InflateSpill_80084AA8.V1) != 0) {
                     m.WriteU32(c.SP + 2608u, c.V1);
                 }
-                if ((spill & InflateSpill.A1) != 0) {
+                if ((spill & InflateSpill_80084AA8.A1) != 0) {
                     m.WriteU32(c.SP + 2612u, c.A1);
                 }
-                if ((spill & InflateSpill.A2) != 0) {
+                if ((spill & InflateSpill_80084AA8.A2) != 0) {
                     m.WriteU32(c.SP + 2616u, c.A2);
                 }
-                if ((spill & InflateSpill.A3) != 0) {
+                if ((spill & InflateSpill_80084AA8.A3) != 0) {
                     m.WriteU32(c.SP + 2620u, c.A3);
                 }
                 c.RA = returnAddress;
                 Dispatcher.Call(c, m, c.V0);
-                InflateLoadStream(c, m, reloadS6);
-                if ((spill & InflateSpill.A3) != 0) {
+                InflateLoadStream_80084AA8(c, m, reloadS6);
+                if ((spill & InflateSpill_80084AA8.A3) != 0) {
                     c.A3 = m.ReadU32(c.SP + 2620u);
                 }
-                if ((spill & InflateSpill.A2) != 0) {
+                if ((spill & InflateSpill_80084AA8.A2) != 0) {
                     c.A2 = m.ReadU32(c.SP + 2616u);
                 }
-                if ((spill & InflateSpill.A1) != 0) {
+                if ((spill & InflateSpill_80084AA8.A1) != 0) {
                     c.A1 = m.ReadU32(c.SP + 2612u);
                 }
-                if ((spill & InflateSpill.V1) != 0) {
+                if ((spill & InflateSpill_80084AA8.V1) != 0) {
                     c.V1 = m.ReadU32(c.SP + 2608u);
                 }
             }
@@ -228,7 +228,7 @@ namespace Recompiled
         /// Writes the given length V1+1 times, starting at code-length slot S2, and advances S2 and
         /// A1 with it. Example: code 16 with extra bits 1 gives V1=3, so four copies are written.
         /// </summary>
-        private static void InflateRepeatLength(CpuContext c, IMemory m, uint length)
+        private static void InflateRepeatLength_80084AA8(CpuContext c, IMemory m, uint length)
         {
             c.T1 = uint.MaxValue;
             c.V0 = c.S2 << 2;
@@ -290,7 +290,7 @@ namespace Recompiled
                     c.T0 = m.ReadU32(c.SP + 2604u);
                     c.V0 = c.V0 << 2;
                     c.V1 = c.T0 + c.V0;
-                    InflateRefill(c, m, 2148028020u, true, InflateSpill.V1 | InflateSpill.A1);
+                    InflateRefill(c, m, 2148028020u, true, InflateSpill_80084AA8.V1 | InflateSpill_80084AA8.A1);
                     c.S2 = c.S2 + 1u;
                     c.V0 = (uint)((int)c.S2 < (int)c.A1 ? 1 : 0);
                     m.WriteU32(c.V1, c.S6);
@@ -369,7 +369,7 @@ namespace Recompiled
                     c.V1 = (uint)m.ReadU8(c.A2 + 6u);
                     c.S1 = c.S1 - c.V1;
                     c.S3 = c.S3 >> ((int)c.V1 & 31);
-                    InflateRefill(c, m, 2148028440u, true, InflateSpill.A1 | InflateSpill.A2 | InflateSpill.A3);
+                    InflateRefill(c, m, 2148028440u, true, InflateSpill_80084AA8.A1 | InflateSpill_80084AA8.A2 | InflateSpill_80084AA8.A3);
                     c.V1 = (uint)m.ReadU16(c.A2 + 4u);
                     c.V0 = (uint)((int)c.V1 < 16 ? 1 : 0);
                     // Values 0–15 are lengths themselves and also become the previous length in
@@ -388,10 +388,10 @@ namespace Recompiled
                             // Repeat the previous length
                             c.S1 = c.S1 - 2u;
                             c.S3 = c.S3 >> 2;
-                            InflateRefill(c, m, 2148028616u, true, InflateSpill.A1 | InflateSpill.A3);
+                            InflateRefill(c, m, 2148028616u, true, InflateSpill_80084AA8.A1 | InflateSpill_80084AA8.A3);
                             // Code 16 repeats the previous length 3 to 6 times.
                             c.V1 = c.S6 + 2u;
-                            InflateRepeatLength(c, m, c.A3);
+                            InflateRepeatLength_80084AA8(c, m, c.A3);
                         } else {
                             c.V0 = 17u;
                             // The 7-bit count for code 18 is taken here; the code 17 branch
@@ -402,18 +402,18 @@ namespace Recompiled
                                 c.S6 = c.S3 & 7u;
                                 c.S1 = c.S1 - 3u;
                                 c.S3 = c.S3 >> 3;
-                                InflateRefill(c, m, 2148028816u, true, InflateSpill.A1);
+                                InflateRefill(c, m, 2148028816u, true, InflateSpill_80084AA8.A1);
                                 // Code 17 writes 3 to 10 zero lengths.
                                 c.V1 = c.S6 + 2u;
-                                InflateRepeatLength(c, m, 0u);
+                                InflateRepeatLength_80084AA8(c, m, 0u);
                             } else {
                                 // Long run of zero lengths
                                 c.S1 = c.S1 - 7u;
                                 c.S3 = c.S3 >> 7;
-                                InflateRefill(c, m, 2148028996u, true, InflateSpill.A1);
+                                InflateRefill(c, m, 2148028996u, true, InflateSpill_80084AA8.A1);
                                 // Code 18 writes 11 to 138 zero lengths.
                                 c.V1 = c.S6 + 10u;
-                                InflateRepeatLength(c, m, 0u);
+                                InflateRepeatLength_80084AA8(c, m, 0u);
                             }
                             // After a zero run the previous length becomes zero, so a following
                             // code 16 repeats zeros.

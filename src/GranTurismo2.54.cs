@@ -1,12 +1,10 @@
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Exceptions;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.MMIO;
 using RecompOne.Runtime.Interrupts;
 
 namespace Recompiled;
-public static class GranTurismo2 {
+public static partial class GranTurismo2 {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static void entry_8002C960(CpuContext c, IMemory m) {
         c.A0 = c.SP + 32;

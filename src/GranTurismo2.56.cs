@@ -6,7 +6,7 @@ using RecompOne.Runtime.Memory;
 namespace Recompiled
 {
     /// <summary>Static recompiled functions.</summary>
-    public static class GranTurismo2
+    public static partial class GranTurismo2
     {
         /// <summary>
         /// Draws a block of heads-up display rows and the mode figure, then runs the per-mode

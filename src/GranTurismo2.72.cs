@@ -8,7 +8,7 @@ namespace Recompiled {
     /// A0 to A3, the result leaves in V0, and any saved registers a routine uses are restored
     /// before it returns.
     /// </summary>
-    public static class GranTurismo2 {
+    public static partial class GranTurismo2 {
         /// <summary>
         /// A0 is the destination and A1 is the car. The destination gets 104 bytes from car+1536,
         /// then the first 28 bytes of each 104-byte block at car+1120, stored at 104, 132, 160 and

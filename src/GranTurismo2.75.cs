@@ -9,7 +9,7 @@ using RecompOne.Runtime.Memory;
 
 namespace Recompiled;
 
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     /// <summary>
     /// Sets car A0 to state A1 and sends the matching sound command. Returns 1 in V0 once the state

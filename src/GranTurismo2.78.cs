@@ -2,10 +2,8 @@ using System.Runtime.CompilerServices;
 using System.Numerics;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.Gte;
 using RecompOne.Runtime.Interrupts;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.SystemCallbacks;
 
 namespace Recompiled;
 

@@ -4,7 +4,7 @@ using RecompOne.Runtime.Interrupts;
 using RecompOne.Runtime.Dispatch;
 
 namespace Recompiled {
-    public static class GranTurismo2 {
+    public static partial class GranTurismo2 {
         /// <summary>
         /// Prepares the course block passed in A0. It stores A0 in a global slot that the other
         /// routines here read back. It turns slot offsets into addresses and fills the derived

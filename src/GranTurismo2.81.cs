@@ -9,7 +9,7 @@ using RecompOne.Runtime.Memory;
 /// Each routine here works on the register file in CpuContext and the memory image in IMemory. This
 /// one returns S0–S7, FP, SP and RA as it received them.
 /// </summary>
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     /// <summary>
     /// Per-frame pass over A1 car records starting at A0. Records are 2880 bytes apart, and most

@@ -6,7 +6,7 @@ using RecompOne.Runtime.Interrupts;
 
 namespace Recompiled;
 
-public static class GranTurismo2 {
+public static partial class GranTurismo2 {
     /// <summary>
     /// Tries whole degrees from -45 to 45 and returns in V0 the angle with the highest score from
     /// the second call, in units of 4096 per turn. A score must be strictly greater to win, so ties

@@ -1,6 +1,5 @@
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.Exceptions;
 using RecompOne.Runtime.Interrupts;
 using RecompOne.Runtime.Memory;
 

@@ -4,7 +4,7 @@ using global::RecompOne.Runtime.Dispatch;
 using global::RecompOne.Runtime.Interrupts;
 using global::RecompOne.Runtime.Memory;
 namespace Recompiled {
-    public static class GranTurismo2 {
+    public static partial class GranTurismo2 {
         /// <summary>
         /// Recomputes +0x604 for the car in A0, updates bit 0 of +0x78D, makes at most one update
         /// call chosen by the bands below, then a final call. A1 is passed on unchanged as the

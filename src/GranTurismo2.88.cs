@@ -3,7 +3,7 @@ namespace Recompiled {
     /// Each routine takes its arguments in A0 to A3, returns its result in V0, and saves and
     /// restores any S registers it uses around its own stack frame.
     /// </summary>
-    public static class GranTurismo2 {
+    public static partial class GranTurismo2 {
         /// <summary>
         /// Runs S7 car records starting at A0, 2880 bytes apart, each with a sub-record at +44,
         /// through five loops in a fixed order. A count of zero or less skips every loop but still

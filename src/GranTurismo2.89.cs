@@ -1,7 +1,7 @@
 #nullable disable
 namespace Recompiled
 {
-    public static class GranTurismo2
+    public static partial class GranTurismo2
     {
         /// <summary>
         /// This switches mode for the state at A0, using A1 as the value stored at 1544 and A2 as

@@ -1,9 +1,7 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Constants;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.IO;
 using RecompOne.Runtime.Interrupts;
 
 namespace Recompiled;

@@ -1,17 +1,13 @@
 using System.Runtime.CompilerServices;
-using RecompOne.Runtime.Console;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Cop0;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Interrupts;
-using RecompOne.Runtime.Io;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Value;
 using RecompOne;
 
 namespace Recompiled;
 
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void entry_80040F30(CpuContext c, IMemory m)

@@ -5,7 +5,7 @@ using RecompOne.Runtime.Interrupts;
 using RecompOne.Runtime.Memory;
 
 namespace Recompiled {
-    public static class GranTurismo2 {
+    public static partial class GranTurismo2 {
         /// <summary>
         /// Builds push-apart forces between overlapping cars. A0 points at car records 2880 bytes
         /// apart and A1 holds the count. Every compare against the count is signed, so a count of

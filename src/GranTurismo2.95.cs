@@ -8,7 +8,7 @@ namespace Recompiled;
 /// Each routine takes the emulated CPU state and memory. Arguments arrive in A0–A3, and results
 /// leave in V0. Saved registers are spilled to the emulated stack and restored before return.
 /// </summary>
-public static class GranTurismo2 {
+public static partial class GranTurismo2 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void entry_80041A28(CpuContext c, IMemory m) {
         c.SP = c.SP - 24u;

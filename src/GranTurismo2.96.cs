@@ -1,10 +1,8 @@
 namespace Recompiled;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Helpers;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Interrupts;
-using static RecompOne.Runtime.Helpers.Kernel;
 public static partial class GranTurismo2
 {
     /// <summary>

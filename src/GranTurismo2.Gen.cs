@@ -4,9 +4,7 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime;
-using RecompOne.Runtime.Intrinsics;
 using RecompOne.Runtime.Interrupts;
-using RecompOne.Runtime.Exceptions;
 
 namespace Recompiled
 {
@@ -15,7 +13,7 @@ namespace Recompiled
     /// in stack words from SP+16 up, and called routines return in V0. Saved registers are stored
     /// on entry and reloaded before return.
     /// </summary>
-    public static class GranTurismo2
+    public static partial class GranTurismo2
     {
         /// <summary>
         /// Fills the record at A0 from the 12-byte block at A1. The low byte of A2 divides 409600

@@ -1,12 +1,11 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Decl;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Memory;
 
 namespace Recompiled
 {
-    public static class GranTurismo2
+    public static partial class GranTurismo2
     {
         /// <summary>
         /// Stores a fixed address into the first word at A0, then calls the next routine with the

@@ -1,11 +1,7 @@
 using System.Runtime.CompilerServices;
-using RecompOne.Runtime.Cia0;
-using RecompOne.Runtime.Cop2;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.Fpu;
 using RecompOne.Runtime.Interrupts;
-using RecompOne.Runtime.Jit;
 using RecompOne.Runtime.Memory;
 
 namespace Recompiled;

@@ -14,7 +14,7 @@ namespace Recompiled;
 /// Selection objects hold an sbyte at +28 that gates every routine, a position at +17, a list
 /// pointer at +36 and a flag at +356.
 /// </summary>
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     /// <summary>
     /// Appends an entry while the counter at +9000 is below the short at +9002. It returns 0 and

@@ -4,7 +4,7 @@ namespace Recompiled
     using RecompOne.Runtime.Dispatch;
     using RecompOne.Runtime.Memory;
 
-    public static class GranTurismo2
+    public static partial class GranTurismo2
     {
         // func_80010000_gt2_01
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

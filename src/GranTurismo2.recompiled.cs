@@ -6,7 +6,7 @@ using RecompOne.Runtime;
 
 namespace Recompiled;
 
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static void entry_80020110(CpuContext c, IMemory m)

@@ -54,7 +54,7 @@ public static partial class GranTurismo2
             return;
         }
 
-        CallStreamHook(c, m, 2148029176u, true);
+        CallStreamHook_800851E4(c, m, 2148029176u, true);
         c.A0 = c.S0;
         c.A1 = c.SP + 40u;
         c.A2 = m.ReadU32(c.SP + 2600u);
@@ -76,7 +76,7 @@ public static partial class GranTurismo2
         c.RA = 2148029284u;
         Dispatcher.Call(c, m, 2148023808u);
 
-        CallStreamHook(c, m, 2148029332u, true);
+        CallStreamHook_800851E4(c, m, 2148029332u, true);
         c.A0 = c.S0;
         c.A3 = 0u;
         c.V0 = 2148139008u;
@@ -102,7 +102,7 @@ public static partial class GranTurismo2
         Dispatcher.Call(c, m, 2148023808u);
 
         // S6 is not reloaded here because both paths below replace it.
-        CallStreamHook(c, m, 2148030404u, false);
+        CallStreamHook_800851E4(c, m, 2148030404u, false);
         c.A0 = c.S0;
         // Registers are stored into the block before the call and read back after, so the working
         // state is whatever the callee leaves there.
@@ -144,7 +144,7 @@ public static partial class GranTurismo2
 
     // Calls the optional callback held in the state block at $s0, saving the
     // working registers into the block before and reloading them afterwards.
-    private static void CallStreamHook(CpuContext c, IMemory m, uint returnAddress, bool reloadS6)
+    private static void CallStreamHook_800851E4(CpuContext c, IMemory m, uint returnAddress, bool reloadS6)
     {
         c.V0 = m.ReadU32(c.S0);
         c.A0 = c.S0;

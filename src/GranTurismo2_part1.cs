@@ -3,7 +3,6 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.HLE;
 using RecompOne.Runtime.Interrupts;
 using RecompOne.Runtime.Memory;
 namespace Recompiled

@@ -1,7 +1,7 @@
 using System;
 namespace Recompiled;
 
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     /// <summary>
     /// Sets S0 = max(S2 - 138, 0) and A3 = S3 - 120, then runs the positioning sequence.

@@ -6,7 +6,7 @@ using RecompOne.Runtime.Memory;
 
 namespace Recompiled;
 
-public static class GranTurismo2 {
+public static partial class GranTurismo2 {
 	/// <summary>
 	/// Copies 49152 bytes from S0 to 2149463536 (2149449728 + 13808), then 573440 bytes into
 	/// 2148177872 from a source offset by a word in the copied block, then calls 2147549736. SP is
@@ -15,7 +15,7 @@ public static class GranTurismo2 {
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] public static void entry_800102F8(CpuContext c, IMemory m) {
 		// Saves RA in that frame at SP+20; the epilogue reloads it from there.
 		m.WriteU32(c.SP + 20u, c.RA);
-		c.A1 = UInt32.Zero;
+		c.A1 = 0u;
 		// The call gets A1 = 0 and this return address. S0 is read as the copy source after it and
 		// is not set anywhere in this method.
 		c.RA = 2147549956u;
@@ -26,7 +26,7 @@ public static class GranTurismo2 {
 		// in either one sends the copy to the left/right path.
 		c.V0 = c.S0 | c.V1;
 		c.V0 = c.V0 & 3u;
-		if (c.V0 == UInt32.Zero) {
+		if (c.V0 == 0u) {
 			// 49152 bytes is 3072 passes of 16. The loop exits only on exact equality, so the
 			// length must stay a multiple of 16.
 			c.V0 = 49152u;
@@ -97,7 +97,7 @@ public static class GranTurismo2 {
 		c.V1 = c.V0 + c.A0;
 		c.V0 = c.V1 | c.A0;
 		c.V0 = c.V0 & 3u;
-		if (c.V0 == UInt32.Zero) {
+		if (c.V0 == 0u) {
 			c.V0 = 524288u;
 			// 524288 | 49152 = 573440 bytes, or 35840 passes. An offset below that makes the
 			// ranges overlap. Copying upward with a gap of 0 or at least 2048 reads each chunk
@@ -163,14 +163,14 @@ public static class GranTurismo2 {
 	/// address on entry.
 	/// </summary>
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] public static void entry_800102FC(CpuContext c, IMemory m) {
-		c.A1 = UInt32.Zero;
+		c.A1 = 0u;
 		c.RA = 2147549956u;
 		Dispatcher.Call(c, m, 2147866576u);
 		c.V0 = 2149449728u;
 		c.V1 = c.V0 + 13808u;
 		c.V0 = c.S0 | c.V1;
 		c.V0 = c.V0 & 3u;
-		if (c.V0 == UInt32.Zero) {
+		if (c.V0 == 0u) {
 			c.V0 = 49152u;
 			c.V0 = c.S0 + c.V0;
 			while (true) {
@@ -224,7 +224,7 @@ public static class GranTurismo2 {
 		c.V1 = c.V0 + c.A0;
 		c.V0 = c.V1 | c.A0;
 		c.V0 = c.V0 & 3u;
-		if (c.V0 == UInt32.Zero) {
+		if (c.V0 == 0u) {
 			c.V0 = 524288u;
 			c.V0 = c.V0 | 49152u;
 			c.V0 = c.V1 + c.V0;
@@ -283,12 +283,12 @@ public static class GranTurismo2 {
 	/// the rest matches entry_800102F8.
 	/// </summary>
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] public static void entry_80010300(CpuContext c, IMemory m) {
-		c.A1 = UInt32.Zero;
+		c.A1 = 0u;
 		c.V0 = 2149449728u;
 		c.V1 = c.V0 + 13808u;
 		c.V0 = c.S0 | c.V1;
 		c.V0 = c.V0 & 3u;
-		if (c.V0 == UInt32.Zero) {
+		if (c.V0 == 0u) {
 			c.V0 = 49152u;
 			c.V0 = c.S0 + c.V0;
 			while (true) {
@@ -342,7 +342,7 @@ public static class GranTurismo2 {
 		c.V1 = c.V0 + c.A0;
 		c.V0 = c.V1 | c.A0;
 		c.V0 = c.V0 & 3u;
-		if (c.V0 == UInt32.Zero) {
+		if (c.V0 == 0u) {
 			c.V0 = 524288u;
 			c.V0 = c.V0 | 49152u;
 			c.V0 = c.V1 + c.V0;
@@ -401,7 +401,7 @@ public static class GranTurismo2 {
 	/// S0 the source on entry.
 	/// </summary>
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] public static void entry_80010314(CpuContext c, IMemory m) {
-		if (c.V0 == UInt32.Zero) {
+		if (c.V0 == 0u) {
 			c.V0 = 49152u;
 			c.V0 = c.S0 + c.V0;
 			while (true) {
@@ -455,7 +455,7 @@ public static class GranTurismo2 {
 		c.V1 = c.V0 + c.A0;
 		c.V0 = c.V1 | c.A0;
 		c.V0 = c.V0 & 3u;
-		if (c.V0 == UInt32.Zero) {
+		if (c.V0 == 0u) {
 			c.V0 = 524288u;
 			c.V0 = c.V0 | 49152u;
 			c.V0 = c.V1 + c.V0;
@@ -549,7 +549,7 @@ public static class GranTurismo2 {
 		c.V1 = c.V0 + c.A0;
 		c.V0 = c.V1 | c.A0;
 		c.V0 = c.V0 & 3u;
-		if (c.V0 == UInt32.Zero) {
+		if (c.V0 == 0u) {
 			c.V0 = 524288u;
 			c.V0 = c.V0 | 49152u;
 			c.V0 = c.V1 + c.V0;

@@ -4,7 +4,7 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Dispatch;
 
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     /// <summary>
     /// The 88-byte frame holds callee-saved registers at 48-84 and the result word at 44, which

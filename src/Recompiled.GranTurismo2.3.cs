@@ -1,5 +1,4 @@
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Controller;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Interrupts;
@@ -10,7 +9,7 @@ namespace Recompiled;
 /// <summary>
 /// Natively rebuilt routines operating on a shared CPU context and emulated memory.
 /// </summary>
-public static class GranTurismo2
+public static partial class GranTurismo2
 {
     // function entry_80084dfc @ 80084DFC
     [MethodImpl(MethodImplOptions.NoInlining)]

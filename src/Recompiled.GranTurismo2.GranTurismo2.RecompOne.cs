@@ -10,7 +10,7 @@ namespace Recompiled
     /// Each routine takes the register context and memory. Arguments arrive in A0-A3, a result
     /// leaves in V0, and every SP frame must be released by exactly the amount it was allocated.
     /// </summary>
-    public static class GranTurismo2
+    public static partial class GranTurismo2
     {
         /// <summary>
         /// Draws the visible window of a list. Offsets from A0: 0 item count, 4 visible rows, 6

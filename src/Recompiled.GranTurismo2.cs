@@ -4,7 +4,7 @@ using RecompOne.Runtime.Interrupts;
 using RecompOne.Runtime.Memory;
 
 namespace Recompiled {
-public static class GranTurismo2 {
+public static partial class GranTurismo2 {
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static void entry_80016598(CpuContext c, IMemory m) { // gt2_packet_write_named_id_header

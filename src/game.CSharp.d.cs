@@ -2,7 +2,6 @@ using System.Net.Http;
 using System.Numerics;
 using System.Text.Json;
 using System.Text.Json.Serialization;
-using ImGuiNET;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Interrupts;

@@ -7,7 +7,7 @@ using System.Runtime.CompilerServices;
 
 namespace Recompiled
 {
-    public static class GranTurismo2
+    public static partial class GranTurismo2
     {
         /// <summary>
         /// Entered where an input word is merged into the bit buffer. Takes a 16-bit byte count and

@@ -1,7 +1,5 @@
 using System.Runtime.CompilerServices;
 using System.Net.Sockets;
-using ImGuiNET;
-using GT2Port.Rendezvous;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Interrupts;

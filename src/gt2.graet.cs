@@ -3,12 +3,10 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Interrupts;
 using RecompOne.Runtime.Dispatch;
 using System.Runtime.CompilerServices;
-using RecompOne.Runtime.Control;
-using RecompOne.Runtime.Portability;
 
 namespace Recompiled;
 
-public static class GranTurismo2 {
+public static partial class GranTurismo2 {
     /// <summary>
     /// Fills the block whose address is in A3 and arms a resume point. V0 ends as 1 when execution
     /// resumes with any result other than 0 or 1, and 0 otherwise.

@@ -5,7 +5,7 @@ using RecompOne.Runtime.Interrupts;
 using RecompOne.Runtime.Memory;
 namespace Recompiled
 {
-    public static class GranTurismo2
+    public static partial class GranTurismo2
     {
         /// <summary>
         /// For vehicle A0 and slot A1, this updates four 28-byte records starting at 0x1F800004 +

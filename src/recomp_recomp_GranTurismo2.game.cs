@@ -2,7 +2,6 @@ using System.Numerics;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Context;
-using ImGuiNET;
 
 namespace Recompiled;
 

@@ -9,7 +9,7 @@ namespace Recompiled {
     /// In all four methods S2 is the base of the per-object bytes at +256 to +268, and S0 carries
     /// flag bits on entry. V0, V1, A0 to A3 and T0 are scratch.
     /// </summary>
-    public static class GranTurismo2 {
+    public static partial class GranTurismo2 {
         // fn: func_80010BB4
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_80010BB4(CpuContext c, IMemory m) {

@@ -1,0 +1,72 @@
+using System.Reflection;
+using System.Text.RegularExpressions;
+using Recompiled;
+using RecompOne.Runtime.Context;
+using RecompOne.Runtime.Dispatch;
+using RecompOne.Runtime.Memory;
+
+namespace GT2Port;
+
+/// <summary>
+/// The port's start: sets up the console stand-in, registers the routines and runs the game's
+/// entry.
+/// </summary>
+public static class Boot
+{
+    /// <summary>The six overlays; each loads at 0x80010000.</summary>
+    public static IReadOnlyList<IOverlay> Overlays { get; } =
+    [
+        new Gt2_01DispatchTable(), new Gt2_02DispatchTable(), new Gt2_03DispatchTable(),
+        new Gt2_04DispatchTable(), new Gt2_05DispatchTable(), new Gt2_06DispatchTable(),
+    ];
+
+    // A name that carries its address: func_80012345, entry_80012345, setjmp_resume_80012345,
+    // entry_80012345_main. An overlay suffix such as _gt2_04 does not match.
+    private static readonly Regex AddressName = new(@"^[a-z]+(?:_[a-z]+)*_(8[0-9A-Fa-f]{7})(?:_main)?$");
+
+    private static bool registered;
+
+    public static int Main(string[] args)
+    {
+        var m = new ConsoleMemory();
+        // The BIOS leaves SP at the top of RAM.
+        var c = new CpuContext { SP = 0x801FFFF0 };
+        Register();
+        try
+        {
+            GranTurismo2.start(c, m);
+            Console.WriteLine("start returned");
+            return 0;
+        }
+        catch (MissingRoutineException e)
+        {
+            Console.WriteLine($"Boot stopped: this build holds no routine at 0x{e.Address:X8}");
+            return 1;
+        }
+    }
+
+    /// <summary>
+    /// Registers the overlay tables and every resident routine whose name carries an address
+    /// outside all overlays.
+    /// </summary>
+    public static void Register()
+    {
+        if (registered)
+            return;
+        registered = true;
+        foreach (var overlay in Overlays)
+            Dispatcher.RegisterOverlay(overlay);
+        foreach (var method in typeof(GranTurismo2).GetMethods(BindingFlags.Public | BindingFlags.Static))
+        {
+            var match = AddressName.Match(method.Name);
+            var parameters = method.GetParameters();
+            if (!match.Success || parameters.Length != 2 || parameters[0].ParameterType != typeof(CpuContext)
+                || parameters[1].ParameterType != typeof(IMemory))
+                continue;
+            uint address = Convert.ToUInt32(match.Groups[1].Value, 16);
+            if (Overlays.Any(o => address >= o.Base && address < o.Base + o.Size))
+                continue;
+            Dispatcher.Register(address, method.CreateDelegate<Action<CpuContext, IMemory>>());
+        }
+    }
+}
