@@ -1,5 +1,7 @@
+using System.Net;
 using System.Reflection;
 using System.Text.RegularExpressions;
+using GT2Port.Multiplayer;
 using Recompiled;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
@@ -26,8 +28,18 @@ public static class Boot
 
     private static bool registered;
 
+    /// <summary>
+    /// With no options boots alone; with <c>--host PORT --course CODE --car CODE</c> or
+    /// <c>--join ADDRESS:PORT --car CODE</c> forms the room first, prints it, and boots in it.
+    /// </summary>
     public static int Main(string[] args)
     {
+        if (args.Length > 0)
+        {
+            MultiplayerRoom.Current = OpenRoom(args);
+            if (MultiplayerRoom.Current == null)
+                return 2;
+        }
         var m = new ConsoleMemory();
         // The BIOS leaves SP at the top of RAM.
         var c = new CpuContext { SP = 0x801FFFF0 };
@@ -43,6 +55,42 @@ public static class Boot
             Console.WriteLine($"Boot stopped: this build holds no routine at 0x{e.Address:X8}");
             return 1;
         }
+    }
+
+    /// <summary>Forms the room the options ask for and prints it; null when the options are refused.</summary>
+    private static MultiplayerRoom OpenRoom(string[] args)
+    {
+        string Option(string name) => Array.IndexOf(args, name) is int i and >= 0 && i + 1 < args.Length ? args[i + 1] : null;
+        string host = Option("--host"), join = Option("--join"), course = Option("--course"), car = Option("--car");
+        if (host != null && (course == null || !CourseTable.TryFind(course, out _)))
+        {
+            Console.WriteLine($"Unknown course '{course}'. The courses: {string.Join(", ", CourseTable.All.Select(c => c.Code))}");
+            return null;
+        }
+        MultiplayerRoom room;
+        if (host != null && join == null && car != null && int.TryParse(host, out int port))
+        {
+            var link = new UdpGameLink(port);
+            Console.WriteLine($"Hosting on port {link.BoundPort}, waiting for a guest");
+            room = MultiplayerRoom.Host(link, course, car);
+        }
+        else if (join != null && host == null && car != null && IPEndPoint.TryParse(join, out var address))
+            room = MultiplayerRoom.Join(new UdpGameLink(0), address, car);
+        else
+        {
+            Console.WriteLine("Options: --host PORT --course CODE --car CODE | --join ADDRESS:PORT --car CODE");
+            return null;
+        }
+        // The host waits for its guest; the guest until it is welcomed, refused or left unanswered.
+        if (room.Form(TimeSpan.MaxValue))
+        {
+            Console.WriteLine($"Room: {room.Phase}, course {CourseTable.DisplayName(room.CourseCode)}, "
+                + $"host car {room.HostCar}, guest car {room.GuestCar}");
+            return room;
+        }
+        Console.WriteLine($"Room: {room.Phase}");
+        room.Dispose();
+        return null;
     }
 
     /// <summary>
