@@ -25,18 +25,35 @@ public sealed class ConsoleMemory : IMemory
         throw new InvalidOperationException($"No memory at 0x{address:X8}");
     }
 
-    public byte ReadU8(uint address) => Locate(address, 1)[0];
+    // The device registers the routines poll read idle and ready whatever was written there: the
+    // GPU status (0x1F801814) with its ready bits 26-28 set, each DMA channel's control word
+    // (0x1F801088 + 0x10 * channel) with its busy and start bits 24 and 28 clear, and the CD-ROM's
+    // interrupt flags (low bits of 0x1F801803) with nothing pending.
+    private static uint Ready(uint address, uint value)
+    {
+        uint word = address & 0x1FFFFFFC;
+        int shift = (int)(address & 3) * 8;
+        if (word == 0x1F801814)
+            return value | 0x1C000000u >> shift;
+        if (word >= 0x1F801088 && word <= 0x1F8010E8 && (word & 0xF) == 8)
+            return value & ~(0x11000000u >> shift);
+        if (word == 0x1F801800)
+            return value & ~(0x07000000u >> shift);
+        return value;
+    }
+
+    public byte ReadU8(uint address) => (byte)Ready(address, Locate(address, 1)[0]);
 
     public ushort ReadU16(uint address)
     {
         var s = Locate(address, 2);
-        return (ushort)(s[0] | s[1] << 8);
+        return (ushort)Ready(address, (uint)(s[0] | s[1] << 8));
     }
 
     public uint ReadU32(uint address)
     {
         var s = Locate(address, 4);
-        return (uint)(s[0] | s[1] << 8 | s[2] << 16 | s[3] << 24);
+        return Ready(address, (uint)(s[0] | s[1] << 8 | s[2] << 16 | s[3] << 24));
     }
 
     public void WriteU8(uint address, byte value) => Locate(address, 1)[0] = value;
