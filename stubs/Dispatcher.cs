@@ -15,6 +15,16 @@ public sealed class MissingRoutineException(uint address)
     public uint Address { get; } = address;
 }
 
+/// <summary>
+/// Thrown by a longjmp once the registers are restored: unwinds to the dispatcher call that
+/// returns to <see cref="ReturnAddress"/>, the RA the setjmp saved.
+/// </summary>
+public sealed class LongJmpException(uint returnAddress)
+    : Exception($"longjmp to 0x{returnAddress:X8}")
+{
+    public uint ReturnAddress { get; } = returnAddress;
+}
+
 public static class Dispatcher
 {
     private static readonly Dictionary<uint, Action<CpuContext, IMemory>> Resident = new();
@@ -37,11 +47,22 @@ public static class Dispatcher
             case 0xB0: BiosTables.CallB0(c, m); return;
             case 0xC0: BiosTables.CallC0(c, m); return;
         }
-        if (ActiveOverlay != null && ActiveOverlay.Functions.TryGetValue(address, out var routine))
-            routine(c, m);
-        else if (Resident.TryGetValue(address, out routine))
-            routine(c, m);
-        else
-            throw new MissingRoutineException(address);
+        uint returnAddress = c.RA;
+        try
+        {
+            if (ActiveOverlay != null && ActiveOverlay.Functions.TryGetValue(address, out var routine))
+                routine(c, m);
+            else if (Resident.TryGetValue(address, out routine))
+                routine(c, m);
+            else
+                throw new MissingRoutineException(address);
+        }
+        catch (LongJmpException e) when (e.ReturnAddress == returnAddress)
+        {
+            // The run goes on at the return address: in the routine registered there (a
+            // setjmp_resume_XXXXXXXX) when there is one, else in this call's caller.
+            if (Resident.TryGetValue(returnAddress, out var resume))
+                resume(c, m);
+        }
     }
 }

@@ -1,0 +1,75 @@
+using Recompiled;
+using RecompOne.Runtime.Context;
+using RecompOne.Runtime.Dispatch;
+using RecompOne.Runtime.Memory;
+using Xunit;
+
+namespace GT2Port.Tests;
+
+public class OverlayTests
+{
+    [Fact]
+    public void CallsIntoTheOverlayAreaReachTheOverlayLastLoaded()
+    {
+        Boot.Register();
+        var m = new ConsoleMemory();
+        try
+        {
+            Assert.Equal(0x80010088u, Assert.Throws<MissingRoutineException>(
+                () => Dispatcher.Call(new CpuContext(), m, 0x80010088)).Address);
+
+            // Index 5 is gt2_06, whose routine at 0x80010088 stores A1 at A0+68.
+            Load(m, 5, 0x800114E0);
+            Dispatcher.Call(new CpuContext { A0 = 0x80100000, A1 = 0x1234 }, m, 0x80010088);
+            Assert.Equal(0x1234u, m.ReadU32(0x80100044));
+
+            // Index 0 is gt2_01, whose routine there writes the width 320 at A0+4; index 6 names
+            // no overlay and leaves gt2_01 active.
+            Load(m, 0, 0x80011F64);
+            Load(m, 6, 0x80011F64);
+            Run(() => Dispatcher.Call(new CpuContext { SP = 0x801FFFF0, A0 = 0x80100100 }, m, 0x80010088));
+            Assert.Equal(320, m.ReadU16(0x80100104));
+        }
+        finally
+        {
+            Dispatcher.ActiveOverlay = null;
+        }
+    }
+
+    [Fact]
+    public void VolLookupReturnsItsSectorAndTracesItsIndex()
+    {
+        var m = new ConsoleMemory();
+        // Entry 3's byte offset sits at 0x801E3600 + 3 * 4.
+        m.WriteU32(0x801E360C, 0x57FF);
+        var c = new CpuContext { A0 = 3 };
+        var error = new StringWriter();
+        var previous = Console.Error;
+        Console.SetError(error);
+        try
+        {
+            GranTurismo2.gt2_main_vol_get_file_data_sector_offset(c, m);
+        }
+        finally
+        {
+            Console.SetError(previous);
+        }
+        Assert.Equal(0x57FFu / 2048, c.V0);
+        Assert.Contains("VOL entry 3", error.ToString());
+    }
+
+    // The loader's own body goes on to routines this build lacks, after the hook has run.
+    private static void Load(IMemory m, uint index, uint entry) =>
+        Run(() => GranTurismo2.gt2_load_overlay(new CpuContext { SP = 0x801FFFF0, A0 = index, A1 = entry }, m));
+
+    private static void Run(Action call)
+    {
+        try
+        {
+            call();
+        }
+        catch (MissingRoutineException)
+        {
+        }
+    }
+}
