@@ -215,7 +215,7 @@ public sealed class HookTests : IDisposable
     }
 
     [Fact]
-    public void TheGridHoldsUntilBothQualifyThenTheGuestCountsDownWithTheHost()
+    public void TheGridHoldsUntilBothQualifyThenTheGuestStartsAndCountsDownWithTheHost()
     {
         const uint frames = Object + 740, countdown = 0x800A9520;
         Lacking(0x80014BB4, 0x80016978, 0x8003EBF0, 0x800100F4, 0x8002E550);
@@ -223,13 +223,16 @@ public sealed class HookTests : IDisposable
         Run(null, step, guestMemory);
         Assert.Equal(1, guestMemory.ReadU16(frames));
 
+        // The host has loaded; the guest has said nothing of this race yet.
+        host.SetStage(RoomStage.Qualified);
+        Assert.Equal(1u, Run(host, step, hostMemory).V0);
+        Assert.Equal(0, hostMemory.ReadU16(frames));
+        // The guest has loaded too, and waits for the host to start.
         guest.SetStage(RoomStage.Qualified);
-        host.SetStage(RoomStage.Qualifying);
         Arrived(guestLink);
         Assert.Equal(1u, Run(guest, step, guestMemory).V0);
         Assert.Equal(1, guestMemory.ReadU16(frames));
 
-        host.SetStage(RoomStage.Qualified);
         hostMemory.WriteU16(countdown, 180);
         Arrived(hostLink);
         Run(host, step, hostMemory);

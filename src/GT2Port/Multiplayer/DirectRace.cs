@@ -29,39 +29,30 @@ public static class DirectRace
     }
 
     /// <summary>
-    /// Pre-hook of the selection screen's tick: the guest skips it, answering as the host did.
+    /// Pre-hook of the selection screen's tick: the tick runs on both sides, as it also advances
+    /// the car requests whose loads the grid waits for.
     /// </summary>
     public static void ScreenAsks(CpuContext c, IMemory m)
     {
-        if (Apply(c, m, RoomHooks.Heard(Datagram.Answer)))
-            PreHook.SkipOriginal();
     }
 
-    /// <summary>After the selection screen's tick: the host sends its answer.</summary>
+    /// <summary>After the selection screen's tick: the host sends its answer; the guest takes it.</summary>
     public static void ScreenAnswered(CpuContext c, IMemory m)
-        => RoomHooks.Tell(Datagram.Answer, Answer(c, m));
-
-    /// <summary>
-    /// After the pre-race screen's answer: the host sends it; the guest takes the host's.
-    /// </summary>
-    public static void PreRaceScreenAnswered(CpuContext c, IMemory m)
     {
         RoomHooks.Tell(Datagram.Answer, Answer(c, m));
-        Apply(c, m, RoomHooks.Heard(Datagram.Answer));
+        if (RoomHooks.Heard(Datagram.Answer) is { } answer)
+        {
+            c.V0 = BitConverter.ToUInt32(answer);
+            m.WriteU8(ArcadeResult, answer[4]);
+        }
     }
+
+    /// <summary>After the pre-race screen's answer: as after the selection screen's.</summary>
+    public static void PreRaceScreenAnswered(CpuContext c, IMemory m) => ScreenAnswered(c, m);
 
     /// <summary>
     /// A screen's answer: V0 (1 goes on, 0 ends the screen), then the result byte.
     /// </summary>
     private static byte[] Answer(CpuContext c, IMemory m)
         => [.. BitConverter.GetBytes(c.V0), m.ReadU8(ArcadeResult)];
-
-    private static bool Apply(CpuContext c, IMemory m, byte[] answer)
-    {
-        if (answer == null)
-            return false;
-        c.V0 = BitConverter.ToUInt32(answer);
-        m.WriteU8(ArcadeResult, answer[4]);
-        return true;
-    }
 }

@@ -15,17 +15,16 @@ public static class RaceStartLine
 
     /// <summary>
     /// Pre-hook of the race screen's step: the grid holds until both sides are Qualified, then
-    /// the room is Racing.
+    /// the room is Racing. The host starts when the guest says Qualified; the guest when the host
+    /// says Racing, as a Racing heard before that may be left from an earlier race.
     /// </summary>
     public static void FrameEnds(CpuContext c, IMemory m)
     {
         var room = MultiplayerRoom.Current;
-        if (room == null || room.Stage == RoomStage.Racing)
+        if (room == null || room.Stage == RoomStage.Racing || room.Phase == SessionPhase.Disconnected)
             return;
         room.Poll();
-        // The other side has qualified when it says Qualified, or Racing: it starts as soon as it
-        // sees this side Qualified.
-        if (room.Stage == RoomStage.Qualified && room.PeerStage != RoomStage.Qualifying)
+        if (room.Stage == RoomStage.Qualified && room.PeerStage == (room.IsHost ? RoomStage.Qualified : RoomStage.Racing))
         {
             room.SetStage(RoomStage.Racing);
             return;
