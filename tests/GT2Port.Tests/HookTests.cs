@@ -109,6 +109,7 @@ public sealed class HookTests : IDisposable
         Assert.Equal(guest.CourseCode, Course());
         Assert.Equal(Packed(guest.HostCar), guestMemory.ReadU32(block + 168));
         Assert.Equal(Packed(guest.GuestCar), guestMemory.ReadU32(block + 172));
+        Assert.Equal(0xFFFFFFFFu, guestMemory.ReadU32(block + 160));
         Assert.Equal((RoomStage)((int)stage + 1), guest.Stage);
     }
 

@@ -23,7 +23,7 @@ public static class ArcadeOrder
 
     /// <summary>
     /// Pre-hook of the race build (A2 the setup block): both players' cars in the room's order,
-    /// packed ids of the host's car 0 at +168 and the guest's car 1 at +172.
+    /// packed ids of the host's car 0 at +168 and the guest's car 1 at +172, built from those ids.
     /// </summary>
     public static void ParametersBuilt(CpuContext c, IMemory m)
     {
@@ -31,6 +31,9 @@ public static class ArcadeOrder
             return;
         m.WriteU32(c.A2 + 168u, PackedCarId(c, m, host));
         m.WriteU32(c.A2 + 172u, PackedCarId(c, m, guest));
+        // A negative entry index at +160 / +162 has the build make the car from its id.
+        m.WriteU16(c.A2 + 160u, 0xFFFF);
+        m.WriteU16(c.A2 + 162u, 0xFFFF);
     }
 
     /// <summary>
