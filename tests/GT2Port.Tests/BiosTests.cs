@@ -49,19 +49,9 @@ public class BiosTests
         m.WriteU32(c.SP + 16, 0x1F);
         m.WriteU32(c.SP + 20, 'z');
         m.WriteU32(c.SP + 24, 0x80100050);
-        var output = new StringWriter();
-        var previous = Console.Out;
-        Console.SetOut(output);
-        try
-        {
-            GranTurismo2.printf(c, m);
-        }
-        finally
-        {
-            Console.SetOut(previous);
-        }
-        Assert.Equal("car|  -42|ab  |001F|z|gt%", output.ToString());
-        Assert.Equal((uint)output.ToString().Length, c.V0);
+        string output = Captured.Out(() => GranTurismo2.printf(c, m));
+        Assert.Equal("car|  -42|ab  |001F|z|gt%", output);
+        Assert.Equal((uint)output.Length, c.V0);
     }
 
     [Fact]

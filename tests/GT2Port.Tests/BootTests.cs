@@ -8,19 +8,9 @@ public class BootTests
     [Fact]
     public void StartBootsAndNamesWhereItStopped()
     {
-        var output = new StringWriter();
-        var previous = Console.Out;
-        Console.SetOut(output);
-        int code;
-        try
-        {
-            code = Boot.Main([]);
-        }
-        finally
-        {
-            Console.SetOut(previous);
-        }
+        int code = 0;
+        string output = Captured.Out(() => code = Boot.Main([]));
         Assert.Equal(1, code);
-        Assert.Contains("no routine at 0x8008CE08", output.ToString());
+        Assert.Contains("no routine at 0x8008CE08", output);
     }
 }

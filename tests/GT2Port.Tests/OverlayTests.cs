@@ -43,19 +43,9 @@ public class OverlayTests
         // Entry 3's byte offset sits at 0x801E3600 + 3 * 4.
         m.WriteU32(0x801E360C, 0x57FF);
         var c = new CpuContext { A0 = 3 };
-        var error = new StringWriter();
-        var previous = Console.Error;
-        Console.SetError(error);
-        try
-        {
-            GranTurismo2.gt2_main_vol_get_file_data_sector_offset(c, m);
-        }
-        finally
-        {
-            Console.SetError(previous);
-        }
+        string error = Captured.Error(() => GranTurismo2.gt2_main_vol_get_file_data_sector_offset(c, m));
         Assert.Equal(0x57FFu / 2048, c.V0);
-        Assert.Contains("VOL entry 3", error.ToString());
+        Assert.Contains("VOL entry 3", error);
     }
 
     // The loader's own body goes on to routines this build lacks, after the hook has run.

@@ -47,21 +47,10 @@ public class RoomTests
     [Fact]
     public void StartRefusesAnUnknownCourseWithTheList()
     {
-        var output = new StringWriter();
-        var previous = Console.Out;
-        Console.SetOut(output);
-        int code;
-        try
-        {
-            code = Boot.Main(["--host", "0", "--course", "nowhere_2p", "--car", HostCar]);
-        }
-        finally
-        {
-            Console.SetOut(previous);
-            MultiplayerRoom.Current = null;
-        }
+        int code = 0;
+        string output = Captured.Out(() => code = Boot.Main(["--host", "0", "--course", "nowhere_2p", "--car", HostCar]));
         Assert.NotEqual(0, code);
-        Assert.All(CourseTable.All, c => Assert.Contains(c.Code, output.ToString()));
+        Assert.All(CourseTable.All, c => Assert.Contains(c.Code, output));
     }
 
     private static void PollUntil(Func<bool> done, params MultiplayerRoom[] rooms)
