@@ -2,6 +2,7 @@
 // 0xA0000000, the 1 KB scratchpad at 0x1F800000, and the device registers at
 // 0x1F801000-0x1F802FFF as plain storage that reads idle and ready.
 using System;
+using System.Buffers.Binary;
 
 namespace RecompOne.Runtime.Memory;
 
@@ -32,6 +33,8 @@ public sealed class ConsoleMemory : IMemory
     private static uint Ready(uint address, uint value)
     {
         uint word = address & 0x1FFFFFFC;
+        if ((word & 0xFFFFF000) != 0x1F801000)
+            return value;
         int shift = (int)(address & 3) * 8;
         if (word == 0x1F801814)
             return value | 0x1C000000u >> shift;
@@ -45,34 +48,15 @@ public sealed class ConsoleMemory : IMemory
     public byte ReadU8(uint address) => (byte)Ready(address, Locate(address, 1)[0]);
 
     public ushort ReadU16(uint address)
-    {
-        var s = Locate(address, 2);
-        return (ushort)Ready(address, (uint)(s[0] | s[1] << 8));
-    }
+        => (ushort)Ready(address, BinaryPrimitives.ReadUInt16LittleEndian(Locate(address, 2)));
 
-    public uint ReadU32(uint address)
-    {
-        var s = Locate(address, 4);
-        return Ready(address, (uint)(s[0] | s[1] << 8 | s[2] << 16 | s[3] << 24));
-    }
+    public uint ReadU32(uint address) => Ready(address, BinaryPrimitives.ReadUInt32LittleEndian(Locate(address, 4)));
 
     public void WriteU8(uint address, byte value) => Locate(address, 1)[0] = value;
 
-    public void WriteU16(uint address, ushort value)
-    {
-        var s = Locate(address, 2);
-        s[0] = (byte)value;
-        s[1] = (byte)(value >> 8);
-    }
+    public void WriteU16(uint address, ushort value) => BinaryPrimitives.WriteUInt16LittleEndian(Locate(address, 2), value);
 
-    public void WriteU32(uint address, uint value)
-    {
-        var s = Locate(address, 4);
-        s[0] = (byte)value;
-        s[1] = (byte)(value >> 8);
-        s[2] = (byte)(value >> 16);
-        s[3] = (byte)(value >> 24);
-    }
+    public void WriteU32(uint address, uint value) => BinaryPrimitives.WriteUInt32LittleEndian(Locate(address, 4), value);
 
     // LWL/LWR/SWL/SWR on a little-endian bus: the aligned word holding the address is merged
     // with the register by the byte offset within it.
