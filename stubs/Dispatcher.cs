@@ -16,13 +16,16 @@ public sealed class MissingRoutineException(uint address)
 }
 
 /// <summary>
-/// Thrown by a longjmp once the registers are restored: unwinds to the dispatcher call that
-/// returns to <see cref="ReturnAddress"/>, the RA the setjmp saved.
+/// Thrown by a longjmp once the registers are restored: unwinds to the innermost dispatcher call
+/// entered with SP above <see cref="StackPointer"/>, the SP the setjmp saved, and the run goes on
+/// at <see cref="ReturnAddress"/>, the RA it saved.
 /// </summary>
-public sealed class LongJmpException(uint returnAddress)
+public sealed class LongJmpException(uint returnAddress, uint stackPointer)
     : Exception($"longjmp to 0x{returnAddress:X8}")
 {
     public uint ReturnAddress { get; } = returnAddress;
+
+    public uint StackPointer { get; } = stackPointer;
 }
 
 public static class Dispatcher
@@ -47,22 +50,28 @@ public static class Dispatcher
             case 0xB0: BiosTables.CallB0(c, m); return;
             case 0xC0: BiosTables.CallC0(c, m); return;
         }
-        uint returnAddress = c.RA;
-        try
+        if ((ActiveOverlay == null || !ActiveOverlay.Functions.TryGetValue(address, out var routine))
+            && !Resident.TryGetValue(address, out routine))
+            throw new MissingRoutineException(address);
+        // The SP this call was entered with lies above every frame pushed inside it.
+        uint entrySp = c.SP;
+        for (;;)
         {
-            if (ActiveOverlay != null && ActiveOverlay.Functions.TryGetValue(address, out var routine))
+            try
+            {
                 routine(c, m);
-            else if (Resident.TryGetValue(address, out routine))
-                routine(c, m);
-            else
-                throw new MissingRoutineException(address);
-        }
-        catch (LongJmpException e) when (e.ReturnAddress == returnAddress)
-        {
-            // The run goes on at the return address: in the routine registered there (a
-            // setjmp_resume_XXXXXXXX) when there is one, else in this call's caller.
-            if (Resident.TryGetValue(returnAddress, out var resume))
-                resume(c, m);
+                return;
+            }
+            catch (LongJmpException e) when (e.StackPointer < entrySp)
+            {
+                // The innermost call entered above the saved SP: the call into the routine whose
+                // frame the setjmp saved or, where that routine has returned, the call its caller
+                // made since. The run goes on in the routine registered at the saved RA (a
+                // setjmp_resume_XXXXXXXX), whose own longjmps land here again, else in this
+                // call's caller.
+                if (!Resident.TryGetValue(e.ReturnAddress, out routine))
+                    return;
+            }
         }
     }
 }

@@ -55,6 +55,12 @@ public static class Boot
             Console.WriteLine($"Boot stopped: this build holds no routine at 0x{e.Address:X8}");
             return 1;
         }
+        catch (StackSwitchException e)
+        {
+            Console.WriteLine($"Boot stopped: a longjmp to 0x{e.ReturnAddress:X8} goes to another stack, "
+                + "which this build cannot unwind");
+            return 1;
+        }
     }
 
     /// <summary>Forms the room the options ask for and prints it; null when the options are refused.</summary>
@@ -94,8 +100,8 @@ public static class Boot
     }
 
     /// <summary>
-    /// Registers the overlay tables and every resident routine whose name carries an address
-    /// outside all overlays.
+    /// Registers the overlay tables, every resident routine whose name carries an address outside
+    /// all overlays, and those named by what they do at the addresses their callers use.
     /// </summary>
     public static void Register()
     {
@@ -116,5 +122,15 @@ public static class Boot
                 continue;
             Dispatcher.Register(address, method.CreateDelegate<Action<CpuContext, IMemory>>());
         }
+        // Routines named by what they do, at the addresses their callers use.
+        Dispatcher.Register(0x8005D6E0, GranTurismo2.gt2_main);
+        Dispatcher.Register(0x8005D74C, GranTurismo2.gt2_main_vol_get_file_data_sector_offset);
+        Dispatcher.Register(0x8005D9F0, GranTurismo2.gt2_main_task1);
+        Dispatcher.Register(0x8005DA3C, GranTurismo2.gt2_load_overlay_default);
+        Dispatcher.Register(0x8005DA7C, GranTurismo2.gt2_load_overlay);
+        Dispatcher.Register(0x8007AD58, GranTurismo2.gt2_main_saveregisters);
+        Dispatcher.Register(0x8007AD90, GranTurismo2.gt2_main_task201_reload_regs);
+        Dispatcher.Register(0x80083B54, GranTurismo2.gt2_post_setjmp_gt2_setjmp_sharedovr_func1);
+        Dispatcher.Register(0x80083B94, GranTurismo2.gt2_post_setjmp_gt2_main_arcade_func61);
     }
 }

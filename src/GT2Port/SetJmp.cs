@@ -17,11 +17,15 @@ public static class SetJmp
 
     /// <summary>
     /// Restores the registers saved at A0, returns A1 in V0 (1 when A1 is 0, as setjmp's second
-    /// return is never 0) and unwinds to the dispatcher call that returns to the saved RA.
+    /// return is never 0) and unwinds to the innermost dispatcher call entered above the saved SP.
+    /// A buffer saved below the current SP lies on another stack (an arcade task's, when the main
+    /// side resumes the task), which unwinding cannot reach: the run ends there.
     /// </summary>
     public static void LongJmp(CpuContext c, IMemory m)
     {
         uint buffer = c.A0;
+        if (m.ReadU32(buffer + 4u) < c.SP)
+            throw new StackSwitchException(m.ReadU32(buffer));
         c.RA = m.ReadU32(buffer);
         c.SP = m.ReadU32(buffer + 4u);
         c.FP = m.ReadU32(buffer + 8u);
@@ -35,6 +39,13 @@ public static class SetJmp
         c.S7 = m.ReadU32(buffer + 40u);
         c.GP = m.ReadU32(buffer + 44u);
         c.V0 = c.A1 == 0 ? 1u : c.A1;
-        throw new LongJmpException(c.RA);
+        throw new LongJmpException(c.RA, c.SP);
     }
+}
+
+/// <summary>Thrown by a longjmp to a buffer saved on another stack; names the RA it saved.</summary>
+public sealed class StackSwitchException(uint returnAddress)
+    : Exception($"longjmp to 0x{returnAddress:X8} on another stack")
+{
+    public uint ReturnAddress { get; } = returnAddress;
 }

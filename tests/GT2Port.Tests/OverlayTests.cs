@@ -1,4 +1,3 @@
-using Recompiled;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Memory;
@@ -39,18 +38,19 @@ public class OverlayTests
     [Fact]
     public void VolLookupReturnsItsSectorAndTracesItsIndex()
     {
+        Boot.Register();
         var m = new ConsoleMemory();
         // Entry 3's byte offset sits at 0x801E3600 + 3 * 4.
         m.WriteU32(0x801E360C, 0x57FF);
         var c = new CpuContext { A0 = 3 };
-        string error = Captured.Error(() => GranTurismo2.gt2_main_vol_get_file_data_sector_offset(c, m));
+        string error = Captured.Error(() => Dispatcher.Call(c, m, 0x8005D74C));
         Assert.Equal(0x57FFu / 2048, c.V0);
         Assert.Contains("VOL entry 3", error);
     }
 
     // The loader's own body goes on to routines this build lacks, after the hook has run.
     private static void Load(IMemory m, uint index, uint entry) =>
-        Run(() => GranTurismo2.gt2_load_overlay(new CpuContext { SP = 0x801FFFF0, A0 = index, A1 = entry }, m));
+        Run(() => Dispatcher.Call(new CpuContext { SP = 0x801FFFF0, A0 = index, A1 = entry }, m, 0x8005DA7C));
 
     private static void Run(Action call)
     {

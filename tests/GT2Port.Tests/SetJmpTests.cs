@@ -1,4 +1,3 @@
-using Recompiled;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Memory;
@@ -11,45 +10,48 @@ public class SetJmpTests
     private const uint Stack = 0x801FFE00;
 
     [Fact]
-    public void LongJmpComesBackWhereTheRegistersWereSaved()
+    public void GameMainLoadsItsOverlayAndLongJmpsBackIntoTask1()
     {
-        // 0x80083B54 is where gt2_main_arcade_func60's setjmp returns; no resume routine is there.
-        var (c, saved) = SetJmpThenLongJmp(new ConsoleMemory(), 0x80083B54);
-        Assert.Equal(1u, c.V0);
-        Assert.Equal(saved, Registers(c));
+        Boot.Register();
+        var m = new ConsoleMemory();
+        // Routines this build lacks on gt2_main's way answer as returning, for this memory only.
+        foreach (uint address in new uint[] { 0x80085A98, 0x80010E14, 0x80078370, 0x800783DC, 0x8007AB74,
+                     0x80082FAC, 0x8008C908, 0x8005D9BC })
+            Dispatcher.Register(address, (_, mem) =>
+            {
+                if (mem != m)
+                    throw new MissingRoutineException(address);
+            });
+        // gt2_load_overlay_default(5) takes its entry from word 5 of the table at 0x80091174:
+        // gt2_06's 0x80011314 adds one to the word at A0 + 320, A0 being the first of the words
+        // the loader stores for gt2_main_task1 (0 here).
+        m.WriteU32(0x80091188, 0x80011314);
+        m.WriteU32(0x80000140, 41);
+        var c = new CpuContext { SP = Stack, RA = 0x8005D698, S0 = 7 };
+        try
+        {
+            Dispatcher.ActiveOverlay = null;
+            Dispatcher.Call(c, m, 0x8005D6E0);
+            Assert.Equal("gt2_06", Dispatcher.ActiveOverlay.Name);
+        }
+        finally
+        {
+            Dispatcher.ActiveOverlay = null;
+        }
+        Assert.Equal(42u, m.ReadU32(0x80000140));
+        Assert.Equal((0u, Stack, 0x8005D698u, 7u), (c.V0, c.SP, c.RA, c.S0));
     }
 
     [Fact]
-    public void LongJmpGoesOnInTheResumeRoutineOfTheSavedReturnAddress()
-    {
-        var m = new ConsoleMemory();
-        m.WriteU32(Stack + 16, 0x8005D700);
-        // setjmp_resume_80083CCC turns the longjmp's 1 into 0 and pops its routine's frame.
-        var (c, _) = SetJmpThenLongJmp(m, 0x80083CCC);
-        Assert.Equal((0u, Stack + 24, 0x8005D700u), (c.V0, c.SP, c.RA));
-    }
-
-    // Saves the registers at 0x801C9538 returning to returnAddress, then runs entry_80083CE8 from
-    // there: it longjmps to that buffer with A1 = 1 through 0x8007AD90, the address the routines
-    // call gt2_main_task201_reload_regs by (its name carries none, so the start leaves it out).
-    private static (CpuContext, uint[]) SetJmpThenLongJmp(IMemory m, uint returnAddress)
+    public void LongJmpToAnotherStackEndsTheRun()
     {
         Boot.Register();
-        Dispatcher.Register(0x8007AD90, GranTurismo2.gt2_main_task201_reload_regs);
-        var c = new CpuContext
-        {
-            RA = returnAddress, SP = Stack, FP = Stack + 64, GP = 0x800A0000, A0 = 0x801C9538,
-            S0 = 1, S1 = 2, S2 = 3, S3 = 4, S4 = 5, S5 = 6, S6 = 7, S7 = 8,
-        };
-        GranTurismo2.gt2_main_saveregisters(c, m);
-        Assert.Equal(0u, c.V0);
-        var saved = Registers(c);
-        c.SP -= 256;
-        c.FP = c.GP = c.S0 = c.S1 = c.S2 = c.S3 = c.S4 = c.S5 = c.S6 = c.S7 = 0;
-        Dispatcher.Call(c, m, 0x80083CE8);
-        return (c, saved);
+        var m = new ConsoleMemory();
+        // An arcade task saves its registers at 0x801C9538 on its own stack, below the main one.
+        var c = new CpuContext { SP = 0x80180000, A0 = 0x801C9538, RA = 0x80083B54 };
+        Dispatcher.Call(c, m, 0x8007AD58);
+        // Back on the main stack, entry_80083CE8 longjmps to that buffer.
+        c.SP = Stack;
+        Assert.Equal(0x80083B54u, Assert.Throws<StackSwitchException>(() => Dispatcher.Call(c, m, 0x80083CE8)).ReturnAddress);
     }
-
-    private static uint[] Registers(CpuContext c) =>
-        [c.RA, c.SP, c.FP, c.S0, c.S1, c.S2, c.S3, c.S4, c.S5, c.S6, c.S7, c.GP];
 }
