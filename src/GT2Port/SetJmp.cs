@@ -23,11 +23,11 @@ public static class SetJmp
     /// </summary>
     public static void LongJmp(CpuContext c, IMemory m)
     {
-        uint buffer = c.A0;
-        if (m.ReadU32(buffer + 4u) < c.SP)
-            throw new StackSwitchException(m.ReadU32(buffer));
-        c.RA = m.ReadU32(buffer);
-        c.SP = m.ReadU32(buffer + 4u);
+        uint buffer = c.A0, savedRa = m.ReadU32(buffer), savedSp = m.ReadU32(buffer + 4u);
+        if (savedSp < c.SP)
+            throw new StackSwitchException(savedRa);
+        c.RA = savedRa;
+        c.SP = savedSp;
         c.FP = m.ReadU32(buffer + 8u);
         c.S0 = m.ReadU32(buffer + 12u);
         c.S1 = m.ReadU32(buffer + 16u);
