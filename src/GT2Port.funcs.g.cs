@@ -92,7 +92,7 @@ public static partial class GranTurismo2
                 c.RA = 0x80012478;
                 Dispatcher.Call(c, m, 0x8003FDE0);
             }
-            if (c.S0 == 0)
+            if (c.S0 != 0)
             {
                 c.RA = 0x80012488;
                 Dispatcher.Call(c, m, 0x800122D0);
