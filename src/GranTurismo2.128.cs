@@ -181,6 +181,7 @@ public static partial class GranTurismo2 {
         c.A2 = (uint)m.ReadU16(c.T0);
         c.T0 = c.HI;
         c.V0 = (uint)((int)c.T0 >> 12);
+        c.A3 = c.V0;
         c.RA = 2147801644;
         Dispatcher.Call(c, m, 2148060980);
         c.A0 = c.S1;
