@@ -149,6 +149,7 @@ if ((int)c.V0 <= 0) {
 	c.V0 = c.V0 << 16;
 	if (c.V0 != 0) {
 		c.V0 = 1u;
+		c.A1 = 1u;
 	} else {
 		c.V0 = 1u;
 		c.V1 = (uint)(short)(m.ReadU16((c.A0 + 22u)));
