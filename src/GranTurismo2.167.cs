@@ -119,7 +119,7 @@ public static partial class GranTurismo2 {
                 c.V1 = 0x800B0000u;
                 c.V0 = 7;
                 m.WriteU32(c.V1 + 4624, c.V0);
-                goto L_SetState3;
+                goto L_Done;
             }
             c.V1 = 0x800B0000u;
             c.V0 = 0x801F0000u;
