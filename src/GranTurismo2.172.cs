@@ -71,9 +71,9 @@ public static partial class GranTurismo2
         m.WriteU16(c.T0 + 24, (ushort)c.A3);
         m.WriteU16(c.V1 + 24, (ushort)c.A3);
         m.WriteU16(c.V0 + 24, (ushort)c.A3);
-        m.WriteU16(c.T0 + 24, 0);
-        m.WriteU16(c.V1 + 24, 0);
-        m.WriteU16(c.V0 + 24, 0);
+        m.WriteU16(c.T0 + 26, 0);
+        m.WriteU16(c.V1 + 26, 0);
+        m.WriteU16(c.V0 + 26, 0);
         c.RA = 2147585988;
         Dispatcher.Call(c, m, 2147929548);
         c.A0 = c.S2;
