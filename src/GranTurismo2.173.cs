@@ -336,7 +336,7 @@ namespace Recompiled
                 c.V0 = c.A0 & c.V0;
                 if (c.V0 == 0)
                 {
-                    c.V0 = 0;
+                    c.V0 = c.S2;
                     goto L9;
                 }
                 c.V0 = 0;
