@@ -539,7 +539,7 @@ public static partial class GranTurismo2
                 if (c.A1 == c.A1)
                 {
                 }
-                c.V0 = c.V0;
+                c.V0 = c.S1;
             }
         }
         else
