@@ -560,7 +560,7 @@ L2_jump: ;    // slt $v0, $s0, $s2
     public static void func_8001336C(CpuContext c, IMemory m)
     {
         // lui $v0, 0x8008
-        c.V0 = 2148270080u;
+        c.V0 = 2148007936u;
         // addiu $v0, $v0, -0xB58
         c.V0 = c.V0 + 4294964392u;
         // jr $ra
