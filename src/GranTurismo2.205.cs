@@ -528,7 +528,7 @@ namespace Recompiled
                         c.HI = (uint)(product >> 32);
                         c.V0 = c.V1 & 992u;
                         c.A3 = c.V0 >> 2;
-                        c.V1 = c.V1 & 63488u;
+                        c.V1 = c.V1 & 31744u;
                         c.A0 = c.LO;
                         c.T0 = c.V1 >> 7;
                         // Adding 7 to a negative product before the arithmetic shift makes >> 3
