@@ -410,9 +410,10 @@ c.SP += 64;
 			c.A1 = c.S1 + 8;
 			c.A2 = (uint)((int)c.A2 >> 31);
 			c.T1 = c.HI;
-			// The formatted number is the raw halfword at A1+8. The buffer at +88 has 64 bytes
+			// The formatted number is the halfword at A1+8 times 2.2046. The buffer at +88 has 64 bytes
 			// before the entry at +152.
-			c.A2 = c.V0;
+			c.V0 = (uint)((int)c.T1 >> 12);
+			c.A2 = c.V0 - c.A2;
 			c.RA = 2147584752;
 			RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2148060980);
 			c.A0 = c.S2 + 44;
@@ -507,6 +508,8 @@ c.SP += 64;
 				c.A1 = (uint)(short)m.ReadU16(c.S3 + 6);
 				c.T1 = c.HI;
 				c.V1 = (uint)((int)c.T1 >> 12);
+				c.V0 = (uint)((int)c.V0 >> 31);
+				c.T0 = c.V1 - c.V0;
 				// The sign of the halfword at A1+6 picks the format. The stack argument gets its
 				// magnitude, so a negative value is passed negated, with the S0+35 format.
 				if ((int)c.A1 < 0) {
