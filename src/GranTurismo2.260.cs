@@ -281,8 +281,9 @@ public static partial class GranTurismo2
         c.A1 = 2149515264u;
         c.A1 = c.A1 - 2367u;
         c.A2 = (uint)((int)c.A2 >> 31);
+        c.T1 = c.HI;
         c.V0 = (uint)((int)c.T1 >> 12);
-        c.A2 = m.ReadU32(c.T1 + 932);
+        c.A2 = c.V0 - c.A2;
         c.RA = 2147599732;
         Dispatcher.Call(c, m, 0x8008CF34);
         c.A0 = c.S5;
