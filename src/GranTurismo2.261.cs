@@ -73,7 +73,7 @@ namespace Recompiled {
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void entry_8001C918(CpuContext c, IMemory m) {
-            // Passes S7, the address 2149515264-2367 and the word at T1+932 to one call. The
+            // Passes S7, the address 2149515264-2367 and the word at T1+932, scaled and divided, to one call. The
             // second call then gets S7 with x0 and y1.
             c.T1 = m.ReadU32(c.SP + 836);
             c.V1 = 1759182848;
@@ -95,8 +95,9 @@ namespace Recompiled {
             c.A1 = 2149515264;
             c.A1 = c.A1 - 2367;
             c.A2 = (uint)((int)c.A2 >> 31);
+            c.T1 = c.HI;
             c.V0 = (uint)((int)c.T1 >> 12);
-            c.A2 = m.ReadU32(c.T1 + 932);
+            c.A2 = c.V0 - c.A2;
             c.RA = 2147600760;
             Dispatcher.Call(c, m, 2148060980);
             c.A0 = c.S5;
