@@ -666,8 +666,8 @@ namespace Recompiled
                 c.A2 = 1;
                 c.V0 = m.ReadU8(c.S0 + 128);
                 c.A3 = 0;
-                c.S0 = c.A1 + c.V0;
-                c.S0 = c.S0 + c.A2;
+                c.A1 = c.A1 + c.V0;
+                c.S0 = c.A1 + c.A2;
                 c.RA = 0x8001890C;
                 Dispatcher.Call(c, m, 0x80078840);
                 c.A0 = c.S6 + c.S1;
