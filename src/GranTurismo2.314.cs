@@ -15,7 +15,7 @@ namespace Recompiled {
             c.V1 = 0x800B0000; // lui $v1, 0x800B                ; start+8
             // This reads the word at 0x800B0000 - 0x733C = 0x800A8CC4. When it is nonzero it
             // becomes the new stack pointer. When it is zero, the caller's stack stays in use.
-            c.V1 = m.ReadU32(c.V1 - 29516); // lw $v1, -0x733C($v1)           ; start+12
+            c.V1 = m.ReadU32(c.V1 - 29500); // lw $v1, -0x733C($v1)           ; start+12
             m.WriteU32(c.V0 - 8, c.A0); // sw $a0, -8($v0)                ; start+16
             m.WriteU32(c.V0 - 4, c.A1); // sw $a1, -4($v0)                ; start+20
             m.WriteU32(c.V0, c.S0); // sw $s0, 0($v0)                 ; start+24
