@@ -3105,8 +3105,8 @@ public static void gt2_main_shared_racegtarcade_func71_gte (CpuContext c, IMemor
                             c.A0 = m.ReadU32((c.T3 + 12));
                             m.WriteU32(((c.A2 + 16) + 0), c.V1);
                             c.V0 = m.ReadU32((c.T0 + 12));
-                            m.WriteU32(((c.A2 + 28) + 0), c.A0);
-                            m.WriteU32(((c.A2 + 40) + 0), c.V0);
+                            m.WriteU32(((c.A2 + 28) + 0), c.V0);
+                            m.WriteU32(((c.A2 + 40) + 0), c.A0);
                             c.A1 = Gte.Read(24);
                             Gte.LoadWord(12, m.ReadU32((c.T0 + 8)));
                             c.V0 = m.ReadWordLeft((uint)c.V0, (c.S3 + 165));
