@@ -2329,11 +2329,11 @@ namespace Recompiled
                                 m.WriteU32((uint)(c.T7 + 192), Gte.StoreWord(14));
                                 m.WriteU32((uint)(c.T7 + 208), Gte.StoreWord(13));
                                 m.WriteU32((uint)(c.T7 + 160), Gte.StoreWord(22));
-                                // Each record's +12 word gets one of registers 22, 20 and 21, in
+                                // Each record's +12 word gets one of registers 20, 21 and 22, in
                                 // record order 0, 1, 2. Register 22 is also kept at +160.
-                                m.WriteU32((uint)(c.T7 + 180), Gte.StoreWord(22));
-                                m.WriteU32((uint)(c.T7 + 196), Gte.StoreWord(20));
-                                m.WriteU32((uint)(c.T7 + 212), Gte.StoreWord(21));
+                                m.WriteU32((uint)(c.T7 + 180), Gte.StoreWord(20));
+                                m.WriteU32((uint)(c.T7 + 196), Gte.StoreWord(21));
+                                m.WriteU32((uint)(c.T7 + 212), Gte.StoreWord(22));
                                 c.A2 = 528482304;
                                 c.A2 = (uint)(c.A2 | 168);
                                 c.T5 = 528482304;
