@@ -226,7 +226,7 @@ public static partial class GranTurismo2
         c.RA = 0x8007880C;
         Dispatcher.Call(c, m, c.V0);
         c.A2 = 0x80090000;
-        c.A1 = 0xFFFFFFF0;
+        c.A1 = 0xFFFFFFE0;
         // This is re-read after the call, so a value the callee stores here is the one that gets
         // sized.
         c.V1 = m.ReadU32((uint)(c.S0 + 0));
