@@ -237,7 +237,7 @@ namespace Recompiled
                 c.V1 = (uint)m.ReadU16(c.A1 + 6u);
                 c.A0 = (uint)(short)m.ReadU16(c.A1 + 6u);
                 c.A3 = c.V0 - c.V1;
-                if ((int)c.A0 >= 0)
+                if ((int)c.A3 >= 0)
                 {
                     m.WriteU16(c.A1 + 10u, (ushort)c.A3);
                 }
