@@ -130,16 +130,16 @@ namespace Recompiled
                 // read before its partner is written; the diagonal stays.
                 c.V1 = (uint)(short)m.ReadU16(c.A1 + 2);
                 c.V0 = (uint)(short)m.ReadU16(c.A1 + 6);
-                m.WriteU16(c.A1 + 2, (ushort)c.V1);
-                c.V1 = (uint)(short)m.ReadU16(c.A1 + 4);
-                m.WriteU16(c.A1 + 6, (ushort)c.V0);
-                c.V0 = (uint)(short)m.ReadU16(c.A1 + 12);
+                m.WriteU16(c.A1 + 2, (ushort)c.V0);
+                c.V0 = (uint)(short)m.ReadU16(c.A1 + 4);
+                m.WriteU16(c.A1 + 6, (ushort)c.V1);
+                c.V1 = (uint)(short)m.ReadU16(c.A1 + 12);
                 m.WriteU16(c.A1 + 4, (ushort)c.V1);
                 c.V1 = (uint)(short)m.ReadU16(c.A1 + 10);
                 m.WriteU16(c.A1 + 12, (ushort)c.V0);
                 c.V0 = (uint)(short)m.ReadU16(c.A1 + 14);
-                m.WriteU16(c.A1 + 10, (ushort)c.V1);
-                m.WriteU16(c.A1 + 14, (ushort)c.V0);
+                m.WriteU16(c.A1 + 10, (ushort)c.V0);
+                m.WriteU16(c.A1 + 14, (ushort)c.V1);
             }
         }
 
