@@ -3139,8 +3139,8 @@ public static partial class GranTurismo2
                                 c.A0 = m.ReadU32(c.T3 + 12);
                                 m.WriteU32(c.A2 + 16, c.V1);
                                 c.V0 = m.ReadU32(c.T0 + 12);
-                                m.WriteU32(c.A2 + 28, c.A0);
-                                m.WriteU32(c.A2 + 40, c.V0);
+                                m.WriteU32(c.A2 + 40, c.A0);
+                                m.WriteU32(c.A2 + 28, c.V0);
                                 c.A1 = Gte.Read(24);
                                 Gte.LoadWord(12, m.ReadU32(c.T0 + 8));
                                 c.V0 = m.ReadWordLeft(c.V0, c.S3 + 165);
