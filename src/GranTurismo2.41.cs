@@ -182,11 +182,11 @@ namespace Recompiled
             c.V0 = c.S3 & c.S2;
             c.V0 = c.S6 + c.V0;
             c.V1 = (uint)((int)c.V0 >> 10);
-            // Register 10 takes the value from offsets 56/40 and register 11 the one from 52/36.
+            // Register 10 takes the value from offsets 52/36 and register 11 the one from 56/40.
             // The results in 25–27 depend on this mapping.
             Gte.Write(9, c.A1);
-            Gte.Write(10, c.V1);
-            Gte.Write(11, c.A2);
+            Gte.Write(10, c.A2);
+            Gte.Write(11, c.V1);
             Gte.Execute(1246355474u);
             c.A1 = Gte.Read(25);
             c.A2 = Gte.Read(26);
