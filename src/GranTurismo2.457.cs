@@ -354,6 +354,7 @@ public static partial class GranTurismo2
         c.A0 = c.A0 + 3028u;
         c.RA = 0x800869F8;
         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x8008DFF4);
+        LIBPRESS_OBJ_3A0(c, m);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -576,6 +577,7 @@ public static partial class GranTurismo2
         m.WriteU32(c.SP + 16, c.RA);
         c.RA = 0x80086C80;
         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x8008DFF4);
+        gt2_main_dma_mdec_func1(c, m);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
