@@ -716,6 +716,7 @@ public static partial class GranTurismo2
             c.A1 = m.ReadU8((c.A0 + 71u));
             c.RA = 0x80088260u;
             Dispatcher.Call(c, m, 0x80088B00u);
+            PDRESRES_OBJ_BF8(c, m);
             return;
         }
         Irq.Poll(c, m);
