@@ -557,7 +557,6 @@ public static partial class GranTurismo2 {
         m.WriteU32(c.K0 + 8u, c.V0);
         m.WriteU32(c.K0 + 12u, c.V1);
         m.WriteU32(c.K0 + 124u, c.RA);
-        c.V1 = c.EPC;
         m.WriteU32(c.K0 + 4u, c.At);
         m.WriteU32(c.K0 + 8u, c.V0);
         c.V0 = c.Cause;
