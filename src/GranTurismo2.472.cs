@@ -222,7 +222,7 @@ namespace Recompiled
                         else
                         {
                             c.V0 = c.V1+2u;
-                            c.S2 = m.ReadU32(c.S0);
+                            c.A3 = m.ReadU32(c.S0);
                             c.S0 = c.S0+4u;
                             m.WriteU32(c.SP+68u, c.V0);
                         }
