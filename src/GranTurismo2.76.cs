@@ -116,11 +116,11 @@ public static partial class GranTurismo2 {
                 // This fires only when the record value lies in (S5, S2]. With S5 = 900, S2 = 1100
                 // and a value of 1000 it fires; with S5 = 1000 it does not.
                 c.V1 = m.ReadU32(c.V1 - 100);
-                c.V0 = (uint)((int)c.V1 < (int)c.S5 ? 1 : 0);
+                c.V0 = (uint)((int)c.S5 < (int)c.V1 ? 1 : 0);
                 if (c.V0 == 0u) {
-                    c.V0 = (uint)((int)c.V1 < (int)c.S2 ? 1 : 0);
+                    c.V0 = (uint)((int)c.S2 < (int)c.V1 ? 1 : 0);
                 } else {
-                    c.V0 = (uint)((int)c.V1 < (int)c.S2 ? 1 : 0);
+                    c.V0 = (uint)((int)c.S2 < (int)c.V1 ? 1 : 0);
                     if (c.V0 != 0u) {
                         c.A0 = c.S1;
                     } else {
