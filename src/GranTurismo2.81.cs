@@ -1818,27 +1818,30 @@ l26:
                     c.V0 = m.ReadU8(c.S1 + 1219);
                     c.V0 = c.V0 & 255u;
                     c.V0 = c.V0 & 2;
-                    if (c.V0 == 0)
+                    if (c.V0 != 0)
                     {
-                        c.V0 = m.ReadU8(c.S1 + 1323);
-                        c.V0 = c.V0 & 255u;
-                        c.V0 = c.V0 & 2;
-                        if (c.V0 == 0)
-                        {
-                            c.V0 = m.ReadU8(c.S1 + 1427);
-                            c.V0 = c.V0 & 255u;
-                            c.V0 = c.V0 & 2;
-                            if (c.V0 == 0)
-                            {
-                                c.V0 = m.ReadU8(c.S1 + 1531);
-                                c.V0 = c.V0 & 255u;
-                                c.V0 = c.V0 & 2;
-                                if (c.V0 == 0)
-                                {
-                                    goto l27;
-                                }
-                            }
-                        }
+                        goto l27;
+                    }
+                    c.V0 = m.ReadU8(c.S1 + 1323);
+                    c.V0 = c.V0 & 255u;
+                    c.V0 = c.V0 & 2;
+                    if (c.V0 != 0)
+                    {
+                        goto l27;
+                    }
+                    c.V0 = m.ReadU8(c.S1 + 1427);
+                    c.V0 = c.V0 & 255u;
+                    c.V0 = c.V0 & 2;
+                    if (c.V0 != 0)
+                    {
+                        goto l27;
+                    }
+                    c.V0 = m.ReadU8(c.S1 + 1531);
+                    c.V0 = c.V0 & 255u;
+                    c.V0 = c.V0 & 2;
+                    if (c.V0 != 0)
+                    {
+                        goto l27;
                     }
                     // With [+1700] near zero, every wheel +82 zero and no bit 1 set, the car's
                     // accumulated values are zeroed instead.
