@@ -324,7 +324,7 @@ namespace Recompiled
                     if ((int)(uint)c.V0 < (int)0)
                     {
                         c.V0 = 0x00000000 - c.V0;
-                        c.V0 = (uint)((int)c.V0 >> 5);
+                        c.V0 = 0x00000000 - (uint)((int)c.V0 >> 5);
                         c.S3 = c.V0;
                         c.V0 = (uint)((int)c.V0 < -0x00000080 ? 1 : 0);
                         if (c.V0 == (uint)0)
