@@ -248,7 +248,7 @@ public static partial class GranTurismo2
         c.S6 = c.S1;
         c.A0 = c.S0 + 44u;
         c.RA = 2147759064u;
-        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2147758652u);
+        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2147758940u);
         c.S0 = c.S0 + 2880u;
         c.S5 = c.S5 + 1u;
         RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
@@ -262,8 +262,8 @@ public static partial class GranTurismo2
         c.S1 = c.S6 + 44u;
         c.S4 = 0;
         c.S3 = c.S7;
-        // Wheel records start 1120 past S1 and are 104 bytes apart, which is where 8004323C's
-        // outputs at offsets 36 and 38 land.
+        // Wheel records start 1120 past S1 and are 104 bytes apart, which is where 8004335C's
+        // outputs at offsets 36, 38 and 40 land.
         c.S2 = 1120u;
         L3:
         c.V0 = (uint)((int)c.S4 < (int)4 ? 1 : 0);
