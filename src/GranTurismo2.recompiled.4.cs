@@ -434,7 +434,7 @@ namespace Recompiled
                     RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
                 }
             }
-            m.WriteU32(c.A1 + (uint)0x4, 0u);
+            m.WriteU32(c.A1 + (uint)0x4, c.V1);
             // A3 is still zero when the list is empty or its first key is already greater; the
             // node then becomes the head.
             if (c.A3 == 0u)
