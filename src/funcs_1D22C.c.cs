@@ -396,7 +396,7 @@ public static void func_8001CC10(CpuContext c, IMemory m) {
             c.T3 = m.ReadWordRight(c.T3, c.S4 + 0x12);
             m.WriteWordLeft(c.SP + 0x31, c.T3);
             m.WriteWordRight(c.SP + 0x2E, c.T3);
-            c.A1 = (uint)(short)m.ReadU16(c.S4 + 0xA);
+            c.A1 = (uint)(short)m.ReadU16(c.S4 + 0x14);
             c.V0 = m.ReadU32(c.S4 + 0x20);
             c.A0 = c.SP + 0x20;
             c.RA = 0x8001D0D4;
