@@ -79,15 +79,15 @@ public static partial class GranTurismo2
                 m.WriteU16(c.SP + 20, (ushort)(c.FP));
                 m.WriteU16(c.SP + 22, (ushort)(c.S7));
                 m.WriteU32(c.SP + 24, 0);
-                // Widens a 15-bit colour. Bits 0-4 move to bits 3-7 and bits 5-9 move to bits
-                // 11-15, each scaled by 8, so 0x001F gives 0xF8 and 0x03E0 gives 0xF800. The field
-                // under mask 63488 is moved up 9 bits.
+                // Widens a 15-bit colour. Bits 0-4 move to bits 3-7, bits 5-9 to bits 11-15 and
+                // bits 10-14 to bits 19-23, each scaled by 8, so 0x001F gives 0xF8, 0x03E0 gives
+                // 0xF800 and 0x7C00 gives 0xF80000.
                 c.V1 = c.A2 & 31;
                 c.V1 = c.V1 << 3;
                 c.V0 = c.A2 & 992;
                 c.V0 = c.V0 << 6;
                 c.V1 = c.V1 | c.V0;
-                c.A2 = c.A2 & 63488;
+                c.A2 = c.A2 & 31744;
                 c.A2 = c.A2 << 9;
                 c.V1 = c.V1 | c.A2;
                 m.WriteU32(c.SP + 28, c.V1);
