@@ -672,7 +672,7 @@ namespace Recompiled
                 goto L17;
             }
             c.A1 = c.A1 + 1u;
-            c.V0 = 127u;
+            c.V0 = 94u;
             if (c.A0 != c.V0)
             {
                 c.V0 = c.T0 + 6630u;
