@@ -242,7 +242,7 @@ namespace Recompiled
         /// <summary>
         /// A1 is adjusted by range. Below 27 it is unchanged, 28..34 gives -1, 36..62 gives -2, and
         /// 63..85 gives -1. Exactly 27 and exactly 35 return A2. Values 86 and up return A2 unless
-        /// A0 is 127.
+        /// A0 is 94.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void entry_80080760(CpuContext c, IMemory m)
@@ -284,7 +284,7 @@ namespace Recompiled
                         c.A1 = c.A1 + 1u;
                         if (c.V0 == 0)
                         {
-                            c.V0 = 127u;
+                            c.V0 = 94u;
                             if (c.A0 != c.V0)
                             {
                                 c.V0 = c.A2;
