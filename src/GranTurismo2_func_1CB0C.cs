@@ -1161,8 +1161,9 @@ public static partial class GranTurismo2 {
 				c.A1 = 2149515264u;
 				c.A1 = c.A1 - 2367u;
 				c.A2 = (uint)((int)c.A2 >> 31);
+				c.T1 = c.HI;
 				c.V0 = (uint)((int)c.T1 >> 12);
-				c.A2 = m.ReadU32(c.T1 + 932u);
+				c.A2 = c.V0 - c.A2;
 				c.RA = 2147599732u;
 				Dispatcher.Call(c, m, 2148060980u);
 				c.A0 = c.S5;
@@ -1375,6 +1376,7 @@ public static partial class GranTurismo2 {
 				c.V0 = (uint)((int)c.V0 >> 31);
 				c.T1 = c.HI;
 				c.V1 = (uint)((int)c.T1 >> 12);
+				c.T0 = c.V1 - c.V0;
 				long product10 = (long)(int)c.T0 * (long)(int)c.A0;
 				c.LO = (uint)product10;
 				c.HI = (uint)(product10 >> 32);
@@ -1481,8 +1483,9 @@ public static partial class GranTurismo2 {
 				c.A1 = 2149515264u;
 				c.A1 = c.A1 - 2367u;
 				c.A2 = (uint)((int)c.A2 >> 31);
+				c.T1 = c.HI;
 				c.V0 = (uint)((int)c.T1 >> 12);
-				c.A2 = m.ReadU32(c.T1 + 932u);
+				c.A2 = c.V0 - c.A2;
 				c.RA = 2147600760u;
 				Dispatcher.Call(c, m, 2148060980u);
 				c.A0 = c.S5;
