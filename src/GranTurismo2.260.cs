@@ -535,6 +535,7 @@ public static partial class GranTurismo2
             c.V0 = (uint)((int)c.V0 >> 31);
             c.T1 = c.HI;
             c.V1 = (uint)((int)c.T1 >> 12);
+            c.T0 = c.V1 - c.V0;
             // T0 × 0x66666667, with the high word shifted right by 2 and the sign bit subtracted,
             // is T0 / 10 rounded toward zero. For T0 = 123 the high word is 49 and A2 becomes 12.
             long b = (long)(int)c.T0 * (long)(int)c.A0;
