@@ -175,8 +175,8 @@ public static partial class GranTurismo2 {
             c.V0 = (uint)(short)m.ReadU16(c.V0 + 12u);
             c.V1 = c.S0 + c.T6;
             m.WriteU16(c.V1 + 168u, (ushort)c.V0);
-            // Field +170 gets the same value as above (x1000/1014). Field +172 gets the raw
-            // halfword at +4 of the fifth argument.
+            // Field +170 gets the same value as above (x1000/1014). Field +172 gets the halfword
+            // at +4 of the fifth argument times 72329/10000.
             c.V1 = (uint)(short)m.ReadU16(c.S4);
             c.A0 = c.A0 | 51705u;
             c.V0 = c.V1 << 5;
@@ -215,7 +215,7 @@ public static partial class GranTurismo2 {
             c.V0 = (uint)((int)c.V0 >> 31);
             c.T5 = c.HI;
             c.V1 = (uint)((int)c.T5 >> 12);
-            c.V1 = (uint)m.ReadU16(c.S4 + 4u);
+            c.V1 = c.V1 - c.V0;
             m.WriteU16(c.A1 + 172u, (ushort)c.V1);
             c.RA = 2147588032u;
             Dispatcher.Call(c, m, 2147558052u);
@@ -238,8 +238,8 @@ public static partial class GranTurismo2 {
                 c.T0 = 1759182848u;
                 c.T0 = c.T0 | 35757u;
                 // For point i: table1 = array12[i]; table2 = array44[i] * fifth[+0] / A2[+0], then
-                // x1000/1014; table3 = array76[i] * fifth[+4] / A2[+4]. Example for table2:
-                // 500*2028/1000 = 1014, which becomes 1000.
+                // x1000/1014; table3 = array76[i] * fifth[+4] / A2[+4], then x72329/10000. Example
+                // for table2: 500*2028/1000 = 1014, which becomes 1000.
                 c.A3 = c.S2 + 1u;
                 while (true) {
                     c.A2 = c.A3 << 2;
@@ -316,7 +316,7 @@ public static partial class GranTurismo2 {
                     c.V1 = c.HI;
                     c.V1 = (uint)((int)c.V1 >> 12);
                     c.V1 = c.V1 - c.V0;
-                    m.WriteU32(c.A2, c.A0);
+                    m.WriteU32(c.A2, c.V1);
                     c.T5 = m.ReadU32(c.SP + 792u);
                     c.S2 = c.A3;
                     c.V0 = (uint)((int)c.S2 < (int)c.T5 ? 1 : 0);
