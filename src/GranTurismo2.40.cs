@@ -2183,10 +2183,10 @@ public static partial class GranTurismo2
                             m.WriteU32(c.T6 + 208, Gte.StoreWord(13));
                             m.WriteU32(c.T6 + 160, Gte.StoreWord(22));
                             // Each corner record also takes its colour word at +12 from registers
-                            // 22, 20 and 21. Sub-pieces read these colours back.
-                            m.WriteU32(c.T6 + 180, Gte.StoreWord(22));
-                            m.WriteU32(c.T6 + 196, Gte.StoreWord(20));
-                            m.WriteU32(c.T6 + 212, Gte.StoreWord(21));
+                            // 20, 21 and 22. Sub-pieces read these colours back.
+                            m.WriteU32(c.T6 + 180, Gte.StoreWord(20));
+                            m.WriteU32(c.T6 + 196, Gte.StoreWord(21));
+                            m.WriteU32(c.T6 + 212, Gte.StoreWord(22));
                             c.V1 = 528482304;
                             c.V1 = c.V1 | 168;
                             c.T2 = 528482304;
