@@ -342,6 +342,7 @@ public static partial class GranTurismo2
         }
         c.RA = 0x80088684u;
         Dispatcher.Call(c, m, 0x80088B20u);
+        PDRESRES_OBJ_101C(c, m);
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void PDRESRES_OBJ_101C(CpuContext c, IMemory m) {
