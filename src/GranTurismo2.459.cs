@@ -558,6 +558,7 @@ namespace Recompiled {
             c.V0 = m.ReadU32(c.V0 + 30364);
             c.RA = 2148039796u; // 0x80087c74
             Dispatcher.Call(c, m, c.V0);
+            PDRESRES_OBJ_60C(c, m);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
