@@ -619,6 +619,7 @@ namespace Recompiled
             c.A0 = c.S0;
             c.RA = 2148046500;
             RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2148046628);
+            PDDIRRES_OBJ_1CC(c, m);
             return;
         }
 
@@ -663,6 +664,7 @@ namespace Recompiled
             c.A0 = c.S0;
             c.RA = 2148046500;
             RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2148046628);
+            PDDIRRES_OBJ_1CC(c, m);
             return;
         }
 
