@@ -97,8 +97,8 @@ public static partial class GranTurismo2
     }
 
     /// <summary>
-    /// Same entry layout, but words 0 and 4 and bytes 8..139 come from the record at the stack word
-    /// SP+68. The words at SP+72 and SP+76 are stored as halfwords at A0+1410 and A0+1412.
+    /// Same entry layout, but word 0 comes from word +140 of the record at the stack word SP+68, and
+    /// word 4 and bytes 8..139 from the same offsets of it. The words at SP+72 and SP+76 are stored as halfwords at A0+1410 and A0+1412.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_80010B24(CpuContext cpu, IMemory mem)

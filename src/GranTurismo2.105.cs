@@ -12,7 +12,7 @@ namespace Recompiled
         public static void entry_80045B98(RecompOne.Runtime.Context.CpuContext c, RecompOne.Runtime.Memory.IMemory m)
         {
             // Sets bit 3 in two bytes 104 apart, which is one record stride as computed at 725.
-            // Bit 4 is set the same way at 326.
+            // Bit 2 is set the same way at 326.
             c.V0 = (uint)m.ReadU8(c.S1 + 1427u);
             c.V1 = (uint)m.ReadU8(c.S1 + 1531u);
             c.V0 = c.V0 | 8u;
@@ -147,7 +147,7 @@ namespace Recompiled
             c.V1 = m.ReadU32(c.S6 + 72u);
             c.A0 = m.ReadU32(c.S6 + 100u);
             // SP+36 selects the later path. A value of 3 leads to the branch at 380, 2 to the
-            // branch at 471, anything else to L11. A nonzero value also sets bit 4 in the bytes at
+            // branch at 471, anything else to L11. A nonzero value also sets bit 2 in the bytes at
             // 1219 and 1323 at L7.
             m.WriteU32(c.SP + 36u, 0u);
             c.V1 = c.V1 + c.A0;

@@ -327,7 +327,7 @@ namespace Recompiled
 				c.RA = 2147554624U;
 				Dispatcher.Call(c, m, 2148011676U);
 
-				// A1 = 0x800115BC and A2 = 0x801E0CF0 after adding the low halves.
+				// A1 = 0x800115BC and A2 = 0x801F0CF0 after adding the low halves.
 				c.A1 = 2147549184U;
 				c.A2 = 2149515264U;
 				c.A0 = c.S0;

@@ -281,7 +281,7 @@ public static partial class GranTurismo2 {
             c.V0 = c.S2 + c.V0;
             // Byte 35 gets the entry index plus 1, truncated to 8 bits.
             m.WriteU8(c.V1+3,(byte)c.V0);
-            // Byte 32 is 1 only when A1 is positive as a signed value.
+            // Byte 32 is 1 when A1 is nonzero.
             c.V0 = 0 < c.S3 ? 1u : 0;
             m.WriteU32(c.A0+36,c.S0);
             m.WriteU32(c.A0+40,c.S1);

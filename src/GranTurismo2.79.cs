@@ -595,8 +595,8 @@ namespace Recompiled {
             c.SP = c.SP + 24;
         }
         /// <summary>
-        /// Stores a call's result on word +1572 and 60 into halfword +1708. The result is capped at
-        /// halfword +266 minus 1, and no lower bound is applied.
+        /// Stores a call's result on word +1572 and 60 into halfword +1708. The result is raised to at
+        /// least halfword +266 minus 1, and no upper bound is applied.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void func_8003941C(CpuContext c, IMemory m) {
@@ -608,7 +608,7 @@ namespace Recompiled {
             m.WriteU32(c.SP + 20, c.S1);
             c.V0 = (uint)m.ReadU16(c.S0 + 266);
             c.A0 = m.ReadU32(c.S0 + 1572);
-            // Halfword +266 is read unsigned and compared signed, so 0 gives a cap of -1.
+            // Halfword +266 is read unsigned and compared signed, so 0 gives a floor of -1.
             c.S1 = c.V0 - 1;
             c.RA = 2147718212u;
             Dispatcher.Call(c, m, 2147965940u); c.V1 = c.V0;

@@ -395,7 +395,7 @@ namespace Recompiled {
             }
             c.V1 = c.A0 - 1;
             c.V1 = c.V1 << 1;
-            // +10 gets the number of kept values, and +8 gets a copy of the +140 floor.
+            // +10 gets the number of kept values, and +8 gets a copy of the +140 limit.
             m.WriteU16(c.S3 + 10, (ushort)c.A0);
             c.V0 = (uint)m.ReadU16(c.S5 + 140);
             c.V1 = c.S3 + c.V1;
@@ -475,7 +475,7 @@ namespace Recompiled {
                     m.WriteU16(c.S2 + 76, (ushort)c.S1);
                     c.S2 = c.S2 + 2;
                 }
-                // Peaks are tracked only for scan values at or above the floor. The strict
+                // Peaks are tracked only for scan values at or below the limit. The strict
                 // comparison keeps the lowest scan value on ties.
                 c.V0 = (uint)m.ReadU16(c.S3 + 8);
                 c.V0 = (uint)((int)c.V0 < (int)c.S0 ? 1 : 0);
