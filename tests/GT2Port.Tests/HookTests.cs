@@ -58,7 +58,7 @@ public sealed class HookTests : IDisposable
     private static void Arrived(IGameLink link) => Assert.True(SpinWait.SpinUntil(() => link.Available > 0, 2000));
 
     /// <summary>Stands in, as the active overlay, for routines this build lacks.</summary>
-    private sealed class StandIns(Dictionary<uint, Action<CpuContext, IMemory>> routines) : IOverlay
+    internal sealed class StandIns(Dictionary<uint, Action<CpuContext, IMemory>> routines) : IOverlay
     {
         public string Name => "stand-ins";
         public int LbaStart => -1;

@@ -48,6 +48,35 @@ public class OverlayTests
         Assert.Contains("VOL entry 3", error);
     }
 
+    [Fact]
+    public void OverlayRoutinesRunWithTheirOwnConstants()
+    {
+        Boot.Register();
+        var m = new ConsoleMemory();
+        try
+        {
+            // gt2_03's routine at 0x8001336C returns the resident table at 0x8007F4A8.
+            Dispatcher.ActiveOverlay = Boot.Overlays[2];
+            var c = new CpuContext { SP = 0x801FFFF0 };
+            Dispatcher.Call(c, m, 0x8001336C);
+            Assert.Equal(0x8007F4A8u, c.V0);
+
+            // gt2_01's countdown at 0x80050EE4: armed with 24, the first call counts to 23 and
+            // answers 1, still running.
+            Dispatcher.ActiveOverlay = Boot.Overlays[0];
+            m.WriteU32(0x801D0000 - 28508, 0x80100000);
+            m.WriteU32(0x80100000 + 456, 0x80101000);
+            m.WriteU16(0x80101000 + 20, 24);
+            Dispatcher.Call(c, m, 0x80050EE4);
+            Assert.Equal(23, m.ReadU16(0x80101000 + 20));
+            Assert.Equal(1u, c.V0);
+        }
+        finally
+        {
+            Dispatcher.ActiveOverlay = null;
+        }
+    }
+
     // The loader's own body goes on to routines this build lacks, after the hook has run.
     private static void Load(IMemory m, uint index, uint entry) =>
         Run(() => Dispatcher.Call(new CpuContext { SP = 0x801FFFF0, A0 = index, A1 = entry }, m, 0x8005DA7C));
