@@ -3,7 +3,6 @@ using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Memory;
 using System;
 using System.Runtime.CompilerServices;
-using Globals = Recompiled.GranTurismo2;
 using static RecompOne.Runtime.Dispatch.Dispatcher;
 using static RecompOne.Runtime.Interrupts.Irq;
 

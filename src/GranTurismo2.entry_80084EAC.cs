@@ -3,8 +3,6 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Interrupts;
-using Shim = Recompiled.GranTurismo2;
-using n = Recompiled.GranTurismo2;
 
 namespace Recompiled
 {

@@ -1,7 +1,5 @@
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using MemoryHandler = System.Func<RecompOne.Runtime.Memory.IMemory, uint, uint, uint>;
-using CallHandler = System.Action<RecompOne.Runtime.Context.CpuContext, RecompOne.Runtime.Memory.IMemory, int>;
 using System.Collections.Concurrent;
 using System.Numerics;
 using System.Runtime.CompilerServices;

@@ -4,16 +4,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
 using System.Runtime.CompilerServices;
 
-using _real_bool = System.Boolean;
-using _real_sbyte = System.SByte;
-using _real_byte = System.Byte;
-using _real_short = System.Int16;
-using _real_ushort = System.UInt16;
-using _real_int = System.Int32;
-using _real_uint = System.UInt32;
-using _real_long = System.Int64;
-using _real_ulong = System.UInt64;
-
 namespace Recompiled
 {
     public static partial class GranTurismo2

@@ -2,7 +2,6 @@ using System.Numerics;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RR = RecompOne.Runtime;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Interrupts;
 
