@@ -3,10 +3,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Interrupts;
 using RecompOne.Runtime.Dispatch;
-using i8 = sbyte;   using u8 = byte;
-using i16 = short;  using u16 = ushort;
-using i32 = int;    using u32 = uint;   using f32 = float;
-using i64 = long;   using u64 = ulong;  using f64 = double;
 namespace Recompiled;
 
 public static partial class GranTurismo2
@@ -19,9 +15,9 @@ public static partial class GranTurismo2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_80011B88(CpuContext c, IMemory m)
     {
-        i64 __t_A = (i64)(i32)c.T1 * (i64)(i32)c.T1;
-        c.LO = (u32)__t_A;
-        c.HI = (u32)(__t_A >> 32);
+        long __t_A = (long)(int)c.T1 * (long)(int)c.T1;
+        c.LO = (uint)__t_A;
+        c.HI = (uint)(__t_A >> 32);
         c.T9 = c.HI;
         c.T8 = c.LO;
         m.WriteU32(c.SP + 16u, c.T8);
@@ -31,10 +27,10 @@ public static partial class GranTurismo2
         c.T4 = c.T8 >> 24;
         c.V0 = c.T9 << 8;
         c.T4 = c.T4 | c.V0;
-        c.T5 = (u32)((i32)c.T9 >> 24);
-        i64 __t_B = (i64)(i32)c.T4 * (i64)(i32)c.T1;
-        c.LO = (u32)__t_B;
-        c.HI = (u32)(__t_B >> 32);
+        c.T5 = (uint)((int)c.T9 >> 24);
+        long __t_B = (long)(int)c.T4 * (long)(int)c.T1;
+        c.LO = (uint)__t_B;
+        c.HI = (uint)(__t_B >> 32);
         // T0 = S1 + 56*S0 + 4, so S0 indexes 56-byte records. For example, S0 = 2 gives S1 + 116.
         // All fields below are read relative to T0.
         c.T0 = c.S0 << 3;
@@ -50,38 +46,38 @@ public static partial class GranTurismo2
         c.T6 = c.T8 >> 24;
         c.V0 = c.T9 << 8;
         c.T6 = c.T6 | c.V0;
-        c.T7 = (u32)((i32)c.T9 >> 24);
+        c.T7 = (uint)((int)c.T9 >> 24);
 
         c.V0 = m.ReadU32(c.T0 + 20u);
-        i64 __t_C = (i64)(i32)c.V0 * (i64)(i32)c.T6;
-        c.LO = (u32)__t_C;
-        c.HI = (u32)(__t_C >> 32);
+        long __t_C = (long)(int)c.V0 * (long)(int)c.T6;
+        c.LO = (uint)__t_C;
+        c.HI = (uint)(__t_C >> 32);
         c.A1 = c.HI;
         c.A0 = c.LO;
         c.V0 = m.ReadU32(c.T0 + 24u);
-        i64 __t_D = (i64)(i32)c.V0 * (i64)(i32)c.T4;
-        c.LO = (u32)__t_D;
-        c.HI = (u32)(__t_D >> 32);
+        long __t_D = (long)(int)c.V0 * (long)(int)c.T4;
+        c.LO = (uint)__t_D;
+        c.HI = (uint)(__t_D >> 32);
         c.T9 = c.HI;
         c.T8 = c.LO;
         m.WriteU32(c.SP + 16u, c.T8);
         m.WriteU32(c.SP + 20u, c.T9);
         c.V0 = m.ReadU32(c.T0 + 28u);
-        i64 __t_E = (i64)(i32)c.V0 * (i64)(i32)c.T1;
-        c.LO = (u32)__t_E;
-        c.HI = (u32)(__t_E >> 32);
+        long __t_E = (long)(int)c.V0 * (long)(int)c.T1;
+        c.LO = (uint)__t_E;
+        c.HI = (uint)(__t_E >> 32);
         c.A2 = m.ReadU32(c.T0 + 16u);
         c.A3 = 0u;
         c.A0 = c.A0 >> 24;
         c.V0 = c.A1 << 8;
         c.A0 = c.A0 | c.V0;
-        c.A1 = (u32)((i32)c.A1 >> 24);
+        c.A1 = (uint)((int)c.A1 >> 24);
         c.V0 = c.T8 >> 24;
         // S0 is reused as a temporary here, after T0 has been formed from it. The caller's S0
         // comes back from the stack at the end.
         c.S0 = c.T9 << 8;
         c.V0 = c.V0 | c.S0;
-        c.V1 = (u32)((i32)c.T9 >> 24);
+        c.V1 = (uint)((int)c.T9 >> 24);
         c.A0 = c.A0 + c.V0;
         // The unsigned compare after the add gives the carry out of the low word. 0xFFFFFFFF + 1
         // wraps to 0, which is below 1, so 1 is carried into A1.
@@ -93,7 +89,7 @@ public static partial class GranTurismo2
         c.V0 = c.T2 >> 24;
         c.S0 = c.T3 << 8;
         c.V0 = c.V0 | c.S0;
-        c.V1 = (u32)((i32)c.T3 >> 24);
+        c.V1 = (uint)((int)c.T3 >> 24);
         c.A0 = c.A0 + c.V0;
         c.T2 = (c.A0 < c.V0) ? 1u : 0u;
         c.A1 = c.A1 + c.V1;
@@ -101,18 +97,18 @@ public static partial class GranTurismo2
         // Multiplies the 64-bit sum A1:A0 by the scale A2. The unsigned product of the low word is
         // added to the low word of A2 times the signed high word, and bits past 64 are dropped. A3
         // is zero, so the third product adds nothing.
-        u64 __t_F = (u64)c.A2 * (u64)c.A0;
-        c.LO = (u32)__t_F;
-        c.HI = (u32)(__t_F >> 32);
+        ulong __t_F = (ulong)c.A2 * (ulong)c.A0;
+        c.LO = (uint)__t_F;
+        c.HI = (uint)(__t_F >> 32);
         c.V1 = c.HI;
         c.V0 = c.LO;
-        i64 __t_G = (i64)(i32)c.A2 * (i64)(i32)c.A1;
-        c.LO = (u32)__t_G;
-        c.HI = (u32)(__t_G >> 32);
+        long __t_G = (long)(int)c.A2 * (long)(int)c.A1;
+        c.LO = (uint)__t_G;
+        c.HI = (uint)(__t_G >> 32);
         c.T2 = c.LO;
-        i64 __t_H = (i64)(i32)c.A0 * (i64)(i32)c.A3;
-        c.LO = (u32)__t_H;
-        c.HI = (u32)(__t_H >> 32);
+        long __t_H = (long)(int)c.A0 * (long)(int)c.A3;
+        c.LO = (uint)__t_H;
+        c.HI = (uint)(__t_H >> 32);
         c.V1 = c.V1 + c.T2;
         c.A0 = c.LO;
         c.V1 = c.V1 + c.A0;
@@ -120,38 +116,38 @@ public static partial class GranTurismo2
         c.V0 = c.V0 >> 24;
         c.A1 = c.V1 << 8;
         c.V0 = c.V0 | c.A1;
-        c.V1 = (u32)((i32)c.V1 >> 24);
+        c.V1 = (uint)((int)c.V1 >> 24);
         c.A0 = c.A0 + c.V0;
         m.WriteU32(c.S2, c.A0);
 
         c.V0 = m.ReadU32(c.T0 + 32u);
-        i64 __t_I = (i64)(i32)c.V0 * (i64)(i32)c.T6;
-        c.LO = (u32)__t_I;
-        c.HI = (u32)(__t_I >> 32);
+        long __t_I = (long)(int)c.V0 * (long)(int)c.T6;
+        c.LO = (uint)__t_I;
+        c.HI = (uint)(__t_I >> 32);
         c.A1 = c.HI;
         c.A0 = c.LO;
         c.V0 = m.ReadU32(c.T0 + 36u);
-        i64 __t_J = (i64)(i32)c.V0 * (i64)(i32)c.T4;
-        c.LO = (u32)__t_J;
-        c.HI = (u32)(__t_J >> 32);
+        long __t_J = (long)(int)c.V0 * (long)(int)c.T4;
+        c.LO = (uint)__t_J;
+        c.HI = (uint)(__t_J >> 32);
         c.T9 = c.HI;
         c.T8 = c.LO;
         m.WriteU32(c.SP + 16u, c.T8);
         m.WriteU32(c.SP + 20u, c.T9);
         c.V0 = m.ReadU32(c.T0 + 40u);
-        i64 __t_K = (i64)(i32)c.V0 * (i64)(i32)c.T1;
-        c.LO = (u32)__t_K;
-        c.HI = (u32)(__t_K >> 32);
+        long __t_K = (long)(int)c.V0 * (long)(int)c.T1;
+        c.LO = (uint)__t_K;
+        c.HI = (uint)(__t_K >> 32);
         c.A2 = m.ReadU32(c.T0 + 16u);
         c.A3 = 0u;
         c.A0 = c.A0 >> 24;
         c.V0 = c.A1 << 8;
         c.A0 = c.A0 | c.V0;
-        c.A1 = (u32)((i32)c.A1 >> 24);
+        c.A1 = (uint)((int)c.A1 >> 24);
         c.V0 = c.T8 >> 24;
         c.S0 = c.T9 << 8;
         c.V0 = c.V0 | c.S0;
-        c.V1 = (u32)((i32)c.T9 >> 24);
+        c.V1 = (uint)((int)c.T9 >> 24);
         c.A0 = c.A0 + c.V0;
         c.S0 = (c.A0 < c.V0) ? 1u : 0u;
         c.A1 = c.A1 + c.V1;
@@ -161,23 +157,23 @@ public static partial class GranTurismo2
         c.V0 = c.T2 >> 24;
         c.S0 = c.T3 << 8;
         c.V0 = c.V0 | c.S0;
-        c.V1 = (u32)((i32)c.T3 >> 24);
+        c.V1 = (uint)((int)c.T3 >> 24);
         c.A0 = c.A0 + c.V0;
         c.T2 = (c.A0 < c.V0) ? 1u : 0u;
         c.A1 = c.A1 + c.V1;
         c.A1 = c.A1 + c.T2;
-        u64 __t_L = (u64)c.A2 * (u64)c.A0;
-        c.LO = (u32)__t_L;
-        c.HI = (u32)(__t_L >> 32);
+        ulong __t_L = (ulong)c.A2 * (ulong)c.A0;
+        c.LO = (uint)__t_L;
+        c.HI = (uint)(__t_L >> 32);
         c.V1 = c.HI;
         c.V0 = c.LO;
-        i64 __t_M = (i64)(i32)c.A2 * (i64)(i32)c.A1;
-        c.LO = (u32)__t_M;
-        c.HI = (u32)(__t_M >> 32);
+        long __t_M = (long)(int)c.A2 * (long)(int)c.A1;
+        c.LO = (uint)__t_M;
+        c.HI = (uint)(__t_M >> 32);
         c.T2 = c.LO;
-        i64 __t_N = (i64)(i32)c.A0 * (i64)(i32)c.A3;
-        c.LO = (u32)__t_N;
-        c.HI = (u32)(__t_N >> 32);
+        long __t_N = (long)(int)c.A0 * (long)(int)c.A3;
+        c.LO = (uint)__t_N;
+        c.HI = (uint)(__t_N >> 32);
         c.V1 = c.V1 + c.T2;
         c.A0 = c.LO;
         c.V1 = c.V1 + c.A0;
@@ -185,40 +181,40 @@ public static partial class GranTurismo2
         c.V0 = c.V0 >> 24;
         c.A1 = c.V1 << 8;
         c.V0 = c.V0 | c.A1;
-        c.V1 = (u32)((i32)c.V1 >> 24);
+        c.V1 = (uint)((int)c.V1 >> 24);
         c.A0 = c.A0 + c.V0;
         m.WriteU32(c.S2 + 4u, c.A0);
 
         c.V0 = m.ReadU32(c.T0 + 44u);
-        i64 __t_O = (i64)(i32)c.V0 * (i64)(i32)c.T6;
-        c.LO = (u32)__t_O;
-        c.HI = (u32)(__t_O >> 32);
+        long __t_O = (long)(int)c.V0 * (long)(int)c.T6;
+        c.LO = (uint)__t_O;
+        c.HI = (uint)(__t_O >> 32);
         c.A1 = c.HI;
         c.A0 = c.LO;
         c.V0 = m.ReadU32(c.T0 + 48u);
-        i64 __t_P = (i64)(i32)c.V0 * (i64)(i32)c.T4;
-        c.LO = (u32)__t_P;
-        c.HI = (u32)(__t_P >> 32);
+        long __t_P = (long)(int)c.V0 * (long)(int)c.T4;
+        c.LO = (uint)__t_P;
+        c.HI = (uint)(__t_P >> 32);
         c.T9 = c.HI;
         c.T8 = c.LO;
         m.WriteU32(c.SP + 16u, c.T8);
         m.WriteU32(c.SP + 20u, c.T9);
         c.V0 = m.ReadU32(c.T0 + 52u);
-        i64 __t_Q = (i64)(i32)c.V0 * (i64)(i32)c.T1;
-        c.LO = (u32)__t_Q;
-        c.HI = (u32)(__t_Q >> 32);
+        long __t_Q = (long)(int)c.V0 * (long)(int)c.T1;
+        c.LO = (uint)__t_Q;
+        c.HI = (uint)(__t_Q >> 32);
         c.A2 = m.ReadU32(c.T0 + 16u);
         c.A3 = 0u;
         c.A0 = c.A0 >> 24;
         c.V0 = c.A1 << 8;
         c.A0 = c.A0 | c.V0;
-        c.A1 = (u32)((i32)c.A1 >> 24);
+        c.A1 = (uint)((int)c.A1 >> 24);
         c.V0 = c.T8 >> 24;
         // T1 becomes a temporary only after its last multiply above, so this component must stay
         // last.
         c.T1 = c.T9 << 8;
         c.V0 = c.V0 | c.T1;
-        c.V1 = (u32)((i32)c.T9 >> 24);
+        c.V1 = (uint)((int)c.T9 >> 24);
         c.A0 = c.A0 + c.V0;
         c.T1 = (c.A0 < c.V0) ? 1u : 0u;
         c.A1 = c.A1 + c.V1;
@@ -228,23 +224,23 @@ public static partial class GranTurismo2
         c.V0 = c.T2 >> 24;
         c.T1 = c.T3 << 8;
         c.V0 = c.V0 | c.T1;
-        c.V1 = (u32)((i32)c.T3 >> 24);
+        c.V1 = (uint)((int)c.T3 >> 24);
         c.A0 = c.A0 + c.V0;
         c.T1 = (c.A0 < c.V0) ? 1u : 0u;
         c.A1 = c.A1 + c.V1;
         c.A1 = c.A1 + c.T1;
-        u64 __t_R = (u64)c.A2 * (u64)c.A0;
-        c.LO = (u32)__t_R;
-        c.HI = (u32)(__t_R >> 32);
+        ulong __t_R = (ulong)c.A2 * (ulong)c.A0;
+        c.LO = (uint)__t_R;
+        c.HI = (uint)(__t_R >> 32);
         c.V1 = c.HI;
         c.V0 = c.LO;
-        i64 __t_S = (i64)(i32)c.A2 * (i64)(i32)c.A1;
-        c.LO = (u32)__t_S;
-        c.HI = (u32)(__t_S >> 32);
+        long __t_S = (long)(int)c.A2 * (long)(int)c.A1;
+        c.LO = (uint)__t_S;
+        c.HI = (uint)(__t_S >> 32);
         c.T1 = c.LO;
-        i64 __t_T = (i64)(i32)c.A0 * (i64)(i32)c.A3;
-        c.LO = (u32)__t_T;
-        c.HI = (u32)(__t_T >> 32);
+        long __t_T = (long)(int)c.A0 * (long)(int)c.A3;
+        c.LO = (uint)__t_T;
+        c.HI = (uint)(__t_T >> 32);
         c.V1 = c.V1 + c.T1;
         c.A0 = c.LO;
         c.V1 = c.V1 + c.A0;
@@ -252,7 +248,7 @@ public static partial class GranTurismo2
         c.V0 = c.V0 >> 24;
         c.A1 = c.V1 << 8;
         c.V0 = c.V0 | c.A1;
-        c.V1 = (u32)((i32)c.V1 >> 24);
+        c.V1 = (uint)((int)c.V1 >> 24);
         c.A0 = c.A0 + c.V0;
         m.WriteU32(c.S2 + 8u, c.A0);
 
@@ -412,8 +408,8 @@ public static partial class GranTurismo2
         // the branch below is skipped.
         c.T0 = 4294967287u;
         c.V0 = m.ReadU32(c.S2 + 1416u);
-        c.A0 = (u32)(i16)m.ReadU16(c.S2 + 1410u);
-        c.A1 = (u32)(i16)m.ReadU16(c.S2 + 1412u);
+        c.A0 = (uint)(short)m.ReadU16(c.S2 + 1410u);
+        c.A1 = (uint)(short)m.ReadU16(c.S2 + 1412u);
         c.A2 = c.V0 & c.T0;
         // (~x) >> 31 is 1 when the sign-extended halfword is non-negative. The branch runs only if
         // both indices at S2+1410 and S2+1412 are >= 0.
@@ -437,7 +433,7 @@ public static partial class GranTurismo2
             c.V0 = c.V0 + c.A1;
             c.V0 = c.V0 << 2;
             c.V0 = c.V0 + c.V1;
-            c.V0 = (u32)m.ReadU16(c.V0 + 156u);
+            c.V0 = (uint)m.ReadU16(c.V0 + 156u);
             c.V1 = c.A2 & c.T0;
             c.V0 = c.V0 & 16384u;
             // (0 < x) turns the masked bit 14 into 0 or 1, and the shift by 3 moves it to bit 3 of
@@ -448,7 +444,7 @@ public static partial class GranTurismo2
             m.WriteU32(c.S2 + 1416u, c.V1);
         }
 
-        c.V1 = (u32)m.ReadU8(c.S2 + 10u);
+        c.V1 = (uint)m.ReadU8(c.S2 + 10u);
         c.V0 = 6u;
         // The mode byte at S2+10 decides the copy. Values 6 and 10 copy one source block and 1
         // copies another, both to the same word-aligned destination. Other values copy nothing.
@@ -546,13 +542,13 @@ public static partial class GranTurismo2
         c.A1 = 237u;
         // The entry argument's low byte is stored at the address both surrounding calls receive in
         // A0. Keep this store between those two calls.
-        m.WriteU8(c.S1 - 27392u, (u8)c.S4);
+        m.WriteU8(c.S1 - 27392u, (byte)c.S4);
         c.RA = 2147557808u;
         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2147583912u);
 
         // The byte at S2+9 picks the path. Values 1 and 0 each call a routine whose V0 replaces
         // S3. Value 2 calls entry_80011F24 with the entry argument. Other values call nothing.
-        c.V1 = (u32)m.ReadU8(c.S2 + 9u);
+        c.V1 = (uint)m.ReadU8(c.S2 + 9u);
         c.V0 = 1u;
         c.A0 = c.V1;
         if (c.V1 == c.V0) {
@@ -611,7 +607,7 @@ public static partial class GranTurismo2
         c.V0 = 2148204544u;
         c.V1 = m.ReadU32(c.V0 + 4294939856u);
         // 8001227C: 27 BD FF E8 AF B0 00 10
-        c.SP = (u32)((i32)c.SP + -24);
+        c.SP = (uint)((int)c.SP + -24);
         m.WriteU32(c.SP + 16u, c.S0);
         // Adding 4294939856 wraps to subtracting 27440, so S0 is the word tested above. It is
         // returned in V0.
@@ -654,7 +650,7 @@ public static partial class GranTurismo2
         c.V1 = c.V1 - 26400;
         c.V0 = 50600;
         c.V1 = c.V1 + c.V0;
-        c.A0 = (u32)(i16)m.ReadU16(c.V1 + 254);
+        c.A0 = (uint)(short)m.ReadU16(c.V1 + 254);
         c.V1 = c.V1 + 256;
         // Entry = base + 256 + 4348*index, so index 2 gives base + 8952. The index is
         // sign-extended, so a negative value points below base + 256.
@@ -671,7 +667,7 @@ public static partial class GranTurismo2
     {
         c.V0 = 2148204544U;
         c.V1 = c.V0 - 27392;
-        c.V0 = (u8)m.ReadU8(c.V1 + 28u);
+        c.V0 = (byte)m.ReadU8(c.V1 + 28u);
         // When the byte at offset 28 is zero, a fixed address is returned. Otherwise the signed
         // byte at offset 424 indexes 4348-byte entries from base + 50856, as in entry_800122D0.
         if (c.V0 == 0u) {
@@ -680,7 +676,7 @@ public static partial class GranTurismo2
             c.A0 = 2149384192U;
             c.A0 = c.A0 - 26400;
             c.V0 = 50856;
-            c.V1 = (u32)(i8)m.ReadU8(c.V1 + 424u);
+            c.V1 = (uint)(sbyte)m.ReadU8(c.V1 + 424u);
             c.A0 = c.A0 + c.V0;
             c.V0 = c.V1 << 4;
             c.V0 = c.V0 + c.V1;
@@ -718,10 +714,10 @@ public static partial class GranTurismo2
         c.V0 = c.V0 - 26400;
         c.V1 = 49020;
         c.V0 = c.V0 + c.V1;
-        c.V0 = (u8)m.ReadU8(c.V0 + 10u);
+        c.V0 = (byte)m.ReadU8(c.V0 + 10u);
         // Returns 1 only when the mode byte the entrypoint tests at S2+10 is 6. The XOR is 0 only
         // on equality, and unsigned x < 1 means x == 0.
         c.V0 = c.V0 ^ 6u;
-        c.V0 = (u32)((u32)c.V0 < 1u ? 1 : 0);
+        c.V0 = (uint)((uint)c.V0 < 1u ? 1 : 0);
     }
 }
