@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
-using M = RecompOne.Runtime.Memory.IMemory;
+using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Interrupts;
 
@@ -12,7 +12,7 @@ public static partial class GranTurismo2 {
 /// Saved registers are restored in mirror order and SP returns to its entry value, because callers
 /// expect S0-S3 and RA unchanged.
 /// </summary>
-[MethodImpl(MethodImplOptions.NoInlining)] public static void entry_80014ED0(CpuContext c, M m) {
+[MethodImpl(MethodImplOptions.NoInlining)] public static void entry_80014ED0(CpuContext c, IMemory m) {
     c.SP -= 40;
     m.WriteU32((c.SP + 28), c.S3);
     c.S3 = c.A0;
@@ -56,7 +56,7 @@ public static partial class GranTurismo2 {
     return;
 }
 
-[MethodImpl(MethodImplOptions.NoInlining)] public static void entry_80014F3C(CpuContext c, M m) {
+[MethodImpl(MethodImplOptions.NoInlining)] public static void entry_80014F3C(CpuContext c, IMemory m) {
     c.SP -= 40;
     m.WriteU32((c.SP + 28), c.S3);
     c.S3 = c.A0;
@@ -99,7 +99,7 @@ public static partial class GranTurismo2 {
     return;
 }
 
-[MethodImpl(MethodImplOptions.NoInlining)] public static void entry_80014FBC(CpuContext c, M m) {
+[MethodImpl(MethodImplOptions.NoInlining)] public static void entry_80014FBC(CpuContext c, IMemory m) {
     c.SP -= 40;
     m.WriteU32((c.SP + 28), c.S3);
     c.S3 = c.A0;
@@ -137,7 +137,7 @@ public static partial class GranTurismo2 {
     return;
 }
 
-[MethodImpl(MethodImplOptions.NoInlining)] public static void entry_8001503C_gt2_01(CpuContext c, M m) {
+[MethodImpl(MethodImplOptions.NoInlining)] public static void entry_8001503C_gt2_01(CpuContext c, IMemory m) {
     c.SP -= 32;
     m.WriteU32((c.SP + 20), c.S1);
     c.S1 = c.A0;
@@ -315,7 +315,7 @@ public static partial class GranTurismo2 {
     return;
 }
 
-[MethodImpl(MethodImplOptions.NoInlining)] public static void entry_8001523C(CpuContext c, M m) {
+[MethodImpl(MethodImplOptions.NoInlining)] public static void entry_8001523C(CpuContext c, IMemory m) {
     c.SP -= 48;
     m.WriteU32((c.SP + 36), c.S5);
     c.S5 = c.A0;
@@ -428,7 +428,7 @@ public static partial class GranTurismo2 {
     return;
 }
 
-[MethodImpl(MethodImplOptions.NoInlining)] public static void entry_800153B8(CpuContext c, M m) {
+[MethodImpl(MethodImplOptions.NoInlining)] public static void entry_800153B8(CpuContext c, IMemory m) {
     c.SP -= 40;
     m.WriteU32((c.SP + 28), c.S3);
     c.S3 = c.A0;
@@ -478,7 +478,7 @@ public static partial class GranTurismo2 {
     return;
 }
 
-[MethodImpl(MethodImplOptions.NoInlining)] public static void entry_8001545C(CpuContext c, M m) {
+[MethodImpl(MethodImplOptions.NoInlining)] public static void entry_8001545C(CpuContext c, IMemory m) {
     c.SP -= 48;
     m.WriteU32((c.SP + 40), c.S6);
     c.S6 = c.A0;
@@ -537,7 +537,7 @@ public static partial class GranTurismo2 {
     return;
 }
 
-[MethodImpl(MethodImplOptions.NoInlining)] public static void entry_80015510(CpuContext c, M m) {
+[MethodImpl(MethodImplOptions.NoInlining)] public static void entry_80015510(CpuContext c, IMemory m) {
     c.SP -= 24;
     c.T0 = c.Zero + 2148204544; /* 0x80100000 */
     c.T0 = c.T0 - 27392;
@@ -562,7 +562,7 @@ public static partial class GranTurismo2 {
     return;
 }
 
-[MethodImpl(MethodImplOptions.NoInlining)] public static void entry_8001555C(CpuContext c, M m) {
+[MethodImpl(MethodImplOptions.NoInlining)] public static void entry_8001555C(CpuContext c, IMemory m) {
     c.SP -= 32;
     // The original third argument is parked in T0 because A2 is reused for the slot address. It
     // goes out as the fourth argument, and the original fourth goes out as the third.
@@ -596,7 +596,7 @@ public static partial class GranTurismo2 {
     return;
 }
 
-[MethodImpl(MethodImplOptions.NoInlining)] public static void entry_800155C4(CpuContext c, M m) {
+[MethodImpl(MethodImplOptions.NoInlining)] public static void entry_800155C4(CpuContext c, IMemory m) {
     c.A2 = c.A0;
     c.A3 = c.A1;
     c.V0 = c.Zero + 2149384192; /* 0x801D0000 */
@@ -662,10 +662,10 @@ public static partial class GranTurismo2 {
     m.WriteU32((c.V0 + 544), c.A3);
 }
 
-[MethodImpl(MethodImplOptions.NoInlining)] public static void entry_800156B0(CpuContext c, M m) {
+[MethodImpl(MethodImplOptions.NoInlining)] public static void entry_800156B0(CpuContext c, IMemory m) {
 }
 
-[MethodImpl(MethodImplOptions.NoInlining)] public static void entry_800156B8(CpuContext c, M m) {
+[MethodImpl(MethodImplOptions.NoInlining)] public static void entry_800156B8(CpuContext c, IMemory m) {
     // This slot is at table+2568+2880*index. It gets 120 at +530 and the low byte of the second
     // argument at +525.
     c.A2 = c.Zero + 2148204544; /* 0x80100000 */

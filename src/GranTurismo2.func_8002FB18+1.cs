@@ -1,11 +1,9 @@
 using System;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
-using R = RecompOne.Runtime.Memory.IMemory;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Dispatch;
 using Recompiled;
-using Callee = Recompiled.GranTurismo2;
 namespace Recompiled
 {
     public static partial class GranTurismo2
@@ -15,7 +13,7 @@ namespace Recompiled
         /// and into the 0..4096 values at +1552, +1554 and +1556. It also writes two output bytes.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void func_8002FB18(CpuContext c, R m)
+        public static void func_8002FB18(CpuContext c, IMemory m)
         {
             // Reserves a 56-byte guest frame and saves RA and S0–S7 in it. Every path ends at L14,
             // which restores them from the same slots.
@@ -847,7 +845,7 @@ namespace Recompiled
         /// Stores A1 at +1892 and A2 at +1893 of the record at A0.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void func_80030308(CpuContext c, R m)
+        public static void func_80030308(CpuContext c, IMemory m)
         {
             // A zero A2 never replaces a nonzero byte already at +1893; in that case neither byte
             // is written. A nonzero A2 always overwrites both bytes.

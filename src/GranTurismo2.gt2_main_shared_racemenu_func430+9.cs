@@ -1,11 +1,11 @@
 namespace Recompiled {
-    using Context = RecompOne.Runtime.Context.CpuContext;
-    using Memory = RecompOne.Runtime.Memory.IMemory;
+    using RecompOne.Runtime.Context;
+    using RecompOne.Runtime.Memory;
     using RecompOne.Runtime.Dispatch;
     using RecompOne.Runtime.Interrupts;
     public static partial class GranTurismo2 {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void gt2_main_shared_racemenu_func430(Context c, Memory m) {
+        public static void gt2_main_shared_racemenu_func430(CpuContext c, IMemory m) {
             // Opens a 64-byte frame. S0-S6 and RA are saved here and restored before return, so
             // the caller's values survive both calls.
             c.SP = c.SP - 64u;
@@ -65,7 +65,7 @@ namespace Recompiled {
             return;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void gt2_main_shared_racemenuarcade_func6(Context c, Memory m) {
+        public static void gt2_main_shared_racemenuarcade_func6(CpuContext c, IMemory m) {
             // Same frame and argument layout as the centring routine above.
             c.SP = c.SP - 64u;
             m.WriteU32(c.SP + 36u, c.S1);
@@ -116,7 +116,7 @@ namespace Recompiled {
             return;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void gt2_main_shared_arcaderace_funcD1(Context c, Memory m) {
+        public static void gt2_main_shared_arcaderace_funcD1(CpuContext c, IMemory m) {
             // Opens a 56-byte frame. SP+72 and +76 are the fifth and sixth arguments and become
             // the two advance steps, S4 and S5. SP+80 (a flag) and SP+84 (an x offset for '.') are
             // the seventh and eighth.
@@ -274,7 +274,7 @@ namespace Recompiled {
             return;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void gt2_main_shared_arcaderace_funcD0(Context c, Memory m) {
+        public static void gt2_main_shared_arcaderace_funcD0(CpuContext c, IMemory m) {
             // Leaf routine with no frame. T0 accumulates the width and T2 is the separator flag,
             // both starting at 0.
             c.T0 = 0u;
@@ -363,7 +363,7 @@ namespace Recompiled {
             return;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void gt2_main_shared_arcaderace_funcD(Context c, Memory m) {
+        public static void gt2_main_shared_arcaderace_funcD(CpuContext c, IMemory m) {
             // 72-byte frame. SP+88 to SP+100 are the caller's fifth to eighth arguments.
             c.SP = c.SP - 72u;
             m.WriteU32(c.SP + 44u, c.S3);
@@ -419,7 +419,7 @@ namespace Recompiled {
             return;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void gt2_main_race_func1A(Context c, Memory m) {
+        public static void gt2_main_race_func1A(CpuContext c, IMemory m) {
             // Same layout as the routine above, but this one centres.
             c.SP = c.SP - 72u;
             m.WriteU32(c.SP + 52u, c.S5);
@@ -477,7 +477,7 @@ namespace Recompiled {
             return;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void gt2_main_race_func16_1410(Context c, Memory m) {
+        public static void gt2_main_race_func16_1410(CpuContext c, IMemory m) {
             //   mov r11, r4
             c.T3 = c.A0;
             //   mov r8, r7
@@ -578,7 +578,7 @@ namespace Recompiled {
             return;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void gt2_main_menu_func8(Context c, Memory m) {
+        public static void gt2_main_menu_func8(CpuContext c, IMemory m) {
             // 32-byte frame. The A1 record holds x, y, w and h as halfwords at 0, 2, 4 and 6, and
             // two words at 8 and 12.
             c.SP = c.SP - 32u;
@@ -673,7 +673,7 @@ namespace Recompiled {
             return;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void gt2_main_race_func16_1415(Context c, Memory m) {
+        public static void gt2_main_race_func16_1415(CpuContext c, IMemory m) {
             c.SP = c.SP - 24u;
             m.WriteU32(c.SP + 16u, c.S0);
             //   mov r16, r5
@@ -740,7 +740,7 @@ namespace Recompiled {
             return;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void gt2_main_race_func16_1413(Context c, Memory m) {
+        public static void gt2_main_race_func16_1413(CpuContext c, IMemory m) {
             c.SP = c.SP - 24u;
             m.WriteU32(c.SP + 16u, c.S0);
             //   mov r16, r5

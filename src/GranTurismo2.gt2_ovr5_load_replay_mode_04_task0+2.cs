@@ -1,5 +1,5 @@
 using System.Runtime.CompilerServices;
-using Bind = RecompOne.Runtime.Dispatch.Dispatcher;
+using RecompOne.Runtime.Dispatch;
 using Irq = RecompOne.Runtime.Interrupts.Irq;
 using CpuContext = RecompOne.Runtime.Context.CpuContext;
 using IMemory = RecompOne.Runtime.Memory.IMemory;
@@ -46,7 +46,7 @@ public static partial class GranTurismo2
         c.A0 = m.ReadU32(c.SP + 88);
         c.S4 = c.V0;
         c.RA = 2147551104;
-        Bind.Call(c, m, 0x80078138);
+        Dispatcher.Call(c, m, 0x80078138);
         c.S6 = c.V0;
         // A count of zero or less returns 0 and leaves the output entry unwritten.
         if ((int)c.S6 <= 0)
@@ -63,7 +63,7 @@ public static partial class GranTurismo2
         {
             c.A0 = m.ReadU32(c.SP + 92);
             c.RA = 2147551140;
-            Bind.Call(c, m, 0x80083AE0);
+            Dispatcher.Call(c, m, 0x80083AE0);
             if (c.S6 != 0)
             {
                 // The draw is reduced modulo the roster size S6. S6 is known to be positive here.
@@ -84,10 +84,10 @@ public static partial class GranTurismo2
             c.A1 = c.S0 - 1;
             m.WriteU16(c.SP + 32, (ushort) c.T0);
             c.RA = 2147551192;
-            Bind.Call(c, m, 0x80078038);
+            Dispatcher.Call(c, m, 0x80078038);
             c.A0 = m.ReadU32(c.V0);
             c.RA = 2147551204;
-            Bind.Call(c, m, 0x80060B70);
+            Dispatcher.Call(c, m, 0x80060B70);
             c.V0 = c.V0 ^ 1;
             // Only a result of exactly 1 from 0x80060B70 accepts the pick. Any other result draws
             // again.
@@ -122,7 +122,7 @@ public static partial class GranTurismo2
             c.S0 = c.S0 ^ c.S3;
             c.S0 = ((c.S0 < 1) ? 1u : 0u);
             c.RA = 2147551268;
-            Bind.Call(c, m, 0x80078038);
+            Dispatcher.Call(c, m, 0x80078038);
             c.V1 = m.ReadU32(c.V0);
             c.V0 = m.ReadU32(c.S1);
             c.V0 = c.V0 ^ c.V1;
@@ -132,7 +132,7 @@ public static partial class GranTurismo2
             {
                 c.A0 = m.ReadU32(c.SP + 92);
                 c.RA = 2147551312;
-                Bind.Call(c, m, 0x80083AE0);
+                Dispatcher.Call(c, m, 0x80083AE0);
                 c.V0 = c.V0 & 31;
                 // A duplicate is rejected only when the low 5 bits of a fresh draw are below 29,
                 // which is 29 of the 32 values. So about 3 in 32 duplicates are kept even while
@@ -152,7 +152,7 @@ public static partial class GranTurismo2
         c.A1 = c.S5 & 0x0000FFFF;
         c.A1 = c.A1 - 1;
         c.RA = 2147551356;
-        Bind.Call(c, m, 0x80078038);
+        Dispatcher.Call(c, m, 0x80078038);
         c.V1 = (uint) m.ReadU16(c.SP + 32);
         c.S4 = m.ReadU32(c.V0);
         // A nonzero index selects a byte from the table at offset 5664 of the same base. A zero
@@ -172,7 +172,7 @@ public static partial class GranTurismo2
             c.A1 = c.A1 << 24;
             c.A1 = (uint) (((int)c.A1) >> 24);
             c.RA = 2147551404;
-            Bind.Call(c, m, 0x80060D28);
+            Dispatcher.Call(c, m, 0x80060D28);
             c.V1 = c.V0;
             goto l_loc_00002A44;
         }
@@ -180,14 +180,14 @@ public static partial class GranTurismo2
         c.A1 = c.SP + 24;
         c.A2 = c.SP + 28;
         c.RA = 2147551428;
-        Bind.Call(c, m, 0x80060BEC);
+        Dispatcher.Call(c, m, 0x80060BEC);
         c.S3 = c.V0;
         c.S2 = 0;
         while (true)
         {
             c.A0 = m.ReadU32(c.SP + 92);
             c.RA = 2147551448;
-            Bind.Call(c, m, 0x80083AE0);
+            Dispatcher.Call(c, m, 0x80083AE0);
             if (c.S3 != 0)
             {
                 c.LO = c.V0 / c.S3;
@@ -200,7 +200,7 @@ public static partial class GranTurismo2
             c.A0 = (uint) m.ReadU16(c.V0 + 0000);
             c.A1 = c.SP + 16;
             c.RA = 2147551480;
-            Bind.Call(c, m, 0x800105C8);
+            Dispatcher.Call(c, m, 0x800105C8);
             c.V0 = (uint) (short) m.ReadU16(c.SP + 18);
             c.V0 = (((int)c.V0 < 6) ? 1u : 0u);
             if (c.V0 == 0)
@@ -268,11 +268,11 @@ public static partial class GranTurismo2
             c.A1 = c.SP + 16;
             c.A2 = c.SP + 20;
             c.RA = 2147551712;
-            Bind.Call(c, m, 0x80060BEC);
+            Dispatcher.Call(c, m, 0x80060BEC);
             c.A0 = c.S0;
             c.S0 = c.V0;
             c.RA = 2147551724;
-            Bind.Call(c, m, 0x80083AE0);
+            Dispatcher.Call(c, m, 0x80083AE0);
             if (c.S0 != 0)
             {
                 c.LO = c.V0 / c.S0;
@@ -301,7 +301,7 @@ public static partial class GranTurismo2
             c.A1 = c.A1 << 24;
             c.A1 = (uint) (((int)c.A1) >> 24);
             c.RA = 2147551692;
-            Bind.Call(c, m, 0x80060D28);
+            Dispatcher.Call(c, m, 0x80060D28);
             m.WriteU8(c.S1 + 0x0005, (byte) c.S0);
         }
         m.WriteU16(c.S1 + 0x0006, (ushort) c.V0);
@@ -363,7 +363,7 @@ public static partial class GranTurismo2
             m.WriteU16(c.S5 + 88, (ushort) 0);
             m.WriteU32(c.SP + 104, c.FP);
             c.RA = 2147551920;
-            Bind.Call(c, m, 0x8007D23C);
+            Dispatcher.Call(c, m, 0x8007D23C);
             c.A0 = c.S5;
             c.A1 = 0;
             // This runs before the field writes, so the 1420-byte call on the block cannot cover
@@ -373,7 +373,7 @@ public static partial class GranTurismo2
             // below.
             m.WriteU32(c.SP + 96, c.V0);
             c.RA = 2147551940;
-            Bind.Call(c, m, 0x8008CE30);
+            Dispatcher.Call(c, m, 0x8008CE30);
             c.V0 = 2;
             // The 8 bytes start at base+1, which is not word aligned, so they move with left/right
             // word pairs.
@@ -403,27 +403,27 @@ public static partial class GranTurismo2
             c.A1 = (uint) m.ReadU16(c.FP + 0);
             c.S4 = 0;
             c.RA = 2147552044;
-            Bind.Call(c, m, 0x8007816C);
+            Dispatcher.Call(c, m, 0x8007816C);
             c.A0 = c.S5;
             c.A1 = c.V0;
             c.RA = 2147552056;
-            Bind.Call(c, m, 0x8005E548);
+            Dispatcher.Call(c, m, 0x8005E548);
             c.A1 = (uint) m.ReadU16(c.FP + 0x0002);
             c.A0 = m.ReadU32(c.SP + 100);
             c.RA = 2147552072;
-            Bind.Call(c, m, 0x8007816C);
+            Dispatcher.Call(c, m, 0x8007816C);
             c.A0 = c.S5;
             c.A1 = c.V0;
             c.RA = 2147552084;
-            Bind.Call(c, m, 0x8005E5F0);
+            Dispatcher.Call(c, m, 0x8005E5F0);
             c.A1 = (uint) m.ReadU16(c.FP + 0x0094);
             c.A0 = m.ReadU32(c.SP + 100);
             c.RA = 2147552100;
-            Bind.Call(c, m, 0x8007816C);
+            Dispatcher.Call(c, m, 0x8007816C);
             c.A0 = c.S5 + 68;
             c.A1 = c.V0;
             c.RA = 2147552112;
-            Bind.Call(c, m, 0x8008CEDC);
+            Dispatcher.Call(c, m, 0x8008CEDC);
             c.V1 = m.ReadU32(c.S5 + 1416);
             c.V0 = 0xFFFFFFFF;
             m.WriteU16(c.S5 + 1404, (ushort) c.V0);
@@ -478,7 +478,7 @@ public static partial class GranTurismo2
             }
             c.A0 = c.FP;
             c.RA = 2147552276;
-            Bind.Call(c, m, 0x80078138);
+            Dispatcher.Call(c, m, 0x80078138);
             c.S6 = 6;
             c.S3 = 0;
             c.T4 = c.SP + 24;
@@ -543,7 +543,7 @@ public static partial class GranTurismo2
                 l_clear_entry_args:
                 c.A2 = 208;
                 c.RA = 2147552412;
-                Bind.Call(c, m, 0x8008CE30);
+                Dispatcher.Call(c, m, 0x8008CE30);
                 c.V0 = (((int)c.S3 < (int)c.S4) ? 1u : 0u);
                 // Only slots without a preset get a pick. The sixth stack argument is S4 before it
                 // is incremented, so the duplicate check covers only slots already filled.
@@ -562,7 +562,7 @@ public static partial class GranTurismo2
                     c.A3 = c.SP + 96;
                     m.WriteU32(c.SP + 16, c.T4);
                     c.RA = 2147552456;
-                    Bind.Call(c, m, 0x80010714);
+                    Dispatcher.Call(c, m, 0x80010714);
                     c.S7 = c.V0;
                     m.WriteU8(c.S1 + 4, (byte) 0);
                 }
@@ -604,21 +604,21 @@ public static partial class GranTurismo2
                     l_copy_source:
                     c.A1 = c.S0 + 8;
                     c.RA = 2147552556;
-                    Bind.Call(c, m, 0x80076FC0);
+                    Dispatcher.Call(c, m, 0x80076FC0);
                     goto l_entry_done;
                 }
                 l_build_from_table:
                 c.A0 = (uint) m.ReadU16(c.S1 + 8);
                 c.RA = 2147552576;
-                Bind.Call(c, m, 0x800768C0);
+                Dispatcher.Call(c, m, 0x800768C0);
                 c.A0 = c.V0;
                 c.A1 = c.S0 + 8;
                 c.RA = 2147552588;
-                Bind.Call(c, m, 0x80076F5C);
+                Dispatcher.Call(c, m, 0x80076F5C);
                 c.A1 = (uint) m.ReadU16(c.S0 + 36);
                 c.A0 = 5;
                 c.RA = 2147552600;
-                Bind.Call(c, m, 0x80076F2C);
+                Dispatcher.Call(c, m, 0x80076F2C);
                 c.V1 = c.V0;
                 // When byte 14 of the record is set, the entry's word at +0 takes the record's
                 // word at +8. The slot is then refilled using that value and the pick's return
@@ -636,7 +636,7 @@ public static partial class GranTurismo2
                     c.A3 = c.SP + 96;
                     m.WriteU32(c.S0, c.A1);
                     c.RA = 2147552640;
-                    Bind.Call(c, m, 0x80010984);
+                    Dispatcher.Call(c, m, 0x80010984);
                     // This is re-read after the call because the call receives the slot and may
                     // rewrite its byte at +5.
                     c.V0 = (uint) (sbyte) m.ReadU8(c.S1 + 5);
@@ -665,11 +665,11 @@ public static partial class GranTurismo2
                 c.S3 = c.S3 + 1;
                 m.WriteU8(c.S0 + 143, (byte) c.V0);
                 c.RA = 2147552724;
-                Bind.Call(c, m, 0x80060AE8);
+                Dispatcher.Call(c, m, 0x80060AE8);
                 c.A0 = c.S0 + 144;
                 c.A1 = c.V0;
                 c.RA = 2147552736;
-                Bind.Call(c, m, 0x8008CEDC);
+                Dispatcher.Call(c, m, 0x8008CEDC);
                 c.V0 = (((int)c.S3 < (int)c.S6) ? 1u : 0u);
                 Irq.Poll(c, m);
             }
@@ -679,7 +679,7 @@ public static partial class GranTurismo2
         c.A0 = m.ReadU32(c.SP + 100);
         c.A1 = c.S5 + 16;
         c.RA = 2147552756;
-        Bind.Call(c, m, 0x8007830C);
+        Dispatcher.Call(c, m, 0x8007830C);
         c.FP = c.V0;
         l_copy_header:
         c.V0 = 2149384192;
@@ -766,7 +766,7 @@ public static partial class GranTurismo2
             // uses base+0x1519A.
             c.A1 = c.S1 + c.S3;
             c.RA = 2147552972;
-            Bind.Call(c, m, 0x800771AC);
+            Dispatcher.Call(c, m, 0x800771AC);
             c.S1 = c.S1 + 448;
             c.S0 = c.S0 + 208;
             c.S2 = c.S2 + 1;
