@@ -1,4 +1,3 @@
-// GranTurismo2.cs
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Interrupts;
