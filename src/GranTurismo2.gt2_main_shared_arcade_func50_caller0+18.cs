@@ -1,5 +1,3 @@
-// THIS FILE IS MACHINE-GENERATED. YOUR CHANGES WILL BE OVERWRITTEN.
-
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 
