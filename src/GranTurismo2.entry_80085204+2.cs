@@ -16,7 +16,7 @@ public static partial class GranTurismo2
         c.S1 = c.S1 - 7;
         if ((int)c.S1 >= 0) {
             c.S3 = c.S3 >> 7;
-            Context_80085204_12(c, m);
+            ClearCodeLengths_80085204(c, m);
             return;
         }
         c.S3 = c.S3 >> 7;
@@ -26,7 +26,7 @@ public static partial class GranTurismo2
             // Example: S1 of 3 becomes -4 after subtracting 7, then 12 after adding 16, so the
             // next halfword is ORed into S3 shifted left by 12.
             c.S1 = c.S1 + 16;
-            Context_80085204_8(c, m);
+            MergeNextHalfword_80085204(c, m);
             return;
         }
         c.S1 = c.S1 + 16;
@@ -55,7 +55,7 @@ public static partial class GranTurismo2
         c.FP = m.ReadU32(c.S0 + 40);
         c.S6 = m.ReadU32(c.S0 + 72);
         c.A1 = m.ReadU32(c.SP + 2612);
-        Context_80085204_8(c, m);
+        MergeNextHalfword_80085204(c, m);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -70,28 +70,28 @@ public static partial class GranTurismo2
         c.FP = m.ReadU32(c.S0 + 40);
         c.S6 = m.ReadU32(c.S0 + 72);
         c.A1 = m.ReadU32(c.SP + 2612);
-        Context_80085204_8(c, m);
+        MergeNextHalfword_80085204(c, m);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void entry_80085268(CpuContext c, IMemory m)
     {
-        Context_80085204_8(c, m);
+        MergeNextHalfword_80085204(c, m);
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    private static void Context_80085204_8(CpuContext c, IMemory m)
+    private static void MergeNextHalfword_80085204(CpuContext c, IMemory m)
     {
         c.V0 = m.ReadU16(c.S4);
         c.S4 = c.S4 + 2;
         // As on the emulated CPU, only the low 5 bits of S1 are used as the shift amount.
         c.V0 = c.V0 << ((int)c.S1 & 31);
         c.S3 = c.S3 | c.V0;
-        Context_80085204_12(c, m);
+        ClearCodeLengths_80085204(c, m);
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    private static void Context_80085204_12(CpuContext c, IMemory m)
+    private static void ClearCodeLengths_80085204(CpuContext c, IMemory m)
     {
         // Zeroes S6+11 words, starting at word index S2 of the table whose base is at SP+2604, and
         // advances S2 and A1 one word per store. Example: S6 = 2 clears 13 words. S6 = -11, by
@@ -100,7 +100,7 @@ public static partial class GranTurismo2
         c.T1 = unchecked((uint)-1);
         if (c.V1 == c.T1) {
             c.V0 = c.S2 << 2;
-            Context_80085204_60(c, m);
+            FinishCodeLengthClear_80085204(c, m);
             return;
         }
         c.V0 = c.S2 << 2;
@@ -120,11 +120,11 @@ public static partial class GranTurismo2
             Irq.Poll(c, m);
         }
         c.S2 = c.S2 + 1;
-        Context_80085204_60(c, m);
+        FinishCodeLengthClear_80085204(c, m);
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    private static void Context_80085204_60(CpuContext c, IMemory m)
+    private static void FinishCodeLengthClear_80085204(CpuContext c, IMemory m)
     {
         c.A3 = 0;
         c.T1 = m.ReadU32(c.SP + 2592);
@@ -132,7 +132,7 @@ public static partial class GranTurismo2
         // 0x80084FB4 and the calls below are skipped.
         c.V0 = (uint)((int)c.S2 < (int)c.T1 ? 1 : 0);
         if (c.V0 != 0) {
-            Context_80085204_60_2c(c, m);
+            JumpTo_80084FB4(c, m);
             return;
         }
         // A nonzero word at S0 is a routine, called with the registers stored in the block. Zero
@@ -269,7 +269,7 @@ public static partial class GranTurismo2
         // bit of S3. Otherwise the frame is unwound.
         c.T1 = m.ReadU32(c.SP + 2584);
         if (c.T1 == 0) {
-            Context_80085204_60_14c(c, m);
+            JumpTo_80084B5C(c, m);
             return;
         }
         c.S6 = c.S3 & 1;
@@ -289,14 +289,14 @@ public static partial class GranTurismo2
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private static void Context_80085204_60_2c(CpuContext c, IMemory m)
+    private static void JumpTo_80084FB4(CpuContext c, IMemory m)
     {
         Irq.Poll(c, m);
         Dispatcher.Call(c, m, 0x80084FB4);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private static void Context_80085204_60_14c(CpuContext c, IMemory m)
+    private static void JumpTo_80084B5C(CpuContext c, IMemory m)
     {
         c.S6 = c.S3 & 1;
         Irq.Poll(c, m);
