@@ -745,7 +745,7 @@ namespace Recompiled
                     m.WriteU32(c.SP + 0x14u, 0u);
                     m.WriteU32(c.SP + 0x20u, c.V0);
                     c.RA = 2148028196u; /* 0x800850E4 */
-                    Dispatcher.Call(c, m, 2148023808u);
+                    Dispatcher.Call(c, m, InflateTableBuilder);
                     c.V0 = m.ReadU32(c.S0 + 0x0u);
                     if (c.V0 == 0)
                     {
@@ -1201,7 +1201,7 @@ namespace Recompiled
                     c.V0 = 9u;
                     m.WriteU32(c.SP + 0x20u, c.V0);
                     c.RA = 2148029284u; /* 0x800854A4 */
-                    Dispatcher.Call(c, m, 2148023808u);
+                    Dispatcher.Call(c, m, InflateTableBuilder);
                     c.V0 = m.ReadU32(c.S0 + 0x0u);
                     if (c.V0 == 0)
                     {
@@ -1395,7 +1395,7 @@ namespace Recompiled
                             c.V0 = 7u;
                             m.WriteU32(c.SP + 0x20u, c.V0);
                             c.RA = 2148030284u; /* 0x800859CC */
-                            Dispatcher.Call(c, m, 2148023808u);
+                            Dispatcher.Call(c, m, InflateTableBuilder);
                             // Staged distance arguments: 30 lengths, 0 as the fourth argument, and
                             // width 5.
                             c.A0 = c.S0;
@@ -1679,7 +1679,7 @@ namespace Recompiled
                 if (decodeBlock)
                 {
                     c.RA = 2148030356u; /* 0x80085A54 */
-                    Dispatcher.Call(c, m, 2148023808u);
+                    Dispatcher.Call(c, m, InflateTableBuilder);
                     c.V0 = m.ReadU32(c.S0 + 0x0u);
                     if (c.V0 == 0)
                     {
@@ -1717,7 +1717,7 @@ namespace Recompiled
                     m.WriteU32(c.S0 + 0x14u, c.S3);
                     m.WriteU32(c.S0 + 0x18u, c.S1);
                     c.RA = 2148030464u; /* 0x80085A90 */
-                    Dispatcher.Call(c, m, 2148025188u);
+                    Dispatcher.Call(c, m, InflateCodeDecoder);
                     c.S7 = m.ReadU32(c.S0 + 0x24u);
                     c.FP = m.ReadU32(c.S0 + 0x28u);
                     c.S4 = m.ReadU32(c.S0 + 0xCu);

@@ -624,7 +624,7 @@ while (true) {
         c.RA = 2148028196u;
         // After this call, S0+56 is read as the address of a table of 8-byte entries, and S0+64 as
         // the number of index bits.
-        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2148023808u);
+        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, InflateTableBuilder);
         c.V0 = m.ReadU32(((uint)(c.S0)));
         if (c.V0 == 0) {
             c.A0 = c.S0;
@@ -1010,7 +1010,7 @@ while (true) {
         c.V0 = 9u;
         m.WriteU32(((uint)(c.SP + 32u)), c.V0);
         c.RA = 2148029284u;
-        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2148023808u);
+        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, InflateTableBuilder);
         c.V0 = m.ReadU32(((uint)(c.S0)));
         if (c.V0 == 0) {
             c.A0 = c.S0;
@@ -1385,7 +1385,7 @@ while (true) {
         c.V0 = 7u;
         m.WriteU32(((uint)(c.SP + 32u)), c.V0);
         c.RA = 2148030284u;
-        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2148023808u);
+        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, InflateTableBuilder);
         // The second fixed build is only set up here. The call after this if/else runs it, shared
         // with the dynamic path.
         c.A0 = c.S0;
@@ -1406,7 +1406,7 @@ while (true) {
         m.WriteU32(((uint)(c.SP + 32u)), c.V0);
     }
     c.RA = 2148030356u;
-    RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2148023808u);
+    RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, InflateTableBuilder);
     c.V0 = m.ReadU32(((uint)(c.S0)));
     if (c.V0 == 0) {
         c.A0 = c.S0;
@@ -1440,7 +1440,7 @@ while (true) {
     m.WriteU32(((uint)(c.S0 + 20u)), c.S3);
     m.WriteU32(((uint)(c.S0 + 24u)), c.S1);
     c.RA = 2148030464u;
-    RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2148025188u);
+    RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, InflateCodeDecoder);
     c.S7 = m.ReadU32(((uint)(c.S0 + 36u)));
     c.FP = m.ReadU32(((uint)(c.S0 + 40u)));
     c.S4 = m.ReadU32(((uint)(c.S0 + 12u)));

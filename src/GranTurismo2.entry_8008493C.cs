@@ -620,7 +620,7 @@ public static partial class GranTurismo2
                 m.WriteU32(c.SP + 20, 0);
                 m.WriteU32(c.SP + 32, c.V0);
                 c.RA = 2148028196;
-                Dispatcher.Call(c, m, 2148023808);
+                Dispatcher.Call(c, m, InflateTableBuilder);
                 c.V0 = m.ReadU32(c.S0);
                 if (c.V0 == 0)
                 {
@@ -1045,7 +1045,7 @@ public static partial class GranTurismo2
                 c.V0 = 9;
                 m.WriteU32(c.SP + 32, c.V0);
                 c.RA = 2148029284;
-                Dispatcher.Call(c, m, 2148023808);
+                Dispatcher.Call(c, m, InflateTableBuilder);
                 c.V0 = m.ReadU32(c.S0);
                 if (c.V0 == 0)
                 {
@@ -1460,7 +1460,7 @@ public static partial class GranTurismo2
                     c.V0 = 7;
                     m.WriteU32(c.SP + 32, c.V0);
                     c.RA = 2148030284;
-                    Dispatcher.Call(c, m, 2148023808);
+                    Dispatcher.Call(c, m, InflateTableBuilder);
                     c.A0 = c.S0;
                     // Fixed distance table arguments: 30 lengths at SP+2456, width 5, with results
                     // at +60 and +68. The build happens in the shared path below.
@@ -1486,7 +1486,7 @@ public static partial class GranTurismo2
                 c.RA = 2148030356;
                 // Builds the distance table for both block types, using the arguments prepared
                 // above.
-                Dispatcher.Call(c, m, 2148023808);
+                Dispatcher.Call(c, m, InflateTableBuilder);
                 c.V0 = m.ReadU32(c.S0);
                 if (c.V0 == 0)
                 {
@@ -1522,7 +1522,7 @@ public static partial class GranTurismo2
                 m.WriteU32(c.S0 + 20, c.S3);
                 m.WriteU32(c.S0 + 24, c.S1);
                 c.RA = 2148030464;
-                Dispatcher.Call(c, m, 2148025188);
+                Dispatcher.Call(c, m, InflateCodeDecoder);
                 c.S7 = m.ReadU32(c.S0 + 36);
                 c.FP = m.ReadU32(c.S0 + 40);
                 c.S4 = m.ReadU32(c.S0 + 12);

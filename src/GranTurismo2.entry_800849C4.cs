@@ -481,7 +481,7 @@ public static partial class GranTurismo2 {
                 m.WriteU32(c.SP + 20u, 0u);
                 m.WriteU32(c.SP + 32u, c.V0);
                 c.RA = 2148028196u;
-                RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2148023808u);
+                RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, InflateTableBuilder);
                 c.V0 = m.ReadU32(c.S0);
                 if (c.V0 == 0u) {
                     c.A0 = c.S0;
@@ -848,7 +848,7 @@ public static partial class GranTurismo2 {
                 c.V0 = 9u;
                 m.WriteU32(c.SP + 32u, c.V0);
                 c.RA = 2148029284u;
-                RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2148023808u);
+                RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, InflateTableBuilder);
                 c.V0 = m.ReadU32(c.S0);
                 if (c.V0 == 0u) {
                     c.A0 = c.S0;
@@ -1210,7 +1210,7 @@ public static partial class GranTurismo2 {
                 c.V0 = 7u;
                 m.WriteU32(c.SP + 32u, c.V0);
                 c.RA = 2148030284u;
-                RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2148023808u);
+                RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, InflateTableBuilder);
                 c.A0 = c.S0;
                 c.A1 = c.SP + 2456u;
                 c.A2 = 30u;
@@ -1231,7 +1231,7 @@ public static partial class GranTurismo2 {
             // Shared by both table kinds: builds the distance table (pointer at S0+60, width at
             // S0+68), runs the hook, then decodes the block.
             c.RA = 2148030356u;
-            RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2148023808u);
+            RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, InflateTableBuilder);
             c.V0 = m.ReadU32(c.S0);
             if (c.V0 == 0u) {
                 c.A0 = c.S0;
@@ -1265,7 +1265,7 @@ public static partial class GranTurismo2 {
             // The routine at 2148025188 decodes the block's codes and works only through the state
             // block. Every reader field is written before the call and read back after it; S6 is
             // not part of this exchange.
-            RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2148025188u);
+            RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, InflateCodeDecoder);
             c.S7 = m.ReadU32(c.S0 + 36u);
             c.FP = m.ReadU32(c.S0 + 40u);
             c.S4 = m.ReadU32(c.S0 + 12u);

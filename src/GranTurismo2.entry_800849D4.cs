@@ -567,7 +567,7 @@ L2:
                 m.WriteU32((uint)(c.SP + 20), 0);
                 m.WriteU32((uint)(c.SP + 32), c.V0);
                 c.RA = 0x80084f24;
-                Dispatcher.Call(c, m, 2148023808);
+                Dispatcher.Call(c, m, InflateTableBuilder);
                 c.V0 = m.ReadU32(c.S0);
                 if (c.V0 == 0)
                 {
@@ -991,7 +991,7 @@ L4:
                 c.V0 = 9;
                 m.WriteU32((uint)(c.SP + 32), c.V0);
                 c.RA = 0x80085364;
-                Dispatcher.Call(c, m, 2148023808);
+                Dispatcher.Call(c, m, InflateTableBuilder);
                 c.V0 = m.ReadU32(c.S0);
                 if (c.V0 == 0)
                 {
@@ -1408,7 +1408,7 @@ L4:
                 c.V0 = 7;
                 m.WriteU32((uint)(c.SP + 32), c.V0);
                 c.RA = 0x8008574c;
-                Dispatcher.Call(c, m, 2148023808);
+                Dispatcher.Call(c, m, InflateTableBuilder);
                 // The fixed distance build takes 30 lengths, A3 = 0 and 5 lookup bits, and runs
                 // through the shared call below. No +0 hook runs between the two fixed builds.
                 c.A0 = c.S0;
@@ -1429,7 +1429,7 @@ L4:
                 m.WriteU32((uint)(c.SP + 32), c.V0);
             }
             c.RA = 0x80085794;
-            Dispatcher.Call(c, m, 2148023808);
+            Dispatcher.Call(c, m, InflateTableBuilder);
             c.V0 = m.ReadU32(c.S0);
             if (c.V0 == 0)
             {
@@ -1466,7 +1466,7 @@ L4:
             m.WriteU32((uint)(c.S0 + 20), c.S3);
             m.WriteU32((uint)(c.S0 + 24), c.S1);
             c.RA = 0x80085800;
-            Dispatcher.Call(c, m, 2148025188);
+            Dispatcher.Call(c, m, InflateCodeDecoder);
             c.S7 = m.ReadU32((uint)(c.S0 + 36));
             c.FP = m.ReadU32((uint)(c.S0 + 40));
             c.S4 = m.ReadU32((uint)(c.S0 + 12));

@@ -332,7 +332,7 @@ namespace Recompiled
             m.WriteU32(c.SP + 20u, 0u);
             m.WriteU32(c.SP + 32u, c.V0);
             c.RA = 2148028196u;
-            Dispatcher.Call(c, m, 2148023808u);
+            Dispatcher.Call(c, m, InflateTableBuilder);
             c.V0 = m.ReadU32(c.S0);
             c.A0 = c.S0;
             if (c.V0 != 0u) {
@@ -454,7 +454,7 @@ namespace Recompiled
             c.V0 = 9u;
             m.WriteU32(c.SP + 32u, c.V0);
             c.RA = 2148029284u;
-            Dispatcher.Call(c, m, 2148023808u);
+            Dispatcher.Call(c, m, InflateTableBuilder);
             c.V0 = m.ReadU32(c.S0);
             c.A0 = c.S0;
             if (c.V0 != 0u) {
@@ -635,7 +635,7 @@ namespace Recompiled
             c.V0 = 7u;
             m.WriteU32(c.SP + 32u, c.V0);
             c.RA = 2148030284u;
-            Dispatcher.Call(c, m, 2148023808u);
+            Dispatcher.Call(c, m, InflateTableBuilder);
             c.A0 = c.S0;
             c.A1 = c.SP + 2456u;
             c.A2 = 30u;
@@ -662,7 +662,7 @@ namespace Recompiled
         private static void InflateCodes(CpuContext c, IMemory m)
         {
             c.RA = 2148030356u;
-            Dispatcher.Call(c, m, 2148023808u);
+            Dispatcher.Call(c, m, InflateTableBuilder);
             c.V0 = m.ReadU32(c.S0);
             c.A0 = c.S0;
             if (c.V0 != 0u) {
@@ -678,7 +678,7 @@ namespace Recompiled
             m.WriteU32(c.S0 + 20u, c.S3);
             m.WriteU32(c.S0 + 24u, c.S1);
             c.RA = 2148030464u;
-            Dispatcher.Call(c, m, 2148025188u);
+            Dispatcher.Call(c, m, InflateCodeDecoder);
             c.S7 = m.ReadU32(c.S0 + 36u);
             c.FP = m.ReadU32(c.S0 + 40u);
             c.S4 = m.ReadU32(c.S0 + 12u);

@@ -447,7 +447,7 @@ namespace Recompiled
                     m.WriteU32(c.SP + 20u, 0u);
                     m.WriteU32(c.SP + 32u, c.V0);
                     c.RA = 2148028196u;
-                    Dispatcher.Call(c, m, 2148023808u);
+                    Dispatcher.Call(c, m, InflateTableBuilder);
                     c.V0 = m.ReadU32(c.S0 + 0u);
                     c.A0 = c.S0;
                     if (c.V0 != 0)
@@ -797,7 +797,7 @@ namespace Recompiled
                     c.V0 = 9u;
                     m.WriteU32(c.SP + 32u, c.V0);
                     c.RA = 2148029284u;
-                    Dispatcher.Call(c, m, 2148023808u);
+                    Dispatcher.Call(c, m, InflateTableBuilder);
                     c.V0 = m.ReadU32(c.S0 + 0u);
                     c.A0 = c.S0;
                     if (c.V0 != 0)
@@ -1164,7 +1164,7 @@ namespace Recompiled
                             c.V0 = 7u;
                             m.WriteU32(c.SP + 32u, c.V0);
                             c.RA = 2148030284u;
-                            Dispatcher.Call(c, m, 2148023808u);
+                            Dispatcher.Call(c, m, InflateTableBuilder);
                             // Distance table arguments for the fixed case: 30 lengths from
                             // SP+2456, width argument 5. The build call is shared below.
                             c.A0 = c.S0;
@@ -1192,7 +1192,7 @@ namespace Recompiled
                 if (decodeCodes)
                 {
                     c.RA = 2148030356u;
-                    Dispatcher.Call(c, m, 2148023808u);
+                    Dispatcher.Call(c, m, InflateTableBuilder);
                     c.V0 = m.ReadU32(c.S0 + 0u);
                     c.A0 = c.S0;
                     if (c.V0 != 0)
@@ -1226,7 +1226,7 @@ namespace Recompiled
                     c.RA = 2148030464u;
                     // Decodes this block's symbols with the tables now referenced from
                     // state+56..68.
-                    Dispatcher.Call(c, m, 2148025188u);
+                    Dispatcher.Call(c, m, InflateCodeDecoder);
                     c.S7 = m.ReadU32(c.S0 + 36u);
                     c.FP = m.ReadU32(c.S0 + 40u);
                     c.S4 = m.ReadU32(c.S0 + 12u);

@@ -355,7 +355,7 @@ public static partial class GranTurismo2
                 m.WriteU32((uint)((c.SP + 20)), 0);
                 m.WriteU32((uint)((c.SP + 32)), c.V0);
                 c.RA = 0x80084F24;
-                Dispatcher.Call(c, m, 2148023808u);
+                Dispatcher.Call(c, m, InflateTableBuilder);
                 c.V0 = m.ReadU32((uint)(c.S0));
                 c.A0 = (uint)(c.S0);
                 if (c.V0 != 0)
@@ -724,7 +724,7 @@ public static partial class GranTurismo2
                 c.V0 = 9;
                 m.WriteU32((uint)((c.SP + 32)), c.V0);
                 c.RA = 0x80085364;
-                Dispatcher.Call(c, m, 2148023808u);
+                Dispatcher.Call(c, m, InflateTableBuilder);
                 c.V0 = m.ReadU32((uint)(c.S0));
                 c.A0 = (uint)(c.S0);
                 if (c.V0 != 0)
@@ -1066,7 +1066,7 @@ public static partial class GranTurismo2
                     c.V0 = 7;
                     m.WriteU32((uint)((c.SP + 32)), c.V0);
                     c.RA = 0x8008574C;
-                    Dispatcher.Call(c, m, 2148023808u);
+                    Dispatcher.Call(c, m, InflateTableBuilder);
 
                     // fixed distance tree arguments
                     c.A0 = (uint)(c.S0);
@@ -1095,7 +1095,7 @@ public static partial class GranTurismo2
                 c.RA = 0x80085794;
                 // Builds the distance table from the arguments left by whichever branch set
                 // decodeBlock.
-                Dispatcher.Call(c, m, 2148023808u);
+                Dispatcher.Call(c, m, InflateTableBuilder);
                 c.V0 = m.ReadU32((uint)(c.S0));
                 c.A0 = (uint)(c.S0);
                 if (c.V0 != 0)
@@ -1130,7 +1130,7 @@ public static partial class GranTurismo2
                 m.WriteU32((uint)((c.S0 + 20)), c.S3);
                 m.WriteU32((uint)((c.S0 + 24)), c.S1);
                 c.RA = 0x80085800;
-                Dispatcher.Call(c, m, 2148025188u);
+                Dispatcher.Call(c, m, InflateCodeDecoder);
                 c.S7 = m.ReadU32((uint)(c.S0 + 36));
                 c.FP = m.ReadU32((uint)(c.S0 + 40));
                 c.S4 = m.ReadU32((uint)(c.S0 + 12));

@@ -181,7 +181,7 @@ public static partial class GranTurismo2 {
         m.WriteU32((c.SP + 20), 0);
         m.WriteU32((c.SP + 32), c.V0);
         c.RA = 2148028196U;
-        Dispatcher.Call(c, m, 2148023808U);
+        Dispatcher.Call(c, m, InflateTableBuilder);
         // After each table build, a non-zero word at offset 0 is called as a handler, with the
         // cached state saved and reloaded around it.
         c.V0 = m.ReadU32((c.S0));
@@ -536,7 +536,7 @@ public static partial class GranTurismo2 {
         c.V0 = 9;
         m.WriteU32((c.SP + 32), c.V0);
         c.RA = 2148029284U;
-        Dispatcher.Call(c, m, 2148023808U);
+        Dispatcher.Call(c, m, InflateTableBuilder);
         c.V0 = m.ReadU32((c.S0));
         if (c.V0 == 0) {
             c.A0 = c.S0;
@@ -581,7 +581,7 @@ public static partial class GranTurismo2 {
         c.A1 = (c.T0 << 2);
         c.A1 = (c.T1 + c.A1);
         c.RA = 2148030356U;
-        Dispatcher.Call(c, m, 2148023808U);
+        Dispatcher.Call(c, m, InflateTableBuilder);
         c.V0 = m.ReadU32((c.S0));
         if (c.V0 == 0) {
             c.A0 = c.S0;
@@ -614,7 +614,7 @@ public static partial class GranTurismo2 {
         m.WriteU32((c.S0 + 20), c.S3);
         m.WriteU32((c.S0 + 24), c.S1);
         c.RA = 2148030464U;
-        Dispatcher.Call(c, m, 2148025188U);
+        Dispatcher.Call(c, m, InflateCodeDecoder);
         c.S7 = m.ReadU32((c.S0 + 36));
         c.FP = m.ReadU32((c.S0 + 40));
         c.S4 = m.ReadU32((c.S0 + 12));

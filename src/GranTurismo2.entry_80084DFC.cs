@@ -145,7 +145,7 @@ public static partial class GranTurismo2
         m.WriteU32(c.SP + 20u, 0u); /* sw */
         m.WriteU32(c.SP + 32u, c.V0); /* sw */
         c.RA = 2148028196u;
-        Dispatcher.Call(c, m, 2148023808u);
+        Dispatcher.Call(c, m, InflateTableBuilder);
         // A nonzero first word of the state block is called as a routine between stages, with
         // registers spilled and reloaded. A zero word skips it.
         c.V0 = m.ReadU32(c.S0); /* lw */
@@ -559,7 +559,7 @@ public static partial class GranTurismo2
         c.V0 = 9u;
         m.WriteU32(c.SP + 32u, c.V0); /* sw */
         c.RA = 2148029284u;
-        Dispatcher.Call(c, m, 2148023808u);
+        Dispatcher.Call(c, m, InflateTableBuilder);
         c.V0 = m.ReadU32(c.S0); /* lw */
         if (c.V0 == 0u)
         {
@@ -610,7 +610,7 @@ public static partial class GranTurismo2
         c.A1 = c.T0 << 2; /* sll */
         c.A1 = c.T1 + c.A1; /* addu */
         c.RA = 2148030356u;
-        Dispatcher.Call(c, m, 2148023808u);
+        Dispatcher.Call(c, m, InflateTableBuilder);
         c.V0 = m.ReadU32(c.S0); /* lw */
         if (c.V0 == 0u)
         {
@@ -647,7 +647,7 @@ public static partial class GranTurismo2
         m.WriteU32(c.S0 + 20u, c.S3); /* sw */
         m.WriteU32(c.S0 + 24u, c.S1); /* sw */
         c.RA = 2148030464u;
-        Dispatcher.Call(c, m, 2148025188u);
+        Dispatcher.Call(c, m, InflateCodeDecoder);
         c.S7 = m.ReadU32(c.S0 + 36u); /* lw */
         c.FP = m.ReadU32(c.S0 + 40u); /* lw */
         c.S4 = m.ReadU32(c.S0 + 12u); /* lw */

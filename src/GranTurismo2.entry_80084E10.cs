@@ -129,7 +129,7 @@ public static partial class GranTurismo2
         m.WriteU32(c.SP + 20u, 0u);
         m.WriteU32(c.SP + 32u, c.V0);
         c.RA = 2148028196u;
-        Dispatcher.Call(c, m, 2148023808u);
+        Dispatcher.Call(c, m, InflateTableBuilder);
         // A nonzero word at S0+0 is called as a function with the bit state spilled. Its V0
         // replaces S0.
         c.V0 = m.ReadU32(c.S0 + 0u);
@@ -537,7 +537,7 @@ public static partial class GranTurismo2
         c.V0 = 9u;
         m.WriteU32(c.SP + 32u, c.V0);
         c.RA = 2148029284u;
-        Dispatcher.Call(c, m, 2148023808u);
+        Dispatcher.Call(c, m, InflateTableBuilder);
         c.V0 = m.ReadU32(c.S0 + 0u);
         if (c.V0 == 0u)
         {
@@ -586,7 +586,7 @@ public static partial class GranTurismo2
         c.A1 = (c.T0 << 2);
         c.A1 = (c.T1 + c.A1);
         c.RA = 2148030356u;
-        Dispatcher.Call(c, m, 2148023808u);
+        Dispatcher.Call(c, m, InflateTableBuilder);
         c.V0 = m.ReadU32(c.S0 + 0u);
         if (c.V0 == 0u)
         {
@@ -621,7 +621,7 @@ public static partial class GranTurismo2
         m.WriteU32(c.S0 + 20u, c.S3);
         m.WriteU32(c.S0 + 24u, c.S1);
         c.RA = 2148030464u;
-        Dispatcher.Call(c, m, 2148025188u);
+        Dispatcher.Call(c, m, InflateCodeDecoder);
         c.S7 = m.ReadU32(c.S0 + 36u);
         c.FP = m.ReadU32(c.S0 + 40u);
         c.S4 = m.ReadU32(c.S0 + 12u);

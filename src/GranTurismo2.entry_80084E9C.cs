@@ -66,7 +66,7 @@ public static partial class GranTurismo2
         m.WriteU32(c.SP + 20, 0);
         m.WriteU32(c.SP + 32, c.V0);
         c.RA = 2148028196u;
-        Dispatcher.Call(c, m, 2148023808u);
+        Dispatcher.Call(c, m, InflateTableBuilder);
         c.V0 = m.ReadU32(c.S0);
         // A nonzero word at S0 is called with the bit state saved into the S0 fields. Its result
         // replaces S0 and the registers are reloaded from it, so any change it makes to the state
@@ -499,7 +499,7 @@ public static partial class GranTurismo2
         c.V0 = 9;
         m.WriteU32(c.SP + 32, c.V0);
         c.RA = 2148029284u;
-        Dispatcher.Call(c, m, 2148023808u);
+        Dispatcher.Call(c, m, InflateTableBuilder);
         c.V0 = m.ReadU32(c.S0);
         if (c.V0 == 0)
         {
@@ -548,7 +548,7 @@ public static partial class GranTurismo2
         c.A1 = (uint)(c.T0 << 2);
         c.A1 = (uint)(c.T1 + c.A1);
         c.RA = 2148030356u;
-        Dispatcher.Call(c, m, 2148023808u);
+        Dispatcher.Call(c, m, InflateTableBuilder);
         c.V0 = m.ReadU32(c.S0);
         if (c.V0 == 0)
         {
@@ -584,7 +584,7 @@ public static partial class GranTurismo2
         m.WriteU32(c.S0 + 20, c.S3);
         m.WriteU32(c.S0 + 24, c.S1);
         c.RA = 2148030464u;
-        Dispatcher.Call(c, m, 2148025188u);
+        Dispatcher.Call(c, m, InflateCodeDecoder);
         c.S7 = m.ReadU32(c.S0 + 36);
         c.FP = m.ReadU32(c.S0 + 40);
         c.S4 = m.ReadU32(c.S0 + 12);

@@ -37,7 +37,7 @@ namespace Recompiled
             m.WriteU32((c.SP + 20u), 0u);
             m.WriteU32((c.SP + 32u), c.V0);
             c.RA = 2148028196u;
-            Dispatcher.Call(c, m, 2148023808u); // jal
+            Dispatcher.Call(c, m, InflateTableBuilder); // jal
             // The word at offset 0 of the state block is a hook, called only when nonzero. Live
             // reader registers go into the block first and are reloaded from the block pointer the
             // hook returns in V0. Offsets: 12 input pointer, 16 input end, 20 bit buffer, 24 bit
@@ -386,7 +386,7 @@ namespace Recompiled
             c.V0 = 9u;
             m.WriteU32((c.SP + 32u), c.V0);
             c.RA = 2148029284u;
-            Dispatcher.Call(c, m, 2148023808u); // jal
+            Dispatcher.Call(c, m, InflateTableBuilder); // jal
             c.V0 = m.ReadU32(c.S0);
             c.A0 = c.S0;
             if (c.V0 != 0u)
@@ -432,7 +432,7 @@ namespace Recompiled
             c.A1 = c.T0 << 2;
             c.A1 = c.T1 + c.A1;
             c.RA = 2148030356u;
-            Dispatcher.Call(c, m, 2148023808u); // jal
+            Dispatcher.Call(c, m, InflateTableBuilder); // jal
             // The hook branch here reloads every register except S6.
             c.V0 = m.ReadU32(c.S0);
             c.A0 = c.S0;
@@ -465,7 +465,7 @@ namespace Recompiled
             m.WriteU32((c.S0 + 20u), c.S3);
             m.WriteU32((c.S0 + 24u), c.S1);
             c.RA = 2148030464u;
-            Dispatcher.Call(c, m, 2148025188u); // jal
+            Dispatcher.Call(c, m, InflateCodeDecoder); // jal
             c.S7 = m.ReadU32((c.S0 + 36u));
             c.FP = m.ReadU32((c.S0 + 40u));
             c.S4 = m.ReadU32((c.S0 + 12u));

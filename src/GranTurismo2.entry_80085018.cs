@@ -326,7 +326,7 @@ public static partial class GranTurismo2
         c.V0 = 9u;
         m.WriteU32(c.SP + 32u, c.V0);
         c.RA = 2148029284u;
-        Dispatcher.Call(c, m, 2148023808u);
+        Dispatcher.Call(c, m, InflateTableBuilder);
         c.V0 = m.ReadU32(c.S0);
         if (c.V0 == 0u) {
             c.A0 = c.S0;
@@ -373,7 +373,7 @@ public static partial class GranTurismo2
         c.A1 = c.T0 << 2;
         c.A1 = c.T1 + c.A1;
         c.RA = 2148030356u;
-        Dispatcher.Call(c, m, 2148023808u);
+        Dispatcher.Call(c, m, InflateTableBuilder);
         c.V0 = m.ReadU32(c.S0);
         if (c.V0 == 0u) {
             c.A0 = c.S0;
@@ -407,7 +407,7 @@ public static partial class GranTurismo2
         m.WriteU32(c.S0 + 20u, c.S3);
         m.WriteU32(c.S0 + 24u, c.S1);
         c.RA = 2148030464u;
-        Dispatcher.Call(c, m, 2148025188u);
+        Dispatcher.Call(c, m, InflateCodeDecoder);
         c.S7 = m.ReadU32(c.S0 + 36u);
         c.FP = m.ReadU32(c.S0 + 40u);
         c.S4 = m.ReadU32(c.S0 + 12u);

@@ -188,7 +188,7 @@ namespace Recompiled
             c.V0 = 9u;
             m.WriteU32(c.SP + 32u, c.V0);
             c.RA = 2148029284u;
-            Dispatcher.Call(c, m, 2148023808u);
+            Dispatcher.Call(c, m, InflateTableBuilder);
 
             CallStreamHook(c, m, 2148029332u, true);
             c.A3 = 0u;
@@ -209,13 +209,13 @@ namespace Recompiled
             // 2604.
             c.A1 = c.T1 + (c.T0 << 2);
             c.RA = 2148030356u;
-            Dispatcher.Call(c, m, 2148023808u);
+            Dispatcher.Call(c, m, InflateTableBuilder);
 
             // S6 is not reloaded because it is recomputed from S3 before its next use.
             CallStreamHook(c, m, 2148030404u, false);
             SaveStream(c, m, false);
             c.RA = 2148030464u;
-            Dispatcher.Call(c, m, 2148025188u);
+            Dispatcher.Call(c, m, InflateCodeDecoder);
             LoadStream(c, m, false);
 
             c.T1 = m.ReadU32(c.SP + 2584u);

@@ -74,7 +74,7 @@ public static partial class GranTurismo2
         c.V0 = 9u;
         m.WriteU32(c.SP + 32u, c.V0);
         c.RA = 2148029284u;
-        Dispatcher.Call(c, m, 2148023808u);
+        Dispatcher.Call(c, m, InflateTableBuilder);
 
         CallStreamHook_800851E4(c, m, 2148029332u, true);
         c.A0 = c.S0;
@@ -99,7 +99,7 @@ public static partial class GranTurismo2
         c.A1 = c.T0 << 2;
         c.A1 = c.T1 + c.A1;
         c.RA = 2148030356u;
-        Dispatcher.Call(c, m, 2148023808u);
+        Dispatcher.Call(c, m, InflateTableBuilder);
 
         // S6 is not reloaded here because both paths below replace it.
         CallStreamHook_800851E4(c, m, 2148030404u, false);
@@ -113,7 +113,7 @@ public static partial class GranTurismo2
         m.WriteU32(c.S0 + 20u, c.S3);
         m.WriteU32(c.S0 + 24u, c.S1);
         c.RA = 2148030464u;
-        Dispatcher.Call(c, m, 2148025188u);
+        Dispatcher.Call(c, m, InflateCodeDecoder);
         c.S7 = m.ReadU32(c.S0 + 36u);
         c.FP = m.ReadU32(c.S0 + 40u);
         c.S4 = m.ReadU32(c.S0 + 12u);

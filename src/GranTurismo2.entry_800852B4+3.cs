@@ -90,7 +90,7 @@ public static partial class GranTurismo2
         c.V0 = 9U;
         m.WriteU32(c.SP + 32U, c.V0);
         c.RA = 2148029284U;
-        Dispatcher.Call(c, m, 2148023808U);
+        Dispatcher.Call(c, m, InflateTableBuilder);
         c.V0 = m.ReadU32(c.S0);
         if (c.V0 != 0)
         {
@@ -138,7 +138,7 @@ public static partial class GranTurismo2
         c.A1 = c.T0 << 2;
         c.A1 = c.T1 + c.A1;
         c.RA = 2148030356U;
-        Dispatcher.Call(c, m, 2148023808U);
+        Dispatcher.Call(c, m, InflateTableBuilder);
         c.V0 = m.ReadU32(c.S0);
         if (c.V0 != 0)
         {
@@ -172,7 +172,7 @@ public static partial class GranTurismo2
         m.WriteU32(c.S0 + 20U, c.S3);
         m.WriteU32(c.S0 + 24U, c.S1);
         c.RA = 2148030464U;
-        Dispatcher.Call(c, m, 2148025188U);
+        Dispatcher.Call(c, m, InflateCodeDecoder);
         c.S7 = m.ReadU32(c.S0 + 36U);
         c.FP = m.ReadU32(c.S0 + 40U);
         c.S4 = m.ReadU32(c.S0 + 12U);
@@ -256,7 +256,7 @@ public static partial class GranTurismo2
         c.V0 = 9U;
         m.WriteU32(c.SP + 32U, c.V0);
         c.RA = 2148029284U;
-        Dispatcher.Call(c, m, 2148023808U);
+        Dispatcher.Call(c, m, InflateTableBuilder);
         c.V0 = m.ReadU32(c.S0);
         if (c.V0 != 0)
         {
@@ -299,7 +299,7 @@ public static partial class GranTurismo2
         c.A1 = c.T0 << 2;
         c.A1 = c.T1 + c.A1;
         c.RA = 2148030356U;
-        Dispatcher.Call(c, m, 2148023808U);
+        Dispatcher.Call(c, m, InflateTableBuilder);
         c.V0 = m.ReadU32(c.S0);
         if (c.V0 != 0)
         {
@@ -329,7 +329,7 @@ public static partial class GranTurismo2
         m.WriteU32(c.S0 + 20U, c.S3);
         m.WriteU32(c.S0 + 24U, c.S1);
         c.RA = 2148030464U;
-        Dispatcher.Call(c, m, 2148025188U);
+        Dispatcher.Call(c, m, InflateCodeDecoder);
         c.S7 = m.ReadU32(c.S0 + 36U);
         c.FP = m.ReadU32(c.S0 + 40U);
         c.S4 = m.ReadU32(c.S0 + 12U);
@@ -392,7 +392,7 @@ public static partial class GranTurismo2
         c.V0 = 9U;
         m.WriteU32(c.SP + 32U, c.V0);
         c.RA = 2148029284U;
-        Dispatcher.Call(c, m, 2148023808U);
+        Dispatcher.Call(c, m, InflateTableBuilder);
         c.V0 = m.ReadU32(c.S0);
         if (c.V0 != 0)
         {
@@ -435,7 +435,7 @@ public static partial class GranTurismo2
         c.A1 = c.T0 << 2;
         c.A1 = c.T1 + c.A1;
         c.RA = 2148030356U;
-        Dispatcher.Call(c, m, 2148023808U);
+        Dispatcher.Call(c, m, InflateTableBuilder);
         c.V0 = m.ReadU32(c.S0);
         if (c.V0 != 0)
         {
@@ -465,7 +465,7 @@ public static partial class GranTurismo2
         m.WriteU32(c.S0 + 20U, c.S3);
         m.WriteU32(c.S0 + 24U, c.S1);
         c.RA = 2148030464U;
-        Dispatcher.Call(c, m, 2148025188U);
+        Dispatcher.Call(c, m, InflateCodeDecoder);
         c.S7 = m.ReadU32(c.S0 + 36U);
         c.FP = m.ReadU32(c.S0 + 40U);
         c.S4 = m.ReadU32(c.S0 + 12U);
@@ -521,7 +521,7 @@ public static partial class GranTurismo2
         c.V0 = 9U;
         m.WriteU32(c.SP + 32U, c.V0);
         c.RA = 2148029284U;
-        Dispatcher.Call(c, m, 2148023808U);
+        Dispatcher.Call(c, m, InflateTableBuilder);
         c.V0 = m.ReadU32(c.S0);
         if (c.V0 != 0)
         {
@@ -564,7 +564,7 @@ public static partial class GranTurismo2
         c.A1 = c.T0 << 2;
         c.A1 = c.T1 + c.A1;
         c.RA = 2148030356U;
-        Dispatcher.Call(c, m, 2148023808U);
+        Dispatcher.Call(c, m, InflateTableBuilder);
         c.V0 = m.ReadU32(c.S0);
         if (c.V0 != 0)
         {
@@ -594,7 +594,7 @@ public static partial class GranTurismo2
         m.WriteU32(c.S0 + 20U, c.S3);
         m.WriteU32(c.S0 + 24U, c.S1);
         c.RA = 2148030464U;
-        Dispatcher.Call(c, m, 2148025188U);
+        Dispatcher.Call(c, m, InflateCodeDecoder);
         c.S7 = m.ReadU32(c.S0 + 36U);
         c.FP = m.ReadU32(c.S0 + 40U);
         c.S4 = m.ReadU32(c.S0 + 12U);

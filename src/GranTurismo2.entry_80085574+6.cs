@@ -513,7 +513,7 @@ public static partial class GranTurismo2 {
             c.V0 = 7;
             m.WriteU32((uint)(c.SP +32), c.V0);
             c.RA = 2148030284;
-            Dispatcher.Call(c, m, 2148023808);
+            Dispatcher.Call(c, m, InflateTableBuilder);
             c.A0 = c.S0;
             // Same call for the 30 distance lengths, with A3 = 0, slots S0+60 and S0+68, and 5.
             c.A1 = c.SP + 2456;
@@ -532,7 +532,7 @@ public static partial class GranTurismo2 {
             c.V0 = 5;
             m.WriteU32((uint)(c.SP +32), c.V0);
             c.RA = 2148030356;
-            Dispatcher.Call(c, m, 2148023808);
+            Dispatcher.Call(c, m, InflateTableBuilder);
             c.V0 = m.ReadU32(c.S0);
             // A zero word at S0 skips this callback. Otherwise it runs with the state saved and
             // returns the block to use in V0.
@@ -567,7 +567,7 @@ public static partial class GranTurismo2 {
             m.WriteU32((uint)(c.S0 +20), c.S3);
             m.WriteU32((uint)(c.S0 +24), c.S1);
             c.RA = 2148030464;
-            Dispatcher.Call(c, m, 2148025188);
+            Dispatcher.Call(c, m, InflateCodeDecoder);
             c.S7 = m.ReadU32(c.S0 + 36);
             c.FP = m.ReadU32(c.S0 + 40);
             c.S4 = m.ReadU32(c.S0 + 12);

@@ -118,7 +118,7 @@ namespace Recompiled
             c.V0 = 7u;
             m.WriteU32(c.SP + 32u, c.V0);
             c.RA = 2148030284u;
-            Dispatcher.Call(c, m, 2148023808u);
+            Dispatcher.Call(c, m, InflateTableBuilder);
             c.A0 = c.S0;
             c.A1 = c.SP + 2456u;
             c.A2 = 30u;
@@ -136,7 +136,7 @@ namespace Recompiled
             c.V0 = 5u;
             m.WriteU32(c.SP + 32u, c.V0);
             c.RA = 2148030356u;
-            Dispatcher.Call(c, m, 2148023808u);
+            Dispatcher.Call(c, m, InflateTableBuilder);
             // A nonzero first word at S0 is called; its return value replaces S0, and the
             // registers are reloaded from that block.
             c.V0 = m.ReadU32(c.S0);
@@ -174,7 +174,7 @@ namespace Recompiled
             m.WriteU32(c.S0 + 20u, c.S3);
             m.WriteU32(c.S0 + 24u, c.S1);
             c.RA = 2148030464u;
-            Dispatcher.Call(c, m, 2148025188u);
+            Dispatcher.Call(c, m, InflateCodeDecoder);
             c.S7 = m.ReadU32(c.S0 + 36u);
             c.FP = m.ReadU32(c.S0 + 40u);
             c.S4 = m.ReadU32(c.S0 + 12u);

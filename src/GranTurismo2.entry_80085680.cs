@@ -105,7 +105,7 @@ namespace Recompiled
             c.V0 = 7u;
             m.WriteU32(c.SP + 32u, c.V0);
             c.RA = 2148030284u;
-            Dispatcher.Call(c, m, 2148023808u);
+            Dispatcher.Call(c, m, InflateTableBuilder);
             // The 30-entry table, with outputs at S0+60 and S0+68 and 5 as the last argument.
             c.A0 = c.S0;
             c.A1 = c.SP + 2456u;
@@ -124,7 +124,7 @@ namespace Recompiled
             c.V0 = 5u;
             m.WriteU32(c.SP + 32u, c.V0);
             c.RA = 2148030356u;
-            Dispatcher.Call(c, m, 2148023808u);
+            Dispatcher.Call(c, m, InflateTableBuilder);
             // A nonzero first word at S0 is called; its return value becomes the new S0.
             c.V0 = m.ReadU32(c.S0);
             if (c.V0 == 0U)
@@ -161,7 +161,7 @@ namespace Recompiled
             m.WriteU32(c.S0 + 20u, c.S3);
             m.WriteU32(c.S0 + 24u, c.S1);
             c.RA = 2148030464u;
-            Dispatcher.Call(c, m, 2148025188u);
+            Dispatcher.Call(c, m, InflateCodeDecoder);
             c.S7 = m.ReadU32(c.S0 + 36u);
             c.FP = m.ReadU32(c.S0 + 40u);
             c.S4 = m.ReadU32(c.S0 + 12u);
