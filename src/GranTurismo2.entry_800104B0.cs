@@ -23,11 +23,11 @@ public static partial class GranTurismo2
         c.RA = (uint)(0x800104D4);
         Dispatcher.Call(c, m, 0x8008CE30u);
         c.S2 = 0;
-        c.T0 = (uint)((uint)(2148073472));
-        c.A3 = (uint)((uint)(2148073472));
-        c.A2 = (uint)((uint)(2148073472));
-        c.A1 = (uint)((uint)(2148073472));
-        c.A0 = (uint)((uint)(2148139008));
+        c.T0 = (uint)(2148073472);
+        c.A3 = (uint)(2148073472);
+        c.A2 = (uint)(2148073472);
+        c.A1 = (uint)(2148073472);
+        c.A0 = (uint)(2148139008);
         c.V1 = (uint)(10);
         while(true)
         {
@@ -124,7 +124,7 @@ public static partial class GranTurismo2
             Irq.Poll(c, m);
         }
         c.S2 = 0;
-        c.V0 = (uint)((uint)(2149384192));
+        c.V0 = (uint)(2149384192);
         c.S3 = (uint)(c.V0 - 26400);
         c.S0 = (uint)(15476);
         c.A0 = (uint)(1);
@@ -152,10 +152,10 @@ public static partial class GranTurismo2
             c.V0 = (uint)(((int)c.S2 < (int)2) ? 1u : 0u);
             if (c.V0 == 0)
             {
-                c.V0 = (uint)((uint)(2149449728));
+                c.V0 = (uint)(2149449728);
                 break;
             }
-            c.V0 = (uint)((uint)(2149449728));
+            c.V0 = (uint)(2149449728);
             c.A0 = (uint)(c.S0 + c.S3);
             c.RA = (uint)(0x800106C0);
             Dispatcher.Call(c, m, 0x80010798u);
@@ -165,7 +165,7 @@ public static partial class GranTurismo2
         }
         c.S2 = 0;
         c.S3 = (uint)(c.V0 + 6368);
-        c.V0 = (uint)((uint)(2149384192));
+        c.V0 = (uint)(2149384192);
         c.S1 = (uint)(c.V0 - 26400);
         c.S0 = (uint)(536);
         while(true)
@@ -174,10 +174,10 @@ public static partial class GranTurismo2
             c.V0 = (uint)(((int)c.S2 < (int)c.V0) ? 1u : 0u);
             if (c.V0 == 0)
             {
-                c.V0 = (uint)((uint)(2149384192));
+                c.V0 = (uint)(2149384192);
                 break;
             }
-            c.V0 = (uint)((uint)(2149384192));
+            c.V0 = (uint)(2149384192);
             c.A0 = (uint)(c.S0 + c.S1);
             c.RA = (uint)(0x800106FC);
             Dispatcher.Call(c, m, 0x8005DD68u);
@@ -213,7 +213,7 @@ public static partial class GranTurismo2
             c.S2 = (uint)(c.S2 + 1);
             Irq.Poll(c, m);
         }
-        c.S0 = (uint)((uint)(2149384192));
+        c.S0 = (uint)(2149384192);
         c.S0 = (uint)(c.S0 - 26400);
         c.A0 = (uint)(c.S0 + 14984);
         c.RA = (uint)(0x80010760);

@@ -31,11 +31,11 @@ public static partial class GranTurismo2
         // S1 unchanged.
         Dispatcher.Call(c, m, 0x8008CE30u);
         c.S2 = 0;
-        c.T0 = (uint)((uint)(2148073472));
-        c.A3 = (uint)((uint)(2148073472));
-        c.A2 = (uint)((uint)(2148073472));
-        c.A1 = (uint)((uint)(2148073472));
-        c.A0 = (uint)((uint)(2148139008));
+        c.T0 = (uint)(2148073472);
+        c.A3 = (uint)(2148073472);
+        c.A2 = (uint)(2148073472);
+        c.A1 = (uint)(2148073472);
+        c.A0 = (uint)(2148139008);
         // Slot offsets are 10 and then 92 (10 + 82). Slot two ends at 92 + 81 = 173, right before
         // the option bytes that start at 174.
         c.V1 = (uint)(10);
@@ -143,7 +143,7 @@ public static partial class GranTurismo2
             Irq.Poll(c, m);
         }
         c.S2 = 0;
-        c.V0 = (uint)((uint)(2149384192));
+        c.V0 = (uint)(2149384192);
         // Base of the block: 0x801D0000 - 26400 = 0x801C98E0. Every array below is addressed from
         // here.
         c.S3 = (uint)(c.V0 - 26400);
@@ -175,10 +175,10 @@ public static partial class GranTurismo2
             c.V0 = (uint)(((int)c.S2 < (int)2) ? 1u : 0u);
             if (c.V0 == 0)
             {
-                c.V0 = (uint)((uint)(2149449728));
+                c.V0 = (uint)(2149449728);
                 break;
             }
-            c.V0 = (uint)((uint)(2149449728));
+            c.V0 = (uint)(2149449728);
             // The two calls get base + 15476 and base + 31900, since the blocks are 16424 bytes
             // apart.
             c.A0 = (uint)(c.S0 + c.S3);
@@ -191,7 +191,7 @@ public static partial class GranTurismo2
         c.S2 = 0;
         // V0 is set to 2149449728 on the exit path as well, so here S3 = 2149449728 + 6368.
         c.S3 = (uint)(c.V0 + 6368);
-        c.V0 = (uint)((uint)(2149384192));
+        c.V0 = (uint)(2149384192);
         c.S1 = (uint)(c.V0 - 26400);
         c.S0 = (uint)(536);
         while(true)
@@ -202,10 +202,10 @@ public static partial class GranTurismo2
             c.V0 = (uint)(((int)c.S2 < (int)c.V0) ? 1u : 0u);
             if (c.V0 == 0)
             {
-                c.V0 = (uint)((uint)(2149384192));
+                c.V0 = (uint)(2149384192);
                 break;
             }
-            c.V0 = (uint)((uint)(2149384192));
+            c.V0 = (uint)(2149384192);
             c.A0 = (uint)(c.S0 + c.S1);
             c.RA = (uint)(0x800106FC);
             Dispatcher.Call(c, m, 0x8005DD68u);
@@ -243,7 +243,7 @@ public static partial class GranTurismo2
             c.S2 = (uint)(c.S2 + 1);
             Irq.Poll(c, m);
         }
-        c.S0 = (uint)((uint)(2149384192));
+        c.S0 = (uint)(2149384192);
         c.S0 = (uint)(c.S0 - 26400);
         // The same 164-byte spacing continues: 14984, 15148 and 15312 come right after the 60
         // entries, and 15312 + 164 = 15476 is where the 16424-byte blocks start.

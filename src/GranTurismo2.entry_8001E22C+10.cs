@@ -61,7 +61,7 @@ public static partial class GranTurismo2
         // The unsigned compare also rejects direction codes 0 and 1, because subtracting 2 wraps
         // them to huge values. Only codes 2 to 9 use the table; any other code leaves both
         // velocities 0.
-        c.V0 = ((uint)(c.V1) < (uint)((uint)(8u)) ? 1u : 0u);
+        c.V0 = ((uint)(c.V1) < (uint)(8u) ? 1u : 0u);
         c.A2 = c.A3;
         if (c.V0 != 0u)
         {

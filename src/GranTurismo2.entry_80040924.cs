@@ -16,24 +16,24 @@ namespace Recompiled
         public static void entry_80040924(RecompOne.Runtime.Context.CpuContext c, RecompOne.Runtime.Memory.IMemory m)
         {
             (c.SP) = (uint)((c.SP) - (0x90));
-            (c.T8) = (uint)((uint)(0x1));
-            (c.T9) = (uint)((uint)((c.SP) + (0x28)));
+            (c.T8) = (uint)(0x1);
+            (c.T9) = (uint)((c.SP) + (0x28));
             // i starts at 1, so the range j < i never pairs a car with itself or visits a pair
             // twice.
             m.WriteU32((uint)((c.SP) + (0x38)), (uint)((c.T8)));
-            (c.T8) = (uint)((uint)((c.SP) + (0x10)));
+            (c.T8) = (uint)((c.SP) + (0x10));
             // sp+0x48, sp+0x50 and sp+0x4c hold the addresses of three-element scratch vectors:
             // halfwords at sp+0x28, words at sp+0x10 and halfwords at sp+0x20. Every three-step
             // loop reloads its start from these slots.
             m.WriteU32((uint)((c.SP) + (0x48)), (uint)((c.T9)));
-            (c.T9) = (uint)((uint)((c.SP) + (0x20)));
+            (c.T9) = (uint)((c.SP) + (0x20));
             // A0 and A1 go into the caller's argument slots just above this 0x90-byte frame,
             // because both registers are reused as call arguments inside the loops.
             m.WriteU32((uint)((c.SP) + (0x90)), ((c.A0)));
             m.WriteU32((uint)((c.SP) + (0x50)), (uint)((c.T8)));
-            (c.T8) = (uint)((uint)((c.A0) + (0xb40)));
+            (c.T8) = (uint)((c.A0) + (0xb40));
             m.WriteU32((uint)((c.SP) + (0x4c)), (uint)((c.T9)));
-            (c.T9) = (uint)((uint)(0x5));
+            (c.T9) = (uint)(0x5);
             // These saves must stay mirrored by the restore block at the end, slot for slot.
             m.WriteU32((uint)((c.SP) + (0x8c)), ((c.RA)));
             m.WriteU32((uint)((c.SP) + (0x88)), ((c.FP)));
@@ -49,7 +49,7 @@ namespace Recompiled
             // Per-i cursors: sp+0x5c is car i (A0 + i*0xb40), sp+0x60 is 2*(i-1) and sp+0x64 is
             // 5*i. For i = 3 they are A0+0x21c0, 4 and 15.
             m.WriteU32((uint)((c.SP) + (0x5c)), (uint)((c.T8)));
-            m.WriteU32((uint)((c.SP) + (0x60)), (uint)((uint)(0x0)));
+            m.WriteU32((uint)((c.SP) + (0x60)), (uint)(0x0));
             m.WriteU32((uint)((c.SP) + (0x64)), (uint)((c.T9)));
             while(true)
             {
@@ -57,29 +57,29 @@ namespace Recompiled
                 c.T9 = (uint)(m.ReadU32((uint)((c.SP) + (0x94))));
                 (c.V0) = (uint)((ulong)((uint)( ((int)((c.T8)) < (int)((c.T9))) ? 1 : 0)));
                 // Signed compare, so a negative count also ends at once.
-                if(((c.V0) == ((uint)((uint)(0x0)))))
+                if(((c.V0) == ((uint)(0x0))))
                 {
-                    (c.FP) = (uint)((uint)(0x0));
+                    (c.FP) = (uint)(0x0);
                     break;
                 }
-                (c.FP) = (uint)((uint)(0x0));
+                (c.FP) = (uint)(0x0);
                 (c.T8) = (uint)(m.ReadU32((uint)((c.SP) + (0x90))));
                 // Per-j cursors: sp+0x58 is 5*j and sp+0x54 is car j, both restarted for every i.
-                m.WriteU32((uint)((c.SP) + (0x58)), (uint)((uint)(0x0)));
+                m.WriteU32((uint)((c.SP) + (0x58)), (uint)(0x0));
                 m.WriteU32((uint)((c.SP) + (0x54)), (uint)((c.T8)));
                 while(true)
                 {
                     c.T9 = (uint)(m.ReadU32((uint)((c.SP) + (0x38))));
                     (c.V0) = (uint)((ulong)((uint)( ((int)((c.FP)) < (int)((c.T9))) ? 1 : 0)));
-                    if(((c.V0) == ((uint)((uint)(0x0)))))
+                    if(((c.V0) == ((uint)(0x0))))
                     {
-                        (c.T9) = (uint)((uint)(0x801d0000));
+                        (c.T9) = (uint)(0x801d0000);
                         break;
                     }
-                    (c.T9) = (uint)((uint)(0x801d0000));
-                    (c.T9) = (uint)((uint)((c.T9) - (0x79f0)));
+                    (c.T9) = (uint)(0x801d0000);
+                    (c.T9) = (uint)((c.T9) - (0x79f0));
                     (c.T8) = (uint)(m.ReadU32((uint)((c.SP) + (0x64))));
-                    (c.A0) = (uint)((uint)(0x1000));
+                    (c.A0) = (uint)(0x1000);
                     (c.V0) = (uint)((c.T8) + (c.FP));
                     (c.V0) = (uint)((c.V0) << (0x1));
                     (c.V0) = (uint)((c.V0) + (c.T9));
@@ -89,7 +89,7 @@ namespace Recompiled
                     (c.A2) = (uint)(System.Convert.ToUInt16((ushort)(m.ReadU16((uint)((c.V0) + (0x0))))));
                     (c.V1) = (uint)((c.T8) << (0x1));
                     (c.V1) = (uint)((c.T9) + (c.V1));
-                    (c.T8) = (uint)((uint)(0x801d0000));
+                    (c.T8) = (uint)(0x801d0000);
                     (c.T8) = (uint)((c.T8) - (0x79f0));
                     (c.V1) = (uint)((c.V1) + (c.T8));
                     (c.V1) = (uint)(System.Convert.ToUInt16((ushort)(m.ReadU16((uint)((c.V1) + (0x0))))));
@@ -120,7 +120,7 @@ namespace Recompiled
                     // If the second entry is smaller, S6 is car j, S7 is car i and the code index
                     // is 5*j + i - 1. Otherwise S6 is car i, S7 is car j and the index is 5*i + j.
                     // S6 is therefore always the car whose row supplied the chosen entry.
-                    if(((c.V0) != ((uint)((uint)(0x0)))))
+                    if(((c.V0) != ((uint)(0x0))))
                     {
                         (c.A0) = (uint)(c.V1);
                     }
@@ -128,7 +128,7 @@ namespace Recompiled
                     {
                         (c.A0) = (uint)(c.V1);
                         (c.A0) = (uint)(c.A2);
-                        (c.V0) = (uint)((uint)(0x801d0000));
+                        (c.V0) = (uint)(0x801d0000);
                         (c.V0) = (uint)((c.V0) - (0x7990));
                         (c.T9) = (uint)(m.ReadU32((uint)((c.SP) + (0x5c))));
                         (c.T8) = (uint)(m.ReadU32((uint)((c.SP) + (0x54))));
@@ -138,7 +138,7 @@ namespace Recompiled
                         (c.V1) = (uint)((c.FP) + (c.T9));
                         goto ___label_1base___;
                     }
-                    (c.V0) = (uint)((uint)(0x801d0000));
+                    (c.V0) = (uint)(0x801d0000);
                     (c.V0) = (uint)((c.V0) - (0x7990));
                     (c.T8) = (uint)(m.ReadU32((uint)((c.SP) + (0x54))));
                     (c.T9) = (uint)(m.ReadU32((uint)((c.SP) + (0x5c))));
@@ -153,22 +153,22 @@ namespace Recompiled
                     ___label_1base___:
                     (c.V1) = (uint)((c.V1) + (c.V0));
                     (c.A1) = (uint)(System.Convert.ToInt32((sbyte)(m.ReadU8((uint)((c.V1) + (0x0))))));
-                    (c.V0) = (uint)((uint)(0x1000));
+                    (c.V0) = (uint)(0x1000);
                     (c.V0) = (uint)((c.V0) - (c.A0));
-                    (c.A0) = (uint)((uint)(0x80090000));
+                    (c.A0) = (uint)(0x80090000);
                     (c.A0) = (uint)((c.A0) + (0x3150));
                     // sp+0x40 keeps 0x1000 minus the chosen entry, cut to 16 bits and read back
                     // sign-extended later. An entry of 0x0c00 gives 0x0400, and an entry above
                     // 0x1000 gives a negative value.
                     m.WriteU16((uint)((c.SP) + (0x40)), System.Convert.ToUInt16((ushort)((c.V0))));
-                    (c.V0) = (uint)((uint)(0x80090000));
+                    (c.V0) = (uint)(0x80090000);
                     (c.V1) = (uint)(System.Convert.ToUInt16((ushort)(m.ReadU16((uint)((c.S6) + (0x648))))));
                     (c.V0) = (uint)((c.V0) + (0x3950));
                     (c.V1) = (uint)((c.V1) & (0xfff));
                     (c.V1) = (uint)((c.V1) << ((int)((byte)(0x1)) % 64));
                     (c.A0) = (uint)((c.V1) + (c.A0));
                     (c.V1) = (uint)((c.V1) + (c.V0));
-                    (c.V0) = (uint)((uint)(0x1));
+                    (c.V0) = (uint)(0x1);
                     (c.A0) = (uint)(System.Convert.ToUInt16((ushort)(m.ReadU16((uint)((c.A0) + (0x0))))));
                     (c.V1) = (uint)(System.Convert.ToUInt16((ushort)(m.ReadU16((uint)((c.V1) + (0x0))))));
                     // A0 and V1 come from two halfword tables 0x800 bytes apart. Both are indexed
@@ -183,57 +183,57 @@ namespace Recompiled
                     else
                     {
                         (c.V0) = (uint)( ((int)((uint)(c.A1))) < ((int)((uint)(0x2))) ? 1 : 0);
-                        if(((c.V0) == ((uint)((uint)(0x0)))))
+                        if(((c.V0) == ((uint)(0x0))))
                         {
-                            (c.V0) = (uint)((uint)(0x2));
+                            (c.V0) = (uint)(0x2);
                         }
                         else
                         {
-                            (c.V0) = (uint)((uint)(0x2));
-                            if(((ulong)(c.A1)) == ((ulong)((uint)((uint)(0x0)))))
+                            (c.V0) = (uint)(0x2);
+                            if(((ulong)(c.A1)) == ((ulong)((uint)(0x0))))
                             {
-                                (c.S5) = (uint)((uint)(0x0));
+                                (c.S5) = (uint)(0x0);
                                 goto ___label_2base___;
                             }
-                            (c.S5) = (uint)((uint)(0x0));
+                            (c.S5) = (uint)(0x0);
                             (c.S2) = (uint)((c.S5));
                             goto ___label_3base___;
                         }
                         if(((ulong)(c.A1)) == ((ulong)(c.V0)))
                         {
-                            (c.V0) = (uint)((uint)(0x3));
+                            (c.V0) = (uint)(0x3);
                             goto ___label_4base___;
                         }
-                        (c.V0) = (uint)((uint)(0x3));
+                        (c.V0) = (uint)(0x3);
                         if(((ulong)(c.A1)) == ((ulong)(c.V0)))
                         {
-                            (c.S5) = (uint)((uint)(0x0));
+                            (c.S5) = (uint)(0x0);
                             goto ___label_5base___;
                         }
-                        (c.S5) = (uint)((uint)(0x0));
+                        (c.S5) = (uint)(0x0);
                         (c.S2) = (uint)((c.S5));
                         goto ___label_3base___;
                          ___label_2base___:
-                        (c.V0) = (uint)((uint)((uint)((uint)(0x0)) - (c.A0)));
+                        (c.V0) = (uint)((uint)((uint)(0x0)) - (c.A0));
                         m.WriteU16((uint)((c.SP) + (0x28)), System.Convert.ToUInt16((ushort)((c.V0))));
                         m.WriteU16((uint)((c.SP) + (0x2a)), System.Convert.ToUInt16((ushort)((c.V1))));
                         goto ___label_6base___;
                     }
-                    (c.V0) = (uint)((uint)((uint)((uint)(0x0)) - (c.V1)));
+                    (c.V0) = (uint)((uint)((uint)(0x0)) - (c.V1));
                     m.WriteU16((uint)((c.SP) + (0x28)), System.Convert.ToUInt16((ushort)((c.A0))));
                     m.WriteU16((uint)((c.SP) + (0x2a)), System.Convert.ToUInt16((ushort)((c.V0))));
                     goto ___label_6base___;
                      ___label_4base___:
-                    (c.V0) = (uint)((uint)((uint)((uint)(0x0)) - (c.V1)));
+                    (c.V0) = (uint)((uint)((uint)(0x0)) - (c.V1));
                     m.WriteU16((uint)((c.SP) + (0x28)), System.Convert.ToUInt16((ushort)((c.V0))));
-                    (c.V0) = (uint)((uint)((uint)((uint)(0x0)) - (c.A0)));
+                    (c.V0) = (uint)((uint)((uint)(0x0)) - (c.A0));
                     m.WriteU16((uint)((c.SP) + (0x2a)), System.Convert.ToUInt16((ushort)((c.V0))));
                     goto ___label_6base___;
                      ___label_5base___:
                     m.WriteU16((uint)((c.SP) + (0x28)), System.Convert.ToUInt16((ushort)((c.V1))));
                     m.WriteU16((uint)((c.SP) + (0x2a)), System.Convert.ToUInt16((ushort)((c.A0))));
                      ___label_6base___:
-                    (c.S5) = (uint)((uint)(0x0));
+                    (c.S5) = (uint)(0x0);
                     (c.S2) = (uint)((c.S5));
                      // Every path reaching here has S2 = S5 = 0.
                      ___label_3base___:
@@ -252,18 +252,18 @@ namespace Recompiled
                         (c.S3) = (uint)((c.S3) + (0x4));
                         (c.A0) = (uint)(System.Convert.ToInt32((short)(m.ReadU16((uint)((c.S0) + (0x0))))));
                         (c.S1) = (uint)((c.S1) + (0x1));
-                        (c.RA) = (uint)((uint)(0x80040b60));
-                        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, ((uint)((uint)(0x80075a5c))));
+                        (c.RA) = (uint)(0x80040b60);
+                        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, ((uint)(0x80075a5c)));
                         (c.S2) = (uint)((c.S2) + (c.V0));
                         (c.A1) = (uint)(m.ReadU32((uint)((c.S4) + (0x628))));
                         (c.S4) = (uint)((c.S4) + (0x4));
                         (c.A0) = (uint)(System.Convert.ToInt32((short)(m.ReadU16((uint)((c.S0) + (0x0))))));
                         (c.S0) = (uint)((c.S0) + (0x2));
-                        (c.RA) = (uint)((uint)(0x80040b78));
-                        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, ((uint)((uint)(0x80075a5c))));
+                        (c.RA) = (uint)(0x80040b78);
+                        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, ((uint)(0x80075a5c)));
                         (c.S5) = (uint)((c.S5) - (c.V0));
                         (c.V0) = (uint)( ((int)((uint)(c.S1))) < ((int)((uint)(0x3))) ? 1 : 0);
-                        if(((c.V0) == ((uint)((uint)(0x0)))))
+                        if(((c.V0) == ((uint)(0x0))))
                         {
                             break;
                         }
@@ -317,7 +317,7 @@ namespace Recompiled
                     long signedProduct3 = (long)(int)(c.V0) * (long)(int)(c.T1);
                     c.LO = (uint)(signedProduct3);
                     c.HI = (uint)(signedProduct3 >> 32);
-                    (c.S1) = (uint)((uint)(0x0));
+                    (c.S1) = (uint)(0x0);
                     (c.S3) = (uint)(m.ReadU32((uint)((c.SP) + (0x50))));
                     (c.S2) = (uint)(m.ReadU32((uint)((c.SP) + (0x48))));
                     (c.T6) = (uint)((c.T6) + (c.T7));
@@ -332,11 +332,11 @@ namespace Recompiled
                     (c.V0) = (uint)( ((uint)((c.A0))) < ((uint)((c.T2))) ? 1 : 0);
                     (c.A1) = (uint)((c.A1) + (c.T3));
                     (c.A1) = (uint)((c.A1) + (c.V0));
-                    (c.RA) = (uint)((uint)(0x80040c58));
+                    (c.RA) = (uint)(0x80040c58);
                     // The low-word carry was folded in by the unsigned compare. A3:A2 carries h6 +
                     // h7 sign-extended to 64 bits. For S2 = 100, h6 = 3, S5 = -40 and h7 = 1, the
                     // call receives A1:A0 = 260 and A3:A2 = 4.
-                    RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, ((uint)((uint)(0x80086084))));
+                    RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, ((uint)(0x80086084)));
                     (c.S0) = (uint)((c.V0));
                     // Fills the words at sp+0x10 with 0x80075a5c(d[k], S0).
                     while(true)
@@ -345,11 +345,11 @@ namespace Recompiled
                         (c.A0) = (uint)(System.Convert.ToInt32((short)(m.ReadU16((uint)((c.S2) + (0x0))))));
                         (c.S2) = (uint)((c.S2) + (0x2));
                         (c.S1) = (uint)((c.S1) + (0x1));
-                        (c.RA) = (uint)((uint)(0x80040c70));
-                        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, ((uint)((uint)(0x80075a5c))));
+                        (c.RA) = (uint)(0x80040c70);
+                        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, ((uint)(0x80075a5c)));
                         m.WriteU32((uint)((c.S3) + (0x0)), ((c.V0)));
                         (c.V0) = (uint)( ((int)((uint)(c.S1))) < ((int)((uint)(0x3))) ? 1 : 0);
-                        if(((c.V0) == ((uint)((uint)(0x0)))))
+                        if(((c.V0) == ((uint)(0x0))))
                         {
                             break;
                         }
@@ -374,7 +374,7 @@ namespace Recompiled
                     (c.V0) = (uint)((c.V0) + (c.S0));
                     (c.V0) = (uint)((c.V0) << (0x2));
                     (c.S0) = (uint)(((int)((c.V0)) >> (int)((byte)(0xc))));
-                    (c.S1) = (uint)((uint)(0x0));
+                    (c.S1) = (uint)(0x0);
                     (c.V0) = (uint)(System.Convert.ToUInt16((ushort)(m.ReadU16((uint)((c.S6) + (0x740))))));
                     (c.S3) = (uint)((c.S7));
                     (c.V0) = (uint)((c.V0) + (c.S0));
@@ -398,18 +398,18 @@ namespace Recompiled
                     while(true)
                     {
                         (c.V0) = (uint)( ((int)((uint)(c.S1))) < ((int)((uint)(0x3))) ? 1 : 0);
-                        if(((c.V0) == ((uint)((uint)(0x0)))))
+                        if(((c.V0) == ((uint)(0x0))))
                         {
-                            (c.S5) = (uint)((uint)(0x801d0000));
+                            (c.S5) = (uint)(0x801d0000);
                             break;
                         }
-                        (c.S5) = (uint)((uint)(0x801d0000));
-                        (c.A1) = (uint)((uint)(0x0));
+                        (c.S5) = (uint)(0x801d0000);
+                        (c.A1) = (uint)(0x0);
                         (c.A0) = (uint)(System.Convert.ToInt32((short)(m.ReadU16((uint)((c.S0) + (0x0))))));
                         (c.S0) = (uint)((c.S0) + (0x2));
                         (c.S1) = (uint)((c.S1) + (0x1));
-                        (c.RA) = (uint)((uint)(0x80040d08));
-                        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, ((uint)((uint)(0x80075a5c))));
+                        (c.RA) = (uint)(0x80040d08);
+                        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, ((uint)(0x80075a5c)));
                         (c.V1) = (uint)(m.ReadU32((uint)((c.S4) + (0x0))));
                         (c.S4) = (uint)((c.S4) + (0x4));
                         (c.A0) = (uint)(m.ReadU32((uint)((c.S2) + (0x628))));
@@ -423,7 +423,7 @@ namespace Recompiled
                         (c.S3) = (uint)((c.S3) + (0x4));
                         RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
                     }
-                    (c.S1) = (uint)((uint)(0x0));
+                    (c.S1) = (uint)(0x0);
                     (c.T8) = (uint)(System.Convert.ToUInt16((ushort)(m.ReadU16((uint)((c.SP) + (0x40))))));
                     (c.S0) = (uint)(m.ReadU32((uint)((c.SP) + (0x4c))));
                     (c.S3) = (uint)(m.ReadU32((uint)((c.SP) + (0x48))));
@@ -439,24 +439,24 @@ namespace Recompiled
                         (c.A1) = (uint)(m.ReadU32((uint)((c.S2) + (0x0))));
                         (c.S2) = (uint)((c.S2) + (0x4));
                         (c.S1) = (uint)((c.S1) + (0x1));
-                        (c.RA) = (uint)((uint)(0x80040d64));
-                        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, ((uint)((uint)(0x80075a5c))));
+                        (c.RA) = (uint)(0x80040d64);
+                        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, ((uint)(0x80075a5c)));
                         (c.A0) = (uint)(m.ReadU32((uint)((c.S5) - (0x7a94))));
                         (c.A1) = (uint)((c.V0));
-                        (c.RA) = (uint)((uint)(0x80040d70));
-                        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, ((uint)((uint)(0x8007598c))));
-                        (c.A1) = (uint)((uint)(0x1000));
+                        (c.RA) = (uint)(0x80040d70);
+                        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, ((uint)(0x8007598c)));
+                        (c.A1) = (uint)(0x1000);
                         m.WriteU16((uint)((c.S0) + (0x0)), System.Convert.ToUInt16((ushort)((c.V0))));
                         (c.A0) = (uint)(System.Convert.ToInt32((short)(m.ReadU16((uint)((c.S3) + (0x0))))));
-                        (c.A2) = (uint)((uint)(0x5));
-                        (c.RA) = (uint)((uint)(0x80040d84));
-                        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, ((uint)((uint)(0x80075b04))));
+                        (c.A2) = (uint)(0x5);
+                        (c.RA) = (uint)(0x80040d84);
+                        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, ((uint)(0x80075b04)));
                         (c.V1) = (uint)(System.Convert.ToUInt16((ushort)(m.ReadU16((uint)((c.S0) + (0x0))))));
                         (c.S3) = (uint)((c.S3) + (0x2));
                         (c.V1) = (uint)((c.V1) + (c.V0));
                         m.WriteU16((uint)((c.S0) + (0x0)), System.Convert.ToUInt16((ushort)((c.V1))));
                         (c.V0) = (uint)( ((int)((uint)(c.S1))) < ((int)((uint)(0x3))) ? 1 : 0);
-                        if(((c.V0) == ((uint)((uint)(0x0)))))
+                        if(((c.V0) == ((uint)(0x0))))
                         {
                             break;
                         }
@@ -464,23 +464,23 @@ namespace Recompiled
                         RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
                     }
                     (c.S0) = (uint)((c.S0) + (0x2));
-                    (c.S1) = (uint)((uint)(0x0));
+                    (c.S1) = (uint)(0x0);
                     (c.A0) = (uint)(m.ReadU32((uint)((c.SP) + (0x4c))));
-                    (c.V1) = (uint)((uint)(0x1f800000));
+                    (c.V1) = (uint)(0x1f800000);
                     // Builds two four-word vectors: the negated sp+0x20 values at 0x1f8000b4 and
                     // the plain values at 0x1f8000c4. Both must be complete before 0x80033e6c
                     // receives their addresses.
                     while(true)
                     {
                         (c.V0) = (uint)( ((int)((uint)(c.S1))) < ((int)((uint)(0x3))) ? 1 : 0);
-                        if(((c.V0) == ((uint)((uint)(0x0)))))
+                        if(((c.V0) == ((uint)(0x0))))
                         {
                             (c.S1) = (uint)((c.S1) + (0x1));
                             break;
                         }
                         (c.S1) = (uint)((c.S1) + (0x1));
                         (c.V0) = (uint)(System.Convert.ToInt32((short)(m.ReadU16((uint)((c.A0) + (0x0))))));
-                        (c.V0) = (uint)((uint)((uint)((uint)(0x0)) - (c.V0)));
+                        (c.V0) = (uint)((uint)((uint)(0x0)) - (c.V0));
                         m.WriteU32((uint)((c.V1) + (0xb4)), ((c.V0)));
                         (c.V0) = (uint)(System.Convert.ToInt32((short)(m.ReadU16((uint)((c.A0) + (0x0))))));
                         (c.A0) = (uint)((c.A0) + (0x2));
@@ -489,39 +489,39 @@ namespace Recompiled
                         RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
                     }
                     (c.A0) = (uint)((c.S6));
-                    (c.A1) = (uint)((uint)(0x1f800000));
+                    (c.A1) = (uint)(0x1f800000);
                     (c.A1) = (uint)((c.A1) | (0xb4));
                     (c.A2) = (uint)((c.SP) + (0x30));
-                    (c.A3) = (uint)((uint)(0x2));
-                    (c.V0) = (uint)((uint)(0x1f800000));
+                    (c.A3) = (uint)(0x2);
+                    (c.V0) = (uint)(0x1f800000);
                     // The fourth word of each vector is zeroed, since the loop fills only three.
-                    m.WriteU32((uint)((c.V0) + (0xc0)), ((uint)((uint)(0x0))));
-                    m.WriteU32((uint)((c.V0) + (0xd0)), ((uint)((uint)(0x0))));
-                    (c.RA) = (uint)((uint)(0x80040e00));
+                    m.WriteU32((uint)((c.V0) + (0xc0)), ((uint)(0x0)));
+                    m.WriteU32((uint)((c.V0) + (0xd0)), ((uint)(0x0)));
+                    (c.RA) = (uint)(0x80040e00);
                     // Car S6 gets the negated vector and output slot sp+0x30, car S7 the plain one
                     // and sp+0x34, with A3 = 2 both times. The first result is moved to S0 because
                     // the second call overwrites V0.
-                    RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, ((uint)((uint)(0x80033e6c))));
+                    RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, ((uint)(0x80033e6c)));
                     (c.A0) = (uint)((c.S7));
-                    (c.A1) = (uint)((uint)(0x1f800000));
+                    (c.A1) = (uint)(0x1f800000);
                     (c.A1) = (uint)((c.A1) | (0xc4));
                     (c.A2) = (uint)((c.SP) + (0x34));
-                    (c.A3) = (uint)((uint)(0x2));
+                    (c.A3) = (uint)(0x2);
                     (c.S0) = (uint)((c.V0));
-                    (c.RA) = (uint)((uint)(0x80040e1c));
-                    RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, ((uint)((uint)(0x80033e6c))));
+                    (c.RA) = (uint)(0x80040e1c);
+                    RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, ((uint)(0x80033e6c)));
                     // +0x65c changes only when exactly one call returned nonzero. First only: car
                     // S7's three words gain 0x80075a5c(sp+0x30 word, sp+0x20 halfword k). Second
                     // only: car S6's words lose 0x80075a5c(sp+0x34 word, halfword k). Here A0 is
                     // the word and A1 the halfword, the reverse of the earlier calls.
-                    if(((c.S0) != ((uint)((uint)(0x0)))))
+                    if(((c.S0) != ((uint)(0x0))))
                     {
-                        if(((c.V0) != ((uint)((uint)(0x0)))))
+                        if(((c.V0) != ((uint)(0x0))))
                         {
-                            (c.S1) = (uint)((uint)(0x0));
+                            (c.S1) = (uint)(0x0);
                             goto ___label_9base___;
                         }
-                        (c.S1) = (uint)((uint)(0x0));
+                        (c.S1) = (uint)(0x0);
                         (c.S0) = (uint)((c.S7));
                         (c.S3) = (uint)(m.ReadU32((uint)((c.SP) + (0x30))));
                         (c.S2) = (uint)(m.ReadU32((uint)((c.SP) + (0x4c))));
@@ -530,14 +530,14 @@ namespace Recompiled
                             (c.A0) = (uint)((c.S3));
                             (c.A1) = (uint)(System.Convert.ToInt32((short)(m.ReadU16((uint)((c.S2) + (0x0))))));
                             (c.S2) = (uint)((c.S2) + (0x2));
-                            (c.RA) = (uint)((uint)(0x80040e48));
-                            RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, ((uint)((uint)(0x80075a5c))));
+                            (c.RA) = (uint)(0x80040e48);
+                            RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, ((uint)(0x80075a5c)));
                             (c.V1) = (uint)(m.ReadU32((uint)((c.S0) + (0x65c))));
                             (c.S1) = (uint)((c.S1) + (0x1));
                             (c.V1) = (uint)((c.V1) + (c.V0));
                             m.WriteU32((uint)((c.S0) + (0x65c)), ((c.V1)));
                             (c.V0) = (uint)( ((int)((uint)(c.S1))) < ((int)((uint)(0x3))) ? 1 : 0);
-                            if(((c.V0) == ((uint)((uint)(0x0)))))
+                            if(((c.V0) == ((uint)(0x0))))
                             {
                                 break;
                             }
@@ -549,12 +549,12 @@ namespace Recompiled
                         // j is incremented here because label 8 bypasses the increment at label 9.
                         goto ___label_8base___;
                     }
-                    if(((ulong)(c.V0)) == ((ulong)((uint)((uint)(0x0)))))
+                    if(((ulong)(c.V0)) == ((ulong)((uint)(0x0))))
                     {
-                        (c.S1) = (uint)((uint)(0x0));
+                        (c.S1) = (uint)(0x0);
                         goto ___label_9base___;
                     }
-                    (c.S1) = (uint)((uint)(0x0));
+                    (c.S1) = (uint)(0x0);
                     (c.S0) = (uint)((c.S6));
                     (c.S3) = (uint)(m.ReadU32((uint)((c.SP) + (0x34))));
                     (c.S2) = (uint)(m.ReadU32((uint)((c.SP) + (0x4c))));
@@ -563,14 +563,14 @@ namespace Recompiled
                         (c.A0) = (uint)((c.S3));
                         (c.A1) = (uint)(System.Convert.ToInt32((short)(m.ReadU16((uint)((c.S2) + (0x0))))));
                         (c.S2) = (uint)((c.S2) + (0x2));
-                        (c.RA) = (uint)((uint)(0x80040e90));
-                        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, ((uint)((uint)(0x80075a5c))));
+                        (c.RA) = (uint)(0x80040e90);
+                        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, ((uint)(0x80075a5c)));
                         (c.V1) = (uint)(m.ReadU32((uint)((c.S0) + (0x65c))));
                         (c.S1) = (uint)((c.S1) + (0x1));
                         (c.V1) = (uint)((c.V1) - (c.V0));
                         m.WriteU32((uint)((c.S0) + (0x65c)), ((c.V1)));
                         (c.V0) = (uint)( ((int)((uint)(c.S1))) < ((int)((uint)(0x3))) ? 1 : 0);
-                        if(((c.V0) == ((uint)((uint)(0x0)))))
+                        if(((c.V0) == ((uint)(0x0))))
                         {
                             break;
                         }

@@ -17,7 +17,7 @@ namespace Recompiled
             c.V0 = (uint)(((int)(c.V1) < (int)(((uint)(16)))) ? 1 : 0);
             if ((c.V0) != 0)
             {
-                c.V0 = (uint)((uint)(16));
+                c.V0 = (uint)(16);
                 // A3 keeps the last stored length so that a later symbol 16 can repeat it.
                 c.A3 = (uint)(c.V1);
                 m.WriteU32(((c.A1 + 0)), ((uint)(c.V1)));
@@ -28,7 +28,7 @@ namespace Recompiled
             }
             else
             {
-                c.V0 = (uint)((uint)(16));
+                c.V0 = (uint)(16);
                 if ((uint)(c.V1) == (uint)(c.V0))
                 {
                     // Symbol 16 takes two extra bits and repeats the previous length S6+3 times,
@@ -190,7 +190,7 @@ namespace Recompiled
                         }
                         // After a run of zeros a following symbol 16 repeats zero, not the last
                         // literal length.
-                        c.A3 = (uint)((uint)(0));
+                        c.A3 = (uint)(0);
                     }
                     else
                     {
@@ -259,7 +259,7 @@ namespace Recompiled
                             } while(true);
                             c.S2 = (uint)((uint)(c.S2) + ((uint)(1)));
                         }
-                        c.A3 = (uint)((uint)(0));
+                        c.A3 = (uint)(0);
                     }
                 }
             }
@@ -279,7 +279,7 @@ namespace Recompiled
             // the call and is reloaded from the returned block after it.
             c.V0 = (uint)(m.ReadU32(((c.S0 + 0))));
             c.A0 = (uint)(c.S0);
-            if ((uint)(c.V0) != (uint)((uint)(0)))
+            if ((uint)(c.V0) != (uint)(0))
             {
                 m.WriteU32(((c.A0 + 12)), ((uint)(c.S4)));
                 m.WriteU32(((c.A0 + 16)), ((uint)(c.S5)));
@@ -306,13 +306,13 @@ namespace Recompiled
             c.A1 = (uint)((uint)(c.SP) + ((uint)(40)));
             c.A2 = (uint)(m.ReadU32(((c.SP + 2600))));
             c.V0 = (uint)(m.ReadU32(((c.S0 + 44))));
-            c.A3 = (uint)((uint)(257));
+            c.A3 = (uint)(257);
             // The word at S0+44 is copied to S0+52 before the build.
             m.WriteU32(((c.S0 + 52)), ((uint)(c.V0)));
-            c.V0 = (uint)((uint)(2148139008));
+            c.V0 = (uint)(2148139008);
             c.V0 = (uint)((uint)(c.V0) + ((uint)(28608)));
             m.WriteU32(((c.SP + 16)), ((uint)(c.V0)));
-            c.V0 = (uint)((uint)(2148139008));
+            c.V0 = (uint)(2148139008);
             c.V0 = (uint)((uint)(c.V0) + ((uint)(28672)));
             m.WriteU32(((c.SP + 20)), ((uint)(c.V0)));
             c.V0 = (uint)((uint)(c.S0) + ((uint)(56)));
@@ -325,7 +325,7 @@ namespace Recompiled
             RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80083E00); // JAL target
             c.V0 = (uint)(m.ReadU32(((c.S0 + 0))));
             c.A0 = (uint)(c.S0);
-            if ((uint)(c.V0) != (uint)((uint)(0)))
+            if ((uint)(c.V0) != (uint)(0))
             {
                 m.WriteU32(((c.A0 + 12)), ((uint)(c.S4)));
                 m.WriteU32(((c.A0 + 16)), ((uint)(c.S5)));
@@ -346,11 +346,11 @@ namespace Recompiled
                 c.S6 = (uint)(m.ReadU32(((c.S0 + 72))));
             }
             c.A0 = (uint)(c.S0);
-            c.A3 = (uint)((uint)(0));
-            c.V0 = (uint)((uint)(2148139008));
+            c.A3 = (uint)(0);
+            c.V0 = (uint)(2148139008);
             c.V0 = (uint)((uint)(c.V0) + ((uint)(28736)));
             m.WriteU32(((c.SP + 16)), ((uint)(c.V0)));
-            c.V0 = (uint)((uint)(2148139008));
+            c.V0 = (uint)(2148139008);
             c.T0 = (uint)(m.ReadU32(((c.SP + 2600))));
             c.T1 = (uint)(m.ReadU32(((c.SP + 2604))));
             c.A2 = (uint)(m.ReadU32(((c.SP + 2596))));
@@ -372,7 +372,7 @@ namespace Recompiled
             RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80083E00); // JAL target
             c.V0 = (uint)(m.ReadU32(((c.S0 + 0))));
             c.A0 = (uint)(c.S0);
-            if ((uint)(c.V0) != (uint)((uint)(0)))
+            if ((uint)(c.V0) != (uint)(0))
             {
                 m.WriteU32(((c.A0 + 12)), ((uint)(c.S4)));
                 m.WriteU32(((c.A0 + 16)), ((uint)(c.S5)));
@@ -411,7 +411,7 @@ namespace Recompiled
             c.T1 = (uint)(m.ReadU32(((c.SP + 2584))));
             // A zero in SP+2584 sends control on to 0x80084B5C with this frame still in place.
             // Otherwise the saved registers are restored and the 2664-byte frame is released.
-            if ((uint)(c.T1) == (uint)((uint)(0)))
+            if ((uint)(c.T1) == (uint)(0))
             {
                 c.S6 = (uint)((uint)(c.S3) & ((uint)(1)));
                 RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
