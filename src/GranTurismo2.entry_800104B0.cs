@@ -128,7 +128,7 @@ public static partial class GranTurismo2
         c.S3 = (uint)(c.V0 - 26400);
         c.S0 = (uint)(15476);
         c.A0 = (uint)(1);
-        c.V1 = (uint)(c.A0);
+        c.V1 = c.A0;
         c.V0 = (uint)(240);
         m.WriteU8((uint)(c.S1 + 179), (byte)c.V0);
         c.V0 = (uint)(192);
@@ -202,7 +202,7 @@ public static partial class GranTurismo2
             {
                 c.V0 = (uint)(((int)c.S1 < (int)10) ? 1u : 0u);
                 if (c.V0 == 0) break;
-                c.A0 = (uint)(c.S0);
+                c.A0 = c.S0;
                 c.RA = (uint)(0x80010738);
                 Dispatcher.Call(c, m, 0x8005DE1Cu);
                 c.S0 = (uint)(c.S0 + 164);

@@ -133,10 +133,10 @@ public static partial class GranTurismo2 {
         c.T2 = m.ReadWordRight(c.T2, c.T5);
         c.T3 = m.ReadWordLeft(c.T3, c.T5 + 7);
         c.T3 = m.ReadWordRight(c.T3, c.T5 + 4);
-        m.WriteWordLeft(c.V0 + 3, (uint)(c.T2));
-        m.WriteWordRight(c.V0, (uint)(c.T2));
-        m.WriteWordLeft(c.V0 + 7, (uint)(c.T3));
-        m.WriteWordRight(c.V0 + 4, (uint)(c.T3));
+        m.WriteWordLeft(c.V0 + 3, c.T2);
+        m.WriteWordRight(c.V0, c.T2);
+        m.WriteWordLeft(c.V0 + 7, c.T3);
+        m.WriteWordRight(c.V0 + 4, c.T3);
         // The caller's RA and S0–S4 are read from SP+16 to SP+36 before SP is raised by 40. After
         // that, the slots no longer belong to this frame.
         c.RA = m.ReadU32(c.SP + 36);
@@ -231,10 +231,10 @@ public static partial class GranTurismo2 {
         c.T2 = m.ReadWordRight(c.T2, c.T5);
         c.T3 = m.ReadWordLeft(c.T3, c.T5 + 7);
         c.T3 = m.ReadWordRight(c.T3, c.T5 + 4);
-        m.WriteWordLeft(c.V0 + 3, (uint)(c.T2));
-        m.WriteWordRight(c.V0, (uint)(c.T2));
-        m.WriteWordLeft(c.V0 + 7, (uint)(c.T3));
-        m.WriteWordRight(c.V0 + 4, (uint)(c.T3));
+        m.WriteWordLeft(c.V0 + 3, c.T2);
+        m.WriteWordRight(c.V0, c.T2);
+        m.WriteWordLeft(c.V0 + 7, c.T3);
+        m.WriteWordRight(c.V0 + 4, c.T3);
         c.RA = m.ReadU32(c.SP + 36);
         c.S4 = m.ReadU32(c.SP + 32);
         c.S3 = m.ReadU32(c.SP + 28);
@@ -312,10 +312,10 @@ public static partial class GranTurismo2 {
         c.T2 = m.ReadWordRight(c.T2, c.T5);
         c.T3 = m.ReadWordLeft(c.T3, c.T5 + 7);
         c.T3 = m.ReadWordRight(c.T3, c.T5 + 4);
-        m.WriteWordLeft(c.V0 + 3, (uint)(c.T2));
-        m.WriteWordRight(c.V0, (uint)(c.T2));
-        m.WriteWordLeft(c.V0 + 7, (uint)(c.T3));
-        m.WriteWordRight(c.V0 + 4, (uint)(c.T3));
+        m.WriteWordLeft(c.V0 + 3, c.T2);
+        m.WriteWordRight(c.V0, c.T2);
+        m.WriteWordLeft(c.V0 + 7, c.T3);
+        m.WriteWordRight(c.V0 + 4, c.T3);
         c.RA = m.ReadU32(c.SP + 36);
         c.S4 = m.ReadU32(c.SP + 32);
         c.S3 = m.ReadU32(c.SP + 28);

@@ -18,7 +18,7 @@ public static partial class GranTurismo2
     {
         c.V0 = c.A1;
         c.V0 = c.A1 | 0x80U;  // ori
-        m.WriteU16((uint)(c.A0), (ushort)c.V0);  // sh
+        m.WriteU16(c.A0, (ushort)c.V0);  // sh
         m.WriteU16((uint)(c.A0 + 8U), (ushort)c.A3);  // sh
         // This read must come before the subtraction below. Later entries skip it and expect V0 to
         // hold this value already.
@@ -30,7 +30,7 @@ public static partial class GranTurismo2
         m.WriteU16((uint)(c.A0 + 16U), (ushort)c.S3);  // sh
         m.WriteU16((uint)(c.A0 + 18U), (ushort)c.T0);  // sh
         // Stored as 16 bits, so the difference wraps: T1 = 5 and a halfword of 10 store 0xFFFB.
-        c.V0 = (uint)((uint)c.T1 - (uint)c.V0);
+        c.V0 = (uint)(c.T1 - c.V0);
         m.WriteU16((uint)(c.A0 + 10U), (ushort)c.V0);  // sh
         // Interrupts are polled before each jump back.
         Irq.Poll(c, m);
@@ -51,7 +51,7 @@ public static partial class GranTurismo2
         m.WriteU16((uint)(c.A0 + 14U), (ushort)c.S4);  // sh
         m.WriteU16((uint)(c.A0 + 16U), (ushort)c.S3);  // sh
         m.WriteU16((uint)(c.A0 + 18U), (ushort)c.T0);  // sh
-        c.V0 = (uint)((uint)c.T1 - (uint)c.V0);
+        c.V0 = (uint)(c.T1 - c.V0);
         m.WriteU16((uint)(c.A0 + 10U), (ushort)c.V0);  // sh
         Irq.Poll(c, m);
         Dispatcher.Call(c, m, 0x80010B84U);
@@ -67,7 +67,7 @@ public static partial class GranTurismo2
         m.WriteU16((uint)(c.A0 + 14U), (ushort)c.S4);  // sh
         m.WriteU16((uint)(c.A0 + 16U), (ushort)c.S3);  // sh
         m.WriteU16((uint)(c.A0 + 18U), (ushort)c.T0);  // sh
-        c.V0 = (uint)((uint)c.T1 - (uint)c.V0);
+        c.V0 = (uint)(c.T1 - c.V0);
         m.WriteU16((uint)(c.A0 + 10U), (ushort)c.V0);  // sh
         Irq.Poll(c, m);
         Dispatcher.Call(c, m, 0x80010B84U);
@@ -85,7 +85,7 @@ public static partial class GranTurismo2
         m.WriteU16((uint)(c.A0 + 14U), (ushort)c.S4);  // sh
         m.WriteU16((uint)(c.A0 + 16U), (ushort)c.S3);  // sh
         m.WriteU16((uint)(c.A0 + 18U), (ushort)c.T0);  // sh
-        c.V0 = (uint)((uint)c.T1 - (uint)c.V0);
+        c.V0 = (uint)(c.T1 - c.V0);
         m.WriteU16((uint)(c.A0 + 10U), (ushort)c.V0);  // sh
         Irq.Poll(c, m);
         Dispatcher.Call(c, m, 0x80010B84U);
@@ -101,7 +101,7 @@ public static partial class GranTurismo2
         m.WriteU16((uint)(c.A0 + 14U), (ushort)c.S4);  // sh
         m.WriteU16((uint)(c.A0 + 16U), (ushort)c.S3);  // sh
         m.WriteU16((uint)(c.A0 + 18U), (ushort)c.T0);  // sh
-        c.V0 = (uint)((uint)c.T1 - (uint)c.V0);
+        c.V0 = (uint)(c.T1 - c.V0);
         m.WriteU16((uint)(c.A0 + 10U), (ushort)c.V0);  // sh
         Irq.Poll(c, m);
         Dispatcher.Call(c, m, 0x80010B84U);
@@ -115,7 +115,7 @@ public static partial class GranTurismo2
     {
         m.WriteU16((uint)(c.A0 + 16U), (ushort)c.S3);  // sh
         m.WriteU16((uint)(c.A0 + 18U), (ushort)c.T0);  // sh
-        c.V0 = (uint)((uint)c.T1 - (uint)c.V0);
+        c.V0 = (uint)(c.T1 - c.V0);
         m.WriteU16((uint)(c.A0 + 10U), (ushort)c.V0);  // sh
         Irq.Poll(c, m);
         Dispatcher.Call(c, m, 0x80010B84U);
@@ -147,10 +147,10 @@ public static partial class GranTurismo2
         c.T5 = c.V1 + 15800U;
         // Each left/right pair assembles one 32-bit word at any alignment, so neither the source
         // nor the destination needs 4-byte alignment.
-        c.T2 = m.ReadWordLeft(c.T2, (uint)c.T5 + 3U);
-        c.T2 = m.ReadWordRight(c.T2, (uint)c.T5);
-        c.T3 = m.ReadWordLeft(c.T3, (uint)c.T5 + 7U);
-        c.T3 = m.ReadWordRight(c.T3, (uint)c.T5 + 4U);
+        c.T2 = m.ReadWordLeft(c.T2, c.T5 + 3U);
+        c.T2 = m.ReadWordRight(c.T2, c.T5);
+        c.T3 = m.ReadWordLeft(c.T3, c.T5 + 7U);
+        c.T3 = m.ReadWordRight(c.T3, c.T5 + 4U);
         // V0 is used as the destination exactly as the call left it.
         m.WriteWordLeft(c.V0 + 3U, c.T2);
         m.WriteWordRight(c.V0, c.T2);
@@ -174,9 +174,9 @@ public static partial class GranTurismo2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void entry_80010C2C(CpuContext c, IMemory m)
     {
-        c.T2 = m.ReadWordRight(c.T2, (uint)c.T5);
-        c.T3 = m.ReadWordLeft(c.T3, (uint)c.T5 + 7U);
-        c.T3 = m.ReadWordRight(c.T3, (uint)c.T5 + 4U);
+        c.T2 = m.ReadWordRight(c.T2, c.T5);
+        c.T3 = m.ReadWordLeft(c.T3, c.T5 + 7U);
+        c.T3 = m.ReadWordRight(c.T3, c.T5 + 4U);
         m.WriteWordLeft(c.V0 + 3U, c.T2);
         m.WriteWordRight(c.V0, c.T2);
         m.WriteWordLeft(c.V0 + 7U, c.T3);
@@ -288,7 +288,7 @@ public static partial class GranTurismo2
         // Reserves 32800 bytes: a 32768-byte block at SP+24, a four-halfword record at SP+16, and
         // two saved words at the top. Since 24 + 32768 = 32792 = 32800 - 8, the block ends exactly
         // at the saved S0 slot, and any growth would overwrite it.
-        c.SP = (uint)((uint)c.SP - (uint)c.T4);
+        c.SP = (uint)(c.SP - c.T4);
         // T5 is the caller's SP (SP + 32800). RA and S0 are saved just below it at -4 and -8.
         c.T5 = (uint)(c.T4 + c.SP);
         c.A0 = c.SP + 24U;  // addiu

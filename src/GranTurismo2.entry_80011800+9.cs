@@ -77,9 +77,9 @@ public static partial class GranTurismo2
         // first entry where the bits differ, and both the record walk and the default value below
         // start from it.
         if (c.V0 != c.V1) {
-            c.S2 = (uint)(c.S0);
+            c.S2 = c.S0;
         } else {
-            c.S2 = (uint)(c.S0);
+            c.S2 = c.S0;
             c.S0 = (uint)(c.S0 + 32);
             while (true)
             {
@@ -94,7 +94,7 @@ public static partial class GranTurismo2
             // The add and subtract cancel, so S0 stays on the entry that ended the skip.
             c.S0 = (uint)(c.S0 + 32);
             c.S0 = (uint)(c.S0 - 32);
-            c.S2 = (uint)(c.S0);
+            c.S2 = c.S0;
         }
         c.S1 = (uint)(c.S2 + 38);
         while (true)
@@ -107,7 +107,7 @@ public static partial class GranTurismo2
             // S0 and S1 both step by 64, so S1 always stays 38 bytes ahead of S0. That makes S1 -
             // 26 byte 12 of the current record and S1 - 34 its halfword at offset 4.
             c.V1 = (uint)m.ReadU8((uint)(c.S1 - 26));
-            c.A0 = (uint)(c.V0);
+            c.A0 = c.V0;
             // Records whose byte 12 is 112 or 113 skip the second lookup. Every other value,
             // including 114 and up, gets it. The signed compares only ever see 0 to 255, because
             // the byte is zero-extended.
@@ -122,18 +122,18 @@ public static partial class GranTurismo2
             if (!skip) {
                 c.RA = 2147555516;
                 Dispatcher.Call(c, m, 2147866960);
-                c.V1 = (uint)(c.V0);
+                c.V1 = c.V0;
                 // A zero return writes nothing. Otherwise the record's halfword at offset 4 is
                 // copied into the returned entry at offset 6.
                 if (c.V1 != 0) {
                     c.V0 = (uint)m.ReadU16((uint)(c.S1 - 34));
-                    m.WriteU16((uint)(c.V1 + 6), (ushort)((uint)c.V0));
+                    m.WriteU16((uint)(c.V1 + 6), (ushort)(c.V0));
                 }
             }
             // Byte 38 of a record is byte 6 of the following 32-byte entry, and bit 7 there marks
             // the last record. That last record is still looked up before the loop exits. The
             // table must carry this bit somewhere, or the walk keeps going.
-            c.V0 = (uint)m.ReadU8((uint)(c.S1));
+            c.V0 = (uint)m.ReadU8(c.S1);
             c.V0 = (uint)(c.V0 & 128);
             if (c.V0 != 0) {
                 c.S1 = (uint)(c.S1 + 64);
@@ -156,7 +156,7 @@ public static partial class GranTurismo2
             c.A0 = (uint)(0);
         } else {
             c.A0 = (uint)(0);
-            c.A1 = (uint)(c.V0);
+            c.A1 = c.V0;
             c.V0 = 2149449728;
             c.V1 = (uint)(c.V0 - 2608);
             // Slots are 8 bytes apart. Only slots whose halfword at offset 6 is zero receive the
@@ -166,7 +166,7 @@ public static partial class GranTurismo2
             {
                 c.V0 = (uint)m.ReadU16((uint)(c.V1 + 6));
                 if (c.V0 == 0) {
-                    m.WriteU16((uint)(c.V1 + 6), (ushort)((uint)c.A2));
+                    m.WriteU16((uint)(c.V1 + 6), (ushort)(c.A2));
                 }
                 c.A0 = (uint)(c.A0 + 1);
                 c.V0 = (uint)((int)c.A0 < (int)c.A1 ? 1 : 0);
@@ -198,9 +198,9 @@ public static partial class GranTurismo2
         c.V1 = (uint)(1);
         c.V0 = (uint)(c.V0 & 3);
         if (c.V0 != c.V1) {
-            c.S2 = (uint)(c.S0);
+            c.S2 = c.S0;
         } else {
-            c.S2 = (uint)(c.S0);
+            c.S2 = c.S0;
             c.S0 = (uint)(c.S0 + 32);
             while (true)
             {
@@ -214,7 +214,7 @@ public static partial class GranTurismo2
             }
             c.S0 = (uint)(c.S0 + 32);
             c.S0 = (uint)(c.S0 - 32);
-            c.S2 = (uint)(c.S0);
+            c.S2 = c.S0;
         }
         c.S1 = (uint)(c.S2 + 38);
         while (true)
@@ -223,7 +223,7 @@ public static partial class GranTurismo2
             c.RA = 2147555480;
             Dispatcher.Call(c, m, 2147879204);
             c.V1 = (uint)m.ReadU8((uint)(c.S1 - 26));
-            c.A0 = (uint)(c.V0);
+            c.A0 = c.V0;
             c.V0 = (uint)((int)c.V1 < 114 ? 1 : 0);
             bool skip = false;
             if (c.V0 == 0) {
@@ -235,13 +235,13 @@ public static partial class GranTurismo2
             if (!skip) {
                 c.RA = 2147555516;
                 Dispatcher.Call(c, m, 2147866960);
-                c.V1 = (uint)(c.V0);
+                c.V1 = c.V0;
                 if (c.V1 != 0) {
                     c.V0 = (uint)m.ReadU16((uint)(c.S1 - 34));
-                    m.WriteU16((uint)(c.V1 + 6), (ushort)((uint)c.V0));
+                    m.WriteU16((uint)(c.V1 + 6), (ushort)(c.V0));
                 }
             }
-            c.V0 = (uint)m.ReadU8((uint)(c.S1));
+            c.V0 = (uint)m.ReadU8(c.S1);
             c.V0 = (uint)(c.V0 & 128);
             if (c.V0 != 0) {
                 c.S1 = (uint)(c.S1 + 64);
@@ -258,14 +258,14 @@ public static partial class GranTurismo2
             c.A0 = (uint)(0);
         } else {
             c.A0 = (uint)(0);
-            c.A1 = (uint)(c.V0);
+            c.A1 = c.V0;
             c.V0 = 2149449728;
             c.V1 = (uint)(c.V0 - 2608);
             while (true)
             {
                 c.V0 = (uint)m.ReadU16((uint)(c.V1 + 6));
                 if (c.V0 == 0) {
-                    m.WriteU16((uint)(c.V1 + 6), (ushort)((uint)c.A2));
+                    m.WriteU16((uint)(c.V1 + 6), (ushort)(c.A2));
                 }
                 c.A0 = (uint)(c.A0 + 1);
                 c.V0 = (uint)((int)c.A0 < (int)c.A1 ? 1 : 0);
@@ -294,9 +294,9 @@ public static partial class GranTurismo2
         c.V1 = (uint)(1);
         c.V0 = (uint)(c.V0 & 3);
         if (c.V0 != c.V1) {
-            c.S2 = (uint)(c.S0);
+            c.S2 = c.S0;
         } else {
-            c.S2 = (uint)(c.S0);
+            c.S2 = c.S0;
             c.S0 = (uint)(c.S0 + 32);
             while (true)
             {
@@ -310,7 +310,7 @@ public static partial class GranTurismo2
             }
             c.S0 = (uint)(c.S0 + 32);
             c.S0 = (uint)(c.S0 - 32);
-            c.S2 = (uint)(c.S0);
+            c.S2 = c.S0;
         }
         c.S1 = (uint)(c.S2 + 38);
         while (true)
@@ -319,7 +319,7 @@ public static partial class GranTurismo2
             c.RA = 2147555480;
             Dispatcher.Call(c, m, 2147879204);
             c.V1 = (uint)m.ReadU8((uint)(c.S1 - 26));
-            c.A0 = (uint)(c.V0);
+            c.A0 = c.V0;
             c.V0 = (uint)((int)c.V1 < 114 ? 1 : 0);
             bool skip = false;
             if (c.V0 == 0) {
@@ -331,13 +331,13 @@ public static partial class GranTurismo2
             if (!skip) {
                 c.RA = 2147555516;
                 Dispatcher.Call(c, m, 2147866960);
-                c.V1 = (uint)(c.V0);
+                c.V1 = c.V0;
                 if (c.V1 != 0) {
                     c.V0 = (uint)m.ReadU16((uint)(c.S1 - 34));
-                    m.WriteU16((uint)(c.V1 + 6), (ushort)((uint)c.V0));
+                    m.WriteU16((uint)(c.V1 + 6), (ushort)(c.V0));
                 }
             }
-            c.V0 = (uint)m.ReadU8((uint)(c.S1));
+            c.V0 = (uint)m.ReadU8(c.S1);
             c.V0 = (uint)(c.V0 & 128);
             if (c.V0 != 0) {
                 c.S1 = (uint)(c.S1 + 64);
@@ -354,14 +354,14 @@ public static partial class GranTurismo2
             c.A0 = (uint)(0);
         } else {
             c.A0 = (uint)(0);
-            c.A1 = (uint)(c.V0);
+            c.A1 = c.V0;
             c.V0 = 2149449728;
             c.V1 = (uint)(c.V0 - 2608);
             while (true)
             {
                 c.V0 = (uint)m.ReadU16((uint)(c.V1 + 6));
                 if (c.V0 == 0) {
-                    m.WriteU16((uint)(c.V1 + 6), (ushort)((uint)c.A2));
+                    m.WriteU16((uint)(c.V1 + 6), (ushort)(c.A2));
                 }
                 c.A0 = (uint)(c.A0 + 1);
                 c.V0 = (uint)((int)c.A0 < (int)c.A1 ? 1 : 0);
@@ -388,9 +388,9 @@ public static partial class GranTurismo2
     public static void entry_80011864(CpuContext c, IMemory m)
     {
         if (c.V0 != c.V1) {
-            c.S2 = (uint)(c.S0);
+            c.S2 = c.S0;
         } else {
-            c.S2 = (uint)(c.S0);
+            c.S2 = c.S0;
             c.S0 = (uint)(c.S0 + 32);
             while (true)
             {
@@ -404,7 +404,7 @@ public static partial class GranTurismo2
             }
             c.S0 = (uint)(c.S0 + 32);
             c.S0 = (uint)(c.S0 - 32);
-            c.S2 = (uint)(c.S0);
+            c.S2 = c.S0;
         }
         c.S1 = (uint)(c.S2 + 38);
         while (true)
@@ -413,7 +413,7 @@ public static partial class GranTurismo2
             c.RA = 2147555480;
             Dispatcher.Call(c, m, 2147879204);
             c.V1 = (uint)m.ReadU8((uint)(c.S1 - 26));
-            c.A0 = (uint)(c.V0);
+            c.A0 = c.V0;
             c.V0 = (uint)((int)c.V1 < 114 ? 1 : 0);
             bool skip = false;
             if (c.V0 == 0) {
@@ -425,13 +425,13 @@ public static partial class GranTurismo2
             if (!skip) {
                 c.RA = 2147555516;
                 Dispatcher.Call(c, m, 2147866960);
-                c.V1 = (uint)(c.V0);
+                c.V1 = c.V0;
                 if (c.V1 != 0) {
                     c.V0 = (uint)m.ReadU16((uint)(c.S1 - 34));
-                    m.WriteU16((uint)(c.V1 + 6), (ushort)((uint)c.V0));
+                    m.WriteU16((uint)(c.V1 + 6), (ushort)(c.V0));
                 }
             }
-            c.V0 = (uint)m.ReadU8((uint)(c.S1));
+            c.V0 = (uint)m.ReadU8(c.S1);
             c.V0 = (uint)(c.V0 & 128);
             if (c.V0 != 0) {
                 c.S1 = (uint)(c.S1 + 64);
@@ -448,14 +448,14 @@ public static partial class GranTurismo2
             c.A0 = (uint)(0);
         } else {
             c.A0 = (uint)(0);
-            c.A1 = (uint)(c.V0);
+            c.A1 = c.V0;
             c.V0 = 2149449728;
             c.V1 = (uint)(c.V0 - 2608);
             while (true)
             {
                 c.V0 = (uint)m.ReadU16((uint)(c.V1 + 6));
                 if (c.V0 == 0) {
-                    m.WriteU16((uint)(c.V1 + 6), (ushort)((uint)c.A2));
+                    m.WriteU16((uint)(c.V1 + 6), (ushort)(c.A2));
                 }
                 c.A0 = (uint)(c.A0 + 1);
                 c.V0 = (uint)((int)c.A0 < (int)c.A1 ? 1 : 0);
@@ -481,7 +481,7 @@ public static partial class GranTurismo2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void entry_80011868(CpuContext c, IMemory m)
     {
-        c.S2 = (uint)(c.S0);
+        c.S2 = c.S0;
         c.S0 = (uint)(c.S0 + 32);
         while (true)
         {
@@ -495,7 +495,7 @@ public static partial class GranTurismo2
         }
         c.S0 = (uint)(c.S0 + 32);
         c.S0 = (uint)(c.S0 - 32);
-        c.S2 = (uint)(c.S0);
+        c.S2 = c.S0;
         c.S1 = (uint)(c.S2 + 38);
         while (true)
         {
@@ -503,7 +503,7 @@ public static partial class GranTurismo2
             c.RA = 2147555480;
             Dispatcher.Call(c, m, 2147879204);
             c.V1 = (uint)m.ReadU8((uint)(c.S1 - 26));
-            c.A0 = (uint)(c.V0);
+            c.A0 = c.V0;
             c.V0 = (uint)((int)c.V1 < 114 ? 1 : 0);
             bool skip = false;
             if (c.V0 == 0) {
@@ -515,13 +515,13 @@ public static partial class GranTurismo2
             if (!skip) {
                 c.RA = 2147555516;
                 Dispatcher.Call(c, m, 2147866960);
-                c.V1 = (uint)(c.V0);
+                c.V1 = c.V0;
                 if (c.V1 != 0) {
                     c.V0 = (uint)m.ReadU16((uint)(c.S1 - 34));
-                    m.WriteU16((uint)(c.V1 + 6), (ushort)((uint)c.V0));
+                    m.WriteU16((uint)(c.V1 + 6), (ushort)(c.V0));
                 }
             }
-            c.V0 = (uint)m.ReadU8((uint)(c.S1));
+            c.V0 = (uint)m.ReadU8(c.S1);
             c.V0 = (uint)(c.V0 & 128);
             if (c.V0 != 0) {
                 c.S1 = (uint)(c.S1 + 64);
@@ -538,14 +538,14 @@ public static partial class GranTurismo2
             c.A0 = (uint)(0);
         } else {
             c.A0 = (uint)(0);
-            c.A1 = (uint)(c.V0);
+            c.A1 = c.V0;
             c.V0 = 2149449728;
             c.V1 = (uint)(c.V0 - 2608);
             while (true)
             {
                 c.V0 = (uint)m.ReadU16((uint)(c.V1 + 6));
                 if (c.V0 == 0) {
-                    m.WriteU16((uint)(c.V1 + 6), (ushort)((uint)c.A2));
+                    m.WriteU16((uint)(c.V1 + 6), (ushort)(c.A2));
                 }
                 c.A0 = (uint)(c.A0 + 1);
                 c.V0 = (uint)((int)c.A0 < (int)c.A1 ? 1 : 0);
@@ -580,7 +580,7 @@ public static partial class GranTurismo2
         }
         c.S0 = (uint)(c.S0 + 32);
         c.S0 = (uint)(c.S0 - 32);
-        c.S2 = (uint)(c.S0);
+        c.S2 = c.S0;
         c.S1 = (uint)(c.S2 + 38);
         while (true)
         {
@@ -588,7 +588,7 @@ public static partial class GranTurismo2
             c.RA = 2147555480;
             Dispatcher.Call(c, m, 2147879204);
             c.V1 = (uint)m.ReadU8((uint)(c.S1 - 26));
-            c.A0 = (uint)(c.V0);
+            c.A0 = c.V0;
             c.V0 = (uint)((int)c.V1 < 114 ? 1 : 0);
             bool skip = false;
             if (c.V0 == 0) {
@@ -600,13 +600,13 @@ public static partial class GranTurismo2
             if (!skip) {
                 c.RA = 2147555516;
                 Dispatcher.Call(c, m, 2147866960);
-                c.V1 = (uint)(c.V0);
+                c.V1 = c.V0;
                 if (c.V1 != 0) {
                     c.V0 = (uint)m.ReadU16((uint)(c.S1 - 34));
-                    m.WriteU16((uint)(c.V1 + 6), (ushort)((uint)c.V0));
+                    m.WriteU16((uint)(c.V1 + 6), (ushort)(c.V0));
                 }
             }
-            c.V0 = (uint)m.ReadU8((uint)(c.S1));
+            c.V0 = (uint)m.ReadU8(c.S1);
             c.V0 = (uint)(c.V0 & 128);
             if (c.V0 != 0) {
                 c.S1 = (uint)(c.S1 + 64);
@@ -623,14 +623,14 @@ public static partial class GranTurismo2
             c.A0 = (uint)(0);
         } else {
             c.A0 = (uint)(0);
-            c.A1 = (uint)(c.V0);
+            c.A1 = c.V0;
             c.V0 = 2149449728;
             c.V1 = (uint)(c.V0 - 2608);
             while (true)
             {
                 c.V0 = (uint)m.ReadU16((uint)(c.V1 + 6));
                 if (c.V0 == 0) {
-                    m.WriteU16((uint)(c.V1 + 6), (ushort)((uint)c.A2));
+                    m.WriteU16((uint)(c.V1 + 6), (ushort)(c.A2));
                 }
                 c.A0 = (uint)(c.A0 + 1);
                 c.V0 = (uint)((int)c.A0 < (int)c.A1 ? 1 : 0);
@@ -657,7 +657,7 @@ public static partial class GranTurismo2
     {
         c.S0 = (uint)(c.S0 + 32);
         c.S0 = (uint)(c.S0 - 32);
-        c.S2 = (uint)(c.S0);
+        c.S2 = c.S0;
         c.S1 = (uint)(c.S2 + 38);
         while (true)
         {
@@ -665,7 +665,7 @@ public static partial class GranTurismo2
             c.RA = 2147555480;
             Dispatcher.Call(c, m, 2147879204);
             c.V1 = (uint)m.ReadU8((uint)(c.S1 - 26));
-            c.A0 = (uint)(c.V0);
+            c.A0 = c.V0;
             c.V0 = (uint)((int)c.V1 < 114 ? 1 : 0);
             bool skip = false;
             if (c.V0 == 0) {
@@ -677,13 +677,13 @@ public static partial class GranTurismo2
             if (!skip) {
                 c.RA = 2147555516;
                 Dispatcher.Call(c, m, 2147866960);
-                c.V1 = (uint)(c.V0);
+                c.V1 = c.V0;
                 if (c.V1 != 0) {
                     c.V0 = (uint)m.ReadU16((uint)(c.S1 - 34));
-                    m.WriteU16((uint)(c.V1 + 6), (ushort)((uint)c.V0));
+                    m.WriteU16((uint)(c.V1 + 6), (ushort)(c.V0));
                 }
             }
-            c.V0 = (uint)m.ReadU8((uint)(c.S1));
+            c.V0 = (uint)m.ReadU8(c.S1);
             c.V0 = (uint)(c.V0 & 128);
             if (c.V0 != 0) {
                 c.S1 = (uint)(c.S1 + 64);
@@ -700,14 +700,14 @@ public static partial class GranTurismo2
             c.A0 = (uint)(0);
         } else {
             c.A0 = (uint)(0);
-            c.A1 = (uint)(c.V0);
+            c.A1 = c.V0;
             c.V0 = 2149449728;
             c.V1 = (uint)(c.V0 - 2608);
             while (true)
             {
                 c.V0 = (uint)m.ReadU16((uint)(c.V1 + 6));
                 if (c.V0 == 0) {
-                    m.WriteU16((uint)(c.V1 + 6), (ushort)((uint)c.A2));
+                    m.WriteU16((uint)(c.V1 + 6), (ushort)(c.A2));
                 }
                 c.A0 = (uint)(c.A0 + 1);
                 c.V0 = (uint)((int)c.A0 < (int)c.A1 ? 1 : 0);
@@ -732,7 +732,7 @@ public static partial class GranTurismo2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void entry_80011888(CpuContext c, IMemory m)
     {
-        c.S2 = (uint)(c.S0);
+        c.S2 = c.S0;
         c.S1 = (uint)(c.S2 + 38);
         while (true)
         {
@@ -740,7 +740,7 @@ public static partial class GranTurismo2
             c.RA = 2147555480;
             Dispatcher.Call(c, m, 2147879204);
             c.V1 = (uint)m.ReadU8((uint)(c.S1 - 26));
-            c.A0 = (uint)(c.V0);
+            c.A0 = c.V0;
             c.V0 = (uint)((int)c.V1 < 114 ? 1 : 0);
             bool skip = false;
             if (c.V0 == 0) {
@@ -752,13 +752,13 @@ public static partial class GranTurismo2
             if (!skip) {
                 c.RA = 2147555516;
                 Dispatcher.Call(c, m, 2147866960);
-                c.V1 = (uint)(c.V0);
+                c.V1 = c.V0;
                 if (c.V1 != 0) {
                     c.V0 = (uint)m.ReadU16((uint)(c.S1 - 34));
-                    m.WriteU16((uint)(c.V1 + 6), (ushort)((uint)c.V0));
+                    m.WriteU16((uint)(c.V1 + 6), (ushort)(c.V0));
                 }
             }
-            c.V0 = (uint)m.ReadU8((uint)(c.S1));
+            c.V0 = (uint)m.ReadU8(c.S1);
             c.V0 = (uint)(c.V0 & 128);
             if (c.V0 != 0) {
                 c.S1 = (uint)(c.S1 + 64);
@@ -775,14 +775,14 @@ public static partial class GranTurismo2
             c.A0 = (uint)(0);
         } else {
             c.A0 = (uint)(0);
-            c.A1 = (uint)(c.V0);
+            c.A1 = c.V0;
             c.V0 = 2149449728;
             c.V1 = (uint)(c.V0 - 2608);
             while (true)
             {
                 c.V0 = (uint)m.ReadU16((uint)(c.V1 + 6));
                 if (c.V0 == 0) {
-                    m.WriteU16((uint)(c.V1 + 6), (ushort)((uint)c.A2));
+                    m.WriteU16((uint)(c.V1 + 6), (ushort)(c.A2));
                 }
                 c.A0 = (uint)(c.A0 + 1);
                 c.V0 = (uint)((int)c.A0 < (int)c.A1 ? 1 : 0);

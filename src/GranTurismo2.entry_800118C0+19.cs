@@ -60,7 +60,7 @@ namespace Recompiled
             else
             {
                 c.A0 = 0x0u;
-                c.A1 = (uint)(c.V0);
+                c.A1 = c.V0;
                 c.V0 = 0x801e0000u;
                 // 0x801E0000 - 0xA30 = 0x801DF5D0 is the first 8-byte slot; its identifier sits at
                 // +6.
@@ -130,7 +130,7 @@ namespace Recompiled
             else
             {
                 c.A0 = 0x0u;
-                c.A1 = (uint)(c.V0);
+                c.A1 = c.V0;
                 c.V0 = 0x801e0000u;
                 c.V1 = (uint)(c.V0 - 0xa30u);
 
@@ -187,7 +187,7 @@ namespace Recompiled
             else
             {
                 c.A0 = 0x0u;
-                c.A1 = (uint)(c.V0);
+                c.A1 = c.V0;
                 c.V0 = 0x801e0000u;
                 c.V1 = (uint)(c.V0 - 0xa30u);
 
@@ -256,7 +256,7 @@ namespace Recompiled
             else
             {
                 c.A0 = 0x0u;
-                c.A1 = (uint)(c.V0);
+                c.A1 = c.V0;
                 c.V0 = 0x801e0000u;
                 c.V1 = (uint)(c.V0 - 0xa30u);
 
@@ -298,7 +298,7 @@ namespace Recompiled
             else
             {
                 c.A0 = 0x0u;
-                c.A1 = (uint)(c.V0);
+                c.A1 = c.V0;
                 c.V0 = 0x801e0000u;
                 c.V1 = (uint)(c.V0 - 0xa30u);
 
@@ -458,10 +458,10 @@ namespace Recompiled
             c.A0 = 0x80010000u;
             c.A0 += 0x1dd8u;
             c.A1 = 0x0u;
-            m.WriteU32((c.SP + 0x1cu),(uint)(c.RA));
-            m.WriteU32((c.SP + 0x18u),(uint)(c.S2));
-            m.WriteU32((c.SP + 0x14u),(uint)(c.S1));
-            m.WriteU32((c.SP + 0x10u),(uint)(c.S0));
+            m.WriteU32((c.SP + 0x1cu),c.RA);
+            m.WriteU32((c.SP + 0x18u),c.S2);
+            m.WriteU32((c.SP + 0x14u),c.S1);
+            m.WriteU32((c.SP + 0x10u),c.S0);
             // RA holds the address just past the call, 0x80011970, which is where entry_80011970
             // resumes.
             c.RA = 0x80011970u;
@@ -511,13 +511,13 @@ namespace Recompiled
             c.S1 = (uint)(c.V0 + 0x30f0u);
 
             while(true) {
-                c.A0 = (uint)(c.S0);
+                c.A0 = c.S0;
                 c.RA = 0x800119ccu;
                 // The loop relies on S0, S1 and S2 coming back unchanged from this call.
                 Dispatcher.Call(c, m, 0x80011570u);
                 // Each record gives one u32 result, packed at a 4-byte stride; the third record's
                 // result lands at 0x801E30F8.
-                m.WriteU32((c.S1), (uint)(c.V0));
+                m.WriteU32((c.S1), c.V0);
                 c.S1 = (uint)((c.S1 + 4));
                 c.V0 = (uint)m.ReadU8(c.S0 - 0x1u);
                 c.V0 &= 0x80u;
@@ -554,10 +554,10 @@ namespace Recompiled
         {
             c.A0 = (uint)(c.A0 + 0x1dd8u);
             c.A1 = 0x0u;
-            m.WriteU32((c.SP + 0x1cu),(uint)(c.RA));
-            m.WriteU32((c.SP + 0x18u),(uint)(c.S2));
-            m.WriteU32((c.SP + 0x14u),(uint)(c.S1));
-            m.WriteU32((c.SP + 0x10u),(uint)(c.S0));
+            m.WriteU32((c.SP + 0x1cu),c.RA);
+            m.WriteU32((c.SP + 0x18u),c.S2);
+            m.WriteU32((c.SP + 0x14u),c.S1);
+            m.WriteU32((c.SP + 0x10u),c.S0);
             c.RA = 0x80011970u;
             Dispatcher.Call(c, m, 0x800100e4u);
             c.V1 = 0x800b0000u;
@@ -597,10 +597,10 @@ namespace Recompiled
             c.S1 = (uint)(c.V0 + 0x30f0u);
 
             while(true) {
-                c.A0 = (uint)(c.S0);
+                c.A0 = c.S0;
                 c.RA = 0x800119ccu;
                 Dispatcher.Call(c, m, 0x80011570u);
-                m.WriteU32((c.S1), (uint)(c.V0));
+                m.WriteU32((c.S1), c.V0);
                 c.S1 = (uint)((c.S1 + 4));
                 c.V0 = (uint)m.ReadU8(c.S0 - 0x1u);
                 c.V0 &= 0x80u;
@@ -667,10 +667,10 @@ namespace Recompiled
             c.S1 = (uint)(c.V0 + 0x30f0u);
 
             while(true) {
-                c.A0 = (uint)(c.S0);
+                c.A0 = c.S0;
                 c.RA = 0x800119ccu;
                 Dispatcher.Call(c, m, 0x80011570u);
-                m.WriteU32((c.S1), (uint)(c.V0));
+                m.WriteU32((c.S1), c.V0);
                 c.S1 = (uint)((c.S1 + 4));
                 c.V0 = (uint)m.ReadU8(c.S0 - 0x1u);
                 c.V0 &= 0x80u;
@@ -733,10 +733,10 @@ namespace Recompiled
             c.S1 = (uint)(c.V0 + 0x30f0u);
 
             while(true) {
-                c.A0 = (uint)(c.S0);
+                c.A0 = c.S0;
                 c.RA = 0x800119ccu;
                 Dispatcher.Call(c, m, 0x80011570u);
-                m.WriteU32((c.S1), (uint)(c.V0));
+                m.WriteU32((c.S1), c.V0);
                 c.S1 = (uint)((c.S1 + 4));
                 c.V0 = (uint)m.ReadU8(c.S0 - 0x1u);
                 c.V0 &= 0x80u;
@@ -798,10 +798,10 @@ namespace Recompiled
             c.S1 = (uint)(c.V0 + 0x30f0u);
 
             while(true) {
-                c.A0 = (uint)(c.S0);
+                c.A0 = c.S0;
                 c.RA = 0x800119ccu;
                 Dispatcher.Call(c, m, 0x80011570u);
-                m.WriteU32((c.S1), (uint)(c.V0));
+                m.WriteU32((c.S1), c.V0);
                 c.S1 = (uint)((c.S1 + 4));
                 c.V0 = (uint)m.ReadU8(c.S0 - 0x1u);
                 c.V0 &= 0x80u;
@@ -851,10 +851,10 @@ namespace Recompiled
             c.S1 = (uint)(c.V0 + 0x30f0u);
 
             while(true) {
-                c.A0 = (uint)(c.S0);
+                c.A0 = c.S0;
                 c.RA = 0x800119ccu;
                 Dispatcher.Call(c, m, 0x80011570u);
-                m.WriteU32((c.S1), (uint)(c.V0));
+                m.WriteU32((c.S1), c.V0);
                 c.S1 = (uint)((c.S1 + 4));
                 c.V0 = (uint)m.ReadU8(c.S0 - 0x1u);
                 c.V0 &= 0x80u;
@@ -895,7 +895,7 @@ namespace Recompiled
                 c.A0 = (uint)((c.S0));
                 c.RA = 0x800119ccu;
                 RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80011570u);
-                m.WriteU32((c.S1), (uint)(c.V0));
+                m.WriteU32((c.S1), c.V0);
                 c.S1 = (uint)((c.S1 + 4));
                 c.V0 = (uint)m.ReadU8((c.S0 - 0x1u));
                 c.V0 &= 0x80u;

@@ -72,7 +72,7 @@ public static partial class GranTurismo2
         c.V0 = c.A1;
         c.A3 = c.A2;
         c.A1 = (uint)2147811328u;
-        c.A1 = (uint)c.A1 + 3092u;
+        c.A1 = c.A1 + 3092u;
         m.WriteU32(c.SP + 16u, c.RA);
         c.A2 = c.V0;
         c.RA = 2147584496u;
@@ -427,7 +427,7 @@ public static partial class GranTurismo2
             Dispatcher.Call(c, m, 2147585044u);
             c.A0 = c.SP + 104u;
             c.V1 = 2147811328u;
-            c.V1 = (uint)c.V1 + 3100u;
+            c.V1 = c.V1 + 3100u;
             c.V0 = (uint)((int)c.V0 << 2);
             c.V0 = c.V0 + c.V1;
             c.A1 = m.ReadU32(c.V0);
@@ -755,7 +755,7 @@ public static partial class GranTurismo2
         else
         {
             m.WriteU32(c.SP + 20u, c.RA);
-            c.V1 = (uint)c.V1 + 3148u;
+            c.V1 = c.V1 + 3148u;
             while (true)
             {
                 c.V1 = c.V1 + 4u;
@@ -784,7 +784,7 @@ public static partial class GranTurismo2
         // example, 3 entries and a result of 10 pick entry 1.
         c.V1 = c.HI;
         c.V0 = (uint)2147811328u;
-        c.V0 = (uint)c.V0 + 3148u;
+        c.V0 = c.V0 + 3148u;
         c.RA = m.ReadU32(c.SP + 20u);
         c.S0 = m.ReadU32(c.SP + 16u);
         c.V1 = (uint)((int)c.V1 << 2);

@@ -18,11 +18,11 @@ namespace Recompiled {
         c.A0 = (uint)(c.A0 << 1);
         c.A0 = (uint)(c.A0 + c.V0);
         c.V0 = (uint)(2149056512u);
-        m.WriteU32(c.SP + 36u, (uint)c.RA);
-        m.WriteU32(c.SP + 32u, (uint)c.S2);
-        m.WriteU32(c.SP + 28u, (uint)c.S1);
+        m.WriteU32(c.SP + 36u, c.RA);
+        m.WriteU32(c.SP + 32u, c.S2);
+        m.WriteU32(c.SP + 28u, c.S1);
     
-        m.WriteU32(c.SP + 24u, (uint)c.S0);
+        m.WriteU32(c.SP + 24u, c.S0);
         c.A1 = (uint)m.ReadU8(c.A0);
         c.S1 = (uint)m.ReadU8(c.A0 + 1u);
         // If the two bytes differ, there are two calls: the first byte with third argument 0, then
@@ -30,26 +30,26 @@ namespace Recompiled {
         // 0x8017D894 and 16384.
         if (c.A1 != c.S1) {
             c.S2 = (uint)(c.V0 - 10092u);
-            c.A0 = (uint)(c.S2);
+            c.A0 = c.S2;
             c.A2 = (uint)(0u);
             c.A3 = (uint)(16384u);
             c.S0 = (uint)(4294967295u);
-            m.WriteU32(c.SP + 16u, (uint)c.S0);
+            m.WriteU32(c.SP + 16u, c.S0);
             c.RA = (uint)(2147584564u);
             Dispatcher.Call(c, m, 2147977472u);
-            c.A0 = (uint)(c.S2);
-            c.A1 = (uint)(c.S1);
+            c.A0 = c.S2;
+            c.A1 = c.S1;
             c.A2 = (uint)(127u);
             c.A3 = (uint)(16384u);
             // The fifth argument, −1 at SP+16, is stored again because a callee may overwrite its
             // argument slots.
-            m.WriteU32(c.SP + 16u, (uint)c.S0);
+            m.WriteU32(c.SP + 16u, c.S0);
         } else {
         c.S2 = (uint)(c.V0 - 10092u);
         c.V0 = (uint)(4294967295u);
-        m.WriteU32(c.SP + 16u, (uint)c.V0);
-        c.A0 = (uint)(c.S2);
-        c.A1 = (uint)(c.S1);
+        m.WriteU32(c.SP + 16u, c.V0);
+        c.A0 = c.S2;
+        c.A1 = c.S1;
         c.A2 = (uint)(64u);
         c.A3 = (uint)(16384u);
         }
@@ -68,9 +68,9 @@ namespace Recompiled {
         c.A0 = (uint)(2149318656u);
         c.A0 = (uint)(c.A0 + 27696u);
         c.SP = (uint)(c.SP - 40u);
-        m.WriteU32(c.SP + 32u, (uint)c.S0);
-        m.WriteU32(c.SP + 36u, (uint)c.RA);
-        c.S0 = (uint)(c.A0);
+        m.WriteU32(c.SP + 32u, c.S0);
+        m.WriteU32(c.SP + 36u, c.RA);
+        c.S0 = c.A0;
         c.RA = (uint)(2147584644u);
         Dispatcher.Call(c, m, 2148012164u);
         c.V1 = (uint)(3825401856u);
@@ -83,15 +83,15 @@ namespace Recompiled {
         // again from frame 0.
         c.V0 = (uint)(2147614720u);
         c.V0 = (uint)(c.V0 - 29952u);
-        m.WriteU32(c.S0 + 8u, (uint)c.V0);
+        m.WriteU32(c.S0 + 8u, c.V0);
         c.V0 = (uint)(3808428032u);
         m.WriteU16(c.S0 + 16u, (ushort)0u);
-        m.WriteU32(c.SP + 16u, (uint)c.V0);
+        m.WriteU32(c.SP + 16u, c.V0);
         c.V0 = (uint)(3841982464u);
-        m.WriteU32(c.SP + 28u, (uint)c.A1);
+        m.WriteU32(c.SP + 28u, c.A1);
         c.A1 = (uint)(4u);
-        m.WriteU32(c.SP + 20u, (uint)c.V1);
-        m.WriteU32(c.SP + 24u, (uint)c.V0);
+        m.WriteU32(c.SP + 20u, c.V1);
+        m.WriteU32(c.SP + 24u, c.V0);
         c.RA = (uint)(2147584712u);
         // The four words at SP+16..28 go with count 4 to the same routine that func_80018B00 uses
         // for its bar packets.
@@ -107,7 +107,7 @@ namespace Recompiled {
         c.A0 = (uint)(2149318656u);
         c.A0 = (uint)(c.A0 + 27696u);
         c.SP = (uint)(c.SP - 24u);
-        m.WriteU32(c.SP + 16u, (uint)c.RA);
+        m.WriteU32(c.SP + 16u, c.RA);
         c.RA = (uint)(2147584752u);
         // Passes the struct at 0x801C6C30 that entry_80018A68 fills.
         Dispatcher.Call(c, m, 2148012240u);
@@ -123,7 +123,7 @@ namespace Recompiled {
         c.SP = (uint)(c.SP - 96u);
         // The struct address lives in the caller's argument slot at SP+96 and is reloaded each
         // pass, because A0 and A2 are reused for the calls.
-        m.WriteU32(c.SP + 96u, (uint)c.A0);
+        m.WriteU32(c.SP + 96u, c.A0);
         c.A0 = (uint)(0u);
         c.V0 = (uint)(2149384192u);
         c.V0 = (uint)(c.V0 - 26400u);
@@ -132,20 +132,20 @@ namespace Recompiled {
         c.V0 = (uint)(2149515264u);
         c.V1 = (uint)m.ReadU8(c.V0 + 1700u);
         c.V0 = (uint)(c.V0 + 1700u);
-        m.WriteU32(c.SP + 92u, (uint)c.RA);
-        m.WriteU32(c.SP + 88u, (uint)c.FP);
-        m.WriteU32(c.SP + 84u, (uint)c.S7);
-        m.WriteU32(c.SP + 80u, (uint)c.S6);
-        m.WriteU32(c.SP + 76u, (uint)c.S5);
-        m.WriteU32(c.SP + 72u, (uint)c.S4);
-        m.WriteU32(c.SP + 68u, (uint)c.S3);
-        m.WriteU32(c.SP + 64u, (uint)c.S2);
-        m.WriteU32(c.SP + 60u, (uint)c.S1);
+        m.WriteU32(c.SP + 92u, c.RA);
+        m.WriteU32(c.SP + 88u, c.FP);
+        m.WriteU32(c.SP + 84u, c.S7);
+        m.WriteU32(c.SP + 80u, c.S6);
+        m.WriteU32(c.SP + 76u, c.S5);
+        m.WriteU32(c.SP + 72u, c.S4);
+        m.WriteU32(c.SP + 68u, c.S3);
+        m.WriteU32(c.SP + 64u, c.S2);
+        m.WriteU32(c.SP + 60u, c.S1);
         if (c.V1 != 0u) {
-            m.WriteU32(c.SP + 56u, (uint)c.S0);
+            m.WriteU32(c.SP + 56u, c.S0);
             c.A0 = (uint)(1u);
         } else {
-        m.WriteU32(c.SP + 56u, (uint)c.S0);
+        m.WriteU32(c.SP + 56u, c.S0);
         c.V0 = (uint)m.ReadU8(c.V0 + 1u);
         if (c.V0 != 0u) {
             c.A0 = (uint)(1u);
@@ -211,7 +211,7 @@ namespace Recompiled {
             } else {
             c.V0 = (uint)(2147483648u);
             c.S1 = (uint)(4u);
-            m.WriteU32(c.SP + 16u, (uint)c.V0);
+            m.WriteU32(c.SP + 16u, c.V0);
             c.V0 = (uint)(22u);
             m.WriteU16(c.S2 + 8u, (ushort)0u);
             m.WriteU16(c.S2 + 4u, (ushort)0u);
@@ -241,7 +241,7 @@ namespace Recompiled {
             c.V1 = (uint)(c.V1 | c.V0);
             c.V0 = (uint)(704643072u);
             c.V1 = (uint)(c.V1 | c.V0);
-            m.WriteU32(c.A1, (uint)c.V1);
+            m.WriteU32(c.A1, c.V1);
             m.WriteU16(c.A1 + 12u, (ushort)0u);
             m.WriteU16(c.A1 + 4u, (ushort)0u);
             m.WriteU16(c.A1 + 16u, (ushort)c.FP);
@@ -256,7 +256,7 @@ namespace Recompiled {
                 c.A0 = (uint)(c.SP + 16u);
             } else {
             c.A0 = (uint)(c.SP + 16u);
-            c.A1 = (uint)(c.S1);
+            c.A1 = c.S1;
             c.RA = (uint)(2147585184u);
             Dispatcher.Call(c, m, 2148012304u);
             }
@@ -289,9 +289,9 @@ namespace Recompiled {
         public static void entry_80018CE8(CpuContext c, IMemory m) {
         c.SP = (uint)(c.SP - 24u);
         c.A1 = (uint)(0u);
-        c.A2 = (uint)(c.A1);
-        m.WriteU32(c.SP + 16u, (uint)c.RA);
-        c.A3 = (uint)(c.A1);
+        c.A2 = c.A1;
+        m.WriteU32(c.SP + 16u, c.RA);
+        c.A3 = c.A1;
         c.RA = (uint)(2147585280u);
         Dispatcher.Call(c, m, 2147989368u);
         // These are written after the call returns, so registers 5, 6 and 7 are zero on exit

@@ -23,16 +23,16 @@ namespace Recompiled
             // give back. Every path, including a pass that ends on a full buffer, reaches the
             // restore at the bottom.
             c.SP = (uint)(c.SP - 16);
-            m.WriteU32((uint)(c.SP), c.S0);
+            m.WriteU32(c.SP, c.S0);
             // S0 keeps the header pointer for all eight passes. A0 and the temporaries are
             // overwritten long before the later passes read their counts and list pointers.
-            c.S0 = (uint)(c.A0);
+            c.S0 = c.A0;
             m.WriteU32((uint)(c.SP + 8), c.S2);
             m.WriteU32((uint)(c.SP + 4), c.S1);
             // The header's first word is the vertex table. It is copied to +112 and reloaded for
             // every face, because the register that held it is reused for vertex data. Vertices
             // are 8 bytes and indices are 10 bits, so the table can span 1024 entries, 8192 bytes.
-            c.V0 = m.ReadU32((uint)(c.S0));
+            c.V0 = m.ReadU32(c.S0);
             c.At = 528482304;
             m.WriteU32((uint)(c.At + 112), c.V0);
             // Pass 1, flat triangles: count at header +48, list at header +4, 12 bytes per face,
@@ -62,7 +62,7 @@ namespace Recompiled
                 // sort key and link the entry in.
                 L_80019BD8:
                 c.V1 = m.ReadU32((uint)(c.T4 + 112));
-                c.T1 = m.ReadU32((uint)(c.T2));
+                c.T1 = m.ReadU32(c.T2);
                 c.T3 = m.ReadU32((uint)(c.T2 + 4));
                 // The face word packs three vertex indices in bits 0-9, 10-19 and 20-29. Shifting
                 // an index so it starts at bit 3 and masking with 8184 (0x1FF8) gives its byte
@@ -70,19 +70,19 @@ namespace Recompiled
                 c.V0 = (uint)(c.T1 << 3);
                 c.V0 = (uint)(c.V0 & 8184);
                 c.V0 = (uint)(c.V0 + c.V1);
-                c.A2 = m.ReadU32((uint)(c.V0));
+                c.A2 = m.ReadU32(c.V0);
                 c.A3 = m.ReadU32((uint)(c.V0 + 4));
                 // The arithmetic shift cannot leak the sign here: the mask keeps only bits 3-12,
                 // and sign extension only fills bits above 24.
                 c.V0 = (uint)((int)c.T1 >> 7);
                 c.V0 = (uint)(c.V0 & 8184);
                 c.V0 = (uint)(c.V0 + c.V1);
-                c.A0 = m.ReadU32((uint)(c.V0));
+                c.A0 = m.ReadU32(c.V0);
                 c.A1 = m.ReadU32((uint)(c.V0 + 4));
                 c.V0 = (uint)((int)c.T1 >> 17);
                 c.V0 = (uint)(c.V0 & 8184);
                 c.V0 = (uint)(c.V0 + c.V1);
-                c.V1 = m.ReadU32((uint)(c.V0));
+                c.V1 = m.ReadU32(c.V0);
                 c.V0 = m.ReadU32((uint)(c.V0 + 4));
                 // Vertex 0 goes to registers 0/1, vertex 1 to 4/5 and vertex 2 to 2/3. The entry
                 // fields below take the projected results in register order, so this pairing
@@ -143,17 +143,17 @@ namespace Recompiled
                         c.At = ((int)c.A1 < (int)c.A2) ? 1u : 0u;
                         if (c.At == c.V0)
                         {
-                            c.A1 = (uint)(c.A2);
+                            c.A1 = c.A2;
                         }
                         c.At = ((int)c.A1 < (int)c.A3) ? 1u : 0u;
                         if (c.At != c.V0)
                         {
-                            c.A1 = (uint)(c.A1);
+                            c.A1 = c.A1;
                         }
                         else
                         {
-                            c.A1 = (uint)(c.A1);
-                            c.A1 = (uint)(c.A3);
+                            c.A1 = c.A1;
+                            c.A1 = c.A3;
                         }
                         // Key = (value << shift at +152) >> 13, plus 96 when bit 30 is set, then
                         // clamped to 4095 and scaled by 4 to a byte offset. Example: value 3000
@@ -202,7 +202,7 @@ namespace Recompiled
                         // The limit test uses the entry's start address before the step. The first
                         // entry that starts past +108 is still written in full, so the buffer
                         // needs room for one whole entry beyond the limit.
-                        c.V0 = ((uint)c.V1 < c.T0) ? 1u : 0u;
+                        c.V0 = (c.V1 < c.T0) ? 1u : 0u;
                         m.WriteWordLeft((uint)(c.T0 + 2), c.A0);
                         if (c.V0 != 0)
                         {
@@ -247,29 +247,29 @@ namespace Recompiled
                 c.T8 = (uint)(c.T5 + c.V0);
                 L_80019DBC:
                 c.V1 = m.ReadU32((uint)(c.T6 + 112));
-                c.T4 = m.ReadU32((uint)(c.T5));
+                c.T4 = m.ReadU32(c.T5);
                 c.T7 = m.ReadU32((uint)(c.T5 + 4));
                 c.V0 = (uint)(c.T4 << 3);
                 c.V0 = (uint)(c.V0 & 8184);
                 c.V0 = (uint)(c.V0 + c.V1);
-                c.T1 = m.ReadU32((uint)(c.V0));
+                c.T1 = m.ReadU32(c.V0);
                 c.T2 = m.ReadU32((uint)(c.V0 + 4));
                 c.V0 = (uint)((int)c.T4 >> 7);
                 c.V0 = (uint)(c.V0 & 8184);
                 c.V0 = (uint)(c.V0 + c.V1);
-                c.A2 = m.ReadU32((uint)(c.V0));
+                c.A2 = m.ReadU32(c.V0);
                 c.A3 = m.ReadU32((uint)(c.V0 + 4));
                 c.V0 = (uint)((int)c.T4 >> 17);
                 c.V0 = (uint)(c.V0 & 8184);
                 c.V0 = (uint)(c.V0 + c.V1);
-                c.A0 = m.ReadU32((uint)(c.V0));
+                c.A0 = m.ReadU32(c.V0);
                 c.A1 = m.ReadU32((uint)(c.V0 + 4));
                 // The fourth index is masked the same way as the first. It is projected by itself
                 // after the three-vertex command.
                 c.V0 = (uint)(c.T7 << 3);
                 c.V0 = (uint)(c.V0 & 8184);
                 c.V0 = (uint)(c.V0 + c.V1);
-                c.T0 = m.ReadU32((uint)(c.V0));
+                c.T0 = m.ReadU32(c.V0);
                 c.V0 = m.ReadU32((uint)(c.V0 + 4));
                 // Vertex 0 goes to registers 4/5, vertex 1 to 0/1 and vertex 2 to 2/3. This
                 // differs from pass 1, so the entry field order below differs too.
@@ -330,22 +330,22 @@ namespace Recompiled
                             c.At = ((int)c.A1 < (int)c.T1) ? 1u : 0u;
                             if (c.At == c.V1)
                             {
-                                c.A1 = (uint)(c.T1);
+                                c.A1 = c.T1;
                             }
                             c.At = ((int)c.A1 < (int)c.T2) ? 1u : 0u;
                             if (c.At == c.V1)
                             {
-                                c.A1 = (uint)(c.T2);
+                                c.A1 = c.T2;
                             }
                             c.At = ((int)c.A1 < (int)c.T0) ? 1u : 0u;
                             if (c.At != c.V1)
                             {
-                                c.A1 = (uint)(c.A1);
+                                c.A1 = c.A1;
                             }
                             else
                             {
-                                c.A1 = (uint)(c.A1);
-                                c.A1 = (uint)(c.T0);
+                                c.A1 = c.A1;
+                                c.A1 = c.T0;
                             }
                             c.V0 = m.ReadU32((uint)(c.T6 + 152));
                             c.A0 = m.ReadU32((uint)(c.T6 + 100));
@@ -391,9 +391,9 @@ namespace Recompiled
                             m.WriteU32((uint)(c.T3 + 16), Gte.StoreWord(14));
                             m.WriteU32((uint)(c.T3 + 20), Gte.StoreWord(12));
                             c.V1 = 83886080;
-                            c.V0 = (uint)((uint)c.V0 >> 8);
+                            c.V0 = (uint)(c.V0 >> 8);
                             c.V0 = (uint)(c.V0 | c.V1);
-                            m.WriteU32((uint)(c.T3), c.V0);
+                            m.WriteU32(c.T3, c.V0);
                             c.V0 = (uint)(c.T3 << 8);
                             m.WriteWordLeft((uint)(c.A2 + 2), c.V0);
                             // Same one-entry overshoot rule as pass 1, with an unsigned compare
@@ -437,22 +437,22 @@ namespace Recompiled
                 c.T5 = (uint)(c.T2 + c.V0);
                 L_8001A0B0:
                 c.V1 = m.ReadU32((uint)(c.T3 + 112));
-                c.T1 = m.ReadU32((uint)(c.T2));
+                c.T1 = m.ReadU32(c.T2);
                 c.T4 = m.ReadU32((uint)(c.T2 + 4));
                 c.V0 = (uint)(c.T1 << 3);
                 c.V0 = (uint)(c.V0 & 8184);
                 c.V0 = (uint)(c.V0 + c.V1);
-                c.A2 = m.ReadU32((uint)(c.V0));
+                c.A2 = m.ReadU32(c.V0);
                 c.A3 = m.ReadU32((uint)(c.V0 + 4));
                 c.V0 = (uint)((int)c.T1 >> 7);
                 c.V0 = (uint)(c.V0 & 8184);
                 c.V0 = (uint)(c.V0 + c.V1);
-                c.A0 = m.ReadU32((uint)(c.V0));
+                c.A0 = m.ReadU32(c.V0);
                 c.A1 = m.ReadU32((uint)(c.V0 + 4));
                 c.V0 = (uint)((int)c.T1 >> 17);
                 c.V0 = (uint)(c.V0 & 8184);
                 c.V0 = (uint)(c.V0 + c.V1);
-                c.V1 = m.ReadU32((uint)(c.V0));
+                c.V1 = m.ReadU32(c.V0);
                 c.V0 = m.ReadU32((uint)(c.V0 + 4));
                 Gte.Write(0, c.A2);
                 Gte.Write(1, c.A3);
@@ -500,17 +500,17 @@ namespace Recompiled
                         c.At = ((int)c.A1 < (int)c.A2) ? 1u : 0u;
                         if (c.At == c.V0)
                         {
-                            c.A1 = (uint)(c.A2);
+                            c.A1 = c.A2;
                         }
                         c.At = ((int)c.A1 < (int)c.A3) ? 1u : 0u;
                         if (c.At != c.V0)
                         {
-                            c.A1 = (uint)(c.A1);
+                            c.A1 = c.A1;
                         }
                         else
                         {
-                            c.A1 = (uint)(c.A1);
-                            c.A1 = (uint)(c.A3);
+                            c.A1 = c.A1;
+                            c.A1 = c.A3;
                         }
                         c.A1 = (uint)(c.A1 << ((int)c.V1 & 31));
                         c.A1 = (uint)(c.A1 >> 13);
@@ -544,7 +544,7 @@ namespace Recompiled
                         // Count byte 6 for the 28-byte entry; the step below is 28.
                         c.V0 = 6;
                         m.WriteU8((uint)(c.T0 + 3), (byte)c.V0);
-                        c.V0 = ((uint)c.V1 < c.T0) ? 1u : 0u;
+                        c.V0 = (c.V1 < c.T0) ? 1u : 0u;
                         m.WriteWordLeft((uint)(c.T0 + 2), c.A0);
                         if (c.V0 != 0)
                         {
@@ -583,27 +583,27 @@ namespace Recompiled
                 c.T8 = (uint)(c.T5 + c.V0);
                 L_8001A2AC:
                 c.V1 = m.ReadU32((uint)(c.T6 + 112));
-                c.T4 = m.ReadU32((uint)(c.T5));
+                c.T4 = m.ReadU32(c.T5);
                 c.T7 = m.ReadU32((uint)(c.T5 + 4));
                 c.V0 = (uint)(c.T4 << 3);
                 c.V0 = (uint)(c.V0 & 8184);
                 c.V0 = (uint)(c.V0 + c.V1);
-                c.T1 = m.ReadU32((uint)(c.V0));
+                c.T1 = m.ReadU32(c.V0);
                 c.T2 = m.ReadU32((uint)(c.V0 + 4));
                 c.V0 = (uint)((int)c.T4 >> 7);
                 c.V0 = (uint)(c.V0 & 8184);
                 c.V0 = (uint)(c.V0 + c.V1);
-                c.A2 = m.ReadU32((uint)(c.V0));
+                c.A2 = m.ReadU32(c.V0);
                 c.A3 = m.ReadU32((uint)(c.V0 + 4));
                 c.V0 = (uint)((int)c.T4 >> 17);
                 c.V0 = (uint)(c.V0 & 8184);
                 c.V0 = (uint)(c.V0 + c.V1);
-                c.A0 = m.ReadU32((uint)(c.V0));
+                c.A0 = m.ReadU32(c.V0);
                 c.A1 = m.ReadU32((uint)(c.V0 + 4));
                 c.V0 = (uint)(c.T7 << 3);
                 c.V0 = (uint)(c.V0 & 8184);
                 c.V0 = (uint)(c.V0 + c.V1);
-                c.T0 = m.ReadU32((uint)(c.V0));
+                c.T0 = m.ReadU32(c.V0);
                 c.V0 = m.ReadU32((uint)(c.V0 + 4));
                 Gte.Write(4, c.T1);
                 Gte.Write(5, c.T2);
@@ -651,22 +651,22 @@ namespace Recompiled
                             c.At = ((int)c.A1 < (int)c.T1) ? 1u : 0u;
                             if (c.At == c.V1)
                             {
-                                c.A1 = (uint)(c.T1);
+                                c.A1 = c.T1;
                             }
                             c.At = ((int)c.A1 < (int)c.T2) ? 1u : 0u;
                             if (c.At == c.V1)
                             {
-                                c.A1 = (uint)(c.T2);
+                                c.A1 = c.T2;
                             }
                             c.At = ((int)c.A1 < (int)c.T0) ? 1u : 0u;
                             if (c.At != c.V1)
                             {
-                                c.A1 = (uint)(c.A1);
+                                c.A1 = c.A1;
                             }
                             else
                             {
-                                c.A1 = (uint)(c.A1);
-                                c.A1 = (uint)(c.T0);
+                                c.A1 = c.A1;
+                                c.A1 = c.T0;
                             }
                             c.V0 = m.ReadU32((uint)(c.T6 + 152));
                             c.A0 = m.ReadU32((uint)(c.T6 + 100));
@@ -720,9 +720,9 @@ namespace Recompiled
                             m.WriteU32((uint)(c.T3 + 32), Gte.StoreWord(12));
                             // 134217728 has top byte 8, the count for a 36-byte entry.
                             c.V1 = 134217728;
-                            c.V0 = (uint)((uint)c.V0 >> 8);
+                            c.V0 = (uint)(c.V0 >> 8);
                             c.V0 = (uint)(c.V0 | c.V1);
-                            m.WriteU32((uint)(c.T3), c.V0);
+                            m.WriteU32(c.T3, c.V0);
                             c.V0 = (uint)(c.T3 << 8);
                             m.WriteWordLeft((uint)(c.A3 + 2), c.V0);
                             c.V0 = (c.A0 < c.T3) ? 1u : 0u;
@@ -772,22 +772,22 @@ namespace Recompiled
                 while (true)
                 {
                     c.V1 = m.ReadU32((uint)(c.T7 + 112));
-                    c.T3 = m.ReadU32((uint)(c.T2));
+                    c.T3 = m.ReadU32(c.T2);
                     c.T4 = m.ReadU32((uint)(c.T2 + 4));
                     c.V0 = (uint)(c.T3 << 3);
                     c.V0 = (uint)(c.V0 & 8184);
                     c.V0 = (uint)(c.V0 + c.V1);
-                    c.A2 = m.ReadU32((uint)(c.V0));
+                    c.A2 = m.ReadU32(c.V0);
                     c.A3 = m.ReadU32((uint)(c.V0 + 4));
                     c.V0 = (uint)((int)c.T3 >> 7);
                     c.V0 = (uint)(c.V0 & 8184);
                     c.V0 = (uint)(c.V0 + c.V1);
-                    c.A0 = m.ReadU32((uint)(c.V0));
+                    c.A0 = m.ReadU32(c.V0);
                     c.A1 = m.ReadU32((uint)(c.V0 + 4));
                     c.V0 = (uint)((int)c.T3 >> 17);
                     c.V0 = (uint)(c.V0 & 8184);
                     c.V0 = (uint)(c.V0 + c.V1);
-                    c.V1 = m.ReadU32((uint)(c.V0));
+                    c.V1 = m.ReadU32(c.V0);
                     c.V0 = m.ReadU32((uint)(c.V0 + 4));
                     Gte.Write(0, c.A2);
                     Gte.Write(1, c.A3);
@@ -827,17 +827,17 @@ namespace Recompiled
                             c.At = ((int)c.A1 < (int)c.A2) ? 1u : 0u;
                             if (c.At == c.V0)
                             {
-                                c.A1 = (uint)(c.A2);
+                                c.A1 = c.A2;
                             }
                             c.At = ((int)c.A1 < (int)c.A3) ? 1u : 0u;
                             if (c.At != c.V0)
                             {
-                                c.A1 = (uint)(c.A1);
+                                c.A1 = c.A1;
                             }
                             else
                             {
-                                c.A1 = (uint)(c.A1);
-                                c.A1 = (uint)(c.A3);
+                                c.A1 = c.A1;
+                                c.A1 = c.A3;
                             }
                             c.A1 = (uint)(c.A1 << ((int)c.V1 & 31));
                             c.A1 = (uint)(c.A1 >> 13);
@@ -924,8 +924,8 @@ namespace Recompiled
                                     // the flag byte rewritten, keeping bits 0-4. A record whose
                                     // bit 5 stays set keeps every piece that touches it from being
                                     // drawn directly.
-                                    c.A0 = (uint)m.ReadU8((uint)(c.V1));
-                                    m.WriteU32((uint)(c.A1), c.A2);
+                                    c.A0 = (uint)m.ReadU8(c.V1);
+                                    m.WriteU32(c.A1, c.A2);
                                     c.V0 = (uint)(c.A0 & 32);
                                     if (c.V0 == 0)
                                     {
@@ -934,7 +934,7 @@ namespace Recompiled
                                     else
                                     {
                                         c.A1 = (uint)(c.A1 + 4);
-                                        Gte.LoadWord(0, m.ReadU32((uint)(c.A2)));
+                                        Gte.LoadWord(0, m.ReadU32(c.A2));
                                         Gte.LoadWord(1, m.ReadU32((uint)(c.V1 - 11)));
                                         Gte.Execute(1243086849);
                                         c.V0 = Gte.ReadControl(31);
@@ -946,7 +946,7 @@ namespace Recompiled
                                         else
                                         {
                                             c.A0 = (uint)(c.A0 & 31);
-                                            m.WriteU8((uint)(c.V1), (byte)c.A0);
+                                            m.WriteU8(c.V1, (byte)c.A0);
                                         }
                                     }
                                     c.V1 = (uint)(c.V1 + 16);
@@ -975,12 +975,12 @@ namespace Recompiled
                                 // 96-byte steps up to +808, seven levels in all.
                                 L_8001A92C:
                                 c.T1 = (uint)(c.T2 + 16);
-                                c.A2 = m.ReadU32((uint)(c.T2));
+                                c.A2 = m.ReadU32(c.T2);
                                 c.A3 = m.ReadU32((uint)(c.T2 + 4));
                                 c.T0 = m.ReadU32((uint)(c.T2 + 8));
-                                c.A1 = (uint)(short)m.ReadU16((uint)(c.A2));
-                                c.V1 = (uint)(short)m.ReadU16((uint)(c.A3));
-                                c.A0 = (uint)(short)m.ReadU16((uint)(c.T0));
+                                c.A1 = (uint)(short)m.ReadU16(c.A2);
+                                c.V1 = (uint)(short)m.ReadU16(c.A3);
+                                c.A0 = (uint)(short)m.ReadU16(c.T0);
                                 // Midpoints are halved sums using an arithmetic shift, so they
                                 // round toward minus infinity: 3 and 6 give 4, while -3 and -6
                                 // give -5.
@@ -1020,7 +1020,7 @@ namespace Recompiled
                                 // The first midpoint's projection starts here. Its results are
                                 // collected by the classify loop below, which finishes one record
                                 // while the next one is projected.
-                                Gte.LoadWord(0, m.ReadU32((uint)(c.T1)));
+                                Gte.LoadWord(0, m.ReadU32(c.T1));
                                 Gte.LoadWord(1, m.ReadU32((uint)(c.T1 + 4)));
                                 c.T3 = (uint)(c.T1 + 48);
                                 Gte.Execute(1243086849);
@@ -1147,8 +1147,8 @@ namespace Recompiled
                                     c.T0 = (uint)(c.T2 + c.V0);
                                     c.V0 = (uint)(c.V1 << 2);
                                     c.V0 = (uint)(c.T2 + c.V0);
-                                    c.A2 = m.ReadU32((uint)(c.T3));
-                                    c.A3 = m.ReadU32((uint)(c.V0));
+                                    c.A2 = m.ReadU32(c.T3);
+                                    c.A3 = m.ReadU32(c.V0);
                                     c.V1 = (uint)m.ReadU8((uint)(c.T0 + 15));
                                     c.V0 = (uint)m.ReadU8((uint)(c.A2 + 15));
                                     c.A0 = (uint)m.ReadU8((uint)(c.A3 + 15));
@@ -1178,7 +1178,7 @@ namespace Recompiled
                                         m.WriteU32((uint)(c.A1 + 20), c.T5);
                                         c.V1 = (uint)(c.V1 - c.T8);
                                         m.WriteU32((uint)(c.A1 + 28), c.V0);
-                                        m.WriteU32((uint)(c.A1), c.V1);
+                                        m.WriteU32(c.A1, c.V1);
                                         c.V0 = Gte.Read(24);
                                         m.WriteU32((uint)(c.A1 + 24), Gte.StoreWord(14));
                                         // A piece that is not kept is not committed. The cursor
@@ -1228,7 +1228,7 @@ namespace Recompiled
                                 L_8001AEDC:
                                 m.WriteU8((uint)(c.T2 + 28), (byte)c.A2);
                                 c.T2 = (uint)(c.T2 + 96);
-                                m.WriteU32((uint)(c.T2), c.T3);
+                                m.WriteU32(c.T2, c.T3);
                                 m.WriteU32((uint)(c.T2 + 4), c.T1);
                                 m.WriteU32((uint)(c.T2 + 8), c.A3);
                                 Irq.Poll(c, m);
@@ -1254,7 +1254,7 @@ namespace Recompiled
                                     goto L_8001AFE8;
                                 }
                                 c.V0 = (uint)(c.T2 + c.V0);
-                                c.T3 = m.ReadU32((uint)(c.V0));
+                                c.T3 = m.ReadU32(c.V0);
                                 c.V0 = (uint)(c.A2 << 4);
                                 c.V0 = (uint)(c.V0 + 16);
                                 c.T1 = (uint)(c.T2 + c.V0);
@@ -1272,7 +1272,7 @@ namespace Recompiled
                                 }
                                 c.V0 = (uint)(c.T2 + 48);
                                 L_8001AFE0:
-                                c.A3 = (uint)(c.V0);
+                                c.A3 = c.V0;
                                 L_8001AFE8:
                                 c.A1 = (uint)m.ReadU8((uint)(c.T3 + 15));
                                 c.V1 = (uint)m.ReadU8((uint)(c.T1 + 15));
@@ -1310,7 +1310,7 @@ namespace Recompiled
                                         c.V0 = (uint)(c.A0 + 32);
                                         c.V1 = 2030043136;
                                         c.V0 = (uint)(c.V0 - c.V1);
-                                        m.WriteU32((uint)(c.A0), c.V0);
+                                        m.WriteU32(c.A0, c.V0);
                                         c.T0 = (ushort)m.ReadU16((uint)(c.T4 + 916));
                                         c.A1 = m.ReadWordLeft(c.A1, (uint)(c.T4 + 165));
                                         c.A1 = m.ReadWordRight(c.A1, (uint)(c.T3 + 6));
@@ -1482,17 +1482,17 @@ namespace Recompiled
                 while (true)
                 {
                     c.V1 = m.ReadU32((uint)(c.T8 + 112));
-                    c.T5 = m.ReadU32((uint)(c.T4));
+                    c.T5 = m.ReadU32(c.T4);
                     c.T7 = m.ReadU32((uint)(c.T4 + 4));
                     c.V0 = (uint)(c.T5 << 3);
                     c.V0 = (uint)(c.V0 & 8184);
                     c.V0 = (uint)(c.V0 + c.V1);
-                    c.T1 = m.ReadU32((uint)(c.V0));
+                    c.T1 = m.ReadU32(c.V0);
                     c.T2 = m.ReadU32((uint)(c.V0 + 4));
                     c.V0 = (uint)((int)c.T5 >> 7);
                     c.V0 = (uint)(c.V0 & 8184);
                     c.V0 = (uint)(c.V0 + c.V1);
-                    c.A0 = m.ReadU32((uint)(c.V0));
+                    c.A0 = m.ReadU32(c.V0);
                     c.A1 = m.ReadU32((uint)(c.V0 + 4));
                     // The second vertex's coordinates are stored at +184 and +188 now, because the
                     // fourth vertex is loaded into registers 0/1 afterwards and replaces them
@@ -1502,12 +1502,12 @@ namespace Recompiled
                     c.V0 = (uint)((int)c.T5 >> 17);
                     c.V0 = (uint)(c.V0 & 8184);
                     c.V0 = (uint)(c.V0 + c.V1);
-                    c.A2 = m.ReadU32((uint)(c.V0));
+                    c.A2 = m.ReadU32(c.V0);
                     c.A3 = m.ReadU32((uint)(c.V0 + 4));
                     c.V0 = (uint)(c.T7 << 3);
                     c.V0 = (uint)(c.V0 & 8184);
                     c.V0 = (uint)(c.V0 + c.V1);
-                    c.T0 = m.ReadU32((uint)(c.V0));
+                    c.T0 = m.ReadU32(c.V0);
                     c.V0 = m.ReadU32((uint)(c.V0 + 4));
                     Gte.Write(4, c.T1);
                     Gte.Write(5, c.T2);
@@ -1557,22 +1557,22 @@ namespace Recompiled
                                 c.At = ((int)c.A1 < (int)c.T1) ? 1u : 0u;
                                 if (c.At == c.V1)
                                 {
-                                    c.A1 = (uint)(c.T1);
+                                    c.A1 = c.T1;
                                 }
                                 c.At = ((int)c.A1 < (int)c.T2) ? 1u : 0u;
                                 if (c.At == c.V1)
                                 {
-                                    c.A1 = (uint)(c.T2);
+                                    c.A1 = c.T2;
                                 }
                                 c.At = ((int)c.A1 < (int)c.T6) ? 1u : 0u;
                                 if (c.At != c.V1)
                                 {
-                                    c.A1 = (uint)(c.A1);
+                                    c.A1 = c.A1;
                                 }
                                 else
                                 {
-                                    c.A1 = (uint)(c.A1);
-                                    c.A1 = (uint)(c.T6);
+                                    c.A1 = c.A1;
+                                    c.A1 = c.T6;
                                 }
                                 c.V0 = m.ReadU32((uint)(c.T8 + 152));
                                 c.A0 = m.ReadU32((uint)(c.T8 + 100));
@@ -1658,8 +1658,8 @@ namespace Recompiled
                                     c.V1 = (uint)(c.V1 | 183);
                                     while (true)
                                     {
-                                        c.A0 = (uint)m.ReadU8((uint)(c.V1));
-                                        m.WriteU32((uint)(c.A1), c.A2);
+                                        c.A0 = (uint)m.ReadU8(c.V1);
+                                        m.WriteU32(c.A1, c.A2);
                                         c.V0 = (uint)(c.A0 & 32);
                                         if (c.V0 == 0)
                                         {
@@ -1668,7 +1668,7 @@ namespace Recompiled
                                         else
                                         {
                                             c.A1 = (uint)(c.A1 + 4);
-                                            Gte.LoadWord(0, m.ReadU32((uint)(c.A2)));
+                                            Gte.LoadWord(0, m.ReadU32(c.A2));
                                             Gte.LoadWord(1, m.ReadU32((uint)(c.V1 - 11)));
                                             Gte.Execute(1243086849);
                                             c.V0 = Gte.ReadControl(31);
@@ -1680,7 +1680,7 @@ namespace Recompiled
                                             else
                                             {
                                                 c.A0 = (uint)(c.A0 & 31);
-                                                m.WriteU8((uint)(c.V1), (byte)c.A0);
+                                                m.WriteU8(c.V1, (byte)c.A0);
                                             }
                                         }
                                         c.V1 = (uint)(c.V1 + 16);
@@ -1704,17 +1704,17 @@ namespace Recompiled
                                     // wrapping to corner 0.
                                     L_8001BC4C:
                                     c.T4 = (uint)(c.T5 + 16);
-                                    c.T0 = m.ReadU32((uint)(c.T5));
+                                    c.T0 = m.ReadU32(c.T5);
                                     c.T1 = m.ReadU32((uint)(c.T5 + 4));
                                     c.T2 = m.ReadU32((uint)(c.T5 + 8));
                                     c.T3 = m.ReadU32((uint)(c.T5 + 12));
-                                    c.A2 = (uint)(short)m.ReadU16((uint)(c.T0));
-                                    c.V1 = (uint)(short)m.ReadU16((uint)(c.T1));
-                                    c.A1 = (uint)(short)m.ReadU16((uint)(c.T2));
+                                    c.A2 = (uint)(short)m.ReadU16(c.T0);
+                                    c.V1 = (uint)(short)m.ReadU16(c.T1);
+                                    c.A1 = (uint)(short)m.ReadU16(c.T2);
                                     c.A3 = (uint)(c.A2 + c.V1);
                                     c.V0 = (uint)((int)c.A3 >> 1);
                                     m.WriteU16((uint)(c.T4 + 16), (ushort)c.V0);
-                                    c.A0 = (uint)(short)m.ReadU16((uint)(c.T3));
+                                    c.A0 = (uint)(short)m.ReadU16(c.T3);
                                     c.V0 = (uint)(c.V1 + c.A1);
                                     c.V0 = (uint)((int)c.V0 >> 1);
                                     m.WriteU16((uint)(c.T4 + 32), (ushort)c.V0);
@@ -1768,7 +1768,7 @@ namespace Recompiled
                                     c.V0 = (uint)(c.A3 + c.V1);
                                     c.V0 = (uint)((int)c.V0 >> 2);
                                     m.WriteU16((uint)(c.T4 + 4), (ushort)c.V0);
-                                    Gte.LoadWord(0, m.ReadU32((uint)(c.T4)));
+                                    Gte.LoadWord(0, m.ReadU32(c.T4));
                                     Gte.LoadWord(1, m.ReadU32((uint)(c.T4 + 4)));
                                     c.T7 = (uint)(c.T4 + 80);
                                     Gte.Execute(1243086849);
@@ -1886,8 +1886,8 @@ namespace Recompiled
                                         c.T0 = (uint)(c.T5 + c.V0);
                                         c.V1 = (uint)(c.V1 << 2);
                                         c.V1 = (uint)(c.T5 + c.V1);
-                                        c.A2 = m.ReadU32((uint)(c.T2));
-                                        c.A3 = m.ReadU32((uint)(c.V1));
+                                        c.A2 = m.ReadU32(c.T2);
+                                        c.A3 = m.ReadU32(c.V1);
                                         c.V1 = (uint)m.ReadU8((uint)(c.T0 + 15));
                                         c.V0 = (uint)m.ReadU8((uint)(c.A2 + 15));
                                         c.A0 = (uint)m.ReadU8((uint)(c.A3 + 15));
@@ -1914,7 +1914,7 @@ namespace Recompiled
                                             m.WriteU32((uint)(c.A1 + 20), c.T3);
                                             c.V1 = (uint)(c.V1 - c.T9);
                                             m.WriteU32((uint)(c.A1 + 28), c.V0);
-                                            m.WriteU32((uint)(c.A1), c.V1);
+                                            m.WriteU32(c.A1, c.V1);
                                             c.V0 = Gte.Read(24);
                                             m.WriteU32((uint)(c.A1 + 24), Gte.StoreWord(14));
                                             if (c.V0 == 0)
@@ -1954,7 +1954,7 @@ namespace Recompiled
                                     m.WriteU32((uint)(c.T6 + 104), c.A0);
                                     goto L_8001CA10;
                                     L_8001C6B0:
-                                    m.WriteU32((uint)(c.T5), c.T1);
+                                    m.WriteU32(c.T5, c.T1);
                                     m.WriteU32((uint)(c.T5 + 4), c.T2);
                                     m.WriteU32((uint)(c.T5 + 8), c.T3);
                                     m.WriteU32((uint)(c.T5 + 12), c.T0);
@@ -1976,7 +1976,7 @@ namespace Recompiled
                                     c.V0 = (uint)(c.A0 << 4);
                                     c.V0 = (uint)(c.V0 + 32);
                                     c.T0 = (uint)(c.T5 + c.V0);
-                                    c.T1 = m.ReadU32((uint)(c.V1));
+                                    c.T1 = m.ReadU32(c.V1);
                                     c.A1 = (uint)m.ReadU8((uint)(c.T2 + 15));
                                     c.V1 = (uint)m.ReadU8((uint)(c.T3 + 15));
                                     c.A2 = (uint)m.ReadU8((uint)(c.T1 + 15));
@@ -2017,7 +2017,7 @@ namespace Recompiled
                                             c.V0 = (uint)(c.A2 + 40);
                                             c.A0 = 1996488704;
                                             c.V0 = (uint)(c.V0 - c.A0);
-                                            m.WriteU32((uint)(c.A2), c.V0);
+                                            m.WriteU32(c.A2, c.V0);
                                             m.WriteU32((uint)(c.A2 + 4), c.V1);
                                             c.T4 = (ushort)m.ReadU16((uint)(c.T6 + 916));
                                             c.A1 = Gte.Read(24);
@@ -2081,7 +2081,7 @@ namespace Recompiled
                                                 goto L_8001C6B0;
                                             }
                                             c.T5 = (uint)(c.T5 + 96);
-                                            m.WriteU32((uint)(c.T5), c.T0);
+                                            m.WriteU32(c.T5, c.T0);
                                             m.WriteU32((uint)(c.T5 + 4), c.T1);
                                             m.WriteU32((uint)(c.T5 + 8), c.T2);
                                             m.WriteU32((uint)(c.T5 + 12), c.T3);
@@ -2163,9 +2163,9 @@ namespace Recompiled
                                 m.WriteU32((uint)(c.T3 + 32), Gte.StoreWord(12));
                                 // 150994944 has top byte 9, for the 40-byte entry.
                                 c.V1 = 150994944;
-                                c.V0 = (uint)((uint)c.V0 >> 8);
+                                c.V0 = (uint)(c.V0 >> 8);
                                 c.V0 = (uint)(c.V0 | c.V1);
-                                m.WriteU32((uint)(c.T3), c.V0);
+                                m.WriteU32(c.T3, c.V0);
                                 c.V0 = (uint)(c.T3 << 8);
                                 m.WriteWordLeft((uint)(c.A3 + 2), c.V0);
                                 c.V0 = (c.A0 < c.T3) ? 1u : 0u;
@@ -2209,22 +2209,22 @@ namespace Recompiled
                 while (true)
                 {
                     c.V1 = m.ReadU32((uint)(c.T7 + 112));
-                    c.T3 = m.ReadU32((uint)(c.T1));
+                    c.T3 = m.ReadU32(c.T1);
                     c.T4 = m.ReadU32((uint)(c.T1 + 4));
                     c.V0 = (uint)(c.T3 << 3);
                     c.V0 = (uint)(c.V0 & 8184);
                     c.V0 = (uint)(c.V0 + c.V1);
-                    c.A2 = m.ReadU32((uint)(c.V0));
+                    c.A2 = m.ReadU32(c.V0);
                     c.A3 = m.ReadU32((uint)(c.V0 + 4));
                     c.V0 = (uint)((int)c.T3 >> 7);
                     c.V0 = (uint)(c.V0 & 8184);
                     c.V0 = (uint)(c.V0 + c.V1);
-                    c.A0 = m.ReadU32((uint)(c.V0));
+                    c.A0 = m.ReadU32(c.V0);
                     c.A1 = m.ReadU32((uint)(c.V0 + 4));
                     c.V0 = (uint)((int)c.T3 >> 17);
                     c.V0 = (uint)(c.V0 & 8184);
                     c.V0 = (uint)(c.V0 + c.V1);
-                    c.V1 = m.ReadU32((uint)(c.V0));
+                    c.V1 = m.ReadU32(c.V0);
                     c.V0 = m.ReadU32((uint)(c.V0 + 4));
                     Gte.Write(0, c.A2);
                     Gte.Write(1, c.A3);
@@ -2268,17 +2268,17 @@ namespace Recompiled
                             c.At = ((int)c.A1 < (int)c.A2) ? 1u : 0u;
                             if (c.At == c.V0)
                             {
-                                c.A1 = (uint)(c.A2);
+                                c.A1 = c.A2;
                             }
                             c.At = ((int)c.A1 < (int)c.A3) ? 1u : 0u;
                             if (c.At != c.V0)
                             {
-                                c.A1 = (uint)(c.A1);
+                                c.A1 = c.A1;
                             }
                             else
                             {
-                                c.A1 = (uint)(c.A1);
-                                c.A1 = (uint)(c.A3);
+                                c.A1 = c.A1;
+                                c.A1 = c.A3;
                             }
                             c.A1 = (uint)(c.A1 << ((int)c.V1 & 31));
                             c.A1 = (uint)(c.A1 >> 13);
@@ -2348,8 +2348,8 @@ namespace Recompiled
                                 c.V1 = (uint)(c.V1 | 183);
                                 while (true)
                                 {
-                                    c.A0 = (uint)m.ReadU8((uint)(c.V1));
-                                    m.WriteU32((uint)(c.A1), c.A2);
+                                    c.A0 = (uint)m.ReadU8(c.V1);
+                                    m.WriteU32(c.A1, c.A2);
                                     c.V0 = (uint)(c.A0 & 32);
                                     if (c.V0 == 0)
                                     {
@@ -2358,7 +2358,7 @@ namespace Recompiled
                                     else
                                     {
                                         c.A1 = (uint)(c.A1 + 4);
-                                        Gte.LoadWord(0, m.ReadU32((uint)(c.A2)));
+                                        Gte.LoadWord(0, m.ReadU32(c.A2));
                                         Gte.LoadWord(1, m.ReadU32((uint)(c.V1 - 11)));
                                         Gte.Execute(1243086849);
                                         c.V0 = Gte.ReadControl(31);
@@ -2370,7 +2370,7 @@ namespace Recompiled
                                         else
                                         {
                                             c.A0 = (uint)(c.A0 & 31);
-                                            m.WriteU8((uint)(c.V1), (byte)c.A0);
+                                            m.WriteU8(c.V1, (byte)c.A0);
                                         }
                                     }
                                     c.V1 = (uint)(c.V1 + 16);
@@ -2390,12 +2390,12 @@ namespace Recompiled
                                 m.WriteU8((uint)(c.T5 + 915), (byte)c.S2);
                                 L_8001CF68:
                                 c.T1 = (uint)(c.T2 + 16);
-                                c.A2 = m.ReadU32((uint)(c.T2));
+                                c.A2 = m.ReadU32(c.T2);
                                 c.A3 = m.ReadU32((uint)(c.T2 + 4));
                                 c.T0 = m.ReadU32((uint)(c.T2 + 8));
-                                c.A1 = (uint)(short)m.ReadU16((uint)(c.A2));
-                                c.V1 = (uint)(short)m.ReadU16((uint)(c.A3));
-                                c.A0 = (uint)(short)m.ReadU16((uint)(c.T0));
+                                c.A1 = (uint)(short)m.ReadU16(c.A2);
+                                c.V1 = (uint)(short)m.ReadU16(c.A3);
+                                c.A0 = (uint)(short)m.ReadU16(c.T0);
                                 c.V0 = (uint)(c.A1 + c.V1);
                                 c.V0 = (uint)((int)c.V0 >> 1);
                                 m.WriteU16((uint)(c.T2 + 16), (ushort)c.V0);
@@ -2456,7 +2456,7 @@ namespace Recompiled
                                 c.V0 = (uint)(c.A0 + c.A1);
                                 c.V0 = (uint)((int)c.V0 >> 1);
                                 m.WriteU32((uint)(c.T1 + 44), c.V0);
-                                Gte.LoadWord(0, m.ReadU32((uint)(c.T1)));
+                                Gte.LoadWord(0, m.ReadU32(c.T1));
                                 Gte.LoadWord(1, m.ReadU32((uint)(c.T1 + 4)));
                                 c.T3 = (uint)(c.T1 + 48);
                                 Gte.Execute(1243086849);
@@ -2560,8 +2560,8 @@ namespace Recompiled
                                     c.T0 = (uint)(c.T2 + c.V0);
                                     c.V0 = (uint)(c.V1 << 2);
                                     c.V0 = (uint)(c.T2 + c.V0);
-                                    c.A2 = m.ReadU32((uint)(c.T3));
-                                    c.A3 = m.ReadU32((uint)(c.V0));
+                                    c.A2 = m.ReadU32(c.T3);
+                                    c.A3 = m.ReadU32(c.V0);
                                     c.V1 = (uint)m.ReadU8((uint)(c.T0 + 15));
                                     c.V0 = (uint)m.ReadU8((uint)(c.A2 + 15));
                                     c.A0 = (uint)m.ReadU8((uint)(c.A3 + 15));
@@ -2588,7 +2588,7 @@ namespace Recompiled
                                         m.WriteU32((uint)(c.A1 + 24), c.T4);
                                         c.V1 = (uint)(c.V1 - c.T8);
                                         m.WriteU32((uint)(c.A1 + 36), c.V0);
-                                        m.WriteU32((uint)(c.A1), c.V1);
+                                        m.WriteU32(c.A1, c.V1);
                                         c.V0 = Gte.Read(24);
                                         // Per-vertex +12 words go to entry +4, +16 and +28 only
                                         // for kept pieces. A zero result leaves the cursor and
@@ -2643,7 +2643,7 @@ namespace Recompiled
                                 c.V1 = (uint)(c.V1 | c.V0);
                                 m.WriteU8((uint)(c.T2 + 31), (byte)c.V1);
                                 c.T2 = (uint)(c.T2 + 96);
-                                m.WriteU32((uint)(c.T2), c.T3);
+                                m.WriteU32(c.T2, c.T3);
                                 m.WriteU32((uint)(c.T2 + 4), c.T1);
                                 m.WriteU32((uint)(c.T2 + 8), c.T0);
                                 Irq.Poll(c, m);
@@ -2664,7 +2664,7 @@ namespace Recompiled
                                     goto L_8001D4A0;
                                 }
                                 c.V0 = (uint)(c.T2 + c.V0);
-                                c.T3 = m.ReadU32((uint)(c.V0));
+                                c.T3 = m.ReadU32(c.V0);
                                 c.V0 = (uint)(c.A3 << 4);
                                 c.V0 = (uint)(c.V0 + 16);
                                 c.T1 = (uint)(c.T2 + c.V0);
@@ -2682,7 +2682,7 @@ namespace Recompiled
                                 }
                                 c.V0 = (uint)(c.T2 + 48);
                                 L_8001D498:
-                                c.T0 = (uint)(c.V0);
+                                c.T0 = c.V0;
                                 L_8001D4A0:
                                 c.A1 = (uint)m.ReadU8((uint)(c.T3 + 15));
                                 c.V1 = (uint)m.ReadU8((uint)(c.T1 + 15));
@@ -2736,7 +2736,7 @@ namespace Recompiled
                                             c.V0 = (uint)(0 - c.V0);
                                         }
                                         c.V0 = (c.T4 < c.V0) ? 1u : 0u;
-                                        m.WriteU32((uint)(c.A0), c.A2);
+                                        m.WriteU32(c.A0, c.A2);
                                         if (c.V0 != 0)
                                         {
                                             c.V0 = (uint)(c.T5 + 808);
@@ -2889,17 +2889,17 @@ namespace Recompiled
                 while (true)
                 {
                     c.V1 = m.ReadU32((uint)(c.T8 + 112));
-                    c.T5 = m.ReadU32((uint)(c.T4));
+                    c.T5 = m.ReadU32(c.T4);
                     c.T7 = m.ReadU32((uint)(c.T4 + 4));
                     c.V0 = (uint)(c.T5 << 3);
                     c.V0 = (uint)(c.V0 & 8184);
                     c.V0 = (uint)(c.V0 + c.V1);
-                    c.T1 = m.ReadU32((uint)(c.V0));
+                    c.T1 = m.ReadU32(c.V0);
                     c.T2 = m.ReadU32((uint)(c.V0 + 4));
                     c.V0 = (uint)((int)c.T5 >> 7);
                     c.V0 = (uint)(c.V0 & 8184);
                     c.V0 = (uint)(c.V0 + c.V1);
-                    c.A0 = m.ReadU32((uint)(c.V0));
+                    c.A0 = m.ReadU32(c.V0);
                     c.A1 = m.ReadU32((uint)(c.V0 + 4));
                     // Stored for the same reason as in pass 6: registers 0/1 are reloaded with the
                     // fourth vertex before the records are built.
@@ -2908,12 +2908,12 @@ namespace Recompiled
                     c.V0 = (uint)((int)c.T5 >> 17);
                     c.V0 = (uint)(c.V0 & 8184);
                     c.V0 = (uint)(c.V0 + c.V1);
-                    c.A2 = m.ReadU32((uint)(c.V0));
+                    c.A2 = m.ReadU32(c.V0);
                     c.A3 = m.ReadU32((uint)(c.V0 + 4));
                     c.V0 = (uint)(c.T7 << 3);
                     c.V0 = (uint)(c.V0 & 8184);
                     c.V0 = (uint)(c.V0 + c.V1);
-                    c.T0 = m.ReadU32((uint)(c.V0));
+                    c.T0 = m.ReadU32(c.V0);
                     c.V0 = m.ReadU32((uint)(c.V0 + 4));
                     Gte.Write(4, c.T1);
                     Gte.Write(5, c.T2);
@@ -2959,22 +2959,22 @@ namespace Recompiled
                                 c.At = ((int)c.A1 < (int)c.T1) ? 1u : 0u;
                                 if (c.At == c.V1)
                                 {
-                                    c.A1 = (uint)(c.T1);
+                                    c.A1 = c.T1;
                                 }
                                 c.At = ((int)c.A1 < (int)c.T2) ? 1u : 0u;
                                 if (c.At == c.V1)
                                 {
-                                    c.A1 = (uint)(c.T2);
+                                    c.A1 = c.T2;
                                 }
                                 c.At = ((int)c.A1 < (int)c.T6) ? 1u : 0u;
                                 if (c.At != c.V1)
                                 {
-                                    c.A1 = (uint)(c.A1);
+                                    c.A1 = c.A1;
                                 }
                                 else
                                 {
-                                    c.A1 = (uint)(c.A1);
-                                    c.A1 = (uint)(c.T6);
+                                    c.A1 = c.A1;
+                                    c.A1 = c.T6;
                                 }
                                 c.V0 = m.ReadU32((uint)(c.T8 + 152));
                                 c.A0 = m.ReadU32((uint)(c.T8 + 100));
@@ -3066,8 +3066,8 @@ namespace Recompiled
                                     c.V1 = (uint)(c.V1 | 183);
                                     while (true)
                                     {
-                                        c.A0 = (uint)m.ReadU8((uint)(c.V1));
-                                        m.WriteU32((uint)(c.A1), c.A2);
+                                        c.A0 = (uint)m.ReadU8(c.V1);
+                                        m.WriteU32(c.A1, c.A2);
                                         c.V0 = (uint)(c.A0 & 32);
                                         if (c.V0 == 0)
                                         {
@@ -3076,7 +3076,7 @@ namespace Recompiled
                                         else
                                         {
                                             c.A1 = (uint)(c.A1 + 4);
-                                            Gte.LoadWord(0, m.ReadU32((uint)(c.A2)));
+                                            Gte.LoadWord(0, m.ReadU32(c.A2));
                                             Gte.LoadWord(1, m.ReadU32((uint)(c.V1 - 11)));
                                             Gte.Execute(1243086849);
                                             c.V0 = Gte.ReadControl(31);
@@ -3088,7 +3088,7 @@ namespace Recompiled
                                             else
                                             {
                                                 c.A0 = (uint)(c.A0 & 31);
-                                                m.WriteU8((uint)(c.V1), (byte)c.A0);
+                                                m.WriteU8(c.V1, (byte)c.A0);
                                             }
                                         }
                                         c.V1 = (uint)(c.V1 + 16);
@@ -3108,17 +3108,17 @@ namespace Recompiled
                                     m.WriteU8((uint)(c.T6 + 915), (byte)c.S2);
                                     L_8001E060:
                                     c.T4 = (uint)(c.T5 + 16);
-                                    c.T0 = m.ReadU32((uint)(c.T5));
+                                    c.T0 = m.ReadU32(c.T5);
                                     c.T1 = m.ReadU32((uint)(c.T5 + 4));
                                     c.T2 = m.ReadU32((uint)(c.T5 + 8));
                                     c.T3 = m.ReadU32((uint)(c.T5 + 12));
-                                    c.A2 = (uint)(short)m.ReadU16((uint)(c.T0));
-                                    c.V1 = (uint)(short)m.ReadU16((uint)(c.T1));
-                                    c.A1 = (uint)(short)m.ReadU16((uint)(c.T2));
+                                    c.A2 = (uint)(short)m.ReadU16(c.T0);
+                                    c.V1 = (uint)(short)m.ReadU16(c.T1);
+                                    c.A1 = (uint)(short)m.ReadU16(c.T2);
                                     c.A3 = (uint)(c.A2 + c.V1);
                                     c.V0 = (uint)((int)c.A3 >> 1);
                                     m.WriteU16((uint)(c.T4 + 16), (ushort)c.V0);
-                                    c.A0 = (uint)(short)m.ReadU16((uint)(c.T3));
+                                    c.A0 = (uint)(short)m.ReadU16(c.T3);
                                     c.V0 = (uint)(c.V1 + c.A1);
                                     c.V0 = (uint)((int)c.V0 >> 1);
                                     m.WriteU16((uint)(c.T4 + 32), (ushort)c.V0);
@@ -3211,7 +3211,7 @@ namespace Recompiled
                                     // The centre's +12 word averages the midpoints of edges 0-1
                                     // and 2-3, each masked again first.
                                     m.WriteU32((uint)(c.T4 + 12), c.V0);
-                                    Gte.LoadWord(0, m.ReadU32((uint)(c.T4)));
+                                    Gte.LoadWord(0, m.ReadU32(c.T4));
                                     Gte.LoadWord(1, m.ReadU32((uint)(c.T4 + 4)));
                                     c.T7 = (uint)(c.T4 + 80);
                                     Gte.Execute(1243086849);
@@ -3323,8 +3323,8 @@ namespace Recompiled
                                         c.T0 = (uint)(c.T5 + c.V0);
                                         c.V1 = (uint)(c.V1 << 2);
                                         c.V1 = (uint)(c.T5 + c.V1);
-                                        c.A2 = m.ReadU32((uint)(c.T2));
-                                        c.A3 = m.ReadU32((uint)(c.V1));
+                                        c.A2 = m.ReadU32(c.T2);
+                                        c.A3 = m.ReadU32(c.V1);
                                         c.V1 = (uint)m.ReadU8((uint)(c.T0 + 15));
                                         c.V0 = (uint)m.ReadU8((uint)(c.A2 + 15));
                                         c.A0 = (uint)m.ReadU8((uint)(c.A3 + 15));
@@ -3351,7 +3351,7 @@ namespace Recompiled
                                             m.WriteU32((uint)(c.A1 + 24), c.T3);
                                             c.V1 = (uint)(c.V1 - c.T9);
                                             m.WriteU32((uint)(c.A1 + 36), c.V0);
-                                            m.WriteU32((uint)(c.A1), c.V1);
+                                            m.WriteU32(c.A1, c.V1);
                                             c.V0 = Gte.Read(24);
                                             c.A0 = m.ReadU32((uint)(c.A2 + 12));
                                             if (c.V0 == 0)
@@ -3395,7 +3395,7 @@ namespace Recompiled
                                     m.WriteU32((uint)(c.T6 + 104), c.A0);
                                     goto L_8001EEEC;
                                     L_8001EB1C:
-                                    m.WriteU32((uint)(c.T5), c.T1);
+                                    m.WriteU32(c.T5, c.T1);
                                     m.WriteU32((uint)(c.T5 + 4), c.T2);
                                     m.WriteU32((uint)(c.T5 + 8), c.T3);
                                     m.WriteU32((uint)(c.T5 + 12), c.T0);
@@ -3414,7 +3414,7 @@ namespace Recompiled
                                     c.V0 = (uint)(c.A0 << 4);
                                     c.V0 = (uint)(c.V0 + 32);
                                     c.T0 = (uint)(c.T5 + c.V0);
-                                    c.T1 = m.ReadU32((uint)(c.V1));
+                                    c.T1 = m.ReadU32(c.V1);
                                     c.A1 = (uint)m.ReadU8((uint)(c.T2 + 15));
                                     c.V1 = (uint)m.ReadU8((uint)(c.T3 + 15));
                                     c.A2 = (uint)m.ReadU8((uint)(c.T1 + 15));
@@ -3499,7 +3499,7 @@ namespace Recompiled
                                                 c.V0 = (uint)(c.A2 + 52);
                                                 c.A0 = 1946157056;
                                                 c.V0 = (uint)(c.V0 - c.A0);
-                                                m.WriteU32((uint)(c.A2), c.V0);
+                                                m.WriteU32(c.A2, c.V0);
                                                 m.WriteU8((uint)(c.A2 + 7), (byte)c.V1);
                                                 m.WriteU32((uint)(c.T6 + 908), c.A2);
                                                 c.A2 = (uint)(c.A2 + 52);
@@ -3528,7 +3528,7 @@ namespace Recompiled
                                                 goto L_8001EB1C;
                                             }
                                             c.T5 = (uint)(c.T5 + 96);
-                                            m.WriteU32((uint)(c.T5), c.T0);
+                                            m.WriteU32(c.T5, c.T0);
                                             m.WriteU32((uint)(c.T5 + 4), c.T1);
                                             m.WriteU32((uint)(c.T5 + 8), c.T2);
                                             m.WriteU32((uint)(c.T5 + 12), c.T3);
@@ -3612,9 +3612,9 @@ namespace Recompiled
                                 m.WriteU32((uint)(c.T3 + 44), Gte.StoreWord(12));
                                 // 201326592 has top byte 12, for the 52-byte entry.
                                 c.V1 = 201326592;
-                                c.V0 = (uint)((uint)c.V0 >> 8);
+                                c.V0 = (uint)(c.V0 >> 8);
                                 c.V0 = (uint)(c.V0 | c.V1);
-                                m.WriteU32((uint)(c.T3), c.V0);
+                                m.WriteU32(c.T3, c.V0);
                                 c.V0 = (uint)(c.T3 << 8);
                                 m.WriteWordLeft((uint)(c.A3 + 2), c.V0);
                                 c.V0 = (c.A0 < c.T3) ? 1u : 0u;
@@ -3642,7 +3642,7 @@ namespace Recompiled
             L_Sec8Done:
             c.S2 = m.ReadU32((uint)(c.SP + 8));
             c.S1 = m.ReadU32((uint)(c.SP + 4));
-            c.S0 = m.ReadU32((uint)(c.SP));
+            c.S0 = m.ReadU32(c.SP);
             c.SP = (uint)(c.SP + 16);
             return;
         }

@@ -392,7 +392,7 @@ public static partial class GranTurismo2
         c.A0 = c.S5;
         c.A2 = (uint)(short)m.ReadU16(c.S2);
         c.A3 = (uint)(short)m.ReadU16(c.S2 + 6);
-        c.A1 = (uint)(c.V0);
+        c.A1 = c.V0;
         m.WriteU32(c.SP + 16, c.S6);
         m.WriteU32(c.SP + 20, c.S4);
         c.RA = 2147599988;
@@ -406,7 +406,7 @@ public static partial class GranTurismo2
         c.A0 = c.S5;
         c.A2 = (uint)(short)m.ReadU16(c.S2);
         c.A3 = (uint)(short)m.ReadU16(c.S2 + 6);
-        c.A1 = (uint)(c.V0);
+        c.A1 = c.V0;
         m.WriteU32(c.SP + 16, c.S6);
         m.WriteU32(c.SP + 20, c.S4);
         // The second text starts 12 units past the box x plus the first print's return value. A
@@ -566,14 +566,14 @@ public static partial class GranTurismo2
             Dispatcher.Call(c, m, 0x8001FC64);
             // A0 must take the record pointer from S0 before S0 is overwritten with the first
             // print's return value. Swapping these two lines would pass that return value instead.
-            c.A0 = (uint)(c.S0);
+            c.A0 = c.S0;
             c.S0 = c.V0;
             c.RA = 2147600488;
             Dispatcher.Call(c, m, 0x8001B378);
             c.A0 = c.S5;
             c.A2 = (uint)(short)m.ReadU16(c.S2);
             c.A3 = (uint)(short)m.ReadU16(c.S2 + 6);
-            c.A1 = (uint)(c.V0);
+            c.A1 = c.V0;
             m.WriteU32(c.SP + 16, c.S6);
             m.WriteU32(c.SP + 20, c.S4);
             // The second print is offset along x by the value the first print returned.
@@ -613,7 +613,7 @@ public static partial class GranTurismo2
         c.V0 = (uint)(short)m.ReadU16(c.T1 + 916);
         if ((int)c.V0 > 0)
         {
-            c.A2 = (uint)(c.V0);
+            c.A2 = c.V0;
             c.A0 = (uint)(c.SP + 552);
             c.A1 = 2147614720u;
             c.A1 = (uint)(c.A1 + 15632);
@@ -622,7 +622,7 @@ public static partial class GranTurismo2
         }
         else
         {
-            c.A2 = (uint)(c.V0);
+            c.A2 = c.V0;
             c.A0 = (uint)(c.SP + 552);
             c.A1 = 2147614720u;
             c.A1 = (uint)(c.A1 + 15624);

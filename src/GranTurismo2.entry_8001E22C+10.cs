@@ -55,19 +55,19 @@ public static partial class GranTurismo2
         c.V1 = (uint)(short)m.ReadU16(c.A0 + 2u);
         c.V0 = unchecked(c.V0 * (1u << ((int)(8u) & 31)));
         c.V1 = unchecked(c.V1 * (1u << ((int)(8u) & 31)));
-        m.WriteU32(c.A0 + 28u, (uint)(c.V1));
+        m.WriteU32(c.A0 + 28u, c.V1);
         c.V1 = unchecked(c.A1 - (2u));
-        m.WriteU32(c.A0 + 24u, (uint)(c.V0));
+        m.WriteU32(c.A0 + 24u, c.V0);
         // The unsigned compare also rejects direction codes 0 and 1, because subtracting 2 wraps
         // them to huge values. Only codes 2 to 9 use the table; any other code leaves both
         // velocities 0.
-        c.V0 = ((uint)(c.V1) < (uint)(8u) ? 1u : 0u);
+        c.V0 = (c.V1 < (uint)(8u) ? 1u : 0u);
         c.A2 = c.A3;
         if (c.V0 != 0u)
         {
             c.V0 = (uint)(0x80020000u);
             c.V0 = c.V0 + 17028u;
-            c.V1 = (uint)(c.V1) << ((int)((2u) & 31));
+            c.V1 = c.V1 << ((int)((2u) & 31));
             c.V1 = c.V1 + c.V0;
             c.V0 = m.ReadU32(c.V1);
             // This reads a 4-byte table entry at 0x80024284 indexed by code-2.
@@ -120,12 +120,12 @@ public static partial class GranTurismo2
                 default:
                     // An entry outside the listed cases is run through the dispatcher, and this
                     // method then returns without writing the velocities.
-                    RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, (uint)(c.V0));
+                    RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, c.V0);
                     return;
             }
         }
-        m.WriteU32(c.A0 + 16u, (uint)(c.A3));
-        m.WriteU32(c.A0 + 20u, (uint)(c.A2));
+        m.WriteU32(c.A0 + 16u, c.A3);
+        m.WriteU32(c.A0 + 20u, c.A2);
 
     }
 
@@ -138,8 +138,8 @@ public static partial class GranTurismo2
     {
         c.A3 = (uint)(0x00980000u);
         c.A3 = c.A3 | 38528u;
-        m.WriteU32(c.A0 + 16u, (uint)(c.A3));
-        m.WriteU32(c.A0 + 20u, (uint)(c.A2));
+        m.WriteU32(c.A0 + 16u, c.A3);
+        m.WriteU32(c.A0 + 20u, c.A2);
 
     }
 
@@ -150,8 +150,8 @@ public static partial class GranTurismo2
         c.A3 = c.A3 | 38528u;
         c.A2 = (uint)(0x00980000u);
         c.A2 = c.A2 | 38528u;
-        m.WriteU32(c.A0 + 16u, (uint)(c.A3));
-        m.WriteU32(c.A0 + 20u, (uint)(c.A2));
+        m.WriteU32(c.A0 + 16u, c.A3);
+        m.WriteU32(c.A0 + 20u, c.A2);
 
     }
 
@@ -162,8 +162,8 @@ public static partial class GranTurismo2
         c.A3 = c.A3 | 27008u;
         c.A2 = (uint)(0x00980000u);
         c.A2 = c.A2 | 38528u;
-        m.WriteU32(c.A0 + 16u, (uint)(c.A3));
-        m.WriteU32(c.A0 + 20u, (uint)(c.A2));
+        m.WriteU32(c.A0 + 16u, c.A3);
+        m.WriteU32(c.A0 + 20u, c.A2);
 
     }
 
@@ -172,8 +172,8 @@ public static partial class GranTurismo2
     {
         c.A2 = (uint)(0x00980000u);
         c.A2 = c.A2 | 38528u;
-        m.WriteU32(c.A0 + 16u, (uint)(c.A3));
-        m.WriteU32(c.A0 + 20u, (uint)(c.A2));
+        m.WriteU32(c.A0 + 16u, c.A3);
+        m.WriteU32(c.A0 + 20u, c.A2);
 
     }
 
@@ -182,8 +182,8 @@ public static partial class GranTurismo2
     {
         c.A3 = (uint)(0xFF670000u);
         c.A3 = c.A3 | 27008u;
-        m.WriteU32(c.A0 + 16u, (uint)(c.A3));
-        m.WriteU32(c.A0 + 20u, (uint)(c.A2));
+        m.WriteU32(c.A0 + 16u, c.A3);
+        m.WriteU32(c.A0 + 20u, c.A2);
 
     }
 
@@ -194,8 +194,8 @@ public static partial class GranTurismo2
         c.A3 = c.A3 | 27008u;
         c.A2 = (uint)(0xFF670000u);
         c.A2 = c.A2 | 27008u;
-        m.WriteU32(c.A0 + 16u, (uint)(c.A3));
-        m.WriteU32(c.A0 + 20u, (uint)(c.A2));
+        m.WriteU32(c.A0 + 16u, c.A3);
+        m.WriteU32(c.A0 + 20u, c.A2);
 
     }
 
@@ -206,8 +206,8 @@ public static partial class GranTurismo2
         c.A3 = c.A3 | 38528u;
         c.A2 = (uint)(0xFF670000u);
         c.A2 = c.A2 | 27008u;
-        m.WriteU32(c.A0 + 16u, (uint)(c.A3));
-        m.WriteU32(c.A0 + 20u, (uint)(c.A2));
+        m.WriteU32(c.A0 + 16u, c.A3);
+        m.WriteU32(c.A0 + 20u, c.A2);
 
     }
 
@@ -216,8 +216,8 @@ public static partial class GranTurismo2
     {
         c.A2 = (uint)(0xFF670000u);
         c.A2 = c.A2 | 27008u;
-        m.WriteU32(c.A0 + 16u, (uint)(c.A3));
-        m.WriteU32(c.A0 + 20u, (uint)(c.A2));
+        m.WriteU32(c.A0 + 16u, c.A3);
+        m.WriteU32(c.A0 + 20u, c.A2);
 
     }
 
@@ -230,17 +230,17 @@ public static partial class GranTurismo2
     public static void entry_8001E328(CpuContext c, IMemory m)
     {
         c.SP = unchecked(c.SP - 56u);
-        m.WriteU32(c.SP + 32u, (uint)(c.S2));
+        m.WriteU32(c.SP + 32u, c.S2);
         c.S2 = c.A0;
-        m.WriteU32(c.SP + 44u, (uint)(c.S5));
+        m.WriteU32(c.SP + 44u, c.S5);
         c.S5 = c.A1;
-        m.WriteU32(c.SP + 48u, (uint)(c.S6));
+        m.WriteU32(c.SP + 48u, c.S6);
         c.S6 = c.A2;
-        m.WriteU32(c.SP + 52u, (uint)(c.RA));
-        m.WriteU32(c.SP + 40u, (uint)(c.S4));
-        m.WriteU32(c.SP + 36u, (uint)(c.S3));
-        m.WriteU32(c.SP + 28u, (uint)(c.S1));
-        m.WriteU32(c.SP + 24u, (uint)(c.S0));
+        m.WriteU32(c.SP + 52u, c.RA);
+        m.WriteU32(c.SP + 40u, c.S4);
+        m.WriteU32(c.SP + 36u, c.S3);
+        m.WriteU32(c.SP + 28u, c.S1);
+        m.WriteU32(c.SP + 24u, c.S0);
         c.V0 = (uint)m.ReadU8(c.S2 + 32u);
         c.V0 = unchecked(c.V0 + (1u));
         m.WriteU8(c.S2 + 32u, (byte)((byte)(c.V0)));
@@ -269,8 +269,8 @@ public static partial class GranTurismo2
             c.V1 = (uint)(short)m.ReadU16(c.S2 + 2u);
             c.V0 = unchecked(c.V0 * (1u << ((int)(8u) & 31)));
             c.V1 = unchecked(c.V1 * (1u << ((int)(8u) & 31)));
-            m.WriteU32(c.S2 + 24u, (uint)(c.V0));
-            m.WriteU32(c.S2 + 28u, (uint)(c.V1));
+            m.WriteU32(c.S2 + 24u, c.V0);
+            m.WriteU32(c.S2 + 28u, c.V1);
             c.V0 = (uint)(sbyte)m.ReadU8(c.S2 + 4u);
         }
         // New directions are taken only when the timer is 0 or 1. A move sets it to 8, so the next
@@ -345,8 +345,8 @@ public static partial class GranTurismo2
                 c.V1 = m.ReadU32(c.S2 + 36u);
                 c.V0 = 0x1u;
                 // The current item and 1 go on the stack as extra arguments to the item search.
-                m.WriteU32(c.SP + 20u, (uint)(c.V0));
-                m.WriteU32(c.SP + 16u, (uint)(c.V1));
+                m.WriteU32(c.SP + 20u, c.V0);
+                m.WriteU32(c.SP + 16u, c.V1);
                 c.RA = 0x8001E4ECu;
                 RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x8001D754u);
                 c.S0 = c.V0;
@@ -386,7 +386,7 @@ public static partial class GranTurismo2
                     m.WriteU16(c.S2 + 12u, (ushort)(c.V0));
                     c.V0 = (uint)(short)m.ReadU16(c.S0 + 2u);
                     c.V1 = (uint)(short)m.ReadU16(c.S0 + 6u);
-                    m.WriteU32(c.S2 + 36u, (uint)(c.S0));
+                    m.WriteU32(c.S2 + 36u, c.S0);
                     m.WriteU8(c.S2 + 32u, (byte)((byte)0));
                     c.V0 = unchecked(c.V0 + c.V1);
                     c.V0 = (uint)((int)(c.V0) >> ((int)(1u) & 31));
@@ -457,7 +457,7 @@ public static partial class GranTurismo2
                     c.A2 = (uint)(short)m.ReadU16(c.S2 + 10u);
                     c.S3 = 0x1u;
                     m.WriteU32(c.SP + 16u, (uint)(0x0));
-                    m.WriteU32(c.SP + 20u, (uint)(c.S3));
+                    m.WriteU32(c.SP + 20u, c.S3);
                     c.RA = 0x8001E68Cu;
                     RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x8001D754u);
                     c.S0 = c.V0;
@@ -472,7 +472,7 @@ public static partial class GranTurismo2
                         m.WriteU16(c.S2 + 12u, (ushort)(c.V0));
                         c.V0 = (uint)(short)m.ReadU16(c.S0 + 2u);
                         c.V1 = (uint)(short)m.ReadU16(c.S0 + 6u);
-                        m.WriteU32(c.S2 + 36u, (uint)(c.S0));
+                        m.WriteU32(c.S2 + 36u, c.S0);
                         m.WriteU8(c.S2 + 32u, (byte)((byte)0));
                         c.V0 = unchecked(c.V0 + c.V1);
                         c.V0 = (uint)((int)(c.V0) >> ((int)(c.S3) & 31));
@@ -606,14 +606,14 @@ public static partial class GranTurismo2
             var __m = (long)(int)(c.A1) * (long)(int)(c.T0);
             c.LO = (uint)__m; c.HI = (uint)((ulong)__m >> 32);
         }
-        m.WriteU32(c.S2 + 16u, (uint)(c.A2));
-        m.WriteU32(c.S2 + 20u, (uint)(c.A1));
+        m.WriteU32(c.S2 + 16u, c.A2);
+        m.WriteU32(c.S2 + 20u, c.A1);
         c.V1 = c.A0 + c.A2;
         c.V1 = (uint)((int)(c.V1) >> ((int)(5u) & 31));
         c.A2 = (uint)((int)(c.A2) >> ((int)(31u) & 31));
         c.V1 = c.V1 - c.A2;
         c.V0 = c.V0 + c.V1;
-        m.WriteU32(c.S2 + 24u, (uint)(c.V0));
+        m.WriteU32(c.S2 + 24u, c.V0);
         c.A0 = c.V0;
         c.V0 = m.ReadU32(c.S2 + 28u);
         c.T0 = c.HI;
@@ -622,7 +622,7 @@ public static partial class GranTurismo2
         c.A1 = (uint)((int)(c.A1) >> ((int)(31u) & 31));
         c.V1 = c.V1 - c.A1;
         c.V0 = c.V0 + c.V1;
-        m.WriteU32(c.S2 + 28u, (uint)(c.V0));
+        m.WriteU32(c.S2 + 28u, c.V0);
         // Adding 255 before the shift makes negative positions round toward zero, so -1 becomes 0
         // and not -1.
         if ((int)(c.A0) < 0) c.A0 = c.A0 + 0xFFu;

@@ -24,7 +24,7 @@ public static partial class GranTurismo2 {
     c.S1=c.S4;
     m.WriteU32(c.SP+36,c.RA);
 while (true) {
-    c.V0=(uint)c.S2&1;
+    c.V0=c.S2&1;
     if (c.V0!=0) {
         c.A1=m.ReadU32(c.S1+280);
         c.A0=c.S3;

@@ -392,7 +392,7 @@ public static partial class GranTurismo2
             // path B, which emits only the four-part sprites.
             if (c.V0 == 0)
             {
-                c.V0 = ((uint)c.S1 < 3) ? 1u : 0u;
+                c.V0 = (c.S1 < 3) ? 1u : 0u;
             }
             if (c.V0 != 0)
             {

@@ -34,12 +34,12 @@ public static partial class GranTurismo2
                 // Thresholds only rise, so once one item falls below its threshold every later one
                 // does too, and the loop can stop.
                 if ((int)c.S2 < 0) {
-                    c.A1 = (uint)(c.S2);
+                    c.A1 = c.S2;
                     stoppedEarly = true;
                     break;
                 }
-                c.A1 = (uint)(c.S2);
-                c.A2 = (uint)(c.S1);
+                c.A1 = c.S2;
+                c.A2 = c.S1;
                 // S0 and S1 advance before the call. The loop test therefore compares the number
                 // of items already drawn, and the next pass sees the next threshold.
                 c.S0 = (uint)(c.S0 + 16u);
@@ -104,12 +104,12 @@ public static partial class GranTurismo2
             }
             c.A0 = (uint)(0x80030000u - 2556u);
             c.A1 = (uint)(c.SP + 148u);
-            c.A2 = (uint)(c.S2);
+            c.A2 = c.S2;
             c.A3 = (uint)(8u);
             c.RA = 0x8002B878u;
             Dispatcher.Call(c, m, 0x8006B548u);
             c.S0 = (uint)(c.SP + 32u);
-            c.A0 = (uint)(c.S0);
+            c.A0 = c.S0;
             c.A1 = (uint)(0x80090000u);
             c.A1 = (uint)(c.A1 + 12604u);
             // The result is stored at offset 20 of the SP+32 buffer before the next two calls,
@@ -117,8 +117,8 @@ public static partial class GranTurismo2
             m.WriteU32((uint)(c.S0 + 20u), c.V0);
             c.RA = 0x8002B890u;
             Dispatcher.Call(c, m, 0x8007DA80u);
-            c.A0 = (uint)(c.S0);
-            c.A1 = (uint)(c.S1);
+            c.A0 = c.S0;
+            c.A1 = c.S1;
             c.A2 = (uint)(160u);
             c.A3 = (uint)(180u);
             m.WriteU32((uint)(c.SP + 16u), 0u);
@@ -188,7 +188,7 @@ public static partial class GranTurismo2
                 c.A1 = (uint)(c.A1 | c.V0);
                 c.RA = 0x8002BB7Cu;
                 Dispatcher.Call(c, m, 0x8007D024u);
-                c.V1 = (uint)(c.V0);
+                c.V1 = c.V0;
                 c.A1 = (uint)(64u);
                 c.A0 = m.ReadU32((uint)(c.SP + 204u));
                 c.V0 = (uint)(320u);
@@ -229,7 +229,7 @@ public static partial class GranTurismo2
                 c.A1 = (uint)(c.A1 | c.V0);
                 c.RA = 0x8002BBF8u;
                 Dispatcher.Call(c, m, 0x8007D024u);
-                c.V1 = (uint)(c.V0);
+                c.V1 = c.V0;
                 c.A1 = (uint)(64u);
                 c.A0 = m.ReadU32((uint)(c.SP + 204u));
                 c.V0 = (uint)(50u);
@@ -253,7 +253,7 @@ public static partial class GranTurismo2
                 c.A1 = (uint)(128u);
                 c.RA = 0x8002BC4Cu;
                 Dispatcher.Call(c, m, 0x8007D024u);
-                c.V1 = (uint)(c.V0);
+                c.V1 = c.V0;
                 c.A0 = (uint)(c.SP + 32u);
                 c.A1 = (uint)(0x80090000u);
                 c.A1 = (uint)(c.A1 + 12604u);
@@ -283,7 +283,7 @@ public static partial class GranTurismo2
                 c.A1 = (uint)(0u);
                 c.RA = 0x8002BCACu;
                 Dispatcher.Call(c, m, 0x8007D024u);
-                c.V1 = (uint)(c.V0);
+                c.V1 = c.V0;
                 m.WriteU16((uint)(c.V1 + 0u), (ushort)(0));
                 m.WriteU16((uint)(c.V1 + 2u), (ushort)(0));
                 m.WriteU16((uint)(c.V1 + 4u), (ushort)(c.S0));
@@ -344,19 +344,19 @@ public static partial class GranTurismo2
             }
             c.A0 = (uint)(0x80030000u - 2556u);
             c.A1 = (uint)(c.SP + 152u);
-            c.A2 = (uint)(c.S2);
+            c.A2 = c.S2;
             c.A3 = (uint)(8u);
             c.RA = 0x8002B900u;
             Dispatcher.Call(c, m, 0x8006B548u);
             c.S0 = (uint)(c.SP + 32u);
-            c.A0 = (uint)(c.S0);
+            c.A0 = c.S0;
             c.A1 = (uint)(0x80090000u);
             c.A1 = (uint)(c.A1 + 12604u);
             m.WriteU32((uint)(c.S0 + 20u), c.V0);
             c.RA = 0x8002B918u;
             Dispatcher.Call(c, m, 0x8007DA80u);
-            c.A0 = (uint)(c.S0);
-            c.A1 = (uint)(c.S1);
+            c.A0 = c.S0;
+            c.A1 = c.S1;
             c.A2 = (uint)(160u);
             // 140 is passed here where entry_8002B7B0 passes 180.
             c.A3 = (uint)(140u);
@@ -419,7 +419,7 @@ public static partial class GranTurismo2
                 c.A1 = (uint)(c.A1 | c.V0);
                 c.RA = 0x8002BB7Cu;
                 Dispatcher.Call(c, m, 0x8007D024u);
-                c.V1 = (uint)(c.V0);
+                c.V1 = c.V0;
                 c.A1 = (uint)(64u);
                 c.A0 = m.ReadU32((uint)(c.SP + 204u));
                 c.V0 = (uint)(320u);
@@ -457,7 +457,7 @@ public static partial class GranTurismo2
                 c.A1 = (uint)(c.A1 | c.V0);
                 c.RA = 0x8002BBF8u;
                 Dispatcher.Call(c, m, 0x8007D024u);
-                c.V1 = (uint)(c.V0);
+                c.V1 = c.V0;
                 c.A1 = (uint)(64u);
                 c.A0 = m.ReadU32((uint)(c.SP + 204u));
                 c.V0 = (uint)(50u);
@@ -479,7 +479,7 @@ public static partial class GranTurismo2
                 c.A1 = (uint)(128u);
                 c.RA = 0x8002BC4Cu;
                 Dispatcher.Call(c, m, 0x8007D024u);
-                c.V1 = (uint)(c.V0);
+                c.V1 = c.V0;
                 c.A0 = (uint)(c.SP + 32u);
                 c.A1 = (uint)(0x80090000u);
                 c.A1 = (uint)(c.A1 + 12604u);
@@ -506,7 +506,7 @@ public static partial class GranTurismo2
                 c.A1 = (uint)(0u);
                 c.RA = 0x8002BCACu;
                 Dispatcher.Call(c, m, 0x8007D024u);
-                c.V1 = (uint)(c.V0);
+                c.V1 = c.V0;
                 m.WriteU16((uint)(c.V1 + 0u), (ushort)(0));
                 m.WriteU16((uint)(c.V1 + 2u), (ushort)(0));
                 m.WriteU16((uint)(c.V1 + 4u), (ushort)(c.S0));

@@ -57,7 +57,7 @@ public static partial class GranTurismo2
       c.V0 = ((uint)(c.S3 - c.V1));
 
     L0:
-      c.S2 = ((uint)c.V0);
+      c.S2 = (c.V0);
       c.S1 = ((uint)(c.SP + 64));
       c.FP = ((uint)2);
       // S0 = S2 * 20 + 8, e.g. S2 = 3 gives 68. That is offset 8 in the 20-byte entry of index S2,
@@ -81,20 +81,20 @@ public static partial class GranTurismo2
           c.T0 = ((uint)m.ReadU32(c.SP + 136));
           c.V0 = ((uint)(c.T0 + c.S0));
           c.A1 = ((uint)m.ReadU32(c.V0));
-          c.A0 = ((uint)c.S1);
+          c.A0 = (c.S1);
           c.RA = ((uint)(2147666944));
           Dispatcher.Call(c, m, 0x80068734);
           c.A0 = ((uint)(c.SP + 32));
-          c.A1 = ((uint)c.S1);
+          c.A1 = (c.S1);
           c.A2 = ((uint)(c.S5 + 70));
-          c.A3 = ((uint)(c.S4));
+          c.A3 = (c.S4);
           c.T0 = 7;
           // The fifth to eighth arguments go on the stack at SP+16 to SP+28.
-          m.WriteU32(c.SP + 16, (uint)c.T0);
+          m.WriteU32(c.SP + 16, c.T0);
           c.T0 = 5;
-          m.WriteU32(c.SP + 20, (uint)c.T0);
+          m.WriteU32(c.SP + 20, c.T0);
           m.WriteU32(c.SP + 24, (uint)0U);
-          m.WriteU32(c.SP + 28, (uint)c.FP);
+          m.WriteU32(c.SP + 28, c.FP);
           c.RA = ((uint)(2147666988));
           Dispatcher.Call(c, m, 0x8006B3F4);
           c.S4 = ((uint)(c.S4 + 9));
@@ -117,22 +117,22 @@ public static partial class GranTurismo2
       c.RA = ((uint)(2147667028));
       Dispatcher.Call(c, m, 0x8005E378);
       c.S0 = ((uint)(c.SP + 64));
-      c.A0 = ((uint)c.S0);
-      c.A1 = ((uint)c.V0);
+      c.A0 = (c.S0);
+      c.A1 = (c.V0);
       c.RA = ((uint)(2147667044));
       Dispatcher.Call(c, m, 0x80068734);
       c.A0 = ((uint)(c.SP + 32));
-      c.A1 = ((uint)c.S0);
+      c.A1 = (c.S0);
       c.S3 = ((uint)(c.S5 + 70));
-      c.A2 = ((uint)c.S3);
-      c.A3 = ((uint)(c.S4));
+      c.A2 = (c.S3);
+      c.A3 = (c.S4);
       c.S2 = 7;
       c.S1 = 5;
       c.S0 = 2;
-      m.WriteU32(c.SP + 16, (uint)c.S2);
-      m.WriteU32(c.SP + 20, (uint)c.S1);
+      m.WriteU32(c.SP + 16, c.S2);
+      m.WriteU32(c.SP + 20, c.S1);
       m.WriteU32(c.SP + 24, (uint)0U);
-      m.WriteU32(c.SP + 28, (uint)c.S0);
+      m.WriteU32(c.SP + 28, c.S0);
       c.RA = ((uint)(2147667096));
       Dispatcher.Call(c, m, 0x8006B3F4);
       c.A0 = ((uint)(c.SP + 32));
@@ -141,18 +141,18 @@ public static partial class GranTurismo2
       // The next label's x is S5 + 70 less the value the previous call returned.
       c.V0 = ((uint)(c.V0 - 70));
       c.A2 = ((uint)(c.S5 - c.V0));
-      c.A3 = ((uint)(c.S4));
-      m.WriteU32(c.SP + 16, (uint)c.S2);
-      m.WriteU32(c.SP + 20, (uint)c.S1);
+      c.A3 = (c.S4);
+      m.WriteU32(c.SP + 16, c.S2);
+      m.WriteU32(c.SP + 20, c.S1);
       m.WriteU32(c.SP + 24, (uint)0U);
-      m.WriteU32(c.SP + 28, (uint)c.S0);
+      m.WriteU32(c.SP + 28, c.S0);
       c.RA = ((uint)(2147667140));
       Dispatcher.Call(c, m, 0x8006B3F4);
       c.A0 = ((uint)(c.SP + 32));
       c.A1 = ((uint)(2147680256));
       c.A1 = ((uint)(c.A1 - 3460));
-      c.A2 = ((uint)c.S3);
-      c.A3 = ((uint)(c.S4));
+      c.A2 = (c.S3);
+      c.A3 = (c.S4);
       m.WriteU32(c.SP + 16, (uint)0U);
       c.RA = ((uint)(2147667168));
       Dispatcher.Call(c, m, 0x8006AC90);
@@ -162,11 +162,11 @@ public static partial class GranTurismo2
     c.T0 = ((uint)m.ReadU32(c.SP + 140));
     if (c.T0 != 0)
     {
-      c.V0 = ((uint)(((uint)c.S7 < (uint)12) ? 1 : 0));
+      c.V0 = ((uint)((c.S7 < (uint)12) ? 1 : 0));
     }
     else
     {
-      c.V0 = ((uint)(((uint)c.S7 < (uint)12) ? 1U : 0U));
+      c.V0 = ((uint)((c.S7 < (uint)12) ? 1U : 0U));
       c.V0 = ((uint)(2147745792));
       c.V1 = ((uint)m.ReadU32(c.V0 + 28516));
       c.V0 = ((uint)(2863267840));
@@ -184,7 +184,7 @@ public static partial class GranTurismo2
       c.V0 = ((uint)(c.V1 << 5));
       c.V0 = ((uint)(c.V0 - c.V1));
       c.V0 = ((uint)(c.V0 << 2));
-      c.A2 = ((uint)c.HI);
+      c.A2 = (c.HI);
       c.V0 = ((uint)(c.V0 + c.V1));
       c.V0 = ((uint)(c.V0 << 3));
       long b_1 = (long)((int)c.V0) * (long)((int)c.A0);
@@ -193,10 +193,10 @@ public static partial class GranTurismo2
       c.T0 = ((uint)m.ReadU32(c.SP + 196));
       c.S0 = ((uint)(c.SP + 64));
       c.A1 = ((uint)m.ReadU32(c.T0 + 1964));
-      c.A0 = ((uint)c.S0);
+      c.A0 = (c.S0);
       c.V1 = ((uint)(c.A2 >> 1));
       c.A2 = ((uint)(c.V1 - c.A1));
-      c.T1 = ((uint)c.HI);
+      c.T1 = (c.HI);
       c.A1 = ((uint)(c.T1 + c.V0));
       c.A1 = ((uint)((int)c.A1 >> 9));
       c.V0 = ((uint)((int)c.V0 >> 31));
@@ -207,21 +207,21 @@ public static partial class GranTurismo2
       c.RA = ((uint)(2147667308));
       Dispatcher.Call(c, m, 0x80068734);
       c.A0 = ((uint)(c.SP + 32));
-      c.A1 = ((uint)c.S0);
+      c.A1 = (c.S0);
       c.A2 = ((uint)(c.S5 + 70));
-      c.A3 = ((uint)(c.S4));
+      c.A3 = (c.S4);
       c.V0 = 7;
-      m.WriteU32(c.SP + 16, (uint)c.V0);
+      m.WriteU32(c.SP + 16, c.V0);
       c.V0 = 5;
-      m.WriteU32(c.SP + 20, (uint)c.V0);
+      m.WriteU32(c.SP + 20, c.V0);
       c.V0 = 2;
       m.WriteU32(c.SP + 24, (uint)0U);
-      m.WriteU32(c.SP + 28, (uint)c.V0);
+      m.WriteU32(c.SP + 28, c.V0);
       c.RA = ((uint)(2147667356));
       Dispatcher.Call(c, m, 0x8006B3F4);
       // The draw calls above overwrite V0, so the S7 < 12 test is repeated before the branch at
       // 215.
-      c.V0 = ((uint)(((uint)c.S7 < (uint)12) ? 1 : 0));
+      c.V0 = ((uint)((c.S7 < (uint)12) ? 1 : 0));
     }
 
     if (c.V0 == 0)
@@ -278,7 +278,7 @@ public static partial class GranTurismo2
         else
         {
           c.S1 = ((uint)(c.SP + 64));
-          c.A2 = ((uint)(c.T0));
+          c.A2 = (c.T0);
         }
 
         c.V0 = 6;
@@ -333,15 +333,15 @@ public static partial class GranTurismo2
           c.A2 = ((uint)(999));
         }
 
-        c.A0 = ((uint)c.S3);
+        c.A0 = (c.S3);
         c.A1 = ((uint)(2147680256));
         c.A1 = ((uint)(c.A1 - 3456));
         c.RA = ((uint)(2147667576));
         Dispatcher.Call(c, m, 0x8008CF34);
-        c.A0 = ((uint)c.S3);
+        c.A0 = (c.S3);
         c.RA = ((uint)(2147667584));
         Dispatcher.Call(c, m, 0x8008CFC4);
-        c.S0 = ((uint)c.V0);
+        c.S0 = (c.V0);
         if ((int)c.S0 <= 0)
         {
           c.S2 = ((uint)(0));
@@ -349,7 +349,7 @@ public static partial class GranTurismo2
         else
         {
           c.S2 = ((uint)(0));
-          c.A0 = ((uint)c.S3);
+          c.A0 = (c.S3);
           while (true)
           {
             c.V0 = ((uint)(c.A0 + c.S2));
@@ -387,7 +387,7 @@ public static partial class GranTurismo2
         c.LO = ((uint)f_1);
         c.HI = ((uint)(f_1 >> 32));
         c.V0 = ((uint)((int)c.A2 >> 31));
-        c.T0 = ((uint)c.HI);
+        c.T0 = (c.HI);
         c.V1 = ((uint)((int)c.T0 >> 2));
         c.S0 = ((uint)(c.V1 - c.V0));
         // A zero tens digit is not written. The x is moved 8 to the right instead, so the units
@@ -419,7 +419,7 @@ public static partial class GranTurismo2
         // digit is zero.
         c.V0 = 11;
         m.WriteU8(c.S1, (byte)(((byte)c.V0)));
-        c.T0 = ((uint)c.HI);
+        c.T0 = (c.HI);
         c.V1 = ((uint)((int)c.T0 >> 2));
         c.T0 = ((uint)m.ReadU32(c.SP + 144));
         c.V0 = ((uint)((int)c.T0 >> 31));
@@ -472,7 +472,7 @@ public static partial class GranTurismo2
             c.A0 = ((uint)(c.A0 + c.S0));
             c.A0 = ((uint)(c.A0 << 2));
             c.V1 = ((uint)(c.A0 + c.S2));
-            c.A2 = ((uint)(c.V0));
+            c.A2 = (c.V0);
             c.V0 = ((uint)(c.A0 + c.S4));
             c.A0 = ((uint)(c.A0 + c.S3));
             c.V1 = ((uint)m.ReadU16(c.V1));
@@ -488,12 +488,12 @@ public static partial class GranTurismo2
             // x goes in the low halfword and y in the high halfword of the first word of the
             // primitive.
             c.V1 = ((uint)(c.V1 + c.V0));
-            m.WriteU32(c.A2, (uint)c.V1);
+            m.WriteU32(c.A2, c.V1);
             c.V0 = ((uint)m.ReadU32(c.A0));
-            m.WriteU32(c.A2 + 4, (uint)c.V0);
+            m.WriteU32(c.A2 + 4, c.V0);
             c.V0 = ((uint)m.ReadU32(c.A0 + 4));
             c.S5 = ((uint)(c.S5 + 8));
-            m.WriteU32(c.A2 + 8, (uint)c.V0);
+            m.WriteU32(c.A2 + 8, c.V0);
             c.S0 = ((uint)((sbyte)m.ReadU8(c.S1)));
             if ((int)c.S0 < 0)
             {

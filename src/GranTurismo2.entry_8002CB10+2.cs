@@ -689,7 +689,7 @@ namespace Recompiled
             m.WriteU32((uint)(c.SP + 60u), c.S3);
             c.S3 = c.A3;
             m.WriteU32((uint)(c.SP + 64u), c.RA);
-            c.A1 = m.ReadU32((uint)(c.S0));
+            c.A1 = m.ReadU32(c.S0);
             c.A0 = c.SP + 32u;
             c.RA = 0x8002D08Cu;
             Dispatcher.Call(c, m, 0x80068734u);
@@ -717,7 +717,7 @@ namespace Recompiled
             c.A1 += 27783;
             c.RA = 0x8002D0D8u;
             Dispatcher.Call(c, m, 0x8008D020u);
-            c.V0 = m.ReadU32((uint)(c.S0));
+            c.V0 = m.ReadU32(c.S0);
             // The complement is zero only for 0xFFFFFFFF, so that value suppresses just the second
             // line, while the first has already been drawn.
             c.V0 = ~((0u | c.V0));

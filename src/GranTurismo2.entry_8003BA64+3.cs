@@ -16,15 +16,15 @@ public static unsafe partial class GranTurismo2
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static void entry_8003BA64(CpuContext c, IMemory m) {
 		c.SP = c.SP - 96u;
-		m.WriteU32(c.SP + 88u, (uint)c.RA);
-		m.WriteU32(c.SP + 84u, (uint)c.S7);
-		m.WriteU32(c.SP + 80u, (uint)c.S6);
-		m.WriteU32(c.SP + 76u, (uint)c.S5);
-		m.WriteU32(c.SP + 72u, (uint)c.S4);
-		m.WriteU32(c.SP + 68u, (uint)c.S3);
-		m.WriteU32(c.SP + 64u, (uint)c.S2);
-		m.WriteU32(c.SP + 60u, (uint)c.S1);
-		m.WriteU32(c.SP + 56u, (uint)c.S0);
+		m.WriteU32(c.SP + 88u, c.RA);
+		m.WriteU32(c.SP + 84u, c.S7);
+		m.WriteU32(c.SP + 80u, c.S6);
+		m.WriteU32(c.SP + 76u, c.S5);
+		m.WriteU32(c.SP + 72u, c.S4);
+		m.WriteU32(c.SP + 68u, c.S3);
+		m.WriteU32(c.SP + 64u, c.S2);
+		m.WriteU32(c.SP + 60u, c.S1);
+		m.WriteU32(c.SP + 56u, c.S0);
 		c.RA = (uint)0x8003BA90;
 		Dispatch.Dispatcher.Call(c, m, 0x8003B7B8);
 		c.S3 = (uint)0x0;
@@ -43,7 +43,7 @@ public static unsafe partial class GranTurismo2
 		c.S1 = c.V0 - 31088;
 		// loop
 		while(true) {
-			c.V0 = (uint)( (int)(uint)c.S3 < (int)(uint)0x4 ? 1 : 0 );
+			c.V0 = (uint)( (int)c.S3 < (int)(uint)0x4 ? 1 : 0 );
 			if(c.V0 == 0) {
 				// V0 must still hold 0x801D0000 on exit, because the code after the loop derives
 				// A3 from it.
@@ -104,7 +104,7 @@ public static unsafe partial class GranTurismo2
 			c.V0 = (uint)m.ReadU8((uint)(int)c.S0 + 0);
 			c.V1 = c.V1 | 16384;
 			if(c.V0 != 0) {
-				if((uint)c.V1 == (uint)0x80000000 && (uint)c.V0 == uint.MaxValue)
+				if(c.V1 == (uint)0x80000000 && c.V0 == uint.MaxValue)
 				{
 					c.LO = (uint)0x80000000;
 					c.HI = (uint)0x0;
@@ -217,7 +217,7 @@ public static unsafe partial class GranTurismo2
 		c.A1 = c.V0 - 31088;
 		// loop
 		while(true) {
-			c.V0 = (uint)( (int)(uint)c.S3 < (int)(uint)0x4 ? 1 : 0 );
+			c.V0 = (uint)( (int)c.S3 < (int)(uint)0x4 ? 1 : 0 );
 			if(c.V0 == 0) {
 				c.A0 = c.S3 + c.A3;
 				break;
@@ -225,7 +225,7 @@ public static unsafe partial class GranTurismo2
 			c.A0 = c.S3 + c.A3;
 			// Zero or anything above 100 is read as 100, so the percentage is always 1 to 100. At
 			// 75 the field at +38 gets 3072.
-			c.V1 = (uint)m.ReadU8((uint)c.A0 + 12);
+			c.V1 = (uint)m.ReadU8(c.A0 + 12);
 			if(c.V1 != 0) {
 				c.V0 = (uint)( (int)c.V1 < (int)101 ? 1 : 0 );
 			} else {
@@ -247,9 +247,9 @@ public static unsafe partial class GranTurismo2
 			c.T7 = c.HI;
 			c.V0 = (uint)( (int)c.T7 >> 5 );
 			c.V0 = c.V0 - c.V1;
-			m.WriteU16((uint)c.A1 + 38, (ushort)c.V0);
+			m.WriteU16(c.A1 + 38, (ushort)c.V0);
 			// The same 1-to-100 clamp applies here, so the divide below never meets zero.
-			c.A0 = (uint)m.ReadU8((uint)c.A0 + 16);
+			c.A0 = (uint)m.ReadU8(c.A0 + 16);
 			if(c.A0 != 0) {
 				c.V0 = (uint)( (int)c.A0 < (int)101 ? 1 : 0 );
 			} else {
@@ -263,14 +263,14 @@ public static unsafe partial class GranTurismo2
 			// Field +0 from the first loop is multiplied by 100 and divided by the clamped
 			// percentage. 4096 at 50 becomes 8192, and at 100 it stays unchanged. The result is
 			// truncated to 16 bits.
-			c.V1 = (uint)(int)(short)m.ReadU16((uint)c.A1 + 0);
+			c.V1 = (uint)(int)(short)m.ReadU16(c.A1 + 0);
 			c.V0 = c.V1 << 1;
 			c.V0 = c.V0 + c.V1;
 			c.V0 = c.V0 << 3;
 			c.V0 = c.V0 + c.V1;
 			c.V0 = c.V0 << 2;
-			if((uint)c.A0 != 0) {
-				if((uint)c.V0 == (uint)0x80000000 && (uint)c.A0 == uint.MaxValue)
+			if(c.A0 != 0) {
+				if(c.V0 == (uint)0x80000000 && c.A0 == uint.MaxValue)
 				{
 					c.LO = (uint)0x80000000;
 					c.HI = (uint)0x0;
@@ -282,7 +282,7 @@ public static unsafe partial class GranTurismo2
 			}
 			c.V0 = c.LO;
 			c.S3 = c.S3 + 1;
-			m.WriteU16((uint)c.A1 + 0, (ushort)c.V0);
+			m.WriteU16(c.A1 + 0, (ushort)c.V0);
 			c.A1 = c.A1 + 40;
 			Interrupts.Irq.Poll(c, m);
 		}
@@ -412,7 +412,7 @@ public static unsafe partial class GranTurismo2
 		c.T6 = (uint)0x80040000;
 		c.T5 = c.T6 + 28372;
 		c.V0 = (uint)0x801D0000;
-		c.A3 = m.ReadU32((uint)c.V0 - 31376);
+		c.A3 = m.ReadU32(c.V0 - 31376);
 		// 409600 is divided by the byte times the word at 0x801D0000-31376. A zero product skips
 		// the divide, and LO stays the product's low word, 0.
 		c.A0 = (uint)0x60000;
@@ -435,17 +435,17 @@ public static unsafe partial class GranTurismo2
 			// Two passes write index 0 and 1 of six tables spaced 4 bytes apart, so their
 			// halfwords interleave. The source bytes at +28372..+28377 do not advance, so both
 			// indices get the same values.
-			c.V0 = (uint)( (int)(uint)c.S3 < (int)(uint)0x2 ? 1 : 0 );
+			c.V0 = (uint)( (int)c.S3 < (int)(uint)0x2 ? 1 : 0 );
 			if(c.V0 == 0) {
 				break;
 			}
-			c.V0 = (uint)m.ReadU8((uint)c.T6 + 28372);
+			c.V0 = (uint)m.ReadU8(c.T6 + 28372);
 			long @do = (long)(int)c.V0 * (long)(int)c.A3;
 			c.LO = (uint)@do;
 			c.HI = (uint)((ulong)@do >> 32);
 			c.V1 = c.LO;
-			if((uint)c.V1 != 0) {
-				if((uint)c.A0 == (uint)0x80000000 && (uint)c.V1 == uint.MaxValue)
+			if(c.V1 != 0) {
+				if(c.A0 == (uint)0x80000000 && c.V1 == uint.MaxValue)
 				{
 					c.LO = (uint)0x80000000;
 					c.HI = (uint)0x0;
@@ -456,14 +456,14 @@ public static unsafe partial class GranTurismo2
 				}
 			}
 			c.V0 = c.LO;
-			m.WriteU16((uint)c.A1 + 0, (ushort)c.V0);
-			c.V0 = (uint)m.ReadU8((uint)c.T5 + 1);
+			m.WriteU16(c.A1 + 0, (ushort)c.V0);
+			c.V0 = (uint)m.ReadU8(c.T5 + 1);
 			long id = (long)(int)c.V0 * (long)(int)c.A3;
 			c.LO = (uint)id;
 			c.HI = (uint)((ulong)id >> 32);
 			c.V1 = c.LO;
-			if((uint)c.V1 != 0) {
-				if((uint)c.A0 == (uint)0x80000000 && (uint)c.V1 == uint.MaxValue)
+			if(c.V1 != 0) {
+				if(c.A0 == (uint)0x80000000 && c.V1 == uint.MaxValue)
 				{
 					c.LO = (uint)0x80000000;
 					c.HI = (uint)0x0;
@@ -474,14 +474,14 @@ public static unsafe partial class GranTurismo2
 				}
 			}
 			c.V0 = c.LO;
-			m.WriteU16((uint)c.A2 + 0, (ushort)c.V0);
-			c.V0 = (uint)m.ReadU8((uint)c.T5 + 2);
+			m.WriteU16(c.A2 + 0, (ushort)c.V0);
+			c.V0 = (uint)m.ReadU8(c.T5 + 2);
 			long @if = (long)(int)c.V0 * (long)(int)c.A3;
 			c.LO = (uint)@if;
 			c.HI = (uint)((ulong)@if >> 32);
 			c.V1 = c.LO;
-			if((uint)c.V1 != 0) {
-				if((uint)c.A0 == (uint)0x80000000 && (uint)c.V1 == uint.MaxValue)
+			if(c.V1 != 0) {
+				if(c.A0 == (uint)0x80000000 && c.V1 == uint.MaxValue)
 				{
 					c.LO = (uint)0x80000000;
 					c.HI = (uint)0x0;
@@ -492,14 +492,14 @@ public static unsafe partial class GranTurismo2
 				}
 			}
 			c.V0 = c.LO;
-			m.WriteU16((uint)c.T0 + 0, (ushort)c.V0);
-			c.V0 = (uint)m.ReadU8((uint)c.T5 + 3);
+			m.WriteU16(c.T0 + 0, (ushort)c.V0);
+			c.V0 = (uint)m.ReadU8(c.T5 + 3);
 			long @in = (long)(int)c.V0 * (long)(int)c.A3;
 			c.LO = (uint)@in;
 			c.HI = (uint)((ulong)@in >> 32);
 			c.V1 = c.LO;
-			if((uint)c.V1 != 0) {
-				if((uint)c.A0 == (uint)0x80000000 && (uint)c.V1 == uint.MaxValue)
+			if(c.V1 != 0) {
+				if(c.A0 == (uint)0x80000000 && c.V1 == uint.MaxValue)
 				{
 					c.LO = (uint)0x80000000;
 					c.HI = (uint)0x0;
@@ -510,14 +510,14 @@ public static unsafe partial class GranTurismo2
 				}
 			}
 			c.V0 = c.LO;
-			m.WriteU16((uint)c.T1 + 0, (ushort)c.V0);
-			c.V0 = (uint)m.ReadU8((uint)c.T5 + 4);
+			m.WriteU16(c.T1 + 0, (ushort)c.V0);
+			c.V0 = (uint)m.ReadU8(c.T5 + 4);
 			long @is = (long)(int)c.V0 * (long)(int)c.A3;
 			c.LO = (uint)@is;
 			c.HI = (uint)((ulong)@is >> 32);
 			c.V1 = c.LO;
-			if((uint)c.V1 != 0) {
-				if((uint)c.A0 == (uint)0x80000000 && (uint)c.V1 == uint.MaxValue)
+			if(c.V1 != 0) {
+				if(c.A0 == (uint)0x80000000 && c.V1 == uint.MaxValue)
 				{
 					c.LO = (uint)0x80000000;
 					c.HI = (uint)0x0;
@@ -528,14 +528,14 @@ public static unsafe partial class GranTurismo2
 				}
 			}
 			c.V0 = c.LO;
-			m.WriteU16((uint)c.T2 + 0, (ushort)c.V0);
-			c.V0 = (uint)m.ReadU8((uint)c.T5 + 5);
+			m.WriteU16(c.T2 + 0, (ushort)c.V0);
+			c.V0 = (uint)m.ReadU8(c.T5 + 5);
 			long ms = (long)(int)c.V0 * (long)(int)c.A3;
 			c.LO = (uint)ms;
 			c.HI = (uint)((ulong)ms >> 32);
 			c.V1 = c.LO;
-			if((uint)c.V1 != 0) {
-				if((uint)c.A0 == (uint)0x80000000 && (uint)c.V1 == uint.MaxValue)
+			if(c.V1 != 0) {
+				if(c.A0 == (uint)0x80000000 && c.V1 == uint.MaxValue)
 				{
 					c.LO = (uint)0x80000000;
 					c.HI = (uint)0x0;
@@ -546,38 +546,38 @@ public static unsafe partial class GranTurismo2
 				}
 			}
 			c.V0 = c.LO;
-			m.WriteU16((uint)c.T3 + 0, (ushort)c.V0);
+			m.WriteU16(c.T3 + 0, (ushort)c.V0);
 			// This caps each entry at 4096, so a quotient of 8192 is stored as 4096. The test
 			// reads the stored halfword as signed, so it sees the 16-bit truncated quotient.
-			c.V0 = (uint)(int)(short)m.ReadU16((uint)c.A1 + 0);
+			c.V0 = (uint)(int)(short)m.ReadU16(c.A1 + 0);
 			c.V0 = (uint)( (int)c.V0 < (int)4097 ? 1 : 0 );
 			if(c.V0 == 0) {
-				m.WriteU16((uint)c.A1 + 0, (ushort)c.T4);
+				m.WriteU16(c.A1 + 0, (ushort)c.T4);
 			}
-			c.V0 = (uint)(int)(short)m.ReadU16((uint)c.A2 + 0);
+			c.V0 = (uint)(int)(short)m.ReadU16(c.A2 + 0);
 			c.V0 = (uint)( (int)c.V0 < (int)4097 ? 1 : 0 );
 			if(c.V0 == 0) {
-				m.WriteU16((uint)c.A2 + 0, (ushort)c.T4);
+				m.WriteU16(c.A2 + 0, (ushort)c.T4);
 			}
-			c.V0 = (uint)(int)(short)m.ReadU16((uint)c.T0 + 0);
+			c.V0 = (uint)(int)(short)m.ReadU16(c.T0 + 0);
 			c.V0 = (uint)( (int)c.V0 < (int)4097 ? 1 : 0 );
 			if(c.V0 == 0) {
-				m.WriteU16((uint)c.T0 + 0, (ushort)c.T4);
+				m.WriteU16(c.T0 + 0, (ushort)c.T4);
 			}
-			c.V0 = (uint)(int)(short)m.ReadU16((uint)c.T1 + 0);
+			c.V0 = (uint)(int)(short)m.ReadU16(c.T1 + 0);
 			c.V0 = (uint)( (int)c.V0 < (int)4097 ? 1 : 0 );
 			if(c.V0 == 0) {
-				m.WriteU16((uint)c.T1 + 0, (ushort)c.T4);
+				m.WriteU16(c.T1 + 0, (ushort)c.T4);
 			}
-			c.V0 = (uint)(int)(short)m.ReadU16((uint)c.T2 + 0);
+			c.V0 = (uint)(int)(short)m.ReadU16(c.T2 + 0);
 			c.V0 = (uint)( (int)c.V0 < (int)4097 ? 1 : 0 );
 			if(c.V0 == 0) {
-				m.WriteU16((uint)c.T2 + 0, (ushort)c.T4);
+				m.WriteU16(c.T2 + 0, (ushort)c.T4);
 			}
-			c.V0 = (uint)(int)(short)m.ReadU16((uint)c.T3 + 0);
+			c.V0 = (uint)(int)(short)m.ReadU16(c.T3 + 0);
 			c.V0 = (uint)( (int)c.V0 < (int)4097 ? 1 : 0 );
 			if(c.V0 == 0) {
-				m.WriteU16((uint)c.T3 + 0, (ushort)c.T4);
+				m.WriteU16(c.T3 + 0, (ushort)c.T4);
 			}
 			c.T3 = c.T3 + 2;
 			c.T2 = c.T2 + 2;
@@ -608,9 +608,9 @@ public static unsafe partial class GranTurismo2
 		c.V0 = c.V0 - 26400;
 		c.V1 = (uint)0xBF7C;
 		c.V0 = c.V0 + c.V1;
-		m.WriteU32(c.SP + 20, (uint)c.RA);
-		m.WriteU32(c.SP + 16, (uint)c.S0);
-		c.V1 = (uint)m.ReadU8((uint)c.V0 + 10);
+		m.WriteU32(c.SP + 20, c.RA);
+		m.WriteU32(c.SP + 16, c.S0);
+		c.V1 = (uint)m.ReadU8(c.V0 + 10);
 		// The state byte indexes a 13-entry table of word addresses. A value of 13 or more skips
 		// the table with A0 and S0 both 0.
 		c.V0 = (uint)( c.V1 < 13 ? 1 : 0 );
@@ -622,7 +622,7 @@ public static unsafe partial class GranTurismo2
 			c.V0 = c.V0 + 27740;
 			c.V1 = c.V1 << 2;
 			c.V1 = c.V1 + c.V0;
-			c.V0 = (uint)m.ReadU32((uint)c.V1);
+			c.V0 = (uint)m.ReadU32(c.V1);
 			switch(c.V0) {
 				case 0x8003C180:
 					c.A0 = (uint)0x1;
@@ -636,13 +636,13 @@ public static unsafe partial class GranTurismo2
 					c.S0 = c.S0 - 26400;
 					c.V0 = (uint)0xBF7C;
 					c.S0 = c.S0 + c.V0;
-					c.A0 = (uint)(int)(sbyte)m.ReadU8((uint)c.S0 + 7);
+					c.A0 = (uint)(int)(sbyte)m.ReadU8(c.S0 + 7);
 					c.RA = (uint)0x8003C1A8;
 					Dispatch.Dispatcher.Call(c, m, 0x8003B73C);
-					c.A0 = (uint)c.V0;
+					c.A0 = c.V0;
 					// S0 is still the record base for this read and only then becomes the byte at
 					// +3.
-					c.S0 = (uint)m.ReadU8((uint)c.S0 + 3);
+					c.S0 = (uint)m.ReadU8(c.S0 + 3);
 					break;
 				case 0x8003C1B0:
 					break;
@@ -650,7 +650,7 @@ public static unsafe partial class GranTurismo2
 					// A table word other than the four handled here hands control to that address
 					// for good. This method returns without restoring RA, S0 or SP, so the target
 					// must finish the shared steps and pop the 24-byte frame.
-					Dispatch.Dispatcher.Call(c, m, (uint)c.V0);
+					Dispatch.Dispatcher.Call(c, m, c.V0);
 					return;
 			}
 		}
@@ -660,7 +660,7 @@ public static unsafe partial class GranTurismo2
 		// this step. The byte read in the third case is zero-extended, so that case always takes
 		// it, as do states outside the table (S0 = 0).
 		if((int)c.S0 >= 0) {
-			c.A0 = (uint)c.S0;
+			c.A0 = c.S0;
 			c.RA = (uint)0x8003C1C8;
 			Dispatch.Dispatcher.Call(c, m, 0x8003B69C);
 		}
@@ -693,7 +693,7 @@ public static unsafe partial class GranTurismo2
 		c.RA = (uint)0x8003C1B8;
 		Dispatch.Dispatcher.Call(c, m, 0x80041E4C);
 		if((int)c.S0 >= 0) {
-			c.A0 = (uint)c.S0;
+			c.A0 = c.S0;
 			c.RA = (uint)0x8003C1C8;
 			Dispatch.Dispatcher.Call(c, m, 0x8003B69C);
 		}
@@ -724,7 +724,7 @@ public static unsafe partial class GranTurismo2
 		c.RA = (uint)0x8003C1B8;
 		Dispatch.Dispatcher.Call(c, m, 0x80041E4C);
 		if((int)c.S0 >= 0) {
-			c.A0 = (uint)c.S0;
+			c.A0 = c.S0;
 			c.RA = (uint)0x8003C1C8;
 			Dispatch.Dispatcher.Call(c, m, 0x8003B69C);
 		}

@@ -573,7 +573,7 @@ namespace Recompiled {
                 c.HI = (uint)(product >> 32);
                 c.A3 = m.ReadU8((uint)(c.T0 + 0x6FA));
                 c.A2 = c.T1;
-                c.T2 = (uint)c.LO;
+                c.T2 = c.LO;
                 c.A1 = c.T2 - 1u;
                 c.RA = 0x8003D448;
                 Dispatcher.Call(c, m, 2147570960u);

@@ -46,7 +46,7 @@ public static partial class GranTurismo2
                         c.HI = (uint)(product >> 32);
                         if (c.V0 == 0u) break;
 
-                        c.V1 = m.ReadU8((uint)c.T5);
+                        c.V1 = m.ReadU8(c.T5);
                         c.V0 = (uint)((int)c.V1 < 2 ? 1 : 0);
                         bool skip;
                         // The byte at +880 is read from the same address on every pass. A value of

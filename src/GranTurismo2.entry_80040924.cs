@@ -115,19 +115,19 @@ namespace Recompiled
                         (c.V0) = (uint)((c.V1) << (0x10));
                     }
                     (c.V0) = (uint)(((int)((c.V0)) >> (int)((byte)(0x10))));
-                    (c.V0) = (uint)( ((int)((uint)(c.V0))) < ((int)(c.A1)) ? 1 : 0);
+                    (c.V0) = (uint)( ((int)(c.V0)) < ((int)(c.A1)) ? 1 : 0);
                     // The smaller entry, compared signed with ties going to the first, becomes A0.
                     // If the second entry is smaller, S6 is car j, S7 is car i and the code index
                     // is 5*j + i - 1. Otherwise S6 is car i, S7 is car j and the index is 5*i + j.
                     // S6 is therefore always the car whose row supplied the chosen entry.
                     if(((c.V0) != ((uint)(0x0))))
                     {
-                        (c.A0) = (uint)(c.V1);
+                        (c.A0) = c.V1;
                     }
                     else
                     {
-                        (c.A0) = (uint)(c.V1);
-                        (c.A0) = (uint)(c.A2);
+                        (c.A0) = c.V1;
+                        (c.A0) = c.A2;
                         (c.V0) = (uint)(0x801d0000);
                         (c.V0) = (uint)((c.V0) - (0x7990));
                         (c.T9) = (uint)(m.ReadU32((uint)((c.SP) + (0x5c))));
@@ -178,11 +178,11 @@ namespace Recompiled
                     // other code skips both writes.
                     if(((ulong)(c.A1)) == ((ulong)(c.V0)))
                     {
-                        (c.V0) = (uint)( ((int)((uint)(c.A1))) < ((int)((uint)(0x2))) ? 1 : 0);
+                        (c.V0) = (uint)( ((int)(c.A1)) < ((int)((uint)(0x2))) ? 1 : 0);
                     }
                     else
                     {
-                        (c.V0) = (uint)( ((int)((uint)(c.A1))) < ((int)((uint)(0x2))) ? 1 : 0);
+                        (c.V0) = (uint)( ((int)(c.A1)) < ((int)((uint)(0x2))) ? 1 : 0);
                         if(((c.V0) == ((uint)(0x0))))
                         {
                             (c.V0) = (uint)(0x2);
@@ -262,15 +262,15 @@ namespace Recompiled
                         (c.RA) = (uint)(0x80040b78);
                         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, ((uint)(0x80075a5c)));
                         (c.S5) = (uint)((c.S5) - (c.V0));
-                        (c.V0) = (uint)( ((int)((uint)(c.S1))) < ((int)((uint)(0x3))) ? 1 : 0);
+                        (c.V0) = (uint)( ((int)(c.S1)) < ((int)((uint)(0x3))) ? 1 : 0);
                         if(((c.V0) == ((uint)(0x0))))
                         {
                             break;
                         }
-                        (c.T4) = (uint)(c.S2);
+                        (c.T4) = c.S2;
                         RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
                     }
-                    (c.T4) = (uint)(c.S2);
+                    (c.T4) = c.S2;
                     (c.T5) = (uint)(((int)((c.S2)) >> (int)((byte)(0x1f))));
                     (c.V0) = (uint)(System.Convert.ToUInt16((ushort)(m.ReadU16((uint)((c.S6) + (0x766))))));
                     (c.V0) = (uint)((c.V0) << (0x10));
@@ -289,29 +289,29 @@ namespace Recompiled
                     (c.T2) = (uint)(System.Convert.ToUInt16((ushort)(m.ReadU16((uint)((c.S7) + (0x766))))));
                     (c.T2) = (uint)((c.T2) << (0x10));
                     (c.T7) = (uint)(((int)((c.T2)) >> (int)((byte)(0x10))));
-                    (c.A1) = (uint)(c.HI);
-                    (c.A0) = (uint)(c.LO);
+                    (c.A1) = c.HI;
+                    (c.A0) = c.LO;
                     (c.V0) = (uint)((c.T7));
                     (c.V1) = (uint)(((int)((c.T2)) >> (int)((byte)(0x1f))));
                     ulong unsignedProduct1 = (ulong)(c.T0) * (ulong)(c.V0);
                     c.LO = (uint)(unsignedProduct1);
                     c.HI = (uint)(unsignedProduct1 >> 32);
-                    (c.T3) = (uint)(c.HI);
-                    (c.T2) = (uint)(c.LO);
+                    (c.T3) = c.HI;
+                    (c.T2) = c.LO;
                     // Only the LO of these cross products is used, since their HI lies beyond 64
                     // bits.
                     long signedProduct0 = (long)(int)(c.T4) * (long)(int)(c.A3);
                     c.LO = (uint)(signedProduct0);
                     c.HI = (uint)(signedProduct0 >> 32);
-                    (c.S0) = (uint)(c.LO);
+                    (c.S0) = c.LO;
                     long signedProduct1 = (long)(int)(c.A2) * (long)(int)(c.T5);
                     c.LO = (uint)(signedProduct1);
                     c.HI = (uint)(signedProduct1 >> 32);
-                    (c.T4) = (uint)(c.LO);
+                    (c.T4) = c.LO;
                     long signedProduct2 = (long)(int)(c.T0) * (long)(int)(c.V1);
                     c.LO = (uint)(signedProduct2);
                     c.HI = (uint)(signedProduct2 >> 32);
-                    (c.T5) = (uint)(c.LO);
+                    (c.T5) = c.LO;
                     // This LO is read only later, at T0 = LO, so no multiply may be placed between
                     // here and that read.
                     long signedProduct3 = (long)(int)(c.V0) * (long)(int)(c.T1);
@@ -326,7 +326,7 @@ namespace Recompiled
                     (c.A1) = (uint)((c.A1) + (c.S0));
                     (c.A1) = (uint)((c.A1) + (c.T4));
                     (c.T3) = (uint)((c.T3) + (c.T5));
-                    (c.T0) = (uint)(c.LO);
+                    (c.T0) = c.LO;
                     (c.T3) = (uint)((c.T3) + (c.T0));
                     (c.A0) = (uint)((c.A0) + (c.T2));
                     (c.V0) = (uint)( ((uint)((c.A0))) < ((uint)((c.T2))) ? 1 : 0);
@@ -348,7 +348,7 @@ namespace Recompiled
                         (c.RA) = (uint)(0x80040c70);
                         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, ((uint)(0x80075a5c)));
                         m.WriteU32((uint)((c.S3) + (0x0)), ((c.V0)));
-                        (c.V0) = (uint)( ((int)((uint)(c.S1))) < ((int)((uint)(0x3))) ? 1 : 0);
+                        (c.V0) = (uint)( ((int)(c.S1)) < ((int)((uint)(0x3))) ? 1 : 0);
                         if(((c.V0) == ((uint)(0x0))))
                         {
                             break;
@@ -397,7 +397,7 @@ namespace Recompiled
                     // gains, so each summed word of the pair is unchanged modulo 2^32.
                     while(true)
                     {
-                        (c.V0) = (uint)( ((int)((uint)(c.S1))) < ((int)((uint)(0x3))) ? 1 : 0);
+                        (c.V0) = (uint)( ((int)(c.S1)) < ((int)((uint)(0x3))) ? 1 : 0);
                         if(((c.V0) == ((uint)(0x0))))
                         {
                             (c.S5) = (uint)(0x801d0000);
@@ -455,7 +455,7 @@ namespace Recompiled
                         (c.S3) = (uint)((c.S3) + (0x2));
                         (c.V1) = (uint)((c.V1) + (c.V0));
                         m.WriteU16((uint)((c.S0) + (0x0)), System.Convert.ToUInt16((ushort)((c.V1))));
-                        (c.V0) = (uint)( ((int)((uint)(c.S1))) < ((int)((uint)(0x3))) ? 1 : 0);
+                        (c.V0) = (uint)( ((int)(c.S1)) < ((int)((uint)(0x3))) ? 1 : 0);
                         if(((c.V0) == ((uint)(0x0))))
                         {
                             break;
@@ -472,7 +472,7 @@ namespace Recompiled
                     // receives their addresses.
                     while(true)
                     {
-                        (c.V0) = (uint)( ((int)((uint)(c.S1))) < ((int)((uint)(0x3))) ? 1 : 0);
+                        (c.V0) = (uint)( ((int)(c.S1)) < ((int)((uint)(0x3))) ? 1 : 0);
                         if(((c.V0) == ((uint)(0x0))))
                         {
                             (c.S1) = (uint)((c.S1) + (0x1));
@@ -536,7 +536,7 @@ namespace Recompiled
                             (c.S1) = (uint)((c.S1) + (0x1));
                             (c.V1) = (uint)((c.V1) + (c.V0));
                             m.WriteU32((uint)((c.S0) + (0x65c)), ((c.V1)));
-                            (c.V0) = (uint)( ((int)((uint)(c.S1))) < ((int)((uint)(0x3))) ? 1 : 0);
+                            (c.V0) = (uint)( ((int)(c.S1)) < ((int)((uint)(0x3))) ? 1 : 0);
                             if(((c.V0) == ((uint)(0x0))))
                             {
                                 break;
@@ -569,7 +569,7 @@ namespace Recompiled
                         (c.S1) = (uint)((c.S1) + (0x1));
                         (c.V1) = (uint)((c.V1) - (c.V0));
                         m.WriteU32((uint)((c.S0) + (0x65c)), ((c.V1)));
-                        (c.V0) = (uint)( ((int)((uint)(c.S1))) < ((int)((uint)(0x3))) ? 1 : 0);
+                        (c.V0) = (uint)( ((int)(c.S1)) < ((int)((uint)(0x3))) ? 1 : 0);
                         if(((c.V0) == ((uint)(0x0))))
                         {
                             break;

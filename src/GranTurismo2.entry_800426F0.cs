@@ -65,7 +65,7 @@ namespace Recompiled
             c.S0 = c.V0;
             // Both branches load the same constant. Only the negative branch also takes the
             // absolute value.
-            if ((int)(uint)c.S0 >= (int)0)
+            if ((int)c.S0 >= (int)0)
             {
                 c.V1 = (uint)0x55550000;
             }
@@ -78,8 +78,8 @@ namespace Recompiled
             // Multiply-high by 0x55555556 divides by 3. Subtracting the sign word rounds toward
             // zero, so S0 = |r| * 2 / 3.
             c.V0 = c.S0 << 1;
-            c.LO = (uint)((int)(uint)c.V0 * (int)c.V1);
-            c.HI = (uint)(((long)(int)(uint)c.V0 * (long)(int)c.V1) >> 32);
+            c.LO = (uint)((int)c.V0 * (int)c.V1);
+            c.HI = (uint)(((long)(int)c.V0 * (long)(int)c.V1) >> 32);
             c.V0 = (uint)((int)c.V0 >> 31);
             c.T1 = c.HI;
             c.S0 = (uint)((int)c.T1 - (int)c.V0);
@@ -108,7 +108,7 @@ namespace Recompiled
             c.A1 = c.V0;
             // The second result gets the same 1365 cap, so the sum written to 0x18 is at most
             // 2730.
-            c.V0 = (uint)((int)(uint)c.A1 < (int)(uint)0x00000556 ? 1 : 0);
+            c.V0 = (uint)((int)c.A1 < (int)(uint)0x00000556 ? 1 : 0);
             if (c.V0 != (uint)0)
             {
                 c.V0 = (uint)0x801D0000;
@@ -183,7 +183,7 @@ namespace Recompiled
             {
                 c.V0 = c.V0 << 3;
                 c.V0 = c.V0 + (uint)0x00000400;
-                m.WriteU32((uint)(c.SP + (int)0x24), (uint)c.V0);
+                m.WriteU32((uint)(c.SP + (int)0x24), c.V0);
             }
             m.WriteU32((uint)(c.SP + (int)0x10), (uint)0);
             c.V0 = (uint)0x80090000;
@@ -219,7 +219,7 @@ namespace Recompiled
                     // Only positive values count. Each one is divided by 12 and capped at 0x1000
                     // before it is added to the 0x1C total.
                     c.A0 = m.ReadU32(c.S1 + (int)0x0000004C);
-                    if ((int)(uint)c.A0 <= (int)0)
+                    if ((int)c.A0 <= (int)0)
                     {
                         c.V0 = (uint)0x2AAA0000;
                     }
@@ -240,7 +240,7 @@ namespace Recompiled
                         }
                         c.T2 = m.ReadU32(c.SP + (int)0x1C);
                         c.T2 = c.T2 + c.V1;
-                        m.WriteU32((uint)(c.SP + (int)0x1C), (uint)c.T2);
+                        m.WriteU32((uint)(c.SP + (int)0x1C), c.T2);
                     }
                     c.T1 = m.ReadU32(c.SP + (int)0x10);
                     // Only voices 0 and 1 whose type byte (0x14) is 1 feed the 0x20 accumulator.
@@ -258,12 +258,12 @@ namespace Recompiled
                             // Adding 7 to a negative value before >> 3 makes this a /8 that rounds
                             // toward zero. The +63 before >> 6 does the same for /64.
                             c.A0 = m.ReadU32(c.S1 + (int)0x00000008);
-                            if ((int)(uint)c.A0 < (int)0)
+                            if ((int)c.A0 < (int)0)
                             {
                                 c.A0 = c.A0 + (uint)0x00000007;
                             }
                             c.A1 = m.ReadU32(c.S6 + (int)0x000006A4);
-                            if ((int)(uint)c.A1 >= (int)0)
+                            if ((int)c.A1 >= (int)0)
                             {
                                 c.A0 = (uint)((int)c.A0 >> 3);
                             }
@@ -278,7 +278,7 @@ namespace Recompiled
                             c.V1 = c.V0;
                             // The magnitude of the call's result is capped at 0x400 before it is
                             // added to the 0x20 total.
-                            if ((int)(uint)c.V1 >= (int)0)
+                            if ((int)c.V1 >= (int)0)
                             {
                                 c.V0 = (uint)((int)c.V1 < (int)(uint)0x00000401 ? 1 : 0);
                             }
@@ -294,7 +294,7 @@ namespace Recompiled
                             }
                             c.T2 = m.ReadU32(c.SP + (int)0x20);
                             c.T2 = c.T2 + c.V1;
-                            m.WriteU32((uint)(c.SP + (int)0x20), (uint)c.T2);
+                            m.WriteU32((uint)(c.SP + (int)0x20), c.T2);
                         }
                     }
                 }
@@ -321,7 +321,7 @@ namespace Recompiled
                     c.S3 = (uint)m.ReadU16(c.S1 + (int)0x00000044);
                     c.V1 = c.S3 << 16;
                     c.V0 = (uint)((int)c.V1 >> 16);
-                    if ((int)(uint)c.V0 < (int)0)
+                    if ((int)c.V0 < (int)0)
                     {
                         c.V0 = 0x00000000 - c.V0;
                         c.V0 = 0x00000000 - (uint)((int)c.V0 >> 5);
@@ -418,7 +418,7 @@ namespace Recompiled
                         bool addOffset = true;
                         // For S3 <= 0, the offset is (-S3) * byte 0x8F / 100 + byte 0x91, capped
                         // at byte 0x90.
-                        if ((int)(uint)c.A0 <= (int)0)
+                        if ((int)c.A0 <= (int)0)
                         {
                             c.V1 = (uint)0;
                             c.V1 = (uint)m.ReadU8(c.S5 + (int)0x0000008F);
@@ -546,7 +546,7 @@ namespace Recompiled
                         c.V0 = m.ReadU32(c.S1 + (int)0x00000008);
                         c.V0 = (uint)((int)c.V0 >> 5);
                         c.V1 = c.V0 - (uint)0x00000040;
-                        if ((int)(uint)c.V1 >= (int)0)
+                        if ((int)c.V1 >= (int)0)
                         {
                             c.V0 = (uint)((int)c.V1 < (int)(uint)0x00000100 ? 1 : 0);
                         }
@@ -564,7 +564,7 @@ namespace Recompiled
                         // 0x1F = |word 0x2C| >> 10 - 32, floored at 0 and capped at 255 by the
                         // store at 508.
                         c.V1 = m.ReadU32(c.S1 + (int)0x0000002C);
-                        if ((int)(uint)c.V1 >= (int)0)
+                        if ((int)c.V1 >= (int)0)
                         {
                             c.V0 = (uint)((int)c.V1 >> 10);
                         }
@@ -575,7 +575,7 @@ namespace Recompiled
                             c.V0 = (uint)((int)c.V1 >> 10);
                         }
                         c.V1 = c.V0 - (uint)0x00000020;
-                        if ((int)(uint)c.V1 >= (int)0)
+                        if ((int)c.V1 >= (int)0)
                         {
                             c.V0 = (uint)((int)c.V1 < (int)(uint)0x00000100 ? 1 : 0);
                         }
@@ -603,7 +603,7 @@ namespace Recompiled
                         c.S0 = c.S0 + (uint)0x00000800;
                         c.V0 = (uint)((int)c.S0 < (int)(uint)0x000002AB ? 1 : 0);
                     }
-                    else if ((int)(uint)c.S0 >= (int)0)
+                    else if ((int)c.S0 >= (int)0)
                     {
                         c.V0 = (uint)((int)c.S0 < (int)(uint)0x00000401 ? 1 : 0);
                         if (c.V0 != (uint)0)
@@ -639,7 +639,7 @@ namespace Recompiled
                     c.LO = (uint)((int)c.V0 * (int)c.S0);
                     c.HI = (uint)(((long)(int)c.V0 * (long)(int)c.S0) >> 32);
                     c.V0 = c.LO;
-                    if ((int)(uint)c.V0 >= (int)0)
+                    if ((int)c.V0 >= (int)0)
                     {
                         c.S0 = (uint)((int)c.V0 >> 4);
                     }
@@ -673,7 +673,7 @@ namespace Recompiled
                     if (c.A0 != c.V0)
                     {
                         c.V0 = c.S4 + c.S5;
-                        if ((int)(uint)c.A0 <= (int)0)
+                        if ((int)c.A0 <= (int)0)
                         {
                             c.V0 = 0x00000000 - c.A0;
                             c.V1 = (uint)m.ReadU8(c.A1 + (int)0x0000009E);
@@ -855,11 +855,11 @@ namespace Recompiled
             c.T2 = c.LO;
             c.V1 = c.T2 >> 16;
             c.V0 = c.V0 + c.V1;
-            m.WriteU32((uint)(c.S6 + (int)0x00000658), (uint)c.V0);
+            m.WriteU32((uint)(c.S6 + (int)0x00000658), c.V0);
             c.V0 = (uint)(c.A0 < c.V0 ? 1 : 0);
             if (c.V0 != (uint)0)
             {
-                m.WriteU32((uint)(c.S6 + (int)0x00000658), (uint)c.A0);
+                m.WriteU32((uint)(c.S6 + (int)0x00000658), c.A0);
             }
             // The sum of 0x1C and 0x20 is raised to at least the 0x18 value and then to the 0x24
             // floor, divided by 16, and capped at 255 into 0x762.
@@ -943,7 +943,7 @@ namespace Recompiled
                 c.V0 = c.V0 + (uint)0x00001000;
                 // S0 becomes |v - 1536| + 1536, which is never below 1536. For example, v = 4096
                 // gives 4096.
-                if ((int)(uint)c.S0 >= (int)0)
+                if ((int)c.S0 >= (int)0)
                 {
                     c.S1 = (uint)((int)c.V0 >> 7);
                 }
@@ -989,7 +989,7 @@ namespace Recompiled
                     // factor for S0.
                     c.A0 = c.V0 << 3;
                     c.V0 = c.A0 - c.V0;
-                    if ((int)(uint)c.V0 < (int)0)
+                    if ((int)c.V0 < (int)0)
                     {
                         c.V0 = c.V0 + (uint)0x00000007;
                     }

@@ -65,12 +65,12 @@ public static partial class GranTurismo2
         // calls pair 1644 with 12 and 14, and 1652 with 24 and 26, giving r1..r4. The stored
         // values are r1−r3, r1+r3, −r4−r2 and r4−r2, each truncated to 16 bits.
         c.SP = (uint)(c.SP - 40u);
-        m.WriteU32(c.SP + 20u, (uint)c.S1);
+        m.WriteU32(c.SP + 20u, c.S1);
         c.S1 = c.A0;
-        m.WriteU32(c.SP + 32u, (uint)c.RA);
-        m.WriteU32(c.SP + 28u, (uint)c.S3);
-        m.WriteU32(c.SP + 24u, (uint)c.S2);
-        m.WriteU32(c.SP + 16u, (uint)c.S0);
+        m.WriteU32(c.SP + 32u, c.RA);
+        m.WriteU32(c.SP + 28u, c.S3);
+        m.WriteU32(c.SP + 24u, c.S2);
+        m.WriteU32(c.SP + 16u, c.S0);
         c.A0 = (uint)(short)m.ReadU16(c.S1 + 1644u);
         c.A1 = (uint)(short)m.ReadU16(c.S1 + 12u);
         c.RA = 2147758540u;
@@ -118,16 +118,16 @@ public static partial class GranTurismo2
         // ones. Wheels 2 and 3 take the 26-side results, negated or kept, minus the 14-side ones.
         // Stores truncate to 16 bits.
         c.SP = (uint)(c.SP - 56u);
-        m.WriteU32(c.SP + 16u, (uint)c.S0);
+        m.WriteU32(c.SP + 16u, c.S0);
         c.S0 = c.A0;
-        m.WriteU32(c.SP + 48u, (uint)c.RA);
-        m.WriteU32(c.SP + 44u, (uint)c.S7);
-        m.WriteU32(c.SP + 40u, (uint)c.S6);
-        m.WriteU32(c.SP + 36u, (uint)c.S5);
-        m.WriteU32(c.SP + 32u, (uint)c.S4);
-        m.WriteU32(c.SP + 28u, (uint)c.S3);
-        m.WriteU32(c.SP + 24u, (uint)c.S2);
-        m.WriteU32(c.SP + 20u, (uint)c.S1);
+        m.WriteU32(c.SP + 48u, c.RA);
+        m.WriteU32(c.SP + 44u, c.S7);
+        m.WriteU32(c.SP + 40u, c.S6);
+        m.WriteU32(c.SP + 36u, c.S5);
+        m.WriteU32(c.SP + 32u, c.S4);
+        m.WriteU32(c.SP + 28u, c.S3);
+        m.WriteU32(c.SP + 24u, c.S2);
+        m.WriteU32(c.SP + 20u, c.S1);
         c.A0 = (uint)(short)m.ReadU16(c.S0 + 1640u);
         c.A1 = (uint)(short)m.ReadU16(c.S0 + 12u);
         c.RA = 2147758712u;
@@ -205,8 +205,8 @@ public static partial class GranTurismo2
     {
         // Recomputes offset 40, then 36 and 38, for one record base; both callees get the same A0.
         c.SP = (uint)(c.SP - 24u);
-        m.WriteU32(c.SP + 16u, (uint)c.S0);
-        m.WriteU32(c.SP + 20u, (uint)c.RA);
+        m.WriteU32(c.SP + 16u, c.S0);
+        m.WriteU32(c.SP + 20u, c.RA);
         c.S0 = c.A0;
         c.RA = 2147758960u;
         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2147758496u);
@@ -226,20 +226,20 @@ public static partial class GranTurismo2
         // wheel offsets, then writes one 24-byte entry per wheel (96 per car) into the fixed table
         // that 800434DC and 80043578 read.
         c.SP = (uint)(c.SP - 56u);
-        m.WriteU32(c.SP + 20u, (uint)c.S1);
+        m.WriteU32(c.SP + 20u, c.S1);
         c.S1 = c.A0;
-        m.WriteU32(c.SP + 48u, (uint)c.FP);
+        m.WriteU32(c.SP + 48u, c.FP);
         c.FP = c.A1;
-        m.WriteU32(c.SP + 36u, (uint)c.S5);
+        m.WriteU32(c.SP + 36u, c.S5);
         c.S5 = 0;
-        m.WriteU32(c.SP + 16u, (uint)c.S0);
+        m.WriteU32(c.SP + 16u, c.S0);
         c.S0 = c.S1;
-        m.WriteU32(c.SP + 52u, (uint)c.RA);
-        m.WriteU32(c.SP + 44u, (uint)c.S7);
-        m.WriteU32(c.SP + 40u, (uint)c.S6);
-        m.WriteU32(c.SP + 32u, (uint)c.S4);
-        m.WriteU32(c.SP + 28u, (uint)c.S3);
-        m.WriteU32(c.SP + 24u, (uint)c.S2);
+        m.WriteU32(c.SP + 52u, c.RA);
+        m.WriteU32(c.SP + 44u, c.S7);
+        m.WriteU32(c.SP + 40u, c.S6);
+        m.WriteU32(c.SP + 32u, c.S4);
+        m.WriteU32(c.SP + 28u, c.S3);
+        m.WriteU32(c.SP + 24u, c.S2);
         L0:
         c.V0 = (uint)((int)c.S5 < (int)c.FP ? 1 : 0);
         if(c.V0 == 0u) goto L1;
@@ -341,21 +341,21 @@ public static partial class GranTurismo2
         // first argument; A0 is not read. 80043578 later reads entry bytes 4 to 6 and the word at
         // +24.
         c.SP = (uint)(c.SP - 48u);
-        m.WriteU32(c.SP + 40u, (uint)c.S6);
+        m.WriteU32(c.SP + 40u, c.S6);
         c.S6 = c.A1;
-        m.WriteU32(c.SP + 28u, (uint)c.S3);
+        m.WriteU32(c.SP + 28u, c.S3);
         c.S3 = 0;
-        m.WriteU32(c.SP + 36u, (uint)c.S5);
+        m.WriteU32(c.SP + 36u, c.S5);
         c.S5 = (uint)(528482304U & 0xFFFF0000);
-        m.WriteU32(c.SP + 32u, (uint)c.S4);
+        m.WriteU32(c.SP + 32u, c.S4);
         c.S4 = (uint)(2148204544U & 0xFFFF0000);
-        m.WriteU32(c.SP + 24u, (uint)c.S2);
+        m.WriteU32(c.SP + 24u, c.S2);
         // S2 starts at 4, so the pointer passed is entry+4. For car 1, wheel 2 that is table + 4 +
         // 96 + 48 = +148.
         c.S2 = 4;
-        m.WriteU32(c.SP + 44u, (uint)c.RA);
-        m.WriteU32(c.SP + 20u, (uint)c.S1);
-        m.WriteU32(c.SP + 16u, (uint)c.S0);
+        m.WriteU32(c.SP + 44u, c.RA);
+        m.WriteU32(c.SP + 20u, c.S1);
+        m.WriteU32(c.SP + 16u, c.S0);
         L0:
         c.V0 = (uint)((int)c.S3 < (int)c.S6 ? 1 : 0);
         if(c.V0 == 0u) goto L4;
@@ -399,25 +399,25 @@ public static partial class GranTurismo2
         // 1787 that can fire a recovery.
         c.SP = (uint)(c.SP - 80u);
         c.A3 = 528482304u;
-        m.WriteU32(c.SP + 76u, (uint)c.RA);
-        m.WriteU32(c.SP + 72u, (uint)c.FP);
-        m.WriteU32(c.SP + 68u, (uint)c.S7);
-        m.WriteU32(c.SP + 64u, (uint)c.S6);
-        m.WriteU32(c.SP + 60u, (uint)c.S5);
-        m.WriteU32(c.SP + 56u, (uint)c.S4);
-        m.WriteU32(c.SP + 52u, (uint)c.S3);
-        m.WriteU32(c.SP + 48u, (uint)c.S2);
-        m.WriteU32(c.SP + 44u, (uint)c.S1);
-        m.WriteU32(c.SP + 40u, (uint)c.S0);
+        m.WriteU32(c.SP + 76u, c.RA);
+        m.WriteU32(c.SP + 72u, c.FP);
+        m.WriteU32(c.SP + 68u, c.S7);
+        m.WriteU32(c.SP + 64u, c.S6);
+        m.WriteU32(c.SP + 60u, c.S5);
+        m.WriteU32(c.SP + 56u, c.S4);
+        m.WriteU32(c.SP + 52u, c.S3);
+        m.WriteU32(c.SP + 48u, c.S2);
+        m.WriteU32(c.SP + 44u, c.S1);
+        m.WriteU32(c.SP + 40u, c.S0);
         // A1 is kept in the caller's argument slot at SP+84, just above this 80-byte frame. It is
         // reloaded for every car because all saved registers are in use.
-        m.WriteU32(c.SP + 84u, (uint)c.A1);
+        m.WriteU32(c.SP + 84u, c.A1);
         // Locals: SP+16 is the car index, SP+28 the byte offset of this car's 96-byte table block,
         // SP+32 that block's address, and SP+36 the car record.
         m.WriteU32(c.SP + 16u, 0u);
         m.WriteU32(c.SP + 28u, 0u);
         m.WriteU32(c.SP + 32u, c.A3);
-        m.WriteU32(c.SP + 36u, (uint)c.A0);
+        m.WriteU32(c.SP + 36u, c.A0);
         L0:
         c.T0 = (uint)m.ReadU32(c.SP + 16u);
         c.A3 = (uint)m.ReadU32(c.SP + 84u);

@@ -26,10 +26,10 @@ public static partial class GranTurismo2
         c.T4 = (uint)(0x1F800000u);
         c.T5 = (uint)(c.SP + 0x18u);
         m.WriteU32(c.SP + 0x7Cu, c.S7);
-        c.S7 = (uint)(c.FP);
-        c.T2 = (uint)(c.T4);
+        c.S7 = c.FP;
+        c.T2 = c.T4;
         m.WriteU32(c.SP + 0x88u, c.A0);
-        c.T1 = (uint)(c.A0);
+        c.T1 = c.A0;
         m.WriteU32(c.SP + 0x84u, c.RA);
         m.WriteU32(c.SP + 0x78u, c.S6);
         m.WriteU32(c.SP + 0x74u, c.S5);
@@ -60,11 +60,11 @@ public static partial class GranTurismo2
             c.V0 = (uint)(0x7u);
             if (c.V1 == c.V0)
             {
-                c.T3 = (uint)(c.S0);
+                c.T3 = c.S0;
             }
             else
             {
-                c.T3 = (uint)(c.S0);
+                c.T3 = c.S0;
                 c.V1 = (uint)((short)(m.ReadU16(c.S0 + 0x6A0u)));
                 c.V0 = (uint)((short)(m.ReadU16(c.S0 + 0x67Cu)));
                 // The dividend is given 12 fraction bits before dividing. For example, [+0x6A0] =
@@ -89,10 +89,10 @@ public static partial class GranTurismo2
                         c.HI = (uint)((int)c.V1 % (int)c.V0);
                     }
                 }
-                c.V1 = (uint)(c.LO);
+                c.V1 = c.LO;
                 c.S4 = (uint)(0x0u);
                 c.S3 = (uint)(m.ReadU32(c.SP + 0x38u));
-                c.S2 = (uint)(c.S7);
+                c.S2 = c.S7;
                 m.WriteU32(c.T2 + 0x4u, c.V1);
                 // Wheels 0 and 1 share the first difference and wheels 2 and 3 the second. Each is
                 // stored twice so the loop can index one word per wheel.
@@ -104,7 +104,7 @@ public static partial class GranTurismo2
                 m.WriteU32(c.SP + 0x18u, c.V0);
                 c.A0 = (uint)((short)(m.ReadU16(c.S0 + 0x3E6u)));
                 c.V0 = (uint)((short)(m.ReadU16(c.S0 + 0x168u)));
-                c.S6 = (uint)(c.V1);
+                c.S6 = c.V1;
                 c.V0 = (uint)(c.V0 - c.A0);
                 m.WriteU32(c.SP + 0x24u, c.V0);
                 m.WriteU32(c.SP + 0x20u, c.V0);
@@ -114,10 +114,10 @@ public static partial class GranTurismo2
                     c.V0 = (uint)((int)c.S4 < 4 ? 1 : 0);
                     if (c.V0 == 0u)
                     {
-                        c.A1 = (uint)(c.S6);
+                        c.A1 = c.S6;
                         break;
                     }
-                    c.A1 = (uint)(c.S6);
+                    c.A1 = c.S6;
                     // Wheel records start at +0x460 and are 0x68 bytes long. The loop runs exactly
                     // four times.
                     c.V0 = (uint)(c.S0 + c.S1);
@@ -152,8 +152,8 @@ public static partial class GranTurismo2
                 }
                 c.T0 = (uint)(0x0u);
                 c.A3 = (uint)(0x1u);
-                c.A1 = (uint)(c.T0);
-                c.A2 = (uint)(c.S7);
+                c.A1 = c.T0;
+                c.A2 = c.S7;
                 while (true)
                 {
                     c.V0 = (uint)((int)c.A1 < 4 ? 1 : 0);
@@ -199,7 +199,7 @@ public static partial class GranTurismo2
         }
         c.FP = (uint)(0x0u);
         c.S7 = (uint)(0x1F800000u);
-        c.S5 = (uint)(c.FP);
+        c.S5 = c.FP;
         c.S4 = (uint)(m.ReadU32(c.SP + 0x88u));
         while (true)
         {
@@ -215,23 +215,23 @@ public static partial class GranTurismo2
             c.V0 = (uint)(0x7u);
             if (c.V1 == c.V0)
             {
-                c.S6 = (uint)(c.S3);
+                c.S6 = c.S3;
             }
             else
             {
-                c.S6 = (uint)(c.S3);
+                c.S6 = c.S3;
                 c.S0 = (uint)(0x0u);
-                c.S2 = (uint)(c.S5);
+                c.S2 = c.S5;
                 c.S1 = (uint)(0x460u);
                 c.V0 = (uint)((int)c.S0 < 4 ? 1 : 0);
                 while (true)
                 {
                     if (c.V0 == 0u)
                     {
-                        c.A0 = (uint)(c.S3);
+                        c.A0 = c.S3;
                         break;
                     }
-                    c.A0 = (uint)(c.S3);
+                    c.A0 = c.S3;
                     c.A1 = (uint)(c.S3 + c.S1);
                     c.V0 = (uint)((int)c.S0 >> 1);
                     c.A3 = (uint)(c.V0 << 1);
@@ -261,8 +261,8 @@ public static partial class GranTurismo2
         }
         c.FP = (uint)(0x0u);
         c.S7 = (uint)(0x1F800000u);
-        c.S6 = (uint)(c.FP);
-        c.S5 = (uint)(c.S7);
+        c.S6 = c.FP;
+        c.S5 = c.S7;
         c.S4 = (uint)(m.ReadU32(c.SP + 0x88u));
         while (true)
         {
@@ -278,11 +278,11 @@ public static partial class GranTurismo2
             c.V0 = (uint)(0x7u);
             if (c.V1 == c.V0)
             {
-                c.S0 = (uint)(c.S1);
+                c.S0 = c.S1;
             }
             else
             {
-                c.S0 = (uint)(c.S1);
+                c.S0 = c.S1;
                 c.V1 = (uint)((short)(m.ReadU16(c.S4 + 0x49Cu)));
                 c.V0 = (uint)((short)(m.ReadU16(c.S4 + 0x504u)));
                 c.V1 = (uint)(c.V1 - c.V0);
@@ -300,11 +300,11 @@ public static partial class GranTurismo2
                     c.LO = (uint)firstSquare;
                     c.HI = (uint)(firstSquare >> 32);
                     c.A0 = (uint)(m.ReadU32(c.A0 + 0x28u));
-                    c.T5 = (uint)(c.LO);
+                    c.T5 = c.LO;
                     c.A1 = (uint)((int)c.T5 >> 12);
                     c.RA = 0x80043DA0u;
                     Dispatcher.Call(c, m, 0x80075BF4u);
-                    c.S2 = (uint)(c.V0);
+                    c.S2 = c.V0;
                     goto afterFirstRoot;
                 }
                 // Squaring drops the sign, so this branch negates the result to carry the sign of
@@ -313,7 +313,7 @@ public static partial class GranTurismo2
                 c.LO = (uint)firstSquareNeg;
                 c.HI = (uint)(firstSquareNeg >> 32);
                 c.A0 = (uint)(m.ReadU32(c.A0 + 0x28u));
-                c.T5 = (uint)(c.LO);
+                c.T5 = c.LO;
                 c.A1 = (uint)((int)c.T5 >> 12);
                 c.RA = 0x80043DBCu;
                 Dispatcher.Call(c, m, 0x80075BF4u);
@@ -333,18 +333,18 @@ public static partial class GranTurismo2
                     c.LO = (uint)secondSquare;
                     c.HI = (uint)(secondSquare >> 32);
                     c.A0 = (uint)(m.ReadU32(c.A0 + 0x28u));
-                    c.T5 = (uint)(c.LO);
+                    c.T5 = c.LO;
                     c.A1 = (uint)((int)c.T5 >> 12);
                     c.RA = 0x80043DECu;
                     Dispatcher.Call(c, m, 0x80075BF4u);
-                    c.S3 = (uint)(c.V0);
+                    c.S3 = c.V0;
                     goto afterSecondRoot;
                 }
                 long secondSquareNeg = (long)(int)c.V1 * (long)(int)c.V1;
                 c.LO = (uint)secondSquareNeg;
                 c.HI = (uint)(secondSquareNeg >> 32);
                 c.A0 = (uint)(m.ReadU32(c.A0 + 0x28u));
-                c.T5 = (uint)(c.LO);
+                c.T5 = c.LO;
                 c.A1 = (uint)((int)c.T5 >> 12);
                 c.RA = 0x80043E08u;
                 Dispatcher.Call(c, m, 0x80075BF4u);
@@ -358,13 +358,13 @@ public static partial class GranTurismo2
                 c.V1 = (uint)(m.ReadU32(c.S1 + 0x72Cu));
                 c.A1 = (uint)(m.ReadU32(c.S1 + 0x734u));
                 c.A0 = (uint)((short)(m.ReadU16(c.S0 + 0x20u)));
-                c.S0 = (uint)(c.V0);
+                c.S0 = c.V0;
                 c.A1 = (uint)(c.A1 - c.V1);
                 c.RA = 0x80043E34u;
                 Dispatcher.Call(c, m, 0x8007596Cu);
                 c.T0 = (uint)(0x0u);
-                c.A2 = (uint)(c.S1);
-                c.A3 = (uint)(c.S6);
+                c.A2 = c.S1;
+                c.A3 = c.S6;
                 c.V1 = (uint)(m.ReadU32(c.A2 + 0x4A8u));
                 c.A0 = (uint)(m.ReadU32(c.A2 + 0x71Cu));
                 c.V1 = (uint)(c.V1 - c.S2);
@@ -441,7 +441,7 @@ public static partial class GranTurismo2
         c.FP = (uint)(0x0u);
         c.S7 = (uint)(0x1F800000u);
         c.T5 = (uint)(m.ReadU32(c.SP + 0x88u));
-        c.S4 = (uint)(c.S7);
+        c.S4 = c.S7;
         while (true)
         {
             // The car pointer is kept at SP+0x4C because T5 is reused for the count and is not
@@ -460,11 +460,11 @@ public static partial class GranTurismo2
             c.V1 = (uint)(m.ReadU8(c.S1 + 0x786u));
             if (c.V1 == c.V0)
             {
-                c.S6 = (uint)(c.S1);
+                c.S6 = c.S1;
             }
             else
             {
-                c.S6 = (uint)(c.S1);
+                c.S6 = c.S1;
                 c.V0 = (uint)(m.ReadU16(c.S1 + 0x78Eu));
                 // This is an unsigned 16-bit test, so only the values 0 and 1 take the normal
                 // update directly.
@@ -475,8 +475,8 @@ public static partial class GranTurismo2
                     c.A1 = (uint)(c.SP + 0x28u);
                     c.RA = 0x80043F7Cu;
                     Dispatcher.Call(c, m, 0x800357C8u);
-                    c.A0 = (uint)(c.S1);
-                    c.A1 = (uint)(c.V0);
+                    c.A0 = c.S1;
+                    c.A1 = c.V0;
                     c.RA = 0x80043F88u;
                     Dispatcher.Call(c, m, 0x80043AA4u);
                     // When 0x80043AA4 returns zero, the car falls through to the full update at
@@ -511,10 +511,10 @@ public static partial class GranTurismo2
                             c.V0 = (uint)(c.V0 + c.V1);
                             c.S0 = (uint)(m.ReadU32(c.V0 + 0x28u));
                             c.A1 = (uint)((short)(m.ReadU16(c.S1 + 0x648u)));
-                            c.A0 = (uint)(c.S0);
+                            c.A0 = c.S0;
                             c.RA = 0x80043FCCu;
                             Dispatcher.Call(c, m, 0x800450E0u);
-                            c.A1 = (uint)(c.V0);
+                            c.A1 = c.V0;
                             if (c.A1 == 0u)
                             {
                                 c.A0 = (uint)(c.S1 + 0x668u);
@@ -594,7 +594,7 @@ public static partial class GranTurismo2
                 c.A0 = (uint)(c.V0 + c.A0);
                 c.RA = 0x80044090u;
                 Dispatcher.Call(c, m, 0x8007596Cu);
-                c.S0 = (uint)(c.V0);
+                c.S0 = c.V0;
                 c.V1 = (uint)(m.ReadU32(c.S4 + 0x20u));
                 c.A0 = (uint)(m.ReadU32(c.S4 + 0x24u));
                 c.A1 = (uint)(m.ReadU32(c.S6 + 0x70u));
@@ -614,7 +614,7 @@ public static partial class GranTurismo2
                 c.A0 = (uint)(c.V0 + c.A0);
                 c.RA = 0x800440D8u;
                 Dispatcher.Call(c, m, 0x8007596Cu);
-                c.S0 = (uint)(c.V0);
+                c.S0 = c.V0;
                 c.V1 = (uint)(m.ReadU32(c.S4 + 0x30u));
                 c.A0 = (uint)(m.ReadU32(c.S4 + 0x34u));
                 c.A1 = (uint)(m.ReadU32(c.S6 + 0x70u));
@@ -708,7 +708,7 @@ public static partial class GranTurismo2
                 c.A0 = (uint)(c.V0 - c.A0);
                 c.RA = 0x800441ACu;
                 Dispatcher.Call(c, m, 0x8007596Cu);
-                c.S0 = (uint)(c.V0);
+                c.S0 = c.V0;
                 c.V1 = (uint)(m.ReadU32(c.S4 + 0x20u));
                 c.A0 = (uint)(m.ReadU32(c.S4 + 0x24u));
                 c.A1 = (uint)(m.ReadU32(c.S6 + 0x78u));
@@ -728,7 +728,7 @@ public static partial class GranTurismo2
                 c.A0 = (uint)(c.V0 - c.A0);
                 c.RA = 0x800441F4u;
                 Dispatcher.Call(c, m, 0x8007596Cu);
-                c.S0 = (uint)(c.V0);
+                c.S0 = c.V0;
                 c.V1 = (uint)(m.ReadU32(c.S4 + 0x30u));
                 c.A0 = (uint)(m.ReadU32(c.S4 + 0x34u));
                 c.A1 = (uint)(m.ReadU32(c.S6 + 0x70u));
@@ -843,10 +843,10 @@ public static partial class GranTurismo2
                 c.S3 = (uint)(0x0u);
                 c.A3 = (uint)((short)(m.ReadU16(c.S1 + 0x644u)));
                 c.V0 = (uint)((short)(m.ReadU16(c.S1 + 0x646u)));
-                c.S0 = (uint)(c.S1);
+                c.S0 = c.S1;
                 m.WriteU32(c.SP + 0x10u, c.V0);
                 c.V0 = (uint)((short)(m.ReadU16(c.S1 + 0x648u)));
-                c.S2 = (uint)(c.S1);
+                c.S2 = c.S1;
                 m.WriteU32(c.SP + 0x14u, c.V0);
                 c.RA = 0x8004432Cu;
                 Dispatcher.Call(c, m, 0x80044EA4u);
@@ -861,15 +861,15 @@ public static partial class GranTurismo2
                 c.RA = 0x80044350u;
                 Dispatcher.Call(c, m, 0x80075A5Cu);
                 c.A1 = (uint)(m.ReadU32(c.S7 + 0x0u));
-                c.A0 = (uint)(c.V0);
+                c.A0 = c.V0;
                 c.RA = 0x8004435Cu;
                 Dispatcher.Call(c, m, 0x8007598Cu);
-                c.S5 = (uint)(c.V0);
+                c.S5 = c.V0;
                 // Each of the three words at +0x628 gets the scaled total multiplied by one
                 // halfword from +0x678..+0x67C in the same order.
                 while (true)
                 {
-                    c.A1 = (uint)(c.S5);
+                    c.A1 = c.S5;
                     c.A0 = (uint)((short)(m.ReadU16(c.S2 + 0x678u)));
                     c.S2 = (uint)(c.S2 + 0x2u);
                     c.RA = 0x80044370u;
@@ -885,8 +885,8 @@ public static partial class GranTurismo2
                 }
                 c.S0 = (uint)(c.S0 + 0x4u);
                 c.S5 = (uint)(0x0u);
-                c.S0 = (uint)(c.S1);
-                c.S3 = (uint)(c.S1);
+                c.S0 = c.S1;
+                c.S3 = c.S1;
                 c.A0 = (uint)(m.ReadU32(c.S7 + 0x0u));
                 c.A2 = (uint)(m.ReadU32(c.S1 + 0x630u));
                 // The step is w * 40141 >> 16, built from shifts and subtracts, where w is the
@@ -909,7 +909,7 @@ public static partial class GranTurismo2
                 c.A0 = (uint)(m.ReadU32(c.S4 + 0x28u));
                 c.V0 = (uint)(m.ReadU32(c.S4 + 0x2Cu));
                 c.A1 = (uint)((short)(m.ReadU16(c.S6 + 0x2Cu)));
-                c.S6 = (uint)(c.A2);
+                c.S6 = c.A2;
                 c.A0 = (uint)(c.A0 + c.V0);
                 c.V0 = (uint)(m.ReadU32(c.S4 + 0x30u));
                 c.V1 = (uint)(m.ReadU32(c.S4 + 0x34u));
@@ -918,13 +918,13 @@ public static partial class GranTurismo2
                 c.RA = 0x800443FCu;
                 Dispatcher.Call(c, m, 0x80075A5Cu);
                 c.A1 = (uint)(m.ReadU32(c.S7 + 0x0u));
-                c.A0 = (uint)(c.V0);
+                c.A0 = c.V0;
                 c.RA = 0x80044408u;
                 Dispatcher.Call(c, m, 0x8007598Cu);
-                c.S2 = (uint)(c.V0);
+                c.S2 = c.V0;
                 while (true)
                 {
-                    c.A1 = (uint)(c.S2);
+                    c.A1 = c.S2;
                     c.A0 = (uint)((short)(m.ReadU16(c.S3 + 0x678u)));
                     c.S3 = (uint)(c.S3 + 0x2u);
                     c.RA = 0x8004441Cu;
@@ -982,15 +982,15 @@ public static partial class GranTurismo2
             c.V1 = (uint)(m.ReadU8(c.S5 + 0x786u));
             if (c.V1 == c.V0)
             {
-                c.S4 = (uint)(c.S5);
+                c.S4 = c.S5;
             }
             else
             {
-                c.S4 = (uint)(c.S5);
+                c.S4 = c.S5;
                 c.V0 = (uint)(m.ReadU8(c.S5 + 0x719u));
                 if (c.V0 != 0u)
                 {
-                    c.A0 = (uint)(c.S5);
+                    c.A0 = c.S5;
                     c.RA = 0x800444CCu;
                     Dispatcher.Call(c, m, 0x800431A0u);
                     c.S3 = (uint)(0x0u);
@@ -1017,10 +1017,10 @@ public static partial class GranTurismo2
                         c.V0 = (uint)((int)c.S3 < 4 ? 1 : 0);
                         if (c.V0 == 0u)
                         {
-                            c.A1 = (uint)(c.S7);
+                            c.A1 = c.S7;
                             break;
                         }
-                        c.A1 = (uint)(c.S7);
+                        c.A1 = c.S7;
                         c.V0 = (uint)(c.S5 + c.S0);
                         c.S0 = (uint)(c.S0 + 0x68u);
                         c.S3 = (uint)(c.S3 + 0x1u);
@@ -1286,17 +1286,17 @@ public static partial class GranTurismo2
                         m.WriteU32(c.S5 + 0x664u, c.V1);
                     }
                     c.S6 = (uint)(0x0u);
-                    c.S4 = (uint)(c.S6);
-                    c.S3 = (uint)(c.S6);
-                    c.S1 = (uint)(c.S5);
-                    c.S2 = (uint)(c.S5);
+                    c.S4 = c.S6;
+                    c.S3 = c.S6;
+                    c.S1 = c.S5;
+                    c.S2 = c.S5;
                     while (true)
                     {
                         c.V0 = (uint)((int)c.S3 < 3 ? 1 : 0);
                         if (c.V0 == 0u) break;
                         c.S0 = (uint)(m.ReadU32(c.S2 + 0x628u));
                         c.A0 = (uint)((short)(m.ReadU16(c.S1 + 0x68Cu)));
-                        c.A1 = (uint)(c.S0);
+                        c.A1 = c.S0;
                         c.RA = 0x800447F8u;
                         Dispatcher.Call(c, m, 0x80075BF4u);
                         c.V1 = (uint)((short)(m.ReadU16(c.S1 + 0x694u)));
@@ -1309,18 +1309,18 @@ public static partial class GranTurismo2
                         c.S3 = (uint)(c.S3 + 0x1u);
                         c.S4 = (uint)(c.S4 + c.V0);
                         c.S1 = (uint)(c.S1 + 0x2u);
-                        c.T5 = (uint)(c.LO);
+                        c.T5 = c.LO;
                         c.V0 = (uint)((int)c.T5 >> 12);
                         c.S6 = (uint)(c.S6 + c.V0);
                         Irq.Poll(c, m);
                     }
                     c.A1 = (uint)((short)(m.ReadU16(c.S5 + 0x690u)));
-                    c.A0 = (uint)(c.S4);
+                    c.A0 = c.S4;
                     c.RA = 0x80044830u;
                     Dispatcher.Call(c, m, 0x8007596Cu);
-                    c.A0 = (uint)(c.S6);
+                    c.A0 = c.S6;
                     c.A1 = (uint)((short)(m.ReadU16(c.S5 + 0x698u)));
-                    c.S0 = (uint)(c.V0);
+                    c.S0 = c.V0;
                     c.RA = 0x80044840u;
                     Dispatcher.Call(c, m, 0x8007596Cu);
                     c.S0 = (uint)(c.S0 + c.V0);

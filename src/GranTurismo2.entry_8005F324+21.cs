@@ -658,13 +658,13 @@ public static partial class GranTurismo2
         c.A1 = unchecked(c.A1 | 448u);
         c.RA = unchecked(2147875224u);
         Dispatcher.Call(c, m, 2147965232u);
-        c.V0 = unchecked(m.ReadU16(unchecked((uint)(c.S1))));
+        c.V0 = unchecked(m.ReadU16(unchecked(c.S1)));
         m.WriteU16(unchecked((uint)(c.S0 + 2)), unchecked((ushort)(c.V0)));
         c.V0 = unchecked(m.ReadU16(unchecked((uint)(c.S1 + 4))));
         c.V1 = unchecked(528482304u);
         m.WriteU16(unchecked((uint)(c.S0 + 4)), unchecked((ushort)(c.V0)));
         c.V0 = unchecked(m.ReadU16(unchecked((uint)(c.V1 + 90))));
-        m.WriteU16(unchecked((uint)(c.S0)), unchecked((ushort)(c.V0)));
+        m.WriteU16(unchecked(c.S0), unchecked((ushort)(c.V0)));
         c.V0 = unchecked(m.ReadU8(unchecked((uint)(c.V1 + 138))));
         m.WriteU8(unchecked((uint)(c.S0 + 6)), unchecked((byte)(c.V0)));
         c.RA = m.ReadU32(unchecked((uint)(c.SP + 224)));

@@ -26,7 +26,7 @@ namespace Recompiled
                     {
                         FlushOutput_800843D8(c, m, 0x800844CC);
                     }
-                    m.WriteU8((uint)c.T1, (byte)c.S4);
+                    m.WriteU8(c.T1, (byte)c.S4);
                     c.T1 = c.T1 + 1;
                     Irq.Poll(c, m);
                     Dispatcher.Call(c, m, 0x800843D4);
@@ -65,13 +65,13 @@ namespace Recompiled
                 // times.
                 while (true)
                 {
-                    c.S1 = (uint)m.ReadU8((uint)(c.S0));
+                    c.S1 = (uint)m.ReadU8(c.S0);
                     c.S0 = c.S0 + 1;
                     if (c.T1 == c.T3)
                     {
                         FlushOutput_800843D8(c, m, 0x80084744);
                     }
-                    m.WriteU8((uint)c.T1, (byte)c.S1);
+                    m.WriteU8(c.T1, (byte)c.S1);
                     if (c.S0 == c.S4)
                     {
                         break;
@@ -87,12 +87,12 @@ namespace Recompiled
 
             // Writing the state back lets the next call resume at the same bit and output
             // position.
-            m.WriteU32((uint)(c.A0 + 36), (uint)c.T1);
-            m.WriteU32((uint)(c.A0 + 40), (uint)c.T3);
-            m.WriteU32((uint)(c.A0 + 12), (uint)c.T0);
-            m.WriteU32((uint)(c.A0 + 16), (uint)c.T2);
-            m.WriteU32((uint)(c.A0 + 20), (uint)c.A3);
-            m.WriteU32((uint)(c.A0 + 24), (uint)c.A2);
+            m.WriteU32((uint)(c.A0 + 36), c.T1);
+            m.WriteU32((uint)(c.A0 + 40), c.T3);
+            m.WriteU32((uint)(c.A0 + 12), c.T0);
+            m.WriteU32((uint)(c.A0 + 16), c.T2);
+            m.WriteU32((uint)(c.A0 + 20), c.A3);
+            m.WriteU32((uint)(c.A0 + 24), c.A2);
             c.RA = m.ReadU32((uint)(c.SP + 36));
             c.S4 = m.ReadU32((uint)(c.SP + 32));
             c.S3 = m.ReadU32((uint)(c.SP + 28));
@@ -124,7 +124,7 @@ namespace Recompiled
                 {
                     return;
                 }
-                c.S0 = m.ReadU32((uint)(c.S0));
+                c.S0 = m.ReadU32(c.S0);
                 c.V0 = c.T8 << ((int)c.A1 & 0x1F);
                 c.V0 = c.V0 - 1;
                 c.V0 = c.V0 & c.A3;
@@ -146,21 +146,21 @@ namespace Recompiled
             if (c.T0 == c.T2)
             {
                 c.V0 = m.ReadU32((uint)(c.A0 + 4));
-                m.WriteU32((uint)(c.A0 + 12), (uint)c.T2);
-                m.WriteU32((uint)(c.A0 + 16), (uint)c.T2);
-                m.WriteU32((uint)(c.A0 + 20), (uint)c.A3);
-                m.WriteU32((uint)(c.A0 + 24), (uint)c.A2);
-                m.WriteU32((uint)(c.A0 + 36), (uint)c.T1);
-                m.WriteU32((uint)(c.A0 + 40), (uint)c.T3);
-                m.WriteU32((uint)(c.A0 + 72), (uint)c.T4);
+                m.WriteU32((uint)(c.A0 + 12), c.T2);
+                m.WriteU32((uint)(c.A0 + 16), c.T2);
+                m.WriteU32((uint)(c.A0 + 20), c.A3);
+                m.WriteU32((uint)(c.A0 + 24), c.A2);
+                m.WriteU32((uint)(c.A0 + 36), c.T1);
+                m.WriteU32((uint)(c.A0 + 40), c.T3);
+                m.WriteU32((uint)(c.A0 + 72), c.T4);
                 c.RA = returnAddress;
-                Dispatcher.Call(c, m, (uint)c.V0);
+                Dispatcher.Call(c, m, c.V0);
                 // The callback returns the context in V0. Every cached register is reloaded,
                 // including the constants 1, 15, 16 and 17, because the callback may overwrite
                 // them.
                 ReloadState_800843D8(c, m);
             }
-            c.V0 = (uint)m.ReadU16((uint)(c.T0));
+            c.V0 = (uint)m.ReadU16(c.T0);
             c.T0 = c.T0 + 2;
             c.V0 = c.V0 << ((int)c.A2 & 0x1F);
             c.A3 = c.A3 | c.V0;
@@ -169,15 +169,15 @@ namespace Recompiled
         private static void FlushOutput_800843D8(CpuContext c, IMemory m, uint returnAddress)
         {
             c.V0 = m.ReadU32((uint)(c.A0 + 28));
-            m.WriteU32((uint)(c.A0 + 12), (uint)c.T0);
-            m.WriteU32((uint)(c.A0 + 16), (uint)c.T2);
-            m.WriteU32((uint)(c.A0 + 20), (uint)c.A3);
-            m.WriteU32((uint)(c.A0 + 24), (uint)c.A2);
-            m.WriteU32((uint)(c.A0 + 36), (uint)c.T3);
-            m.WriteU32((uint)(c.A0 + 40), (uint)c.T3);
-            m.WriteU32((uint)(c.A0 + 72), (uint)c.T4);
+            m.WriteU32((uint)(c.A0 + 12), c.T0);
+            m.WriteU32((uint)(c.A0 + 16), c.T2);
+            m.WriteU32((uint)(c.A0 + 20), c.A3);
+            m.WriteU32((uint)(c.A0 + 24), c.A2);
+            m.WriteU32((uint)(c.A0 + 36), c.T3);
+            m.WriteU32((uint)(c.A0 + 40), c.T3);
+            m.WriteU32((uint)(c.A0 + 72), c.T4);
             c.RA = returnAddress;
-            Dispatcher.Call(c, m, (uint)c.V0);
+            Dispatcher.Call(c, m, c.V0);
             ReloadState_800843D8(c, m);
         }
 

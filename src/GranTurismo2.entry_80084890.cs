@@ -17,7 +17,7 @@ public static partial class GranTurismo2
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static void entry_80084890(CpuContext c, IMemory m)
     {
-c.S6 = ((uint)(c.S3) & 255u);
+c.S6 = (c.S3 & 255u);
 c.S1 = c.S1 - 8u;
 // S1 goes negative only when the read took more bits than S1 counted. Only then are 16 more bits
 // fetched. One refill of 16 covers the shortfall only if no single read takes more than 16 bits.
@@ -59,14 +59,14 @@ else {
     // with S1 = 3 an 8-bit read gives -5, +16 gives 11, and the halfword is shifted left by 11. If
     // S1 was 0..15 before a read of at most 16 bits, it is 0..15 again afterwards, so the shift
     // never wraps.
-    c.V0 = (uint)(m.ReadU16(((uint)(c.S4))));
+    c.V0 = (uint)(m.ReadU16((c.S4)));
     c.S4 = c.S4 + 2u;
     c.V0 = c.V0 << ((int)(((int)(c.S1 & 31))));
     c.S3 = c.S3 | c.V0;
 }
 // This overwrites the first header byte. Of the first four bytes only the fourth survives, at
 // SP+2576.
-c.S6 = ((uint)(c.S3) & 255u);
+c.S6 = (c.S3 & 255u);
 c.S1 = c.S1 - 8u;
 if ((int)(c.S1) >= 0) {
     c.S3 = c.S3 >> 8;
@@ -97,12 +97,12 @@ else {
         c.S7 = m.ReadU32(((uint)(c.S0 + 36u)));
         c.FP = m.ReadU32(((uint)(c.S0 + 40u)));
     }
-    c.V0 = (uint)(m.ReadU16(((uint)(c.S4))));
+    c.V0 = (uint)(m.ReadU16((c.S4)));
     c.S4 = c.S4 + 2u;
     c.V0 = c.V0 << ((int)(((int)(c.S1 & 31))));
     c.S3 = c.S3 | c.V0;
 }
-c.S6 = ((uint)(c.S3) & 255u);
+c.S6 = (c.S3 & 255u);
 c.S1 = c.S1 - 8u;
 if ((int)(c.S1) >= 0) {
     c.S3 = c.S3 >> 8;
@@ -133,12 +133,12 @@ else {
         c.S7 = m.ReadU32(((uint)(c.S0 + 36u)));
         c.FP = m.ReadU32(((uint)(c.S0 + 40u)));
     }
-    c.V0 = (uint)(m.ReadU16(((uint)(c.S4))));
+    c.V0 = (uint)(m.ReadU16((c.S4)));
     c.S4 = c.S4 + 2u;
     c.V0 = c.V0 << ((int)(((int)(c.S1 & 31))));
     c.S3 = c.S3 | c.V0;
 }
-c.S6 = ((uint)(c.S3) & 255u);
+c.S6 = (c.S3 & 255u);
 c.S1 = c.S1 - 8u;
 if ((int)(c.S1) >= 0) {
     c.S3 = c.S3 >> 8;
@@ -172,7 +172,7 @@ else {
         // straight after, before any new read replaces it.
         c.S6 = m.ReadU32(((uint)(c.S0 + 72u)));
     }
-    c.V0 = (uint)(m.ReadU16(((uint)(c.S4))));
+    c.V0 = (uint)(m.ReadU16((c.S4)));
     c.S4 = c.S4 + 2u;
     c.V0 = c.V0 << ((int)(((int)(c.S1 & 31))));
     c.S3 = c.S3 | c.V0;
@@ -183,7 +183,7 @@ m.WriteU32(((uint)(c.SP + 2576u)), c.S6);
 // S2 counts from 5 down to -1, so this loop discards six more bytes, making ten header bytes in
 // all.
 c.S2 = 5u;
-c.S6 = ((uint)(c.S3) & 255u);
+c.S6 = (c.S3 & 255u);
 while (true) {
     c.S1 = c.S1 - 8u;
     if ((int)(c.S1) >= 0) {
@@ -215,7 +215,7 @@ while (true) {
             c.S7 = m.ReadU32(((uint)(c.S0 + 36u)));
             c.FP = m.ReadU32(((uint)(c.S0 + 40u)));
         }
-        c.V0 = (uint)(m.ReadU16(((uint)(c.S4))));
+        c.V0 = (uint)(m.ReadU16((c.S4)));
         c.S4 = c.S4 + 2u;
         c.V0 = c.V0 << ((int)(((int)(c.S1 & 31))));
         c.S3 = c.S3 | c.V0;
@@ -225,14 +225,14 @@ while (true) {
     if (c.S2 == c.T0) {
         break;
     }
-    c.S6 = ((uint)(c.S3) & 255u);
+    c.S6 = (c.S3 & 255u);
     RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
 }
-c.S6 = ((uint)(c.S3) & 255u);
+c.S6 = (c.S3 & 255u);
 c.T1 = m.ReadU32(((uint)(c.SP + 2576u)));
 // With bit 8 set, bytes are consumed up to and including the first zero byte. S6 holds the byte
 // taken before each read, so the zero byte itself is consumed before the loop stops.
-c.V0 = ((uint)(c.T1) & 8u);
+c.V0 = (c.T1 & 8u);
 if (c.V0 != 0) {
     while (true) {
         c.S1 = c.S1 - 8u;
@@ -266,7 +266,7 @@ if (c.V0 != 0) {
                 c.FP = m.ReadU32(((uint)(c.S0 + 40u)));
                 c.S6 = m.ReadU32(((uint)(c.S0 + 72u)));
             }
-            c.V0 = (uint)(m.ReadU16(((uint)(c.S4))));
+            c.V0 = (uint)(m.ReadU16((c.S4)));
             c.S4 = c.S4 + 2u;
             c.V0 = c.V0 << ((int)(((int)(c.S1 & 31))));
             c.S3 = c.S3 | c.V0;
@@ -274,10 +274,10 @@ if (c.V0 != 0) {
         if (c.S6 == 0) {
             break;
         }
-        c.S6 = ((uint)(c.S3) & 255u);
+        c.S6 = (c.S3 & 255u);
         RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
     }
-    c.S6 = ((uint)(c.S3) & 255u);
+    c.S6 = (c.S3 & 255u);
 }
 // SP+2604 holds the address of the code-length array at SP+40, which the dynamic path fills. The
 // fixed path uses its own arrays starting at SP+1304.
@@ -285,7 +285,7 @@ c.T0 = c.SP + 40u;
 m.WriteU32(((uint)(c.SP + 2604u)), c.T0);
 // Each pass handles one block. One bit is saved at SP+2584 and ends the outer loop after this
 // block when non-zero. Two more bits then give the block type in S2.
-c.S6 = ((uint)(c.S3) & 1u);
+c.S6 = (c.S3 & 1u);
 while (true) {
     c.S1 = c.S1 - 1u;
     if ((int)(c.S1) >= 0) {
@@ -318,13 +318,13 @@ while (true) {
             c.FP = m.ReadU32(((uint)(c.S0 + 40u)));
             c.S6 = m.ReadU32(((uint)(c.S0 + 72u)));
         }
-        c.V0 = (uint)(m.ReadU16(((uint)(c.S4))));
+        c.V0 = (uint)(m.ReadU16((c.S4)));
         c.S4 = c.S4 + 2u;
         c.V0 = c.V0 << ((int)(((int)(c.S1 & 31))));
         c.S3 = c.S3 | c.V0;
     }
     m.WriteU32(((uint)(c.SP + 2584u)), c.S6);
-    c.S6 = ((uint)(c.S3) & 3u);
+    c.S6 = (c.S3 & 3u);
     c.S1 = c.S1 - 2u;
     if ((int)(c.S1) >= 0) {
         c.S3 = c.S3 >> 2;
@@ -356,14 +356,14 @@ while (true) {
             c.FP = m.ReadU32(((uint)(c.S0 + 40u)));
             c.S6 = m.ReadU32(((uint)(c.S0 + 72u)));
         }
-        c.V0 = (uint)(m.ReadU16(((uint)(c.S4))));
+        c.V0 = (uint)(m.ReadU16((c.S4)));
         c.S4 = c.S4 + 2u;
         c.V0 = c.V0 << ((int)(((int)(c.S1 & 31))));
         c.S3 = c.S3 | c.V0;
     }
     // When the word at S0 is non-zero, it is called with all state flushed to S0 first. The same
     // step follows each table build.
-    c.V0 = m.ReadU32(((uint)(c.S0)));
+    c.V0 = m.ReadU32((c.S0));
     if (c.V0 == 0) {
         c.S2 = c.S6;
     }
@@ -392,7 +392,7 @@ while (true) {
     // uses fixed lengths. Type 3 reaches L5 without producing output.
     c.V0 = 2u;
     if (c.S2 == c.V0) {
-        c.S6 = ((uint)(c.S3) & 31u);
+        c.S6 = (c.S3 & 31u);
         c.S1 = c.S1 - 5u;
         if ((int)(c.S1) >= 0) {
             c.S3 = c.S3 >> 5;
@@ -424,7 +424,7 @@ while (true) {
                 c.FP = m.ReadU32(((uint)(c.S0 + 40u)));
                 c.S6 = m.ReadU32(((uint)(c.S0 + 72u)));
             }
-            c.V0 = (uint)(m.ReadU16(((uint)(c.S4))));
+            c.V0 = (uint)(m.ReadU16((c.S4)));
             c.S4 = c.S4 + 2u;
             c.V0 = c.V0 << ((int)(((int)(c.S1 & 31))));
             c.S3 = c.S3 | c.V0;
@@ -432,7 +432,7 @@ while (true) {
         // Five bits plus 257 give the first count, kept at SP+2600. For example, 29 gives 286.
         c.S6 = c.S6 + 257u;
         m.WriteU32(((uint)(c.SP + 2600u)), c.S6);
-        c.S6 = ((uint)(c.S3) & 31u);
+        c.S6 = (c.S3 & 31u);
         c.S1 = c.S1 - 5u;
         if ((int)(c.S1) >= 0) {
             c.S3 = c.S3 >> 5;
@@ -464,7 +464,7 @@ while (true) {
                 c.FP = m.ReadU32(((uint)(c.S0 + 40u)));
                 c.S6 = m.ReadU32(((uint)(c.S0 + 72u)));
             }
-            c.V0 = (uint)(m.ReadU16(((uint)(c.S4))));
+            c.V0 = (uint)(m.ReadU16((c.S4)));
             c.S4 = c.S4 + 2u;
             c.V0 = c.V0 << ((int)(((int)(c.S1 & 31))));
             c.S3 = c.S3 | c.V0;
@@ -472,7 +472,7 @@ while (true) {
         // Five bits plus 1 give the second count, kept at SP+2596, in the range 1..32.
         c.S6 = c.S6 + 1u;
         m.WriteU32(((uint)(c.SP + 2596u)), c.S6);
-        c.S6 = ((uint)(c.S3) & 15u);
+        c.S6 = (c.S3 & 15u);
         c.S1 = c.S1 - 4u;
         if ((int)(c.S1) >= 0) {
             c.S3 = c.S3 >> 4;
@@ -504,7 +504,7 @@ while (true) {
                 c.FP = m.ReadU32(((uint)(c.S0 + 40u)));
                 c.S6 = m.ReadU32(((uint)(c.S0 + 72u)));
             }
-            c.V0 = (uint)(m.ReadU16(((uint)(c.S4))));
+            c.V0 = (uint)(m.ReadU16((c.S4)));
             c.S4 = c.S4 + 2u;
             c.V0 = c.V0 << ((int)(((int)(c.S1 & 31))));
             c.S3 = c.S3 | c.V0;
@@ -521,7 +521,7 @@ while (true) {
         }
         m.WriteU32(((uint)(c.S0 + 52u)), c.V0);
         while (true) {
-            c.S6 = ((uint)(c.S3) & 7u);
+            c.S6 = (c.S3 & 7u);
             c.S1 = c.S1 - 3u;
             c.T1 = 2148139008u;
             c.T1 = c.T1 + 28856u;
@@ -529,7 +529,7 @@ while (true) {
             // 28856 + i, not in slot i. That byte table fixes where each of the 19 slots lies.
             c.V0 = c.S2 + c.T1;
             c.S3 = c.S3 >> 3;
-            c.V0 = (uint)(m.ReadU8(((uint)(c.V0))));
+            c.V0 = (uint)(m.ReadU8((c.V0)));
             c.T0 = m.ReadU32(((uint)(c.SP + 2604u)));
             c.V0 = c.V0 << 2;
             if ((int)(c.S1) >= 0) {
@@ -568,7 +568,7 @@ while (true) {
                     c.A1 = m.ReadU32(((uint)(c.SP + 2612u)));
                     c.V1 = m.ReadU32(((uint)(c.SP + 2608u)));
                 }
-                c.V0 = (uint)(m.ReadU16(((uint)(c.S4))));
+                c.V0 = (uint)(m.ReadU16((c.S4)));
                 c.S4 = c.S4 + 2u;
                 c.V0 = c.V0 << ((int)(((int)(c.S1 & 31))));
                 c.S3 = c.S3 | c.V0;
@@ -580,10 +580,10 @@ while (true) {
             if (c.V0 == 0) {
                 break;
             }
-            m.WriteU32(((uint)(c.V1)), c.S6);
+            m.WriteU32((c.V1), c.S6);
             RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
         }
-        m.WriteU32(((uint)(c.V1)), c.S6);
+        m.WriteU32((c.V1), c.S6);
         c.V0 = (uint)((int)(c.S2) < 19 ? 1 : 0);
         goto L2;
         // Slots not given in the stream are zeroed, in the same byte-table order, until all 19 are
@@ -592,11 +592,11 @@ while (true) {
         c.T1 = c.T1 + 28856u;
         c.V0 = c.S2 + c.T1;
         c.S2 = c.S2 + 1u;
-        c.V0 = (uint)(m.ReadU8(((uint)(c.V0))));
+        c.V0 = (uint)(m.ReadU8((c.V0)));
         c.T0 = m.ReadU32(((uint)(c.SP + 2604u)));
         c.V0 = c.V0 << 2;
         c.V0 = c.T0 + c.V0;
-        m.WriteU32(((uint)(c.V0)), 0u);
+        m.WriteU32((c.V0), 0u);
         L1: ;
         c.V0 = (uint)((int)(c.S2) < 19 ? 1 : 0);
         L2: ;
@@ -625,7 +625,7 @@ while (true) {
         // After this call, S0+56 is read as the address of a table of 8-byte entries, and S0+64 as
         // the number of index bits.
         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, InflateTableBuilder);
-        c.V0 = m.ReadU32(((uint)(c.S0)));
+        c.V0 = m.ReadU32((c.S0));
         if (c.V0 == 0) {
             c.A0 = c.S0;
         }
@@ -722,7 +722,7 @@ while (true) {
                         c.A2 = m.ReadU32(((uint)(c.SP + 2616u)));
                         c.A1 = m.ReadU32(((uint)(c.SP + 2612u)));
                     }
-                    c.V0 = (uint)(m.ReadU16(((uint)(c.S4))));
+                    c.V0 = (uint)(m.ReadU16((c.S4)));
                     c.S4 = c.S4 + 2u;
                     c.V0 = c.V0 << ((int)(((int)(c.S1 & 31))));
                     c.S3 = c.S3 | c.V0;
@@ -737,18 +737,18 @@ while (true) {
                 else {
                     c.V0 = 16u;
                     c.A3 = c.V1;
-                    m.WriteU32(((uint)(c.A1)), c.V1);
+                    m.WriteU32((c.A1), c.V1);
                     c.A1 = c.A1 + 4u;
                     c.S2 = c.S2 + 1u;
                     goto L4;
                 }
                 if (c.V1 != c.V0) {
-                    c.S6 = ((uint)(c.S3) & 3u);
+                    c.S6 = (c.S3 & 3u);
                 }
                 else {
                     // For value 16, two bits give S6, and A3 is written S6+3 times: 0 gives 3
                     // copies and 3 gives 6.
-                    c.S6 = ((uint)(c.S3) & 3u);
+                    c.S6 = (c.S3 & 3u);
                     c.S1 = c.S1 - 2u;
                     if ((int)(c.S1) >= 0) {
                         c.S3 = c.S3 >> 2;
@@ -785,7 +785,7 @@ while (true) {
                             c.A3 = m.ReadU32(((uint)(c.SP + 2620u)));
                             c.A1 = m.ReadU32(((uint)(c.SP + 2612u)));
                         }
-                        c.V0 = (uint)(m.ReadU16(((uint)(c.S4))));
+                        c.V0 = (uint)(m.ReadU16((c.S4)));
                         c.S4 = c.S4 + 2u;
                         c.V0 = c.V0 << ((int)(((int)(c.S1 & 31))));
                         c.S3 = c.S3 | c.V0;
@@ -803,7 +803,7 @@ while (true) {
                     c.T0 = m.ReadU32(((uint)(c.SP + 2604u)));
                     c.V0 = c.V0 + c.T0;
                     while (true) {
-                        m.WriteU32(((uint)(c.V0)), c.A3);
+                        m.WriteU32((c.V0), c.A3);
                         c.V0 = c.V0 + 4u;
                         c.A1 = c.A1 + 4u;
                         c.V1 = c.V1 - 1u;
@@ -820,13 +820,13 @@ while (true) {
                 if (c.V1 != c.V0) {
                     // The 7-bit mask only serves the value-18 path. For value 17 it is replaced at
                     // once by a 3-bit read.
-                    c.S6 = ((uint)(c.S3) & 127u);
+                    c.S6 = (c.S3 & 127u);
                 }
                 else {
-                    c.S6 = ((uint)(c.S3) & 127u);
+                    c.S6 = (c.S3 & 127u);
                     // For value 17, zeros are written S6+3 times (3..10). A3 then becomes 0, so a
                     // later 16 repeats zero.
-                    c.S6 = ((uint)(c.S3) & 7u);
+                    c.S6 = (c.S3 & 7u);
                     c.S1 = c.S1 - 3u;
                     if ((int)(c.S1) >= 0) {
                         c.S3 = c.S3 >> 3;
@@ -860,7 +860,7 @@ while (true) {
                             c.S6 = m.ReadU32(((uint)(c.S0 + 72u)));
                             c.A1 = m.ReadU32(((uint)(c.SP + 2612u)));
                         }
-                        c.V0 = (uint)(m.ReadU16(((uint)(c.S4))));
+                        c.V0 = (uint)(m.ReadU16((c.S4)));
                         c.S4 = c.S4 + 2u;
                         c.V0 = c.V0 << ((int)(((int)(c.S1 & 31))));
                         c.S3 = c.S3 | c.V0;
@@ -876,7 +876,7 @@ while (true) {
                     c.T0 = m.ReadU32(((uint)(c.SP + 2604u)));
                     c.V0 = c.V0 + c.T0;
                     while (true) {
-                        m.WriteU32(((uint)(c.V0)), 0u);
+                        m.WriteU32((c.V0), 0u);
                         c.V0 = c.V0 + 4u;
                         c.A1 = c.A1 + 4u;
                         c.V1 = c.V1 - 1u;
@@ -925,7 +925,7 @@ while (true) {
                         c.S6 = m.ReadU32(((uint)(c.S0 + 72u)));
                         c.A1 = m.ReadU32(((uint)(c.SP + 2612u)));
                     }
-                    c.V0 = (uint)(m.ReadU16(((uint)(c.S4))));
+                    c.V0 = (uint)(m.ReadU16((c.S4)));
                     c.S4 = c.S4 + 2u;
                     c.V0 = c.V0 << ((int)(((int)(c.S1 & 31))));
                     c.S3 = c.S3 | c.V0;
@@ -941,7 +941,7 @@ while (true) {
                     c.T0 = m.ReadU32(((uint)(c.SP + 2604u)));
                     c.V0 = c.V0 + c.T0;
                     while (true) {
-                        m.WriteU32(((uint)(c.V0)), 0u);
+                        m.WriteU32((c.V0), 0u);
                         c.V0 = c.V0 + 4u;
                         c.A1 = c.A1 + 4u;
                         c.V1 = c.V1 - 1u;
@@ -965,7 +965,7 @@ while (true) {
                 RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
             }
         }
-        c.V0 = m.ReadU32(((uint)(c.S0)));
+        c.V0 = m.ReadU32((c.S0));
         if (c.V0 == 0) {
             c.A0 = c.S0;
         }
@@ -1011,7 +1011,7 @@ while (true) {
         m.WriteU32(((uint)(c.SP + 32u)), c.V0);
         c.RA = 2148029284u;
         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, InflateTableBuilder);
-        c.V0 = m.ReadU32(((uint)(c.S0)));
+        c.V0 = m.ReadU32((c.S0));
         if (c.V0 == 0) {
             c.A0 = c.S0;
         }
@@ -1097,12 +1097,12 @@ while (true) {
                     c.S7 = m.ReadU32(((uint)(c.S0 + 36u)));
                     c.FP = m.ReadU32(((uint)(c.S0 + 40u)));
                 }
-                c.V0 = (uint)(m.ReadU16(((uint)(c.S4))));
+                c.V0 = (uint)(m.ReadU16((c.S4)));
                 c.S4 = c.S4 + 2u;
                 c.V0 = c.V0 << ((int)(((int)(c.S1 & 31))));
                 c.S3 = c.S3 | c.V0;
             }
-            c.S6 = ((uint)(c.S3) & 65535u);
+            c.S6 = (c.S3 & 65535u);
             c.S1 = c.S1 - 16u;
             if ((int)(c.S1) >= 0) {
                 c.S3 = c.S3 >> 16;
@@ -1134,7 +1134,7 @@ while (true) {
                     c.FP = m.ReadU32(((uint)(c.S0 + 40u)));
                     c.S6 = m.ReadU32(((uint)(c.S0 + 72u)));
                 }
-                c.V0 = (uint)(m.ReadU16(((uint)(c.S4))));
+                c.V0 = (uint)(m.ReadU16((c.S4)));
                 c.S4 = c.S4 + 2u;
                 c.V0 = c.V0 << ((int)(((int)(c.S1 & 31))));
                 c.S3 = c.S3 | c.V0;
@@ -1142,7 +1142,7 @@ while (true) {
             // The first 16-bit value is the byte count to copy, kept at SP+2592.
             m.WriteU32(((uint)(c.SP + 2592u)), c.S6);
             // The next 16 bits are consumed so the copy starts after them.
-            c.S6 = ((uint)(c.S3) & 65535u);
+            c.S6 = (c.S3 & 65535u);
             c.S1 = c.S1 - 16u;
             if ((int)(c.S1) >= 0) {
                 c.S3 = c.S3 >> 16;
@@ -1174,7 +1174,7 @@ while (true) {
                     c.FP = m.ReadU32(((uint)(c.S0 + 40u)));
                     c.S6 = m.ReadU32(((uint)(c.S0 + 72u)));
                 }
-                c.V0 = (uint)(m.ReadU16(((uint)(c.S4))));
+                c.V0 = (uint)(m.ReadU16((c.S4)));
                 c.S4 = c.S4 + 2u;
                 c.V0 = c.V0 << ((int)(((int)(c.S1 & 31))));
                 c.S3 = c.S3 | c.V0;
@@ -1219,7 +1219,7 @@ while (true) {
                 }
                 // Each byte goes through the bit reader rather than a block copy, because the
                 // stored data may start partway into a fetched halfword.
-                c.S6 = ((uint)(c.S3) & 255u);
+                c.S6 = (c.S3 & 255u);
                 c.S1 = c.S1 - 8u;
                 if ((int)(c.S1) >= 0) {
                     c.S3 = c.S3 >> 8;
@@ -1251,12 +1251,12 @@ while (true) {
                         c.FP = m.ReadU32(((uint)(c.S0 + 40u)));
                         c.S6 = m.ReadU32(((uint)(c.S0 + 72u)));
                     }
-                    c.V0 = (uint)(m.ReadU16(((uint)(c.S4))));
+                    c.V0 = (uint)(m.ReadU16((c.S4)));
                     c.S4 = c.S4 + 2u;
                     c.V0 = c.V0 << ((int)(((int)(c.S1 & 31))));
                     c.S3 = c.S3 | c.V0;
                 }
-                m.WriteU8(((uint)(c.S7)), (byte)(c.S6));
+                m.WriteU8((c.S7), (byte)(c.S6));
                 c.T0 = m.ReadU32(((uint)(c.SP + 2592u)));
                 c.S7 = c.S7 + 1u;
                 c.T0 = c.T0 - 1u;
@@ -1285,7 +1285,7 @@ while (true) {
         c.V1 = c.SP + 1876u;
         m.WriteU32(((uint)(c.S0 + 52u)), c.V0);
         while (true) {
-            m.WriteU32(((uint)(c.V1)), c.A0);
+            m.WriteU32((c.V1), c.A0);
             c.S2 = c.S2 - 1u;
             if ((int)(c.S2) < 0) {
                 break;
@@ -1299,7 +1299,7 @@ while (true) {
         c.A0 = 9u;
         c.V1 = c.SP + 1880u;
         while (true) {
-            m.WriteU32(((uint)(c.V1)), c.A0);
+            m.WriteU32((c.V1), c.A0);
             c.S2 = c.S2 + 1u;
             c.V0 = (uint)((int)(c.S2) < 256 ? 1 : 0);
             if (c.V0 == 0) {
@@ -1320,7 +1320,7 @@ while (true) {
             c.V1 = c.SP + 1304u;
             c.V1 = c.V0 + c.V1;
             while (true) {
-                m.WriteU32(((uint)(c.V1)), c.A0);
+                m.WriteU32((c.V1), c.A0);
                 c.S2 = c.S2 + 1u;
                 c.V0 = (uint)((int)(c.S2) < 280 ? 1 : 0);
                 if (c.V0 == 0) {
@@ -1341,7 +1341,7 @@ while (true) {
             c.V0 = c.S2 << 2;
             c.V1 = c.V0 + c.V1;
             while (true) {
-                m.WriteU32(((uint)(c.V1)), c.A0);
+                m.WriteU32((c.V1), c.A0);
                 c.S2 = c.S2 + 1u;
                 c.V0 = (uint)((int)(c.S2) < 288 ? 1 : 0);
                 if (c.V0 == 0) {
@@ -1358,7 +1358,7 @@ while (true) {
         c.S2 = 29u;
         c.V0 = c.SP + 2572u;
         while (true) {
-            m.WriteU32(((uint)(c.V0)), c.V1);
+            m.WriteU32((c.V0), c.V1);
             c.S2 = c.S2 - 1u;
             if ((int)(c.S2) < 0) {
                 break;
@@ -1407,7 +1407,7 @@ while (true) {
     }
     c.RA = 2148030356u;
     RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, InflateTableBuilder);
-    c.V0 = m.ReadU32(((uint)(c.S0)));
+    c.V0 = m.ReadU32((c.S0));
     if (c.V0 == 0) {
         c.A0 = c.S0;
     }
@@ -1453,10 +1453,10 @@ while (true) {
     if (c.T1 != 0) {
         break;
     }
-    c.S6 = ((uint)(c.S3) & 1u);
+    c.S6 = (c.S3 & 1u);
     RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
 }
-c.S6 = ((uint)(c.S3) & 1u);
+c.S6 = (c.S3 & 1u);
 // Reloads the values kept in the frame and releases 2664 bytes. These offsets must match those
 // used when the frame was reserved.
 c.RA = m.ReadU32(((uint)(c.SP + 2660u)));

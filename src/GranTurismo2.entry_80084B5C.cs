@@ -40,7 +40,7 @@ public static partial class GranTurismo2
                 if (c.S4 == c.S5)
                 {
                     c.V0 = m.ReadU32((uint)(c.S0 + 4));
-                    c.A0 = (uint)(c.S0);
+                    c.A0 = c.S0;
                     m.WriteU32((uint)((c.A0 + 12)), c.S5);
                     m.WriteU32((uint)((c.A0 + 16)), c.S5);
                     m.WriteU32((uint)((c.A0 + 20)), c.S3);
@@ -52,7 +52,7 @@ public static partial class GranTurismo2
                     m.WriteU32((uint)((c.A0 + 72)), c.S6);
                     c.RA = 0x80084B98;
                     Dispatcher.Call(c, m, c.V0);
-                    c.S0 = (uint)(c.V0);
+                    c.S0 = c.V0;
                     c.S4 = m.ReadU32((uint)(c.S0 + 12));
                     c.S5 = m.ReadU32((uint)(c.S0 + 16));
                     c.S3 = m.ReadU32((uint)(c.S0 + 20));
@@ -61,7 +61,7 @@ public static partial class GranTurismo2
                     c.FP = m.ReadU32((uint)(c.S0 + 40));
                     c.S6 = m.ReadU32((uint)(c.S0 + 72));
                 }
-                c.V0 = (uint)m.ReadU16((uint)(c.S4));
+                c.V0 = (uint)m.ReadU16(c.S4);
                 c.S4 = (uint)(c.S4 + 2);
                 c.V0 = (uint)(c.V0 << ((int)(c.S1) & 31));
                 c.S3 = (uint)(c.S3 | c.V0);
@@ -80,7 +80,7 @@ public static partial class GranTurismo2
                 if (c.S4 == c.S5)
                 {
                     c.V0 = m.ReadU32((uint)(c.S0 + 4));
-                    c.A0 = (uint)(c.S0);
+                    c.A0 = c.S0;
                     m.WriteU32((uint)((c.A0 + 12)), c.S5);
                     m.WriteU32((uint)((c.A0 + 16)), c.S5);
                     m.WriteU32((uint)((c.A0 + 20)), c.S3);
@@ -90,7 +90,7 @@ public static partial class GranTurismo2
                     m.WriteU32((uint)((c.A0 + 72)), c.S6);
                     c.RA = 0x80084C0C;
                     Dispatcher.Call(c, m, c.V0);
-                    c.S0 = (uint)(c.V0);
+                    c.S0 = c.V0;
                     c.S4 = m.ReadU32((uint)(c.S0 + 12));
                     c.S5 = m.ReadU32((uint)(c.S0 + 16));
                     c.S3 = m.ReadU32((uint)(c.S0 + 20));
@@ -99,7 +99,7 @@ public static partial class GranTurismo2
                     c.FP = m.ReadU32((uint)(c.S0 + 40));
                     c.S6 = m.ReadU32((uint)(c.S0 + 72));
                 }
-                c.V0 = (uint)m.ReadU16((uint)(c.S4));
+                c.V0 = (uint)m.ReadU16(c.S4);
                 c.S4 = (uint)(c.S4 + 2);
                 c.V0 = (uint)(c.V0 << ((int)(c.S1) & 31));
                 c.S3 = (uint)(c.S3 | c.V0);
@@ -107,11 +107,11 @@ public static partial class GranTurismo2
             // After the header, and again after each table build, a nonzero word at S0 is called
             // as a function with the full state spilled. As with the refill hook, its return value
             // replaces S0.
-            c.V0 = m.ReadU32((uint)(c.S0));
-            c.S2 = (uint)(c.S6);
+            c.V0 = m.ReadU32(c.S0);
+            c.S2 = c.S6;
             if (c.V0 != 0)
             {
-                c.A0 = (uint)(c.S0);
+                c.A0 = c.S0;
                 m.WriteU32((uint)((c.A0 + 12)), c.S4);
                 m.WriteU32((uint)((c.A0 + 16)), c.S5);
                 m.WriteU32((uint)((c.A0 + 20)), c.S3);
@@ -121,7 +121,7 @@ public static partial class GranTurismo2
                 m.WriteU32((uint)((c.A0 + 72)), c.S6);
                 c.RA = 0x80084C70;
                 Dispatcher.Call(c, m, c.V0);
-                c.S0 = (uint)(c.V0);
+                c.S0 = c.V0;
                 c.S4 = m.ReadU32((uint)(c.S0 + 12));
                 c.S5 = m.ReadU32((uint)(c.S0 + 16));
                 c.S3 = m.ReadU32((uint)(c.S0 + 20));
@@ -145,7 +145,7 @@ public static partial class GranTurismo2
                     if (c.S4 == c.S5)
                     {
                         c.V0 = m.ReadU32((uint)(c.S0 + 4));
-                        c.A0 = (uint)(c.S0);
+                        c.A0 = c.S0;
                         m.WriteU32((uint)((c.A0 + 12)), c.S5);
                         m.WriteU32((uint)((c.A0 + 16)), c.S5);
                         m.WriteU32((uint)((c.A0 + 20)), c.S3);
@@ -155,7 +155,7 @@ public static partial class GranTurismo2
                         m.WriteU32((uint)((c.A0 + 72)), c.S6);
                         c.RA = 0x80084CDC;
                         Dispatcher.Call(c, m, c.V0);
-                        c.S0 = (uint)(c.V0);
+                        c.S0 = c.V0;
                         c.S4 = m.ReadU32((uint)(c.S0 + 12));
                         c.S5 = m.ReadU32((uint)(c.S0 + 16));
                         c.S3 = m.ReadU32((uint)(c.S0 + 20));
@@ -164,7 +164,7 @@ public static partial class GranTurismo2
                         c.FP = m.ReadU32((uint)(c.S0 + 40));
                         c.S6 = m.ReadU32((uint)(c.S0 + 72));
                     }
-                    c.V0 = (uint)m.ReadU16((uint)(c.S4));
+                    c.V0 = (uint)m.ReadU16(c.S4);
                     c.S4 = (uint)(c.S4 + 2);
                     c.V0 = (uint)(c.V0 << ((int)(c.S1) & 31));
                     c.S3 = (uint)(c.S3 | c.V0);
@@ -183,7 +183,7 @@ public static partial class GranTurismo2
                     if (c.S4 == c.S5)
                     {
                         c.V0 = m.ReadU32((uint)(c.S0 + 4));
-                        c.A0 = (uint)(c.S0);
+                        c.A0 = c.S0;
                         m.WriteU32((uint)((c.A0 + 12)), c.S5);
                         m.WriteU32((uint)((c.A0 + 16)), c.S5);
                         m.WriteU32((uint)((c.A0 + 20)), c.S3);
@@ -193,7 +193,7 @@ public static partial class GranTurismo2
                         m.WriteU32((uint)((c.A0 + 72)), c.S6);
                         c.RA = 0x80084D54;
                         Dispatcher.Call(c, m, c.V0);
-                        c.S0 = (uint)(c.V0);
+                        c.S0 = c.V0;
                         c.S4 = m.ReadU32((uint)(c.S0 + 12));
                         c.S5 = m.ReadU32((uint)(c.S0 + 16));
                         c.S3 = m.ReadU32((uint)(c.S0 + 20));
@@ -202,7 +202,7 @@ public static partial class GranTurismo2
                         c.FP = m.ReadU32((uint)(c.S0 + 40));
                         c.S6 = m.ReadU32((uint)(c.S0 + 72));
                     }
-                    c.V0 = (uint)m.ReadU16((uint)(c.S4));
+                    c.V0 = (uint)m.ReadU16(c.S4);
                     c.S4 = (uint)(c.S4 + 2);
                     c.V0 = (uint)(c.V0 << ((int)(c.S1) & 31));
                     c.S3 = (uint)(c.S3 | c.V0);
@@ -221,7 +221,7 @@ public static partial class GranTurismo2
                     if (c.S4 == c.S5)
                     {
                         c.V0 = m.ReadU32((uint)(c.S0 + 4));
-                        c.A0 = (uint)(c.S0);
+                        c.A0 = c.S0;
                         m.WriteU32((uint)((c.A0 + 12)), c.S5);
                         m.WriteU32((uint)((c.A0 + 16)), c.S5);
                         m.WriteU32((uint)((c.A0 + 20)), c.S3);
@@ -231,7 +231,7 @@ public static partial class GranTurismo2
                         m.WriteU32((uint)((c.A0 + 72)), c.S6);
                         c.RA = 0x80084DCC;
                         Dispatcher.Call(c, m, c.V0);
-                        c.S0 = (uint)(c.V0);
+                        c.S0 = c.V0;
                         c.S4 = m.ReadU32((uint)(c.S0 + 12));
                         c.S5 = m.ReadU32((uint)(c.S0 + 16));
                         c.S3 = m.ReadU32((uint)(c.S0 + 20));
@@ -240,7 +240,7 @@ public static partial class GranTurismo2
                         c.FP = m.ReadU32((uint)(c.S0 + 40));
                         c.S6 = m.ReadU32((uint)(c.S0 + 72));
                     }
-                    c.V0 = (uint)m.ReadU16((uint)(c.S4));
+                    c.V0 = (uint)m.ReadU16(c.S4);
                     c.S4 = (uint)(c.S4 + 2);
                     c.V0 = (uint)(c.V0 << ((int)(c.S1) & 31));
                     c.S3 = (uint)(c.S3 | c.V0);
@@ -266,7 +266,7 @@ public static partial class GranTurismo2
                         c.T1 = (uint)(c.T1 + 28856u);
                         c.V0 = (uint)(c.S2 + c.T1);
                         c.S3 = (uint)(c.S3 >> 3);
-                        c.V0 = (uint)m.ReadU8((uint)(c.V0));
+                        c.V0 = (uint)m.ReadU8(c.V0);
                         c.T0 = m.ReadU32((uint)(c.SP + 2604));
                         c.V0 = (uint)(c.V0 << 2);
                         c.V1 = (uint)(c.T0 + c.V0);
@@ -276,7 +276,7 @@ public static partial class GranTurismo2
                             if (c.S4 == c.S5)
                             {
                                 c.V0 = m.ReadU32((uint)(c.S0 + 4));
-                                c.A0 = (uint)(c.S0);
+                                c.A0 = c.S0;
                                 m.WriteU32((uint)((c.A0 + 12)), c.S5);
                                 m.WriteU32((uint)((c.A0 + 16)), c.S5);
                                 m.WriteU32((uint)((c.A0 + 20)), c.S3);
@@ -291,7 +291,7 @@ public static partial class GranTurismo2
                                 m.WriteU32((uint)(c.SP + 2612), c.A1);
                                 c.RA = 0x80084E74;
                                 Dispatcher.Call(c, m, c.V0);
-                                c.S0 = (uint)(c.V0);
+                                c.S0 = c.V0;
                                 c.S4 = m.ReadU32((uint)(c.S0 + 12));
                                 c.S5 = m.ReadU32((uint)(c.S0 + 16));
                                 c.S3 = m.ReadU32((uint)(c.S0 + 20));
@@ -302,7 +302,7 @@ public static partial class GranTurismo2
                                 c.A1 = m.ReadU32((uint)(c.SP + 2612));
                                 c.V1 = m.ReadU32((uint)(c.SP + 2608));
                             }
-                            c.V0 = (uint)m.ReadU16((uint)(c.S4));
+                            c.V0 = (uint)m.ReadU16(c.S4);
                             c.S4 = (uint)(c.S4 + 2);
                             c.V0 = (uint)(c.V0 << ((int)(c.S1) & 31));
                             c.S3 = (uint)(c.S3 | c.V0);
@@ -313,12 +313,12 @@ public static partial class GranTurismo2
                         // The store for this entry comes after the refill. On the last entry the
                         // loop breaks first and the store after the loop writes it, so every entry
                         // is written exactly once.
-                        m.WriteU32((uint)(c.V1), c.S6);
+                        m.WriteU32(c.V1, c.S6);
                         // Each long loop polls once per pass so pending interrupts can run in the
                         // middle of a block.
                         Irq.Poll(c, m);
                     }
-                    m.WriteU32((uint)(c.V1), c.S6);
+                    m.WriteU32(c.V1, c.S6);
                 }
 
                 // the remaining code length code lengths are zero
@@ -330,22 +330,22 @@ public static partial class GranTurismo2
                     c.T1 = (uint)(c.T1 + 28856u);
                     c.V0 = (uint)(c.S2 + c.T1);
                     c.S2 = (uint)(c.S2 + 1);
-                    c.V0 = (uint)m.ReadU8((uint)(c.V0));
+                    c.V0 = (uint)m.ReadU8(c.V0);
                     c.T0 = m.ReadU32((uint)(c.SP + 2604));
                     c.V0 = (uint)(c.V0 << 2);
                     c.V0 = (uint)(c.T0 + c.V0);
-                    m.WriteU32((uint)(c.V0), 0);
+                    m.WriteU32(c.V0, 0);
                     c.V0 = (uint)((int)(c.S2) < 19 ? 1 : 0);
                 }
                 c.T1 = (uint)(2148139008u);
-                c.A0 = (uint)(c.S0);
+                c.A0 = c.S0;
                 c.A1 = (uint)(c.SP + 40);
                 // A2 and A3 are both 19 for the code length table. The zero words at SP+16 and
                 // SP+20 stand where the literal/length and distance builds pass table addresses.
                 // SP+32 carries a width argument of 7, and the loop below reads the built table
                 // from S0+56 and its width from S0+64.
                 c.A2 = 19;
-                c.A3 = (uint)(c.A2);
+                c.A3 = c.A2;
                 c.V0 = (uint)(c.S0 + 56);
                 m.WriteU32((uint)((c.SP + 24)), c.V0);
                 c.V0 = (uint)(c.S0 + 64);
@@ -356,8 +356,8 @@ public static partial class GranTurismo2
                 m.WriteU32((uint)((c.SP + 32)), c.V0);
                 c.RA = 0x80084F24;
                 Dispatcher.Call(c, m, InflateTableBuilder);
-                c.V0 = m.ReadU32((uint)(c.S0));
-                c.A0 = (uint)(c.S0);
+                c.V0 = m.ReadU32(c.S0);
+                c.A0 = c.S0;
                 if (c.V0 != 0)
                 {
                     m.WriteU32((uint)((c.A0 + 12)), c.S4);
@@ -369,7 +369,7 @@ public static partial class GranTurismo2
                     m.WriteU32((uint)((c.A0 + 72)), c.S6);
                     c.RA = 0x80084F54;
                     Dispatcher.Call(c, m, c.V0);
-                    c.S0 = (uint)(c.V0);
+                    c.S0 = c.V0;
                     c.S4 = m.ReadU32((uint)(c.S0 + 12));
                     c.S5 = m.ReadU32((uint)(c.S0 + 16));
                     c.S3 = m.ReadU32((uint)(c.S0 + 20));
@@ -397,7 +397,7 @@ public static partial class GranTurismo2
                 c.V0 = (uint)(c.V0 - 1);
                 m.WriteU32((uint)(c.SP + 2588), c.V0);
                 c.T1 = m.ReadU32((uint)(c.S0 + 56));
-                c.S2 = (uint)(c.A3);
+                c.S2 = c.A3;
                 m.WriteU32((uint)(c.SP + 2580), c.T1);
                 if ((int)(c.T0) > 0)
                 {
@@ -423,7 +423,7 @@ public static partial class GranTurismo2
                             if (c.S4 == c.S5)
                             {
                                 c.V0 = m.ReadU32((uint)(c.S0 + 4));
-                                c.A0 = (uint)(c.S0);
+                                c.A0 = c.S0;
                                 m.WriteU32((uint)((c.A0 + 12)), c.S5);
                                 m.WriteU32((uint)((c.A0 + 16)), c.S5);
                                 m.WriteU32((uint)((c.A0 + 20)), c.S3);
@@ -438,7 +438,7 @@ public static partial class GranTurismo2
                                 m.WriteU32((uint)(c.SP + 2620), c.A3);
                                 c.RA = 0x80085018;
                                 Dispatcher.Call(c, m, c.V0);
-                                c.S0 = (uint)(c.V0);
+                                c.S0 = c.V0;
                                 c.S4 = m.ReadU32((uint)(c.S0 + 12));
                                 c.S5 = m.ReadU32((uint)(c.S0 + 16));
                                 c.S3 = m.ReadU32((uint)(c.S0 + 20));
@@ -450,7 +450,7 @@ public static partial class GranTurismo2
                                 c.A2 = m.ReadU32((uint)(c.SP + 2616));
                                 c.A1 = m.ReadU32((uint)(c.SP + 2612));
                             }
-                            c.V0 = (uint)m.ReadU16((uint)(c.S4));
+                            c.V0 = (uint)m.ReadU16(c.S4);
                             c.S4 = (uint)(c.S4 + 2);
                             c.V0 = (uint)(c.V0 << ((int)(c.S1) & 31));
                             c.S3 = (uint)(c.S3 | c.V0);
@@ -461,8 +461,8 @@ public static partial class GranTurismo2
                         if (c.V0 != 0)
                         {
                             // plain code length
-                            c.A3 = (uint)(c.V1);
-                            m.WriteU32((uint)(c.A1), c.V1);
+                            c.A3 = c.V1;
+                            m.WriteU32(c.A1, c.V1);
                             // A1 advances in step with S2, and the repeat loops advance it too.
                             c.A1 = (uint)(c.A1 + 4);
                             c.S2 = (uint)(c.S2 + 1);
@@ -486,7 +486,7 @@ public static partial class GranTurismo2
                                     if (c.S4 == c.S5)
                                     {
                                         c.V0 = m.ReadU32((uint)(c.S0 + 4));
-                                        c.A0 = (uint)(c.S0);
+                                        c.A0 = c.S0;
                                         m.WriteU32((uint)((c.A0 + 12)), c.S5);
                                         m.WriteU32((uint)((c.A0 + 16)), c.S5);
                                         m.WriteU32((uint)((c.A0 + 20)), c.S3);
@@ -498,7 +498,7 @@ public static partial class GranTurismo2
                                         m.WriteU32((uint)(c.SP + 2620), c.A3);
                                         c.RA = 0x800850C8;
                                         Dispatcher.Call(c, m, c.V0);
-                                        c.S0 = (uint)(c.V0);
+                                        c.S0 = c.V0;
                                         c.S4 = m.ReadU32((uint)(c.S0 + 12));
                                         c.S5 = m.ReadU32((uint)(c.S0 + 16));
                                         c.S3 = m.ReadU32((uint)(c.S0 + 20));
@@ -509,7 +509,7 @@ public static partial class GranTurismo2
                                         c.A3 = m.ReadU32((uint)(c.SP + 2620));
                                         c.A1 = m.ReadU32((uint)(c.SP + 2612));
                                     }
-                                    c.V0 = (uint)m.ReadU16((uint)(c.S4));
+                                    c.V0 = (uint)m.ReadU16(c.S4);
                                     c.S4 = (uint)(c.S4 + 2);
                                     c.V0 = (uint)(c.V0 << ((int)(c.S1) & 31));
                                     c.S3 = (uint)(c.S3 | c.V0);
@@ -523,14 +523,14 @@ public static partial class GranTurismo2
                                 c.V0 = (uint)(c.S2 << 2);
                                 if (c.V1 != c.T1)
                                 {
-                                    c.A0 = (uint)(c.T1);
+                                    c.A0 = c.T1;
                                     c.T0 = m.ReadU32((uint)(c.SP + 2604));
                                     // Stores go to the array whose address is at SP+2604, indexed
                                     // by S2, not through A1.
                                     c.V0 = (uint)(c.V0 + c.T0);
                                     while (true)
                                     {
-                                        m.WriteU32((uint)(c.V0), c.A3);
+                                        m.WriteU32(c.V0, c.A3);
                                         c.V0 = (uint)(c.V0 + 4);
                                         c.A1 = (uint)(c.A1 + 4);
                                         c.V1 = (uint)(c.V1 - 1);
@@ -557,7 +557,7 @@ public static partial class GranTurismo2
                                         if (c.S4 == c.S5)
                                         {
                                             c.V0 = m.ReadU32((uint)(c.S0 + 4));
-                                            c.A0 = (uint)(c.S0);
+                                            c.A0 = c.S0;
                                             m.WriteU32((uint)((c.A0 + 12)), c.S5);
                                             m.WriteU32((uint)((c.A0 + 16)), c.S5);
                                             m.WriteU32((uint)((c.A0 + 20)), c.S3);
@@ -568,7 +568,7 @@ public static partial class GranTurismo2
                                             m.WriteU32((uint)(c.SP + 2612), c.A1);
                                             c.RA = 0x80085190;
                                             Dispatcher.Call(c, m, c.V0);
-                                            c.S0 = (uint)(c.V0);
+                                            c.S0 = c.V0;
                                             c.S4 = m.ReadU32((uint)(c.S0 + 12));
                                             c.S5 = m.ReadU32((uint)(c.S0 + 16));
                                             c.S3 = m.ReadU32((uint)(c.S0 + 20));
@@ -578,7 +578,7 @@ public static partial class GranTurismo2
                                             c.S6 = m.ReadU32((uint)(c.S0 + 72));
                                             c.A1 = m.ReadU32((uint)(c.SP + 2612));
                                         }
-                                        c.V0 = (uint)m.ReadU16((uint)(c.S4));
+                                        c.V0 = (uint)m.ReadU16(c.S4);
                                         c.S4 = (uint)(c.S4 + 2);
                                         c.V0 = (uint)(c.V0 << ((int)(c.S1) & 31));
                                         c.S3 = (uint)(c.S3 | c.V0);
@@ -590,12 +590,12 @@ public static partial class GranTurismo2
                                     c.V0 = (uint)(c.S2 << 2);
                                     if (c.V1 != c.T1)
                                     {
-                                        c.A0 = (uint)(c.T1);
+                                        c.A0 = c.T1;
                                         c.T0 = m.ReadU32((uint)(c.SP + 2604));
                                         c.V0 = (uint)(c.V0 + c.T0);
                                         while (true)
                                         {
-                                            m.WriteU32((uint)(c.V0), 0);
+                                            m.WriteU32(c.V0, 0);
                                             c.V0 = (uint)(c.V0 + 4);
                                             c.A1 = (uint)(c.A1 + 4);
                                             c.V1 = (uint)(c.V1 - 1);
@@ -617,7 +617,7 @@ public static partial class GranTurismo2
                                         if (c.S4 == c.S5)
                                         {
                                             c.V0 = m.ReadU32((uint)(c.S0 + 4));
-                                            c.A0 = (uint)(c.S0);
+                                            c.A0 = c.S0;
                                             m.WriteU32((uint)((c.A0 + 12)), c.S5);
                                             m.WriteU32((uint)((c.A0 + 16)), c.S5);
                                             m.WriteU32((uint)((c.A0 + 20)), c.S3);
@@ -628,7 +628,7 @@ public static partial class GranTurismo2
                                             m.WriteU32((uint)(c.SP + 2612), c.A1);
                                             c.RA = 0x80085244;
                                             Dispatcher.Call(c, m, c.V0);
-                                            c.S0 = (uint)(c.V0);
+                                            c.S0 = c.V0;
                                             c.S4 = m.ReadU32((uint)(c.S0 + 12));
                                             c.S5 = m.ReadU32((uint)(c.S0 + 16));
                                             c.S3 = m.ReadU32((uint)(c.S0 + 20));
@@ -638,7 +638,7 @@ public static partial class GranTurismo2
                                             c.S6 = m.ReadU32((uint)(c.S0 + 72));
                                             c.A1 = m.ReadU32((uint)(c.SP + 2612));
                                         }
-                                        c.V0 = (uint)m.ReadU16((uint)(c.S4));
+                                        c.V0 = (uint)m.ReadU16(c.S4);
                                         c.S4 = (uint)(c.S4 + 2);
                                         c.V0 = (uint)(c.V0 << ((int)(c.S1) & 31));
                                         c.S3 = (uint)(c.S3 | c.V0);
@@ -650,12 +650,12 @@ public static partial class GranTurismo2
                                     c.V0 = (uint)(c.S2 << 2);
                                     if (c.V1 != c.T1)
                                     {
-                                        c.A0 = (uint)(c.T1);
+                                        c.A0 = c.T1;
                                         c.T0 = m.ReadU32((uint)(c.SP + 2604));
                                         c.V0 = (uint)(c.V0 + c.T0);
                                         while (true)
                                         {
-                                            m.WriteU32((uint)(c.V0), 0);
+                                            m.WriteU32(c.V0, 0);
                                             c.V0 = (uint)(c.V0 + 4);
                                             c.A1 = (uint)(c.A1 + 4);
                                             c.V1 = (uint)(c.V1 - 1);
@@ -679,8 +679,8 @@ public static partial class GranTurismo2
                         Irq.Poll(c, m);
                     }
                 }
-                c.V0 = m.ReadU32((uint)(c.S0));
-                c.A0 = (uint)(c.S0);
+                c.V0 = m.ReadU32(c.S0);
+                c.A0 = c.S0;
                 if (c.V0 != 0)
                 {
                     m.WriteU32((uint)((c.A0 + 12)), c.S4);
@@ -692,7 +692,7 @@ public static partial class GranTurismo2
                     m.WriteU32((uint)((c.A0 + 72)), c.S6);
                     c.RA = 0x800852F8;
                     Dispatcher.Call(c, m, c.V0);
-                    c.S0 = (uint)(c.V0);
+                    c.S0 = c.V0;
                     c.S4 = m.ReadU32((uint)(c.S0 + 12));
                     c.S5 = m.ReadU32((uint)(c.S0 + 16));
                     c.S3 = m.ReadU32((uint)(c.S0 + 20));
@@ -703,7 +703,7 @@ public static partial class GranTurismo2
                 }
 
                 // literal/length tree
-                c.A0 = (uint)(c.S0);
+                c.A0 = c.S0;
                 c.A1 = (uint)(c.SP + 40);
                 c.A2 = (uint)(m.ReadU32((uint)(c.SP + 2600)));
                 c.V0 = m.ReadU32((uint)(c.S0 + 44));
@@ -725,8 +725,8 @@ public static partial class GranTurismo2
                 m.WriteU32((uint)((c.SP + 32)), c.V0);
                 c.RA = 0x80085364;
                 Dispatcher.Call(c, m, InflateTableBuilder);
-                c.V0 = m.ReadU32((uint)(c.S0));
-                c.A0 = (uint)(c.S0);
+                c.V0 = m.ReadU32(c.S0);
+                c.A0 = c.S0;
                 if (c.V0 != 0)
                 {
                     m.WriteU32((uint)((c.A0 + 12)), c.S4);
@@ -738,7 +738,7 @@ public static partial class GranTurismo2
                     m.WriteU32((uint)((c.A0 + 72)), c.S6);
                     c.RA = 0x80085394;
                     Dispatcher.Call(c, m, c.V0);
-                    c.S0 = (uint)(c.V0);
+                    c.S0 = c.V0;
                     c.S4 = m.ReadU32((uint)(c.S0 + 12));
                     c.S5 = m.ReadU32((uint)(c.S0 + 16));
                     c.S3 = m.ReadU32((uint)(c.S0 + 20));
@@ -749,7 +749,7 @@ public static partial class GranTurismo2
                 }
 
                 // distance tree arguments
-                c.A0 = (uint)(c.S0);
+                c.A0 = c.S0;
                 c.A3 = 0;
                 c.V0 = (uint)(2148139008u);
                 c.V0 = (uint)(c.V0 + 28736u);
@@ -786,7 +786,7 @@ public static partial class GranTurismo2
                     if (c.S4 == c.S5)
                     {
                         c.V0 = m.ReadU32((uint)(c.S0 + 4));
-                        c.A0 = (uint)(c.S0);
+                        c.A0 = c.S0;
                         m.WriteU32((uint)((c.A0 + 12)), c.S5);
                         m.WriteU32((uint)((c.A0 + 16)), c.S5);
                         m.WriteU32((uint)((c.A0 + 20)), c.S3);
@@ -796,7 +796,7 @@ public static partial class GranTurismo2
                         m.WriteU32((uint)((c.A0 + 72)), c.S6);
                         c.RA = 0x8008544C;
                         Dispatcher.Call(c, m, c.V0);
-                        c.S0 = (uint)(c.V0);
+                        c.S0 = c.V0;
                         c.S4 = m.ReadU32((uint)(c.S0 + 12));
                         c.S5 = m.ReadU32((uint)(c.S0 + 16));
                         c.S3 = m.ReadU32((uint)(c.S0 + 20));
@@ -804,7 +804,7 @@ public static partial class GranTurismo2
                         c.S7 = m.ReadU32((uint)(c.S0 + 36));
                         c.FP = m.ReadU32((uint)(c.S0 + 40));
                     }
-                    c.V0 = (uint)m.ReadU16((uint)(c.S4));
+                    c.V0 = (uint)m.ReadU16(c.S4);
                     c.S4 = (uint)(c.S4 + 2);
                     c.V0 = (uint)(c.V0 << ((int)(c.S1) & 31));
                     c.S3 = (uint)(c.S3 | c.V0);
@@ -822,7 +822,7 @@ public static partial class GranTurismo2
                     if (c.S4 == c.S5)
                     {
                         c.V0 = m.ReadU32((uint)(c.S0 + 4));
-                        c.A0 = (uint)(c.S0);
+                        c.A0 = c.S0;
                         m.WriteU32((uint)((c.A0 + 12)), c.S5);
                         m.WriteU32((uint)((c.A0 + 16)), c.S5);
                         m.WriteU32((uint)((c.A0 + 20)), c.S3);
@@ -832,7 +832,7 @@ public static partial class GranTurismo2
                         m.WriteU32((uint)((c.A0 + 72)), c.S6);
                         c.RA = 0x800854B8;
                         Dispatcher.Call(c, m, c.V0);
-                        c.S0 = (uint)(c.V0);
+                        c.S0 = c.V0;
                         c.S4 = m.ReadU32((uint)(c.S0 + 12));
                         c.S5 = m.ReadU32((uint)(c.S0 + 16));
                         c.S3 = m.ReadU32((uint)(c.S0 + 20));
@@ -841,7 +841,7 @@ public static partial class GranTurismo2
                         c.FP = m.ReadU32((uint)(c.S0 + 40));
                         c.S6 = m.ReadU32((uint)(c.S0 + 72));
                     }
-                    c.V0 = (uint)m.ReadU16((uint)(c.S4));
+                    c.V0 = (uint)m.ReadU16(c.S4);
                     c.S4 = (uint)(c.S4 + 2);
                     c.V0 = (uint)(c.V0 << ((int)(c.S1) & 31));
                     c.S3 = (uint)(c.S3 | c.V0);
@@ -858,7 +858,7 @@ public static partial class GranTurismo2
                     if (c.S4 == c.S5)
                     {
                         c.V0 = m.ReadU32((uint)(c.S0 + 4));
-                        c.A0 = (uint)(c.S0);
+                        c.A0 = c.S0;
                         m.WriteU32((uint)((c.A0 + 12)), c.S5);
                         m.WriteU32((uint)((c.A0 + 16)), c.S5);
                         m.WriteU32((uint)((c.A0 + 20)), c.S3);
@@ -868,7 +868,7 @@ public static partial class GranTurismo2
                         m.WriteU32((uint)((c.A0 + 72)), c.S6);
                         c.RA = 0x8008552C;
                         Dispatcher.Call(c, m, c.V0);
-                        c.S0 = (uint)(c.V0);
+                        c.S0 = c.V0;
                         c.S4 = m.ReadU32((uint)(c.S0 + 12));
                         c.S5 = m.ReadU32((uint)(c.S0 + 16));
                         c.S3 = m.ReadU32((uint)(c.S0 + 20));
@@ -877,7 +877,7 @@ public static partial class GranTurismo2
                         c.FP = m.ReadU32((uint)(c.S0 + 40));
                         c.S6 = m.ReadU32((uint)(c.S0 + 72));
                     }
-                    c.V0 = (uint)m.ReadU16((uint)(c.S4));
+                    c.V0 = (uint)m.ReadU16(c.S4);
                     c.S4 = (uint)(c.S4 + 2);
                     c.V0 = (uint)(c.V0 << ((int)(c.S1) & 31));
                     c.S3 = (uint)(c.S3 | c.V0);
@@ -894,10 +894,10 @@ public static partial class GranTurismo2
                 m.WriteU32((uint)(c.SP + 2592), c.T0);
                 if (c.T0 != c.T1)
                 {
-                    c.S2 = (uint)(c.T1);
+                    c.S2 = c.T1;
                     while (true)
                     {
-                        c.A0 = (uint)(c.S0);
+                        c.A0 = c.S0;
                         // The output buffer is full. The state is spilled with both +36 and +40
                         // set to the end pointer, and the function at S0+28 is called. The
                         // returned pointer becomes S0, and the reload supplies the new write
@@ -914,7 +914,7 @@ public static partial class GranTurismo2
                             m.WriteU32((uint)((c.A0 + 72)), c.S6);
                             c.RA = 0x800855A0;
                             Dispatcher.Call(c, m, c.V0);
-                            c.S0 = (uint)(c.V0);
+                            c.S0 = c.V0;
                             c.S4 = m.ReadU32((uint)(c.S0 + 12));
                             c.S5 = m.ReadU32((uint)(c.S0 + 16));
                             c.S3 = m.ReadU32((uint)(c.S0 + 20));
@@ -933,7 +933,7 @@ public static partial class GranTurismo2
                             if (c.S4 == c.S5)
                             {
                                 c.V0 = m.ReadU32((uint)(c.S0 + 4));
-                                c.A0 = (uint)(c.S0);
+                                c.A0 = c.S0;
                                 m.WriteU32((uint)((c.A0 + 12)), c.S5);
                                 m.WriteU32((uint)((c.A0 + 16)), c.S5);
                                 m.WriteU32((uint)((c.A0 + 20)), c.S3);
@@ -943,7 +943,7 @@ public static partial class GranTurismo2
                                 m.WriteU32((uint)((c.A0 + 72)), c.S6);
                                 c.RA = 0x800855FC;
                                 Dispatcher.Call(c, m, c.V0);
-                                c.S0 = (uint)(c.V0);
+                                c.S0 = c.V0;
                                 c.S4 = m.ReadU32((uint)(c.S0 + 12));
                                 c.S5 = m.ReadU32((uint)(c.S0 + 16));
                                 c.S3 = m.ReadU32((uint)(c.S0 + 20));
@@ -952,12 +952,12 @@ public static partial class GranTurismo2
                                 c.FP = m.ReadU32((uint)(c.S0 + 40));
                                 c.S6 = m.ReadU32((uint)(c.S0 + 72));
                             }
-                            c.V0 = (uint)m.ReadU16((uint)(c.S4));
+                            c.V0 = (uint)m.ReadU16(c.S4);
                             c.S4 = (uint)(c.S4 + 2);
                             c.V0 = (uint)(c.V0 << ((int)(c.S1) & 31));
                             c.S3 = (uint)(c.S3 | c.V0);
                         }
-                        m.WriteU8((uint)(c.S7), (byte)c.S6);
+                        m.WriteU8(c.S7, (byte)c.S6);
                         c.T0 = m.ReadU32((uint)(c.SP + 2592));
                         c.S7 = (uint)(c.S7 + 1);
                         c.T0 = (uint)(c.T0 - 1);
@@ -981,7 +981,7 @@ public static partial class GranTurismo2
                     m.WriteU32((uint)(c.S0 + 52), c.V0);
                     while (true)
                     {
-                        m.WriteU32((uint)(c.V1), c.A0);
+                        m.WriteU32(c.V1, c.A0);
                         c.S2 = (uint)(c.S2 - 1);
                         if ((int)(c.S2) < 0) break;
                         c.V1 = (uint)(c.V1 - 4);
@@ -992,7 +992,7 @@ public static partial class GranTurismo2
                     c.V1 = (uint)(c.SP + 1880);
                     while (true)
                     {
-                        m.WriteU32((uint)(c.V1), c.A0);
+                        m.WriteU32(c.V1, c.A0);
                         c.S2 = (uint)(c.S2 + 1);
                         c.V0 = (uint)((int)(c.S2) < 256 ? 1 : 0);
                         if ((c.V0 == 0)) break;
@@ -1010,7 +1010,7 @@ public static partial class GranTurismo2
                         c.V1 = (uint)(c.V0 + c.V1);
                         while (true)
                         {
-                            m.WriteU32((uint)(c.V1), c.A0);
+                            m.WriteU32(c.V1, c.A0);
                             c.S2 = (uint)(c.S2 + 1);
                             c.V0 = (uint)((int)(c.S2) < 280 ? 1 : 0);
                             if ((c.V0 == 0)) break;
@@ -1027,7 +1027,7 @@ public static partial class GranTurismo2
                         c.V1 = (uint)(c.V0 + c.V1);
                         while (true)
                         {
-                            m.WriteU32((uint)(c.V1), c.A0);
+                            m.WriteU32(c.V1, c.A0);
                             c.S2 = (uint)(c.S2 + 1);
                             c.V0 = (uint)((int)(c.S2) < 288 ? 1 : 0);
                             if ((c.V0 == 0)) break;
@@ -1041,7 +1041,7 @@ public static partial class GranTurismo2
                     c.V0 = (uint)(c.SP + 2572);
                     while (true)
                     {
-                        m.WriteU32((uint)(c.V0), c.V1);
+                        m.WriteU32(c.V0, c.V1);
                         c.S2 = (uint)(c.S2 - 1);
                         if ((int)(c.S2) < 0) break;
                         c.V0 = (uint)(c.V0 - 4);
@@ -1049,7 +1049,7 @@ public static partial class GranTurismo2
                     }
 
                     // fixed literal/length tree
-                    c.A0 = (uint)(c.S0);
+                    c.A0 = c.S0;
                     c.A1 = (uint)(c.SP + 1304);
                     c.A2 = 288;
                     c.A3 = (uint)(257);
@@ -1069,7 +1069,7 @@ public static partial class GranTurismo2
                     Dispatcher.Call(c, m, InflateTableBuilder);
 
                     // fixed distance tree arguments
-                    c.A0 = (uint)(c.S0);
+                    c.A0 = c.S0;
                     c.A1 = (uint)(c.SP + 2456);
                     c.A2 = 30;
                     c.A3 = 0;
@@ -1096,8 +1096,8 @@ public static partial class GranTurismo2
                 // Builds the distance table from the arguments left by whichever branch set
                 // decodeBlock.
                 Dispatcher.Call(c, m, InflateTableBuilder);
-                c.V0 = m.ReadU32((uint)(c.S0));
-                c.A0 = (uint)(c.S0);
+                c.V0 = m.ReadU32(c.S0);
+                c.A0 = c.S0;
                 if (c.V0 != 0)
                 {
                     m.WriteU32((uint)((c.A0 + 12)), c.S4);
@@ -1109,7 +1109,7 @@ public static partial class GranTurismo2
                     m.WriteU32((uint)((c.A0 + 72)), c.S6);
                     c.RA = 0x800857C4;
                     Dispatcher.Call(c, m, c.V0);
-                    c.S0 = (uint)(c.V0);
+                    c.S0 = c.V0;
                     c.S4 = m.ReadU32((uint)(c.S0 + 12));
                     c.S5 = m.ReadU32((uint)(c.S0 + 16));
                     c.S3 = m.ReadU32((uint)(c.S0 + 20));
@@ -1119,7 +1119,7 @@ public static partial class GranTurismo2
                 }
 
                 // decode the block's codes
-                c.A0 = (uint)(c.S0);
+                c.A0 = c.S0;
                 // The block decoder works through the struct, so the registers are written out
                 // before the call and reloaded after. It can move both the input and output
                 // pointers. S6 is not reloaded because the loop bottom sets it.

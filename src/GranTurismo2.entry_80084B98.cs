@@ -31,7 +31,7 @@ public static partial class GranTurismo2
         c.S4 += 2u;
         // The word is placed at bit S1. From here on the code treats S3 as holding S1 + 16 valid
         // bits.
-        c.V0 <<= (int)((uint)c.S1 & 31);
+        c.V0 <<= (int)(c.S1 & 31);
         c.S3 |= c.V0;
         // This is the +72 value from entry, saved before S6 is reused for the block type. It is
         // read back at finish to choose the exit.
@@ -82,7 +82,7 @@ public static partial class GranTurismo2
             }
             c.V0 = (uint)m.ReadU16(c.S4);
             c.S4 += 2u;
-            c.V0 <<= (int)((uint)c.S1 & 31);
+            c.V0 <<= (int)(c.S1 & 31);
             c.S3 |= c.V0;
         }
         // A nonzero word at +0 is called between header stages. The type is copied to S2 first, so
@@ -157,7 +157,7 @@ public static partial class GranTurismo2
                 }
                 c.V0 = (uint)m.ReadU16(c.S4);
                 c.S4 += 2u;
-                c.V0 <<= (int)((uint)c.S1 & 31);
+                c.V0 <<= (int)(c.S1 & 31);
                 c.S3 |= c.V0;
             }
             // A 5-bit field plus 257 gives the number of literal/length code lengths, 257..288
@@ -202,7 +202,7 @@ public static partial class GranTurismo2
                 }
                 c.V0 = (uint)m.ReadU16(c.S4);
                 c.S4 += 2u;
-                c.V0 <<= (int)((uint)c.S1 & 31);
+                c.V0 <<= (int)(c.S1 & 31);
                 c.S3 |= c.V0;
             }
             // A 5-bit field plus 1 gives the number of distance code lengths, 1..32. It is kept at
@@ -247,7 +247,7 @@ public static partial class GranTurismo2
                 }
                 c.V0 = (uint)m.ReadU16(c.S4);
                 c.S4 += 2u;
-                c.V0 <<= (int)((uint)c.S1 & 31);
+                c.V0 <<= (int)(c.S1 & 31);
                 c.S3 |= c.V0;
             }
             c.S2 = 0u;
@@ -318,7 +318,7 @@ public static partial class GranTurismo2
                     }
                     c.V0 = (uint)m.ReadU16(c.S4);
                     c.S4 += 2u;
-                    c.V0 <<= (int)((uint)c.S1 & 31);
+                    c.V0 <<= (int)(c.S1 & 31);
                     c.S3 |= c.V0;
                 }
                 c.S2 += 1u;
@@ -407,7 +407,7 @@ public static partial class GranTurismo2
             m.WriteU32(c.SP + 2592u, c.T1);
             c.V1 = m.ReadU32(c.S0 + 64u);
             c.T0 = m.ReadU32(c.SP + 2592u);
-            c.V0 <<= (int)((uint)c.V1 & 31);
+            c.V0 <<= (int)(c.V1 & 31);
             c.V0 -= 1u;
             m.WriteU32(c.SP + 2588u, c.V0);
             c.T1 = m.ReadU32(c.S0 + 56u);
@@ -434,11 +434,11 @@ public static partial class GranTurismo2
                     c.S1 -= c.V1;
                     if ((int)c.S1 >= 0)
                     {
-                        c.S3 >>= (int)((uint)c.V1 & 31);
+                        c.S3 >>= (int)(c.V1 & 31);
                     }
                     else
                     {
-                        c.S3 >>= (int)((uint)c.V1 & 31);
+                        c.S3 >>= (int)(c.V1 & 31);
                         if (c.S4 != c.S5)
                         {
                             c.S1 += 16u;
@@ -474,7 +474,7 @@ public static partial class GranTurismo2
                         }
                         c.V0 = (uint)m.ReadU16(c.S4);
                         c.S4 += 2u;
-                        c.V0 <<= (int)((uint)c.S1 & 31);
+                        c.V0 <<= (int)(c.S1 & 31);
                         c.S3 |= c.V0;
                     }
                     c.V1 = (uint)m.ReadU16(c.A2 + 4u);
@@ -544,7 +544,7 @@ public static partial class GranTurismo2
                             }
                             c.V0 = (uint)m.ReadU16(c.S4);
                             c.S4 += 2u;
-                            c.V0 <<= (int)((uint)c.S1 & 31);
+                            c.V0 <<= (int)(c.S1 & 31);
                             c.S3 |= c.V0;
                         }
                         c.V1 = c.S6 + 2u;
@@ -624,7 +624,7 @@ public static partial class GranTurismo2
                             }
                             c.V0 = (uint)m.ReadU16(c.S4);
                             c.S4 += 2u;
-                            c.V0 <<= (int)((uint)c.S1 & 31);
+                            c.V0 <<= (int)(c.S1 & 31);
                             c.S3 |= c.V0;
                         }
                         c.V1 = c.S6 + 2u;
@@ -696,7 +696,7 @@ public static partial class GranTurismo2
                         }
                         c.V0 = (uint)m.ReadU16(c.S4);
                         c.S4 += 2u;
-                        c.V0 <<= (int)((uint)c.S1 & 31);
+                        c.V0 <<= (int)(c.S1 & 31);
                         c.S3 |= c.V0;
                     }
                     c.V1 = c.S6 + 10u;
@@ -854,11 +854,11 @@ public static partial class GranTurismo2
                 c.S1 -= c.V0;
                 if ((int)c.S1 >= 0)
                 {
-                    c.S3 >>= (int)((uint)c.V0 & 31);
+                    c.S3 >>= (int)(c.V0 & 31);
                 }
                 else
                 {
-                    c.S3 >>= (int)((uint)c.V0 & 31);
+                    c.S3 >>= (int)(c.V0 & 31);
                     if (c.S4 != c.S5)
                     {
                         c.S1 += 16u;
@@ -887,7 +887,7 @@ public static partial class GranTurismo2
                     }
                     c.V0 = (uint)m.ReadU16(c.S4);
                     c.S4 += 2u;
-                    c.V0 <<= (int)((uint)c.S1 & 31);
+                    c.V0 <<= (int)(c.S1 & 31);
                     c.S3 |= c.V0;
                 }
                 c.S6 = c.S3 & 65535u;
@@ -928,7 +928,7 @@ public static partial class GranTurismo2
                     }
                     c.V0 = (uint)m.ReadU16(c.S4);
                     c.S4 += 2u;
-                    c.V0 <<= (int)((uint)c.S1 & 31);
+                    c.V0 <<= (int)(c.S1 & 31);
                     c.S3 |= c.V0;
                 }
                 // The first 16-bit field is the byte count to copy, kept at SP+2592.
@@ -971,7 +971,7 @@ public static partial class GranTurismo2
                     }
                     c.V0 = (uint)m.ReadU16(c.S4);
                     c.S4 += 2u;
-                    c.V0 <<= (int)((uint)c.S1 & 31);
+                    c.V0 <<= (int)(c.S1 & 31);
                     c.S3 |= c.V0;
                 }
                 c.T0 = m.ReadU32(c.SP + 2592u);
@@ -1055,7 +1055,7 @@ public static partial class GranTurismo2
                         }
                         c.V0 = (uint)m.ReadU16(c.S4);
                         c.S4 += 2u;
-                        c.V0 <<= (int)((uint)c.S1 & 31);
+                        c.V0 <<= (int)(c.S1 & 31);
                         c.S3 |= c.V0;
                     }
                     m.WriteU8(c.S7, (byte)c.S6);

@@ -345,7 +345,7 @@ namespace Recompiled
                     if ((int)c.V1 < (int)16)
                     {
                         c.A3 = c.V1;
-                        m.WriteU32(c.A1, (uint)c.V1);
+                        m.WriteU32(c.A1, c.V1);
                         c.A1 = c.A1 + 4;
                         c.S2 = c.S2 + 1;
                     }

@@ -102,7 +102,7 @@ public static partial class GranTurismo2
                         c.A1 = m.ReadU32((uint)(c.SP + 2612u));
                     }
 
-                    c.V0 = m.ReadU16((uint)(c.S4));
+                    c.V0 = m.ReadU16(c.S4);
                     c.S4 = (uint)(c.S4 + 2u);
                     c.V0 = (uint)(c.V0 << ((int)c.S1 & 31));
                     c.S3 = (uint)(c.S3 | c.V0);
@@ -115,7 +115,7 @@ public static partial class GranTurismo2
                     c.V0 = 16u;
                     // A3 keeps the last literal length so that a following code 16 can repeat it.
                     c.A3 = c.V1;
-                    m.WriteU32((uint)(c.A1), c.V1);
+                    m.WriteU32(c.A1, c.V1);
                     c.A1 = (uint)(c.A1 + 4u);
                     c.S2 = (uint)(c.S2 + 1u);
                 }
@@ -168,7 +168,7 @@ public static partial class GranTurismo2
                                 c.A1 = m.ReadU32((uint)(c.SP + 2612u));
                             }
 
-                            c.V0 = m.ReadU16((uint)(c.S4));
+                            c.V0 = m.ReadU16(c.S4);
                             c.S4 = (uint)(c.S4 + 2u);
                             c.V0 = (uint)(c.V0 << ((int)c.S1 & 31));
                             c.S3 = (uint)(c.S3 | c.V0);
@@ -187,7 +187,7 @@ public static partial class GranTurismo2
                             c.V0 = (uint)(c.V0 + c.T0);
                             while (true)
                             {
-                                m.WriteU32((uint)(c.V0), c.A3);
+                                m.WriteU32(c.V0, c.A3);
                                 c.V0 = (uint)(c.V0 + 4u);
                                 c.A1 = (uint)(c.A1 + 4u);
                                 c.V1 = (uint)(c.V1 - 1u);
@@ -255,7 +255,7 @@ public static partial class GranTurismo2
                                     c.A1 = m.ReadU32((uint)(c.SP + 2612u));
                                 }
 
-                                c.V0 = m.ReadU16((uint)(c.S4));
+                                c.V0 = m.ReadU16(c.S4);
                                 c.S4 = (uint)(c.S4 + 2u);
                                 c.V0 = (uint)(c.V0 << ((int)c.S1 & 31));
                                 c.S3 = (uint)(c.S3 | c.V0);
@@ -271,7 +271,7 @@ public static partial class GranTurismo2
                                 c.V0 = (uint)(c.V0 + c.T0);
                                 while (true)
                                 {
-                                    m.WriteU32((uint)(c.V0), 0u);
+                                    m.WriteU32(c.V0, 0u);
                                     c.V0 = (uint)(c.V0 + 4u);
                                     c.A1 = (uint)(c.A1 + 4u);
                                     c.V1 = (uint)(c.V1 - 1u);
@@ -332,7 +332,7 @@ public static partial class GranTurismo2
                                     c.A1 = m.ReadU32((uint)(c.SP + 2612u));
                                 }
 
-                                c.V0 = m.ReadU16((uint)(c.S4));
+                                c.V0 = m.ReadU16(c.S4);
                                 c.S4 = (uint)(c.S4 + 2u);
                                 c.V0 = (uint)(c.V0 << ((int)c.S1 & 31));
                                 c.S3 = (uint)(c.S3 | c.V0);
@@ -350,7 +350,7 @@ public static partial class GranTurismo2
                                 c.V0 = (uint)(c.V0 + c.T0);
                                 while (true)
                                 {
-                                    m.WriteU32((uint)(c.V0), 0u);
+                                    m.WriteU32(c.V0, 0u);
                                     c.V0 = (uint)(c.V0 + 4u);
                                     c.A1 = (uint)(c.A1 + 4u);
                                     c.V1 = (uint)(c.V1 - 1u);
@@ -388,7 +388,7 @@ public static partial class GranTurismo2
 
         // A nonzero word at offset 0 is called as a hook around each table build. It returns the
         // state pointer to continue with, so the bit reader is spilled before and reloaded after.
-        c.V0 = m.ReadU32((uint)(c.S0));
+        c.V0 = m.ReadU32(c.S0);
         if (c.V0 == 0u)
         {
             c.A0 = c.S0;
@@ -442,7 +442,7 @@ public static partial class GranTurismo2
         m.WriteU32((uint)(c.SP + 32u), c.V0);
         c.RA = 0x80085364u;
         Dispatcher.Call(c, m, 0x80083E00u);
-        c.V0 = m.ReadU32((uint)(c.S0));
+        c.V0 = m.ReadU32(c.S0);
         if (c.V0 == 0u)
         {
             c.A0 = c.S0;
@@ -494,7 +494,7 @@ public static partial class GranTurismo2
         c.A1 = (uint)(c.T1 + c.A1);
         c.RA = 0x80085794u;
         Dispatcher.Call(c, m, 0x80083E00u);
-        c.V0 = m.ReadU32((uint)(c.S0));
+        c.V0 = m.ReadU32(c.S0);
         if (c.V0 == 0u)
         {
             c.A0 = c.S0;

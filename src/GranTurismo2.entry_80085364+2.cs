@@ -13,7 +13,7 @@ public static partial class GranTurismo2
     {
         // Runs the handler stored in the block's first word before the frame read. A zero word
         // skips this step, and entry_800853B4 omits it altogether.
-        c.V0 = m.ReadU32((uint)(c.S0));
+        c.V0 = m.ReadU32(c.S0);
         if (c.V0 != 0)
         {
             c.A0 = c.S0;
@@ -40,29 +40,29 @@ public static partial class GranTurismo2
         c.A0 = c.S0;
         c.A3 = (uint)(0);
         c.V0 = (uint)(2148139008);// lui $v0, 32778
-        c.V0 = (uint)(((uint)(c.V0)) + 28736);
+        c.V0 = (uint)((c.V0) + 28736);
         // Slots from SP+16 upward carry the fifth and later arguments of the call at 0x80083E00;
         // the first 16 bytes are left for A0 to A3. Here 0x800A0000 + 28736 = 0x800A7040, and the
         // value stored at SP+20 is 0x800A0000 + 28796 = 0x800A707C.
-        m.WriteU32((uint)((c.SP) + 16), (uint)(c.V0));
+        m.WriteU32((uint)((c.SP) + 16), c.V0);
         c.V0 = (uint)(2148139008);// lui $v0, 32778
         c.T0 = (uint)(m.ReadU32((uint)((c.SP) + 2600)));
         c.T1 = (uint)(m.ReadU32((uint)((c.SP) + 2604)));
         c.A2 = (uint)(m.ReadU32((uint)((c.SP) + 2596)));
-        c.V0 = (uint)(((uint)(c.V0)) + 28796);
-        m.WriteU32((uint)((c.SP) + 20), (uint)(c.V0));
+        c.V0 = (uint)((c.V0) + 28796);
+        m.WriteU32((uint)((c.SP) + 20), c.V0);
         c.V0 = (uint)((c.S0) + 60);
-        m.WriteU32((uint)((c.SP) + 24), (uint)(c.V0));
+        m.WriteU32((uint)((c.SP) + 24), c.V0);
         c.V0 = (uint)((c.S0) + 68);
-        m.WriteU32((uint)((c.SP) + 28), (uint)(c.V0));
+        m.WriteU32((uint)((c.SP) + 28), c.V0);
         c.V0 = (uint)(6);
-        m.WriteU32((uint)((c.SP) + 32), (uint)(c.V0));
+        m.WriteU32((uint)((c.SP) + 32), c.V0);
         // A1 = T1 + T0 * 4 indexes a word table at T1. For example, T0 = 3 gives T1 + 12.
-        c.A1 = (uint)(((uint)(c.T0)) << (int)(2));
-        c.A1 = (uint)(((uint)(c.T1)) + ((uint)(c.A1)));
+        c.A1 = (uint)((c.T0) << (int)(2));
+        c.A1 = (uint)((c.T1) + (c.A1));
         c.RA = 0x80085794;
         Dispatcher.Call(c, m, 0x80083E00);
-        c.V0 = m.ReadU32((uint)(c.S0));
+        c.V0 = m.ReadU32(c.S0);
         if (c.V0 != 0)
         {
             c.A0 = c.S0;
@@ -107,12 +107,12 @@ public static partial class GranTurismo2
         // control jumps to 0x80084B5C without setting RA, so it does not return here.
         if (c.T1 == 0)
         {
-            c.S6 = ((uint)(c.S3)) & ((uint)(1));
+            c.S6 = (c.S3) & ((uint)(1));
             Irq.Poll(c, m);
             Dispatcher.Call(c, m, 0x80084B5C);
             return;
         }
-        c.S6 = ((uint)(c.S3)) & ((uint)(1));
+        c.S6 = (c.S3) & ((uint)(1));
         // Otherwise the frame is torn down. Saved registers come from SP+2624 to SP+2660, and SP
         // moves up by the full 2664 bytes before control goes back to the caller.
         c.RA = m.ReadU32((uint)((c.SP) + 2660));
@@ -125,7 +125,7 @@ public static partial class GranTurismo2
         c.S2 = m.ReadU32((uint)((c.SP) + 2632));
         c.S1 = m.ReadU32((uint)((c.SP) + 2628));
         c.S0 = m.ReadU32((uint)((c.SP) + 2624));
-        c.SP = (uint)(((uint)(c.SP)) + 2664);
+        c.SP = (uint)((c.SP) + 2664);
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void entry_80085394(CpuContext c, IMemory m)
@@ -144,25 +144,25 @@ public static partial class GranTurismo2
         c.A0 = c.S0;
         c.A3 = (uint)(0);
         c.V0 = (uint)(2148139008);// lui $v0, 32778
-        c.V0 = (uint)(((uint)(c.V0)) + 28736);
-        m.WriteU32((uint)((c.SP) + 16), (uint)(c.V0));
+        c.V0 = (uint)((c.V0) + 28736);
+        m.WriteU32((uint)((c.SP) + 16), c.V0);
         c.V0 = (uint)(2148139008);// lui $v0, 32778
         c.T0 = (uint)(m.ReadU32((uint)((c.SP) + 2600)));
         c.T1 = (uint)(m.ReadU32((uint)((c.SP) + 2604)));
         c.A2 = (uint)(m.ReadU32((uint)((c.SP) + 2596)));
-        c.V0 = (uint)(((uint)(c.V0)) + 28796);
-        m.WriteU32((uint)((c.SP) + 20), (uint)(c.V0));
+        c.V0 = (uint)((c.V0) + 28796);
+        m.WriteU32((uint)((c.SP) + 20), c.V0);
         c.V0 = (uint)((c.S0) + 60);
-        m.WriteU32((uint)((c.SP) + 24), (uint)(c.V0));
+        m.WriteU32((uint)((c.SP) + 24), c.V0);
         c.V0 = (uint)((c.S0) + 68);
-        m.WriteU32((uint)((c.SP) + 28), (uint)(c.V0));
+        m.WriteU32((uint)((c.SP) + 28), c.V0);
         c.V0 = (uint)(6);
-        m.WriteU32((uint)((c.SP) + 32), (uint)(c.V0));
-        c.A1 = (uint)(((uint)(c.T0)) << (int)(2));
-        c.A1 = (uint)(((uint)(c.T1)) + ((uint)(c.A1)));
+        m.WriteU32((uint)((c.SP) + 32), c.V0);
+        c.A1 = (uint)((c.T0) << (int)(2));
+        c.A1 = (uint)((c.T1) + (c.A1));
         c.RA = 0x80085794;
         Dispatcher.Call(c, m, 0x80083E00);
-        c.V0 = m.ReadU32((uint)(c.S0));
+        c.V0 = m.ReadU32(c.S0);
         if (c.V0 != 0)
         {
             c.A0 = c.S0;
@@ -203,12 +203,12 @@ public static partial class GranTurismo2
         // else restores the frame.
         if (c.T1 == 0)
         {
-            c.S6 = ((uint)(c.S3)) & ((uint)(1));
+            c.S6 = (c.S3) & ((uint)(1));
             Irq.Poll(c, m);
             Dispatcher.Call(c, m, 0x80084B5C);
             return;
         }
-        c.S6 = ((uint)(c.S3)) & ((uint)(1));
+        c.S6 = (c.S3) & ((uint)(1));
         c.RA = m.ReadU32((uint)((c.SP) + 2660));
         c.FP = m.ReadU32((uint)((c.SP) + 2656));
         c.S7 = m.ReadU32((uint)((c.SP) + 2652));
@@ -219,7 +219,7 @@ public static partial class GranTurismo2
         c.S2 = m.ReadU32((uint)((c.SP) + 2632));
         c.S1 = m.ReadU32((uint)((c.SP) + 2628));
         c.S0 = m.ReadU32((uint)((c.SP) + 2624));
-        c.SP = (uint)(((uint)(c.SP)) + 2664);
+        c.SP = (uint)((c.SP) + 2664);
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void entry_800853B4(CpuContext c, IMemory m)
@@ -229,25 +229,25 @@ public static partial class GranTurismo2
         c.A0 = c.S0;
         c.A3 = (uint)(0);
         c.V0 = (uint)(2148139008);// lui $v0, 32778
-        c.V0 = (uint)(((uint)(c.V0)) + 28736);
-        m.WriteU32((uint)((c.SP) + 16), (uint)(c.V0));
+        c.V0 = (uint)((c.V0) + 28736);
+        m.WriteU32((uint)((c.SP) + 16), c.V0);
         c.V0 = (uint)(2148139008);// lui $v0, 32778
         c.T0 = (uint)(m.ReadU32((uint)((c.SP) + 2600)));
         c.T1 = (uint)(m.ReadU32((uint)((c.SP) + 2604)));
         c.A2 = (uint)(m.ReadU32((uint)((c.SP) + 2596)));
-        c.V0 = (uint)(((uint)(c.V0)) + 28796);
-        m.WriteU32((uint)((c.SP) + 20), (uint)(c.V0));
+        c.V0 = (uint)((c.V0) + 28796);
+        m.WriteU32((uint)((c.SP) + 20), c.V0);
         c.V0 = (uint)((c.S0) + 60);
-        m.WriteU32((uint)((c.SP) + 24), (uint)(c.V0));
+        m.WriteU32((uint)((c.SP) + 24), c.V0);
         c.V0 = (uint)((c.S0) + 68);
-        m.WriteU32((uint)((c.SP) + 28), (uint)(c.V0));
+        m.WriteU32((uint)((c.SP) + 28), c.V0);
         c.V0 = (uint)(6);
-        m.WriteU32((uint)((c.SP) + 32), (uint)(c.V0));
-        c.A1 = (uint)(((uint)(c.T0)) << (int)(2));
-        c.A1 = (uint)(((uint)(c.T1)) + ((uint)(c.A1)));
+        m.WriteU32((uint)((c.SP) + 32), c.V0);
+        c.A1 = (uint)((c.T0) << (int)(2));
+        c.A1 = (uint)((c.T1) + (c.A1));
         c.RA = 0x80085794;
         Dispatcher.Call(c, m, 0x80083E00);
-        c.V0 = m.ReadU32((uint)(c.S0));
+        c.V0 = m.ReadU32(c.S0);
         if (c.V0 != 0)
         {
             c.A0 = c.S0;
@@ -288,12 +288,12 @@ public static partial class GranTurismo2
         // else restores the frame.
         if (c.T1 == 0)
         {
-            c.S6 = ((uint)(c.S3)) & ((uint)(1));
+            c.S6 = (c.S3) & ((uint)(1));
             Irq.Poll(c, m);
             Dispatcher.Call(c, m, 0x80084B5C);
             return;
         }
-        c.S6 = ((uint)(c.S3)) & ((uint)(1));
+        c.S6 = (c.S3) & ((uint)(1));
         c.RA = m.ReadU32((uint)((c.SP) + 2660));
         c.FP = m.ReadU32((uint)((c.SP) + 2656));
         c.S7 = m.ReadU32((uint)((c.SP) + 2652));
@@ -304,7 +304,7 @@ public static partial class GranTurismo2
         c.S2 = m.ReadU32((uint)((c.SP) + 2632));
         c.S1 = m.ReadU32((uint)((c.SP) + 2628));
         c.S0 = m.ReadU32((uint)((c.SP) + 2624));
-        c.SP = (uint)(((uint)(c.SP)) + 2664);
+        c.SP = (uint)((c.SP) + 2664);
     }
 
 }

@@ -252,7 +252,7 @@ public static partial class GranTurismo2
         c.S0 = 16;
         // S3 is 4 here, so this is A0 << 4 = 16*A0. The same S3 is slot 1's entry offset, so
         // changing its start value changes both.
-        c.V0 = c.A0 << ((int)(((uint)c.S3) & 31)) << 0;
+        c.V0 = c.A0 << ((int)((c.S3) & 31)) << 0;
         c.V0 = c.S4 + c.V0;
         c.A3 = m.ReadU32(c.V1);
         c.T0 = m.ReadU32(c.V1 + 4);
@@ -1064,7 +1064,7 @@ public static partial class GranTurismo2
         c.V1 = c.V0;
         c.A0 = m.ReadU8(c.V1 + 8);
         c.S0 = 16;
-        c.V0 = c.A0 << ((int)(((uint)c.S3) & 31)) << 0;
+        c.V0 = c.A0 << ((int)((c.S3) & 31)) << 0;
         c.V0 = c.S4 + c.V0;
         c.A3 = m.ReadU32(c.V1);
         c.T0 = m.ReadU32(c.V1 + 4);
@@ -1929,7 +1929,7 @@ public static partial class GranTurismo2
         c.V1 = c.V0;
         c.A0 = m.ReadU8(c.V1 + 8);
         c.S0 = 16;
-        c.V0 = c.A0 << ((int)(((uint)c.S3) & 31)) << 0;
+        c.V0 = c.A0 << ((int)((c.S3) & 31)) << 0;
         c.V0 = c.S4 + c.V0;
         c.A3 = m.ReadU32(c.V1);
         c.T0 = m.ReadU32(c.V1 + 4);
@@ -1994,7 +1994,7 @@ public static partial class GranTurismo2
         c.V1 = c.V0;
         c.A0 = m.ReadU8(c.V1 + 8);
         c.S0 = 16;
-        c.V0 = c.A0 << ((int)(((uint)c.S3) & 31)) << 0;
+        c.V0 = c.A0 << ((int)((c.S3) & 31)) << 0;
         c.V0 = c.S4 + c.V0;
         c.A3 = m.ReadU32(c.V1);
         c.T0 = m.ReadU32(c.V1 + 4);

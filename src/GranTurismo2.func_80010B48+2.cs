@@ -82,7 +82,7 @@ public static partial class GranTurismo2 {
         // and neither the ratio nor +256 is written.
         if (c.S1 == 0){c.A0 = c.S2; c.RA = 2147552492; Dispatcher.Call(c, m, 2147549912);}
         else
-        {c.A2 = unchecked((uint)m.ReadU32((uint)(c.S0 + 1584))); c.T0 = unchecked((uint)m.ReadU32((uint)(c.S1 + 12))); c.A0 = unchecked((uint)m.ReadU32((uint)(c.S1 + 8))); c.V0 = unchecked((uint)m.ReadU32((uint)(c.S3 + 16))); c.V1 = unchecked((uint)((int)c.T0 < (int)c.A0 ? 1 : 0)); c.A1 = unchecked((uint)m.ReadU32((uint)(c.V0))); if (c.V1 == 0) {c.V0 = unchecked((uint)((int)c.A2 < (int)c.A0 ? 1 : 0));}
+        {c.A2 = unchecked((uint)m.ReadU32((uint)(c.S0 + 1584))); c.T0 = unchecked((uint)m.ReadU32((uint)(c.S1 + 12))); c.A0 = unchecked((uint)m.ReadU32((uint)(c.S1 + 8))); c.V0 = unchecked((uint)m.ReadU32((uint)(c.S3 + 16))); c.V1 = unchecked((uint)((int)c.T0 < (int)c.A0 ? 1 : 0)); c.A1 = unchecked((uint)m.ReadU32(c.V0)); if (c.V1 == 0) {c.V0 = unchecked((uint)((int)c.A2 < (int)c.A0 ? 1 : 0));}
         else
         {c.V0 = unchecked((uint)((int)c.A2 < (int)c.A0 ? 1 : 0)); c.T0 = unchecked((uint)(c.T0 + c.A1));}
         // Start (+8), end (+12) and position all lie on a loop whose length is the word at
@@ -101,7 +101,7 @@ public static partial class GranTurismo2 {
         {c.S0 = unchecked((uint)(2148204544)); c.A0 = c.A2; c.A1 = unchecked((uint)((int)c.A2 >> 31)); c.A2 = c.T0; c.A3 = unchecked((uint)((int)c.T0 >> 31)); c.A1 = unchecked(c.A1 << 12); c.V0 = unchecked(c.A0 >> 20); c.A1 = unchecked((uint)(c.A1 | c.V0)); c.A0 = unchecked(c.A0 << 12); c.RA = 2147552600; Dispatcher.Call(c, m, 2148032644); m.WriteU32((uint)(c.S0 - 29332),c.V0);}
         // The record's whole first halfword is copied to +256, but only its low 4 bits select the
         // handler. Kinds 0 to 3 each have one handler; kinds 4 to 15 call nothing.
-        c.V0 = unchecked((uint)m.ReadU16((uint)(c.S1)));
+        c.V0 = unchecked((uint)m.ReadU16(c.S1));
         c.V1 = unchecked((uint)(c.V0 & 15));
         m.WriteU16((uint)(c.S2 + 256), unchecked((ushort)c.V0));
         c.V0 = 1;
@@ -184,7 +184,7 @@ public static partial class GranTurismo2 {
             c.S1 = c.V0;
             if (c.S1 == 0) { c.A0 = c.S2; c.RA = 2147552492; Dispatcher.Call(c, m, 2147549912); }
             else
-            { c.A2 = unchecked((uint)m.ReadU32((uint)(c.S0 + 1584))); c.T0 = unchecked((uint)m.ReadU32((uint)(c.S1 + 12))); c.A0 = unchecked((uint)m.ReadU32((uint)(c.S1 + 8))); c.V0 = unchecked((uint)m.ReadU32((uint)(c.S3 + 16))); c.V1 = unchecked((uint)((int)c.T0 < (int)c.A0 ? 1 : 0)); c.A1 = unchecked((uint)m.ReadU32((uint)(c.V0))); if (c.V1 == 0) { c.V0 = unchecked((uint)((int)c.A2 < (int)c.A0 ? 1 : 0)); }
+            { c.A2 = unchecked((uint)m.ReadU32((uint)(c.S0 + 1584))); c.T0 = unchecked((uint)m.ReadU32((uint)(c.S1 + 12))); c.A0 = unchecked((uint)m.ReadU32((uint)(c.S1 + 8))); c.V0 = unchecked((uint)m.ReadU32((uint)(c.S3 + 16))); c.V1 = unchecked((uint)((int)c.T0 < (int)c.A0 ? 1 : 0)); c.A1 = unchecked((uint)m.ReadU32(c.V0)); if (c.V1 == 0) { c.V0 = unchecked((uint)((int)c.A2 < (int)c.A0 ? 1 : 0)); }
                 else
                 { c.V0 = unchecked((uint)((int)c.A2 < (int)c.A0 ? 1 : 0)); c.T0 = unchecked((uint)(c.T0 + c.A1)); }
                 if (c.V0 != 0) { c.A2 = unchecked((uint)(c.A2 + c.A1)); }
@@ -194,7 +194,7 @@ public static partial class GranTurismo2 {
                 else
                 { c.S0 = unchecked((uint)(2148204544)); c.A0 = c.A2; c.A1 = unchecked((uint)((int)c.A2 >> 31)); c.A2 = c.T0; c.A3 = unchecked((uint)((int)c.T0 >> 31)); c.A1 = unchecked(c.A1 << 12); c.V0 = unchecked(c.A0 >> 20); c.A1 = unchecked((uint)(c.A1 | c.V0)); c.A0 = unchecked(c.A0 << 12); c.RA = 2147552600; Dispatcher.Call(c, m, 2148032644); m.WriteU32((uint)(c.S0 - 29332), c.V0);
                 }
-                c.V0 = unchecked((uint)m.ReadU16((uint)(c.S1)));
+                c.V0 = unchecked((uint)m.ReadU16(c.S1));
                 c.V1 = unchecked((uint)(c.V0 & 15));
                 m.WriteU16((uint)(c.S2 + 256), unchecked((ushort)c.V0));
                 c.V0 = 1;
@@ -325,7 +325,7 @@ public static partial class GranTurismo2 {
                 c.A0 = unchecked((uint)m.ReadU32((uint)(c.S1 + 8)));
                 c.V0 = unchecked((uint)m.ReadU32((uint)(c.S3 + 16)));
                 c.V1 = unchecked((uint)((int)c.T0 < (int)c.A0 ? 1 : 0));
-                c.A1 = unchecked((uint)m.ReadU32((uint)(c.V0)));
+                c.A1 = unchecked((uint)m.ReadU32(c.V0));
                 if (c.V1 == 0) {c.V0 = unchecked((uint)((int)c.A2 < (int)c.A0 ? 1 : 0));}
                 else
                 {c.V0 = unchecked((uint)((int)c.A2 < (int)c.A0 ? 1 : 0)); c.T0 = unchecked((uint)(c.T0 + c.A1));}
@@ -346,7 +346,7 @@ public static partial class GranTurismo2 {
                     m.WriteU32((uint)(c.S0 - 29332),c.V0);}
                 // Only the low 4 bits of the halfword pick a handler, but the full halfword is
                 // copied to +256.
-                c.V0 = unchecked((uint)m.ReadU16((uint)(c.S1)));c.V1 = unchecked((uint)(c.V0 & 15));m.WriteU16((uint)(c.S2 + 256),unchecked((ushort)c.V0));c.V0 = 1;if (c.V1 == c.V0) {c.V0 = unchecked((uint)((int)c.V1 < 2 ? 1 : 0));
+                c.V0 = unchecked((uint)m.ReadU16(c.S1));c.V1 = unchecked((uint)(c.V0 & 15));m.WriteU16((uint)(c.S2 + 256),unchecked((ushort)c.V0));c.V0 = 1;if (c.V1 == c.V0) {c.V0 = unchecked((uint)((int)c.V1 < 2 ? 1 : 0));
                     c.A0 = c.S2; c.A1 = c.S1; c.RA = 2147552720; Dispatcher.Call(c, m, 2147553988);}
                 else
                 {c.V0 = unchecked((uint)((int)c.V1 < 2 ? 1 : 0));

@@ -69,7 +69,7 @@ public static partial class GranTurismo2 {
         while (true) {
             c.A0 = c.S0 + 1;
             {
-                c.V0 = (uint)c.A0 << 4;
+                c.V0 = c.A0 << 4;
                 c.V0 = c.S1 + c.V0;
             }
             c.T0 = m.ReadU32(c.V0 + 0x4u);
@@ -216,7 +216,7 @@ public static partial class GranTurismo2 {
         while (true) {
             c.A0 = c.S0 + 1;
             {
-                c.V0 = (uint)c.A0 << 4;
+                c.V0 = c.A0 << 4;
                 c.V0 = c.S1 + c.V0;
             }
             c.T0 = m.ReadU32(c.V0 + 0x4u);
@@ -308,7 +308,7 @@ public static partial class GranTurismo2 {
 
         c.A0 = c.S0 + 1;
         {
-            c.V0 = (uint)c.A0 << 4;
+            c.V0 = c.A0 << 4;
             c.V0 = c.S1 + c.V0;
         }
         c.T0 = m.ReadU32(c.V0 + 0x4u);

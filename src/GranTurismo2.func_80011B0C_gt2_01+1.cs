@@ -43,7 +43,7 @@ namespace Recompiled {
         // 12 bits form the high word. The divisor T0 is sign-extended into A3:A2. Example: V1 =
         // 0x800 and T0 = 0x1000 give dividend 0x800000 and quotient 0x800, half of 0x1000.
         c.A1 = (uint)((int)c.V1 >> 31);
-        c.A2 = (uint)c.T0;
+        c.A2 = c.T0;
         c.A3 = (uint)((int)c.T0 >> 31);
         c.A1 = (uint)(c.A1 << 12);
         c.V0 = (uint)(c.A0 >> 20);
@@ -349,7 +349,7 @@ namespace Recompiled {
     } else {
         c.A0 = c.V1;
         c.A1 = (uint)((int)c.V1 >> 31);
-        c.A2 = (uint)c.T0;
+        c.A2 = c.T0;
         c.A3 = (uint)((int)c.T0 >> 31);
         c.A1 = (uint)(c.A1 << 12);
         c.V0 = (uint)(c.A0 >> 20);

@@ -37,8 +37,8 @@ public static partial class GranTurismo2
         }
         c.T9 = c.HI;
         c.T8 = c.LO;
-        m.WriteU32((uint)(c.SP + (short)0x00000010), (uint)(c.T8));
-        m.WriteU32((uint)(c.SP + (short)0x00000014), (uint)(c.T9));
+        m.WriteU32((uint)(c.SP + (short)0x00000010), c.T8);
+        m.WriteU32((uint)(c.SP + (short)0x00000014), c.T9);
         c.T4 = (uint)(c.T8 >> 0x00000018);
         c.V0 = (uint)(c.T9 << 0x00000008);
         c.T4 = c.T4 | c.V0;
@@ -53,8 +53,8 @@ public static partial class GranTurismo2
         c.T0 = (uint)(c.S1 + c.T0);
         c.T9 = c.HI;
         c.T8 = c.LO;
-        m.WriteU32((uint)(c.SP + (short)0x00000010), (uint)(c.T8));
-        m.WriteU32((uint)(c.SP + (short)0x00000014), (uint)(c.T9));
+        m.WriteU32((uint)(c.SP + (short)0x00000010), c.T8);
+        m.WriteU32((uint)(c.SP + (short)0x00000014), c.T9);
         c.T6 = (uint)(c.T8 >> 0x00000018);
         c.V0 = (uint)(c.T9 << 0x00000008);
         c.T6 = c.T6 | c.V0;
@@ -75,8 +75,8 @@ public static partial class GranTurismo2
         }
         c.T9 = c.HI;
         c.T8 = c.LO;
-        m.WriteU32((uint)(c.SP + (short)0x00000010), (uint)(c.T8));
-        m.WriteU32((uint)(c.SP + (short)0x00000014), (uint)(c.T9));
+        m.WriteU32((uint)(c.SP + (short)0x00000010), c.T8);
+        m.WriteU32((uint)(c.SP + (short)0x00000014), c.T9);
         c.V0 = m.ReadU32((uint)(c.T0 + (short)0x0000001C));
         {
             long pair = (long)(int)c.V0 * (int)c.T1;
@@ -134,7 +134,7 @@ public static partial class GranTurismo2
         c.V0 = c.V0 | c.A1;
         c.V1 = (uint)((int)c.V1 >> 0x00000018);
         c.A0 = c.A0 + c.V0;
-        m.WriteU32(c.S2, (uint)(c.A0));
+        m.WriteU32(c.S2, c.A0);
         c.V0 = m.ReadU32((uint)(c.T0 + (short)0x00000020));
         {
             long pair = (long)(int)c.V0 * (int)c.T6;
@@ -151,8 +151,8 @@ public static partial class GranTurismo2
         }
         c.T9 = c.HI;
         c.T8 = c.LO;
-        m.WriteU32((uint)(c.SP + (short)0x00000010), (uint)(c.T8));
-        m.WriteU32((uint)(c.SP + (short)0x00000014), (uint)(c.T9));
+        m.WriteU32((uint)(c.SP + (short)0x00000010), c.T8);
+        m.WriteU32((uint)(c.SP + (short)0x00000014), c.T9);
         c.V0 = m.ReadU32((uint)(c.T0 + (short)0x00000028));
         {
             long pair = (long)(int)c.V0 * (int)c.T1;
@@ -210,7 +210,7 @@ public static partial class GranTurismo2
         c.V0 = c.V0 | c.A1;
         c.V1 = (uint)((int)c.V1 >> 0x00000018);
         c.A0 = c.A0 + c.V0;
-        m.WriteU32((uint)(c.S2 + (short)0x00000004), (uint)(c.A0));
+        m.WriteU32((uint)(c.S2 + (short)0x00000004), c.A0);
         c.V0 = m.ReadU32((uint)(c.T0 + (short)0x0000002C));
         {
             long pair = (long)(int)c.V0 * (int)c.T6;
@@ -227,8 +227,8 @@ public static partial class GranTurismo2
         }
         c.T9 = c.HI;
         c.T8 = c.LO;
-        m.WriteU32((uint)(c.SP + (short)0x00000010), (uint)(c.T8));
-        m.WriteU32((uint)(c.SP + (short)0x00000014), (uint)(c.T9));
+        m.WriteU32((uint)(c.SP + (short)0x00000010), c.T8);
+        m.WriteU32((uint)(c.SP + (short)0x00000014), c.T9);
         c.V0 = m.ReadU32((uint)(c.T0 + (short)0x00000034));
         {
             long pair = (long)(int)c.V0 * (int)c.T1;
@@ -286,7 +286,7 @@ public static partial class GranTurismo2
         c.V0 = c.V0 | c.A1;
         c.V1 = (uint)((int)c.V1 >> 0x00000018);
         c.A0 = c.A0 + c.V0;
-        m.WriteU32((uint)(c.S2 + (short)0x00000008), (uint)(c.A0));
+        m.WriteU32((uint)(c.S2 + (short)0x00000008), c.A0);
         c.RA = m.ReadU32((uint)(c.SP + (short)0x0000002C));
         c.S4 = m.ReadU32((uint)(c.SP + (short)0x00000028));
         c.S3 = m.ReadU32((uint)(c.SP + (short)0x00000024));
@@ -339,8 +339,8 @@ public static partial class GranTurismo2
         c.T8 = c.LO;
         // This is a scratch copy of the product in the frame at SP+0x10/0x14. Later products
         // overwrite it, but the stores stay so emulated memory holds the same words.
-        m.WriteU32((uint)(c.SP + (short)0x00000010), (uint)(c.T8));
-        m.WriteU32((uint)(c.SP + (short)0x00000014), (uint)(c.T9));
+        m.WriteU32((uint)(c.SP + (short)0x00000010), c.T8);
+        m.WriteU32((uint)(c.SP + (short)0x00000014), c.T9);
         // T4 takes bits 24..55 of the product, which is t² with 24 fractional bits. For t =
         // 0x800000: 0x400000000000 >> 24 = 0x400000 (0.25).
         c.T4 = (uint)(c.T8 >> 0x00000018);
@@ -361,8 +361,8 @@ public static partial class GranTurismo2
         c.T0 = (uint)(c.S1 + c.T0);
         c.T9 = c.HI;
         c.T8 = c.LO;
-        m.WriteU32((uint)(c.SP + (short)0x00000010), (uint)(c.T8));
-        m.WriteU32((uint)(c.SP + (short)0x00000014), (uint)(c.T9));
+        m.WriteU32((uint)(c.SP + (short)0x00000010), c.T8);
+        m.WriteU32((uint)(c.SP + (short)0x00000014), c.T9);
         c.T6 = (uint)(c.T8 >> 0x00000018);
         c.V0 = (uint)(c.T9 << 0x00000008);
         c.T6 = c.T6 | c.V0;
@@ -385,8 +385,8 @@ public static partial class GranTurismo2
         }
         c.T9 = c.HI;
         c.T8 = c.LO;
-        m.WriteU32((uint)(c.SP + (short)0x00000010), (uint)(c.T8));
-        m.WriteU32((uint)(c.SP + (short)0x00000014), (uint)(c.T9));
+        m.WriteU32((uint)(c.SP + (short)0x00000010), c.T8);
+        m.WriteU32((uint)(c.SP + (short)0x00000014), c.T9);
         c.V0 = m.ReadU32((uint)(c.T0 + (short)0x0000001C));
         {
             long pair = (long)(int)c.V0 * (int)c.T1;
@@ -456,7 +456,7 @@ public static partial class GranTurismo2
         c.V1 = (uint)((int)c.V1 >> 0x00000018);
         c.A0 = c.A0 + c.V0;
         // Writes through S2 must come before S2 is restored from the frame at the end.
-        m.WriteU32(c.S2, (uint)(c.A0));
+        m.WriteU32(c.S2, c.A0);
         c.V0 = m.ReadU32((uint)(c.T0 + (short)0x00000020));
         {
             long pair = (long)(int)c.V0 * (int)c.T6;
@@ -473,8 +473,8 @@ public static partial class GranTurismo2
         }
         c.T9 = c.HI;
         c.T8 = c.LO;
-        m.WriteU32((uint)(c.SP + (short)0x00000010), (uint)(c.T8));
-        m.WriteU32((uint)(c.SP + (short)0x00000014), (uint)(c.T9));
+        m.WriteU32((uint)(c.SP + (short)0x00000010), c.T8);
+        m.WriteU32((uint)(c.SP + (short)0x00000014), c.T9);
         c.V0 = m.ReadU32((uint)(c.T0 + (short)0x00000028));
         {
             long pair = (long)(int)c.V0 * (int)c.T1;
@@ -532,7 +532,7 @@ public static partial class GranTurismo2
         c.V0 = c.V0 | c.A1;
         c.V1 = (uint)((int)c.V1 >> 0x00000018);
         c.A0 = c.A0 + c.V0;
-        m.WriteU32((uint)(c.S2 + (short)0x00000004), (uint)(c.A0));
+        m.WriteU32((uint)(c.S2 + (short)0x00000004), c.A0);
         c.V0 = m.ReadU32((uint)(c.T0 + (short)0x0000002C));
         {
             long pair = (long)(int)c.V0 * (int)c.T6;
@@ -549,8 +549,8 @@ public static partial class GranTurismo2
         }
         c.T9 = c.HI;
         c.T8 = c.LO;
-        m.WriteU32((uint)(c.SP + (short)0x00000010), (uint)(c.T8));
-        m.WriteU32((uint)(c.SP + (short)0x00000014), (uint)(c.T9));
+        m.WriteU32((uint)(c.SP + (short)0x00000010), c.T8);
+        m.WriteU32((uint)(c.SP + (short)0x00000014), c.T9);
         c.V0 = m.ReadU32((uint)(c.T0 + (short)0x00000034));
         {
             long pair = (long)(int)c.V0 * (int)c.T1;
@@ -609,7 +609,7 @@ public static partial class GranTurismo2
         c.V0 = c.V0 | c.A1;
         c.V1 = (uint)((int)c.V1 >> 0x00000018);
         c.A0 = c.A0 + c.V0;
-        m.WriteU32((uint)(c.S2 + (short)0x00000008), (uint)(c.A0));
+        m.WriteU32((uint)(c.S2 + (short)0x00000008), c.A0);
         // Restores RA and S0–S4 from SP+0x18..0x2C and releases the 0x30-byte frame, so the frame
         // at SP must have been laid out this way before entry. No jump through RA happens in this
         // method.

@@ -718,6 +718,6 @@ public static partial class GranTurismo2
         // Returns 1 only when the mode byte the entrypoint tests at S2+10 is 6. The XOR is 0 only
         // on equality, and unsigned x < 1 means x == 0.
         c.V0 = c.V0 ^ 6u;
-        c.V0 = (uint)((uint)c.V0 < 1u ? 1 : 0);
+        c.V0 = (uint)(c.V0 < 1u ? 1 : 0);
     }
 }

@@ -69,10 +69,10 @@ namespace Recompiled
             // The pairs at +8, +16, +24 and +32 take record bytes 0 and 1 as the near edge and
             // edge + size - 1 as the far edge, inclusive and wrapping at 256. Byte 0 = 32 with
             // byte 4 = 16 gives 47.
-            c.V1 = (uint)m.ReadU8((uint)c.S0);
+            c.V1 = (uint)m.ReadU8(c.S0);
             m.WriteU8((uint)(c.V0 + 24), (byte)(c.V1));
             m.WriteU8((uint)(c.V0 + 8), (byte)(c.V1));
-            c.V1 = (uint)m.ReadU8((uint)c.S0);
+            c.V1 = (uint)m.ReadU8(c.S0);
             c.A0 = (uint)m.ReadU8((uint)(c.S0 + 4));
             c.V1 = c.V1 + c.A0;
             c.V1 = c.V1 - 1;
@@ -151,10 +151,10 @@ namespace Recompiled
             m.WriteU16((uint)(c.V0 + 6), (ushort)c.V1);
             m.WriteU16((uint)(c.V0 + 30), (ushort)c.S2);
             m.WriteU16((uint)(c.V0 + 22), (ushort)c.S2);
-            c.V1 = (uint)m.ReadU8((uint)c.S0);
+            c.V1 = (uint)m.ReadU8(c.S0);
             m.WriteU8((uint)(c.V0 + 24), (byte)(c.V1));
             m.WriteU8((uint)(c.V0 + 8), (byte)(c.V1));
-            c.V1 = (uint)m.ReadU8((uint)c.S0);
+            c.V1 = (uint)m.ReadU8(c.S0);
             c.A0 = (uint)m.ReadU8((uint)(c.S0 + 4));
             c.V1 = c.V1 + c.A0;
             c.V1 = c.V1 - 1;
@@ -193,7 +193,7 @@ namespace Recompiled
             // This loads the object at A0 from the 20-byte record at A1 and sets the counter to
             // 0xFFFF (-1), the stopped state, so nothing is drawn until func_80011F18 or
             // func_80011F20 starts it.
-            c.V0 = (uint)m.ReadU16((uint)c.A1);
+            c.V0 = (uint)m.ReadU16(c.A1);
             m.WriteU16((uint)(c.A0 + 6), (ushort)c.V0);
             c.V0 = (uint)m.ReadU16((uint)(c.A1 + 2));
             m.WriteU16((uint)(c.A0 + 8), (ushort)c.V0);
@@ -207,7 +207,7 @@ namespace Recompiled
             m.WriteU16((uint)(c.A0 + 12), (ushort)c.V0);
             c.V1 = (uint)m.ReadU16((uint)(c.A1 + 16));
             c.V0 = 4294967295;
-            m.WriteU16((uint)(c.A0), (ushort)c.V0);
+            m.WriteU16(c.A0, (ushort)c.V0);
             m.WriteU16((uint)(c.A0 + 10), (ushort)c.V1);
             return;
         }
@@ -217,7 +217,7 @@ namespace Recompiled
         {
             // This starts the counter at 0, after which func_80011F34 counts it up to the limit at
             // +10 and holds it there.
-            m.WriteU16((uint)c.A0, (ushort)0);
+            m.WriteU16(c.A0, (ushort)0);
             return;
         }
 
@@ -228,15 +228,15 @@ namespace Recompiled
             // This stores ~limit, which is -(limit+1). A limit of 10 gives -11, which
             // func_80011F34 steps up to -1 in 10 calls.
             c.V0 = ~(0u | c.V0);
-            m.WriteU16((uint)c.A0, (ushort)c.V0);
+            m.WriteU16(c.A0, (ushort)c.V0);
             return;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_80011F34(CpuContext c, IMemory m)
         {
-            c.V0 = (uint)(short)m.ReadU16((uint)c.A0);
-            c.V1 = (uint)m.ReadU16((uint)c.A0);
+            c.V0 = (uint)(short)m.ReadU16(c.A0);
+            c.V1 = (uint)m.ReadU16(c.A0);
             // The counter rules are these: a value of 0 or more counts up and is clamped to the
             // limit at +10, a value below -1 counts up toward -1, and -1 itself is never changed.
             if ((int)c.V0 >= 0)
@@ -253,11 +253,11 @@ namespace Recompiled
                     return;
                 }
                 c.V0 = c.V1 + 1;
-                m.WriteU16((uint)c.A0, (ushort)c.V0);
+                m.WriteU16(c.A0, (ushort)c.V0);
                 return;
             }
             c.V0 = c.V1 + 1;
-            m.WriteU16((uint)c.A0, (ushort)c.V0);
+            m.WriteU16(c.A0, (ushort)c.V0);
             c.V0 = c.V0 << 16;
             c.V1 = (uint)(short)m.ReadU16((uint)(c.A0 + 10));
             c.V0 = (uint)((int)c.V0 >> 16);
@@ -267,7 +267,7 @@ namespace Recompiled
             c.V1 = (uint)m.ReadU16((uint)(c.A0 + 10));
             if (c.V0 == 0)
             {
-                m.WriteU16((uint)(c.A0), (ushort)c.V1);
+                m.WriteU16(c.A0, (ushort)c.V1);
             }
             return;
         }
@@ -298,7 +298,7 @@ namespace Recompiled
             // The height is spilled to the frame because T registers are not kept across
             // Dispatcher.Call.
             m.WriteU32(c.SP + 16, c.T6);
-            c.V1 = (uint)(short)m.ReadU16((uint)c.T4);
+            c.V1 = (uint)(short)m.ReadU16(c.T4);
             c.T2 = (uint)(short)m.ReadU16((uint)(c.T4 + 10));
             // A counter of -1 is the stopped state and skips all drawing. The halfword is
             // sign-extended, so 0xFFFF matches 0xFFFFFFFF.
@@ -484,7 +484,7 @@ namespace Recompiled
                 // The first colour goes to the left vertices (+0, +16) and the second to the right
                 // ones (+8, +24), giving a horizontal blend.
                 m.WriteU32((uint)(c.V0 + 16), c.S0);
-                m.WriteU32((uint)c.V0, c.S0);
+                m.WriteU32(c.V0, c.S0);
                 m.WriteU32((uint)(c.V0 + 24), c.S1);
                 m.WriteU32((uint)(c.V0 + 8), c.S1);
                 m.WriteU16((uint)(c.V0 + 20), (ushort)c.S7);
@@ -529,7 +529,7 @@ namespace Recompiled
             else
             {
                 c.V0 = 1;
-                c.V0 = (uint)(short)m.ReadU16((uint)c.A1);
+                c.V0 = (uint)(short)m.ReadU16(c.A1);
                 m.WriteU16((uint)(c.A0 + 6), (ushort)c.V0);
                 c.V0 = (uint)(short)m.ReadU16((uint)(c.A1 + 2));
                 m.WriteU16((uint)(c.A0 + 8), (ushort)c.V0);
@@ -555,7 +555,7 @@ namespace Recompiled
                 m.WriteU32(c.A0 + 28, c.V0);
                 c.V0 = 1;
             }
-            m.WriteU8((uint)c.A0, (byte)(c.V0));
+            m.WriteU8(c.A0, (byte)(c.V0));
             // Byte +1 is set to 20, the counter at +48 to -1 (stopped), and the limit at +66 to
             // signed(byte +1) + 75, which is 95.
             c.V0 = 20;

@@ -16,7 +16,7 @@ public static partial class GranTurismo2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_800126BC_gt2_04(CpuContext c, IMemory m)
     {
-        c.SP = (uint)c.SP - 40u;
+        c.SP = c.SP - 40u;
         m.WriteU32(c.SP + 24u, c.S2);
         c.S2 = c.A1;
         m.WriteU32(c.SP + 16u, c.S0);
@@ -25,11 +25,11 @@ public static partial class GranTurismo2
         c.S3 = c.A3;
         // The record offset is ((A1*3)*4 + A1)*16 + 92 = A1*208 + 92. For example, index 2 gives
         // A0 + 508.
-        c.V0 = unchecked((uint)c.S2 << 1);
+        c.V0 = unchecked(c.S2 << 1);
         c.V0 = (uint)(c.V0 + c.S2);
-        c.V0 = unchecked((uint)c.V0 << 2);
+        c.V0 = unchecked(c.V0 << 2);
         c.V0 = (uint)(c.V0 + c.S2);
-        c.V0 = unchecked((uint)c.V0 << 4);
+        c.V0 = unchecked(c.V0 << 4);
         c.V0 = (uint)(c.V0 + 92u);
         m.WriteU32(c.SP + 20u, c.S1);
         c.S1 = (uint)(c.A0 + c.V0);
@@ -79,9 +79,9 @@ public static partial class GranTurismo2
         c.A0 = c.S0;
         c.V0 = 2149384192u;
         unchecked { c.V0 -= 26400u; }
-        c.A1 = unchecked((uint)c.S2 << 3);
+        c.A1 = unchecked(c.S2 << 3);
         c.A1 = (uint)(c.A1 - c.S2);
-        c.A1 = unchecked((uint)c.A1 << 6);
+        c.A1 = unchecked(c.A1 << 6);
         c.A1 = (uint)(c.A1 + c.V1);
         c.A1 = (uint)(c.A1 + c.V0);
         c.RA = 0x8001278C;
@@ -92,7 +92,7 @@ public static partial class GranTurismo2
         c.S2 = m.ReadU32(c.SP + 24u);
         c.S1 = m.ReadU32(c.SP + 20u);
         c.S0 = m.ReadU32(c.SP + 16u);
-        c.SP = (uint)c.SP + 40u;
+        c.SP = c.SP + 40u;
         return;
     }
 
@@ -105,7 +105,7 @@ public static partial class GranTurismo2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_800127AC(CpuContext c, IMemory m)
     {
-        c.SP = (uint)c.SP - 48u;
+        c.SP = c.SP - 48u;
         m.WriteU32(c.SP + 24u, c.S2);
         c.S2 = c.A0;
         m.WriteU32(c.SP + 28u, c.S3);
@@ -114,19 +114,19 @@ public static partial class GranTurismo2
         c.S5 = c.A3;
         c.A0 = 65536u;
         c.A0 = c.A0 | 20442u;
-        c.V0 = unchecked((uint)c.A1 << 1);
+        c.V0 = unchecked(c.A1 << 1);
         c.V0 = (uint)(c.V0 + c.A1);
-        c.V0 = unchecked((uint)c.V0 << 2);
+        c.V0 = unchecked(c.V0 << 2);
         c.V0 = (uint)(c.V0 + c.A1);
-        c.V0 = unchecked((uint)c.V0 << 4);
+        c.V0 = unchecked(c.V0 << 4);
         c.V0 = (uint)(c.V0 + 92u);
         m.WriteU32(c.SP + 20u, c.S1);
         c.S1 = (uint)(c.S2 + c.V0);
         c.V1 = 2149384192u;
         unchecked { c.V1 -= 26400u; }
-        c.V0 = unchecked((uint)c.A1 << 3);
+        c.V0 = unchecked(c.A1 << 3);
         c.V0 = (uint)(c.V0 - c.A1);
-        c.V0 = unchecked((uint)c.V0 << 6);
+        c.V0 = unchecked(c.V0 << 6);
         m.WriteU32(c.SP + 16u, c.S0);
         c.S0 = m.ReadU32(c.SP + 68u);
         c.V0 = (uint)(c.V0 + c.A0);
@@ -212,7 +212,7 @@ public static partial class GranTurismo2
         c.S2 = m.ReadU32(c.SP + 24u);
         c.S1 = m.ReadU32(c.SP + 20u);
         c.S0 = m.ReadU32(c.SP + 16u);
-        c.SP = (uint)c.SP + 48u;
+        c.SP = c.SP + 48u;
         return;
     }
 
@@ -223,7 +223,7 @@ public static partial class GranTurismo2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_8001290C(CpuContext c, IMemory m)
     {
-        c.SP = (uint)c.SP - 72u;
+        c.SP = c.SP - 72u;
         m.WriteU32(c.SP + 52u, c.S5);
         c.S5 = c.A0;
         c.V0 = 2149384192u;
@@ -257,11 +257,11 @@ public static partial class GranTurismo2
                 c.A0 = c.S2;
                 // The entry offset is ((S2*512 + S2)*4 + S2)*8 + 15476, which is S2*16424 + 15476
                 // from base. A negative S2 skips building.
-                c.S0 = unchecked((uint)c.S2 << 9);
+                c.S0 = unchecked(c.S2 << 9);
                 c.S0 = (uint)(c.S0 + c.S2);
-                c.S0 = unchecked((uint)c.S0 << 2);
+                c.S0 = unchecked(c.S0 << 2);
                 c.S0 = (uint)(c.S0 + c.S2);
-                c.S0 = unchecked((uint)c.S0 << 3);
+                c.S0 = unchecked(c.S0 << 3);
                 c.S0 = (uint)(c.S0 + 15476u);
                 c.A1 = (uint)(short)m.ReadU16((uint)(c.S5 + 8));
                 c.A2 = m.ReadU32((uint)(c.S5 + 716));
@@ -279,11 +279,11 @@ public static partial class GranTurismo2
                 m.WriteU32(c.SP + 16u, c.V0);
                 // The sub-entry offset is k*164 + 4, with k the halfword at +8. For example, S2 =
                 // 1 and k = 2 give base + 32232.
-                c.V0 = unchecked((uint)c.V1 << 2);
+                c.V0 = unchecked(c.V1 << 2);
                 c.V0 = (uint)(c.V0 + c.V1);
-                c.V0 = unchecked((uint)c.V0 << 3);
+                c.V0 = unchecked(c.V0 << 3);
                 c.V0 = (uint)(c.V0 + c.V1);
-                c.V0 = unchecked((uint)c.V0 << 2);
+                c.V0 = unchecked(c.V0 << 2);
                 c.V0 = (uint)(c.V0 + 4u);
                 c.S0 = (uint)(c.S0 + c.V0);
                 m.WriteU32(c.SP + 20u, c.S0);
@@ -322,11 +322,11 @@ public static partial class GranTurismo2
                         else
                         {
                             c.A0 = c.S2;
-                            c.S0 = unchecked((uint)c.A0 << 9);
+                            c.S0 = unchecked(c.A0 << 9);
                             c.S0 = (uint)(c.S0 + c.A0);
-                            c.S0 = unchecked((uint)c.S0 << 2);
+                            c.S0 = unchecked(c.S0 << 2);
                             c.S0 = (uint)(c.S0 + c.A0);
-                            c.S0 = unchecked((uint)c.S0 << 3);
+                            c.S0 = unchecked(c.S0 << 3);
                             c.S0 = (uint)(c.S0 + 15476u);
                             c.S0 = (uint)(c.S0 + c.FP);
                             c.S1 = (uint)(short)m.ReadU16((uint)(c.S4 + 164));
@@ -340,11 +340,11 @@ public static partial class GranTurismo2
                             // Because A2 = S3 is never negative, each slot's record is reset, with
                             // byte 141 = slot and byte 142 = slot + 3.
                             c.A3 = (uint)(c.S3 + 3);
-                            c.V0 = unchecked((uint)c.S1 << 2);
+                            c.V0 = unchecked(c.S1 << 2);
                             c.V0 = (uint)(c.V0 + c.S1);
-                            c.V0 = unchecked((uint)c.V0 << 3);
+                            c.V0 = unchecked(c.V0 << 3);
                             c.V0 = (uint)(c.V0 + c.S1);
-                            c.V0 = unchecked((uint)c.V0 << 2);
+                            c.V0 = unchecked(c.V0 << 2);
                             c.V0 = (uint)(c.V0 + 4u);
                             c.V1 = (uint)(c.S5 + c.S3);
                             c.V1 = (uint)(sbyte)m.ReadU8((uint)(c.V1 + 182));
@@ -377,11 +377,11 @@ public static partial class GranTurismo2
                         c.A0 = c.S2;
                         c.V0 = 2149384192u;
                         unchecked { c.V0 -= 26400u; }
-                        c.S0 = unchecked((uint)c.S2 << 9);
+                        c.S0 = unchecked(c.S2 << 9);
                         c.S0 = (uint)(c.S0 + c.S2);
-                        c.S0 = unchecked((uint)c.S0 << 2);
+                        c.S0 = unchecked(c.S0 << 2);
                         c.S0 = (uint)(c.S0 + c.S2);
-                        c.S0 = unchecked((uint)c.S0 << 3);
+                        c.S0 = unchecked(c.S0 << 3);
                         c.S0 = (uint)(c.S0 + 15476u);
                         c.S0 = (uint)(c.S0 + c.V0);
                         c.S1 = (uint)(short)m.ReadU16((uint)(c.S5 + 8));
@@ -393,11 +393,11 @@ public static partial class GranTurismo2
                         c.A1 = 0u;
                         // A2 = A1 = 0, so record 0 is reset, unlike in mode 4.
                         c.A2 = c.A1;
-                        c.V0 = unchecked((uint)c.S1 << 2);
+                        c.V0 = unchecked(c.S1 << 2);
                         c.V0 = (uint)(c.V0 + c.S1);
-                        c.V0 = unchecked((uint)c.V0 << 3);
+                        c.V0 = unchecked(c.V0 << 3);
                         c.V0 = (uint)(c.V0 + c.S1);
-                        c.V0 = unchecked((uint)c.V0 << 2);
+                        c.V0 = unchecked(c.V0 << 2);
                         c.V0 = (uint)(c.V0 + 4u);
                         c.V1 = (uint)(sbyte)m.ReadU8((uint)(c.S5 + 24));
                         c.S0 = (uint)(c.S0 + c.V0);
@@ -423,7 +423,7 @@ public static partial class GranTurismo2
         c.S2 = m.ReadU32(c.SP + 40u);
         c.S1 = m.ReadU32(c.SP + 36u);
         c.S0 = m.ReadU32(c.SP + 32u);
-        c.SP = (uint)c.SP + 72u;
+        c.SP = c.SP + 72u;
         return;
     }
 
@@ -435,7 +435,7 @@ public static partial class GranTurismo2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_80012B68(CpuContext c, IMemory m)
     {
-        c.SP = (uint)c.SP - 32u;
+        c.SP = c.SP - 32u;
         c.A2 = c.A0;
         c.V1 = 2149384192u;
         unchecked { c.V1 -= 26400u; }
@@ -448,18 +448,18 @@ public static partial class GranTurismo2
         c.S1 = (uint)(c.S1 & c.V0);
         c.A0 = c.S1;
         m.WriteU32(c.SP + 16u, c.S0);
-        c.S0 = unchecked((uint)c.A2 << 9);
+        c.S0 = unchecked(c.A2 << 9);
         c.S0 = (uint)(c.S0 + c.A2);
-        c.S0 = unchecked((uint)c.S0 << 2);
+        c.S0 = unchecked(c.S0 << 2);
         c.S0 = (uint)(c.S0 + c.A2);
-        c.S0 = unchecked((uint)c.S0 << 3);
+        c.S0 = unchecked(c.S0 << 3);
         c.S0 = (uint)(c.S0 + 15476u);
         c.S0 = (uint)(c.S0 + c.V1);
-        c.V0 = unchecked((uint)c.A1 << 2);
+        c.V0 = unchecked(c.A1 << 2);
         c.V0 = (uint)(c.V0 + c.A1);
-        c.V0 = unchecked((uint)c.V0 << 3);
+        c.V0 = unchecked(c.V0 << 3);
         c.V0 = (uint)(c.V0 + c.A1);
-        c.V0 = unchecked((uint)c.V0 << 2);
+        c.V0 = unchecked(c.V0 << 2);
         c.V0 = (uint)(c.V0 + 4u);
         m.WriteU32(c.SP + 24u, c.RA);
         c.S0 = (uint)(c.S0 + c.V0);
@@ -476,7 +476,7 @@ public static partial class GranTurismo2
         c.RA = m.ReadU32(c.SP + 24u);
         c.S1 = m.ReadU32(c.SP + 20u);
         c.S0 = m.ReadU32(c.SP + 16u);
-        c.SP = (uint)c.SP + 32u;
+        c.SP = c.SP + 32u;
         return;
     }
 
@@ -488,9 +488,9 @@ public static partial class GranTurismo2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_80012C00(CpuContext c, IMemory m)
     {
-        c.SP = (uint)c.SP - 24u;
+        c.SP = c.SP - 24u;
         c.V0 = 2148204544u;
-        c.A0 = (uint)c.V0;
+        c.A0 = c.V0;
         unchecked { c.A0 -= 29348u; }
         c.V0 = 2149384192u;
         unchecked { c.V0 -= 26400u; }
@@ -565,7 +565,7 @@ public static partial class GranTurismo2
         Dispatcher.Call(c, m, 0x8005DA7C);
         c.RA = m.ReadU32(c.SP + 20u);
         c.S0 = m.ReadU32(c.SP + 16u);
-        c.SP = (uint)c.SP + 24u;
+        c.SP = c.SP + 24u;
         return;
     }
 
@@ -576,7 +576,7 @@ public static partial class GranTurismo2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void gt2_ovr5_load_license_task0(CpuContext c, IMemory m)
     {
-        c.SP = (uint)c.SP - 48u;
+        c.SP = c.SP - 48u;
         c.A1 = c.A0;
         m.WriteU32(c.SP + 40u, c.S2);
         c.S2 = 0u;
@@ -616,7 +616,7 @@ public static partial class GranTurismo2
         c.S2 = m.ReadU32(c.SP + 40u);
         c.S1 = m.ReadU32(c.SP + 36u);
         c.S0 = m.ReadU32(c.SP + 32u);
-        c.SP = (uint)c.SP + 48u;
+        c.SP = c.SP + 48u;
         return;
     }
 }

@@ -17,25 +17,25 @@ namespace Recompiled
         public static void func_8001330C(CpuContext c, IMemory m)
         {
             c.SP = c.SP - 48;
-            m.WriteU32(c.SP + 40, (uint)(c.S6));
+            m.WriteU32(c.SP + 40, c.S6);
             c.S6 = c.A0;
-            m.WriteU32(c.SP + 20, (uint)(c.S1));
+            m.WriteU32(c.SP + 20, c.S1);
             c.S1 = c.A2;
-            m.WriteU32(c.SP + 28, (uint)(c.S3));
+            m.WriteU32(c.SP + 28, c.S3);
             c.S3 = c.A3;
             c.V0 = 2148204544u;
             c.V1 = 2149384192u;
-            m.WriteU32(c.SP + 36, (uint)(c.S5));
+            m.WriteU32(c.SP + 36, c.S5);
             // The fifth argument comes from the caller's outgoing-argument area. SP+64 here is the
             // caller's SP+16 only because this frame is 48 bytes, so resizing the frame means
             // moving this offset too.
             c.S5 = m.ReadU32(c.SP + 64);
             c.V0 = m.ReadU32(c.V0 - 29224u);
             c.V1 = m.ReadU8(c.V1 - 26400u);
-            m.WriteU32(c.SP + 44, (uint)(c.RA));
-            m.WriteU32(c.SP + 32, (uint)(c.S4));
-            m.WriteU32(c.SP + 24, (uint)(c.S2));
-            m.WriteU32(c.SP + 16, (uint)(c.S0));
+            m.WriteU32(c.SP + 44, c.RA);
+            m.WriteU32(c.SP + 32, c.S4);
+            m.WriteU32(c.SP + 24, c.S2);
+            m.WriteU32(c.SP + 16, c.S0);
             c.S4 = m.ReadU32(c.V0 + 8);
             // A nonzero flag byte skips all drawing, and the saved registers are still restored.
             if (c.V1 != 0)
@@ -144,17 +144,17 @@ namespace Recompiled
             c.V1 = 2149384192u;
             c.V1 = m.ReadU8(c.V1 - 26400u);
             c.V0 = 2148204544u;
-            m.WriteU32(c.SP + 16, (uint)(c.S0));
+            m.WriteU32(c.SP + 16, c.S0);
             c.S0 = m.ReadU32(c.V0 - 29224u);
             // The drawing calls run only when the flag byte is zero. The 0x800132CC calls take the
             // state words at +36 and then +40 here, and the word at +32 in the next routine.
             if (c.V1 != 0)
             {
-                m.WriteU32(c.SP + 20, (uint)(c.RA));
+                m.WriteU32(c.SP + 20, c.RA);
             }
             else
             {
-                m.WriteU32(c.SP + 20, (uint)(c.RA));
+                m.WriteU32(c.SP + 20, c.RA);
                 c.RA = (uint)0x80013458u;
                 Dispatcher.Call(c, m, (uint)0x80013230u);
                 c.A0 = m.ReadU32(c.S0 + 36);
@@ -176,15 +176,15 @@ namespace Recompiled
             c.V1 = 2149384192u;
             c.V1 = m.ReadU8(c.V1 - 26400u);
             c.V0 = 2148204544u;
-            m.WriteU32(c.SP + 16, (uint)(c.S0));
+            m.WriteU32(c.SP + 16, c.S0);
             c.S0 = m.ReadU32(c.V0 - 29224u);
             if (c.V1 != 0)
             {
-                m.WriteU32(c.SP + 20, (uint)(c.RA));
+                m.WriteU32(c.SP + 20, c.RA);
             }
             else
             {
-                m.WriteU32(c.SP + 20, (uint)(c.RA));
+                m.WriteU32(c.SP + 20, c.RA);
                 c.RA = (uint)0x800134A8u;
                 Dispatcher.Call(c, m, (uint)0x80013230u);
                 c.A0 = m.ReadU32(c.S0 + 32);
@@ -272,8 +272,8 @@ namespace Recompiled
             c.V0 = 2148204544u;
             c.V0 = m.ReadU32(c.V0 - 29224u);
             c.SP = c.SP - 24;
-            m.WriteU32(c.SP + 20, (uint)(c.RA));
-            m.WriteU32(c.SP + 16, (uint)(c.S0));
+            m.WriteU32(c.SP + 20, c.RA);
+            m.WriteU32(c.SP + 16, c.S0);
             // The result is the signed byte at +1676 plus the selected count; for example, 3 and
             // five selected slots give 8. S0 is callee-saved, so it survives the call.
             c.S0 = (uint)((sbyte)m.ReadU8(c.V0 + 1676));
@@ -291,8 +291,8 @@ namespace Recompiled
             c.V0 = 2148204544u;
             c.V0 = m.ReadU32(c.V0 - 29224u);
             c.SP = c.SP - 24;
-            m.WriteU32(c.SP + 20, (uint)(c.RA));
-            m.WriteU32(c.SP + 16, (uint)(c.S0));
+            m.WriteU32(c.SP + 20, c.RA);
+            m.WriteU32(c.SP + 16, c.S0);
             // The result is the short at +1678, minus the 0x80068FE8 result for the block at
             // +1680, minus the total of the selected slots. Example: 5000, 1200 and 800 give 3000.
             // It can go negative.
@@ -325,12 +325,12 @@ namespace Recompiled
             // the amount exceeds what remains, or 0 with status 2 when the slot limit is reached.
             c.SP = c.SP - 32;
             c.V0 = 2148204544u;
-            m.WriteU32(c.SP + 24, (uint)(c.S2));
+            m.WriteU32(c.SP + 24, c.S2);
             c.S2 = m.ReadU32(c.V0 - 29224u);
-            m.WriteU32(c.SP + 16, (uint)(c.S0));
+            m.WriteU32(c.SP + 16, c.S0);
             c.S0 = c.A0;
-            m.WriteU32(c.SP + 20, (uint)(c.S1));
-            m.WriteU32(c.SP + 28, (uint)(c.RA));
+            m.WriteU32(c.SP + 20, c.S1);
+            m.WriteU32(c.SP + 28, c.RA);
             c.S1 = c.A1;
             c.RA = (uint)0x80013608u;
             // The remaining amount is taken before this slot's flag is checked. It already
@@ -356,7 +356,7 @@ namespace Recompiled
                 c.V0 = c.V0 - c.S0;
                 c.V0 = c.V0 << 2;
                 c.V0 = c.S2 + c.V0;
-                m.WriteU32(c.S1, (uint)(c.A0));
+                m.WriteU32(c.S1, c.A0);
                 c.V0 = (uint)((short)m.ReadU16(c.V0 + 9206));
                 c.V1 = c.V1 - c.V0;
                 // A result of exactly zero passes, so an amount equal to what remains is allowed.
@@ -370,7 +370,7 @@ namespace Recompiled
                 {
                     c.V0 = 0;
                     c.V0 = 2;
-                    m.WriteU32(c.S1, (uint)(c.V0));
+                    m.WriteU32(c.S1, c.V0);
                     c.RA = (uint)0x80013664u;
                     Dispatcher.Call(c, m, (uint)0x80013558u);
                     c.V1 = 32;
@@ -446,8 +446,8 @@ namespace Recompiled
             c.V0 = 2148204544u;
             c.A0 = m.ReadU32(c.V0 - 29224u);
             c.SP = c.SP - 24;
-            m.WriteU32(c.SP + 20, (uint)(c.RA));
-            m.WriteU32(c.SP + 16, (uint)(c.S0));
+            m.WriteU32(c.SP + 20, c.RA);
+            m.WriteU32(c.SP + 16, c.S0);
             // The short at +1678 goes to +6680, and the 0x80068FE8 result for +1680 goes to +6682.
             // The drawing routine later passes the block at +6680 to 0x8006AA68.
             c.V0 = (uint)((short)m.ReadU16(c.A0 + 1678));
@@ -467,21 +467,21 @@ namespace Recompiled
         {
             c.SP = c.SP - 360;
             c.V0 = 2148204544u;
-            m.WriteU32(c.SP + 348, (uint)(c.S7));
+            m.WriteU32(c.SP + 348, c.S7);
             c.S7 = m.ReadU32(c.V0 - 29224u);
-            m.WriteU32(c.SP + 320, (uint)(c.S0));
+            m.WriteU32(c.SP + 320, c.S0);
             c.S0 = c.A1;
-            m.WriteU32(c.SP + 356, (uint)(c.RA));
-            m.WriteU32(c.SP + 352, (uint)(c.FP));
-            m.WriteU32(c.SP + 344, (uint)(c.S6));
-            m.WriteU32(c.SP + 340, (uint)(c.S5));
-            m.WriteU32(c.SP + 336, (uint)(c.S4));
-            m.WriteU32(c.SP + 332, (uint)(c.S3));
-            m.WriteU32(c.SP + 328, (uint)(c.S2));
-            m.WriteU32(c.SP + 324, (uint)(c.S1));
+            m.WriteU32(c.SP + 356, c.RA);
+            m.WriteU32(c.SP + 352, c.FP);
+            m.WriteU32(c.SP + 344, c.S6);
+            m.WriteU32(c.SP + 340, c.S5);
+            m.WriteU32(c.SP + 336, c.S4);
+            m.WriteU32(c.SP + 332, c.S3);
+            m.WriteU32(c.SP + 328, c.S2);
+            m.WriteU32(c.SP + 324, c.S1);
             // A0 is parked in the caller's argument slot at SP+360 because every call reuses A0.
             // It is read back for the word at +16 and for the final call.
-            m.WriteU32(c.SP + 360, (uint)(c.A0));
+            m.WriteU32(c.SP + 360, c.A0);
             c.A1 = (uint)((short)m.ReadU16(c.S7 + 44));
             c.A0 = c.SP + 32;
             c.RA = (uint)0x80013770u;
@@ -500,15 +500,15 @@ namespace Recompiled
             c.V0 = c.V0 & c.V1;
             c.V1 = 2097152u;
             c.V0 = c.V0 | c.V1;
-            m.WriteU32(c.S6 + 16, (uint)(c.T0));
-            m.WriteU32(c.S6 + 12, (uint)(c.V0));
+            m.WriteU32(c.S6 + 16, c.T0);
+            m.WriteU32(c.S6 + 12, c.V0);
             c.RA = (uint)0x800137A8u;
             Dispatcher.Call(c, m, (uint)0x8007DA80u);
             c.V0 = 38404096u;
             c.V0 = c.V0 | 16694;
             c.FP = 1;
             m.WriteU8(c.S6 + 28, (byte)(c.FP));
-            m.WriteU32(c.S6 + 20, (uint)(c.V0));
+            m.WriteU32(c.S6 + 20, c.V0);
             // A nonzero second argument shows the raw figures: the byte at 1164+512 = +1676, and
             // the short at 1164+514 = +1678 less the 0x80068FE8 result. A zero argument uses
             // 0x80013558 and 0x8001358C, which add the selected count and subtract the selected
@@ -538,8 +538,8 @@ namespace Recompiled
                 c.A2 = c.S5 - c.V0;
                 c.A3 = 138;
                 c.S4 = 4294967294u;
-                m.WriteU32(c.SP + 16, (uint)(c.FP));
-                m.WriteU32(c.SP + 20, (uint)(c.S4));
+                m.WriteU32(c.SP + 16, c.FP);
+                m.WriteU32(c.SP + 20, c.S4);
                 m.WriteU32(c.SP + 24, (uint)(0));
                 c.RA = (uint)0x8001381Cu;
                 Dispatcher.Call(c, m, (uint)0x8006AF40u);
@@ -567,8 +567,8 @@ namespace Recompiled
                 c.A1 = c.S2;
                 c.A2 = c.S5 - c.V0;
                 c.A3 = 158;
-                m.WriteU32(c.SP + 16, (uint)(c.FP));
-                m.WriteU32(c.SP + 20, (uint)(c.S4));
+                m.WriteU32(c.SP + 16, c.FP);
+                m.WriteU32(c.SP + 20, c.S4);
                 m.WriteU32(c.SP + 24, (uint)(0));
                 c.RA = (uint)0x8001387Cu;
                 Dispatcher.Call(c, m, (uint)0x8006AF40u);
@@ -583,7 +583,7 @@ namespace Recompiled
                 // leaves +6680 as it was.
                 m.WriteU16(c.A0 + 2, (ushort)(c.V0));
                 c.V0 = 128;
-                m.WriteU32(c.SP + 16, (uint)(c.V0));
+                m.WriteU32(c.SP + 16, c.V0);
                 m.WriteU32(c.SP + 20, (uint)(0));
                 m.WriteU32(c.SP + 24, (uint)(0));
             }
@@ -611,8 +611,8 @@ namespace Recompiled
                 c.A2 = c.S4 - c.V0;
                 c.A3 = 138;
                 c.S3 = 4294967294u;
-                m.WriteU32(c.SP + 16, (uint)(c.FP));
-                m.WriteU32(c.SP + 20, (uint)(c.S3));
+                m.WriteU32(c.SP + 16, c.FP);
+                m.WriteU32(c.SP + 20, c.S3);
                 m.WriteU32(c.SP + 24, (uint)(0));
                 c.RA = (uint)0x80013908u;
                 Dispatcher.Call(c, m, (uint)0x8006AF40u);
@@ -637,8 +637,8 @@ namespace Recompiled
                 c.A1 = c.S2;
                 c.A2 = c.S4 - c.V0;
                 c.A3 = 158;
-                m.WriteU32(c.SP + 16, (uint)(c.FP));
-                m.WriteU32(c.SP + 20, (uint)(c.S3));
+                m.WriteU32(c.SP + 16, c.FP);
+                m.WriteU32(c.SP + 20, c.S3);
                 m.WriteU32(c.SP + 24, (uint)(0));
                 c.RA = (uint)0x80013960u;
                 Dispatcher.Call(c, m, (uint)0x8006AF40u);
@@ -649,11 +649,11 @@ namespace Recompiled
                 c.A3 = 170;
                 c.A1 = m.ReadU32(c.SP + 360);
                 c.V1 = 128;
-                m.WriteU32(c.SP + 16, (uint)(c.V1));
+                m.WriteU32(c.SP + 16, c.V1);
                 m.WriteU32(c.SP + 20, (uint)(0));
                 // Only this branch passes the selected total as the third stack argument to
                 // 0x8006AA68; the other branch passes 0.
-                m.WriteU32(c.SP + 24, (uint)(c.V0));
+                m.WriteU32(c.SP + 24, c.V0);
             }
             c.RA = (uint)0x80013990u;
             Dispatcher.Call(c, m, (uint)0x8006AA68u);
@@ -676,11 +676,11 @@ namespace Recompiled
             c.V0 = 2148204544u;
             c.V0 = m.ReadU32(c.V0 - 29224u);
             c.SP = c.SP - 336;
-            m.WriteU32(c.SP + 324, (uint)(c.S1));
+            m.WriteU32(c.SP + 324, c.S1);
             c.S1 = c.A0;
-            m.WriteU32(c.SP + 332, (uint)(c.RA));
-            m.WriteU32(c.SP + 328, (uint)(c.S2));
-            m.WriteU32(c.SP + 320, (uint)(c.S0));
+            m.WriteU32(c.SP + 332, c.RA);
+            m.WriteU32(c.SP + 328, c.S2);
+            m.WriteU32(c.SP + 320, c.S0);
             c.A1 = (uint)((short)m.ReadU16(c.V0 + 44));
             c.A0 = c.SP + 32;
             c.RA = (uint)0x800139ECu;
@@ -692,18 +692,18 @@ namespace Recompiled
             c.A1 = 2148204544u;
             c.V0 = m.ReadU32(c.S0 + 12);
             c.A1 = c.A1 - 29216u;
-            m.WriteU32(c.S0 + 16, (uint)(c.S1));
+            m.WriteU32(c.S0 + 16, c.S1);
             c.V0 = c.V0 & c.V1;
             c.V1 = 2097152u;
             c.V0 = c.V0 | c.V1;
-            m.WriteU32(c.S0 + 12, (uint)(c.V0));
+            m.WriteU32(c.S0 + 12, c.V0);
             c.RA = (uint)0x80013A20u;
             Dispatcher.Call(c, m, (uint)0x8007DA80u);
             c.V0 = 38404096u;
             c.V0 = c.V0 | 16694;
             c.S2 = 1;
             m.WriteU8(c.S0 + 28, (byte)(c.S2));
-            m.WriteU32(c.S0 + 20, (uint)(c.V0));
+            m.WriteU32(c.S0 + 20, c.V0);
             c.RA = (uint)0x80013A38u;
             Dispatcher.Call(c, m, (uint)0x80013518u);
             // This shows only the selected count, without the byte at +1676, placed at 320 minus
@@ -727,8 +727,8 @@ namespace Recompiled
             c.A2 = c.A2 - c.V0;
             c.A3 = 224;
             c.V0 = 4294967294u;
-            m.WriteU32(c.SP + 16, (uint)(c.S2));
-            m.WriteU32(c.SP + 20, (uint)(c.V0));
+            m.WriteU32(c.SP + 16, c.S2);
+            m.WriteU32(c.SP + 20, c.V0);
             m.WriteU32(c.SP + 24, (uint)(0));
             c.RA = (uint)0x80013A8Cu;
             Dispatcher.Call(c, m, (uint)0x8006AF40u);

@@ -18,16 +18,16 @@ namespace Recompiled
     // This is a 48-byte frame. S0–S3 and RA are stored at +24..+40 and must be reloaded from the
     // same slots at L4, because dispatched routines may change them. V0 is left untouched there.
     c.SP = c.SP - 48u;
-    m.WriteU32(c.SP + 28u, (uint)c.S1);
+    m.WriteU32(c.SP + 28u, c.S1);
     c.V0 = 2148204544u;
-    m.WriteU32(c.SP + 24u, (uint)c.S0);
+    m.WriteU32(c.SP + 24u, c.S0);
     // S0 is the pointer stored at 0x800B0000 - 29224 = 0x800A8DD8. Every later offset in this
     // routine is relative to it.
     c.S0 = m.ReadU32(c.V0 - 29224u);
     c.V0 = 1u;
-    m.WriteU32(c.SP + 40u, (uint)c.RA);
-    m.WriteU32(c.SP + 36u, (uint)c.S3);
-    m.WriteU32(c.SP + 32u, (uint)c.S2);
+    m.WriteU32(c.SP + 40u, c.RA);
+    m.WriteU32(c.SP + 36u, c.S3);
+    m.WriteU32(c.SP + 32u, c.S2);
     // This is read once at entry, before any call can change it, and the +548 tests at L1 use this
     // copy.
     c.S3 = (uint)(int)(short)m.ReadU16(c.S0 + 548u);
@@ -100,15 +100,15 @@ namespace Recompiled
         c.V0 = 2149318656u;
         c.V0 = m.ReadU32(c.SP + 16u);
         c.V1 = m.ReadU32(c.SP + 20u);
-        m.WriteU32(c.S0 + 36u, (uint)c.V0);
-        m.WriteU32(c.S0 + 40u, (uint)c.V1);
+        m.WriteU32(c.S0 + 36u, c.V0);
+        m.WriteU32(c.S0 + 40u, c.V1);
         goto L0;
     }
     // 0x801C0000 - 26590 = 0x801B9822. The second word is 25 more, 0x801B983B.
     c.V0 = c.V0 - 26590u;
-    m.WriteU32(c.S0 + 36u, (uint)c.V0);
+    m.WriteU32(c.S0 + 36u, c.V0);
     c.V0 = c.V0 + 25u;
-    m.WriteU32(c.S0 + 40u, (uint)c.V0);
+    m.WriteU32(c.S0 + 40u, c.V0);
 L0:
     c.RA = 2147566324u; // 0x800142F4
     // This call comes only after both +36 and +40 are written.
@@ -120,11 +120,11 @@ L0:
     c.V1 = c.S0 + 400u;
     if(c.S2 != 0)
     {
-        m.WriteU32(c.V1 + 140u, (uint)c.V0);
+        m.WriteU32(c.V1 + 140u, c.V0);
     }
     else
     {
-        m.WriteU32(c.V1 + 140u, (uint)c.V0);
+        m.WriteU32(c.V1 + 140u, c.V0);
         c.V0 = (uint)(sbyte)m.ReadU8(c.V1 + 125u);
         if(c.V0 != 0)
         {
@@ -134,7 +134,7 @@ L0:
         {
             c.V0 = 34078720u;
             c.V0 = c.V0 | 2096u;
-            m.WriteU32(c.V1 + 140u, (uint)c.V0);
+            m.WriteU32(c.V1 + 140u, c.V0);
         }
     }
     c.V0 = m.ReadU32(c.S0 + 12u);
@@ -259,14 +259,14 @@ L4:
         {
     c.SP = c.SP - 40u;
     c.V0 = 2148204544u;
-    m.WriteU32(c.SP + 20u, (uint)c.S1);
+    m.WriteU32(c.SP + 20u, c.S1);
     c.S1 = m.ReadU32(c.V0 - 29224u);
-    m.WriteU32(c.SP + 28u, (uint)c.S3);
-    m.WriteU32(c.SP + 32u, (uint)c.S4);
+    m.WriteU32(c.SP + 28u, c.S3);
+    m.WriteU32(c.SP + 32u, c.S4);
     c.S4 = 1u;
-    m.WriteU32(c.SP + 36u, (uint)c.RA);
-    m.WriteU32(c.SP + 24u, (uint)c.S2);
-    m.WriteU32(c.SP + 16u, (uint)c.S0);
+    m.WriteU32(c.SP + 36u, c.RA);
+    m.WriteU32(c.SP + 24u, c.S2);
+    m.WriteU32(c.SP + 16u, c.S0);
     c.S2 = (uint)(int)(short)m.ReadU16(c.S1 + 700u);
     if(c.A0 == c.S4)
     {
@@ -296,10 +296,10 @@ L4:
         // This sets the +125 byte of this object to 1. func_8001420C reads +125 of its own object
         // at +400.
         m.WriteU8(c.S0 + 125u, (byte)c.S4);
-        m.WriteU32(c.S1 + 36u, (uint)c.V0);
+        m.WriteU32(c.S1 + 36u, c.V0);
         c.V0 = 2149515264u;
         c.V0 = c.V0 - 2090u;
-        m.WriteU32(c.S1 + 40u, (uint)c.V0);
+        m.WriteU32(c.S1 + 40u, c.V0);
         c.RA = 2147566740u; // 0x80014494
         Dispatcher.Call(c, m, 2147562544u);
         m.WriteU16(c.S1 + 72u, (ushort)0);
@@ -364,21 +364,21 @@ L1:
         public static void func_80014524(CpuContext c, IMemory m)
         {
     c.SP = c.SP - 32u;
-    m.WriteU32(c.SP + 16u, (uint)c.S0);
+    m.WriteU32(c.SP + 16u, c.S0);
     c.S0 = c.A0;
-    m.WriteU32(c.SP + 24u, (uint)c.S2);
+    m.WriteU32(c.SP + 24u, c.S2);
     c.S2 = uint.MaxValue;
     c.V0 = 2148204544u;
-    m.WriteU32(c.SP + 20u, (uint)c.S1);
+    m.WriteU32(c.SP + 20u, c.S1);
     c.S1 = m.ReadU32(c.V0 - 29224u);
     c.V0 = 1u;
     if(c.S0 == c.V0)
     {
-        m.WriteU32(c.SP + 28u, (uint)c.RA);
+        m.WriteU32(c.SP + 28u, c.RA);
     }
     else
     {
-        m.WriteU32(c.SP + 28u, (uint)c.RA);
+        m.WriteU32(c.SP + 28u, c.RA);
         c.V0 = (uint)((int)c.S0 < 2 ? 1 : 0);
         if(c.V0 == 0)
         {
@@ -398,10 +398,10 @@ L1:
         }
         c.V0 = 2149318656u;
         c.V0 = c.V0 - 24623u;
-        m.WriteU32(c.S1 + 36u, (uint)c.V0);
+        m.WriteU32(c.S1 + 36u, c.V0);
         c.V0 = 2149515264u;
         c.V0 = c.V0 - 2236u;
-        m.WriteU32(c.S1 + 40u, (uint)c.V0);
+        m.WriteU32(c.S1 + 40u, c.V0);
         c.RA = 2147566988u; // 0x8001458C
         Dispatcher.Call(c, m, 2147562544u);
         c.V0 = c.S2;
@@ -426,7 +426,7 @@ L1:
     goto L2;
 L0:
     c.V0 = c.V0 - 24580u;
-    m.WriteU32(c.S1 + 32u, (uint)c.V0);
+    m.WriteU32(c.S1 + 32u, c.V0);
     c.RA = 2147567048u; // 0x800145C8
     Dispatcher.Call(c, m, 2147562624u);
 L1:
@@ -445,12 +445,12 @@ L3:
         public static void func_800145E8(CpuContext c, IMemory m)
         {
     c.SP = c.SP - 32u;
-    m.WriteU32(c.SP + 20u, (uint)c.S1);
+    m.WriteU32(c.SP + 20u, c.S1);
     c.V0 = 2148204544u;
-    m.WriteU32(c.SP + 16u, (uint)c.S0);
+    m.WriteU32(c.SP + 16u, c.S0);
     c.S0 = m.ReadU32(c.V0 - 29224u);
     c.V0 = 1u;
-    m.WriteU32(c.SP + 24u, (uint)c.RA);
+    m.WriteU32(c.SP + 24u, c.RA);
     // A1 keeps the signed halfword at +854 for the phase-1 tests.
     c.A1 = (uint)(int)(short)m.ReadU16(c.S0 + 854u);
     if(c.A0 == c.V0)
@@ -492,10 +492,10 @@ L3:
         m.WriteU16(c.V0 + 28u, (ushort)0);
         c.V0 = 2149318656u;
         c.V0 = c.V0 - 24533u;
-        m.WriteU32(c.S0 + 36u, (uint)c.V0);
+        m.WriteU32(c.S0 + 36u, c.V0);
         c.V0 = 2147614720u;
         c.V0 = c.V0 + 4324u;
-        m.WriteU32(c.S0 + 40u, (uint)c.V0);
+        m.WriteU32(c.S0 + 40u, c.V0);
         c.RA = 2147567224u; // 0x80014678
         Dispatcher.Call(c, m, 2147562544u);
         m.WriteU16(c.S0 + 72u, (ushort)0);
@@ -565,13 +565,13 @@ L2:
         public static void func_80014704(CpuContext c, IMemory m)
         {
     c.SP = c.SP - 32u;
-    m.WriteU32(c.SP + 24u, (uint)c.S2);
+    m.WriteU32(c.SP + 24u, c.S2);
     c.V0 = 2148204544u;
-    m.WriteU32(c.SP + 20u, (uint)c.S1);
+    m.WriteU32(c.SP + 20u, c.S1);
     c.S1 = m.ReadU32(c.V0 - 29224u);
     c.V0 = 1u;
-    m.WriteU32(c.SP + 28u, (uint)c.RA);
-    m.WriteU32(c.SP + 16u, (uint)c.S0);
+    m.WriteU32(c.SP + 28u, c.RA);
+    m.WriteU32(c.SP + 16u, c.S0);
     // This is tested in phase 1, where A0 still holds 1, so the comparison with A0 tests for 1.
     c.V1 = (uint)(int)(short)m.ReadU16(c.S1 + 244u);
     if(c.A0 == c.V0)
@@ -600,10 +600,10 @@ L2:
         c.V0 = c.V0 - 26385u;
         // This clears the +125 byte of the object at +96.
         m.WriteU8(c.S0 + 125u, (byte)0);
-        m.WriteU32(c.S1 + 36u, (uint)c.V0);
+        m.WriteU32(c.S1 + 36u, c.V0);
         c.V0 = 2147614720u;
         c.V0 = c.V0 + 4324u;
-        m.WriteU32(c.S1 + 40u, (uint)c.V0);
+        m.WriteU32(c.S1 + 40u, c.V0);
         c.RA = 2147567480u; // 0x80014778
         Dispatcher.Call(c, m, 2147562544u);
         c.V0 = c.S2;
@@ -661,21 +661,21 @@ L1:
         public static void func_80014800(CpuContext c, IMemory m)
         {
     c.SP = c.SP - 32u;
-    m.WriteU32(c.SP + 16u, (uint)c.S0);
+    m.WriteU32(c.SP + 16u, c.S0);
     c.S0 = c.A0;
-    m.WriteU32(c.SP + 24u, (uint)c.S2);
+    m.WriteU32(c.SP + 24u, c.S2);
     c.S2 = uint.MaxValue;
     c.V0 = 2148204544u;
-    m.WriteU32(c.SP + 20u, (uint)c.S1);
+    m.WriteU32(c.SP + 20u, c.S1);
     c.S1 = m.ReadU32(c.V0 - 29224u);
     c.V0 = 1u;
     if(c.S0 == c.V0)
     {
-        m.WriteU32(c.SP + 28u, (uint)c.RA);
+        m.WriteU32(c.SP + 28u, c.RA);
     }
     else
     {
-        m.WriteU32(c.SP + 28u, (uint)c.RA);
+        m.WriteU32(c.SP + 28u, c.RA);
         c.V0 = (uint)((int)c.S0 < 2 ? 1 : 0);
         if(c.V0 == 0)
         {
@@ -704,10 +704,10 @@ L1:
             c.S2 = 1u;
         }
         c.V0 = c.V0 - 24484u;
-        m.WriteU32(c.S1 + 36u, (uint)c.V0);
+        m.WriteU32(c.S1 + 36u, c.V0);
         c.V0 = 2149515264u;
         c.V0 = c.V0 - 2236u;
-        m.WriteU32(c.S1 + 40u, (uint)c.V0);
+        m.WriteU32(c.S1 + 40u, c.V0);
         c.RA = 2147567724u; // 0x8001486C
         Dispatcher.Call(c, m, 2147562544u);
         c.V0 = c.S2;
@@ -732,7 +732,7 @@ L1:
     goto L1;
 L0:
     c.V0 = c.V0 - 24431u;
-    m.WriteU32(c.S1 + 32u, (uint)c.V0);
+    m.WriteU32(c.S1 + 32u, c.V0);
     c.RA = 2147567784u; // 0x800148A8
     Dispatcher.Call(c, m, 2147562624u);
     c.S2 = 1u;
@@ -754,21 +754,21 @@ L2:
         public static void func_800148C8(CpuContext c, IMemory m)
         {
     c.SP = c.SP - 32u;
-    m.WriteU32(c.SP + 16u, (uint)c.S0);
+    m.WriteU32(c.SP + 16u, c.S0);
     c.S0 = c.A0;
-    m.WriteU32(c.SP + 24u, (uint)c.S2);
+    m.WriteU32(c.SP + 24u, c.S2);
     c.S2 = uint.MaxValue;
     c.V0 = 2148204544u;
-    m.WriteU32(c.SP + 20u, (uint)c.S1);
+    m.WriteU32(c.SP + 20u, c.S1);
     c.S1 = m.ReadU32(c.V0 - 29224u);
     c.V0 = 1u;
     if(c.S0 == c.V0)
     {
-        m.WriteU32(c.SP + 28u, (uint)c.RA);
+        m.WriteU32(c.SP + 28u, c.RA);
     }
     else
     {
-        m.WriteU32(c.SP + 28u, (uint)c.RA);
+        m.WriteU32(c.SP + 28u, c.RA);
         c.V0 = (uint)((int)c.S0 < 2 ? 1 : 0);
         if(c.V0 == 0)
         {
@@ -818,16 +818,16 @@ L2:
         c.V1 = c.V1 | 20624u;
         c.A0 = c.S1 + 860u;
         c.V0 = 5388u;
-        m.WriteU32(c.A0 + 16u, (uint)c.V0);
-        m.WriteU32(c.A0 + 12u, (uint)c.V1);
+        m.WriteU32(c.A0 + 16u, c.V0);
+        m.WriteU32(c.A0 + 12u, c.V1);
         c.RA = 2147567972u; // 0x80014964
         Dispatcher.Call(c, m, 2147926092u);
         c.V0 = 2149318656u;
         c.V0 = c.V0 - 24661u;
-        m.WriteU32(c.S1 + 36u, (uint)c.V0);
+        m.WriteU32(c.S1 + 36u, c.V0);
         c.V0 = 2149515264u;
         c.V0 = c.V0 - 2236u;
-        m.WriteU32(c.S1 + 40u, (uint)c.V0);
+        m.WriteU32(c.S1 + 40u, c.V0);
         c.RA = 2147568000u; // 0x80014980
         Dispatcher.Call(c, m, 2147562544u);
         c.V0 = c.S2;
@@ -860,7 +860,7 @@ L1:
     c.V0 = c.V0 - 26473u;
     m.WriteU16(c.S1 + 912u, (ushort)c.S2);
 L2:
-    m.WriteU32(c.S1 + 32u, (uint)c.V0);
+    m.WriteU32(c.S1 + 32u, c.V0);
     c.RA = 2147568084u; // 0x800149D4
     Dispatcher.Call(c, m, 2147562624u);
     c.S2 = 1u;

@@ -575,7 +575,7 @@ namespace Recompiled
                         c.V0 = c.V0 | c.V1;
                         // The second colour word holds each lifted component divided by 4.
                         c.V1 = (uint)((int)c.T1 >> 2);
-                        m.WriteU32(c.SP + 24u, (uint)(c.V0));
+                        m.WriteU32(c.SP + 24u, c.V0);
                         c.V0 = (uint)((int)c.A3 >> 2);
                         c.V0 = c.V0 << 8;
                         c.V1 = c.V1 | c.V0;

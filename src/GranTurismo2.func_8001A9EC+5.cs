@@ -411,7 +411,7 @@ namespace Recompiled
                 c.A0 = (uint)(c.S0 + 92);
                 c.RA = 0x8001ADAC;
                 Dispatcher.Call(c, m, 0x8001A1C4);
-                c.V0 = (uint)c.S1;
+                c.V0 = c.S1;
             }
             c.RA = m.ReadU32(c.SP + 24);
             c.S1 = m.ReadU32(c.SP + 20);

@@ -606,12 +606,12 @@ public static partial class GranTurismo2 {
         /* lui   $v0, 0x800b         */ c.V0 = 0x800B0000;
         /* lw    $v0, 0x8d68($v0)    */ c.V0 = m.ReadU32((uint)(c.V0 - 0x00007298));
         /* addiu $sp, $sp, 0xffe8    */ c.SP = (uint)(c.SP - 0x00000018);
-        /* sw    $ra, 0x10($sp)      */ m.WriteU32((uint)(c.SP + 0x00000010), (uint)c.RA);
+        /* sw    $ra, 0x10($sp)      */ m.WriteU32((uint)(c.SP + 0x00000010), c.RA);
         /* lw    $v1, 0x1c4($v0)     */ c.V1 = m.ReadU32((uint)(c.V0 + 0x000001C4));
         /* addiu $v0, $zero, 0x14    */ c.V0 = (uint)(0 + 0x00000014);
-        /* sw    $a0, 0x18($v1)      */ m.WriteU32((uint)(c.V1 + 0x00000018), (uint)c.A0);
+        /* sw    $a0, 0x18($v1)      */ m.WriteU32((uint)(c.V1 + 0x00000018), c.A0);
         /* addiu $a0, $zero, 0x7     */ c.A0 = (uint)(0 + 0x00000007);
-        /* sw    $v0, 0x14($v1)      */ m.WriteU32((uint)(c.V1 + 0x00000014), (uint)c.V0);
+        /* sw    $v0, 0x14($v1)      */ m.WriteU32((uint)(c.V1 + 0x00000014), c.V0);
         /* jal   0x80012414          */ c.RA = 0x8001DB48;
         // Arms a countdown in the record found at +0x1C4 of the structure whose address is stored
         // at 0x800A8D68. A0 goes to +0x18 and 20 goes to +0x14, then 0x80012414 is called with 7.
@@ -628,7 +628,7 @@ public static partial class GranTurismo2 {
         /* lui   $v0, 0x800b         */ c.V0 = 0x800B0000;
         /* lw    $a0, 0x8d68($v0)    */ c.A0 = m.ReadU32((uint)(c.V0 - 0x00007298));
         /* addiu $sp, $sp, 0xffe8    */ c.SP = (uint)(c.SP - 0x00000018);
-        /* sw    $ra, 0x10($sp)      */ m.WriteU32((uint)(c.SP + 0x00000010), (uint)c.RA);
+        /* sw    $ra, 0x10($sp)      */ m.WriteU32((uint)(c.SP + 0x00000010), c.RA);
         /* lw    $v1, 0x1c4($a0)     */ c.V1 = m.ReadU32((uint)(c.A0 + 0x000001C4));
         /* lw    $v0, 0x14($v1)      */ c.V0 = m.ReadU32((uint)(c.V1 + 0x00000014));
         // Counts +0x14 down by one per call and returns 0 until it reaches zero. A count at or
@@ -639,9 +639,9 @@ public static partial class GranTurismo2 {
             /* addu  $a1, $zero, $zero   */ c.A1 = 0x00000000;
             /* addiu $v0, $v0, 0xffff    */ c.V0 = (uint)(c.V0 - 0x00000001);
             if (c.V0 != 0x00000000) {
-                /* sw    $v0, 0x14($v1)      */ m.WriteU32((uint)(c.V1 + 0x00000014), (uint)c.V0);
+                /* sw    $v0, 0x14($v1)      */ m.WriteU32((uint)(c.V1 + 0x00000014), c.V0);
             } else {
-                /* sw    $v0, 0x14($v1)      */ m.WriteU32((uint)(c.V1 + 0x00000014), (uint)c.V0);
+                /* sw    $v0, 0x14($v1)      */ m.WriteU32((uint)(c.V1 + 0x00000014), c.V0);
                 /* lw    $v1, 0x18($v1)      */ c.V1 = m.ReadU32((uint)(c.V1 + 0x00000018));
                 /* addiu $v0, $zero, 0x1     */ c.V0 = (uint)(0 + 0x00000001);
                 // On firing, a stored +0x18 of exactly 1 returns 4 with no call. Any other value
@@ -675,10 +675,10 @@ public static partial class GranTurismo2 {
         /* lui   $v0, 0x800b         */ c.V0 = 0x800B0000;
         /* lw    $v0, 0x8d68($v0)    */ c.V0 = m.ReadU32((uint)(c.V0 - 0x00007298));
         /* addiu $sp, $sp, 0xffe8    */ c.SP = (uint)(c.SP - 0x00000018);
-        /* sw    $ra, 0x10($sp)      */ m.WriteU32((uint)(c.SP + 0x00000010), (uint)c.RA);
+        /* sw    $ra, 0x10($sp)      */ m.WriteU32((uint)(c.SP + 0x00000010), c.RA);
         /* lw    $v1, 0x1c4($v0)     */ c.V1 = m.ReadU32((uint)(c.V0 + 0x000001C4));
         /* addiu $v0, $zero, 0x14    */ c.V0 = 20 + 0;
-        /* sw    $v0, 0x14($v1)      */ m.WriteU32((uint)(c.V1 + 0x00000014), (uint)c.V0);
+        /* sw    $v0, 0x14($v1)      */ m.WriteU32((uint)(c.V1 + 0x00000014), c.V0);
         /* jal   0x80012434          */ c.RA = 0x8001DBE4;
         // Sets the same count at +0x14 to 20 and leaves +0x18 untouched. 0x80012434 gets A0 as
         // passed in.
@@ -703,7 +703,7 @@ public static partial class GranTurismo2 {
         } else {
             /* addu  $v0, $zero, $zero   */ c.V0 = 0x00000000;
             /* addiu $v0, $v1, 0xffff    */ c.V0 = (uint)(c.V1 - 0x00000001);
-            /* sw    $v0, 0x14($a0)      */ m.WriteU32((uint)(c.A0 + 0x00000014), (uint)c.V0);
+            /* sw    $v0, 0x14($a0)      */ m.WriteU32((uint)(c.A0 + 0x00000014), c.V0);
             /* sltiu $v0, $v0, 0x1       */ c.V0 = (uint)((c.V0 < 0x00000001u) ? 1 : 0);
             /* sll   $v0, $v0, 2         */ c.V0 = (uint)(c.V0 << 2);
         }

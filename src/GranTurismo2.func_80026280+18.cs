@@ -54,7 +54,7 @@ namespace Recompiled {
             c.RA = 0x800262F4;
             Dispatcher.Call(c, m, 0x800867B0);
             // Bit 0 of the halfword at +12 picks the word at +20 if set, or +16 if clear.
-            c.V0 = (uint)((uint)c.S2 & (uint)(1));
+            c.V0 = (uint)(c.S2 & (uint)(1));
             c.V0 = c.V0 << 2;
             c.V0 = c.S0 + c.V0;
             c.A0 = m.ReadU32(c.V0 + 16);

@@ -21,15 +21,15 @@ namespace Recompiled
             m.WriteU32((uint)(c.SP + 24u), c.S2);
             // S2 and S5 hold the record (A0), S4 the input block (A1), S6 the two output bytes
             // (A2), and S7 the index into the halfword tables (A3).
-            c.S2 = (uint)c.A0;
+            c.S2 = c.A0;
             m.WriteU32((uint)(c.SP + 32u), c.S4);
-            c.S4 = (uint)c.A1;
+            c.S4 = c.A1;
             m.WriteU32((uint)(c.SP + 40u), c.S6);
-            c.S6 = (uint)c.A2;
+            c.S6 = c.A2;
             m.WriteU32((uint)(c.SP + 44u), c.S7);
-            c.S7 = (uint)c.A3;
+            c.S7 = c.A3;
             m.WriteU32((uint)(c.SP + 36u), c.S5);
-            c.S5 = (uint)c.S2;
+            c.S5 = c.S2;
             m.WriteU32((uint)(c.SP + 48u), c.RA);
             m.WriteU32((uint)(c.SP + 28u), c.S3);
             m.WriteU32((uint)(c.SP + 20u), c.S1);
@@ -46,11 +46,11 @@ namespace Recompiled
             c.S1 = (uint)((int)c.V0 >> 1);
             if ((int)c.A0 >= 0)
             {
-                c.S0 = (uint)c.S1;
+                c.S0 = c.S1;
             }
             else
             {
-                c.S0 = (uint)c.S1;
+                c.S0 = c.S1;
                 c.A0 = (uint)(0u - c.A0);
             }
             // This shift-and-add chain multiplies |x| by 461, and the shift right by 12 divides by
@@ -80,18 +80,18 @@ namespace Recompiled
             // A0 becomes the smaller of the dispatched result and the signed halfword at +96. It
             // only feeds the range test below; the stored limits use the uncapped A1.
             c.V1 = (uint)(short)m.ReadU16((uint)(c.S2 + 96u));
-            c.A1 = (uint)c.V0;
+            c.A1 = c.V0;
             c.V0 = (uint)(c.A1 << 16);
             c.V0 = (uint)((int)c.V0 >> 16);
             c.V0 = (uint)(((int)c.V0 < (int)c.V1) ? 1 : 0);
             if (c.V0 == 0u)
             {
-                c.A0 = (uint)c.V1;
+                c.A0 = c.V1;
             }
             else
             {
-                c.A0 = (uint)c.V1;
-                c.A0 = (uint)c.A1;
+                c.A0 = c.V1;
+                c.A0 = c.A1;
             }
             // Uneven limits are possible only when the signed word at +1700 exceeds 34139.
             // Otherwise +1804 gets A1, +1802 gets −A1, and +1792 is zeroed.
@@ -173,7 +173,7 @@ namespace Recompiled
                 m.WriteU16((uint)(c.S2 + 1792u), (System.UInt16)(c.V0));
             }
             L1:
-            c.V1 = (uint)m.ReadU16((uint)c.S4);
+            c.V1 = (uint)m.ReadU16(c.S4);
             c.V0 = (uint)(c.V1 & 1u);
             if (c.V0 != 0u)
             {
@@ -217,7 +217,7 @@ namespace Recompiled
                 c.V1 = (uint)(2147745792u);
                 c.A0 = (uint)(short)m.ReadU16((uint)(c.S2 + 1550u));
                 c.A1 = m.ReadU32((uint)(c.V1 + 28480u));
-                c.S0 = (uint)c.V0;
+                c.S0 = c.V0;
                 c.RA = (uint)(2147679516u);
                 Dispatcher.Call(c, m, 2147965292u);
                 if (c.S1 != 0u)
@@ -235,8 +235,8 @@ namespace Recompiled
                     c.S0 = (uint)(c.S0 - c.V0);
                 }
                 c.A1 = (uint)(528482304u);
-                c.A1 = m.ReadU32((uint)c.A1);
-                c.A0 = (uint)(c.S0);
+                c.A1 = m.ReadU32(c.A1);
+                c.A0 = c.S0;
                 c.RA = (uint)(2147679564u);
                 Dispatcher.Call(c, m, 2147965324u);
                 // The new rate is stored unclamped. Only the copy used to move the position is
@@ -255,17 +255,17 @@ namespace Recompiled
                 else
                 {
                     c.V1 = (uint)(0u - c.A1);
-                    c.A0 = (uint)c.A1;
+                    c.A0 = c.A1;
                     goto L2;
                 }
                 c.V0 = (uint)(((int)c.A0 < (int)c.V1) ? 1 : 0);
                 if (c.V0 != 0u)
                 {
-                    c.A0 = (uint)c.V1;
+                    c.A0 = c.V1;
                 }
                 L2:
                 c.A1 = (uint)(528482304u);
-                c.A1 = m.ReadU32((uint)c.A1);
+                c.A1 = m.ReadU32(c.A1);
                 c.RA = (uint)(2147679644u);
                 Dispatcher.Call(c, m, 2147965324u);
                 // A0 is the candidate position: the old +1548 plus the dispatched result for the
@@ -413,7 +413,7 @@ namespace Recompiled
             // The step per call is the word at 0x1F800000 times 1479, shifted right by 16. A word
             // of 4096 gives 92.
             c.V1 = (uint)(528482304u);
-            c.V1 = m.ReadU32((uint)c.V1);
+            c.V1 = m.ReadU32(c.V1);
             c.A0 = (uint)(short)m.ReadU16((uint)(c.S2 + 1548u));
             c.V0 = (uint)(c.V1 << 1);
             c.V0 = (uint)(c.V0 + c.V1);
@@ -449,7 +449,7 @@ namespace Recompiled
             L4:
             if (c.V0 != 0u)
             {
-                c.A0 = (uint)c.V1;
+                c.A0 = c.V1;
             }
             L5:
             m.WriteU16((uint)(c.S2 + 1548u), (System.UInt16)(c.A0));
@@ -474,7 +474,7 @@ namespace Recompiled
                         c.HI = (uint)((int)c.V0 % (int)c.V1);
                     }
                 }
-                c.V0 = (uint)c.LO;
+                c.V0 = c.LO;
                 m.WriteU16((uint)(c.S2 + 1792u), (System.UInt16)(c.V0));
                 c.V0 = (uint)(c.V0 << 16);
                 c.V0 = (uint)((int)c.V0 >> 16);
@@ -512,7 +512,7 @@ namespace Recompiled
             // With flag bit 1 clear, +1552 moves by entry S7 of the halfword tables at 0x80040000
             // + 28080 (up) and + 28084 (down), then is clamped to 0..4096. With bit 1 set, it
             // takes the analog halfword at S4+6.
-            c.V0 = (uint)m.ReadU16((uint)c.S4);
+            c.V0 = (uint)m.ReadU16(c.S4);
             c.V0 = (uint)(c.V0 & 2u);
             if (c.V0 != 0u)
             {
@@ -524,13 +524,13 @@ namespace Recompiled
                 c.V0 = (uint)(2147745792u);
                 c.V0 = (uint)(c.V0 + 28084u);
                 c.V0 = (uint)(c.V1 + c.V0);
-                c.V0 = (uint)m.ReadU16((uint)c.V0);
+                c.V0 = (uint)m.ReadU16(c.V0);
                 c.A0 = (uint)(0u - c.V0);
                 c.V0 = (uint)(2147745792u);
                 c.V0 = (uint)(c.V0 + 28080u);
                 c.V1 = (uint)(c.V1 + c.V0);
                 c.V0 = (uint)(sbyte)m.ReadU8((uint)(c.S4 + 9u));
-                c.V1 = (uint)m.ReadU16((uint)c.V1);
+                c.V1 = (uint)m.ReadU16(c.V1);
                 // The byte at S4+9 forces a step up and sets output byte 0 only while the halfword
                 // at +1934 is zero. Otherwise the halfword at S4+6 decides between up and down.
                 if (c.V0 != 0u)
@@ -543,22 +543,22 @@ namespace Recompiled
                     else
                     {
                         c.V0 = (uint)(1u);
-                        m.WriteU8((uint)c.S6, (System.Byte)(c.V0));
+                        m.WriteU8(c.S6, (System.Byte)(c.V0));
                         goto L8;
                     }
                 }
-                m.WriteU8((uint)c.S6, (System.Byte)(0u));
+                m.WriteU8(c.S6, (System.Byte)(0u));
                 c.V0 = (uint)(short)m.ReadU16((uint)(c.S4 + 6u));
                 if (c.V0 == 0u)
                 {
                     goto L9;
                 }
                 L8:
-                c.A0 = (uint)c.V1;
+                c.A0 = c.V1;
                 L9:
                 c.V0 = (uint)m.ReadU16((uint)(c.S2 + 1552u));
                 c.V0 = (uint)(c.V0 + c.A0);
-                c.V1 = (uint)c.V0;
+                c.V1 = c.V0;
                 c.V0 = (uint)(c.V0 << 16);
                 c.A0 = (uint)((int)c.V0 >> 16);
                 c.V0 = (uint)(((int)c.A0 < 4097) ? 1 : 0);
@@ -583,11 +583,11 @@ namespace Recompiled
             else
             {
                 c.V0 = (uint)(1u);
-                m.WriteU8((uint)c.S6, (System.Byte)(c.V0));
+                m.WriteU8(c.S6, (System.Byte)(c.V0));
                 c.V0 = (uint)(4096u);
                 goto L10;
             }
-            m.WriteU8((uint)c.S6, (System.Byte)(0u));
+            m.WriteU8(c.S6, (System.Byte)(0u));
             c.V0 = (uint)m.ReadU16((uint)(c.S4 + 6u));
             L10:
             m.WriteU16((uint)(c.S2 + 1552u), (System.UInt16)(c.V0));
@@ -607,7 +607,7 @@ namespace Recompiled
                 m.WriteU16((uint)(c.S2 + 1552u), (System.UInt16)(c.V0));
             }
             L11:
-            c.V0 = (uint)m.ReadU16((uint)c.S4);
+            c.V0 = (uint)m.ReadU16(c.S4);
             c.V0 = (uint)(c.V0 & 4u);
             if (c.V0 == 0u)
             {
@@ -623,7 +623,7 @@ namespace Recompiled
                     c.V1 = (uint)(c.S7 << 1);
                     c.V1 = (uint)(c.V1 + c.V0);
                     c.V0 = (uint)m.ReadU16((uint)(c.S2 + 1554u));
-                    c.V1 = (uint)m.ReadU16((uint)c.V1);
+                    c.V1 = (uint)m.ReadU16(c.V1);
                     c.V0 = (uint)(c.V0 + c.V1);
                     m.WriteU16((uint)(c.S2 + 1554u), (System.UInt16)(c.V0));
                     c.V0 = (uint)(c.V0 << 16);
@@ -643,7 +643,7 @@ namespace Recompiled
                 c.V1 = (uint)(c.S7 << 1);
                 c.V1 = (uint)(c.V1 + c.V0);
                 c.V0 = (uint)m.ReadU16((uint)(c.S2 + 1554u));
-                c.V1 = (uint)m.ReadU16((uint)c.V1);
+                c.V1 = (uint)m.ReadU16(c.V1);
                 c.V0 = (uint)(c.V0 - c.V1);
                 m.WriteU16((uint)(c.S2 + 1554u), (System.UInt16)(c.V0));
                 c.V0 = (uint)(c.V0 << 16);
@@ -697,7 +697,7 @@ namespace Recompiled
                 c.V1 = (uint)(c.S7 << 1);
                 c.V1 = (uint)(c.V1 + c.V0);
                 c.V0 = (uint)m.ReadU16((uint)(c.S2 + 1556u));
-                c.V1 = (uint)m.ReadU16((uint)c.V1);
+                c.V1 = (uint)m.ReadU16(c.V1);
                 c.V0 = (uint)(c.V0 + c.V1);
                 m.WriteU16((uint)(c.S2 + 1556u), (System.UInt16)(c.V0));
                 c.V0 = (uint)(c.V0 << 16);
@@ -717,7 +717,7 @@ namespace Recompiled
             c.V1 = (uint)(c.S7 << 1);
             c.V1 = (uint)(c.V1 + c.V0);
             c.V0 = (uint)m.ReadU16((uint)(c.S2 + 1556u));
-            c.V1 = (uint)m.ReadU16((uint)c.V1);
+            c.V1 = (uint)m.ReadU16(c.V1);
             c.V0 = (uint)(c.V0 - c.V1);
             m.WriteU16((uint)(c.S2 + 1556u), (System.UInt16)(c.V0));
             c.V0 = (uint)(c.V0 << 16);
@@ -730,23 +730,23 @@ namespace Recompiled
             c.V0 = (uint)(1u);
             if (c.V1 != c.V0)
             {
-                c.A0 = (uint)c.S2;
+                c.A0 = c.S2;
             }
             else
             {
-                c.A0 = (uint)c.S2;
-                c.A0 = (uint)c.S2;
+                c.A0 = c.S2;
+                c.A0 = c.S2;
                 c.RA = (uint)(2147680784u);
                 Dispatcher.Call(c, m, 2147678668u);
-                c.A0 = (uint)(c.S2);
-                c.A1 = (uint)(c.S4);
-                c.A2 = (uint)(c.S6);
+                c.A0 = c.S2;
+                c.A1 = c.S4;
+                c.A2 = c.S6;
                 c.RA = (uint)(2147680800u);
                 Dispatcher.Call(c, m, 2147678816u);
                 goto L14;
             }
-            c.A1 = (uint)(c.S4);
-            c.A2 = (uint)(c.S6);
+            c.A1 = c.S4;
+            c.A2 = c.S6;
             c.RA = (uint)(2147680820u);
             Dispatcher.Call(c, m, 2147678508u);
             // Read again after the call, so the test sees the value as it stands after that call.
@@ -823,7 +823,7 @@ namespace Recompiled
                             else
                             {
                                 c.V0 = (uint)(1u);
-                                m.WriteU8((uint)c.S6, (System.Byte)(c.V0));
+                                m.WriteU8(c.S6, (System.Byte)(c.V0));
                             }
                         }
                     }

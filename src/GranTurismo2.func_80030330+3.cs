@@ -277,7 +277,7 @@ namespace Recompiled
     // and a sum of 100, wheels 0 and 1 get 95 and 105.
     while (true)
     {
-        c.V0 = ((uint)c.S4 < 4u) ? 1u : 0u;
+        c.V0 = (c.S4 < 4u) ? 1u : 0u;
         if (c.V0 == 0u)
         {
             c.A1 = 0x00001000u;

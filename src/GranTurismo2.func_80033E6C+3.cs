@@ -41,7 +41,7 @@ namespace Recompiled
             // the loop body runs exactly three times.
             while (true)
             {
-                c.V0 = m.ReadU32((uint)c.A1);
+                c.V0 = m.ReadU32(c.A1);
                 c.A1 = c.A1 + 4;
                 c.V1 = m.ReadU32(c.A0 + 1628u);
                 c.S1 = c.S1 + 1;
@@ -99,7 +99,7 @@ namespace Recompiled
             c.V0 = 0x800B0000u;
             // The output is zeroed before either early exit, so callers read 0 whenever no contact
             // is reported.
-            m.WriteU32((uint)c.S7, 0u);
+            m.WriteU32(c.S7, 0u);
             // A nonzero halfword at 0x800A9520 turns contact handling off. The move stays applied
             // and V0 is 0.
             c.V0 = (uint)m.ReadU16(c.V0 - 0x6AE0u);
@@ -166,10 +166,10 @@ namespace Recompiled
                     c.V0 = 4096u;
                     c.V0 = c.V0 - c.V1;
                     m.WriteU32(c.SP + 16u, c.V0);
-                    m.WriteU32((uint)c.S7, c.V0);
+                    m.WriteU32(c.S7, c.V0);
                     while (true)
                     {
-                        c.A0 = m.ReadU32((uint)c.S2);
+                        c.A0 = m.ReadU32(c.S2);
                         c.A1 = m.ReadU32(c.SP + 16u);
                         c.S2 = c.S2 + 4;
                         c.RA = 0x80033FCCu;
@@ -357,13 +357,13 @@ namespace Recompiled
                 // +1856 is cleared first, so it stays 0 unless the old-velocity magnitude in S1 is
                 // at least 2277.
                 m.WriteU16(c.S3 + 1856u, (ushort)(0u));
-                c.A0 = (uint)(m.ReadU8((uint)c.S5 + 0x5D2Cu));
+                c.A0 = (uint)(m.ReadU8(c.S5 + 0x5D2Cu));
                 c.S2 = c.V0;
                 c.RA = 0x800341ACu;
                 // Bit 2 of the halfword at +8 of the record from 0x80060E94 selects factor 27
                 // instead of 41. Below, the same bit selects table bytes 4/5 instead of 2/3.
                 Dispatcher.Call(c, m, 0x80060E94u);
-                c.V0 = (uint)(m.ReadU16((uint)c.V0 + 8u));
+                c.V0 = (uint)(m.ReadU16(c.V0 + 8u));
                 c.V0 = c.V0 & 4u;
                 if (c.V0 == 0)
                 {
@@ -394,14 +394,14 @@ namespace Recompiled
                 }
                 c.S0 = c.V0 + 28192u;
                 c.V0 = (uint)(int)(short)m.ReadU16(c.S3 + 1790u);
-                c.S1 = (uint)m.ReadU8((uint)c.S0 + 2u);
-                c.S4 = (uint)m.ReadU8((uint)c.S0 + 3u);
-                c.A0 = (uint)m.ReadU8((uint)c.S5 + 0x5D2Cu);
+                c.S1 = (uint)m.ReadU8(c.S0 + 2u);
+                c.S4 = (uint)m.ReadU8(c.S0 + 3u);
+                c.A0 = (uint)m.ReadU8(c.S5 + 0x5D2Cu);
                 c.At = 0x1F800000u;
-                m.WriteU32((uint)c.At, c.V0);
+                m.WriteU32(c.At, c.V0);
                 c.RA = 0x80034204u;
                 Dispatcher.Call(c, m, 0x80060E94u);
-                c.V0 = (uint)m.ReadU16((uint)c.V0 + 8u);
+                c.V0 = (uint)m.ReadU16(c.V0 + 8u);
                 c.V0 = c.V0 & 4u;
                 if (c.V0 == 0)
                 {
@@ -410,8 +410,8 @@ namespace Recompiled
                 else
                 {
                     c.V0 = c.S1 & 0xFFu;
-                    c.S1 = (uint)m.ReadU8((uint)c.S0 + 4u);
-                    c.S4 = (uint)m.ReadU8((uint)c.S0 + 5u);
+                    c.S1 = (uint)m.ReadU8(c.S0 + 4u);
+                    c.S4 = (uint)m.ReadU8(c.S0 + 5u);
                     c.V0 = c.S1 & 0xFFu;
                 }
                 // The shift-add chain computes 1138 times the chosen byte as ((9v*8 - v)*8 + v)*2.

@@ -19,7 +19,7 @@ namespace Recompiled {
         public static void func_800350FC(CpuContext c, IMemory m) {
             c.A3 = 0;
             c.A2 = c.A1;
-            c.V1 = (uint)c.A0;
+            c.V1 = c.A0;
             while (true) {
                 c.T0 = m.ReadU32((uint)(c.A2 + 1120));
                 c.T1 = m.ReadU32((uint)(c.A2 + 1124));
@@ -58,7 +58,7 @@ namespace Recompiled {
                 m.WriteU32((uint)(c.A0 + 8), c.T2);
                 m.WriteU32((uint)(c.A0 + 12), c.T3);
                 c.V0 = (uint)(c.V0 + 16);
-                if (c.V0 == (uint)(c.A1))
+                if (c.V0 == c.A1)
                 {
                     break;
                 }
@@ -81,9 +81,9 @@ namespace Recompiled {
         public static void func_8003519C(CpuContext c, IMemory m) {
             c.SP = (uint)(c.SP - 40);
             m.WriteU32((uint)(c.SP + 24), c.S0);
-            c.S0 = (uint)c.A0;
+            c.S0 = c.A0;
             m.WriteU32((uint)(c.SP + 28), c.S1);
-            c.S1 = (uint)c.A1;
+            c.S1 = c.A1;
             // The arguments here are S0+1116, 0 and 828, a span ending at S0+1944. Every car field
             // written later in this routine lies inside that span.
             c.A0 = (uint)(c.S0 + 1116);
@@ -93,8 +93,8 @@ namespace Recompiled {
             c.RA = 2147701188u;
             Dispatcher.Call(c, m, 0x8008CE30);
             c.V1 = 0;
-            c.A1 = (uint)c.S1;
-            c.A0 = (uint)c.S0;
+            c.A1 = c.S1;
+            c.A0 = c.S0;
             while (true) {
                 c.T0 = m.ReadU32((uint)(c.A1 + 104));
                 c.T1 = m.ReadU32((uint)(c.A1 + 108));
@@ -122,7 +122,7 @@ namespace Recompiled {
             }
             c.A0 = (uint)(c.A0 + 104);
             c.V0 = (uint)(c.S0 + 1536);
-            c.A1 = (uint)c.S1;
+            c.A1 = c.S1;
             c.V1 = (uint)(c.A1 + 96);
             while (true) {
                 c.T0 = m.ReadU32((uint)(c.A1 + 0));
@@ -134,7 +134,7 @@ namespace Recompiled {
                 m.WriteU32((uint)(c.V0 + 8), c.T2);
                 m.WriteU32((uint)(c.V0 + 12), c.T3);
                 c.A1 = (uint)(c.A1 + 16);
-                if (c.A1 == (uint)(c.V1))
+                if (c.A1 == c.V1)
                 {
                     break;
                 }
@@ -185,28 +185,28 @@ namespace Recompiled {
             m.WriteU32((uint)(c.SP + 20), c.V0);
             c.RA = 2147701456u;
             Dispatcher.Call(c, m, 0x80044EA4);
-            c.A0 = (uint)c.S0;
+            c.A0 = c.S0;
             c.RA = 2147701464u;
             Dispatcher.Call(c, m, 0x8003E7EC);
-            c.A0 = (uint)c.S0;
+            c.A0 = c.S0;
             c.RA = 2147701472u;
             Dispatcher.Call(c, m, 0x8004335C);
-            c.A0 = (uint)c.S0;
+            c.A0 = c.S0;
             c.RA = 2147701480u;
             Dispatcher.Call(c, m, 0x800304DC);
-            c.A0 = (uint)c.S0;
+            c.A0 = c.S0;
             c.RA = 2147701488u;
             Dispatcher.Call(c, m, 0x8003941C);
-            c.A0 = (uint)c.S0;
+            c.A0 = c.S0;
             c.RA = 2147701496u;
             Dispatcher.Call(c, m, 0x80032E44);
-            c.A0 = (uint)c.S0;
+            c.A0 = c.S0;
             // This write sits between two calls: 0x80032E44 runs before byte 1715 is cleared, and
             // 0x80041AE8 runs after and sees 0.
             m.WriteU8((uint)(c.S0 + 1715), (byte)(0));
             c.RA = 2147701508u;
             Dispatcher.Call(c, m, 0x80041AE8);
-            c.A0 = (uint)c.S0;
+            c.A0 = c.S0;
             c.RA = 2147701516u;
             Dispatcher.Call(c, m, 0x80041C78);
             c.V1 = 7;
@@ -237,8 +237,8 @@ namespace Recompiled {
         public static void func_8003533C(CpuContext c, IMemory m) {
             c.SP = (uint)(c.SP - 24);
             m.WriteU32((uint)(c.SP + 16), c.S0);
-            c.S0 = (uint)c.A0;
-            c.A0 = (uint)c.A1;
+            c.S0 = c.A0;
+            c.A0 = c.A1;
             // The incoming A1 has moved to A0. A1 is zeroed here so that the latched path reaches
             // the final subtraction with r = 0.
             c.A1 = 0;
@@ -284,7 +284,7 @@ namespace Recompiled {
                 c.A1 = (uint)(c.V0 + c.A1);
                 c.RA = 2147701696u;
                 Dispatcher.Call(c, m, 0x80075BF4);
-                c.A1 = (uint)c.V0;
+                c.A1 = c.V0;
             }
             c.V0 = m.ReadU32((uint)(c.S0 + 1812));
             c.RA = m.ReadU32((uint)(c.SP + 20));
@@ -300,7 +300,7 @@ namespace Recompiled {
         public static void func_800353DC(CpuContext c, IMemory m) {
             c.SP = (uint)(c.SP - 56);
             m.WriteU32((uint)(c.SP + 20), c.S1);
-            c.S1 = (uint)c.A0;
+            c.S1 = c.A0;
             m.WriteU32((uint)(c.SP + 48), c.FP);
             c.FP = (uint)(c.S1 + 124);
             m.WriteU32((uint)(c.SP + 52), c.RA);
@@ -319,16 +319,16 @@ namespace Recompiled {
             // 1881 is cleared, and the input goes straight to func_8003533C.
             if (c.V0 != 0)
             {
-                c.S6 = (uint)c.A1;
+                c.S6 = c.A1;
             } else {
-                c.S6 = (uint)c.A1;
+                c.S6 = c.A1;
                 m.WriteU16((uint)(c.S1 + 1566), (ushort)(c.S6));
                 m.WriteU8((uint)(c.S1 + 1881), (byte)(0));
                 goto L4;
             }
             c.A1 = (uint)(short)m.ReadU16((uint)(c.S1 + 1708));
-            c.A0 = (uint)c.FP;
-            c.A2 = (uint)c.A1;
+            c.A0 = c.FP;
+            c.A2 = c.A1;
             c.RA = 2147701824u;
             Dispatcher.Call(c, m, 0x80075074);
             c.T0 = (uint)(short)m.ReadU16((uint)(c.S1 + 1566));
@@ -345,21 +345,21 @@ namespace Recompiled {
             c.S5 = 0;
             c.S4 = (uint)(c.FP + 0);
             c.S3 = (uint)(c.FP + 0);
-            c.S7 = (uint)c.V0;
-            c.A2 = (uint)c.S7;
+            c.S7 = c.V0;
+            c.A2 = c.S7;
             c.A3 = (uint)((int)c.S7 >> 31);
-            c.T0 = (uint)(c.LO);
+            c.T0 = c.LO;
             c.S2 = (uint)((int)(c.T0) >> 12);
-            c.A0 = (uint)c.S2;
+            c.A0 = c.S2;
             c.A1 = (uint)((int)(c.T0) >> 31);
-            c.A1 = (uint)((uint)(c.A1) << 12);
-            c.V0 = (uint)((uint)(c.A0) >> 20);
-            c.A1 = (uint)(c.A1 | (uint)c.V0);
-            c.A0 = (uint)((uint)(c.A0) << 12);
+            c.A1 = (uint)(c.A1 << 12);
+            c.V0 = (uint)(c.A0 >> 20);
+            c.A1 = (uint)(c.A1 | c.V0);
+            c.A0 = (uint)(c.A0 << 12);
             c.RA = 2147701900u;
             Dispatcher.Call(c, m, 0x80086084);
-            c.S2 = (uint)c.V0;
-            c.S0 = (uint)c.S1;
+            c.S2 = c.V0;
+            c.S0 = c.S1;
             // This handles the halfwords at 1568 and 1570, pairing each with the halfword at
             // FP+152+2i and the word at FP+156+4i. An entry whose FP+152 halfword is 0 is left as
             // it was.
@@ -379,7 +379,7 @@ namespace Recompiled {
                     Dispatcher.Call(c, m, 0x80075BF4);
                     c.A1 = 0x1F800000;
                     c.A1 = m.ReadU32((uint)(c.A1 + 0));
-                    c.A0 = (uint)c.V0;
+                    c.A0 = c.V0;
                     c.RA = 2147701968u;
                     Dispatcher.Call(c, m, 0x80075C14);
                     c.V1 = (uint)m.ReadU16((uint)(c.S0 + 1568));
@@ -387,7 +387,7 @@ namespace Recompiled {
                     m.WriteU16((uint)(c.S0 + 1568), (ushort)(c.V1));
                     // After the add, any value with bit 15 set is forced to 0. For example, 32000
                     // plus 1000 gives 33000, which reads as negative and so becomes 0.
-                    c.V1 = (uint)((uint)(c.V1) << 16);
+                    c.V1 = (uint)(c.V1 << 16);
                     if ((int)c.V1 < 0)
                     {
                         m.WriteU16((uint)(c.S0 + 1568), (ushort)(0));
@@ -401,7 +401,7 @@ namespace Recompiled {
             }
             c.A1 = (uint)(short)m.ReadU16((uint)(c.S1 + 1568));
             c.A2 = (uint)(short)m.ReadU16((uint)(c.S1 + 1570));
-            c.A0 = (uint)c.FP;
+            c.A0 = c.FP;
             c.RA = 2147702036u;
             Dispatcher.Call(c, m, 0x80075074);
             {
@@ -410,7 +410,7 @@ namespace Recompiled {
                 c.HI = (uint)(b >> 32);
             }
             c.V0 = (uint)(short)m.ReadU16((uint)(c.S1 + 1708));
-            c.T1 = (uint)(c.LO);
+            c.T1 = c.LO;
             // Adding 3 before the shift makes the divide by 4 round toward zero, so -5 gives -1
             // rather than -2.
             if ((int)c.V0 >= 0)
@@ -442,13 +442,13 @@ namespace Recompiled {
                 c.HI = (uint)(e >> 32);
             }
             c.V0 = (uint)(short)m.ReadU16((uint)(c.S1 + 1858));
-            c.T1 = (uint)(c.LO);
+            c.T1 = c.LO;
             c.V1 = (uint)((int)(c.T1) >> 12);
             c.V1 = (uint)(c.A0 + c.V1);
             c.V0 = (uint)(c.V0 + c.V1);
             // Adding the sign bit before the shift halves toward zero. So 1858 becomes the mean of
             // its old value and the new blend: 1000 and 2000 give 1500.
-            c.V1 = (uint)((uint)(c.V0) >> 31);
+            c.V1 = (uint)(c.V0 >> 31);
             c.V0 = (uint)(c.V0 + c.V1);
             c.V1 = (uint)(short)m.ReadU16((uint)(c.S1 + 1860));
             c.V0 = (uint)((int)(c.V0) >> 1);
@@ -472,11 +472,11 @@ namespace Recompiled {
                 // If 1566 is 12288 this gives 3072. If it is 4096 this gives -1024, which is
                 // raised to 1. If it is 16000 this gives 4928, which is cut to 4096.
                 c.V0 = (uint)(c.V0 - 6144);
-                c.V1 = (uint)((uint)(c.V0) >> 31);
+                c.V1 = (uint)(c.V0 >> 31);
                 c.V0 = (uint)(c.V0 + c.V1);
                 c.V0 = (uint)((int)(c.V0) >> 1);
                 m.WriteU16((uint)(c.S1 + 1860), (ushort)(c.V0));
-                c.V0 = (uint)((uint)(c.V0) << 16);
+                c.V0 = (uint)(c.V0 << 16);
                 c.V1 = (uint)((int)(c.V0) >> 16);
                 c.V0 = (uint)(((int)(c.V1) < (int)4097) ? 1 : 0);
                 if (c.V0 == 0)
@@ -524,7 +524,7 @@ namespace Recompiled {
             }
             // The ratio is (A0 << 12) / S7, held at 4096 when A0 is not below S7. For example, A0
             // = 2048 with S7 = 4096 gives 2048.
-            c.V0 = (uint)((uint)(c.A0) << 12);
+            c.V0 = (uint)(c.A0 << 12);
             if (c.S7 != 0)
             {
                 // C# throws on a zero divisor and on int.MinValue / -1, so both cases are handled
@@ -532,7 +532,7 @@ namespace Recompiled {
                 // the blend product above.
                 if (c.V0 == 2147483648u && c.S7 == 4294967295u) { c.LO = 2147483648u; c.HI = 0; } else { c.LO = (uint)((int)(c.V0) / (int)(c.S7)); c.HI = (uint)((int)(c.V0) % (int)(c.S7)); }
             }
-            c.S6 = (uint)(c.LO);
+            c.S6 = c.LO;
             L3:
             c.V0 = (uint)m.ReadU16((uint)(c.S1 + 1568));
             c.V1 = (uint)(short)m.ReadU16((uint)(c.S1 + 1570));
@@ -543,23 +543,23 @@ namespace Recompiled {
             c.V1 = (uint)m.ReadU16((uint)(c.S1 + 1570));
             if (c.V0 == 0)
             {
-                c.A0 = (uint)c.S1;
+                c.A0 = c.S1;
                 goto L5;
             }
-            c.A0 = (uint)c.S1;
+            c.A0 = c.S1;
             m.WriteU16((uint)(c.S1 + 1862), (ushort)(c.V1));
             L4:
-            c.A0 = (uint)c.S1;
+            c.A0 = c.S1;
             L5:
-            c.A1 = (uint)c.S6;
+            c.A1 = c.S6;
             c.RA = 2147702356u;
             Dispatcher.Call(c, m, 0x8003533C);
             c.V1 = (uint)(short)m.ReadU16((uint)(c.FP + 172));
             if (c.V1 == 0)
             {
-                c.A1 = (uint)c.V0;
+                c.A1 = c.V0;
             } else {
-                c.A1 = (uint)c.V0;
+                c.A1 = c.V0;
                 c.V0 = (uint)(short)m.ReadU16((uint)(c.S1 + 1566));
                 // Byte 1881 gets a nonzero value only when 1566 exceeds 3072 and the result from
                 // func_8003533C is positive. Otherwise it is written as 0.
@@ -578,18 +578,18 @@ namespace Recompiled {
                 L6:
                 if (c.V0 != 0)
                 {
-                    c.V0 = (uint)((uint)(c.A1) << 8);
+                    c.V0 = (uint)(c.A1 << 8);
                 } else {
-                    c.V0 = (uint)((uint)(c.A1) << 8);
-                    c.V1 = (uint)(c.A0);
+                    c.V0 = (uint)(c.A1 << 8);
+                    c.V1 = c.A0;
                     goto L7;
                 }
                 // This chain builds 7133 × A1. At A1 = 2352 the >> 12 gives 4095, which is where
                 // the branch above stops scaling and uses the excess as is.
                 c.V0 = (uint)(c.V0 - c.A1);
-                c.V0 = (uint)((uint)(c.V0) << 2);
+                c.V0 = (uint)(c.V0 << 2);
                 c.V0 = (uint)(c.V0 - c.A1);
-                c.V1 = (uint)((uint)(c.V0) << 3);
+                c.V1 = (uint)(c.V0 << 3);
                 c.V1 = (uint)(c.V1 - c.V0);
                 c.V1 = (uint)((int)(c.V1) >> 12);
                 {
@@ -597,7 +597,7 @@ namespace Recompiled {
                     c.LO = (uint)f;
                     c.HI = (uint)(f >> 32);
                 }
-                c.T1 = (uint)(c.LO);
+                c.T1 = c.LO;
                 c.V1 = (uint)((int)(c.T1) >> 12);
                 L7:
                 {
@@ -609,7 +609,7 @@ namespace Recompiled {
                     c.LO = (uint)g;
                     c.HI = (uint)(g >> 32);
                 }
-                c.T1 = (uint)(c.LO);
+                c.T1 = c.LO;
                 c.V1 = (uint)((int)(c.T1) >> 17);
                 c.V0 = (uint)(((int)(c.V1) < (int)256) ? 1 : 0);
                 if (c.V0 == 0)
@@ -629,7 +629,7 @@ namespace Recompiled {
             c.S2 = m.ReadU32((uint)(c.SP + 24));
             c.S1 = m.ReadU32((uint)(c.SP + 20));
             c.S0 = m.ReadU32((uint)(c.SP + 16));
-            c.V0 = (uint)c.A1;
+            c.V0 = c.A1;
             c.SP = (uint)(c.SP + 56);
         }
         /// <summary>
@@ -651,9 +651,9 @@ namespace Recompiled {
             c.V0 = (uint)m.ReadU8((uint)(c.S1 + 15));
             if (c.V0 == 0)
             {
-                c.S0 = (uint)c.A0;
+                c.S0 = c.A0;
             } else {
-                c.S0 = (uint)c.A0;
+                c.S0 = c.A0;
                 c.V0 = (uint)m.ReadU8((uint)(c.S0 + 1933));
                 c.V0 = (uint)(c.V0 & 2);
                 if (c.V0 == 0)
@@ -679,7 +679,7 @@ namespace Recompiled {
                 c.A0 = (uint)m.ReadU8((uint)(c.S1 + 15));
                 c.V0 = m.ReadU32((uint)(c.V0 + 0));
                 c.V1 = m.ReadU32((uint)(c.S0 + 1540));
-                c.V0 = (uint)((uint)(c.V0) >> 1);
+                c.V0 = (uint)(c.V0 >> 1);
                 // The compare is unsigned, so a word at 1540 with its top bit set never counts as
                 // below half.
                 c.V1 = (uint)((c.V1 < c.V0) ? 1 : 0);
@@ -711,9 +711,9 @@ namespace Recompiled {
             c.A3 = 2149384192u;
             c.V0 = m.ReadU32((uint)(c.A3 - 31376));
             c.A2 = (uint)(c.A0 + 0);
-            c.V1 = (uint)((uint)(c.V0) << 2);
+            c.V1 = (uint)(c.V0 << 2);
             c.V1 = (uint)(c.V1 + c.V0);
-            c.A0 = (uint)((uint)(c.V0) >> 31);
+            c.A0 = (uint)(c.V0 >> 31);
             c.V0 = (uint)(c.V0 + c.A0);
             c.V0 = (uint)((int)(c.V0) >> 1);
             c.V1 = (uint)(c.V1 - c.V0);
@@ -726,21 +726,21 @@ namespace Recompiled {
                 c.V0 = 1;
                 m.WriteU32((uint)(c.A1 + 0), c.V0);
                 c.A0 = m.ReadU32((uint)(c.A3 - 31376));
-                c.V1 = (uint)((uint)(c.A0) << 2);
+                c.V1 = (uint)(c.A0 << 2);
                 c.V1 = (uint)(c.V1 + c.A0);
                 c.V1 = (uint)(c.V1 - c.A2);
                 // This shift-and-add chain builds 1228 × (5N - A0). It wraps in 32 bits once that
                 // difference passes about 1.75 million.
-                c.V0 = (uint)((uint)(c.V1) << 2);
+                c.V0 = (uint)(c.V1 << 2);
                 c.V0 = (uint)(c.V0 + c.V1);
-                c.V0 = (uint)((uint)(c.V0) << 2);
+                c.V0 = (uint)(c.V0 << 2);
                 c.V0 = (uint)(c.V0 - c.V1);
-                c.V0 = (uint)((uint)(c.V0) << 2);
+                c.V0 = (uint)(c.V0 << 2);
                 c.V0 = (uint)(c.V0 + c.V1);
-                c.V0 = (uint)((uint)(c.V0) << 2);
+                c.V0 = (uint)(c.V0 << 2);
                 c.V0 = (uint)(c.V0 - c.V1);
-                c.V0 = (uint)((uint)(c.V0) << 2);
-                c.V1 = (uint)((uint)(c.A0) >> 31);
+                c.V0 = (uint)(c.V0 << 2);
+                c.V1 = (uint)(c.A0 >> 31);
                 c.A0 = (uint)(c.A0 + c.V1);
                 c.A0 = (uint)((int)(c.A0) >> 1);
                 if (c.A0 != 0)
@@ -749,7 +749,7 @@ namespace Recompiled {
                     // (N of -1, 0 or 1), V0 takes LO exactly as it stood on entry.
                     if (c.V0 == 2147483648u && c.A0 == 4294967295u) { c.LO = 2147483648u; c.HI = 0; } else { c.LO = (uint)((int)(c.V0) / (int)(c.A0)); c.HI = (uint)((int)(c.V0) % (int)(c.A0)); }
                 }
-                c.V0 = (uint)(c.LO);
+                c.V0 = c.LO;
                 return;
             }
             if (c.V0 == 0)
@@ -773,7 +773,7 @@ namespace Recompiled {
         public static void func_80035874(CpuContext c, IMemory m) {
             c.SP = (uint)(c.SP - 24);
             m.WriteU32((uint)(c.SP + 16), c.S0);
-            c.S0 = (uint)c.A0;
+            c.S0 = c.A0;
             if ((int)c.A1 > 0)
             {
                 m.WriteU32((uint)(c.SP + 20), c.RA);
@@ -785,7 +785,7 @@ namespace Recompiled {
             c.A0 = (uint)(short)m.ReadU16((uint)(c.S0 + 14));
             c.RA = 2147702944u;
             Dispatcher.Call(c, m, 0x80075BF4);
-            c.A0 = (uint)c.V0;
+            c.A0 = c.V0;
             c.V0 = (uint)(((int)(c.A0) < (int)4096) ? 1 : 0);
             if (c.V0 != 0)
             {

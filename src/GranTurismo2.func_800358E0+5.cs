@@ -15,7 +15,7 @@ namespace Recompiled {
         public static void func_800358E0(CpuContext c, IMemory m) {
             // The unsigned compare sends negative and out-of-range rows to row 6, so the row is
             // always 0..6.
-            c.V0 = (uint)c.A0 < (uint)7 ? 1u : 0u;
+            c.V0 = c.A0 < (uint)7 ? 1u : 0u;
             if (c.V0 != 0) {
                 c.A1 = 0u;
             } else {

@@ -68,7 +68,7 @@ namespace Recompiled
                         c.V1 = c.V1 << 2;
                         c.V1 = c.V1 + c.V0;
                         c.V0 = m.ReadU32(c.V1);
-                        switch ((uint)c.V0)
+                        switch (c.V0)
                         {
                             case 2147769240:
                                 goto L_80045C30;
@@ -271,7 +271,7 @@ namespace Recompiled
                     c.V1 = c.V1 << 2;
                     c.V1 = c.V1 + c.V0;
                     c.V0 = m.ReadU32(c.V1);
-                    switch ((uint)c.V0)
+                    switch (c.V0)
                     {
                         case 2147769780:
                             goto L_8004610C;
@@ -750,7 +750,7 @@ namespace Recompiled
                     c.V1 = c.V1 << 2;
                     c.V1 = c.V1 + c.V0;
                     c.V0 = m.ReadU32(c.V1);
-                    switch ((uint)c.V0)
+                    switch (c.V0)
                     {
                         case 2147771084:
                             goto L_80046684;

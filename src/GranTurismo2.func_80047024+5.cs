@@ -13,22 +13,22 @@ public static partial class GranTurismo2
     public static void func_80047024(CpuContext c, IMemory m)
     {
         c.SP = c.SP - 96u;
-        m.WriteU32(c.SP + 80u, (uint)(c.S6));
+        m.WriteU32(c.SP + 80u, c.S6);
         c.S6 = c.A1;
-        m.WriteU32(c.SP + 88u, (uint)(c.FP));
+        m.WriteU32(c.SP + 88u, c.FP);
         c.FP = c.A2;
-        m.WriteU32(c.SP + 76u, (uint)(c.S5));
+        m.WriteU32(c.SP + 76u, c.S5);
         c.S5 = c.A3;
-        m.WriteU32(c.SP + 92u, (uint)(c.RA));
-        m.WriteU32(c.SP + 84u, (uint)(c.S7));
-        m.WriteU32(c.SP + 72u, (uint)(c.S4));
-        m.WriteU32(c.SP + 68u, (uint)(c.S3));
-        m.WriteU32(c.SP + 64u, (uint)(c.S2));
-        m.WriteU32(c.SP + 60u, (uint)(c.S1));
-        m.WriteU32(c.SP + 56u, (uint)(c.S0));
+        m.WriteU32(c.SP + 92u, c.RA);
+        m.WriteU32(c.SP + 84u, c.S7);
+        m.WriteU32(c.SP + 72u, c.S4);
+        m.WriteU32(c.SP + 68u, c.S3);
+        m.WriteU32(c.SP + 64u, c.S2);
+        m.WriteU32(c.SP + 60u, c.S1);
+        m.WriteU32(c.SP + 56u, c.S0);
         // A0 is spilled to the caller's slot because every call below clobbers it. It is reloaded
         // only to store the record at +456.
-        m.WriteU32(c.SP + 96u, (uint)(c.A0));
+        m.WriteU32(c.SP + 96u, c.A0);
         c.V0 = m.ReadU32((uint)(c.FP + 8));
         // Fifth argument, read from the caller's frame 16 bytes above its stack pointer, which is
         // SP+112 after the 96-byte frame.
@@ -60,7 +60,7 @@ public static partial class GranTurismo2
                 c.RA = 2147774616u;
                 Dispatcher.Call(c, m, 2147998336u);
                 c.S2 = (uint)(c.SP + 24);
-                m.WriteU32((uint)(c.S2 + 16), (uint)(c.S7));
+                m.WriteU32((uint)(c.S2 + 16), c.S7);
                 if (c.S0 == 0)
                 {
                     c.S3 = 2u;
@@ -74,13 +74,13 @@ public static partial class GranTurismo2
                     c.V0 = 34u;
                     c.S3 = (uint)(c.V0 - c.V1);
                 }
-                c.A0 = (uint)(c.S2);
+                c.A0 = c.S2;
                 c.A1 = m.ReadU32((uint)(c.S6 + 16));
-                c.A2 = (uint)(c.S3);
+                c.A2 = c.S3;
                 c.RA = 2147774660u;
                 Dispatcher.Call(c, m, 2147921212u);
-                c.S4 = (uint)(c.V0);
-                c.A0 = (uint)(c.S7);
+                c.S4 = c.V0;
+                c.A0 = c.S7;
                 c.A1 = c.S5 << 8;
                 c.A1 = (uint)(c.A1 - c.S5);
                 // S5*255/128: S5 128 gives 255, S5 64 gives 127.
@@ -99,12 +99,12 @@ public static partial class GranTurismo2
                 // S5*102/128, copied into each of the low three bytes of the color word at +20. S5
                 // 128 gives 102 in every byte.
                 c.S1 = (uint)((int)((int)(c.V1) >> 7));
-                c.A0 = (uint)(c.S2);
-                c.A2 = (uint)(c.S0);
+                c.A0 = c.S2;
+                c.A2 = c.S0;
                 c.V1 = (uint)(c.S0 + 1u);
                 // Underline record: x is one right of the text start, y 78, width equal to the
                 // measured text width, height 2.
-                m.WriteU16((uint)(c.V0), (ushort)((ushort)(c.V1)));
+                m.WriteU16(c.V0, (ushort)((ushort)(c.V1)));
                 c.V1 = 78u;
                 m.WriteU16((uint)(c.V0 + 2u), (ushort)((ushort)(c.V1)));
                 c.V1 = 2u;
@@ -114,20 +114,20 @@ public static partial class GranTurismo2
                 c.V0 = (uint)(c.S1 | c.V0);
                 c.V1 = c.S1 << 16;
                 c.V0 = (uint)(c.V0 | c.V1);
-                m.WriteU32((uint)(c.S2 + 20), (uint)(c.V0));
+                m.WriteU32((uint)(c.S2 + 20), c.V0);
                 // The fifth argument goes in the outgoing slot at SP+16. It is rewritten before
                 // the second call rather than relied on to survive the first.
-                m.WriteU32((uint)(c.SP + 16), (uint)(c.S3));
+                m.WriteU32((uint)(c.SP + 16), c.S3);
                 c.A1 = m.ReadU32((uint)(c.S6 + 16));
                 c.A3 = 76u;
                 c.RA = 2147774792u;
                 Dispatcher.Call(c, m, 2147921040u);
-                c.A0 = (uint)(c.S2);
+                c.A0 = c.S2;
                 c.A2 = (uint)(c.S0 + 2u);
                 // The same text is drawn a second time with the color word zeroed, offset two
                 // right and three down from the first pass.
                 m.WriteU32((uint)(c.A0 + 20), (uint)((uint)0u));
-                m.WriteU32((uint)(c.SP + 16), (uint)(c.S3));
+                m.WriteU32((uint)(c.SP + 16), c.S3);
                 c.A1 = m.ReadU32((uint)(c.S6 + 16));
                 c.A3 = 79u;
                 c.RA = 2147774820u;
@@ -141,19 +141,19 @@ public static partial class GranTurismo2
             var __mult_0 = (long)(int)c.V0 * (long)(int)c.S5;
             c.LO = (uint)__mult_0;
             c.HI = (uint)(__mult_0 >> 32);
-            c.A2 = (uint)(c.LO);
+            c.A2 = c.LO;
             c.V0 = c.V1 >> 8;
             c.V0 = (uint)(c.V0 & 255u);
             var __mult_1 = (long)(int)c.V0 * (long)(int)c.S5;
             c.LO = (uint)__mult_1;
             c.HI = (uint)(__mult_1 >> 32);
-            c.A1 = (uint)(c.LO);
+            c.A1 = c.LO;
             c.V1 = c.V1 >> 16;
             c.V1 = (uint)(c.V1 & 255u);
             var __mult_2 = (long)(int)c.V1 * (long)(int)c.S5;
             c.LO = (uint)__mult_2;
             c.HI = (uint)(__mult_2 >> 32);
-            c.A0 = (uint)(c.S7);
+            c.A0 = c.S7;
             c.S3 = (uint)((int)((int)(c.A2) >> 7));
             c.V1 = c.S5 << 1;
             c.V1 = (uint)(c.V1 + c.S5);
@@ -161,11 +161,11 @@ public static partial class GranTurismo2
             c.V0 = (uint)(c.V0 - c.V1);
             c.S4 = (uint)((int)((int)(c.V0) >> 7));
             c.S1 = (uint)((int)((int)(c.A1) >> 7));
-            c.T1 = (uint)(c.LO);
+            c.T1 = c.LO;
             c.S0 = (uint)((int)((int)(c.T1) >> 7));
             c.RA = 2147774912u;
             Dispatcher.Call(c, m, 2147999920u);
-            c.A0 = (uint)(c.S7);
+            c.A0 = c.S7;
             c.A1 = 544u;
             c.V1 = c.S1 << 8;
             c.V1 = (uint)(c.S3 | c.V1);
@@ -175,8 +175,8 @@ public static partial class GranTurismo2
             // 8, while offsets 16 and 24 are written as zero below.
             c.A2 = 973078528u;
             c.V1 = (uint)(c.V1 | c.A2);
-            m.WriteU32((uint)(c.V0 + 8), (uint)(c.V1));
-            m.WriteU32((uint)(c.V0), (uint)(c.V1));
+            m.WriteU32((uint)(c.V0 + 8), c.V1);
+            m.WriteU32(c.V0, c.V1);
             c.V1 = 352u;
             m.WriteU16((uint)(c.V0 + 28), (ushort)((ushort)(c.V1)));
             m.WriteU16((uint)(c.V0 + 12), (ushort)((ushort)(c.V1)));
@@ -199,11 +199,11 @@ public static partial class GranTurismo2
             c.T0 = m.ReadU32((uint)(c.SP + 96));
             // Marks this record as current in the owner before its +8 callback runs. That callback
             // receives the third argument, not the owner.
-            m.WriteU32((uint)(c.T0 + 456), (uint)(c.S6));
+            m.WriteU32((uint)(c.T0 + 456), c.S6);
             c.A1 = m.ReadU32((uint)(c.S6 + 8));
             if (c.A1 != 0)
             {
-                c.A0 = (uint)(c.FP);
+                c.A0 = c.FP;
                 c.RA = 2147775048u;
                 Dispatcher.Call(c, m, c.A1);
             }
@@ -225,8 +225,8 @@ public static partial class GranTurismo2
     public static void func_80047278(CpuContext c, IMemory m)
     {
         c.SP = c.SP - 24u;
-        m.WriteU32((uint)(c.SP + 16), (uint)(c.S0));
-        m.WriteU32((uint)(c.SP + 20), (uint)(c.RA));
+        m.WriteU32((uint)(c.SP + 16), c.S0);
+        m.WriteU32((uint)(c.SP + 20), c.RA);
         c.S0 = c.A0;
         c.RA = 2147775116u;
         Dispatcher.Call(c, m, 2148007564u);
@@ -234,7 +234,7 @@ public static partial class GranTurismo2
         c.V0 = c.V0 - 22532u;
         // The fixed pointer is written after the base call, so it is what remains in the first
         // word. The object address is returned in V0.
-        m.WriteU32((uint)(c.S0), (uint)(c.V0));
+        m.WriteU32(c.S0, c.V0);
         c.V0 = c.S0;
         c.RA = m.ReadU32((uint)(c.SP + 20));
         c.S0 = m.ReadU32((uint)(c.SP + 16));
@@ -247,10 +247,10 @@ public static partial class GranTurismo2
         c.SP = c.SP - 24u;
         c.V0 = 2147876864u;
         c.V0 = c.V0 - 22532u;
-        m.WriteU32((uint)(c.SP + 16), (uint)(c.RA));
+        m.WriteU32((uint)(c.SP + 16), c.RA);
         // Here the fixed pointer is written before the base call, the reverse of the order used at
         // construction.
-        m.WriteU32((uint)(c.A0), (uint)(c.V0));
+        m.WriteU32(c.A0, c.V0);
         c.RA = 2147775172u;
         Dispatcher.Call(c, m, 2148007624u);
         c.RA = m.ReadU32((uint)(c.SP + 16));
@@ -263,20 +263,20 @@ public static partial class GranTurismo2
         // Resets the signed index at +528 to 0 and fills table slot 0 at +464. Each slot is 4
         // bytes, selected by index*4.
         m.WriteU8((uint)(c.A0 + 528), (byte)((byte)(0)));
-        m.WriteU32((uint)(c.A0 + 464), (uint)(c.A1));
+        m.WriteU32((uint)(c.A0 + 464), c.A1);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_800472E0(CpuContext c, IMemory m)
     {
         c.SP = c.SP - 56u;
-        m.WriteU32((uint)(c.SP + 48), (uint)(c.S4));
+        m.WriteU32((uint)(c.SP + 48), c.S4);
         c.S4 = c.A0;
-        m.WriteU32((uint)(c.SP + 52), (uint)(c.RA));
-        m.WriteU32((uint)(c.SP + 44), (uint)(c.S3));
-        m.WriteU32((uint)(c.SP + 40), (uint)(c.S2));
-        m.WriteU32((uint)(c.SP + 36), (uint)(c.S1));
-        m.WriteU32((uint)(c.SP + 32), (uint)(c.S0));
+        m.WriteU32((uint)(c.SP + 52), c.RA);
+        m.WriteU32((uint)(c.SP + 44), c.S3);
+        m.WriteU32((uint)(c.SP + 40), c.S2);
+        m.WriteU32((uint)(c.SP + 36), c.S1);
+        m.WriteU32((uint)(c.SP + 32), c.S0);
         c.RA = 2147775236u;
         Dispatcher.Call(c, m, 2148010416u);
         c.A0 = c.S4;
@@ -285,7 +285,7 @@ public static partial class GranTurismo2
         c.S1 = 2u;
         // Stored before the setup calls, so anything reaching this object through that global word
         // during setup already sees it.
-        m.WriteU32((uint)(c.V0 - 28508), (uint)(c.S4));
+        m.WriteU32((uint)(c.V0 - 28508), c.S4);
         m.WriteU8((uint)(c.S4 + 124), (byte)((byte)(c.S1)));
         c.RA = 2147775264u;
         Dispatcher.Call(c, m, 2148007792u);
@@ -354,25 +354,25 @@ public static partial class GranTurismo2
         // Two 100-byte objects at +224 and +324 get the same third argument and differ only in the
         // 0 or 1 passed.
         c.S2 = (uint)(c.S4 + 224);
-        c.A0 = (uint)(c.S2);
+        c.A0 = c.S2;
         c.A1 = 0u;
         c.S0 = 2148139008u;
         c.S0 = (uint)(c.S0 + 28508u);
-        c.A2 = (uint)(c.S0);
+        c.A2 = c.S0;
         // Cleared so the per-frame hook at +116 does not run until something sets this byte.
         m.WriteU8((uint)(c.S4 + 112), (byte)((byte)(0)));
         c.RA = 2147775492u;
         Dispatcher.Call(c, m, 2148006584u);
         c.S1 = (uint)(c.S4 + 324);
-        c.A0 = (uint)(c.S1);
+        c.A0 = c.S1;
         c.A1 = 1u;
-        c.A2 = (uint)(c.S0);
+        c.A2 = c.S0;
         c.RA = 2147775512u;
         Dispatcher.Call(c, m, 2148006584u);
-        c.A0 = (uint)(c.S2);
+        c.A0 = c.S2;
         c.RA = 2147775520u;
         Dispatcher.Call(c, m, 2148022788u);
-        c.A0 = (uint)(c.S1);
+        c.A0 = c.S1;
         c.RA = 2147775528u;
         Dispatcher.Call(c, m, 2148022788u);
         c.A0 = 2149384192u;
@@ -380,7 +380,7 @@ public static partial class GranTurismo2
         c.RA = 2147775540u;
         Dispatcher.Call(c, m, 2147937108u);
         c.S0 = (uint)(c.S4 + 532);
-        c.A0 = (uint)(c.S0);
+        c.A0 = c.S0;
         c.A1 = 6u;
         c.RA = 2147775556u;
         Dispatcher.Call(c, m, 2147921000u);
@@ -390,14 +390,14 @@ public static partial class GranTurismo2
         c.A2 = 0u;
         c.V0 = 2149384192u;
         m.WriteU8((uint)(c.S0 + 28), (byte)((byte)(c.S3)));
-        m.WriteU32((uint)(c.V0 - 28504), (uint)(c.A0));
+        m.WriteU32((uint)(c.V0 - 28504), c.A0);
         c.V0 = 480u;
-        m.WriteU32((uint)(c.SP + 16), (uint)(c.V0));
-        c.V0 = (uint)(c.A1);
-        m.WriteU32((uint)(c.SP + 20), (uint)(c.V0));
+        m.WriteU32((uint)(c.SP + 16), c.V0);
+        c.V0 = c.A1;
+        m.WriteU32((uint)(c.SP + 20), c.V0);
         c.V0 = 481u;
         c.A3 = 128u;
-        m.WriteU32((uint)(c.SP + 24), (uint)(c.V0));
+        m.WriteU32((uint)(c.SP + 24), c.V0);
         c.RA = 2147775616u;
         Dispatcher.Call(c, m, 2147937264u);
         c.V0 = (uint)((sbyte)m.ReadU8((uint)(c.S4 + 528)));
@@ -411,11 +411,11 @@ public static partial class GranTurismo2
         c.V0 = (uint)((sbyte)m.ReadU8((uint)(c.S4 + 528)));
         c.V0 = c.V0 << 2;
         c.V0 = (uint)(c.S4 + c.V0);
-        m.WriteU32((uint)(c.S4 + 456), (uint)(c.V1));
+        m.WriteU32((uint)(c.S4 + 456), c.V1);
         c.V0 = m.ReadU32((uint)(c.V0 + 464));
         // The table slot must hold a record pointer, since it is dereferenced unconditionally.
         // Only the callback word inside the record is tested for zero.
-        c.V0 = m.ReadU32((uint)(c.V0));
+        c.V0 = m.ReadU32(c.V0);
         if (c.V0 != 0u)
         {
             c.A0 = 0u;
@@ -439,10 +439,10 @@ public static partial class GranTurismo2
     public static void func_800474F4(CpuContext c, IMemory m)
     {
         c.SP = c.SP - 32u;
-        m.WriteU32((uint)(c.SP + 16), (uint)(c.S0));
+        m.WriteU32((uint)(c.SP + 16), c.S0);
         c.S0 = c.A0;
-        m.WriteU32((uint)(c.SP + 20), (uint)(c.S1));
-        m.WriteU32((uint)(c.SP + 24), (uint)(c.RA));
+        m.WriteU32((uint)(c.SP + 20), c.S1);
+        m.WriteU32((uint)(c.SP + 24), c.RA);
         // S1 is the return value: 1 unless one jump-table case clears it.
         c.S1 = 1u;
         c.RA = 2147775760u;
@@ -451,7 +451,7 @@ public static partial class GranTurismo2
         c.V0 = m.ReadU32((uint)(c.S0 + 568));
         c.A1 = (uint)(c.S0 + 424);
         c.V0 = (uint)(c.V0 + c.S1);
-        m.WriteU32((uint)(c.S0 + 568), (uint)(c.V0));
+        m.WriteU32((uint)(c.S0 + 568), c.V0);
         c.RA = 2147775784u;
         // +236 and +336 lie 12 bytes into the two objects set up at +224 and +324.
         Dispatcher.Call(c, m, 2148022680u);
@@ -470,15 +470,15 @@ public static partial class GranTurismo2
         // A2 = 1. Only the low byte of its result is kept, so a return of 256 clears the flag.
         if (c.V1 == 0)
         {
-            m.WriteU32((uint)(c.S0 + 572), (uint)(c.V0));
+            m.WriteU32((uint)(c.S0 + 572), c.V0);
         }
         else
         {
-            m.WriteU32((uint)(c.S0 + 572), (uint)(c.V0));
-            c.A1 = (uint)(c.S1);
+            m.WriteU32((uint)(c.S0 + 572), c.V0);
+            c.A1 = c.S1;
             c.A0 = m.ReadU32((uint)(c.S0 + 120));
             c.V0 = m.ReadU32((uint)(c.S0 + 116));
-            c.A2 = (uint)(c.S1);
+            c.A2 = c.S1;
             c.RA = 2147775852u;
             Dispatcher.Call(c, m, c.V0);
             m.WriteU8((uint)(c.S0 + 112), (byte)((byte)(c.V0)));
@@ -501,11 +501,11 @@ public static partial class GranTurismo2
                 c.V0 = m.ReadU32((uint)(c.S0 + 460));
                 if (c.V0 == 0u)
                 {
-                    m.WriteU32((uint)(c.S0 + 456), (uint)(c.V0));
+                    m.WriteU32((uint)(c.S0 + 456), c.V0);
                 }
                 else
                 {
-                    m.WriteU32((uint)(c.S0 + 456), (uint)(c.V0));
+                    m.WriteU32((uint)(c.S0 + 456), c.V0);
                     c.V0 = m.ReadU32((uint)(c.V0 + 4));
                     if (c.V0 != 0u)
                     {
@@ -525,7 +525,7 @@ public static partial class GranTurismo2
         c.V0 = (uint)(c.S0 + c.V0);
         // The current slot is set back to the indexed table record, undoing the +460 assignment
         // made during the countdown.
-        m.WriteU32((uint)(c.S0 + 456), (uint)(c.V1));
+        m.WriteU32((uint)(c.S0 + 456), c.V1);
         c.V0 = m.ReadU32((uint)(c.V0 + 464));
         c.V0 = m.ReadU32((uint)(c.V0 + 4));
         // A record with no per-frame callback yields code 0.
@@ -539,7 +539,7 @@ public static partial class GranTurismo2
             c.A0 = 1u;
             c.RA = 2147776000u;
             Dispatcher.Call(c, m, c.V0);
-            c.V1 = (uint)(c.V0);
+            c.V1 = c.V0;
         }
         // Unsigned compare, so negative codes also skip the table and return 1.
         c.V0 = (uint)(c.V1 < 7u ? 1 : 0);
@@ -555,7 +555,7 @@ public static partial class GranTurismo2
             c.V1 = (uint)(c.V1 + c.V0);
             // Codes 0-6 index a seven-word table in memory. That table decides which case below
             // each code reaches.
-            c.V0 = m.ReadU32((uint)(c.V1));
+            c.V0 = m.ReadU32(c.V1);
             // jr $v0
             var jtgt = c.V0;
             switch (jtgt)
@@ -570,9 +570,9 @@ public static partial class GranTurismo2
                     c.V0 = (uint)((sbyte)m.ReadU8((uint)(c.S0 + 528)));
                     c.V0 = c.V0 << 2;
                     c.V0 = (uint)(c.S0 + c.V0);
-                    m.WriteU32((uint)(c.S0 + 456), (uint)(c.V1));
+                    m.WriteU32((uint)(c.S0 + 456), c.V1);
                     c.V0 = m.ReadU32((uint)(c.V0 + 464));
-                    c.V0 = m.ReadU32((uint)(c.V0));
+                    c.V0 = m.ReadU32(c.V0);
                     if (c.V0 != 0u)
                     {
                         c.A0 = 0u;
@@ -592,9 +592,9 @@ public static partial class GranTurismo2
                     c.V0 = (uint)((sbyte)m.ReadU8((uint)(c.S0 + 528)));
                     c.V0 = c.V0 << 2;
                     c.V0 = (uint)(c.S0 + c.V0);
-                    m.WriteU32((uint)(c.S0 + 456), (uint)(c.V1));
+                    m.WriteU32((uint)(c.S0 + 456), c.V1);
                     c.V0 = m.ReadU32((uint)(c.V0 + 464));
-                    c.V0 = m.ReadU32((uint)(c.V0));
+                    c.V0 = m.ReadU32(c.V0);
                     if (c.V0 != 0u)
                     {
                         c.A0 = 0u;
@@ -614,9 +614,9 @@ public static partial class GranTurismo2
                     c.V0 = (uint)((sbyte)m.ReadU8((uint)(c.S0 + 528)));
                     c.V0 = c.V0 << 2;
                     c.V0 = (uint)(c.S0 + c.V0);
-                    m.WriteU32((uint)(c.S0 + 456), (uint)(c.V1));
+                    m.WriteU32((uint)(c.S0 + 456), c.V1);
                     c.V0 = m.ReadU32((uint)(c.V0 + 464));
-                    c.V0 = m.ReadU32((uint)(c.V0));
+                    c.V0 = m.ReadU32(c.V0);
                     if (c.V0 != 0u)
                     {
                         c.A0 = 0u;
@@ -628,16 +628,16 @@ public static partial class GranTurismo2
                     m.WriteU8((uint)(c.S0 + 530), (byte)((byte)(0)));
                     break;
                 case 2147776316u:
-                    c.A0 = (uint)(c.S0);
+                    c.A0 = c.S0;
                     c.RA = 2147776324u;
                     Dispatcher.Call(c, m, 2147779544u);
                     // A negative result from this check leaves everything unchanged and returns 1.
                     if (((int)(c.V0) < 0))
                     {
-                        c.V0 = (uint)(c.S1);
+                        c.V0 = c.S1;
                         break;
                     }
-                    c.V0 = (uint)(c.S1);
+                    c.V0 = c.S1;
                     c.V0 = (uint)((sbyte)m.ReadU8((uint)(c.S0 + 528)));
                     c.V0 = c.V0 << 2;
                     c.V0 = (uint)(c.S0 + c.V0);
@@ -645,9 +645,9 @@ public static partial class GranTurismo2
                     c.V0 = (uint)((sbyte)m.ReadU8((uint)(c.S0 + 528)));
                     c.V0 = c.V0 << 2;
                     c.V0 = (uint)(c.S0 + c.V0);
-                    m.WriteU32((uint)(c.S0 + 456), (uint)(c.V1));
+                    m.WriteU32((uint)(c.S0 + 456), c.V1);
                     c.V0 = m.ReadU32((uint)(c.V0 + 464));
-                    c.V0 = m.ReadU32((uint)(c.V0));
+                    c.V0 = m.ReadU32(c.V0);
                     if (c.V0 != 0u)
                     {
                         // Only this case calls the entry callback with A0 = 1, and it stores 1 in

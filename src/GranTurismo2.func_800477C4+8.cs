@@ -15,11 +15,11 @@ namespace Recompiled {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_800477C4(CpuContext c, IMemory m) {
             c.V0 = 352;
-            m.WriteU16((uint)(c.A2 + 4), (ushort)(uint)c.V0);
-            m.WriteU16((uint)(c.A1 + 4), (ushort)(uint)c.V0);
+            m.WriteU16((uint)(c.A2 + 4), (ushort)c.V0);
+            m.WriteU16((uint)(c.A1 + 4), (ushort)c.V0);
             c.V0 = 480;
-            m.WriteU16((uint)(c.A2 + 6), (ushort)(uint)c.V0);
-            m.WriteU16((uint)(c.A1 + 6), (ushort)(uint)c.V0);
+            m.WriteU16((uint)(c.A2 + 6), (ushort)c.V0);
+            m.WriteU16((uint)(c.A1 + 6), (ushort)c.V0);
             // The mode is read as a signed byte. 2 and 3 shift along x and set y to 0. 0, 1,
             // negative values and 4 or more shift along y and set x to 0.
             c.V1 = (uint)(sbyte)m.ReadU8((uint)(c.A0 + 530));
@@ -33,7 +33,7 @@ namespace Recompiled {
                     if (c.V1 == 0) goto L_ModeZero;
                     // Only negative modes reach this store. They then share the mode-1 path at
                     // L_800478F0.
-                    m.WriteU16((uint)(c.A2), (ushort)(uint)0);
+                    m.WriteU16(c.A2, (ushort)(uint)0);
                     goto L_800478F0;
                 }
                 c.V0 = 2;
@@ -45,7 +45,7 @@ namespace Recompiled {
                     }
                     c.V1 = 16;
                     // Modes 4 and above land here. They take the same path as mode 1.
-                    m.WriteU16((uint)(c.A2), (ushort)(uint)0);
+                    m.WriteU16(c.A2, (ushort)(uint)0);
                     goto L_800478F0;
                 }
                 c.V0 = 3;
@@ -63,7 +63,7 @@ namespace Recompiled {
                 // not down. For example, -1500/16 gives -93, where a plain shift would give -94.
                 if (unchecked((int)(int)c.V0 < 0)) c.V0 = (uint)unchecked((int)(int)c.V0 + 15);
                 c.V0 = (uint)unchecked((int)c.V0 >> 4);
-                m.WriteU16((uint)(c.A1), (ushort)(uint)c.V0);
+                m.WriteU16(c.A1, (ushort)c.V0);
                 c.V1 = (uint)(sbyte)m.ReadU8((uint)(c.A0 + 529));
                 c.V1 = c.V1 - 16;
                 c.V0 = c.V1 << 1;
@@ -73,7 +73,7 @@ namespace Recompiled {
                 c.V0 = c.V0 << 2;
                 if (unchecked((int)(int)c.V0 < 0)) c.V0 = (uint)unchecked((int)(int)c.V0 + 15);
                 c.V0 = (uint)unchecked((int)c.V0 >> 4);
-                m.WriteU16((uint)(c.A2), (ushort)(uint)c.V0);
+                m.WriteU16(c.A2, (ushort)c.V0);
                 return;
             // Mode 3 mirrors mode 2. With 8 at +529, A2 x = (16-8)*100/16 = 50 and A1 x =
             // -8*200/16 = -100.
@@ -89,7 +89,7 @@ namespace Recompiled {
                 c.V0 = c.V0 << 2;
                 if (unchecked((int)(int)c.V0 < 0)) c.V0 = (uint)unchecked((int)(int)c.V0 + 15);
                 c.V0 = (uint)unchecked((int)c.V0 >> 4);
-                m.WriteU16((uint)(c.A2), (ushort)(uint)c.V0);
+                m.WriteU16(c.A2, (ushort)c.V0);
                 c.V1 = (uint)(sbyte)m.ReadU8((uint)(c.A0 + 529));
                 c.V1 = (uint)(0 - (int)(int)c.V1);
                 c.V0 = c.V1 << 1;
@@ -99,12 +99,12 @@ namespace Recompiled {
                 c.V0 = c.V0 << 3;
                 if (unchecked((int)(int)c.V0 < 0)) c.V0 = (uint)unchecked((int)(int)c.V0 + 15);
                 c.V0 = (uint)unchecked((int)c.V0 >> 4);
-                m.WriteU16((uint)(c.A1), (ushort)(uint)c.V0);
+                m.WriteU16(c.A1, (ushort)c.V0);
                 return;
             // Mode 0 with 8 at +529: A1 y = 100 and A2 y = (8-16)*5 = -40.
             L_ModeZero:
-                m.WriteU16((uint)(c.A2), (ushort)(uint)0);
-                m.WriteU16((uint)(c.A1), (ushort)(uint)0);
+                m.WriteU16(c.A2, (ushort)(uint)0);
+                m.WriteU16(c.A1, (ushort)(uint)0);
                 c.V1 = (uint)(sbyte)m.ReadU8((uint)(c.A0 + 529));
                 c.V0 = c.V1 << 1;
                 c.V0 = (uint)unchecked((int)(int)c.V0 + (int)(int)c.V1);
@@ -113,27 +113,27 @@ namespace Recompiled {
                 c.V0 = c.V0 << 3;
                 if (unchecked((int)(int)c.V0 < 0)) c.V0 = (uint)unchecked((int)(int)c.V0 + 15);
                 c.V0 = (uint)unchecked((int)c.V0 >> 4);
-                m.WriteU16((uint)(c.A1 + 2), (ushort)(uint)c.V0);
+                m.WriteU16((uint)(c.A1 + 2), (ushort)c.V0);
                 c.V1 = (uint)(sbyte)m.ReadU8((uint)(c.A0 + 529));
                 // This y offset is a plain multiply by 5, with no divide by 16. It can never
                 // round.
                 c.V1 = c.V1 - 16;
                 c.V0 = c.V1 << 2;
                 c.V0 = (uint)unchecked((int)(int)c.V0 + (int)(int)c.V1);
-                m.WriteU16((uint)(c.A2 + 2), (ushort)(uint)c.V0);
+                m.WriteU16((uint)(c.A2 + 2), (ushort)c.V0);
                 return;
             }
             // Mode 1 enters here. So do negative modes and modes 4 and above, via the label below.
             // With 8 at +529 the result is A2 y = 40 and A1 y = -100.
-            m.WriteU16((uint)(c.A2), (ushort)(uint)0);
+            m.WriteU16(c.A2, (ushort)(uint)0);
         L_800478F0:
-            m.WriteU16((uint)(c.A1), (ushort)(uint)0);
+            m.WriteU16(c.A1, (ushort)(uint)0);
             c.V0 = (uint)(sbyte)m.ReadU8((uint)(c.A0 + 529));
             c.V1 = 16;
             c.V1 = (uint)unchecked((int)(int)c.V1 - (int)(int)c.V0);
             c.V0 = c.V1 << 2;
             c.V0 = (uint)unchecked((int)(int)c.V0 + (int)(int)c.V1);
-            m.WriteU16((uint)(c.A2 + 2), (ushort)(uint)c.V0);
+            m.WriteU16((uint)(c.A2 + 2), (ushort)c.V0);
             c.V1 = (uint)(sbyte)m.ReadU8((uint)(c.A0 + 529));
             c.V1 = (uint)(0 - (int)(int)c.V1);
             c.V0 = c.V1 << 1;
@@ -143,7 +143,7 @@ namespace Recompiled {
             c.V0 = c.V0 << 3;
             if (unchecked((int)(int)c.V0 < 0)) c.V0 = (uint)unchecked((int)(int)c.V0 + 15);
             c.V0 = (uint)unchecked((int)c.V0 >> 4);
-            m.WriteU16((uint)(c.A1 + 2), (ushort)(uint)c.V0);
+            m.WriteU16((uint)(c.A1 + 2), (ushort)c.V0);
         }
 
 
@@ -221,13 +221,13 @@ namespace Recompiled {
             c.A1 = 0;
             Dispatcher.Call(c, m, 0x8007D024);
             c.V1 = 352;
-            m.WriteU16((uint)(c.V0 + 4), (ushort)(uint)c.V1);
+            m.WriteU16((uint)(c.V0 + 4), (ushort)c.V1);
             c.V1 = 0x801F0000u;
             c.A0 = m.ReadU32(c.V1 + 1688);
             c.V1 = 480;
-            m.WriteU16((uint)(c.V0), (ushort)(uint)0);
+            m.WriteU16(c.V0, (ushort)(uint)0);
             m.WriteU16((uint)(c.V0 + 2), (ushort)(uint)0);
-            m.WriteU16((uint)(c.V0 + 6), (ushort)(uint)c.V1);
+            m.WriteU16((uint)(c.V0 + 6), (ushort)c.V1);
             // The word at 0x801F0698 is copied after the third rectangle is written.
             m.WriteU32((uint)(c.S1 + 564), c.A0);
             c.RA = m.ReadU32((uint)(c.SP + 56));
@@ -284,7 +284,7 @@ namespace Recompiled {
             Dispatcher.Call(c, m, 0x8007FE8C);
             c.V0 = 0x80060000u;
             c.V0 = c.V0 - 22604;
-            m.WriteU32((uint)(c.S0), c.V0);
+            m.WriteU32(c.S0, c.V0);
             c.V0 = c.S0;
             c.RA = m.ReadU32((uint)(c.SP + 20));
             c.S0 = m.ReadU32((uint)(c.SP + 16));
@@ -305,7 +305,7 @@ namespace Recompiled {
             c.V0 = 0x80060000u;
             c.V0 = c.V0 - 22604;
             m.WriteU32((uint)(c.SP + 16), c.RA);
-            m.WriteU32((uint)(c.A0), c.V0);
+            m.WriteU32(c.A0, c.V0);
             c.RA = 0x80047B30;
             Dispatcher.Call(c, m, 0x8007FEC8);
             c.RA = m.ReadU32((uint)(c.SP + 16));
@@ -363,7 +363,7 @@ namespace Recompiled {
             // The halfwords at +112 and +114 must be written before +112 is passed to 0x800800B4
             // below.
             m.WriteU16((uint)(c.S2 + 112), (ushort)(uint)0);
-            m.WriteU16((uint)(c.S2 + 114), (ushort)(uint)c.V0);
+            m.WriteU16((uint)(c.S2 + 114), (ushort)c.V0);
             c.RA = 0x80047BC4;
             Dispatcher.Call(c, m, 0x80080100);
             c.A0 = c.S0;
@@ -495,15 +495,15 @@ namespace Recompiled {
                 Dispatcher.Call(c, m, 0x8007E020);
                 c.A0 = c.SP + 16;
                 c.V0 = 0x200;
-                m.WriteU16((uint)(c.SP + 20), (ushort)(uint)c.V0);
+                m.WriteU16((uint)(c.SP + 20), (ushort)c.V0);
                 c.V0 = 0x140;
                 c.V1 = 0x100;
-                m.WriteU16((uint)(c.SP + 24), (ushort)(uint)c.V0);
+                m.WriteU16((uint)(c.SP + 24), (ushort)c.V0);
                 c.V0 = 0x40;
                 m.WriteU16((uint)(c.SP + 22), (ushort)(uint)0);
-                m.WriteU16((uint)(c.SP + 26), (ushort)(uint)c.V1);
-                m.WriteU16((uint)(c.SP + 28), (ushort)(uint)c.V0);
-                m.WriteU16((uint)(c.SP + 30), (ushort)(uint)c.V1);
+                m.WriteU16((uint)(c.SP + 26), (ushort)c.V1);
+                m.WriteU16((uint)(c.SP + 28), (ushort)c.V0);
+                m.WriteU16((uint)(c.SP + 30), (ushort)c.V1);
                 c.RA = 0x80047D10;
                 Dispatcher.Call(c, m, 0x800810F8);
                 c.RA = 0x80047D18;
@@ -522,9 +522,9 @@ namespace Recompiled {
                 m.WriteU16((uint)(c.SP + 20), (ushort)(uint)0);
                 m.WriteU16((uint)(c.SP + 22), (ushort)(uint)0);
                 m.WriteU16((uint)(c.SP + 24), (ushort)(uint)0);
-                m.WriteU16((uint)(c.SP + 26), (ushort)(uint)c.V0);
-                m.WriteU16((uint)(c.SP + 28), (ushort)(uint)c.S0);
-                m.WriteU16((uint)(c.SP + 30), (ushort)(uint)c.V0);
+                m.WriteU16((uint)(c.SP + 26), (ushort)c.V0);
+                m.WriteU16((uint)(c.SP + 28), (ushort)c.S0);
+                m.WriteU16((uint)(c.SP + 30), (ushort)c.V0);
                 c.RA = 0x80047D54;
                 Dispatcher.Call(c, m, 0x800810F8);
                 c.RA = 0x80047D5C;
@@ -532,13 +532,13 @@ namespace Recompiled {
                 c.A0 = c.SP + 16;
                 c.V1 = 0x100;
                 c.V0 = 0x200;
-                m.WriteU16((uint)(c.SP + 24), (ushort)(uint)c.V0);
+                m.WriteU16((uint)(c.SP + 24), (ushort)c.V0);
                 c.V0 = 0x40;
-                m.WriteU16((uint)(c.SP + 20), (ushort)(uint)c.S0);
-                m.WriteU16((uint)(c.SP + 22), (ushort)(uint)c.V1);
+                m.WriteU16((uint)(c.SP + 20), (ushort)c.S0);
+                m.WriteU16((uint)(c.SP + 22), (ushort)c.V1);
                 m.WriteU16((uint)(c.SP + 26), (ushort)(uint)0);
-                m.WriteU16((uint)(c.SP + 28), (ushort)(uint)c.V0);
-                m.WriteU16((uint)(c.SP + 30), (ushort)(uint)c.V1);
+                m.WriteU16((uint)(c.SP + 28), (ushort)c.V0);
+                m.WriteU16((uint)(c.SP + 30), (ushort)c.V1);
                 c.RA = 0x80047D80;
                 Dispatcher.Call(c, m, 0x800810F8);
                 c.RA = 0x80047D88;
@@ -571,17 +571,17 @@ namespace Recompiled {
                 // The destination x is 0x180 and y is 0. The width and height are taken from +8
                 // and +10 of the selected data.
                 c.V0 = 0x180;
-                m.WriteU16((uint)(c.SP + 32), (ushort)(uint)c.V0);
+                m.WriteU16((uint)(c.SP + 32), (ushort)c.V0);
                 m.WriteU16((uint)(c.SP + 34), (ushort)(uint)0);
                 c.V0 = (uint)m.ReadU16((uint)(c.A0 + 8));
-                m.WriteU16((uint)(c.SP + 36), (ushort)(uint)c.V0);
+                m.WriteU16((uint)(c.SP + 36), (ushort)c.V0);
                 c.V0 = (uint)m.ReadU16((uint)(c.A0 + 10));
                 c.A1 = c.SP + 32;
-                m.WriteU16((uint)(c.SP + 38), (ushort)(uint)c.V0);
+                m.WriteU16((uint)(c.SP + 38), (ushort)c.V0);
                 c.RA = 0x80047DFC;
                 Dispatcher.Call(c, m, 0x8007BBD4);
                 c.V0 = 1;
-                m.WriteU8((uint)(c.S1 + 133), (byte)(uint)c.V0);
+                m.WriteU8((uint)(c.S1 + 133), (byte)c.V0);
             }
             c.RA = 0x80047E0C;
             // Both checks below need +134 to be 0 and +132 to be 4 or more. The first check that
@@ -603,7 +603,7 @@ namespace Recompiled {
                     c.RA = 0x80047E40;
                     Dispatcher.Call(c, m, 0x80046FB0);
                     c.V0 = 1;
-                    m.WriteU8((uint)(c.S1 + 134), (byte)(uint)c.V0);
+                    m.WriteU8((uint)(c.S1 + 134), (byte)c.V0);
                 }
             }
             c.RA = 0x80047E50;
@@ -624,7 +624,7 @@ namespace Recompiled {
                     c.RA = 0x80047E84;
                     Dispatcher.Call(c, m, 0x80046FB0);
                     c.V0 = 1;
-                    m.WriteU8((uint)(c.S1 + 134), (byte)(uint)c.V0);
+                    m.WriteU8((uint)(c.S1 + 134), (byte)c.V0);
                 }
             }
         L_Return:

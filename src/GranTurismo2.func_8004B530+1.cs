@@ -45,12 +45,12 @@ namespace Recompiled
             // SP+0x20.
             m.WriteU32(c.SP + 0x10U, c.S1);
             c.A0 = c.A0 +  0x4U;
-            c.A1 = (uint)(c.S4);
+            c.A1 = c.S4;
             c.RA = (uint)0x8004B590;
             Dispatcher.Call(c, m, (uint)(0x80048C60));
             c.V0 = 0x80060000U;
             c.S0 = (uint)(c.V0 -  0x517C);
-            c.A0 = (uint)(c.S0);
+            c.A0 = c.S0;
             c.A1 = (uint)(c.S4 +  0x8U);
             c.RA = (uint)0x8004B5A4;
             Dispatcher.Call(c, m, (uint)(0x8006D50C));
@@ -148,12 +148,12 @@ namespace Recompiled
                 c.A0 = c.SP + 0x20U;
                 c.A1 = 0x801C0000U;
                 c.A1 = (uint)(c.A1 +  0x6F7AU);
-                c.A2 = (uint)(c.S2);
+                c.A2 = c.S2;
                 c.A3 = 0x88U;
                 c.RA = (uint)0x8004B69C;
                 Dispatcher.Call(c, m, (uint)(0x8006ADB4));
             }
-            c.A1 = (uint)(c.S4);
+            c.A1 = c.S4;
             c.A2 = 0U;
             c.S0 = 0x801D0000U;
             c.A0 = (uint)(m.ReadU32(c.S0 -  0x6F60));
@@ -171,7 +171,7 @@ namespace Recompiled
             // V0 ends up nonzero for every value except -1. -0x1U is the long -1, so the test
             // below flags values under -1, and the sign test above flags values of 0 and up. So -1
             // skips the block, while 0 or -2 enter it.
-            c.V0 = (uint)(~((uint)(c.V1)));
+            c.V0 = (uint)(~(c.V1));
             c.V0 = (uint)(c.V0 >> 31);
             c.V1 = (uint)((int)(c.V1) < ( -0x1U) ? 1 : 0);
             c.V0 = (uint)(c.V0 | c.V1);
@@ -208,7 +208,7 @@ namespace Recompiled
                 c.V0 = m.ReadU32(c.S0 +  0xD0U);
                 // ~x is zero only for 0xFFFFFFFF, so the extra draws are skipped when that word is
                 // all ones.
-                c.V0 = (uint)(~((uint)(c.V0)));
+                c.V0 = (uint)(~(c.V0));
                 if (c.V0 == 0) {
                     c.A2 = 0x150U;
                 } else {
@@ -232,7 +232,7 @@ namespace Recompiled
                     Dispatcher.Call(c, m, (uint)(0x8006AE28));
                 }
             }
-            c.A1 = (uint)(c.S4);
+            c.A1 = c.S4;
             c.A2 = 0x14U;
             c.A3 = 0x122U;
             c.S6 = 0x801D0000U;
@@ -243,11 +243,11 @@ namespace Recompiled
             c.RA = (uint)0x8004B7C0;
             Dispatcher.Call(c, m, (uint)(0x80048E84));
             c.A0 = m.ReadU32(c.S6 -  0x6F60);
-            c.A1 = (uint)(c.S4);
+            c.A1 = c.S4;
             c.A0 = c.A0 +  0x438U;
             c.RA = (uint)0x8004B7D0;
             Dispatcher.Call(c, m, (uint)(0x8006BD08));
-            c.A1 = (uint)(c.S4);
+            c.A1 = c.S4;
             c.A2 = 0U;
             c.A0 = m.ReadU32(c.S6 -  0x6F60);
             c.A3 = 0x16CU;
@@ -263,7 +263,7 @@ namespace Recompiled
             c.V1 = (uint)(short)m.ReadU16(c.A0 +  0x18U);
             // This is the same test as above: the block is skipped only when the short at +0x18 is
             // -1.
-            c.V0 = (uint)(~((uint)(c.V1)));
+            c.V0 = (uint)(~(c.V1));
             c.V0 = (uint)(c.V0 >> 31);
             c.V1 = (uint)((int)(c.V1) < ( -0x1U) ? 1 : 0);
             c.V0 = (uint)(c.V0 | c.V1);
@@ -298,7 +298,7 @@ namespace Recompiled
                 c.RA = (uint)0x8004B87C;
                 Dispatcher.Call(c, m, (uint)(0x8005E764));
                 c.V0 = m.ReadU32(c.V0);
-                c.V0 = (uint)(~((uint)(c.V0)));
+                c.V0 = (uint)(~(c.V0));
                 if (c.V0 == 0) {
                     c.A1 = c.S0;
                 } else {
@@ -395,7 +395,7 @@ namespace Recompiled
                     m.WriteU16(c.A2 + 0X0U, (ushort)(c.V1));
                     c.RA = (uint)0x8004B9BC;
                     Dispatcher.Call(c, m, (uint)(0x8007DA44));
-                    c.A1 = (uint)(c.S4);
+                    c.A1 = c.S4;
                     c.A2 = 0x14U;
                     c.A0 = m.ReadU32(c.S6 -  0x6F60);
                     c.A3 = 0x18CU;
@@ -403,7 +403,7 @@ namespace Recompiled
                     c.A0 = c.A0 +  0x398U;
                     c.RA = (uint)0x8004B9D8;
                     Dispatcher.Call(c, m, (uint)(0x80048E84));
-                    c.A1 = (uint)(c.S4);
+                    c.A1 = c.S4;
                     c.A2 = 0x14U;
                     c.A0 = m.ReadU32(c.S6 -  0x6F60);
                     c.A3 = 0x1A2U;
@@ -413,7 +413,7 @@ namespace Recompiled
                     Dispatcher.Call(c, m, (uint)(0x80048E84));
                 }
             }
-            c.A1 = (uint)(c.S4);
+            c.A1 = c.S4;
             c.A2 = 0x14U;
             c.A3 = 0x15EU;
             c.V0 = 0x801D0000U;
@@ -527,7 +527,7 @@ namespace Recompiled
                         Irq.Poll(c, m);
                     }
                     c.S0 = c.S0 +  0xCU;
-                    c.A0 = (uint)(c.S2);
+                    c.A0 = c.S2;
                     c.V1 = 0x80060000U;
                     c.V1 = (uint)(c.V1 -  0x4FE4);
                     // This picks entry S4 of the same table at S4*12, computed as (S4*2 + S4)*4.
@@ -565,34 +565,34 @@ namespace Recompiled
                     m.WriteU16(c.S3 +  0x18U, (ushort)(c.V0));
                     break;
                 case 0x8004BBCCU:
-                    c.A0 = (uint)(c.S2);
+                    c.A0 = c.S2;
                     c.A1 = 0XFFFFFFFFU;
                     c.RA = (uint)0x8004BBD8;
                     Dispatcher.Call(c, m, (uint)(0x8006C4B0));
                     m.WriteU16(c.S3 +  0x18U, (ushort)(0x0U));
                     break;
                 case 0x8004BBE0U:
-                    c.A0 = (uint)(c.S2);
+                    c.A0 = c.S2;
                     c.RA = (uint)0x8004BBE8;
                     Dispatcher.Call(c, m, (uint)(0x8006C548));
                     // Halfword +0x18 gets the bitwise complement of +4, cut to 16 bits; for
                     // example, 0x0003 gives 0xFFFC.
                     c.V0 = m.ReadU16(c.S3 + 0X4U);
-                    c.V0 = (uint)(~((uint)(c.V0)));
+                    c.V0 = (uint)(~(c.V0));
                     m.WriteU16(c.S3 +  0x18U, (ushort)(c.V0));
                     break;
                 case 0x8004BBFCU:
-                    c.A0 = (uint)(c.S2);
+                    c.A0 = c.S2;
                     c.RA = (uint)0x8004BC04;
                     Dispatcher.Call(c, m, (uint)(0x8006C580));
-                    c.A0 = (uint)(c.S3);
+                    c.A0 = c.S3;
                     c.RA = (uint)0x8004BC0C;
                     Dispatcher.Call(c, m, (uint)(0x8006BE64));
                     break;
                 case 0x8004BC14U:
-                    c.A0 = (uint)(c.S2);
-                    c.A1 = (uint)(c.S0);
-                    c.A2 = (uint)(c.S6);
+                    c.A0 = c.S2;
+                    c.A1 = c.S0;
+                    c.A2 = c.S6;
                     // Only the low byte of this signed halfword is stored.
                     c.V0 = (uint)(short)m.ReadU16(c.S1 +  0x10U);
                     c.A3 = (uint)(c.S7 +  0x18U);
@@ -601,15 +601,15 @@ namespace Recompiled
                     m.WriteU32(c.SP + 0X10U, c.V0);
                     c.RA = (uint)0x8004BC38;
                     Dispatcher.Call(c, m, (uint)(0x8006C5DC));
-                    c.A0 = (uint)(c.S3);
+                    c.A0 = c.S3;
                     // S0, S6 and S7 are shifted by +4, -8 and -2 for the second draw.
                     c.S0 = (uint)(c.S0 +  0x4U);
-                    c.A1 = (uint)(c.S0);
+                    c.A1 = c.S0;
                     c.A2 = (uint)(c.S6 -  0x8U);
                     c.A3 = (uint)(c.S7 -  0x2U);
                     c.RA = (uint)0x8004BC50;
                     Dispatcher.Call(c, m, (uint)(0x8006BEF4));
-                    c.A0 = (uint)(c.S0);
+                    c.A0 = c.S0;
                     c.A1 = 0x220U;
                     c.RA = (uint)0x8004BC5C;
                     Dispatcher.Call(c, m, (uint)(0x8007DA44));
@@ -628,7 +628,7 @@ namespace Recompiled
                     c.V1 = 0x900000U;
                     c.V1 = (uint)(c.V1 |  0x7040);
                     c.V0 = m.ReadU16(c.S2 +  0xCU);
-                    c.A0 = (uint)(c.S2);
+                    c.A0 = c.S2;
                     m.WriteU32(c.A0 +  0x14U, c.V1);
                     c.V0 = (uint)(c.V0 |  0x8U);
                     m.WriteU16(c.A0 +  0xCU, (ushort)(c.V0));

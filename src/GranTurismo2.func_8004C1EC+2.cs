@@ -137,7 +137,7 @@ namespace Recompiled
             c.V0 = c.S5;
             goto L_8004C5A0;
             L_8004C360:
-            m.WriteU8(c.V0 - 26219, (byte)((uint)c.A1 & 0xFFU));
+            m.WriteU8(c.V0 - 26219, (byte)(c.A1 & 0xFFU));
             c.RA = 0x8004C368;
             Dispatcher.Call(c, m, 0x80060840);
             c.A0 = (uint)(2147876864u);

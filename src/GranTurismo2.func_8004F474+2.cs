@@ -686,10 +686,10 @@ public static partial class GranTurismo2
             c.V0 = (uint)((int)c.S0 < (int)5 ? 1 : 0);
             if (c.V0 == 0)
             {
-                c.V0 = (uint)c.S0 << 2;
+                c.V0 = c.S0 << 2;
                 break;
             }
-            c.V0 = (uint)c.S0 << 2;
+            c.V0 = c.S0 << 2;
             // V1 = A3 − 4 × index. Entries with a negative V1 are not drawn but still advance
             // every counter. V1 is capped at 8.
             c.V1 = (uint)((int)c.FP - (int)c.V0);

@@ -33,24 +33,24 @@ return;
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_80050D78(CpuContext c, IMemory m) {
 c.SP = c.SP - 64u;
-m.WriteU32((c.SP + 44u), (uint)c.S1);
+m.WriteU32((c.SP + 44u), c.S1);
 // Stays -1 unless state is 7, 8 or 9; stored as halfword 0xFFFF, which func_80050EE4 reads back as
 // negative.
 c.S1 = 4294967295u;
 c.A0 = c.SP + 24u;
 c.V0 = 2149384192u;
-m.WriteU32((c.SP + 48u), (uint)c.S2);
+m.WriteU32((c.SP + 48u), c.S2);
 c.S2 = c.V0 - 26400u;
-m.WriteU32((c.SP + 40u), (uint)c.S0);
+m.WriteU32((c.SP + 40u), c.S0);
 c.S0 = 49020u;
 c.S0 = c.S2 + c.S0;
 c.A1 = 2147876864u;
-m.WriteU32((c.SP + 60u), (uint)c.RA);
-m.WriteU32((c.SP + 56u), (uint)c.S4);
-m.WriteU32((c.SP + 52u), (uint)c.S3);
+m.WriteU32((c.SP + 60u), c.RA);
+m.WriteU32((c.SP + 56u), c.S4);
+m.WriteU32((c.SP + 52u), c.S3);
 c.V0 = (uint)(m.ReadU32((c.S0 + 92u)));
 // A two-word record at SP+16 is passed in A1; word +4 is filled per state below.
-m.WriteU32((c.SP + 16u), (uint)c.V0);
+m.WriteU32((c.SP + 16u), c.V0);
 c.V0 = 50600u;
 c.V0 = c.S2 + c.V0;
 c.S3 = (uint)(m.ReadU32((c.V0 + 208u)));
@@ -66,18 +66,18 @@ c.A0 = c.V1;
 if (c.V1 == 7u || c.V1 == 8u || c.V1 == 9u) {
 	if (c.V1 == 9u) {
 		c.V0 = 2149384192u;
-		m.WriteU32((c.S0 + 4u), (uint)c.S4);
+		m.WriteU32((c.S0 + 4u), c.S4);
 		c.A0 = c.S2 + 15312u;
 		c.A1 = c.S0;
 		c.A2 = 1u;
 	} else if (c.V1 == 7u) {
 		c.V0 = 2149384192u;
-		m.WriteU32((c.S0 + 4u), (uint)c.S3);
+		m.WriteU32((c.S0 + 4u), c.S3);
 		c.A0 = c.S2 + 14984u;
 		c.A1 = c.S0;
 		c.A2 = 0u;
 	} else {
-		m.WriteU32((c.S0 + 4u), (uint)c.S3);
+		m.WriteU32((c.S0 + 4u), c.S3);
 		c.A0 = c.S2 + 15148u;
 		c.A1 = c.S0;
 		c.A2 = 0u;
@@ -89,8 +89,8 @@ if (c.V1 == 7u || c.V1 == 8u || c.V1 == 9u) {
 c.V0 = 2149384192u;
 c.V0 = (uint)(m.ReadU32((c.V0 - 28512u)));
 m.WriteU16((c.V0 + 2u), (ushort)c.S1);
-m.WriteU32((c.V0 + 8u), (uint)c.S3);
-m.WriteU32((c.V0 + 12u), (uint)c.S4);
+m.WriteU32((c.V0 + 8u), c.S3);
+m.WriteU32((c.V0 + 12u), c.S4);
 c.RA = (uint)(m.ReadU32((c.SP + 60u)));
 c.S4 = (uint)(m.ReadU32((c.SP + 56u)));
 c.S3 = (uint)(m.ReadU32((c.SP + 52u)));
@@ -108,7 +108,7 @@ c.V1 = 2149384192u;
 c.V0 = (uint)(m.ReadU32((c.V0 - 28508u)));
 c.A1 = (uint)(m.ReadU32((c.V1 - 28512u)));
 c.SP = c.SP - 24u;
-m.WriteU32((c.SP + 16u), (uint)c.RA);
+m.WriteU32((c.SP + 16u), c.RA);
 c.A2 = (uint)(m.ReadU32((c.V0 + 456u)));
 c.V0 = 24u;
 c.A1 = c.A1 + 1603u;
@@ -133,8 +133,8 @@ return;
 c.V0 = 2149384192u;
 c.V0 = (uint)(m.ReadU32((c.V0 - 28508u)));
 c.SP = c.SP - 24u;
-m.WriteU32((c.SP + 20u), (uint)c.RA);
-m.WriteU32((c.SP + 16u), (uint)c.S0);
+m.WriteU32((c.SP + 20u), c.RA);
+m.WriteU32((c.SP + 16u), c.S0);
 c.A0 = (uint)(m.ReadU32((c.V0 + 456u)));
 c.V0 = (uint)(short)(m.ReadU16((c.A0 + 20u)));
 c.V1 = (uint)(m.ReadU16((c.A0 + 20u)));

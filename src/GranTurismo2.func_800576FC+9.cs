@@ -20,27 +20,27 @@ namespace Recompiled
             // S0 to S6 and RA are saved here and restored before returning, because callers keep
             // live values in them across the call.
             c.SP = c.SP - 56u;
-            m.WriteU32(c.SP + 44u, (uint)c.S5);
-            c.S5 = (uint)c.A0;
-            m.WriteU32(c.SP + 48u, (uint)c.S6);
+            m.WriteU32(c.SP + 44u, c.S5);
+            c.S5 = c.A0;
+            m.WriteU32(c.SP + 48u, c.S6);
             c.S6 = 0u;
-            m.WriteU32(c.SP + 52u, (uint)c.RA);
-            m.WriteU32(c.SP + 40u, (uint)c.S4);
-            m.WriteU32(c.SP + 36u, (uint)c.S3);
-            m.WriteU32(c.SP + 32u, (uint)c.S2);
-            m.WriteU32(c.SP + 28u, (uint)c.S1);
-            m.WriteU32(c.SP + 24u, (uint)c.S0);
+            m.WriteU32(c.SP + 52u, c.RA);
+            m.WriteU32(c.SP + 40u, c.S4);
+            m.WriteU32(c.SP + 36u, c.S3);
+            m.WriteU32(c.SP + 32u, c.S2);
+            m.WriteU32(c.SP + 28u, c.S1);
+            m.WriteU32(c.SP + 24u, c.S0);
             c.S2 = (uint)(sbyte)m.ReadU8(c.S5 + 8u);
             c.V0 = (uint)(sbyte)m.ReadU8(c.S5 + 9u);
             c.V0 = (uint)(((int)c.S2 < (int)c.V0) ? 1 : 0);
             if (c.V0 == 0u)
             {
-                c.S4 = (uint)c.S6;
-                c.V0 = (uint)c.S6;
+                c.S4 = c.S6;
+                c.V0 = c.S6;
             }
             else
             {
-                c.S4 = (uint)c.S6;
+                c.S4 = c.S6;
                 // Multiplies the index by 1076, the entry stride, using shifts and adds: 17, 68,
                 // 67, 268, 269, then 1076. Slot 2 starts 2152 bytes past the table pointer at +4.
                 c.V0 = c.S2 << 4;
@@ -59,8 +59,8 @@ namespace Recompiled
                     c.A0 = (uint)(m.ReadU32(c.S5 + 0u));
                     c.S3 = (uint)(short)m.ReadU16(c.S1 + 0u);
                     c.S0 = (uint)(short)m.ReadU16(c.S1 + 2u);
-                    c.A1 = (uint)c.S3;
-                    c.A2 = (uint)c.S0;
+                    c.A1 = c.S3;
+                    c.A2 = c.S0;
                     c.RA = 2147841944u;
                     Dispatcher.Call(c, m, 2147872332u);
                     // A negative result leaves S4 at 0, so the slot is not filled and its flag
@@ -74,8 +74,8 @@ namespace Recompiled
                     {
                         c.A1 = (uint)(c.S1 + 4u);
                         c.A0 = (uint)(m.ReadU32(c.S5 + 0u));
-                        c.A2 = (uint)c.S3;
-                        c.A3 = (uint)c.S0;
+                        c.A2 = c.S3;
+                        c.A3 = c.S0;
                         c.S4 = 1u;
                         c.RA = 2147841972u;
                         Dispatcher.Call(c, m, 2147872836u);
@@ -101,10 +101,10 @@ namespace Recompiled
                     // +756 and +916 regions are what func_80057910 and func_80057954 hand out.
                     c.A0 = (uint)(c.S1 + 4u);
                     c.S0 = (uint)(c.S1 + 200u);
-                    c.A1 = (uint)c.S0;
+                    c.A1 = c.S0;
                     c.RA = 2147841992u;
                     Dispatcher.Call(c, m, 2147971604u);
-                    c.A0 = (uint)c.S0;
+                    c.A0 = c.S0;
                     c.A1 = (uint)(c.S1 + 648u);
                     c.RA = 2147842004u;
                     Dispatcher.Call(c, m, 2147965232u);
@@ -113,9 +113,9 @@ namespace Recompiled
                     c.A3 = (uint)(c.S1 + 724u);
                     c.A0 = (uint)m.ReadU16(c.S1 + 658u);
                     c.V0 = (uint)(c.S1 + 756u);
-                    m.WriteU32(c.SP + 16u, (uint)c.V0);
+                    m.WriteU32(c.SP + 16u, c.V0);
                     c.V0 = (uint)(c.S1 + 916u);
-                    m.WriteU32(c.SP + 20u, (uint)c.V0);
+                    m.WriteU32(c.SP + 20u, c.V0);
                     c.RA = 2147842040u;
                     Dispatcher.Call(c, m, 2147960988u);
                     // Marks the slot ready at header +10 + slot. Every accessor below returns 0 or
@@ -134,13 +134,13 @@ namespace Recompiled
                 c.V0 = (uint)((int)c.V0 >> 24);
                 if (c.V0 != c.V1)
                 {
-                    c.V0 = (uint)c.S6;
+                    c.V0 = c.S6;
                 }
                 else
                 {
-                    c.V0 = (uint)c.S6;
+                    c.V0 = c.S6;
                     c.S6 = 1u;
-                    c.V0 = (uint)c.S6;
+                    c.V0 = c.S6;
                 }
             }
             c.RA = (uint)m.ReadU32(c.SP + 52u);
@@ -164,11 +164,11 @@ namespace Recompiled
         public static void func_80057854(CpuContext c, IMemory m)
         {
             c.T2 = uint.MaxValue;
-            c.T3 = (uint)c.T2;
-            c.T4 = (uint)c.T2;
+            c.T3 = c.T2;
+            c.T4 = c.T2;
             c.A3 = 0u;
             c.T5 = (uint)(sbyte)m.ReadU8(c.A0 + 9u);
-            c.T1 = (uint)c.A3;
+            c.T1 = c.A3;
             while (true)
             {
                 c.V0 = (uint)(((int)c.A3 < (int)c.T5) ? 1 : 0);
@@ -196,19 +196,19 @@ namespace Recompiled
                     c.V0 = (uint)(((int)c.T2 < (int)c.V1) ? 1 : 0);
                     if (c.V0 != 0u)
                     {
-                        c.T2 = (uint)c.V1;
+                        c.T2 = c.V1;
                     }
                     c.V1 = (uint)(m.ReadU16(c.T0 + 648u));
                     c.V0 = (uint)(((int)c.T3 < (int)c.V1) ? 1 : 0);
                     if (c.V0 != 0u)
                     {
-                        c.T3 = (uint)c.V1;
+                        c.T3 = c.V1;
                     }
                     c.V1 = (uint)(m.ReadU16(c.A2 + 4u));
                     c.V0 = (uint)(((int)c.T4 < (int)c.V1) ? 1 : 0);
                     if (c.V0 != 0u)
                     {
-                        c.T4 = (uint)c.V1;
+                        c.T4 = c.V1;
                     }
                 }
                 // T1 steps by the 1076-byte stride in step with the slot index in A3.
@@ -218,9 +218,9 @@ namespace Recompiled
                 // only after it.
                 Irq.Poll(c, m);
             }
-            m.WriteU32(c.A1 + 0u, (uint)c.T2);
-            m.WriteU32(c.A1 + 4u, (uint)c.T3);
-            m.WriteU32(c.A1 + 8u, (uint)c.T4);
+            m.WriteU32(c.A1 + 0u, c.T2);
+            m.WriteU32(c.A1 + 4u, c.T3);
+            m.WriteU32(c.A1 + 8u, c.T4);
             return;
         }
 
@@ -252,7 +252,7 @@ namespace Recompiled
                 c.V1 = c.V1 + c.V0;
                 c.V1 = c.V1 + 756u;
             }
-            c.V0 = (uint)c.V1;
+            c.V0 = c.V1;
             return;
         }
 
@@ -282,7 +282,7 @@ namespace Recompiled
                 c.V1 = c.V1 + c.V0;
                 c.V1 = c.V1 + 916u;
             }
-            c.V0 = (uint)c.V1;
+            c.V0 = c.V1;
             return;
         }
 
@@ -364,16 +364,16 @@ namespace Recompiled
         public static void func_80057A70(CpuContext c, IMemory m)
         {
             c.SP = c.SP - 96u;
-            m.WriteU32(c.SP + 80u, (uint)c.S6);
-            c.S6 = (uint)c.A0;
-            m.WriteU32(c.SP + 72u, (uint)c.S4);
-            c.S4 = (uint)c.A1;
-            m.WriteU32(c.SP + 64u, (uint)c.S2);
-            c.S2 = (uint)c.A2;
-            m.WriteU32(c.SP + 84u, (uint)c.S7);
+            m.WriteU32(c.SP + 80u, c.S6);
+            c.S6 = c.A0;
+            m.WriteU32(c.SP + 72u, c.S4);
+            c.S4 = c.A1;
+            m.WriteU32(c.SP + 64u, c.S2);
+            c.S2 = c.A2;
+            m.WriteU32(c.SP + 84u, c.S7);
             c.S7 = 0u;
             c.V0 = 2147876864u;
-            m.WriteU32(c.SP + 76u, (uint)c.S5);
+            m.WriteU32(c.SP + 76u, c.S5);
             c.S5 = c.V0 - 11708u;
             c.A0 = 2147876864u;
             c.A0 = c.A0 - 11652u;
@@ -382,10 +382,10 @@ namespace Recompiled
             c.V0 = c.V0 - 26400u;
             c.V1 = 49020u;
             c.V0 = c.V0 + c.V1;
-            m.WriteU32(c.SP + 88u, (uint)c.RA);
-            m.WriteU32(c.SP + 68u, (uint)c.S3);
-            m.WriteU32(c.SP + 60u, (uint)c.S1);
-            m.WriteU32(c.SP + 56u, (uint)c.S0);
+            m.WriteU32(c.SP + 88u, c.RA);
+            m.WriteU32(c.SP + 68u, c.S3);
+            m.WriteU32(c.SP + 60u, c.S1);
+            m.WriteU32(c.SP + 56u, c.S0);
             // S3 is the element's halfword at +14 plus a per-slot signed byte offset.
             c.A1 = (uint)((short)(m.ReadU16(c.S4 + 14u)));
             c.V1 = (uint)(sbyte)m.ReadU8(c.A0);
@@ -452,7 +452,7 @@ namespace Recompiled
                 switch (c.V0)
                 {
                     case 2147842936u:
-                        c.A0 = (uint)c.S0;
+                        c.A0 = c.S0;
                         c.V0 = c.S2 << 3;
                         c.V0 = c.V0 + c.S5;
                         c.A1 = 2147876864u;
@@ -468,29 +468,29 @@ namespace Recompiled
                         c.T0 = m.ReadU32(c.T3);
                         c.T1 = m.ReadU32(c.T3 + 4u);
                         c.T2 = m.ReadU32(c.T3 + 8u);
-                        m.WriteU32(c.S1 + 0u, (uint)c.T0);
-                        m.WriteU32(c.S1 + 4u, (uint)c.T1);
-                        m.WriteU32(c.S1 + 8u, (uint)c.T2);
+                        m.WriteU32(c.S1 + 0u, c.T0);
+                        m.WriteU32(c.S1 + 4u, c.T1);
+                        m.WriteU32(c.S1 + 8u, c.T2);
                         c.T0 = m.ReadU32(c.T3 + 12u);
                         c.T1 = m.ReadU32(c.T3 + 16u);
                         c.T2 = m.ReadU32(c.T3 + 20u);
-                        m.WriteU32(c.S1 + 12u, (uint)c.T0);
-                        m.WriteU32(c.S1 + 16u, (uint)c.T1);
-                        m.WriteU32(c.S1 + 20u, (uint)c.T2);
+                        m.WriteU32(c.S1 + 12u, c.T0);
+                        m.WriteU32(c.S1 + 16u, c.T1);
+                        m.WriteU32(c.S1 + 20u, c.T2);
                         c.T0 = m.ReadU32(c.T3 + 24u);
-                        m.WriteU32(c.S1 + 24u, (uint)c.T0);
+                        m.WriteU32(c.S1 + 24u, c.T0);
                         c.V0 = uint.MaxValue;
                         m.WriteU16(c.S1 + 24u, (ushort)c.V0);
                         break;
                     case 2147843044u:
-                        c.A0 = (uint)c.S0;
+                        c.A0 = c.S0;
                         c.A1 = uint.MaxValue;
                         c.RA = 2147843056u;
                         Dispatcher.Call(c, m, 2147927216u);
                         m.WriteU16(c.S1 + 24u, (ushort)0);
                         break;
                     case 2147843064u:
-                        c.A0 = (uint)c.S0;
+                        c.A0 = c.S0;
                         c.RA = 2147843072u;
                         Dispatcher.Call(c, m, 2147927368u);
                         c.V0 = (uint)m.ReadU16(c.S1 + 4u);
@@ -500,26 +500,26 @@ namespace Recompiled
                         m.WriteU16(c.S1 + 24u, (ushort)c.V0);
                         break;
                     case 2147843092u:
-                        c.A0 = (uint)c.S0;
+                        c.A0 = c.S0;
                         c.RA = 2147843100u;
                         Dispatcher.Call(c, m, 2147927424u);
-                        c.A0 = (uint)c.S1;
+                        c.A0 = c.S1;
                         c.RA = 2147843108u;
                         Dispatcher.Call(c, m, 2147925604u);
                         break;
                     case 2147843116u:
                         // Only the low byte of the halfword at +16 is kept.
                         c.V0 = (uint)((short)(m.ReadU16(c.S4 + 16u)));
-                        c.A0 = (uint)c.S0;
+                        c.A0 = c.S0;
                         m.WriteU8(c.A0 + 32u, (byte)(c.V0 & 0xFF));
                         c.A2 = (uint)((short)(m.ReadU16(c.S4 + 12u)));
                         c.V0 = c.SP + 24u;
-                        m.WriteU32(c.SP + 16u, (uint)c.V0);
+                        m.WriteU32(c.SP + 16u, c.V0);
                         c.A1 = m.ReadU32(c.S4 + 4u);
                         c.A3 = c.S3 + 24u;
                         c.RA = 2147843152u;
                         Dispatcher.Call(c, m, 2147927516u);
-                        c.A0 = (uint)c.S1;
+                        c.A0 = c.S1;
                         // The second call reuses the first call's sources: A1 moved on by 4, A2
                         // reduced by 8, and A3 = S3 - 2 in place of S3 + 24.
                         c.A3 = c.S3 - 2u;
@@ -541,7 +541,7 @@ namespace Recompiled
                         c.V1 = 7340032u;
                         c.V0 = (uint)(m.ReadU16(c.S0 + 12u));
                         c.V1 = c.V1 | 28784u;
-                        m.WriteU32(c.S0 + 20u, (uint)c.V1);
+                        m.WriteU32(c.S0 + 20u, c.V1);
                         c.V0 = c.V0 & 65527u;
                         m.WriteU16(c.S0 + 12u, (ushort)c.V0);
                         break;
@@ -551,8 +551,8 @@ namespace Recompiled
                         c.V1 = 9437184u;
                         c.V1 = c.V1 | 28736u;
                         c.V0 = (uint)(m.ReadU16(c.S0 + 12u));
-                        c.A0 = (uint)c.S0;
-                        m.WriteU32(c.A0 + 20u, (uint)c.V1);
+                        c.A0 = c.S0;
+                        m.WriteU32(c.A0 + 20u, c.V1);
                         c.V0 = c.V0 | 8u;
                         m.WriteU16(c.A0 + 12u, (ushort)c.V0);
                         c.RA = 2147843264u;
@@ -562,7 +562,7 @@ namespace Recompiled
                         c.V1 = 9437184u;
                         c.V0 = (uint)(m.ReadU16(c.S0 + 12u));
                         c.V1 = c.V1 | 28736u;
-                        m.WriteU32(c.S0 + 20u, (uint)c.V1);
+                        m.WriteU32(c.S0 + 20u, c.V1);
                         c.V0 = c.V0 | 8u;
                         m.WriteU16(c.S0 + 12u, (ushort)c.V0);
                         break;
@@ -577,7 +577,7 @@ namespace Recompiled
                         return;
                 }
             }
-            c.V0 = (uint)c.S7;
+            c.V0 = c.S7;
             c.RA = (uint)m.ReadU32(c.SP + 88u);
             c.S7 = (uint)m.ReadU32(c.SP + 84u);
             c.S6 = (uint)m.ReadU32(c.SP + 80u);
@@ -602,7 +602,7 @@ namespace Recompiled
             c.V0 = 2149384192u;
             c.V0 = m.ReadU32(c.V0 - 28508u);
             c.V1 = 2149384192u;
-            m.WriteU32(c.SP + 16u, (uint)c.RA);
+            m.WriteU32(c.SP + 16u, c.RA);
             c.A1 = m.ReadU32(c.V0 + 456u);
             c.V0 = m.ReadU32(c.V1 - 28512u);
             m.WriteU16(c.A1 + 22u, (ushort)c.A0);
@@ -612,7 +612,7 @@ namespace Recompiled
             c.RA = 2147843412u;
             // The first call's result is passed straight into the second.
             Dispatcher.Call(c, m, 2147839968u);
-            c.A0 = (uint)c.V0;
+            c.A0 = c.V0;
             c.RA = 2147843420u;
             Dispatcher.Call(c, m, 2147812500u);
             c.A0 = 8u;
@@ -634,9 +634,9 @@ namespace Recompiled
             c.V0 = 2149384192u;
             c.V0 = m.ReadU32(c.V0 - 28508u);
             c.SP = c.SP - 32u;
-            m.WriteU32(c.SP + 24u, (uint)c.RA);
-            m.WriteU32(c.SP + 20u, (uint)c.S1);
-            m.WriteU32(c.SP + 16u, (uint)c.S0);
+            m.WriteU32(c.SP + 24u, c.RA);
+            m.WriteU32(c.SP + 20u, c.S1);
+            m.WriteU32(c.SP + 16u, c.S0);
             c.A0 = m.ReadU32(c.V0 + 456u);
             c.V0 = (uint)((short)(m.ReadU16(c.A0 + 20u)));
             c.V1 = (uint)m.ReadU16(c.A0 + 20u);
@@ -681,7 +681,7 @@ namespace Recompiled
                     {
                         c.V0 = 2149384192u;
                         c.V0 = c.V0 - 31632u;
-                        m.WriteU32(c.S1 + 16u, (uint)c.V0);
+                        m.WriteU32(c.S1 + 16u, c.V0);
                     }
                     else
                     {
@@ -714,11 +714,11 @@ namespace Recompiled
                             c.V0 = c.V0 + 1452u;
                         }
                         // In both branches this is the same address as S1 + 16.
-                        m.WriteU32(c.V1 - 11396u, (uint)c.V0);
+                        m.WriteU32(c.V1 - 11396u, c.V0);
                     }
                     c.V0 = 2149384192u;
                     c.A0 = m.ReadU32(c.V0 - 28508u);
-                    c.A1 = (uint)c.S1;
+                    c.A1 = c.S1;
                     c.RA = 2147843720u;
                     Dispatcher.Call(c, m, 2147779492u);
                     c.A1 = 1u;
@@ -727,7 +727,7 @@ namespace Recompiled
             c.RA = (uint)m.ReadU32(c.SP + 24u);
             c.S1 = (uint)m.ReadU32(c.SP + 20u);
             c.S0 = (uint)m.ReadU32(c.SP + 16u);
-            c.V0 = (uint)c.A1;
+            c.V0 = c.A1;
             c.SP = c.SP + 32u;
             return;
         }

@@ -145,11 +145,11 @@ namespace Recompiled
             // 0x80048754 runs only when S5+22 is non-negative and the byte at S2+577 is nonzero.
             if ((int)(c.V1) < 0)
             {
-                c.V0 = ((uint)(c.A0) < (uint)(c.V0)) ? 1u : 0u;
+                c.V0 = (c.A0 < c.V0) ? 1u : 0u;
             }
             else
             {
-                c.V0 = ((uint)(c.A0) < (uint)(c.V0)) ? 1u : 0u;
+                c.V0 = (c.A0 < c.V0) ? 1u : 0u;
                 c.A0 = c.V0 & 1;
             }
             if (c.A0 == 0)
@@ -255,11 +255,11 @@ namespace Recompiled
             c.V0 = unchecked((uint)(sbyte)m.ReadU8(c.V0 - 28428));
             if (c.V0 != 0)
             {
-                c.V1 = ((uint)(c.A1) < (uint)(c.V1)) ? 1u : 0u;
+                c.V1 = (c.A1 < c.V1) ? 1u : 0u;
             }
             else
             {
-                c.V1 = ((uint)(c.A1) < (uint)(c.V1)) ? 1u : 0u;
+                c.V1 = (c.A1 < c.V1) ? 1u : 0u;
                 c.A1 = c.V1 & 1;
             }
             if (c.A1 == 0)
@@ -767,11 +767,11 @@ namespace Recompiled
             c.V1 = unchecked((uint)(short)m.ReadU16(c.S2 + 22));
             if ((int)(c.V1) < 0)
             {
-                c.V0 = ((uint)(c.A0) < (uint)(c.V0)) ? 1u : 0u;
+                c.V0 = (c.A0 < c.V0) ? 1u : 0u;
             }
             else
             {
-                c.V0 = ((uint)(c.A0) < (uint)(c.V0)) ? 1u : 0u;
+                c.V0 = (c.A0 < c.V0) ? 1u : 0u;
                 c.A0 = c.V0 & 1;
             }
             if (c.A0 == 0)

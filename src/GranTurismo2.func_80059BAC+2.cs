@@ -140,7 +140,7 @@ namespace Recompiled
                     c.HI = (uint)(e >> 32);
                     c.V1 = c.HI;
                     c.V0 = c.V1 >> 4;
-                    c.A0 = (uint)c.V0 + 1u;
+                    c.A0 = c.V0 + 1u;
                     // If bit 9 or bit 11 (mask 0xA00) of the word at S5+424 is set, the chunk
                     // becomes 10*chunk+1, so 201 becomes 2011.
                     c.V0 = c.A2 & 2560u;

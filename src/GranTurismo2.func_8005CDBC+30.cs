@@ -297,21 +297,21 @@ public static partial class GranTurismo2
         // before return.
         c.SP = c.SP - 40u;
         c.V1 = c.A0;
-        m.WriteU32((uint)(c.SP + 32u), (uint)c.S4);
+        m.WriteU32((uint)(c.SP + 32u), c.S4);
         c.S4 = c.A1;
-        m.WriteU32((uint)(c.SP + 28u), (uint)c.S3);
+        m.WriteU32((uint)(c.SP + 28u), c.S3);
         c.S3 = c.V1 & 31u;
         c.A0 = c.S3;
         c.V0 = c.V1 & 992u;
-        m.WriteU32((uint)(c.SP + 20u), (uint)c.S1);
+        m.WriteU32((uint)(c.SP + 20u), c.S1);
         c.S1 = c.V0 >> 5;
         c.A1 = c.S1;
         c.V1 = c.V1 & 31744u;
-        m.WriteU32((uint)(c.SP + 24u), (uint)c.S2);
+        m.WriteU32((uint)(c.SP + 24u), c.S2);
         c.S2 = c.V1 >> 10;
         c.A2 = c.S2;
-        m.WriteU32((uint)(c.SP + 36u), (uint)c.RA);
-        m.WriteU32((uint)(c.SP + 16u), (uint)c.S0);
+        m.WriteU32((uint)(c.SP + 36u), c.RA);
+        m.WriteU32((uint)(c.SP + 16u), c.S0);
         c.RA = 0x800100c0u;
         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80010000u);
         c.A0 = c.S3;
@@ -476,7 +476,7 @@ public static partial class GranTurismo2
         // The arithmetic shift divides by 32. A0 is in [0, 11520) here, giving 0..359, or 0 when
         // saturation is 0.
         c.V0 = (uint)((int)c.A0 >> 5);
-        m.WriteU16((uint)c.S4, (ushort)c.V0);
+        m.WriteU16(c.S4, (ushort)c.V0);
         m.WriteU16((uint)(c.S4 + 2u), (ushort)c.A2);
         m.WriteU16((uint)(c.S4 + 4u), (ushort)c.S0);
         c.RA = m.ReadU32((uint)(c.SP + 36u));
@@ -501,27 +501,27 @@ public static partial class GranTurismo2
         c.V0 = 2148073472u;
         c.V0 = m.ReadU32((uint)(c.V0 + 10360u));
         c.V1 = 2u;
-        m.WriteU32((uint)(c.SP + 76u), (uint)c.RA);
-        m.WriteU32((uint)(c.SP + 72u), (uint)c.FP);
-        m.WriteU32((uint)(c.SP + 68u), (uint)c.S7);
-        m.WriteU32((uint)(c.SP + 64u), (uint)c.S6);
-        m.WriteU32((uint)(c.SP + 60u), (uint)c.S5);
-        m.WriteU32((uint)(c.SP + 56u), (uint)c.S4);
-        m.WriteU32((uint)(c.SP + 52u), (uint)c.S3);
-        m.WriteU32((uint)(c.SP + 48u), (uint)c.S2);
-        m.WriteU32((uint)(c.SP + 44u), (uint)c.S1);
-        m.WriteU32((uint)(c.SP + 40u), (uint)c.S0);
-        m.WriteU32((uint)(c.SP + 80u), (uint)c.A0);
-        m.WriteU32((uint)(c.SP + 88u), (uint)c.A2);
+        m.WriteU32((uint)(c.SP + 76u), c.RA);
+        m.WriteU32((uint)(c.SP + 72u), c.FP);
+        m.WriteU32((uint)(c.SP + 68u), c.S7);
+        m.WriteU32((uint)(c.SP + 64u), c.S6);
+        m.WriteU32((uint)(c.SP + 60u), c.S5);
+        m.WriteU32((uint)(c.SP + 56u), c.S4);
+        m.WriteU32((uint)(c.SP + 52u), c.S3);
+        m.WriteU32((uint)(c.SP + 48u), c.S2);
+        m.WriteU32((uint)(c.SP + 44u), c.S1);
+        m.WriteU32((uint)(c.SP + 40u), c.S0);
+        m.WriteU32((uint)(c.SP + 80u), c.A0);
+        m.WriteU32((uint)(c.SP + 88u), c.A2);
         // When the word read above equals 2, the base comes from a second global plus 16 instead
         // of A1 + 256.
         if (c.V0 != c.V1)
         {
-            m.WriteU32((uint)(c.SP + 92u), (uint)c.A3);
+            m.WriteU32((uint)(c.SP + 92u), c.A3);
         }
         else
         {
-            m.WriteU32((uint)(c.SP + 92u), (uint)c.A3);
+            m.WriteU32((uint)(c.SP + 92u), c.A3);
             c.V0 = 2148073472u;
             c.V0 = m.ReadU32((uint)(c.V0 + 10352u));
             c.V0 = c.V0 + 16u;
@@ -681,7 +681,7 @@ public static partial class GranTurismo2
         c.V0 = m.ReadU32((uint)(c.SP + 24u));
         c.S1 = c.S0 << 1;
         c.V0 = c.S1 + c.V0;
-        c.A0 = (uint)((ushort)m.ReadU16((uint)c.V0));
+        c.A0 = (uint)((ushort)m.ReadU16(c.V0));
         c.A1 = c.SP + 16u;
         c.RA = 0x800103a8u;
         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80010078u);
@@ -714,7 +714,7 @@ public static partial class GranTurismo2
         c.T0 = (uint)((ushort)m.ReadU16((uint)(c.SP + 32u)));
         c.V0 = c.T0;
         c.T0 = m.ReadU32((uint)(c.SP + 80u));
-        m.WriteU32((uint)c.T0, (uint)c.S4);
+        m.WriteU32(c.T0, c.S4);
         m.WriteU8((uint)(c.T0 + 5u), (byte)c.S0);
         m.WriteU16((uint)(c.T0 + 6u), (ushort)c.V1);
         m.WriteU16((uint)(c.T0 + 8u), (ushort)c.S5);
@@ -742,17 +742,17 @@ public static partial class GranTurismo2
     public static void func_80010434(CpuContext c, IMemory m)
     {
         c.SP = c.SP - 40u;
-        m.WriteU32((uint)(c.SP + 28u), (uint)c.S1);
+        m.WriteU32((uint)(c.SP + 28u), c.S1);
         c.S1 = c.A0;
         c.A0 = c.A1;
-        m.WriteU32((uint)(c.SP + 24u), (uint)c.S0);
+        m.WriteU32((uint)(c.SP + 24u), c.S0);
         c.S0 = c.A3;
         if (c.A2 == 0u)
         {
-            m.WriteU32((uint)(c.SP + 32u), (uint)c.RA);
+            m.WriteU32((uint)(c.SP + 32u), c.RA);
             goto L_800104c0;
         }
-        m.WriteU32((uint)(c.SP + 32u), (uint)c.RA);
+        m.WriteU32((uint)(c.SP + 32u), c.RA);
         c.V0 = 2148073472u;
         c.V0 = c.V0 + 5664u;
         c.V1 = c.A2 & 63u;
@@ -787,7 +787,7 @@ public static partial class GranTurismo2
         c.V0 = m.ReadU32((uint)(c.SP + 16u));
         c.V1 = c.V1 << 1;
         c.V1 = c.V1 + c.V0;
-        c.V0 = (uint)((ushort)m.ReadU16((uint)c.V1));
+        c.V0 = (uint)((ushort)m.ReadU16(c.V1));
         m.WriteU8((uint)(c.S1 + 5u), (byte)c.S0);
     L_800104e4:
         m.WriteU16((uint)(c.S1 + 6u), (ushort)c.V0);

@@ -28,7 +28,7 @@ public static partial class GranTurismo2 {
         m.WriteU32((uint)(c.T0 + 8), c.A0);
         m.WriteU32((uint)(c.T0 + 12), c.A0);
         c.A0 = c.A0 - 1;
-        m.WriteU32((uint)(c.T0), c.V0);
+        m.WriteU32(c.T0, c.V0);
         c.V0 = 2148007936;
         c.V0 = c.V0 + 15228;
         c.V1 = c.T0 + 80;
@@ -338,18 +338,18 @@ public static partial class GranTurismo2 {
                     c.T3 = (uint)((int)c.T3 >> 1);
                 } else {
                     c.T3 = (uint)((int)c.T3 >> 1);
-                    c.T3 = m.ReadU8((uint)(c.A1));
+                    c.T3 = m.ReadU8(c.A1);
                     c.A1 = c.A1 + 1;
                 }
                 // Unaligned load; a literal uses only the low byte, which is the source byte at
                 // A1.
-                c.V1 = m.ReadWordRight(c.V1, (uint)(c.A1));
+                c.V1 = m.ReadWordRight(c.V1, c.A1);
                 c.V0 = c.T3 & 1;
                 if (c.V0 != 0) {
                     c.A1 = c.A1 + 1;
                 } else {
                     c.A1 = c.A1 + 1;
-                    m.WriteU8((uint)(c.T2), (byte)c.V1);
+                    m.WriteU8(c.T2, (byte)c.V1);
                     c.T2 = c.T2 + 1;
                     c.A2 = c.A2 - 1;
                     goto L0;
@@ -395,7 +395,7 @@ public static partial class GranTurismo2 {
                     c.V0 = (uint)((int)c.T0 < 4 ? 1 : 0);
                     if (c.V0 == 0) {
                         while (true) {
-                            c.V1 = m.ReadWordRight(c.V1, (uint)(c.T1));
+                            c.V1 = m.ReadWordRight(c.V1, c.T1);
                             c.V1 = m.ReadWordLeft(c.V1, (uint)(c.T1 + 3));
                             c.T0 = c.T0 - 4;
                             m.WriteWordRight(c.T2, c.V1);
@@ -419,9 +419,9 @@ public static partial class GranTurismo2 {
                 c.V0 = c.T4 + 1;
                 while (true) {
                     c.T0 = c.T0 - 1;
-                    c.V0 = m.ReadU8((uint)(c.T1));
+                    c.V0 = m.ReadU8(c.T1);
                     c.T1 = c.T1 + 1;
-                    m.WriteU8((uint)(c.T2), (byte)c.V0);
+                    m.WriteU8(c.T2, (byte)c.V0);
                     if (c.T0 == 0) {
                         break;
                     }

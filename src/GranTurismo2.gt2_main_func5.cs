@@ -141,7 +141,7 @@ public static partial class GranTurismo2 {
                     c.A0 = c.V0;
                     c.V0 = c.S0 + c.S3;
                     c.S0 = c.V0;
-                    c.V1 = (uint)((uint)c.A0 < (uint)1 ? 1 : 0);
+                    c.V1 = (uint)(c.A0 < (uint)1 ? 1 : 0);
                     m.WriteU8((((uint)(int)((short)((8334 & 0x8000) != 0 ? 0xFFFF : 0x0000) | (short)2194))) + c.V0, (byte)c.V1);
                     m.WriteU8((((uint)(int)((short)((8335 & 0x8000) != 0 ? 0xFFFF : 0x0000) | (short)2195))) + c.S0, (byte)c.A0);
                     Irq.Poll(c, m);
@@ -164,7 +164,7 @@ public static partial class GranTurismo2 {
                 c.A0 = c.V0;
                 c.V0 = c.S0 + c.S3;
                 c.S0 = c.V0;
-                c.V1 = (uint)((uint)c.A0 < (uint)1 ? 1 : 0);
+                c.V1 = (uint)(c.A0 < (uint)1 ? 1 : 0);
                 m.WriteU8((((uint)(int)((short)((8334 & 0x8000) != 0 ? 0xFFFF : 0x0000) | (short)2194))) + c.V0, (byte)c.V1);
                 m.WriteU8((((uint)(int)((short)((8335 & 0x8000) != 0 ? 0xFFFF : 0x0000) | (short)2195))) + c.S0, (byte)c.A0);
                 goto L20;

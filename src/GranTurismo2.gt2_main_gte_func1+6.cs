@@ -406,10 +406,10 @@ public static partial class GranTurismo2 {
         // Byte +3 counts the words after the header: 4 + 6*4 = 28, the cursor step below.
         m.WriteU8(c.V0 + 3, (byte)c.V1);
         m.WriteWordLeft(c.V0 + 2, c.A1);
-        c.V1 = (uint)c.V0 << 8;
+        c.V1 = c.V0 << 8;
         m.WriteWordLeft(c.A0 + 2, c.V1);
-        c.V1 = (uint)c.V0 + 28;
-        c.V0 = (uint)c.V0 + 4;
+        c.V1 = c.V0 + 28;
+        c.V0 = c.V0 + 4;
         m.WriteU32(c.A2 - 27668, c.V1);
     }
 
@@ -426,16 +426,16 @@ public static partial class GranTurismo2 {
         c.V1 = (7);
         m.WriteU8(c.V0 + 3, (byte)c.V1);
         m.WriteWordLeft(c.V0 + 2, c.A2);
-        c.V1 = (uint)c.V0 << 8;
+        c.V1 = c.V0 << 8;
         m.WriteWordLeft(c.A0 + 2, c.V1);
         c.A0 = (1342177280);
         c.A0 = (c.A0 | 20480);
         c.V1 = (1207959552);
         c.A1 = (c.A1 ^ c.V1);
-        c.V1 = (uint)c.V0 + 32;
-        m.WriteU32((uint)c.V0 + 4, c.A1);
-        m.WriteU32((uint)c.V0 + 28, c.A0);
-        c.V0 = (uint)c.V0 + 4;
+        c.V1 = c.V0 + 32;
+        m.WriteU32(c.V0 + 4, c.A1);
+        m.WriteU32(c.V0 + 28, c.A0);
+        c.V0 = c.V0 + 4;
         m.WriteU32(c.A3 - 27668, c.V1);
     }
 
@@ -474,7 +474,7 @@ public static partial class GranTurismo2 {
                 {
                     c.RA = 2148001736u;
                     Dispatcher.Call(c, m, 0x8007F7F4u);
-                    c.V1 = (uint)c.S1 + c.S2;
+                    c.V1 = c.S1 + c.S2;
                     m.WriteU16(c.V0 + 0, (ushort)c.S1);
                     m.WriteU16(c.V0 + 2, (ushort)c.S0);
                     m.WriteU16(c.V0 + 4, (ushort)c.V1);
@@ -484,7 +484,7 @@ public static partial class GranTurismo2 {
                 {
                     c.RA = 2148001776u;
                     Dispatcher.Call(c, m, 0x8007F7F4u);
-                    c.V1 = (uint)c.S0 + c.S3;
+                    c.V1 = c.S0 + c.S3;
                     m.WriteU16(c.V0 + 0, (ushort)c.S1);
                     m.WriteU16(c.V0 + 2, (ushort)c.S0);
                     m.WriteU16(c.V0 + 4, (ushort)c.S1);
@@ -496,12 +496,12 @@ public static partial class GranTurismo2 {
                     Dispatcher.Call(c, m, 0x8007E738u);
                     // Five points close the outline: (x,y), (x+w-1,y), (x+w-1,y+h-1), (x,y+h-1),
                     // (x,y). Example: x = 10, w = 4 puts the right edge at 13.
-                    c.V1 = (uint)c.S1 + c.S2;
-                    c.V1 = (uint)c.V1 - 1;
+                    c.V1 = c.S1 + c.S2;
+                    c.V1 = c.V1 - 1;
                     m.WriteU16(c.V0 + 8, (ushort)c.V1);
                     m.WriteU16(c.V0 + 12, (ushort)c.V1);
-                    c.V1 = (uint)c.S0 + c.S3;
-                    c.V1 = (uint)c.V1 - 1;
+                    c.V1 = c.S0 + c.S3;
+                    c.V1 = c.V1 - 1;
                     m.WriteU16(c.V0 + 20, (ushort)c.S1);
                     m.WriteU16(c.V0 + 22, (ushort)c.S0);
                     m.WriteU16(c.V0 + 4, (ushort)c.S1);
@@ -536,13 +536,13 @@ public static partial class GranTurismo2 {
         c.V1 = (9);
         m.WriteU8(c.V0 + 3, (byte)c.V1);
         m.WriteWordLeft(c.V0 + 2, c.A2);
-        c.V1 = (uint)c.V0 << 8;
+        c.V1 = c.V0 << 8;
         m.WriteWordLeft(c.A0 + 2, c.V1);
         c.V1 = (738197504);
         c.A1 = (c.A1 ^ c.V1);
-        c.V1 = (uint)c.V0 + 40;
-        m.WriteU32((uint)c.V0 + 4, c.A1);
-        c.V0 = (uint)c.V0 + 4;
+        c.V1 = c.V0 + 40;
+        m.WriteU32(c.V0 + 4, c.A1);
+        c.V0 = c.V0 + 4;
         m.WriteU32(c.A3 - 27668, c.V1);
     }
 

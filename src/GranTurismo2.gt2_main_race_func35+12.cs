@@ -122,7 +122,7 @@ public static partial class GranTurismo2
                 c.V0 = m.ReadU32((uint)(c.V0 + 0x10));
                 m.WriteU32((uint)(c.SP + 0x18), c.V0);
                 c.V0 = m.ReadU32((uint)(c.S0 + 0));
-                c.V0 = m.ReadU16((uint)c.V0);
+                c.V0 = m.ReadU16(c.V0);
                 m.WriteU16((uint)(c.SP + 0x16), (ushort)c.V0);
                 // For a negative A3, the byte at +8 of the object's data is used instead.
                 if ((int)c.S2 >= 0)
@@ -180,7 +180,7 @@ public static partial class GranTurismo2
     {
         c.V0 = 0x80090000;
         c.V0 = m.ReadU32((uint)(c.V0 + 0x2E74));
-        m.WriteU32((uint)c.A0, c.A1);
+        m.WriteU32(c.A0, c.A1);
         m.WriteU32((uint)(c.A0 + 4), c.A2);
         m.WriteU32((uint)(c.A0 + 8), c.V0);
     }
@@ -372,7 +372,7 @@ public static partial class GranTurismo2
     public static void gt2_main_task0b210200(CpuContext c, IMemory m)
     {
         c.V1 = 0x54530000;
-        c.V0 = m.ReadU32((uint)c.A0);
+        c.V0 = m.ReadU32(c.A0);
         c.V1 = c.V1 | 0x4E49;
         c.A2 = 0;
         if (c.V0 != c.V1)
@@ -405,9 +405,9 @@ public static partial class GranTurismo2
                 c.V0 = m.ReadU32((uint)(c.A0 + 0x24));
                 c.V1 = c.A2 << 2;
                 c.V1 = c.V1 + c.V0;
-                c.V0 = m.ReadU32((uint)c.V1);
+                c.V0 = m.ReadU32(c.V1);
                 c.V0 = c.V0 + c.A3;
-                m.WriteU32((uint)c.V1, c.V0);
+                m.WriteU32(c.V1, c.V0);
                 c.V0 = m.ReadU32((uint)(c.A0 + 0x20));
                 c.A2 = c.A2 + 1;
                 c.V0 = (c.A2 < c.V0) ? 1u : 0u;
@@ -435,10 +435,10 @@ public static partial class GranTurismo2
                 {
                     c.V0 = m.ReadU32((uint)(c.A0 + 0x1C));
                     c.V0 = c.A3 + c.V0;
-                    c.V1 = m.ReadU16((uint)c.V0);
+                    c.V1 = m.ReadU16(c.V0);
                     c.A2 = c.A2 + 1;
                     c.V1 = c.V1 + c.A1;
-                    m.WriteU16((uint)c.V0, (ushort)c.V1);
+                    m.WriteU16(c.V0, (ushort)c.V1);
                     c.V0 = m.ReadU32((uint)(c.A0 + 0x18));
                     c.V0 = (c.A2 < c.V0) ? 1u : 0u;
                     if (c.V0 == 0) { break; }
@@ -471,7 +471,7 @@ public static partial class GranTurismo2
         var t0 = (long)((int)c.V0) * (long)((int)c.A2);
         c.LO = (uint)t0; c.HI = (uint)(t0 >> 32);
         c.T2 = c.LO;
-        c.V0 = (uint)(short)m.ReadU16((uint)c.V1);
+        c.V0 = (uint)(short)m.ReadU16(c.V1);
         // This divide is unsigned; a zero divisor leaves LO holding the product.
         if (c.V0 != 0) { c.LO = c.T2 / c.V0; c.HI = c.T2 % c.V0; }
         c.V1 = c.LO;
@@ -532,7 +532,7 @@ public static partial class GranTurismo2
         c.V0 = c.V0 + c.V1;
         c.V0 = c.V0 << 2;
         c.V0 = c.T2 + c.V0;
-        c.V1 = m.ReadU32((uint)c.T2);
+        c.V1 = m.ReadU32(c.T2);
         c.V0 = (uint)(sbyte)m.ReadU8((uint)(c.V0 + 0x11));
         c.A0 = c.A0 << 4;
         c.T1 = c.V1 + c.A0;
@@ -588,7 +588,7 @@ public static partial class GranTurismo2
         c.V0 = c.T0 >> 3;
         c.V0 = c.V0 & 0x1FFE;
         c.V0 = c.V0 + c.V1;
-        c.V1 = (uint)(short)m.ReadU16((uint)c.V0);
+        c.V1 = (uint)(short)m.ReadU16(c.V0);
         // v<<14 minus v is v*0x3FFF, so after the shift by 12 a v of 0x1000 becomes 0x3FFF.
         c.V0 = c.V1 << 14;
         c.V0 = c.V0 - c.V1;

@@ -223,9 +223,9 @@ public static void gt2_main_shared_racegtarcade_func71_gte (CpuContext c, IMemor
                         // those three slot bytes, and writes the old link into the packet's first
                         // three bytes. Byte 3 of both words is never touched, so the count byte
                         // written just before survives.
-                        c.V1 = m.ReadWordLeft((uint)c.V1, (c.A3 + 2));
+                        c.V1 = m.ReadWordLeft(c.V1, (c.A3 + 2));
                         m.WriteWordLeft(((c.A3 + 2) + 0), c.V0);
-                        m.WriteWordLeft(((c.T1 + 2) + 0), (uint)c.V1);
+                        m.WriteWordLeft(((c.T1 + 2) + 0), c.V1);
                         // Slots behave as stacks. The main packet spliced next into the same slot
                         // ends up ahead of this overlay in the list.
                         c.T1 = c.T1 + 32;
@@ -235,7 +235,7 @@ public static void gt2_main_shared_racegtarcade_func71_gte (CpuContext c, IMemor
                     c.V1 = m.ReadU32((c.T4 + 108));
                     // Same head insertion as for the overlay, spread around the field writes. The
                     // old slot link is read first and stored into the packet last.
-                    c.A0 = m.ReadWordLeft((uint)c.A0, (c.A3 + 2));
+                    c.A0 = m.ReadWordLeft(c.A0, (c.A3 + 2));
                     m.WriteU32(((c.T1 + 4) + 0), c.V0);
                     c.V0 = c.T1 << 8;
                     m.WriteWordLeft(((c.A3 + 2) + 0), c.V0);
@@ -249,7 +249,7 @@ public static void gt2_main_shared_racegtarcade_func71_gte (CpuContext c, IMemor
                     // memory beyond +108 must hold one more packet of the group. The saved cursor
                     // includes that packet.
                     c.V0 = (uint)(c.V1 < c.T1 ? 1 : 0);
-                    m.WriteWordLeft(((c.T1 + 2) + 0), (uint)c.A0);
+                    m.WriteWordLeft(((c.T1 + 2) + 0), c.A0);
                     if (c.V0 != 0) {
                         c.T1 = c.T1 + 20;
                         break;
@@ -428,7 +428,7 @@ public static void gt2_main_shared_racegtarcade_func71_gte (CpuContext c, IMemor
                             m.WriteU16(((c.T2 + 28) + 0), (ushort)c.V0);
                             c.V1 = m.ReadU32((c.T4 + 192));
                             m.WriteU32(((c.T2 + 8) + 0), Gte.StoreWord(13));
-                            m.WriteU32(((c.T2 + 16) + 0), (uint)c.V1);
+                            m.WriteU32(((c.T2 + 16) + 0), c.V1);
                             m.WriteU32(((c.T2 + 24) + 0), Gte.StoreWord(14));
                             m.WriteU32(((c.T2 + 32) + 0), Gte.StoreWord(12));
                             c.V0 = m.ReadU32((c.T4 + 936));
@@ -440,18 +440,18 @@ public static void gt2_main_shared_racegtarcade_func71_gte (CpuContext c, IMemor
                             c.T8 = 9;
                             m.WriteU8(((c.T2 + 3) + 0), (byte)c.T8);
                             c.V0 = c.T2 << 8;
-                            c.V1 = m.ReadWordLeft((uint)c.V1, (c.T0 + 2));
+                            c.V1 = m.ReadWordLeft(c.V1, (c.T0 + 2));
                             m.WriteWordLeft(((c.T0 + 2) + 0), c.V0);
-                            m.WriteWordLeft(((c.T2 + 2) + 0), (uint)c.V1);
+                            m.WriteWordLeft(((c.T2 + 2) + 0), c.V1);
                             c.T2 = c.T2 + 40;
                         }
                         c.V0 = m.ReadU32((c.T3 + 12));
                         c.A0 = m.ReadU32((c.T4 + 108));
                         m.WriteU32(((c.T2 + 4) + 0), c.V0);
                         c.V1 = m.ReadU32((c.T4 + 192));
-                        c.V0 = m.ReadWordLeft((uint)c.V0, (c.T0 + 2));
+                        c.V0 = m.ReadWordLeft(c.V0, (c.T0 + 2));
                         m.WriteU32(((c.T2 + 8) + 0), Gte.StoreWord(13));
-                        m.WriteU32(((c.T2 + 12) + 0), (uint)c.V1);
+                        m.WriteU32(((c.T2 + 12) + 0), c.V1);
                         m.WriteU32(((c.T2 + 16) + 0), Gte.StoreWord(14));
                         m.WriteU32(((c.T2 + 20) + 0), Gte.StoreWord(12));
                         // The first word is built whole here instead of being spliced. The old
@@ -598,9 +598,9 @@ public static void gt2_main_shared_racegtarcade_func71_gte (CpuContext c, IMemor
                         c.T8 = 7;
                         m.WriteU8(((c.T1 + 3) + 0), (byte)c.T8);
                         c.V0 = c.T1 << 8;
-                        c.V1 = m.ReadWordLeft((uint)c.V1, (c.A3 + 2));
+                        c.V1 = m.ReadWordLeft(c.V1, (c.A3 + 2));
                         m.WriteWordLeft(((c.A3 + 2) + 0), c.V0);
-                        m.WriteWordLeft(((c.T1 + 2) + 0), (uint)c.V1);
+                        m.WriteWordLeft(((c.T1 + 2) + 0), c.V1);
                         c.T1 = c.T1 + 32;
                     }
                     // Face words +12, +16 and +20 go in front of the screen words of the first,
@@ -609,10 +609,10 @@ public static void gt2_main_shared_racegtarcade_func71_gte (CpuContext c, IMemor
                     c.V1 = m.ReadU32((c.T2 + 16));
                     c.A0 = m.ReadU32((c.T2 + 20));
                     c.A1 = m.ReadU32((c.T4 + 108));
-                    c.A2 = m.ReadWordLeft((uint)c.A2, (c.A3 + 2));
+                    c.A2 = m.ReadWordLeft(c.A2, (c.A3 + 2));
                     m.WriteU32(((c.T1 + 4) + 0), c.V0);
-                    m.WriteU32(((c.T1 + 12) + 0), (uint)c.V1);
-                    m.WriteU32(((c.T1 + 20) + 0), (uint)c.A0);
+                    m.WriteU32(((c.T1 + 12) + 0), c.V1);
+                    m.WriteU32(((c.T1 + 20) + 0), c.A0);
                     c.V0 = c.T1 << 8;
                     m.WriteWordLeft(((c.A3 + 2) + 0), c.V0);
                     m.WriteU32(((c.T1 + 8) + 0), Gte.StoreWord(12));
@@ -621,7 +621,7 @@ public static void gt2_main_shared_racegtarcade_func71_gte (CpuContext c, IMemor
                     c.V0 = 6;
                     m.WriteU8(((c.T1 + 3) + 0), (byte)c.V0);
                     c.V0 = (uint)(c.A1 < c.T1 ? 1 : 0);
-                    m.WriteWordLeft(((c.T1 + 2) + 0), (uint)c.A2);
+                    m.WriteWordLeft(((c.T1 + 2) + 0), c.A2);
                     if (c.V0 != 0) {
                         c.T1 = c.T1 + 28;
                         break;
@@ -778,7 +778,7 @@ public static void gt2_main_shared_racegtarcade_func71_gte (CpuContext c, IMemor
                             m.WriteU16(((c.T2 + 28) + 0), (ushort)c.V0);
                             c.V1 = m.ReadU32((c.T4 + 192));
                             m.WriteU32(((c.T2 + 8) + 0), Gte.StoreWord(13));
-                            m.WriteU32(((c.T2 + 16) + 0), (uint)c.V1);
+                            m.WriteU32(((c.T2 + 16) + 0), c.V1);
                             m.WriteU32(((c.T2 + 24) + 0), Gte.StoreWord(14));
                             m.WriteU32(((c.T2 + 32) + 0), Gte.StoreWord(12));
                             c.V0 = m.ReadU32((c.T4 + 936));
@@ -790,9 +790,9 @@ public static void gt2_main_shared_racegtarcade_func71_gte (CpuContext c, IMemor
                             c.T8 = 9;
                             m.WriteU8(((c.T2 + 3) + 0), (byte)c.T8);
                             c.V0 = c.T2 << 8;
-                            c.V1 = m.ReadWordLeft((uint)c.V1, (c.T0 + 2));
+                            c.V1 = m.ReadWordLeft(c.V1, (c.T0 + 2));
                             m.WriteWordLeft(((c.T0 + 2) + 0), c.V0);
-                            m.WriteWordLeft(((c.T2 + 2) + 0), (uint)c.V1);
+                            m.WriteWordLeft(((c.T2 + 2) + 0), c.V1);
                             c.T2 = c.T2 + 40;
                         }
                         // Face words +20 and +24 are stored crosswise, at packet +28 and +20,
@@ -803,13 +803,13 @@ public static void gt2_main_shared_racegtarcade_func71_gte (CpuContext c, IMemor
                         c.A1 = m.ReadU32((c.T3 + 24));
                         c.A2 = m.ReadU32((c.T4 + 108));
                         m.WriteU32(((c.T2 + 4) + 0), c.V0);
-                        m.WriteU32(((c.T2 + 12) + 0), (uint)c.V1);
-                        m.WriteU32(((c.T2 + 28) + 0), (uint)c.A0);
-                        m.WriteU32(((c.T2 + 20) + 0), (uint)c.A1);
+                        m.WriteU32(((c.T2 + 12) + 0), c.V1);
+                        m.WriteU32(((c.T2 + 28) + 0), c.A0);
+                        m.WriteU32(((c.T2 + 20) + 0), c.A1);
                         c.V1 = m.ReadU32((c.T4 + 192));
-                        c.V0 = m.ReadWordLeft((uint)c.V0, (c.T0 + 2));
+                        c.V0 = m.ReadWordLeft(c.V0, (c.T0 + 2));
                         m.WriteU32(((c.T2 + 8) + 0), Gte.StoreWord(13));
-                        m.WriteU32(((c.T2 + 16) + 0), (uint)c.V1);
+                        m.WriteU32(((c.T2 + 16) + 0), c.V1);
                         m.WriteU32(((c.T2 + 24) + 0), Gte.StoreWord(14));
                         m.WriteU32(((c.T2 + 32) + 0), Gte.StoreWord(12));
                         // 134217728 is 8 << 24, the count byte for this 36-byte packet, joined
@@ -956,9 +956,9 @@ public static void gt2_main_shared_racegtarcade_func71_gte (CpuContext c, IMemor
                         c.T8 = 7;
                         m.WriteU8(((c.T1 + 3) + 0), (byte)c.T8);
                         c.V0 = c.T1 << 8;
-                        c.V1 = m.ReadWordLeft((uint)c.V1, (c.A3 + 2));
+                        c.V1 = m.ReadWordLeft(c.V1, (c.A3 + 2));
                         m.WriteWordLeft(((c.A3 + 2) + 0), c.V0);
-                        m.WriteWordLeft(((c.T1 + 2) + 0), (uint)c.V1);
+                        m.WriteWordLeft(((c.T1 + 2) + 0), c.V1);
                         c.T1 = c.T1 + 32;
                     }
                     c.T0 = m.ReadU32((c.S0 + 12));
@@ -1130,7 +1130,7 @@ public static void gt2_main_shared_racegtarcade_func71_gte (CpuContext c, IMemor
                             c.V1 = c.V1 + 16;
                             c.A2 = m.ReadU32((c.T4 + 104));
                             c.T7 = m.ReadU32((c.T4 + 160));
-                            c.T3 = m.ReadWordLeft((uint)c.T3, (c.T4 + 165));
+                            c.T3 = m.ReadWordLeft(c.T3, (c.T4 + 165));
                             c.T1 = m.ReadU32((c.T4 + 164));
                             // Edge pieces, with A3 running 2, 1, 0. Each piece is vertex A3, the
                             // midpoint of the edge from vertex A3−1 (wrapping to 2) to A3, and
@@ -1167,10 +1167,10 @@ public static void gt2_main_shared_racegtarcade_func71_gte (CpuContext c, IMemor
                                 // fixed top half. T3 keeps A1's top half (from +164..+165) and T1
                                 // keeps face word +20's top half (from +166..+167), across all
                                 // three passes.
-                                c.T3 = m.ReadWordRight((uint)c.T3, (c.A0 + 6));
-                                c.T1 = m.ReadWordRight((uint)c.T1, (c.V1 + 6));
+                                c.T3 = m.ReadWordRight(c.T3, (c.A0 + 6));
+                                c.T1 = m.ReadWordRight(c.T1, (c.V1 + 6));
                                 m.WriteU32(((c.A2 + 12) + 0), c.T3);
-                                c.V0 = m.ReadWordRight((uint)c.V0, (c.V0 + 6));
+                                c.V0 = m.ReadWordRight(c.V0, (c.V0 + 6));
                                 m.WriteU32(((c.A2 + 20) + 0), c.T1);
                                 // Each split piece's first word links to A2+32, the address right
                                 // after the piece. Subtracting 2030043136 changes only the top
@@ -1269,8 +1269,8 @@ public static void gt2_main_shared_racegtarcade_func71_gte (CpuContext c, IMemor
                                 // Same composition for the inner pieces. The first vertex gets
                                 // A1's top half from +164..+165, and the second gets the top half
                                 // held at +166..+167.
-                                c.A1 = m.ReadWordLeft((uint)c.A1, (c.T4 + 165));
-                                c.A1 = m.ReadWordRight((uint)c.A1, (c.T3 + 6));
+                                c.A1 = m.ReadWordLeft(c.A1, (c.T4 + 165));
+                                c.A1 = m.ReadWordRight(c.A1, (c.T3 + 6));
                                 c.V0 = Gte.Read(24);
                                 c.V1 = m.ReadU32((c.T4 + 164));
                                 if ((int)c.V0 >= 0) {
@@ -1306,9 +1306,9 @@ public static void gt2_main_shared_racegtarcade_func71_gte (CpuContext c, IMemor
                                 }
                                 // A small piece: completes its texture words and records it as the
                                 // newest kept piece at +908.
-                                c.V1 = m.ReadWordRight((uint)c.V1, (c.T1 + 6));
+                                c.V1 = m.ReadWordRight(c.V1, (c.T1 + 6));
                                 m.WriteU32(((c.A0 + 12) + 0), c.A1);
-                                c.V0 = m.ReadWordRight((uint)c.V0, (c.T0 + 6));
+                                c.V0 = m.ReadWordRight(c.V0, (c.T0 + 6));
                                 m.WriteU32(((c.A0 + 20) + 0), c.V1);
                                 m.WriteU32(((c.A0 + 28) + 0), c.V0);
                                 m.WriteU32(((c.T4 + 908) + 0), c.A0);
@@ -1360,9 +1360,9 @@ public static void gt2_main_shared_racegtarcade_func71_gte (CpuContext c, IMemor
                             else {
                                 c.A1 = c.V1 << 8;
                                 c.V1 = m.ReadU32((c.T4 + 908));
-                                c.V0 = m.ReadWordLeft((uint)c.V0, (c.A0 + 2));
+                                c.V0 = m.ReadWordLeft(c.V0, (c.A0 + 2));
                                 m.WriteWordLeft(((c.A0 + 2) + 0), c.A1);
-                                m.WriteWordLeft(((c.V1 + 2) + 0), (uint)c.V0);
+                                m.WriteWordLeft(((c.V1 + 2) + 0), c.V0);
                             }
                         }
                         L5: ;
@@ -1381,7 +1381,7 @@ public static void gt2_main_shared_racegtarcade_func71_gte (CpuContext c, IMemor
                     // Unsplit face: a 32-byte packet with T0, A1, A2 and face +24 ahead of the
                     // screen words.
                     c.A0 = m.ReadU32((c.T6 + 108));
-                    c.V1 = m.ReadWordLeft((uint)c.V1, (c.A3 + 2));
+                    c.V1 = m.ReadWordLeft(c.V1, (c.A3 + 2));
                     m.WriteU32(((c.T1 + 4) + 0), c.T0);
                     m.WriteU32(((c.T1 + 12) + 0), c.A1);
                     m.WriteU32(((c.T1 + 20) + 0), c.A2);
@@ -1394,7 +1394,7 @@ public static void gt2_main_shared_racegtarcade_func71_gte (CpuContext c, IMemor
                     c.V0 = 7;
                     m.WriteU8(((c.T1 + 3) + 0), (byte)c.V0);
                     c.V0 = (uint)(c.A0 < c.T1 ? 1 : 0);
-                    m.WriteWordLeft(((c.T1 + 2) + 0), (uint)c.V1);
+                    m.WriteWordLeft(((c.T1 + 2) + 0), c.V1);
                     if (c.V0 != 0) {
                         c.T1 = c.T1 + 32;
                         break;
@@ -1564,7 +1564,7 @@ public static void gt2_main_shared_racegtarcade_func71_gte (CpuContext c, IMemor
                             m.WriteU16(((c.T2 + 28) + 0), (ushort)c.V0);
                             c.V1 = m.ReadU32((c.T7 + 192));
                             m.WriteU32(((c.T2 + 8) + 0), Gte.StoreWord(13));
-                            m.WriteU32(((c.T2 + 16) + 0), (uint)c.V1);
+                            m.WriteU32(((c.T2 + 16) + 0), c.V1);
                             m.WriteU32(((c.T2 + 24) + 0), Gte.StoreWord(14));
                             m.WriteU32(((c.T2 + 32) + 0), Gte.StoreWord(12));
                             c.V0 = m.ReadU32((c.T7 + 936));
@@ -1576,9 +1576,9 @@ public static void gt2_main_shared_racegtarcade_func71_gte (CpuContext c, IMemor
                             c.T8 = 9;
                             m.WriteU8(((c.T2 + 3) + 0), (byte)c.T8);
                             c.V0 = c.T2 << 8;
-                            c.V1 = m.ReadWordLeft((uint)c.V1, (c.T0 + 2));
+                            c.V1 = m.ReadWordLeft(c.V1, (c.T0 + 2));
                             m.WriteWordLeft(((c.T0 + 2) + 0), c.V0);
-                            m.WriteWordLeft(((c.T2 + 2) + 0), (uint)c.V1);
+                            m.WriteWordLeft(((c.T2 + 2) + 0), c.V1);
                             c.T2 = c.T2 + 40;
                         }
                         c.T1 = m.ReadU32((c.S1 + 12));
@@ -1776,7 +1776,7 @@ public static void gt2_main_shared_racegtarcade_func71_gte (CpuContext c, IMemor
                             c.V1 = c.V1 + 16;
                             c.A2 = m.ReadU32((c.T6 + 104));
                             c.T2 = m.ReadU32((c.T6 + 160));
-                            c.T1 = m.ReadWordLeft((uint)c.T1, (c.T6 + 165));
+                            c.T1 = m.ReadWordLeft(c.T1, (c.T6 + 165));
                             c.A3 = m.ReadU32((c.T6 + 164));
                             // Edge pieces, four passes with A0 from 3 down to 0. T0 = A0−1 masked
                             // to 0..3, so the last pass wraps to vertex 3. Adding 4160749568
@@ -1806,10 +1806,10 @@ public static void gt2_main_shared_racegtarcade_func71_gte (CpuContext c, IMemor
                                 m.WriteU32(((c.A2 + 8) + 0), Gte.StoreWord(12));
                                 m.WriteU32(((c.A2 + 16) + 0), Gte.StoreWord(13));
                                 Gte.Execute(1262485510);
-                                c.T1 = m.ReadWordRight((uint)c.T1, (c.A0 + 6));
-                                c.A3 = m.ReadWordRight((uint)c.A3, (c.V1 + 6));
+                                c.T1 = m.ReadWordRight(c.T1, (c.A0 + 6));
+                                c.A3 = m.ReadWordRight(c.A3, (c.V1 + 6));
                                 m.WriteU32(((c.A2 + 12) + 0), c.T1);
-                                c.V0 = m.ReadWordRight((uint)c.V0, (c.V0 + 6));
+                                c.V0 = m.ReadWordRight(c.V0, (c.V0 + 6));
                                 m.WriteU32(((c.A2 + 20) + 0), c.A3);
                                 c.A1 = c.A1 - c.T3;
                                 m.WriteU32(((c.A2 + 28) + 0), c.V0);
@@ -1890,15 +1890,15 @@ public static void gt2_main_shared_racegtarcade_func71_gte (CpuContext c, IMemor
                             c.T4 = (uint)m.ReadU16((c.T6 + 916));
                             c.A1 = Gte.Read(24);
                             Gte.LoadWord(12, m.ReadU32((c.T0 + 8)));
-                            c.V0 = m.ReadWordLeft((uint)c.V0, (c.T6 + 165));
+                            c.V0 = m.ReadWordLeft(c.V0, (c.T6 + 165));
                             c.V1 = m.ReadU32((c.T6 + 164));
                             Gte.Execute(1262485510);
-                            c.V0 = m.ReadWordRight((uint)c.V0, (c.T2 + 6));
-                            c.V1 = m.ReadWordRight((uint)c.V1, (c.T1 + 6));
+                            c.V0 = m.ReadWordRight(c.V0, (c.T2 + 6));
+                            c.V1 = m.ReadWordRight(c.V1, (c.T1 + 6));
                             m.WriteU32(((c.A2 + 12) + 0), c.V0);
-                            c.A0 = m.ReadWordRight((uint)c.A0, (c.T3 + 6));
+                            c.A0 = m.ReadWordRight(c.A0, (c.T3 + 6));
                             m.WriteU32(((c.A2 + 20) + 0), c.V1);
-                            c.V0 = m.ReadWordRight((uint)c.V0, (c.T0 + 6));
+                            c.V0 = m.ReadWordRight(c.V0, (c.T0 + 6));
                             m.WriteU32(((c.A2 + 36) + 0), c.A0);
                             m.WriteU32(((c.A2 + 28) + 0), c.V0);
                             c.V0 = Gte.Read(24);
@@ -1982,9 +1982,9 @@ public static void gt2_main_shared_racegtarcade_func71_gte (CpuContext c, IMemor
                                 else {
                                     c.A1 = c.V1 << 8;
                                     c.V1 = m.ReadU32((c.T6 + 908));
-                                    c.V0 = m.ReadWordLeft((uint)c.V0, (c.A0 + 2));
+                                    c.V0 = m.ReadWordLeft(c.V0, (c.A0 + 2));
                                     m.WriteWordLeft(((c.A0 + 2) + 0), c.A1);
-                                    m.WriteWordLeft(((c.V1 + 2) + 0), (uint)c.V0);
+                                    m.WriteWordLeft(((c.V1 + 2) + 0), c.V0);
                                 }
                             }
                             L14: ;
@@ -2003,12 +2003,12 @@ public static void gt2_main_shared_racegtarcade_func71_gte (CpuContext c, IMemor
                         m.WriteU32(((c.T2 + 36) + 0), c.A2);
                         // Puts A2's top half into +28..+29, the halfword after the third extra
                         // word. The upper half of +28 is not set by this sequence.
-                        m.WriteWordLeft(((c.T2 + 29) + 0), (uint)c.A2);
+                        m.WriteWordLeft(((c.T2 + 29) + 0), c.A2);
                         m.WriteU32(((c.T2 + 4) + 0), c.T1);
                         c.V1 = m.ReadU32((c.T7 + 192));
-                        c.V0 = m.ReadWordLeft((uint)c.V0, (c.T0 + 2));
+                        c.V0 = m.ReadWordLeft(c.V0, (c.T0 + 2));
                         m.WriteU32(((c.T2 + 8) + 0), Gte.StoreWord(13));
-                        m.WriteU32(((c.T2 + 16) + 0), (uint)c.V1);
+                        m.WriteU32(((c.T2 + 16) + 0), c.V1);
                         m.WriteU32(((c.T2 + 24) + 0), Gte.StoreWord(14));
                         m.WriteU32(((c.T2 + 32) + 0), Gte.StoreWord(12));
                         // 150994944 is 9 << 24, the count byte for the 40-byte packet.
@@ -2156,9 +2156,9 @@ public static void gt2_main_shared_racegtarcade_func71_gte (CpuContext c, IMemor
                         c.T8 = 7;
                         m.WriteU8(((c.T1 + 3) + 0), (byte)c.T8);
                         c.V0 = c.T1 << 8;
-                        c.V1 = m.ReadWordLeft((uint)c.V1, (c.A3 + 2));
+                        c.V1 = m.ReadWordLeft(c.V1, (c.A3 + 2));
                         m.WriteWordLeft(((c.A3 + 2) + 0), c.V0);
-                        m.WriteWordLeft(((c.T1 + 2) + 0), (uint)c.V1);
+                        m.WriteWordLeft(((c.T1 + 2) + 0), c.V1);
                         c.T1 = c.T1 + 32;
                     }
                     c.A2 = m.ReadU32((c.S0 + 12));
@@ -2333,7 +2333,7 @@ public static void gt2_main_shared_racegtarcade_func71_gte (CpuContext c, IMemor
                             c.A1 = m.ReadU32((c.T5 + 104));
                             // The byte at +163 is written over byte 7 of each kept piece.
                             c.S1 = (uint)m.ReadU8((c.T5 + 163));
-                            c.T4 = m.ReadWordLeft((uint)c.T4, (c.T5 + 165));
+                            c.T4 = m.ReadWordLeft(c.T4, (c.T5 + 165));
                             c.T3 = m.ReadU32((c.T5 + 164));
                             c.T7 = 1996488704;
                             c.A2 = 2;
@@ -2361,10 +2361,10 @@ public static void gt2_main_shared_racegtarcade_func71_gte (CpuContext c, IMemor
                                 m.WriteU32(((c.A1 + 8) + 0), Gte.StoreWord(12));
                                 m.WriteU32(((c.A1 + 20) + 0), Gte.StoreWord(13));
                                 Gte.Execute(1262485510);
-                                c.T4 = m.ReadWordRight((uint)c.T4, (c.A0 + 6));
-                                c.T3 = m.ReadWordRight((uint)c.T3, (c.T0 + 6));
+                                c.T4 = m.ReadWordRight(c.T4, (c.A0 + 6));
+                                c.T3 = m.ReadWordRight(c.T3, (c.T0 + 6));
                                 m.WriteU32(((c.A1 + 12) + 0), c.T4);
-                                c.V0 = m.ReadWordRight((uint)c.V0, (c.A3 + 6));
+                                c.V0 = m.ReadWordRight(c.V0, (c.A3 + 6));
                                 m.WriteU32(((c.A1 + 24) + 0), c.T3);
                                 // Links to V1 (A1+40). Subtracting 1996488704 changes only the top
                                 // byte.
@@ -2451,10 +2451,10 @@ public static void gt2_main_shared_racegtarcade_func71_gte (CpuContext c, IMemor
                                 c.A3 = c.A0 + 40;
                                 c.V1 = 1996488704;
                                 c.T4 = (uint)m.ReadU16((c.T5 + 916));
-                                c.V0 = m.ReadWordLeft((uint)c.V0, (c.T5 + 165));
-                                c.V0 = m.ReadWordRight((uint)c.V0, (c.T3 + 6));
+                                c.V0 = m.ReadWordLeft(c.V0, (c.T5 + 165));
+                                c.V0 = m.ReadWordRight(c.V0, (c.T3 + 6));
                                 c.A1 = m.ReadU32((c.T5 + 164));
-                                c.A1 = m.ReadWordRight((uint)c.A1, (c.T1 + 6));
+                                c.A1 = m.ReadWordRight(c.A1, (c.T1 + 6));
                                 m.WriteU32(((c.A0 + 12) + 0), c.V0);
                                 c.V0 = Gte.Read(24);
                                 m.WriteU32(((c.A0 + 32) + 0), Gte.StoreWord(14));
@@ -2493,7 +2493,7 @@ public static void gt2_main_shared_racegtarcade_func71_gte (CpuContext c, IMemor
                                     Irq.Poll(c, m);
                                     goto L17;
                                 }
-                                c.V0 = m.ReadWordRight((uint)c.V0, (c.T0 + 6));
+                                c.V0 = m.ReadWordRight(c.V0, (c.T0 + 6));
                                 m.WriteU32(((c.A0 + 24) + 0), c.A1);
                                 c.V1 = m.ReadU32((c.T3 + 12));
                                 m.WriteU32(((c.A0 + 36) + 0), c.V0);
@@ -2547,9 +2547,9 @@ public static void gt2_main_shared_racegtarcade_func71_gte (CpuContext c, IMemor
                             else {
                                 c.A1 = c.V1 << 8;
                                 c.V1 = m.ReadU32((c.T5 + 908));
-                                c.V0 = m.ReadWordLeft((uint)c.V0, (c.A0 + 2));
+                                c.V0 = m.ReadWordLeft(c.V0, (c.A0 + 2));
                                 m.WriteWordLeft(((c.A0 + 2) + 0), c.A1);
-                                m.WriteWordLeft(((c.V1 + 2) + 0), (uint)c.V0);
+                                m.WriteWordLeft(((c.V1 + 2) + 0), c.V0);
                             }
                         }
                         L22: ;
@@ -2563,7 +2563,7 @@ public static void gt2_main_shared_racegtarcade_func71_gte (CpuContext c, IMemor
                         goto L24;
                     }
                     c.A0 = m.ReadU32((c.T6 + 108));
-                    c.V1 = m.ReadWordLeft((uint)c.V1, (c.A3 + 2));
+                    c.V1 = m.ReadWordLeft(c.V1, (c.A3 + 2));
                     m.WriteU32(((c.T1 + 4) + 0), c.A2);
                     m.WriteU32(((c.T1 + 16) + 0), c.T2);
                     m.WriteU32(((c.T1 + 28) + 0), c.T3);
@@ -2578,7 +2578,7 @@ public static void gt2_main_shared_racegtarcade_func71_gte (CpuContext c, IMemor
                     c.V0 = 9;
                     m.WriteU8(((c.T1 + 3) + 0), (byte)c.V0);
                     c.V0 = (uint)(c.A0 < c.T1 ? 1 : 0);
-                    m.WriteWordLeft(((c.T1 + 2) + 0), (uint)c.V1);
+                    m.WriteWordLeft(((c.T1 + 2) + 0), c.V1);
                     if (c.V0 != 0) {
                         c.T1 = c.T1 + 40;
                         break;
@@ -2744,7 +2744,7 @@ public static void gt2_main_shared_racegtarcade_func71_gte (CpuContext c, IMemor
                             m.WriteU16(((c.T2 + 28) + 0), (ushort)c.V0);
                             c.V1 = m.ReadU32((c.S4 + 192));
                             m.WriteU32(((c.T2 + 8) + 0), Gte.StoreWord(13));
-                            m.WriteU32(((c.T2 + 16) + 0), (uint)c.V1);
+                            m.WriteU32(((c.T2 + 16) + 0), c.V1);
                             m.WriteU32(((c.T2 + 24) + 0), Gte.StoreWord(14));
                             m.WriteU32(((c.T2 + 32) + 0), Gte.StoreWord(12));
                             c.V0 = m.ReadU32((c.S4 + 936));
@@ -2756,9 +2756,9 @@ public static void gt2_main_shared_racegtarcade_func71_gte (CpuContext c, IMemor
                             c.T8 = 9;
                             m.WriteU8(((c.T2 + 3) + 0), (byte)c.T8);
                             c.V0 = c.T2 << 8;
-                            c.V1 = m.ReadWordLeft((uint)c.V1, (c.T0 + 2));
+                            c.V1 = m.ReadWordLeft(c.V1, (c.T0 + 2));
                             m.WriteWordLeft(((c.T0 + 2) + 0), c.V0);
-                            m.WriteWordLeft(((c.T2 + 2) + 0), (uint)c.V1);
+                            m.WriteWordLeft(((c.T2 + 2) + 0), c.V1);
                             c.T2 = c.T2 + 40;
                         }
                         c.T1 = m.ReadU32((c.S5 + 12));
@@ -3000,7 +3000,7 @@ public static void gt2_main_shared_racegtarcade_func71_gte (CpuContext c, IMemor
                             c.S0 = c.S0 + 16;
                             c.A1 = m.ReadU32((c.S3 + 104));
                             c.T3 = (uint)m.ReadU8((c.S3 + 163));
-                            c.T1 = m.ReadWordLeft((uint)c.T1, (c.S3 + 165));
+                            c.T1 = m.ReadWordLeft(c.T1, (c.S3 + 165));
                             c.T0 = m.ReadU32((c.S3 + 164));
                             c.T4 = 1996488704;
                             // Edge pieces in this group use the byte at +163 minus 8 as their byte
@@ -3027,10 +3027,10 @@ public static void gt2_main_shared_racegtarcade_func71_gte (CpuContext c, IMemor
                                 m.WriteU32(((c.A1 + 8) + 0), Gte.StoreWord(12));
                                 m.WriteU32(((c.A1 + 20) + 0), Gte.StoreWord(13));
                                 Gte.Execute(1262485510);
-                                c.T1 = m.ReadWordRight((uint)c.T1, (c.A0 + 6));
-                                c.T0 = m.ReadWordRight((uint)c.T0, (c.A3 + 6));
+                                c.T1 = m.ReadWordRight(c.T1, (c.A0 + 6));
+                                c.T0 = m.ReadWordRight(c.T0, (c.A3 + 6));
                                 m.WriteU32(((c.A1 + 12) + 0), c.T1);
-                                c.V0 = m.ReadWordRight((uint)c.V0, (c.A2 + 6));
+                                c.V0 = m.ReadWordRight(c.V0, (c.A2 + 6));
                                 m.WriteU32(((c.A1 + 24) + 0), c.T0);
                                 c.V1 = c.V1 - c.T4;
                                 m.WriteU32(((c.A1 + 36) + 0), c.V0);
@@ -3109,15 +3109,15 @@ public static void gt2_main_shared_racegtarcade_func71_gte (CpuContext c, IMemor
                             m.WriteU32(((c.A2 + 40) + 0), c.A0);
                             c.A1 = Gte.Read(24);
                             Gte.LoadWord(12, m.ReadU32((c.T0 + 8)));
-                            c.V0 = m.ReadWordLeft((uint)c.V0, (c.S3 + 165));
+                            c.V0 = m.ReadWordLeft(c.V0, (c.S3 + 165));
                             c.V1 = m.ReadU32((c.S3 + 164));
                             Gte.Execute(1262485510);
-                            c.V0 = m.ReadWordRight((uint)c.V0, (c.T2 + 6));
-                            c.V1 = m.ReadWordRight((uint)c.V1, (c.T1 + 6));
+                            c.V0 = m.ReadWordRight(c.V0, (c.T2 + 6));
+                            c.V1 = m.ReadWordRight(c.V1, (c.T1 + 6));
                             m.WriteU32(((c.A2 + 12) + 0), c.V0);
-                            c.A0 = m.ReadWordRight((uint)c.A0, (c.T3 + 6));
+                            c.A0 = m.ReadWordRight(c.A0, (c.T3 + 6));
                             m.WriteU32(((c.A2 + 24) + 0), c.V1);
-                            c.V0 = m.ReadWordRight((uint)c.V0, (c.T0 + 6));
+                            c.V0 = m.ReadWordRight(c.V0, (c.T0 + 6));
                             m.WriteU32(((c.A2 + 48) + 0), c.A0);
                             m.WriteU32(((c.A2 + 36) + 0), c.V0);
                             c.V0 = Gte.Read(24);
@@ -3210,9 +3210,9 @@ public static void gt2_main_shared_racegtarcade_func71_gte (CpuContext c, IMemor
                                 else {
                                     c.A1 = c.V1 << 8;
                                     c.V1 = m.ReadU32((c.S3 + 908));
-                                    c.V0 = m.ReadWordLeft((uint)c.V0, (c.A0 + 2));
+                                    c.V0 = m.ReadWordLeft(c.V0, (c.A0 + 2));
                                     m.WriteWordLeft(((c.A0 + 2) + 0), c.A1);
-                                    m.WriteWordLeft(((c.V1 + 2) + 0), (uint)c.V0);
+                                    m.WriteWordLeft(((c.V1 + 2) + 0), c.V0);
                                 }
                             }
                             L31: ;
@@ -3229,15 +3229,15 @@ public static void gt2_main_shared_racegtarcade_func71_gte (CpuContext c, IMemor
                         m.WriteU32(((c.T2 + 12) + 0), c.A1);
                         m.WriteU32(((c.T2 + 24) + 0), c.A3);
                         m.WriteU32(((c.T2 + 48) + 0), c.A2);
-                        m.WriteWordLeft(((c.T2 + 37) + 0), (uint)c.A2);
+                        m.WriteWordLeft(((c.T2 + 37) + 0), c.A2);
                         m.WriteU32(((c.T2 + 4) + 0), c.T1);
                         m.WriteU32(((c.T2 + 16) + 0), c.T3);
                         m.WriteU32(((c.T2 + 40) + 0), c.T4);
                         m.WriteU32(((c.T2 + 28) + 0), c.T5);
                         c.V1 = m.ReadU32((c.S4 + 192));
-                        c.V0 = m.ReadWordLeft((uint)c.V0, (c.T0 + 2));
+                        c.V0 = m.ReadWordLeft(c.V0, (c.T0 + 2));
                         m.WriteU32(((c.T2 + 8) + 0), Gte.StoreWord(13));
-                        m.WriteU32(((c.T2 + 20) + 0), (uint)c.V1);
+                        m.WriteU32(((c.T2 + 20) + 0), c.V1);
                         m.WriteU32(((c.T2 + 32) + 0), Gte.StoreWord(14));
                         m.WriteU32(((c.T2 + 44) + 0), Gte.StoreWord(12));
                         // 201326592 is 12 << 24, the count byte for this 52-byte packet, joined

@@ -85,7 +85,7 @@ public static partial class GranTurismo2 {
         m.WriteU32(c.SP+20,c.RA);
         c.V0 = m.ReadU8(c.S0 + 35);
         c.A0 = c.V0;
-        c.V0 = (uint)c.V0 >> 2;
+        c.V0 = c.V0 >> 2;
         c.V0 = c.V0 & 1;
         m.WriteU8(c.S0+34,(byte)c.V0);
         c.RA = 2148011488;

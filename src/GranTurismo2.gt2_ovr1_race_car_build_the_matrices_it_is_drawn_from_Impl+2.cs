@@ -486,7 +486,7 @@ namespace Recompiled
             c.A3 = (uint)(m.ReadU16(c.SP + 40u));
             // Unsigned 0 < x is 1 for any nonzero byte, negative ones included. It is passed as
             // the fifth argument at SP+16.
-            c.V0 = (uint)(((uint)(0u) < (uint)(c.V0)) ? 1 : 0);
+            c.V0 = (uint)(((uint)(0u) < c.V0) ? 1 : 0);
             m.WriteU32(c.SP + 16u, c.V0);
             c.RA = 2147563980u;
             Call(c, m, 0x8005E3C4u);
@@ -522,7 +522,7 @@ namespace Recompiled
             c.T1 = m.ReadU32(c.SP + 96u);
             // Unsigned compare, so A2 must be below the stored word. An all-ones stored word skips
             // the compare and always qualifies, even when A2 is all ones as well.
-            c.V1 = (uint)(((uint)(c.T1) < (uint)(c.A0)) ? 1 : 0);
+            c.V1 = (uint)((c.T1 < c.A0) ? 1 : 0);
             goto L_80013BF8;
             L_80013BF4:
             c.V1 = 1u;
@@ -625,7 +625,7 @@ namespace Recompiled
             c.V1 = (uint)((int)(c.V0) - (int)(1u));
             // The unsigned test keeps only values 1..6, because 0 and negatives wrap to huge
             // numbers after the -1. A later record with the same value overwrites an earlier slot.
-            c.V0 = (uint)(((uint)(c.V1) < 6u) ? 1 : 0);
+            c.V0 = (uint)((c.V1 < 6u) ? 1 : 0);
             if (c.V0 != 0u) goto L_80013DB0;
             c.V0 = c.V1 << 1;
             goto L_80013DBC;

@@ -161,7 +161,7 @@ public static partial class GranTurismo2
             c.V0 += 0x6F98;
             c.V1 <<= 2;
             c.V1 += c.V0;
-            c.V0 = (uint)(m.ReadU32((uint)(c.V1)));
+            c.V0 = (uint)(m.ReadU32(c.V1));
             uint ra = c.V0;
             if (ra <= 0x800143D4u)
             {
@@ -399,7 +399,7 @@ public static partial class GranTurismo2
             c.V0 += 0x6F98;
             c.V1 <<= 2;
             c.V1 += c.V0;
-            c.V0 = (uint)(m.ReadU32((uint)(c.V1)));
+            c.V0 = (uint)(m.ReadU32(c.V1));
             uint ra = c.V0;
             if (ra <= 0x800143D4u)
             {

@@ -238,14 +238,14 @@ public static partial class GranTurismo2
         m.WriteU32((uint)(c.SP + 32), c.RA);
         m.WriteU32((uint)(c.SP + 28), c.S3);
         m.WriteU32((uint)(c.SP + 20), c.S1);
-        c.A0 = m.ReadU32((uint)(c.S0));
+        c.A0 = m.ReadU32(c.S0);
         c.S3 = c.V1;
         c.RA = (uint)(2147580840);
         Call(c, m, 2147580676);
         c.A0 = c.S2;
         c.S1 = c.V0;
         // This repeats the price lookup with a null output address, so only its sign is used.
-        c.A1 = m.ReadU32((uint)(c.S0));
+        c.A1 = m.ReadU32(c.S0);
         c.A2 = (uint)0;
         c.RA = (uint)(2147580860);
         Call(c, m, 2147968368);
@@ -401,7 +401,7 @@ public static partial class GranTurismo2
         m.WriteU32((uint)(c.SP + 36), c.RA);
         // The price is taken before the check. If it came back -1, the check repeats the same
         // lookup and returns -8, so the -1 is never deducted.
-        c.A0 = m.ReadU32((uint)(c.S3));
+        c.A0 = m.ReadU32(c.S3);
         c.S4 = c.A1;
         c.RA = (uint)(2147581192);
         Call(c, m, 2147580676);
@@ -488,7 +488,7 @@ public static partial class GranTurismo2
         {
             c.V0 = 4294967292;
             c.A0 = c.S1;
-            c.A1 = m.ReadU32((uint)(c.S2));
+            c.A1 = m.ReadU32(c.S2);
             c.A2 = (uint)0;
             c.RA = (uint)(2147581436);
             Call(c, m, 2147968368);

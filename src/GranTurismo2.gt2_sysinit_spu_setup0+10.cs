@@ -19,7 +19,7 @@ namespace Recompiled
             // Read-modify-write that clears only bits 4 and 5 (values 16 and 32) and keeps the
             // other bits of the register.
             c.V0 = (uint)(c.V0 & 65487u);
-            m.WriteU16(c.V1 + 426u, (ushort)(uint)c.V0);
+            m.WriteU16(c.V1 + 426u, (ushort)c.V0);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void gt2_main_install_the_pad_reader_on_the_vblank_list(CpuContext c, IMemory m)
@@ -137,11 +137,11 @@ L_80080090:
 mine_branchlikely_164:
             c.V1 = (uint)m.ReadU8(c.S1);
             c.V0 = (uint)((0u < c.V0) ? 1 : 0);
-            m.WriteU8(c.S1 + 1u, (byte)(uint)c.S0);
+            m.WriteU8(c.S1 + 1u, (byte)c.S0);
             // The flag is only ORed in here and never cleared, so it stays set until other code
             // resets it.
             c.V1 = (uint)(c.V1 | c.V0);
-            m.WriteU8(c.S1, (byte)(uint)c.V1);
+            m.WriteU8(c.S1, (byte)c.V1);
             c.RA = m.ReadU32(c.SP + 32u);
             c.S3 = m.ReadU32(c.SP + 28u);
             c.S2 = m.ReadU32(c.SP + 24u);
@@ -200,9 +200,9 @@ branch_complete:
             c.A1 = c.S2;
             c.A2 = c.S0;
             m.WriteU32(c.S0 + 4u, c.S1);
-            m.WriteU16(c.S0, (ushort)(uint)c.S2);
+            m.WriteU16(c.S0, (ushort)c.S2);
             m.WriteU8(c.S0 + 2u, 0);
-            m.WriteU8(c.S0 + 3u, (byte)(uint)c.V0);
+            m.WriteU8(c.S0 + 3u, (byte)c.V0);
             c.RA = 2148006684u;
             // The arguments are base, index and record. The previous occupant is kept at +8 so
             // funcE can put it back with the same index.
@@ -384,8 +384,8 @@ L_80080270:
 L_80080400:
             c.V0 = (uint)(sbyte)m.ReadU8(c.A3 + 2u);
             c.V1 = (uint)(sbyte)m.ReadU8(c.A3 + 3u);
-            m.WriteU16(c.SP + 16u, (ushort)(uint)c.V0);
-            m.WriteU16(c.SP + 18u, (ushort)(uint)c.V1);
+            m.WriteU16(c.SP + 16u, (ushort)c.V0);
+            m.WriteU16(c.SP + 18u, (ushort)c.V1);
             goto L_800804a8;
 L_80080418:
             c.V1 = (uint)(sbyte)m.ReadU8(c.A3 + 3u);
@@ -396,18 +396,18 @@ L_80080418:
             c.V1 = (uint)(c.V1 | c.A0);
             c.V0 = c.V0 << 8;
             c.V0 = (uint)(c.V0 | c.A1);
-            m.WriteU16(c.SP + 16u, (ushort)(uint)c.V1);
-            m.WriteU16(c.SP + 18u, (ushort)(uint)c.V0);
+            m.WriteU16(c.SP + 16u, (ushort)c.V1);
+            m.WriteU16(c.SP + 18u, (ushort)c.V0);
             goto L_800804a8;
 L_80080458:
             c.V0 = (uint)m.ReadU8(c.A1 + 2u);
             c.V1 = (uint)m.ReadU8(c.A1 + 3u);
             c.A0 = (uint)m.ReadU8(c.A1 + 4u);
             c.A1 = (uint)m.ReadU8(c.A1 + 5u);
-            m.WriteU16(c.SP + 16u, (ushort)(uint)c.V0);
-            m.WriteU16(c.SP + 18u, (ushort)(uint)c.V1);
-            m.WriteU16(c.SP + 20u, (ushort)(uint)c.A0);
-            m.WriteU16(c.SP + 22u, (ushort)(uint)c.A1);
+            m.WriteU16(c.SP + 16u, (ushort)c.V0);
+            m.WriteU16(c.SP + 18u, (ushort)c.V1);
+            m.WriteU16(c.SP + 20u, (ushort)c.A0);
+            m.WriteU16(c.SP + 22u, (ushort)c.A1);
             goto L_800804a8;
 L_80080488:
             c.V0 = (uint)m.ReadU8(c.A1 + 3u);
@@ -415,8 +415,8 @@ L_80080488:
             c.A0 = (uint)m.ReadU8(c.A1 + 4u);
             c.V0 = c.V0 << 8;
             c.V1 = (uint)(c.V1 | c.V0);
-            m.WriteU16(c.SP + 16u, (ushort)(uint)c.V1);
-            m.WriteU16(c.SP + 18u, (ushort)(uint)c.A0);
+            m.WriteU16(c.SP + 16u, (ushort)c.V1);
+            m.WriteU16(c.SP + 18u, (ushort)c.A0);
             goto L_800804a8;
 // Unknown type: both type and buttons become 0, so the handler lookup sees no type.
 L_800804a4:
@@ -429,8 +429,8 @@ L_800804a8:
             // +3 becomes 1 whenever the type is nonzero. +2 takes the new type, and S0 becomes 1
             // only if it equals the old type.
             c.V0 = (uint)((c.S1 < c.A2) ? 1 : 0);
-            m.WriteU8(c.S2 + 3u, (byte)(uint)c.V0);
-            m.WriteU8(c.S2 + 2u, (byte)(uint)c.A2);
+            m.WriteU8(c.S2 + 3u, (byte)c.V0);
+            m.WriteU8(c.S2 + 2u, (byte)c.A2);
             c.V0 = c.S0 ^ c.A2;
             c.S0 = (uint)((c.V0 < 1u) ? 1 : 0);
             c.RA = 2148007324u;
@@ -469,7 +469,7 @@ L_80080588:
             c.V0 = (uint)m.ReadU16(c.S2 + 96u);
             c.V1 = 4294967295u;
             c.V0 = (uint)(c.V0 - 1u);
-            m.WriteU16(c.S2 + 96u, (ushort)(uint)c.V0);
+            m.WriteU16(c.S2 + 96u, (ushort)c.V0);
             c.V0 = c.V0 << 16;
             c.V0 = (uint)((int)(c.V0)  >> 16);
             if (c.V0 != c.V1) goto L_800805b0;
@@ -498,14 +498,14 @@ L_80080380:
             // the decoder's 56-byte frame.
             c.V0 = (uint)(sbyte)m.ReadU8(c.A3 + 2u);
             c.V1 = (uint)(sbyte)m.ReadU8(c.A3 + 3u);
-            m.WriteU16(c.SP + 16u, (ushort)(uint)c.V0);
-            m.WriteU16(c.SP + 18u, (ushort)(uint)c.V1);
+            m.WriteU16(c.SP + 16u, (ushort)c.V0);
+            m.WriteU16(c.SP + 18u, (ushort)c.V1);
             c.A0 = c.S2;
             c.S1 = 0u;
             c.S0 = (uint)m.ReadU8(c.S2 + 2u);
             c.V0 = (uint)((c.S1 < c.A2) ? 1 : 0);
-            m.WriteU8(c.S2 + 3u, (byte)(uint)c.V0);
-            m.WriteU8(c.S2 + 2u, (byte)(uint)c.A2);
+            m.WriteU8(c.S2 + 3u, (byte)c.V0);
+            m.WriteU8(c.S2 + 2u, (byte)c.A2);
             c.V0 = c.S0 ^ c.A2;
             c.S0 = (uint)((c.V0 < 1u) ? 1 : 0);
             c.RA = 2148007324u;
@@ -544,7 +544,7 @@ L_80080588:
             c.V0 = (uint)m.ReadU16(c.S2 + 96u);
             c.V1 = 4294967295u;
             c.V0 = (uint)(c.V0 - 1u);
-            m.WriteU16(c.S2 + 96u, (ushort)(uint)c.V0);
+            m.WriteU16(c.S2 + 96u, (ushort)c.V0);
             c.V0 = c.V0 << 16;
             c.V0 = (uint)((int)(c.V0)  >> 16);
             if (c.V0 != c.V1) goto L_800805b0;
@@ -577,14 +577,14 @@ L_800805c0:
             c.V1 = (uint)(c.V1 | c.A0);
             c.V0 = c.V0 << 8;
             c.V0 = (uint)(c.V0 | c.A1);
-            m.WriteU16(c.SP + 16u, (ushort)(uint)c.V1);
-            m.WriteU16(c.SP + 18u, (ushort)(uint)c.V0);
+            m.WriteU16(c.SP + 16u, (ushort)c.V1);
+            m.WriteU16(c.SP + 18u, (ushort)c.V0);
             c.A0 = c.S2;
             c.S1 = 0u;
             c.S0 = (uint)m.ReadU8(c.S2 + 2u);
             c.V0 = (uint)((c.S1 < c.A2) ? 1 : 0);
-            m.WriteU8(c.S2 + 3u, (byte)(uint)c.V0);
-            m.WriteU8(c.S2 + 2u, (byte)(uint)c.A2);
+            m.WriteU8(c.S2 + 3u, (byte)c.V0);
+            m.WriteU8(c.S2 + 2u, (byte)c.A2);
             c.V0 = c.S0 ^ c.A2;
             c.S0 = (uint)((c.V0 < 1u) ? 1 : 0);
             c.RA = 2148007324u;
@@ -623,7 +623,7 @@ L_80080588:
             c.V0 = (uint)m.ReadU16(c.S2 + 96u);
             c.V1 = 4294967295u;
             c.V0 = (uint)(c.V0 - 1u);
-            m.WriteU16(c.S2 + 96u, (ushort)(uint)c.V0);
+            m.WriteU16(c.S2 + 96u, (ushort)c.V0);
             c.V0 = c.V0 << 16;
             c.V0 = (uint)((int)(c.V0)  >> 16);
             if (c.V0 != c.V1) goto L_800805b0;
