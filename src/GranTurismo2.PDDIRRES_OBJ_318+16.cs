@@ -20,20 +20,20 @@ public static partial class GranTurismo2
         c.A1 = 6u;
         // RA gets the original return address before each call, since callees and epilogues save
         // and restore it.
-        c.RA = (uint)2148046860u;
-        Dispatcher.Call(c, m, (uint)2148065252u);
+        c.RA = 2148046860u;
+        Dispatcher.Call(c, m, 2148065252u);
         c.V0 = (uint)m.ReadU16(c.S0 + 230u);
         if (c.V0 == 0u)
         {
             Irq.Poll(c, m);
-            Dispatcher.Call(c, m, (uint)2148047208u);
+            Dispatcher.Call(c, m, 2148047208u);
             return;
         }
         c.V0 = m.ReadU32(c.S0 + 40u);
         if (c.V0 == 0u)
         {
             Irq.Poll(c, m);
-            Dispatcher.Call(c, m, (uint)2148047208u);
+            Dispatcher.Call(c, m, 2148047208u);
             return;
         }
         c.V0 = (uint)m.ReadU8(c.S0 + 52u);
@@ -53,7 +53,7 @@ public static partial class GranTurismo2
         {
             c.T0 = 0u;
             Irq.Poll(c, m);
-            Dispatcher.Call(c, m, (uint)2148047452u);
+            Dispatcher.Call(c, m, 2148047452u);
             return;
         }
         c.T0 = 0u;
@@ -80,7 +80,7 @@ public static partial class GranTurismo2
         {
             c.V1 = 0u;
             Irq.Poll(c, m);
-            Dispatcher.Call(c, m, (uint)2148047044u);
+            Dispatcher.Call(c, m, 2148047044u);
             return;
         }
         c.V1 = 0u;
@@ -97,7 +97,7 @@ public static partial class GranTurismo2
                 if (c.V0 != 0u)
                 {
                     Irq.Poll(c, m);
-                    Dispatcher.Call(c, m, (uint)2148047108u);
+                    Dispatcher.Call(c, m, 2148047108u);
                     return;
                 }
             }
@@ -138,7 +138,7 @@ public static partial class GranTurismo2
         {
             c.V1 = 0u;
             Irq.Poll(c, m);
-            Dispatcher.Call(c, m, (uint)2148047044u);
+            Dispatcher.Call(c, m, 2148047044u);
             return;
         }
         c.V1 = 0u;
@@ -152,7 +152,7 @@ public static partial class GranTurismo2
                 if (c.V0 != 0u)
                 {
                     Irq.Poll(c, m);
-                    Dispatcher.Call(c, m, (uint)2148047108u);
+                    Dispatcher.Call(c, m, 2148047108u);
                     return;
                 }
             }
@@ -178,13 +178,13 @@ public static partial class GranTurismo2
         if (c.A2 == 0u)
         {
             Irq.Poll(c, m);
-            Dispatcher.Call(c, m, (uint)2148047180u);
+            Dispatcher.Call(c, m, 2148047180u);
             return;
         }
         c.V0 = m.ReadU32(c.S0 + 4u);
         c.V0 = c.T2 + c.V0;
         c.V1 = (uint)m.ReadU8(c.V0 + 3u);
-        c.V0 = (uint)2148139008u;
+        c.V0 = 2148139008u;
         c.V0 = m.ReadU32(c.V0 + 30436u);
         c.V1 = c.V0 + c.V1;
         // The shared counter at 2148139008+30436 must stay below 61 (signed). With 50 stored and a
@@ -193,10 +193,10 @@ public static partial class GranTurismo2
         c.V0 = (uint)((int)c.V1 < 61 ? 1 : 0);
         if (c.V0 != 0u)
         {
-            c.At = (uint)2148139008u;
+            c.At = 2148139008u;
             m.WriteU32(c.At + 30436u, c.V1);
             Irq.Poll(c, m);
-            Dispatcher.Call(c, m, (uint)2148047120u);
+            Dispatcher.Call(c, m, 2148047120u);
             return;
         }
         // With A2 cleared, PDDIRRES_OBJ_438 skips marking the slots for this record.
@@ -210,7 +210,7 @@ public static partial class GranTurismo2
     {
         c.A2 = 1u;
         Irq.Poll(c, m);
-        Dispatcher.Call(c, m, (uint)2148047044u);
+        Dispatcher.Call(c, m, 2148047044u);
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -259,12 +259,12 @@ public static partial class GranTurismo2
         {
             c.T2 = c.T2 + 5u;
             Irq.Poll(c, m);
-            Dispatcher.Call(c, m, (uint)2148046940u);
+            Dispatcher.Call(c, m, 2148046940u);
             return;
         }
         c.T2 = c.T2 + 5u;
         Irq.Poll(c, m);
-        Dispatcher.Call(c, m, (uint)2148047452u);
+        Dispatcher.Call(c, m, 2148047452u);
         return;
     }
 
@@ -278,12 +278,12 @@ public static partial class GranTurismo2
         {
             c.T2 = c.T2 + 5u;
             Irq.Poll(c, m);
-            Dispatcher.Call(c, m, (uint)2148046940u);
+            Dispatcher.Call(c, m, 2148046940u);
             return;
         }
         c.T2 = c.T2 + 5u;
         Irq.Poll(c, m);
-        Dispatcher.Call(c, m, (uint)2148047452u);
+        Dispatcher.Call(c, m, 2148047452u);
         return;
     }
 
@@ -325,7 +325,7 @@ public static partial class GranTurismo2
                 if (c.V0 != c.V1)
                 {
                     Irq.Poll(c, m);
-                    Dispatcher.Call(c, m, (uint)2148047452u);
+                    Dispatcher.Call(c, m, 2148047452u);
                     return;
                 }
                 c.V0 = (uint)m.ReadU8(c.A0 + 1u);
@@ -333,10 +333,10 @@ public static partial class GranTurismo2
                 if (c.V0 == 0u)
                 {
                     Irq.Poll(c, m);
-                    Dispatcher.Call(c, m, (uint)2148047452u);
+                    Dispatcher.Call(c, m, 2148047452u);
                     return;
                 }
-                c.V0 = (uint)2148139008u;
+                c.V0 = 2148139008u;
                 c.V0 = m.ReadU32(c.V0 + 30436u);
                 c.V0 = c.V0 + 10u;
                 // The 10 units are reserved only if the counter stays below 61 afterwards: 50
@@ -346,20 +346,20 @@ public static partial class GranTurismo2
                 {
                     c.V0 = 1u;
                     Irq.Poll(c, m);
-                    Dispatcher.Call(c, m, (uint)2148047452u);
+                    Dispatcher.Call(c, m, 2148047452u);
                     return;
                 }
                 c.V0 = 1u;
                 m.WriteU8(c.S0 + 88u, (byte)c.V0);
                 m.WriteU8(c.S0 + 87u, (byte)c.V0);
                 // The counter is read again because V0 now holds the flag value 1.
-                c.V0 = (uint)2148139008u;
+                c.V0 = 2148139008u;
                 c.V0 = m.ReadU32(c.V0 + 30436u);
                 c.V0 = c.V0 + 10u;
-                c.At = (uint)2148139008u;
+                c.At = 2148139008u;
                 m.WriteU32(c.At + 30436u, c.V0);
                 Irq.Poll(c, m);
-                Dispatcher.Call(c, m, (uint)2148047452u);
+                Dispatcher.Call(c, m, 2148047452u);
                 return;
             }
         }
@@ -374,7 +374,7 @@ label_0:
             c.V0 = 1u;
             m.WriteU8(c.S0 + 87u, (byte)c.V0);
             Irq.Poll(c, m);
-            Dispatcher.Call(c, m, (uint)2148047452u);
+            Dispatcher.Call(c, m, 2148047452u);
             return;
         }
         c.V0 = (uint)m.ReadU16(c.S0 + 230u);
@@ -382,7 +382,7 @@ label_0:
         {
             c.V0 = 1u;
             Irq.Poll(c, m);
-            Dispatcher.Call(c, m, (uint)2148047452u);
+            Dispatcher.Call(c, m, 2148047452u);
             return;
         }
         c.V0 = 1u;
@@ -418,7 +418,7 @@ label_0:
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static void PDDIRRES_OBJ_594(CpuContext c, IMemory m)
     {
-        c.V0 = (uint)2149384192u;
+        c.V0 = 2149384192u;
         c.V0 = c.V0 - 27192u;
         // Chooses between two addresses 240 apart. A value with any of bits 4 to 7 set, such as
         // 53, gives base+240; 15 gives base. A0 is left masked.
@@ -461,10 +461,10 @@ label_0:
             c.V1 = (uint)m.ReadU8(c.S0 + 73u);
             if (c.V1 == c.V0)
             {
-                c.V0 = (uint)2148139008u;
+                c.V0 = 2148139008u;
                 c.V0 = m.ReadU32(c.V0 + 30368u);
                 c.A0 = c.S0;
-                c.RA = (uint)2148047608u;
+                c.RA = 2148047608u;
                 Dispatcher.Call(c, m, c.V0);
             }
         }
@@ -488,12 +488,12 @@ label_0:
                 {
                     c.V0 = 0u;
                     Irq.Poll(c, m);
-                    Dispatcher.Call(c, m, (uint)2148047756u);
+                    Dispatcher.Call(c, m, 2148047756u);
                     return;
                 }
                 c.V0 = 0u;
                 Irq.Poll(c, m);
-                Dispatcher.Call(c, m, (uint)2148047712u);
+                Dispatcher.Call(c, m, 2148047712u);
                 return;
             }
             if (c.V1 == c.V0)
@@ -506,31 +506,31 @@ label_0:
             {
                 c.V0 = 0u;
                 Irq.Poll(c, m);
-                Dispatcher.Call(c, m, (uint)2148047756u);
+                Dispatcher.Call(c, m, 2148047756u);
                 return;
             }
             c.V0 = 0u;
             Irq.Poll(c, m);
-            Dispatcher.Call(c, m, (uint)2148047712u);
+            Dispatcher.Call(c, m, 2148047712u);
             return;
         }
         c.A0 = c.S0;
         c.A1 = 1u;
-        c.RA = (uint)2148047684u;
-        Dispatcher.Call(c, m, (uint)2148043404u);
+        c.RA = 2148047684u;
+        Dispatcher.Call(c, m, 2148043404u);
         c.V0 = 0u;
         Irq.Poll(c, m);
-        Dispatcher.Call(c, m, (uint)2148047756u);
+        Dispatcher.Call(c, m, 2148047756u);
         return;
 label_0:
         c.A0 = c.S0;
 label_1:
         c.A1 = 0u;
-        c.RA = (uint)2148047704u;
-        Dispatcher.Call(c, m, (uint)2148043404u);
+        c.RA = 2148047704u;
+        Dispatcher.Call(c, m, 2148043404u);
         c.V0 = 0u;
         Irq.Poll(c, m);
-        Dispatcher.Call(c, m, (uint)2148047756u);
+        Dispatcher.Call(c, m, 2148047756u);
         return;
     }
 
@@ -543,16 +543,16 @@ label_1:
         if (c.V0 != 0u)
         {
             c.A0 = c.S0;
-            c.RA = (uint)2148047736u;
+            c.RA = 2148047736u;
             Dispatcher.Call(c, m, c.V0);
             c.V0 = 0u;
             Irq.Poll(c, m);
-            Dispatcher.Call(c, m, (uint)2148047756u);
+            Dispatcher.Call(c, m, 2148047756u);
             return;
         }
         c.A0 = c.S0;
-        c.RA = (uint)2148047752u;
-        Dispatcher.Call(c, m, (uint)2148041196u);
+        c.RA = 2148047752u;
+        Dispatcher.Call(c, m, 2148041196u);
         c.V0 = 0u;
         PDDIRRES_OBJ_6B4(c, m);
         return;
@@ -591,12 +591,12 @@ label_1:
             m.WriteU8(c.V0 + 1u, (byte)0);
             m.WriteU8(c.S0 + 232u, (byte)0);
             m.WriteU8(c.S0 + 53u, (byte)0);
-            c.V0 = (uint)2148139008u;
+            c.V0 = 2148139008u;
             c.V0 = m.ReadU32(c.V0 + 30368u);
-            c.RA = (uint)2148047868u;
+            c.RA = 2148047868u;
             Dispatcher.Call(c, m, c.V0);
             Irq.Poll(c, m);
-            Dispatcher.Call(c, m, (uint)2148048376u);
+            Dispatcher.Call(c, m, 2148048376u);
             return;
         }
         c.V0 = (uint)m.ReadU8(c.V1);
@@ -615,7 +615,7 @@ label_1:
             m.WriteU8(c.S0 + 232u, (byte)c.V0);
             m.WriteU8(c.S0 + 232u, (byte)c.A1);
             Irq.Poll(c, m);
-            Dispatcher.Call(c, m, (uint)2148048004u);
+            Dispatcher.Call(c, m, 2148048004u);
             return;
         }
         c.V0 = m.ReadU32(c.S0 + 48u);
@@ -635,7 +635,7 @@ label_1:
         {
             m.WriteU8(c.S0 + 53u, (byte)c.V1);
             Irq.Poll(c, m);
-            Dispatcher.Call(c, m, (uint)2148048004u);
+            Dispatcher.Call(c, m, 2148048004u);
             return;
         }
         m.WriteU8(c.S0 + 53u, (byte)c.V1);
@@ -697,10 +697,10 @@ label_0:
             goto label_2;
         }
 label_1:
-        c.V0 = (uint)2148139008u;
+        c.V0 = 2148139008u;
         c.V0 = m.ReadU32(c.V0 + 30368u);
         c.A0 = c.S0;
-        c.RA = (uint)2148048112u;
+        c.RA = 2148048112u;
         Dispatcher.Call(c, m, c.V0);
 label_2:
         c.A0 = (uint)m.ReadU8(c.S0 + 70u);
@@ -710,7 +710,7 @@ label_2:
         {
             m.WriteU8(c.S0 + 74u, (byte)0);
             Irq.Poll(c, m);
-            Dispatcher.Call(c, m, (uint)2148048376u);
+            Dispatcher.Call(c, m, 2148048376u);
             return;
         }
         m.WriteU8(c.S0 + 74u, (byte)0);
@@ -726,7 +726,7 @@ label_2:
             {
                 c.V0 = c.A0 - 2u;
                 Irq.Poll(c, m);
-                Dispatcher.Call(c, m, (uint)2148048376u);
+                Dispatcher.Call(c, m, 2148048376u);
                 return;
             }
             c.V0 = c.A0 - 2u;
@@ -742,13 +742,13 @@ label_2:
             c.V0 = 243u;
             if (c.V1 != c.V0)
             {
-                c.V0 = (uint)2148139008u;
+                c.V0 = 2148139008u;
                 c.V0 = m.ReadU32(c.V0 + 30368u);
                 c.A0 = c.S0;
-                c.RA = (uint)2148048216u;
+                c.RA = 2148048216u;
                 Dispatcher.Call(c, m, c.V0);
                 Irq.Poll(c, m);
-                Dispatcher.Call(c, m, (uint)2148048376u);
+                Dispatcher.Call(c, m, 2148048376u);
                 return;
             }
         }
@@ -773,25 +773,25 @@ label_2:
                     goto label_3;
                 }
                 Irq.Poll(c, m);
-                Dispatcher.Call(c, m, (uint)2148048320u);
+                Dispatcher.Call(c, m, 2148048320u);
                 return;
             }
             if (c.V1 == c.V0)
             {
                 c.V0 = 255u;
                 Irq.Poll(c, m);
-                Dispatcher.Call(c, m, (uint)2148048312u);
+                Dispatcher.Call(c, m, 2148048312u);
                 return;
             }
             c.V0 = 255u;
             Irq.Poll(c, m);
-            Dispatcher.Call(c, m, (uint)2148048320u);
+            Dispatcher.Call(c, m, 2148048320u);
             return;
     label_3:
             c.V0 = (uint)m.ReadU8(c.S0 + 70u);
             m.WriteU8(c.S0 + 73u, (byte)c.A0);
             Irq.Poll(c, m);
-            Dispatcher.Call(c, m, (uint)2148048300u);
+            Dispatcher.Call(c, m, 2148048300u);
             return;
         }
         c.V0 = (uint)m.ReadU8(c.S0 + 70u);
@@ -807,7 +807,7 @@ label_2:
         c.V0 = c.V0 + 1u;
         m.WriteU8(c.S0 + 70u, (byte)c.V0);
         Irq.Poll(c, m);
-        Dispatcher.Call(c, m, (uint)2148048376u);
+        Dispatcher.Call(c, m, 2148048376u);
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -815,7 +815,7 @@ label_2:
     {
         m.WriteU8(c.S0 + 70u, (byte)c.V0);
         Irq.Poll(c, m);
-        Dispatcher.Call(c, m, (uint)2148048376u);
+        Dispatcher.Call(c, m, 2148048376u);
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -827,15 +827,15 @@ label_2:
         if (c.V0 != 0u)
         {
             c.A0 = c.S0;
-            c.RA = (uint)2148048344u;
+            c.RA = 2148048344u;
             Dispatcher.Call(c, m, c.V0);
             Irq.Poll(c, m);
-            Dispatcher.Call(c, m, (uint)2148048360u);
+            Dispatcher.Call(c, m, 2148048360u);
             return;
         }
         c.A0 = c.S0;
-        c.RA = (uint)2148048360u;
-        Dispatcher.Call(c, m, (uint)2148041328u);
+        c.RA = 2148048360u;
+        Dispatcher.Call(c, m, 2148041328u);
     }
 
 }

@@ -216,7 +216,7 @@ namespace Recompiled
         {
             c.V0 = 69;
             m.WriteU8(c.A0 + 55, (byte)c.V0);
-            m.WriteU32(c.A0 + 44, (uint)(0u));
+            m.WriteU32(c.A0 + 44, 0u);
             m.WriteU8(c.A0 + 54, (byte)0);
         }
 
@@ -273,7 +273,7 @@ namespace Recompiled
         {
             c.V0 = 75;
             m.WriteU8(c.A0 + 55, (byte)c.V0);
-            m.WriteU32(c.A0 + 44, (uint)(0u));
+            m.WriteU32(c.A0 + 44, 0u);
             m.WriteU8(c.A0 + 54, (byte)0);
         }
 

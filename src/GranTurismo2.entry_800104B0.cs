@@ -20,14 +20,14 @@ public static partial class GranTurismo2
         m.WriteU32((uint)(c.SP + 28), c.S3);
         m.WriteU32((uint)(c.SP + 24), c.S2);
         m.WriteU32((uint)(c.SP + 16), c.S0);
-        c.RA = (uint)(0x800104D4);
+        c.RA = 0x800104D4;
         Dispatcher.Call(c, m, 0x8008CE30u);
         c.S2 = 0;
-        c.T0 = (uint)(2148073472);
-        c.A3 = (uint)(2148073472);
-        c.A2 = (uint)(2148073472);
-        c.A1 = (uint)(2148073472);
-        c.A0 = (uint)(2148139008);
+        c.T0 = 2148073472;
+        c.A3 = 2148073472;
+        c.A2 = 2148073472;
+        c.A1 = 2148073472;
+        c.A0 = 2148139008;
         c.V1 = (uint)(10);
         while(true)
         {
@@ -124,7 +124,7 @@ public static partial class GranTurismo2
             Irq.Poll(c, m);
         }
         c.S2 = 0;
-        c.V0 = (uint)(2149384192);
+        c.V0 = 2149384192;
         c.S3 = (uint)(c.V0 - 26400);
         c.S0 = (uint)(15476);
         c.A0 = (uint)(1);
@@ -152,12 +152,12 @@ public static partial class GranTurismo2
             c.V0 = (uint)(((int)c.S2 < (int)2) ? 1u : 0u);
             if (c.V0 == 0)
             {
-                c.V0 = (uint)(2149449728);
+                c.V0 = 2149449728;
                 break;
             }
-            c.V0 = (uint)(2149449728);
+            c.V0 = 2149449728;
             c.A0 = (uint)(c.S0 + c.S3);
-            c.RA = (uint)(0x800106C0);
+            c.RA = 0x800106C0;
             Dispatcher.Call(c, m, 0x80010798u);
             c.S0 = (uint)(c.S0 + 16424);
             c.S2 = (uint)(c.S2 + 1);
@@ -165,7 +165,7 @@ public static partial class GranTurismo2
         }
         c.S2 = 0;
         c.S3 = (uint)(c.V0 + 6368);
-        c.V0 = (uint)(2149384192);
+        c.V0 = 2149384192;
         c.S1 = (uint)(c.V0 - 26400);
         c.S0 = (uint)(536);
         while(true)
@@ -174,12 +174,12 @@ public static partial class GranTurismo2
             c.V0 = (uint)(((int)c.S2 < (int)c.V0) ? 1u : 0u);
             if (c.V0 == 0)
             {
-                c.V0 = (uint)(2149384192);
+                c.V0 = 2149384192;
                 break;
             }
-            c.V0 = (uint)(2149384192);
+            c.V0 = 2149384192;
             c.A0 = (uint)(c.S0 + c.S1);
-            c.RA = (uint)(0x800106FC);
+            c.RA = 0x800106FC;
             Dispatcher.Call(c, m, 0x8005DD68u);
             c.S0 = (uint)(c.S0 + 36);
             c.S2 = (uint)(c.S2 + 1);
@@ -203,7 +203,7 @@ public static partial class GranTurismo2
                 c.V0 = (uint)(((int)c.S1 < (int)10) ? 1u : 0u);
                 if (c.V0 == 0) break;
                 c.A0 = c.S0;
-                c.RA = (uint)(0x80010738);
+                c.RA = 0x80010738;
                 Dispatcher.Call(c, m, 0x8005DE1Cu);
                 c.S0 = (uint)(c.S0 + 164);
                 c.S1 = (uint)(c.S1 + 1);
@@ -213,19 +213,19 @@ public static partial class GranTurismo2
             c.S2 = (uint)(c.S2 + 1);
             Irq.Poll(c, m);
         }
-        c.S0 = (uint)(2149384192);
+        c.S0 = 2149384192;
         c.S0 = (uint)(c.S0 - 26400);
         c.A0 = (uint)(c.S0 + 14984);
-        c.RA = (uint)(0x80010760);
+        c.RA = 0x80010760;
         Dispatcher.Call(c, m, 0x8005E07Cu);
         c.A0 = (uint)(c.S0 + 15148);
-        c.RA = (uint)(0x80010768);
+        c.RA = 0x80010768;
         Dispatcher.Call(c, m, 0x8005E07Cu);
         c.A0 = (uint)(c.S0 + 15312);
-        c.RA = (uint)(0x80010770);
+        c.RA = 0x80010770;
         Dispatcher.Call(c, m, 0x8005E07Cu);
         c.A0 = (uint)(c.S0 + 184);
-        c.RA = (uint)(0x80010778);
+        c.RA = 0x80010778;
         Dispatcher.Call(c, m, 0x800107B4u);
         c.RA = m.ReadU32((uint)(c.SP + 36));
         c.S4 = m.ReadU32((uint)(c.SP + 32));

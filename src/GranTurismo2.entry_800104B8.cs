@@ -26,16 +26,16 @@ public static partial class GranTurismo2
         m.WriteU32((uint)(c.SP + 28), c.S3);
         m.WriteU32((uint)(c.SP + 24), c.S2);
         m.WriteU32((uint)(c.SP + 16), c.S0);
-        c.RA = (uint)(0x800104D4);
+        c.RA = 0x800104D4;
         // S1 is still used as the record address after this call, so the callee has to return with
         // S1 unchanged.
         Dispatcher.Call(c, m, 0x8008CE30u);
         c.S2 = 0;
-        c.T0 = (uint)(2148073472);
-        c.A3 = (uint)(2148073472);
-        c.A2 = (uint)(2148073472);
-        c.A1 = (uint)(2148073472);
-        c.A0 = (uint)(2148139008);
+        c.T0 = 2148073472;
+        c.A3 = 2148073472;
+        c.A2 = 2148073472;
+        c.A1 = 2148073472;
+        c.A0 = 2148139008;
         // Slot offsets are 10 and then 92 (10 + 82). Slot two ends at 92 + 81 = 173, right before
         // the option bytes that start at 174.
         c.V1 = (uint)(10);
@@ -143,7 +143,7 @@ public static partial class GranTurismo2
             Irq.Poll(c, m);
         }
         c.S2 = 0;
-        c.V0 = (uint)(2149384192);
+        c.V0 = 2149384192;
         // Base of the block: 0x801D0000 - 26400 = 0x801C98E0. Every array below is addressed from
         // here.
         c.S3 = (uint)(c.V0 - 26400);
@@ -175,14 +175,14 @@ public static partial class GranTurismo2
             c.V0 = (uint)(((int)c.S2 < (int)2) ? 1u : 0u);
             if (c.V0 == 0)
             {
-                c.V0 = (uint)(2149449728);
+                c.V0 = 2149449728;
                 break;
             }
-            c.V0 = (uint)(2149449728);
+            c.V0 = 2149449728;
             // The two calls get base + 15476 and base + 31900, since the blocks are 16424 bytes
             // apart.
             c.A0 = (uint)(c.S0 + c.S3);
-            c.RA = (uint)(0x800106C0);
+            c.RA = 0x800106C0;
             Dispatcher.Call(c, m, 0x80010798u);
             c.S0 = (uint)(c.S0 + 16424);
             c.S2 = (uint)(c.S2 + 1);
@@ -191,7 +191,7 @@ public static partial class GranTurismo2
         c.S2 = 0;
         // V0 is set to 2149449728 on the exit path as well, so here S3 = 2149449728 + 6368.
         c.S3 = (uint)(c.V0 + 6368);
-        c.V0 = (uint)(2149384192);
+        c.V0 = 2149384192;
         c.S1 = (uint)(c.V0 - 26400);
         c.S0 = (uint)(536);
         while(true)
@@ -202,12 +202,12 @@ public static partial class GranTurismo2
             c.V0 = (uint)(((int)c.S2 < (int)c.V0) ? 1u : 0u);
             if (c.V0 == 0)
             {
-                c.V0 = (uint)(2149384192);
+                c.V0 = 2149384192;
                 break;
             }
-            c.V0 = (uint)(2149384192);
+            c.V0 = 2149384192;
             c.A0 = (uint)(c.S0 + c.S1);
-            c.RA = (uint)(0x800106FC);
+            c.RA = 0x800106FC;
             Dispatcher.Call(c, m, 0x8005DD68u);
             c.S0 = (uint)(c.S0 + 36);
             c.S2 = (uint)(c.S2 + 1);
@@ -233,7 +233,7 @@ public static partial class GranTurismo2
                 c.V0 = (uint)(((int)c.S1 < (int)10) ? 1u : 0u);
                 if (c.V0 == 0) break;
                 c.A0 = c.S0;
-                c.RA = (uint)(0x80010738);
+                c.RA = 0x80010738;
                 Dispatcher.Call(c, m, 0x8005DE1Cu);
                 c.S0 = (uint)(c.S0 + 164);
                 c.S1 = (uint)(c.S1 + 1);
@@ -243,21 +243,21 @@ public static partial class GranTurismo2
             c.S2 = (uint)(c.S2 + 1);
             Irq.Poll(c, m);
         }
-        c.S0 = (uint)(2149384192);
+        c.S0 = 2149384192;
         c.S0 = (uint)(c.S0 - 26400);
         // The same 164-byte spacing continues: 14984, 15148 and 15312 come right after the 60
         // entries, and 15312 + 164 = 15476 is where the 16424-byte blocks start.
         c.A0 = (uint)(c.S0 + 14984);
-        c.RA = (uint)(0x80010760);
+        c.RA = 0x80010760;
         Dispatcher.Call(c, m, 0x8005E07Cu);
         c.A0 = (uint)(c.S0 + 15148);
-        c.RA = (uint)(0x80010768);
+        c.RA = 0x80010768;
         Dispatcher.Call(c, m, 0x8005E07Cu);
         c.A0 = (uint)(c.S0 + 15312);
-        c.RA = (uint)(0x80010770);
+        c.RA = 0x80010770;
         Dispatcher.Call(c, m, 0x8005E07Cu);
         c.A0 = (uint)(c.S0 + 184);
-        c.RA = (uint)(0x80010778);
+        c.RA = 0x80010778;
         Dispatcher.Call(c, m, 0x800107B4u);
         // Restores the saved registers and frees the 40-byte frame.
         c.RA = m.ReadU32((uint)(c.SP + 36));

@@ -99,7 +99,7 @@ public static partial class GranTurismo2
         // Distance 0x3F0000 gives 524288 / 64 = 8192.
         c.V1 = (uint)((int)c.A1 >> 16);
         c.A2 = unchecked((uint)524288);
-        c.V0 = unchecked((uint)2148204544) - unchecked((uint)27392);
+        c.V0 = unchecked(2148204544) - unchecked((uint)27392);
         c.A3 = c.V0;
         c.V0 = m.ReadU8(c.A3 + 28);
         if (c.V0 != 0) {
@@ -134,8 +134,8 @@ public static partial class GranTurismo2
             // C# throws OverflowException for int.MinValue / -1, so that case is set by hand:
             // quotient int.MinValue, remainder 0. With a zero divisor LO and HI keep their old
             // values, and the level below reads whatever LO held.
-            if (c.A2 == unchecked((uint)2147483648) && c.V0 == unchecked((uint)4294967295)) {
-                c.LO = unchecked((uint)2147483648);
+            if (c.A2 == unchecked(2147483648) && c.V0 == unchecked(4294967295)) {
+                c.LO = unchecked(2147483648);
                 c.HI = 0;
             } else {
                 c.LO = (uint)((int)c.A2 / (int)c.V0);
@@ -175,10 +175,10 @@ public static partial class GranTurismo2
             // No predecessor means the list was empty or this car is nearest, so it becomes the
             // head.
             if (c.A0 != 0) {
-                c.V0 = unchecked((uint)2148204544);
+                c.V0 = unchecked(2148204544);
             }
             else {
-                c.V0 = unchecked((uint)2148204544);
+                c.V0 = unchecked(2148204544);
                 m.WriteU32(c.V0 - unchecked((uint)9720), c.S0);
                 goto skip_0;
             }
@@ -311,20 +311,20 @@ public static partial class GranTurismo2
                     // keeps the distance for the range tests.
                     if (c.V1 == c.V0) {
                         c.S3 = m.ReadU32(c.S0 + unchecked((uint)2052));
-                        c.RA = unchecked((uint)2147566460);
-                        Dispatcher.Call(c, m, unchecked((uint)2147558264));
+                        c.RA = unchecked(2147566460);
+                        Dispatcher.Call(c, m, unchecked(2147558264));
                         if (c.V0 == 0) {
-                            c.V0 = unchecked((uint)2148204544);
+                            c.V0 = unchecked(2148204544);
                             goto L_11;
                         }
-                        c.V0 = unchecked((uint)2148204544);
+                        c.V0 = unchecked(2148204544);
                         c.V0 = m.ReadU8(c.V0 - unchecked((uint)3534));
                         L_6:
                         if (c.V0 == 0) {
-                            c.V0 = unchecked((uint)2149384192);
+                            c.V0 = unchecked(2149384192);
                             goto exit_branch_0;
                         }
-                        c.V0 = unchecked((uint)2149384192);
+                        c.V0 = unchecked(2149384192);
                         // The mode byte works as follows. For 0, 0x80012478 is called again:
                         // nonzero exits and zero forces S1 = S2 = 3. For 1, the pair is forced to
                         // 3. For 2 and 3, the pair is forced to 3 only within 0x2FFFF and 0x4FFFF.
@@ -361,8 +361,8 @@ public static partial class GranTurismo2
                             m.WriteU8(c.SP + 16, (byte)c.S2);
                             goto L_14;
                             L_7:
-                            c.RA = unchecked((uint)2147566560);
-                            Dispatcher.Call(c, m, unchecked((uint)2147558264));
+                            c.RA = unchecked(2147566560);
+                            Dispatcher.Call(c, m, unchecked(2147558264));
                             if (c.V0 != 0) {
                                 goto exit_branch_0;
                             }
@@ -385,7 +385,7 @@ public static partial class GranTurismo2
                         // base+28 keeps S1 and S2 as computed. Otherwise the flag byte comes from
                         // base+23858.
                         L_11:
-                        c.V0 = unchecked((uint)2148204544);
+                        c.V0 = unchecked(2148204544);
                         c.V0 = c.V0 - unchecked((uint)27392);
                         c.V1 = c.V0 + 4;
                         c.V0 = (ushort)m.ReadU16(c.V1 + 28);
@@ -531,8 +531,8 @@ public static partial class GranTurismo2
                 c.A0 = c.S4;
                 c.A1 = c.SP + 16;
                 c.A2 = c.S5;
-                c.RA = unchecked((uint)2147567056);
-                Dispatcher.Call(c, m, unchecked((uint)2147906628));
+                c.RA = unchecked(2147567056);
+                Dispatcher.Call(c, m, unchecked(2147906628));
             }
         }
         exit_branch_0:
@@ -566,7 +566,7 @@ public static partial class GranTurismo2
             c.A0 = c.S0 + unchecked((uint)2724);
             c.V1 = (uint)(short)m.ReadU16(c.S0 + 12);
             c.A2 = 0;
-            c.A1 = unchecked((uint)2149056512) - unchecked((uint)8800);
+            c.A1 = unchecked(2149056512) - unchecked((uint)8800);
             c.V0 = c.V1 << 1;
             c.V0 = c.V0 + c.V1;
             c.V0 = c.V0 << 3;
@@ -574,14 +574,14 @@ public static partial class GranTurismo2
         }
         c.V1 = m.ReadU8(c.S0 + 16);
         c.A2 = unchecked((uint)1);
-        c.A1 = unchecked((uint)2149056512) - unchecked((uint)8776);
+        c.A1 = unchecked(2149056512) - unchecked((uint)8776);
         c.V0 = c.V1 << ((int)c.A2 & 31);
         c.V0 = c.V0 + c.V1;
         c.V0 = c.V0 << 2;
         skip_0:
         c.A1 = c.V0 + c.A1;
-        c.RA = unchecked((uint)2147567200);
-        Dispatcher.Call(c, m, unchecked((uint)2147582264));
+        c.RA = unchecked(2147567200);
+        Dispatcher.Call(c, m, unchecked(2147582264));
         // The flag at 2876 is always 0 when this returns.
         m.WriteU8(c.S0 + unchecked((uint)2876), 0);
         c.RA = m.ReadU32(c.SP + 20);
@@ -597,8 +597,8 @@ public static partial class GranTurismo2
         // The call is forwarded with A0 moved to the sub-record at 2724, while A1 and A2 pass
         // through unchanged.
         c.A0 = c.A0 + unchecked((uint)2724);
-        c.RA = unchecked((uint)2147567236);
-        Dispatcher.Call(c, m, unchecked((uint)2147583728));
+        c.RA = unchecked(2147567236);
+        Dispatcher.Call(c, m, unchecked(2147583728));
         c.RA = m.ReadU32(c.SP + 16);
         c.SP = c.SP + 24;
     }
@@ -611,8 +611,8 @@ public static partial class GranTurismo2
         m.WriteU32(c.SP + 16, c.RA);
         // The flag is set before 0x80014674 runs, and nothing here clears it.
         m.WriteU8(c.A0 + unchecked((uint)2876), (byte)c.V0);
-        c.RA = unchecked((uint)2147567272);
-        Dispatcher.Call(c, m, unchecked((uint)2147567220));
+        c.RA = unchecked(2147567272);
+        Dispatcher.Call(c, m, unchecked(2147567220));
         c.RA = m.ReadU32(c.SP + 16);
         c.SP = c.SP + 24;
     }
@@ -624,8 +624,8 @@ public static partial class GranTurismo2
         m.WriteU32(c.SP + 16, c.RA);
         // The flag is cleared before the call, and 0x800145F4 clears it again on return.
         m.WriteU8(c.A0 + unchecked((uint)2876), 0);
-        c.RA = unchecked((uint)2147567304);
-        Dispatcher.Call(c, m, unchecked((uint)2147567092));
+        c.RA = unchecked(2147567304);
+        Dispatcher.Call(c, m, unchecked(2147567092));
         c.RA = m.ReadU32(c.SP + 16);
         c.SP = c.SP + 24;
     }

@@ -567,16 +567,16 @@ namespace Recompiled
                 }
                 // FP, S7 and S6 advance on every pass, whether the key was found or not, so each
                 // slot's offsets stay tied to its key number.
-                c.FP += (uint)(8U);
+                c.FP += 8U;
                 c.S7 += (uint)(64);
                 c.S6 += (uint)(4);
                 c.S2 += (uint)(1);
                 c.V0 = (uint)(((int)c.S2 < 7) ? 1 : 0);
                 if (c.V0 == 0U) break;
-                c.S5 += (uint)(16U);
+                c.S5 += 16U;
                 Irq.Poll(c,m);
             }
-            c.S5 += (uint)(16U);
+            c.S5 += 16U;
             c.S1 = ((uint)m.ReadU16((c.SP + 40U)));
             c.A0 = 23U;
             c.A1 = c.S1;
@@ -900,10 +900,10 @@ namespace Recompiled
                 c.S2 += (uint)(1);
                 c.V0 = (uint)(((int)c.S2 < 7) ? 1 : 0);
                 if (c.V0 == 0U) break;
-                c.S5 += (uint)(12U);
+                c.S5 += 12U;
                 Irq.Poll(c,m);
             }
-            c.S5 += (uint)(12U);
+            c.S5 += 12U;
             c.S1 = ((uint)m.ReadU16((c.SP + 32U)));
             c.A0 = 17U;
             c.A1 = c.S1;
@@ -1116,10 +1116,10 @@ namespace Recompiled
                 c.S2 += (uint)(1);
                 c.V0 = (uint)(((int)c.S2 < 3) ? 1 : 0);
                 if (c.V0 == 0U) break;
-                c.S0 += (uint)(12U);
+                c.S0 += 12U;
                 Irq.Poll(c,m);
             }
-            c.S0 += (uint)(12U);
+            c.S0 += 12U;
             // Table 16 has two slots: the primary record's slot byte, and slot 1 from key 33 in a
             // single pass. 4936 + 2*12 = 4960.
             c.A0 = 16U;
@@ -1176,10 +1176,10 @@ namespace Recompiled
                 c.S3 += (uint)(4);
                 c.S2 += (uint)(1);
                 if ((int)c.S2 > 0) break;
-                c.S0 += (uint)(12U);
+                c.S0 += 12U;
                 Irq.Poll(c,m);
             }
-            c.S0 += (uint)(12U);
+            c.S0 += 12U;
             // Table 10 uses the same two-slot layout with extra key 6. 4968 + 24 = 4992.
             c.A0 = 10U;
             c.S2 = 0U;
@@ -1235,10 +1235,10 @@ namespace Recompiled
                 c.S3 += (uint)(4);
                 c.S2 += (uint)(1);
                 if ((int)c.S2 > 0) break;
-                c.S0 += (uint)(12U);
+                c.S0 += 12U;
                 Irq.Poll(c,m);
             }
-            c.S0 += (uint)(12U);
+            c.S0 += 12U;
             // Table 7 uses the two-slot layout with extra key 32. 5000 + 24 = 5024.
             c.A0 = 7U;
             c.S2 = 0U;
@@ -1294,10 +1294,10 @@ namespace Recompiled
                 c.S3 += (uint)(4);
                 c.S2 += (uint)(1);
                 if ((int)c.S2 > 0) break;
-                c.S0 += (uint)(12U);
+                c.S0 += 12U;
                 Irq.Poll(c,m);
             }
-            c.S0 += (uint)(12U);
+            c.S0 += 12U;
             // Table 8 uses the two-slot layout with extra key 9. 5032 + 24 = 5056.
             c.A0 = 8U;
             c.S2 = 0U;
@@ -1353,10 +1353,10 @@ namespace Recompiled
                 c.S3 += (uint)(4);
                 c.S2 += (uint)(1);
                 if ((int)c.S2 > 0) break;
-                c.S0 += (uint)(12U);
+                c.S0 += 12U;
                 Irq.Poll(c,m);
             }
-            c.S0 += (uint)(12U);
+            c.S0 += 12U;
             // For table 11, keys 29 to 31 fill slots 1 to 3. 5064 + 48 = 5112.
             c.A0 = 11U;
             c.S2 = 0U;
@@ -1413,10 +1413,10 @@ namespace Recompiled
                 c.S2 += (uint)(1);
                 c.V0 = (uint)(((int)c.S2 < 3) ? 1 : 0);
                 if (c.V0 == 0U) break;
-                c.S0 += (uint)(12U);
+                c.S0 += 12U;
                 Irq.Poll(c,m);
             }
-            c.S0 += (uint)(12U);
+            c.S0 += 12U;
             // Table 9 uses the two-slot layout with extra key 7. 5128 + 24 = 5152.
             c.A0 = 9U;
             c.S2 = 0U;
@@ -1472,10 +1472,10 @@ namespace Recompiled
                 c.S3 += (uint)(4);
                 c.S2 += (uint)(1);
                 if ((int)c.S2 > 0) break;
-                c.S0 += (uint)(12U);
+                c.S0 += 12U;
                 Irq.Poll(c,m);
             }
-            c.S0 += (uint)(12U);
+            c.S0 += 12U;
             c.A0 = 12U;
             c.S2 = 0U;
             c.S1 = ((uint)m.ReadU16((c.SP + 56U)));
@@ -1540,7 +1540,7 @@ namespace Recompiled
                 {
                     c.A0 = 12U;
                 }
-                c.S3 += (uint)(20U);
+                c.S3 += 20U;
                 c.S2 += (uint)(1);
                 c.V0 = (uint)(((int)c.S2 < 4) ? 1 : 0);
                 if (c.V0 == 0U) break;
@@ -1604,10 +1604,10 @@ namespace Recompiled
                 c.S2 += (uint)(1);
                 c.V0 = (uint)(((int)c.S2 < 2) ? 1 : 0);
                 if (c.V0 == 0U) break;
-                c.S0 += (uint)(12U);
+                c.S0 += 12U;
                 Irq.Poll(c,m);
             }
-            c.S0 += (uint)(12U);
+            c.S0 += 12U;
             c.A0 = 20U;
             c.S2 = 0U;
             // For table 20, keys 26 to 28 fill slots 1 to 3. 5328 + 48 = 5376.
@@ -1664,10 +1664,10 @@ namespace Recompiled
                 c.S2 += (uint)(1);
                 c.V0 = (uint)(((int)c.S2 < 3) ? 1 : 0);
                 if (c.V0 == 0U) break;
-                c.S0 += (uint)(12U);
+                c.S0 += 12U;
                 Irq.Poll(c,m);
             }
-            c.S0 += (uint)(12U);
+            c.S0 += 12U;
             c.A0 = 4U;
             c.S2 = 0U;
             c.S1 = ((uint)m.ReadU16((c.SP + 42U)));
@@ -1726,10 +1726,10 @@ namespace Recompiled
                 c.S2 += (uint)(1);
                 c.V0 = (uint)(((int)c.S2 < 3) ? 1 : 0);
                 if (c.V0 == 0U) break;
-                c.S0 += (uint)(12U);
+                c.S0 += 12U;
                 Irq.Poll(c,m);
             }
-            c.S0 += (uint)(12U);
+            c.S0 += 12U;
             c.A0 = 5U;
             c.S1 = ((uint)m.ReadU16((c.SP + 44U)));
             c.S2 = 1U;
@@ -1811,7 +1811,7 @@ namespace Recompiled
                     c.A0 = 5U;
                 }
                 c.S3 += (uint)(4);
-                c.S0 += (uint)(28U);
+                c.S0 += 28U;
                 c.S2 += (uint)(1);
                 Irq.Poll(c,m);
             }
@@ -2011,10 +2011,10 @@ namespace Recompiled
                 c.S2 += (uint)(1);
                 c.V0 = (uint)(((int)c.S2 < 5) ? 1 : 0);
                 if (c.V0 == 0U) break;
-                c.S0 += (uint)(32U);
+                c.S0 += 32U;
                 Irq.Poll(c,m);
             }
-            c.S0 += (uint)(32U);
+            c.S0 += 32U;
             c.S1 = ((uint)m.ReadU16((c.SP + 24U)));
             c.A0 = 2U;
             c.A1 = c.S1;

@@ -177,7 +177,7 @@ public static partial class GranTurismo2 {
                     // Each id byte that differs from its cached copy sets its own bit: byte 0 sets
                     // bit 3, byte 1 bit 4, byte 2 bit 5, and the merged byte bit 6.
                     c.V0 = (c.S3 ^ c.V0);
-                    c.V0 = (((uint)0u < c.V0) ? 1u : 0u);
+                    c.V0 = ((0u < c.V0) ? 1u : 0u);
                     if (c.S4 == c.V1) {
                         c.S0 = (c.V0 << 3);
                     } else {
@@ -541,7 +541,7 @@ public static partial class GranTurismo2 {
             c.A1 = ((byte)(m.ReadU8(c.S3 + 24u)));
             c.S1 = (c.S1 + 1u);
             // The second argument is 1 when the byte is nonzero, else 0.
-            c.A1 = (uint)(((uint)0u < c.A1) ? 1u : 0u);
+            c.A1 = (uint)((0u < c.A1) ? 1u : 0u);
             c.RA = 2147576656u;
             RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2147880976u);
             RecompOne.Runtime.Interrupts.Irq.Poll(c, m);

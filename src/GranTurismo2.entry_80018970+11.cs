@@ -71,7 +71,7 @@ public static partial class GranTurismo2
         c.SP = c.SP - 24u;
         c.V0 = c.A1;
         c.A3 = c.A2;
-        c.A1 = (uint)2147811328u;
+        c.A1 = 2147811328u;
         c.A1 = c.A1 + 3092u;
         m.WriteU32(c.SP + 16u, c.RA);
         c.A2 = c.V0;
@@ -328,7 +328,7 @@ public static partial class GranTurismo2
         c.RA = 2147585080u;
         Dispatcher.Call(c, m, 2148060892u);
         c.S0 = c.S2;
-        c.V0 = (uint)2147811328u;
+        c.V0 = 2147811328u;
         c.S1 = c.V0 + 3124u;
         // Zeroing byte 3 limits the comparison to the first three bytes of the copy.
         m.WriteU8(c.SP + 19u, 0);
@@ -742,7 +742,7 @@ public static partial class GranTurismo2
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static void gt2_ovr5_get_random_course(CpuContext c, IMemory m)
     {
-        c.V1 = (uint)2147811328u;
+        c.V1 = 2147811328u;
         c.V0 = m.ReadU32(c.V1 + 3148u);
         c.SP = c.SP - 24u;
         m.WriteU32(c.SP + 16u, c.S0);
@@ -783,7 +783,7 @@ public static partial class GranTurismo2
         // The index is the call's result modulo the count, scaled by 4 to a word offset. For
         // example, 3 entries and a result of 10 pick entry 1.
         c.V1 = c.HI;
-        c.V0 = (uint)2147811328u;
+        c.V0 = 2147811328u;
         c.V0 = c.V0 + 3148u;
         c.RA = m.ReadU32(c.SP + 20u);
         c.S0 = m.ReadU32(c.SP + 16u);

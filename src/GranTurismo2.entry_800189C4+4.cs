@@ -13,11 +13,11 @@ namespace Recompiled {
         
         // A0 indexes 2-byte entries at 0x8002F530. For example, index 3 reads the bytes at
         // 0x8002F536 and 0x8002F537.
-        c.V0 = (uint)(2147680256u);
+        c.V0 = 2147680256u;
         c.V0 = (uint)(c.V0 - 2768u);
         c.A0 = (uint)(c.A0 << 1);
         c.A0 = (uint)(c.A0 + c.V0);
-        c.V0 = (uint)(2149056512u);
+        c.V0 = 2149056512u;
         m.WriteU32(c.SP + 36u, c.RA);
         m.WriteU32(c.SP + 32u, c.S2);
         m.WriteU32(c.SP + 28u, c.S1);
@@ -31,29 +31,29 @@ namespace Recompiled {
         if (c.A1 != c.S1) {
             c.S2 = (uint)(c.V0 - 10092u);
             c.A0 = c.S2;
-            c.A2 = (uint)(0u);
-            c.A3 = (uint)(16384u);
-            c.S0 = (uint)(4294967295u);
+            c.A2 = 0u;
+            c.A3 = 16384u;
+            c.S0 = 4294967295u;
             m.WriteU32(c.SP + 16u, c.S0);
-            c.RA = (uint)(2147584564u);
+            c.RA = 2147584564u;
             Dispatcher.Call(c, m, 2147977472u);
             c.A0 = c.S2;
             c.A1 = c.S1;
-            c.A2 = (uint)(127u);
-            c.A3 = (uint)(16384u);
+            c.A2 = 127u;
+            c.A3 = 16384u;
             // The fifth argument, −1 at SP+16, is stored again because a callee may overwrite its
             // argument slots.
             m.WriteU32(c.SP + 16u, c.S0);
         } else {
         c.S2 = (uint)(c.V0 - 10092u);
-        c.V0 = (uint)(4294967295u);
+        c.V0 = 4294967295u;
         m.WriteU32(c.SP + 16u, c.V0);
         c.A0 = c.S2;
         c.A1 = c.S1;
-        c.A2 = (uint)(64u);
-        c.A3 = (uint)(16384u);
+        c.A2 = 64u;
+        c.A3 = 16384u;
         }
-        c.RA = (uint)(2147584592u);
+        c.RA = 2147584592u;
         Dispatcher.Call(c, m, 2147977472u);
         c.RA = (uint)m.ReadU32(c.SP + 36u);
         c.S2 = (uint)m.ReadU32(c.SP + 32u);
@@ -65,34 +65,34 @@ namespace Recompiled {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void entry_80018A68(CpuContext c, IMemory m) {
-        c.A0 = (uint)(2149318656u);
+        c.A0 = 2149318656u;
         c.A0 = (uint)(c.A0 + 27696u);
         c.SP = (uint)(c.SP - 40u);
         m.WriteU32(c.SP + 32u, c.S0);
         m.WriteU32(c.SP + 36u, c.RA);
         c.S0 = c.A0;
-        c.RA = (uint)(2147584644u);
+        c.RA = 2147584644u;
         Dispatcher.Call(c, m, 2148012164u);
-        c.V1 = (uint)(3825401856u);
+        c.V1 = 3825401856u;
         c.V1 = (uint)(c.V1 | 49472u);
-        c.A1 = (uint)(3774873600u);
+        c.A1 = 3774873600u;
         c.A1 = (uint)(c.A1 | 32u);
         c.A0 = (uint)(c.SP + 16u);
         // The value built here is 0x80018B00, the address of func_80018B00. It goes to offset 8 of
         // the struct at 0x801C6C30. The 16-bit counter at offset 16 is zeroed so the bars start
         // again from frame 0.
-        c.V0 = (uint)(2147614720u);
+        c.V0 = 2147614720u;
         c.V0 = (uint)(c.V0 - 29952u);
         m.WriteU32(c.S0 + 8u, c.V0);
-        c.V0 = (uint)(3808428032u);
+        c.V0 = 3808428032u;
         m.WriteU16(c.S0 + 16u, (ushort)0u);
         m.WriteU32(c.SP + 16u, c.V0);
-        c.V0 = (uint)(3841982464u);
+        c.V0 = 3841982464u;
         m.WriteU32(c.SP + 28u, c.A1);
-        c.A1 = (uint)(4u);
+        c.A1 = 4u;
         m.WriteU32(c.SP + 20u, c.V1);
         m.WriteU32(c.SP + 24u, c.V0);
-        c.RA = (uint)(2147584712u);
+        c.RA = 2147584712u;
         // The four words at SP+16..28 go with count 4 to the same routine that func_80018B00 uses
         // for its bar packets.
         Dispatcher.Call(c, m, 2148012304u);
@@ -104,11 +104,11 @@ namespace Recompiled {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void entry_80018AD8(CpuContext c, IMemory m) {
-        c.A0 = (uint)(2149318656u);
+        c.A0 = 2149318656u;
         c.A0 = (uint)(c.A0 + 27696u);
         c.SP = (uint)(c.SP - 24u);
         m.WriteU32(c.SP + 16u, c.RA);
-        c.RA = (uint)(2147584752u);
+        c.RA = 2147584752u;
         // Passes the struct at 0x801C6C30 that entry_80018A68 fills.
         Dispatcher.Call(c, m, 2148012240u);
         c.RA = (uint)m.ReadU32(c.SP + 16u);
@@ -118,18 +118,18 @@ namespace Recompiled {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_80018B00(CpuContext c, IMemory m) {
-        c.A0 = (uint)(2149318656u);
+        c.A0 = 2149318656u;
         c.A0 = (uint)(c.A0 + 27696u);
         c.SP = (uint)(c.SP - 96u);
         // The struct address lives in the caller's argument slot at SP+96 and is reloaded each
         // pass, because A0 and A2 are reused for the calls.
         m.WriteU32(c.SP + 96u, c.A0);
-        c.A0 = (uint)(0u);
-        c.V0 = (uint)(2149384192u);
+        c.A0 = 0u;
+        c.V0 = 2149384192u;
         c.V0 = (uint)(c.V0 - 26400u);
-        c.V1 = (uint)(49020u);
+        c.V1 = 49020u;
         c.A1 = (uint)(c.V0 + c.V1);
-        c.V0 = (uint)(2149515264u);
+        c.V0 = 2149515264u;
         c.V1 = (uint)m.ReadU8(c.V0 + 1700u);
         c.V0 = (uint)(c.V0 + 1700u);
         m.WriteU32(c.SP + 92u, c.RA);
@@ -143,41 +143,41 @@ namespace Recompiled {
         m.WriteU32(c.SP + 60u, c.S1);
         if (c.V1 != 0u) {
             m.WriteU32(c.SP + 56u, c.S0);
-            c.A0 = (uint)(1u);
+            c.A0 = 1u;
         } else {
         m.WriteU32(c.SP + 56u, c.S0);
         c.V0 = (uint)m.ReadU8(c.V0 + 1u);
         if (c.V0 != 0u) {
-            c.A0 = (uint)(1u);
+            c.A0 = 1u;
         }
         }
         // Drawing is skipped, and the counter does not advance, if any of these holds: the byte at
         // 0x801E06A4 or 0x801E06A5 is nonzero, the byte at 0x800A9500 is nonzero, offset 9 of the
         // record at 0x801D585C is nonzero, or offset 10 of that record is not 4.
         if (c.A0 != 0u) {
-            c.V0 = (uint)(2148204544u);
+            c.V0 = 2148204544u;
         } else {
-        c.V0 = (uint)(2148204544u);
+        c.V0 = 2148204544u;
         c.V0 = (uint)m.ReadU8(c.V0 - 27392u);
         if (c.V0 == 0u) {
         c.V0 = (uint)m.ReadU8(c.A1 + 9u);
         if (c.V0 != 0u) {
-            c.V0 = (uint)(4u);
+            c.V0 = 4u;
         } else {
-        c.V0 = (uint)(4u);
+        c.V0 = 4u;
         c.V1 = (uint)m.ReadU8(c.A1 + 10u);
         if (c.V1 != c.V0) {
-            c.S7 = (uint)(0u);
+            c.S7 = 0u;
         } else {
-        c.S7 = (uint)(0u);
+        c.S7 = 0u;
         c.S2 = (uint)(c.SP + 16u);
-        c.FP = (uint)(320u);
-        c.S4 = (uint)(83u);
-        c.S6 = (uint)(301u);
+        c.FP = 320u;
+        c.S4 = 83u;
+        c.S6 = 301u;
         c.A2 = (uint)m.ReadU32(c.SP + 96u);
-        c.S3 = (uint)(61u);
+        c.S3 = 61u;
         c.V0 = (uint)m.ReadU16(c.A2 + 16u);
-        c.S5 = (uint)(80u);
+        c.S5 = 80u;
         c.V0 = (uint)(c.V0 + 1u);
         // This is the only increment of the counter, once per call that passes the checks above.
         // It is read back sign-extended, so past 32767 it turns negative.
@@ -196,23 +196,23 @@ namespace Recompiled {
             // At t = 0 the call with A0 = 1 is made once for that bar. Only the 4-word packet is
             // sent then, with no quad.
             if (c.S0 != 0u) {
-                c.S1 = (uint)(0u);
+                c.S1 = 0u;
             } else {
-            c.S1 = (uint)(0u);
-            c.A0 = (uint)(1u);
-            c.RA = (uint)(2147585024u);
+            c.S1 = 0u;
+            c.A0 = 1u;
+            c.RA = 2147585024u;
             Dispatcher.Call(c, m, 2147878976u);
             }
             // The unsigned compare also rejects negative t. For t = 0..15 a 4-word packet headed
             // 0x80000000 is written at SP+16.
             c.V0 = (uint)((c.S0 < 16u) ? 1 : 0);
             if (c.V0 == 0u) {
-                c.V0 = (uint)(2147483648u);
+                c.V0 = 2147483648u;
             } else {
-            c.V0 = (uint)(2147483648u);
-            c.S1 = (uint)(4u);
+            c.V0 = 2147483648u;
+            c.S1 = 4u;
             m.WriteU32(c.SP + 16u, c.V0);
-            c.V0 = (uint)(22u);
+            c.V0 = 22u;
             m.WriteU16(c.S2 + 8u, (ushort)0u);
             m.WriteU16(c.S2 + 4u, (ushort)0u);
             m.WriteU16(c.S2 + 10u, (ushort)c.S3);
@@ -230,7 +230,7 @@ namespace Recompiled {
             c.A1 = (uint)(c.S1 << 2);
             c.S1 = (uint)(c.S1 + 5u);
             c.A1 = (uint)(c.S2 + c.A1);
-            c.V0 = (uint)(16u);
+            c.V0 = 16u;
             c.V0 = (uint)(c.V0 - c.S0);
             // Each of the three low bytes is (16 − t) × 8. For example, t = 1 gives 0x2A787878 and
             // t = 14 gives 0x2A101010.
@@ -239,7 +239,7 @@ namespace Recompiled {
             c.V1 = (uint)(c.V1 | c.A0);
             c.V0 = (uint)(c.V0 << 19);
             c.V1 = (uint)(c.V1 | c.V0);
-            c.V0 = (uint)(704643072u);
+            c.V0 = 704643072u;
             c.V1 = (uint)(c.V1 | c.V0);
             m.WriteU32(c.A1, c.V1);
             m.WriteU16(c.A1 + 12u, (ushort)0u);
@@ -257,7 +257,7 @@ namespace Recompiled {
             } else {
             c.A0 = (uint)(c.SP + 16u);
             c.A1 = c.S1;
-            c.RA = (uint)(2147585184u);
+            c.RA = 2147585184u;
             Dispatcher.Call(c, m, 2148012304u);
             }
             c.S4 = (uint)(c.S4 + 24u);
@@ -288,11 +288,11 @@ namespace Recompiled {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void entry_80018CE8(CpuContext c, IMemory m) {
         c.SP = (uint)(c.SP - 24u);
-        c.A1 = (uint)(0u);
+        c.A1 = 0u;
         c.A2 = c.A1;
         m.WriteU32(c.SP + 16u, c.RA);
         c.A3 = c.A1;
-        c.RA = (uint)(2147585280u);
+        c.RA = 2147585280u;
         Dispatcher.Call(c, m, 2147989368u);
         // These are written after the call returns, so registers 5, 6 and 7 are zero on exit
         // whatever the call left in them.

@@ -61,11 +61,11 @@ public static partial class GranTurismo2
         // The unsigned compare also rejects direction codes 0 and 1, because subtracting 2 wraps
         // them to huge values. Only codes 2 to 9 use the table; any other code leaves both
         // velocities 0.
-        c.V0 = (c.V1 < (uint)(8u) ? 1u : 0u);
+        c.V0 = (c.V1 < 8u ? 1u : 0u);
         c.A2 = c.A3;
         if (c.V0 != 0u)
         {
-            c.V0 = (uint)(0x80020000u);
+            c.V0 = 0x80020000u;
             c.V0 = c.V0 + 17028u;
             c.V1 = c.V1 << ((int)((2u) & 31));
             c.V1 = c.V1 + c.V0;
@@ -78,43 +78,43 @@ public static partial class GranTurismo2
                 case 0x8001E2C8u:
                     // 0x00989680 is 10,000,000 and 0xFF676980 is -10,000,000. Each case writes one
                     // of these or 0 to the x velocity (A3) and the y velocity (A2).
-                    c.A3 = (uint)(0x00980000u);
+                    c.A3 = 0x00980000u;
                     c.A3 = c.A3 | 38528u;
                     break;
                 case 0x8001E2D4u:
-                    c.A3 = (uint)(0x00980000u);
+                    c.A3 = 0x00980000u;
                     c.A3 = c.A3 | 38528u;
-                    c.A2 = (uint)(0x00980000u);
+                    c.A2 = 0x00980000u;
                     c.A2 = c.A2 | 38528u;
                     break;
                 case 0x8001E2E0u:
-                    c.A3 = (uint)(0xFF670000u);
+                    c.A3 = 0xFF670000u;
                     c.A3 = c.A3 | 27008u;
-                    c.A2 = (uint)(0x00980000u);
+                    c.A2 = 0x00980000u;
                     c.A2 = c.A2 | 38528u;
                     break;
                 case 0x8001E2E8u:
-                    c.A2 = (uint)(0x00980000u);
+                    c.A2 = 0x00980000u;
                     c.A2 = c.A2 | 38528u;
                     break;
                 case 0x8001E2F4u:
-                    c.A3 = (uint)(0xFF670000u);
+                    c.A3 = 0xFF670000u;
                     c.A3 = c.A3 | 27008u;
                     break;
                 case 0x8001E300u:
-                    c.A3 = (uint)(0xFF670000u);
+                    c.A3 = 0xFF670000u;
                     c.A3 = c.A3 | 27008u;
-                    c.A2 = (uint)(0xFF670000u);
+                    c.A2 = 0xFF670000u;
                     c.A2 = c.A2 | 27008u;
                     break;
                 case 0x8001E30Cu:
-                    c.A3 = (uint)(0x00980000u);
+                    c.A3 = 0x00980000u;
                     c.A3 = c.A3 | 38528u;
-                    c.A2 = (uint)(0xFF670000u);
+                    c.A2 = 0xFF670000u;
                     c.A2 = c.A2 | 27008u;
                     break;
                 case 0x8001E314u:
-                    c.A2 = (uint)(0xFF670000u);
+                    c.A2 = 0xFF670000u;
                     c.A2 = c.A2 | 27008u;
                     break;
                 default:
@@ -136,7 +136,7 @@ public static partial class GranTurismo2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void entry_8001E2C8(CpuContext c, IMemory m)
     {
-        c.A3 = (uint)(0x00980000u);
+        c.A3 = 0x00980000u;
         c.A3 = c.A3 | 38528u;
         m.WriteU32(c.A0 + 16u, c.A3);
         m.WriteU32(c.A0 + 20u, c.A2);
@@ -146,9 +146,9 @@ public static partial class GranTurismo2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void entry_8001E2D4(CpuContext c, IMemory m)
     {
-        c.A3 = (uint)(0x00980000u);
+        c.A3 = 0x00980000u;
         c.A3 = c.A3 | 38528u;
-        c.A2 = (uint)(0x00980000u);
+        c.A2 = 0x00980000u;
         c.A2 = c.A2 | 38528u;
         m.WriteU32(c.A0 + 16u, c.A3);
         m.WriteU32(c.A0 + 20u, c.A2);
@@ -158,9 +158,9 @@ public static partial class GranTurismo2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void entry_8001E2E0(CpuContext c, IMemory m)
     {
-        c.A3 = (uint)(0xFF670000u);
+        c.A3 = 0xFF670000u;
         c.A3 = c.A3 | 27008u;
-        c.A2 = (uint)(0x00980000u);
+        c.A2 = 0x00980000u;
         c.A2 = c.A2 | 38528u;
         m.WriteU32(c.A0 + 16u, c.A3);
         m.WriteU32(c.A0 + 20u, c.A2);
@@ -170,7 +170,7 @@ public static partial class GranTurismo2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void entry_8001E2E8(CpuContext c, IMemory m)
     {
-        c.A2 = (uint)(0x00980000u);
+        c.A2 = 0x00980000u;
         c.A2 = c.A2 | 38528u;
         m.WriteU32(c.A0 + 16u, c.A3);
         m.WriteU32(c.A0 + 20u, c.A2);
@@ -180,7 +180,7 @@ public static partial class GranTurismo2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void entry_8001E2F4(CpuContext c, IMemory m)
     {
-        c.A3 = (uint)(0xFF670000u);
+        c.A3 = 0xFF670000u;
         c.A3 = c.A3 | 27008u;
         m.WriteU32(c.A0 + 16u, c.A3);
         m.WriteU32(c.A0 + 20u, c.A2);
@@ -190,9 +190,9 @@ public static partial class GranTurismo2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void entry_8001E300(CpuContext c, IMemory m)
     {
-        c.A3 = (uint)(0xFF670000u);
+        c.A3 = 0xFF670000u;
         c.A3 = c.A3 | 27008u;
-        c.A2 = (uint)(0xFF670000u);
+        c.A2 = 0xFF670000u;
         c.A2 = c.A2 | 27008u;
         m.WriteU32(c.A0 + 16u, c.A3);
         m.WriteU32(c.A0 + 20u, c.A2);
@@ -202,9 +202,9 @@ public static partial class GranTurismo2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void entry_8001E30C(CpuContext c, IMemory m)
     {
-        c.A3 = (uint)(0x00980000u);
+        c.A3 = 0x00980000u;
         c.A3 = c.A3 | 38528u;
-        c.A2 = (uint)(0xFF670000u);
+        c.A2 = 0xFF670000u;
         c.A2 = c.A2 | 27008u;
         m.WriteU32(c.A0 + 16u, c.A3);
         m.WriteU32(c.A0 + 20u, c.A2);
@@ -214,7 +214,7 @@ public static partial class GranTurismo2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void entry_8001E314(CpuContext c, IMemory m)
     {
-        c.A2 = (uint)(0xFF670000u);
+        c.A2 = 0xFF670000u;
         c.A2 = c.A2 | 27008u;
         m.WriteU32(c.A0 + 16u, c.A3);
         m.WriteU32(c.A0 + 20u, c.A2);
@@ -248,7 +248,7 @@ public static partial class GranTurismo2
         // also resets it.
         c.V0 = unchecked(c.V0 * (1u << ((int)(24u) & 31)));
         c.V0 = (uint)((int)(c.V0) >> ((int)(24u) & 31));
-        c.V0 = ((int)(c.V0) < (int)((int)((uint)65u)) ? 1u : 0u);
+        c.V0 = ((int)(c.V0) < (int)((int)(65u)) ? 1u : 0u);
         c.S4 = unchecked(c.S5 + 376u);
         if (c.V0 == 0u)
         {
@@ -275,7 +275,7 @@ public static partial class GranTurismo2
         }
         // New directions are taken only when the timer is 0 or 1. A move sets it to 8, so the next
         // move can come 7 frames later.
-        c.V0 = ((int)(c.V0) < (int)((int)((uint)2u)) ? 1u : 0u);
+        c.V0 = ((int)(c.V0) < (int)((int)(2u)) ? 1u : 0u);
         if (c.V0 != 0u)
         {
             c.V1 = m.ReadU32(c.S4 + 4u);
@@ -293,46 +293,46 @@ public static partial class GranTurismo2
             // and 8, 7 is 1 and 4, 8 is 2 and 8, and 9 is 2 and 4.
             c.V0 = c.S0 & 16u;
             c.S1 = 0u;
-            if (c.V0 != 0u) c.S1 = (uint)(0x7u);
+            if (c.V0 != 0u) c.S1 = 0x7u;
             c.V0 = c.S0 & 32u;
-            if (c.V0 != 0u) c.S1 = (uint)(0x9u);
+            if (c.V0 != 0u) c.S1 = 0x9u;
             c.V0 = c.S0 & 4096u;
-            if (c.V0 != 0u) c.S1 = (uint)(0x6u);
+            if (c.V0 != 0u) c.S1 = 0x6u;
             c.V0 = c.S0 & 8192u;
-            if (c.V0 != 0u) c.S1 = (uint)(0x8u);
+            if (c.V0 != 0u) c.S1 = 0x8u;
             c.V0 = c.S0 & 1u;
             if (c.V0 != 0u)
             {
                 c.V0 = c.A0 & 4u;
                 c.S1 = 0x2u;
-                if (c.V0 != 0u) c.S1 = (uint)(0x7u);
+                if (c.V0 != 0u) c.S1 = 0x7u;
                 c.V0 = c.A0 & 8u;
-                if (c.V0 != 0u) c.S1 = (uint)(0x6u);
+                if (c.V0 != 0u) c.S1 = 0x6u;
             }
             c.V0 = c.S0 & 2u;
             if (c.V0 != 0u)
             {
                 c.V0 = c.A0 & 4u;
                 c.S1 = 0x3u;
-                if (c.V0 != 0u) c.S1 = (uint)(0x9u);
+                if (c.V0 != 0u) c.S1 = 0x9u;
                 c.V0 = c.A0 & 8u;
-                if (c.V0 != 0u) c.S1 = (uint)(0x8u);
+                if (c.V0 != 0u) c.S1 = 0x8u;
             }
             c.V0 = c.S0 & 4u;
             if (c.V0 != 0u)
             {
                 c.V0 = c.A0 & 1u;
                 c.S1 = 0x4u;
-                if (c.V0 != 0u) c.S1 = (uint)(0x7u);
+                if (c.V0 != 0u) c.S1 = 0x7u;
                 c.V0 = c.A0 & 2u;
-                if (c.V0 != 0u) c.S1 = (uint)(0x9u);
+                if (c.V0 != 0u) c.S1 = 0x9u;
             }
             c.V0 = c.S0 & 8u;
             if (c.V0 != 0u)
             {
                 c.V0 = c.A0 & 1u;
                 c.S1 = 0x5u;
-                if (c.V0 != 0u) c.S1 = (uint)(0x6u);
+                if (c.V0 != 0u) c.S1 = 0x6u;
                 c.V0 = c.A0 & 2u;
                 if (c.V0 != 0u) c.S1 = 0x8u;
             }
@@ -355,7 +355,7 @@ public static partial class GranTurismo2
                 // set to 1 to record the failure.
                 if (c.S0 == 0u)
                 {
-                    c.A0 = (uint)(0x0u);
+                    c.A0 = 0x0u;
                     c.RA = 0x8001E500u;
                     RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80060840u);
                     c.A0 = c.S2;
@@ -364,7 +364,7 @@ public static partial class GranTurismo2
                     RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x8001E26Cu);
                     c.V0 = (uint)m.ReadU16(c.S2 + 12u);
                     c.V1 = (uint)m.ReadU16(c.S2 + 14u);
-                    c.S1 = (uint)(0x1u);
+                    c.S1 = 0x1u;
                     m.WriteU16(c.S2 + 8u, (ushort)(c.V0));
                     m.WriteU16(c.S2 + 10u, (ushort)(c.V1));
                 }
@@ -392,7 +392,7 @@ public static partial class GranTurismo2
                     c.V0 = (uint)((int)(c.V0) >> ((int)(1u) & 31));
                     m.WriteU16(c.S2 + 14u, (ushort)(c.V0));
                 }
-                c.V0 = (uint)(0x8u);
+                c.V0 = 0x8u;
                 m.WriteU8(c.S2 + 5u, (byte)((byte)(c.S1)));
                 // This starts the move timer. The decrement below runs in this same frame, leaving
                 // 7.
@@ -410,8 +410,8 @@ public static partial class GranTurismo2
             // This is true only when the decremented timer is 7 or 6. In that window, the move
             // frame and the next one, a held perpendicular bit can turn a straight move into a
             // diagonal.
-            c.V0 = ((int)(c.V0) < (int)((int)((uint)6u)) ? 1u : 0u);
-            c.T0 = (uint)(0x88880000u);
+            c.V0 = ((int)(c.V0) < (int)((int)(6u)) ? 1u : 0u);
+            c.T0 = 0x88880000u;
             if (c.V0 == 0u)
             {
                 c.S0 = m.ReadU32(c.S4);
@@ -423,25 +423,25 @@ public static partial class GranTurismo2
                 {
                     case 2:
                         c.V0 = c.S0 & 4u;
-                        if (c.V0 != 0u) c.S1 = (uint)(0x7u);
+                        if (c.V0 != 0u) c.S1 = 0x7u;
                         c.V0 = c.S0 & 8u;
                         if (c.V0 != 0u) c.S1 = 0x6u;
                         break;
                     case 3:
                         c.V0 = c.S0 & 4u;
-                        if (c.V0 != 0u) c.S1 = (uint)(0x9u);
+                        if (c.V0 != 0u) c.S1 = 0x9u;
                         c.V0 = c.S0 & 8u;
                         if (c.V0 != 0u) c.S1 = 0x8u;
                         break;
                     case 4:
                         c.V0 = c.S0 & 1u;
-                        if (c.V0 != 0u) c.S1 = (uint)(0x7u);
+                        if (c.V0 != 0u) c.S1 = 0x7u;
                         c.V0 = c.S0 & 2u;
                         if (c.V0 != 0u) c.S1 = 0x9u;
                         break;
                     case 5:
                         c.V0 = c.S0 & 1u;
-                        if (c.V0 != 0u) c.S1 = (uint)(0x6u);
+                        if (c.V0 != 0u) c.S1 = 0x6u;
                         c.V0 = c.S0 & 2u;
                         if (c.V0 != 0u) c.S1 = 0x8u;
                         break;
@@ -481,7 +481,7 @@ public static partial class GranTurismo2
                     else
                     {
                         c.V0 = (uint)(sbyte)m.ReadU8(c.S2 + 5u);
-                        c.T0 = (uint)(0x88880000u);
+                        c.T0 = 0x88880000u;
                         // A failed diagonal kicks the cursor only if the straight search had also
                         // failed. Otherwise the straight move stands.
                         if (c.V0 == c.S3)
@@ -504,7 +504,7 @@ public static partial class GranTurismo2
         // with shift 5 divides by 60 and 0xB60B60B7 with shift 7 divides by 180, both truncating
         // toward zero. For example, d=256 and v=0 give 10666, then 5925, then a position step of
         // 98.
-        c.T0 = (uint)(0x88880000u);
+        c.T0 = 0x88880000u;
         c.T0 = c.T0 | 34953u;
         c.V0 = (uint)(short)m.ReadU16(c.S2 + 12u);
         c.V1 = m.ReadU32(c.S2 + 24u);
@@ -553,7 +553,7 @@ public static partial class GranTurismo2
             var __m = (long)(int)(c.V1) * (long)(int)(c.T0);
             c.LO = (uint)__m; c.HI = (uint)((ulong)__m >> 32);
         }
-        c.A3 = (uint)(0xB60B0000u);
+        c.A3 = 0xB60B0000u;
         c.A3 = c.A3 | 24759u;
         c.V0 = c.T1 + c.A0;
         c.V0 = (uint)((int)(c.V0) >> ((int)(5u) & 31));

@@ -77,13 +77,13 @@ public static partial class GranTurismo2
         // 0..8: scroll 242 gives 4 and scroll 300 gives 8.
         c.S2 = (uint)(c.V0 - 238u);
         if ((int)c.S2 < 0) {
-            c.V0 = (uint)(0x801C0000u);
+            c.V0 = 0x801C0000u;
         }
         else
         {
-            c.V0 = (uint)(0x801C0000u);
+            c.V0 = 0x801C0000u;
             c.S1 = (uint)(c.V0 + 30740u);
-            c.V0 = (uint)(1310720u);
+            c.V0 = 1310720u;
             c.V1 = (uint)(sbyte)m.ReadU8((uint)(c.SP + 128u));
             c.V0 = c.V0 | 16512u;
             // Both branches store the same word. A nonzero first byte at SP+128 only moves S1 on
@@ -100,17 +100,17 @@ public static partial class GranTurismo2
             c.V0 = (uint)(((int)(c.S2) < 9) ? 1 : 0);
             if (c.V0 == 0)
             {
-                c.S2 = (uint)(8u);
+                c.S2 = 8u;
             }
             c.A0 = (uint)(0x80030000u - 2556u);
             c.A1 = (uint)(c.SP + 148u);
             c.A2 = c.S2;
-            c.A3 = (uint)(8u);
+            c.A3 = 8u;
             c.RA = 0x8002B878u;
             Dispatcher.Call(c, m, 0x8006B548u);
             c.S0 = (uint)(c.SP + 32u);
             c.A0 = c.S0;
-            c.A1 = (uint)(0x80090000u);
+            c.A1 = 0x80090000u;
             c.A1 = (uint)(c.A1 + 12604u);
             // The result is stored at offset 20 of the SP+32 buffer before the next two calls,
             // which both get that buffer in A0.
@@ -119,8 +119,8 @@ public static partial class GranTurismo2
             Dispatcher.Call(c, m, 0x8007DA80u);
             c.A0 = c.S0;
             c.A1 = c.S1;
-            c.A2 = (uint)(160u);
-            c.A3 = (uint)(180u);
+            c.A2 = 160u;
+            c.A3 = 180u;
             m.WriteU32((uint)(c.SP + 16u), 0u);
             c.RA = 0x8002B930u;
             Dispatcher.Call(c, m, 0x8006ADB4u);
@@ -128,10 +128,10 @@ public static partial class GranTurismo2
         // The first branch is taken for mode byte values 1 and 6 to 11. Values 0, 2 to 5 and 12 or
         // more take the second branch. The byte is read unsigned, so the signed compares only see
         // 0 to 255.
-        c.T1 = (uint)(0x801D0000u);
+        c.T1 = 0x801D0000u;
         c.T1 = (uint)(c.T1 + 22620u);
         c.A1 = (uint)m.ReadU8((uint)(c.T1 + 10u));
-        c.V0 = (uint)(1u);
+        c.V0 = 1u;
         bool fullScreen;
         if (c.A1 == c.V0)
         {
@@ -171,7 +171,7 @@ public static partial class GranTurismo2
                 c.V0 = (uint)(((int)(c.S2) < 17) ? 1 : 0);
                 if (c.V0 == 0)
                 {
-                    c.S2 = (uint)(16u);
+                    c.S2 = 16u;
                 }
                 // Each of the three low bytes is 6*S2 (S2*3 shifted left by 1, 9 and 17), and the
                 // top byte is 0x02. At the clamp, S2 = 16 gives 96 per byte (0x02606060), so no
@@ -183,19 +183,19 @@ public static partial class GranTurismo2
                 c.A1 = (uint)(c.V1 | c.A1);
                 c.V0 = (uint)(c.V0 << 17);
                 c.A1 = (uint)(c.A1 | c.V0);
-                c.V0 = (uint)(33554432u);
+                c.V0 = 33554432u;
                 c.A0 = m.ReadU32((uint)(c.SP + 204u));
                 c.A1 = (uint)(c.A1 | c.V0);
                 c.RA = 0x8002BB7Cu;
                 Dispatcher.Call(c, m, 0x8007D024u);
                 c.V1 = c.V0;
-                c.A1 = (uint)(64u);
+                c.A1 = 64u;
                 c.A0 = m.ReadU32((uint)(c.SP + 204u));
-                c.V0 = (uint)(320u);
+                c.V0 = 320u;
                 // The halfwords at offsets 0, 2, 4 and 6 of the returned pointer get 0, 0, 320 and
                 // 240. The other branch writes 0, 50, 320 and 190.
                 m.WriteU16((uint)(c.V1 + 4u), (ushort)(c.V0));
-                c.V0 = (uint)(240u);
+                c.V0 = 240u;
                 m.WriteU16((uint)(c.V1 + 0u), (ushort)(0));
                 m.WriteU16((uint)(c.V1 + 2u), (ushort)(0));
                 m.WriteU16((uint)(c.V1 + 6u), (ushort)(c.V0));
@@ -216,7 +216,7 @@ public static partial class GranTurismo2
                 c.V0 = (uint)(((int)(c.S2) < 17) ? 1 : 0);
                 if (c.V0 == 0)
                 {
-                    c.S2 = (uint)(16u);
+                    c.S2 = 16u;
                 }
                 // Here each byte is 4*S2. S2 = 16 gives 0x02404040.
                 c.V1 = (uint)(c.S2 << 2);
@@ -224,19 +224,19 @@ public static partial class GranTurismo2
                 c.A1 = (uint)(c.V1 | c.A1);
                 c.V0 = (uint)(c.S2 << 18);
                 c.A1 = (uint)(c.A1 | c.V0);
-                c.V0 = (uint)(33554432u);
+                c.V0 = 33554432u;
                 c.A0 = m.ReadU32((uint)(c.SP + 204u));
                 c.A1 = (uint)(c.A1 | c.V0);
                 c.RA = 0x8002BBF8u;
                 Dispatcher.Call(c, m, 0x8007D024u);
                 c.V1 = c.V0;
-                c.A1 = (uint)(64u);
+                c.A1 = 64u;
                 c.A0 = m.ReadU32((uint)(c.SP + 204u));
-                c.V0 = (uint)(50u);
+                c.V0 = 50u;
                 m.WriteU16((uint)(c.V1 + 2u), (ushort)(c.V0));
-                c.V0 = (uint)(320u);
+                c.V0 = 320u;
                 m.WriteU16((uint)(c.V1 + 4u), (ushort)(c.V0));
-                c.V0 = (uint)(190u);
+                c.V0 = 190u;
                 m.WriteU16((uint)(c.V1 + 0u), (ushort)(0));
                 m.WriteU16((uint)(c.V1 + 6u), (ushort)(c.V0));
                 c.RA = 0x8002BC24u;
@@ -250,18 +250,18 @@ public static partial class GranTurismo2
             if (c.V0 == 0)
             {
                 c.A0 = m.ReadU32((uint)(c.SP + 204u));
-                c.A1 = (uint)(128u);
+                c.A1 = 128u;
                 c.RA = 0x8002BC4Cu;
                 Dispatcher.Call(c, m, 0x8007D024u);
                 c.V1 = c.V0;
                 c.A0 = (uint)(c.SP + 32u);
-                c.A1 = (uint)(0x80090000u);
+                c.A1 = 0x80090000u;
                 c.A1 = (uint)(c.A1 + 12604u);
                 // S0 and S1 keep 320 and 48 across the two calls so the last rectangle can reuse
                 // them.
-                c.S1 = (uint)(48u);
-                c.S0 = (uint)(320u);
-                c.V0 = (uint)(2u);
+                c.S1 = 48u;
+                c.S0 = 320u;
+                c.V0 = 2u;
                 m.WriteU16((uint)(c.V1 + 0u), (ushort)(0));
                 m.WriteU16((uint)(c.V1 + 2u), (ushort)(c.S1));
                 m.WriteU16((uint)(c.V1 + 4u), (ushort)(c.S0));
@@ -269,18 +269,18 @@ public static partial class GranTurismo2
                 c.RA = 0x8002BC7Cu;
                 Dispatcher.Call(c, m, 0x8007DA80u);
                 // This overwrites offset 20 of the SP+32 buffer before the buffer is passed again.
-                c.V0 = (uint)(655360u);
+                c.V0 = 655360u;
                 c.V0 = c.V0 | 14191u;
                 c.A0 = (uint)(c.SP + 32u);
-                c.A2 = (uint)(160u);
+                c.A2 = 160u;
                 c.A1 = m.ReadU32((uint)(c.SP + 156u));
-                c.A3 = (uint)(46u);
+                c.A3 = 46u;
                 m.WriteU32((uint)(c.A0 + 20u), c.V0);
                 m.WriteU32((uint)(c.SP + 16u), 0u);
                 c.RA = 0x8002BCA0u;
                 Dispatcher.Call(c, m, 0x8006ADB4u);
                 c.A0 = m.ReadU32((uint)(c.SP + 204u));
-                c.A1 = (uint)(0u);
+                c.A1 = 0u;
                 c.RA = 0x8002BCACu;
                 Dispatcher.Call(c, m, 0x8007D024u);
                 c.V1 = c.V0;
@@ -318,13 +318,13 @@ public static partial class GranTurismo2
         c.S2 = (uint)(c.V0 - 190u);
         // Here the caption starts at 190 instead of 238, and its word goes to SP+152.
         if ((int)c.S2 < 0) {
-            c.V0 = (uint)(1310720u);
+            c.V0 = 1310720u;
         }
         else
         {
-            c.V0 = (uint)(1310720u);
+            c.V0 = 1310720u;
             c.V0 = c.V0 | 16512u;
-            c.V1 = (uint)(0x801D0000u);
+            c.V1 = 0x801D0000u;
             c.A0 = (uint)(sbyte)m.ReadU8((uint)(c.SP + 128u));
             c.S1 = (uint)(c.V1 - 31574u);
             if (c.A0 == 0)
@@ -340,34 +340,34 @@ public static partial class GranTurismo2
             c.V0 = (uint)(((int)(c.S2) < 9) ? 1 : 0);
             if (c.V0 == 0)
             {
-                c.S2 = (uint)(8u);
+                c.S2 = 8u;
             }
             c.A0 = (uint)(0x80030000u - 2556u);
             c.A1 = (uint)(c.SP + 152u);
             c.A2 = c.S2;
-            c.A3 = (uint)(8u);
+            c.A3 = 8u;
             c.RA = 0x8002B900u;
             Dispatcher.Call(c, m, 0x8006B548u);
             c.S0 = (uint)(c.SP + 32u);
             c.A0 = c.S0;
-            c.A1 = (uint)(0x80090000u);
+            c.A1 = 0x80090000u;
             c.A1 = (uint)(c.A1 + 12604u);
             m.WriteU32((uint)(c.S0 + 20u), c.V0);
             c.RA = 0x8002B918u;
             Dispatcher.Call(c, m, 0x8007DA80u);
             c.A0 = c.S0;
             c.A1 = c.S1;
-            c.A2 = (uint)(160u);
+            c.A2 = 160u;
             // 140 is passed here where entry_8002B7B0 passes 180.
-            c.A3 = (uint)(140u);
+            c.A3 = 140u;
             m.WriteU32((uint)(c.SP + 16u), 0u);
             c.RA = 0x8002B930u;
             Dispatcher.Call(c, m, 0x8006ADB4u);
         }
-        c.T1 = (uint)(0x801D0000u);
+        c.T1 = 0x801D0000u;
         c.T1 = (uint)(c.T1 + 22620u);
         c.A1 = (uint)m.ReadU8((uint)(c.T1 + 10u));
-        c.V0 = (uint)(1u);
+        c.V0 = 1u;
         bool fullScreen;
         if (c.A1 == c.V0)
         {
@@ -405,7 +405,7 @@ public static partial class GranTurismo2
                 c.V0 = (uint)(((int)(c.S2) < 17) ? 1 : 0);
                 if (c.V0 == 0)
                 {
-                    c.S2 = (uint)(16u);
+                    c.S2 = 16u;
                 }
                 c.V0 = (uint)(c.S2 << 1);
                 c.V0 = (uint)(c.V0 + c.S2);
@@ -414,17 +414,17 @@ public static partial class GranTurismo2
                 c.A1 = (uint)(c.V1 | c.A1);
                 c.V0 = (uint)(c.V0 << 17);
                 c.A1 = (uint)(c.A1 | c.V0);
-                c.V0 = (uint)(33554432u);
+                c.V0 = 33554432u;
                 c.A0 = m.ReadU32((uint)(c.SP + 204u));
                 c.A1 = (uint)(c.A1 | c.V0);
                 c.RA = 0x8002BB7Cu;
                 Dispatcher.Call(c, m, 0x8007D024u);
                 c.V1 = c.V0;
-                c.A1 = (uint)(64u);
+                c.A1 = 64u;
                 c.A0 = m.ReadU32((uint)(c.SP + 204u));
-                c.V0 = (uint)(320u);
+                c.V0 = 320u;
                 m.WriteU16((uint)(c.V1 + 4u), (ushort)(c.V0));
-                c.V0 = (uint)(240u);
+                c.V0 = 240u;
                 m.WriteU16((uint)(c.V1 + 0u), (ushort)(0));
                 m.WriteU16((uint)(c.V1 + 2u), (ushort)(0));
                 m.WriteU16((uint)(c.V1 + 6u), (ushort)(c.V0));
@@ -445,26 +445,26 @@ public static partial class GranTurismo2
                 c.V0 = (uint)(((int)(c.S2) < 17) ? 1 : 0);
                 if (c.V0 == 0)
                 {
-                    c.S2 = (uint)(16u);
+                    c.S2 = 16u;
                 }
                 c.V1 = (uint)(c.S2 << 2);
                 c.A1 = (uint)(c.S2 << 10);
                 c.A1 = (uint)(c.V1 | c.A1);
                 c.V0 = (uint)(c.S2 << 18);
                 c.A1 = (uint)(c.A1 | c.V0);
-                c.V0 = (uint)(33554432u);
+                c.V0 = 33554432u;
                 c.A0 = m.ReadU32((uint)(c.SP + 204u));
                 c.A1 = (uint)(c.A1 | c.V0);
                 c.RA = 0x8002BBF8u;
                 Dispatcher.Call(c, m, 0x8007D024u);
                 c.V1 = c.V0;
-                c.A1 = (uint)(64u);
+                c.A1 = 64u;
                 c.A0 = m.ReadU32((uint)(c.SP + 204u));
-                c.V0 = (uint)(50u);
+                c.V0 = 50u;
                 m.WriteU16((uint)(c.V1 + 2u), (ushort)(c.V0));
-                c.V0 = (uint)(320u);
+                c.V0 = 320u;
                 m.WriteU16((uint)(c.V1 + 4u), (ushort)(c.V0));
-                c.V0 = (uint)(190u);
+                c.V0 = 190u;
                 m.WriteU16((uint)(c.V1 + 0u), (ushort)(0));
                 m.WriteU16((uint)(c.V1 + 6u), (ushort)(c.V0));
                 c.RA = 0x8002BC24u;
@@ -476,34 +476,34 @@ public static partial class GranTurismo2
             if (c.V0 == 0)
             {
                 c.A0 = m.ReadU32((uint)(c.SP + 204u));
-                c.A1 = (uint)(128u);
+                c.A1 = 128u;
                 c.RA = 0x8002BC4Cu;
                 Dispatcher.Call(c, m, 0x8007D024u);
                 c.V1 = c.V0;
                 c.A0 = (uint)(c.SP + 32u);
-                c.A1 = (uint)(0x80090000u);
+                c.A1 = 0x80090000u;
                 c.A1 = (uint)(c.A1 + 12604u);
-                c.S1 = (uint)(48u);
-                c.S0 = (uint)(320u);
-                c.V0 = (uint)(2u);
+                c.S1 = 48u;
+                c.S0 = 320u;
+                c.V0 = 2u;
                 m.WriteU16((uint)(c.V1 + 0u), (ushort)(0));
                 m.WriteU16((uint)(c.V1 + 2u), (ushort)(c.S1));
                 m.WriteU16((uint)(c.V1 + 4u), (ushort)(c.S0));
                 m.WriteU16((uint)(c.V1 + 6u), (ushort)(c.V0));
                 c.RA = 0x8002BC7Cu;
                 Dispatcher.Call(c, m, 0x8007DA80u);
-                c.V0 = (uint)(655360u);
+                c.V0 = 655360u;
                 c.V0 = c.V0 | 14191u;
                 c.A0 = (uint)(c.SP + 32u);
-                c.A2 = (uint)(160u);
+                c.A2 = 160u;
                 c.A1 = m.ReadU32((uint)(c.SP + 156u));
-                c.A3 = (uint)(46u);
+                c.A3 = 46u;
                 m.WriteU32((uint)(c.A0 + 20u), c.V0);
                 m.WriteU32((uint)(c.SP + 16u), 0u);
                 c.RA = 0x8002BCA0u;
                 Dispatcher.Call(c, m, 0x8006ADB4u);
                 c.A0 = m.ReadU32((uint)(c.SP + 204u));
-                c.A1 = (uint)(0u);
+                c.A1 = 0u;
                 c.RA = 0x8002BCACu;
                 Dispatcher.Call(c, m, 0x8007D024u);
                 c.V1 = c.V0;

@@ -46,7 +46,7 @@ namespace Recompiled;
             m.WriteU32(c.SP + 44, c.RA);
             m.WriteU32(c.SP + 32, c.S4);
             // jal 0x80081478
-            c.RA = unchecked((uint)0x8002c058);
+            c.RA = unchecked(0x8002c058);
             // This call returns the packet in V0, filled below from the 12-byte entry picked by
             // the halfword at record+0. The width and height at 0x8002F634 + 12*i are halved to
             // centre the sprite on (x, y). sll 16 then sra 17 sign-extends the halfword and rounds
@@ -190,7 +190,7 @@ namespace Recompiled;
             c.A1 = unchecked(c.A1 | ((uint)(0x20 & 0xFFFF)));
 
             // jal 0x8007DA44
-            c.RA = unchecked((uint)0x8002c114);
+            c.RA = unchecked(0x8002c114);
             // The halfword at 0x8002F638 + 12*i is passed here ORed with 0x20.
             RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x8007da44);
             // lh $s1, 0x8($s5)
@@ -242,7 +242,7 @@ namespace Recompiled;
                     c.A1 = c.S4;
 
                     // jal 0x8007D060
-                    c.RA = unchecked((uint)0x8002c140);
+                    c.RA = unchecked(0x8002c140);
                     // V0 is the packet returned here. Words +4 and +8 get entry i, and +12 and +16
                     // get entry i+1, from 8-byte entries starting at record+12. Consecutive
                     // segments share an entry, so S1 segments read S1 + 1 entries. S3 is added to
@@ -330,7 +330,7 @@ namespace Recompiled;
             c.A1 = c.ZERO;
 
             // jal 0x8007DA44
-            c.RA = unchecked((uint)0x8002c1a4);
+            c.RA = unchecked(0x8002c1a4);
             RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x8007da44);
             // lw $ra, 0x2C($sp)
             c.RA = unchecked((uint)m.ReadU32((uint)(int)(c.SP + 44)));
@@ -469,7 +469,7 @@ namespace Recompiled;
             c.A1 = c.S0;
 
             // jal 0x8002BF14
-            c.RA = unchecked((uint)0x8002c260);
+            c.RA = unchecked(0x8002c260);
             // A1 is 2412 * [base+0x6D8] / [base+0x886] + 0x4FA (1274), truncated to signed 16
             // bits; the 2412 is built by shifts as 67 * 9 * 4. Example: 5 and 10 give 12060 / 10 =
             // 1206, +1274 = 2480, and two equal values give 3686. A2 packs y high and x low.
@@ -490,7 +490,7 @@ namespace Recompiled;
             c.A3 = unchecked(c.A3 + (uint)(int)((short)(-1896 & 0xFFFF)));
 
             // jal 0x8002BF14
-            c.RA = unchecked((uint)0x8002c278);
+            c.RA = unchecked(0x8002c278);
             // This call gets the same A1 and A2 as the one above; only the table in A3 differs,
             // 0x8002F898 here against 0x8002F880, 0x18 bytes apart.
             RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x8002bf14);
@@ -527,7 +527,7 @@ namespace Recompiled;
             c.A0 = c.FP;
 
             // jal 0x80081478
-            c.RA = unchecked((uint)0x8002c29c);
+            c.RA = unchecked(0x8002c29c);
             // A 1 at base+0x645 selects 0x00284078 for this call, and any other value selects
             // 0x001C2644. The sprite is picked in two steps. The byte at base+0x644 indexes the
             // byte table at 0x8002F874, and that entry, read signed, is the index i into the
@@ -680,7 +680,7 @@ namespace Recompiled;
             c.A1 = unchecked(c.A1 | ((uint)(0x20 & 0xFFFF)));
 
             // jal 0x8007DA44
-            c.RA = unchecked((uint)0x8002c374);
+            c.RA = unchecked(0x8002c374);
             RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x8007da44);
             // move $a0, $fp
             c.A0 = c.FP;
@@ -692,7 +692,7 @@ namespace Recompiled;
             c.A1 = unchecked(c.A1 | ((uint)(0x1E1E & 0xFFFF)));
 
             // jal 0x8007D024
-            c.RA = unchecked((uint)0x8002c384);
+            c.RA = unchecked(0x8002c384);
             // The block returned here gets four halfwords: x+16, y-6, 14 and 16. 0x8007DA44 is
             // then called with 0x40.
             RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x8007d024);
@@ -727,7 +727,7 @@ namespace Recompiled;
             m.WriteU16((uint)(int)(c.V0 + 6), (ushort)(c.V1 & 0xFFFFu));
 
             // jal 0x8007DA44
-            c.RA = unchecked((uint)0x8002c3b0);
+            c.RA = unchecked(0x8002c3b0);
             RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x8007da44);
             // move $a0, $fp
             c.A0 = c.FP;
@@ -739,7 +739,7 @@ namespace Recompiled;
             c.A1 = unchecked(c.A1 | ((uint)(0x4078 & 0xFFFF)));
 
             // jal 0x80081478
-            c.RA = unchecked((uint)0x8002c3c0);
+            c.RA = unchecked(0x8002c3c0);
             // This is a fixed sprite with width and height at 0x8002F700, placed at (x - w/2 + 18,
             // y - h/2 + 40). The words at 0x8002F6FC and 0x8002F700 fill packet +4 and +8. The
             // halfword at 0x8002F704, ORed with 0x20, goes to the call after it.
@@ -817,7 +817,7 @@ namespace Recompiled;
             c.A1 = unchecked(c.A1 | ((uint)(0x20 & 0xFFFF)));
 
             // jal 0x8007DA44
-            c.RA = unchecked((uint)0x8002c428);
+            c.RA = unchecked(0x8002c428);
             RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x8007da44);
             // lui $v1, 0x51EB
             c.V1 = unchecked((uint)(int)(((uint)(0x51EB & 0xFFFF) << 16)));
@@ -933,7 +933,7 @@ namespace Recompiled;
                     c.A1 = unchecked(c.A1 | ((uint)(0x4078 & 0xFFFF)));
 
                     // jal 0x80081478
-                    c.RA = unchecked((uint)0x8002c498);
+                    c.RA = unchecked(0x8002c498);
                     // Each digit sprite uses entry digit*12, with width and height at 0x8002F67C
                     // and words at 0x8002F678 copied to packet +4 and +8. It is centred on the
                     // current column (S5, S6). Drawing one sets S3, so every later digit is drawn
@@ -1104,7 +1104,7 @@ namespace Recompiled;
             c.A1 = unchecked(c.A1 | ((uint)(0x20 & 0xFFFF)));
 
             // jal 0x8007DA44
-            c.RA = unchecked((uint)0x8002c554);
+            c.RA = unchecked(0x8002c554);
             // This is called once after the loop, not once per digit, with the halfword at
             // 0x8002F680 ORed with 0x20.
             RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x8007da44);
@@ -1308,7 +1308,7 @@ namespace Recompiled;
                 c.A3 = unchecked(c.A3 + (uint)(int)((short)(-1872 & 0xFFFF)));
 
                 // jal 0x8002BF14
-                c.RA = unchecked((uint)0x8002c650);
+                c.RA = unchecked(0x8002c650);
                 // A1 is d = [base+0x76E] - 0x1000 times 1365, built by shifts as 21 * 65. For d >=
                 // 0 the product is divided by the divisor chosen above. For d < 0 it is biased by
                 // 0xFFF and shifted right 12, which divides by 4096 rounding toward zero whatever
@@ -1332,7 +1332,7 @@ namespace Recompiled;
                 c.A3 = unchecked(c.A3 + (uint)(int)((short)(-1848 & 0xFFFF)));
 
                 // jal 0x8002BF14
-                c.RA = unchecked((uint)0x8002c668);
+                c.RA = unchecked(0x8002c668);
                 // This call gets the same A1 and A2 as the one above; only the table in A3
                 // differs, 0x8002F8C8 against 0x8002F8B0.
                 RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x8002bf14);
@@ -1346,7 +1346,7 @@ namespace Recompiled;
                 c.A1 = unchecked(c.A1 | ((uint)(0x6060 & 0xFFFF)));
 
                 // jal 0x80081478
-                c.RA = unchecked((uint)0x8002c678);
+                c.RA = unchecked(0x8002c678);
                 // This sprite is centred exactly on (x, y). Width and height are at 0x8002F7E4,
                 // the words at 0x8002F7E0 and 0x8002F7E4 go to packet +4 and +8, and the halfword
                 // at 0x8002F7E8 is ORed with 0x20.
@@ -1418,7 +1418,7 @@ namespace Recompiled;
                 c.A1 = unchecked(c.A1 | ((uint)(0x20 & 0xFFFF)));
 
                 // jal 0x8007DA44
-                c.RA = unchecked((uint)0x8002c6dc);
+                c.RA = unchecked(0x8002c6dc);
                 RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x8007da44);
                 // move $a0, $s2
                 c.A0 = c.S2;
@@ -1430,7 +1430,7 @@ namespace Recompiled;
                 c.A1 = unchecked(c.A1 | ((uint)(0x2828 & 0xFFFF)));
 
                 // jal 0x80081478
-                c.RA = unchecked((uint)0x8002c6ec);
+                c.RA = unchecked(0x8002c6ec);
                 // The second centred sprite uses its own packet word, 0x02282828. Width and height
                 // are at 0x8002F7F0, and the words at 0x8002F7EC and 0x8002F7F0 are copied.
                 RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80081478);
@@ -1498,7 +1498,7 @@ namespace Recompiled;
                 c.A0 = c.S2;
 
                 // jal 0x8007DA44
-                c.RA = unchecked((uint)0x8002c748);
+                c.RA = unchecked(0x8002c748);
                 // Unlike the other sprites, this one passes its halfword from 0x8002F7F4 without
                 // ORing in 0x20.
                 RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x8007da44);

@@ -14,14 +14,14 @@ public static partial class GranTurismo2
     c.S4 = ((uint)(c.S6 + 50));
     c.FP = ((uint)6);
     c.A0 = ((uint)(c.SP + 32));
-    c.A1 = ((uint)(2149318656));
+    c.A1 = (2149318656);
     c.A1 = ((uint)(c.A1 + 27748));
     c.A2 = ((uint)(c.S5 + 4));
     c.A3 = ((uint)(c.S6 + 38));
-    m.WriteU32(c.SP + 16, (uint)0U);
-    c.RA = ((uint)(2147666656));
+    m.WriteU32(c.SP + 16, 0U);
+    c.RA = (2147666656);
     Dispatcher.Call(c, m, 0x8006AC90);
-    c.A2 = ((uint)(2147680256));
+    c.A2 = (2147680256);
     c.A1 = ((uint)(c.A2 - 1824));
     c.V1 = ((uint)(c.S5 + 2));
     c.A0 = ((uint)m.ReadU32(c.SP + 192));
@@ -31,9 +31,9 @@ public static partial class GranTurismo2
     m.WriteU16(c.A1 + 4, (ushort)(((ushort)c.V0)));
     c.V0 = ((uint)(c.S6 + 33));
     m.WriteU16(c.A1 + 2, (ushort)(((ushort)c.V0)));
-    c.RA = ((uint)(2147666696));
+    c.RA = (2147666696);
     Dispatcher.Call(c, m, 0x8006B77C);
-    c.V0 = ((uint)(2148204544));
+    c.V0 = (2148204544);
     c.T0 = ((uint)m.ReadU32(c.SP + 136));
     c.V0 = ((uint)m.ReadU8(c.V0 - 27364));
     c.S3 = ((uint)((short)m.ReadU16(c.T0 + 4)));
@@ -82,7 +82,7 @@ public static partial class GranTurismo2
           c.V0 = ((uint)(c.T0 + c.S0));
           c.A1 = ((uint)m.ReadU32(c.V0));
           c.A0 = (c.S1);
-          c.RA = ((uint)(2147666944));
+          c.RA = (2147666944);
           Dispatcher.Call(c, m, 0x80068734);
           c.A0 = ((uint)(c.SP + 32));
           c.A1 = (c.S1);
@@ -93,9 +93,9 @@ public static partial class GranTurismo2
           m.WriteU32(c.SP + 16, c.T0);
           c.T0 = 5;
           m.WriteU32(c.SP + 20, c.T0);
-          m.WriteU32(c.SP + 24, (uint)0U);
+          m.WriteU32(c.SP + 24, 0U);
           m.WriteU32(c.SP + 28, c.FP);
-          c.RA = ((uint)(2147666988));
+          c.RA = (2147666988);
           Dispatcher.Call(c, m, 0x8006B3F4);
           c.S4 = ((uint)(c.S4 + 9));
         }
@@ -109,17 +109,17 @@ public static partial class GranTurismo2
     {
       c.T0 = ((uint)m.ReadU32(c.SP + 196));
       c.A0 = ((uint)(c.T0 + 44));
-      c.RA = ((uint)(2147667016));
+      c.RA = (2147667016);
       Dispatcher.Call(c, m, 0x8003D1E4);
       c.A0 = ((uint)m.ReadU32(c.SP + 136));
       // The result of the call at 109 is turned into a zero-based index.
       c.A1 = ((uint)(c.V0 - 1));
-      c.RA = ((uint)(2147667028));
+      c.RA = (2147667028);
       Dispatcher.Call(c, m, 0x8005E378);
       c.S0 = ((uint)(c.SP + 64));
       c.A0 = (c.S0);
       c.A1 = (c.V0);
-      c.RA = ((uint)(2147667044));
+      c.RA = (2147667044);
       Dispatcher.Call(c, m, 0x80068734);
       c.A0 = ((uint)(c.SP + 32));
       c.A1 = (c.S0);
@@ -131,12 +131,12 @@ public static partial class GranTurismo2
       c.S0 = 2;
       m.WriteU32(c.SP + 16, c.S2);
       m.WriteU32(c.SP + 20, c.S1);
-      m.WriteU32(c.SP + 24, (uint)0U);
+      m.WriteU32(c.SP + 24, 0U);
       m.WriteU32(c.SP + 28, c.S0);
-      c.RA = ((uint)(2147667096));
+      c.RA = (2147667096);
       Dispatcher.Call(c, m, 0x8006B3F4);
       c.A0 = ((uint)(c.SP + 32));
-      c.A1 = ((uint)(2147680256));
+      c.A1 = (2147680256);
       c.A1 = ((uint)(c.A1 - 3464));
       // The next label's x is S5 + 70 less the value the previous call returned.
       c.V0 = ((uint)(c.V0 - 70));
@@ -144,17 +144,17 @@ public static partial class GranTurismo2
       c.A3 = (c.S4);
       m.WriteU32(c.SP + 16, c.S2);
       m.WriteU32(c.SP + 20, c.S1);
-      m.WriteU32(c.SP + 24, (uint)0U);
+      m.WriteU32(c.SP + 24, 0U);
       m.WriteU32(c.SP + 28, c.S0);
-      c.RA = ((uint)(2147667140));
+      c.RA = (2147667140);
       Dispatcher.Call(c, m, 0x8006B3F4);
       c.A0 = ((uint)(c.SP + 32));
-      c.A1 = ((uint)(2147680256));
+      c.A1 = (2147680256);
       c.A1 = ((uint)(c.A1 - 3460));
       c.A2 = (c.S3);
       c.A3 = (c.S4);
-      m.WriteU32(c.SP + 16, (uint)0U);
-      c.RA = ((uint)(2147667168));
+      m.WriteU32(c.SP + 16, 0U);
+      c.RA = (2147667168);
       Dispatcher.Call(c, m, 0x8006AC90);
       c.S4 = ((uint)(c.S4 + 9));
     }
@@ -167,17 +167,17 @@ public static partial class GranTurismo2
     else
     {
       c.V0 = ((uint)((c.S7 < (uint)12) ? 1U : 0U));
-      c.V0 = ((uint)(2147745792));
+      c.V0 = (2147745792);
       c.V1 = ((uint)m.ReadU32(c.V0 + 28516));
-      c.V0 = ((uint)(2863267840));
+      c.V0 = (2863267840);
       c.V0 = ((uint)(c.V0 | 43691));
       // Multiplying by 0xAAAAAAAB and keeping the high word shifted right once is an unsigned
       // divide by 3, e.g. 90 gives 30.
       ulong a_1 = (ulong)c.V1 * (ulong)c.V0;
       c.LO = ((uint)a_1);
       c.HI = ((uint)(a_1 >> 32));
-      c.A0 = ((uint)(2443313152));
-      c.V0 = ((uint)(2147680256));
+      c.A0 = (2443313152);
+      c.V0 = (2147680256);
       c.V1 = ((uint)m.ReadU8(c.V0 - 1948));
       c.A0 = ((uint)(c.A0 | 46021));
       c.V1 = ((uint)(c.V1 & 15));
@@ -204,7 +204,7 @@ public static partial class GranTurismo2
       // The argument is the word read at 165 divided by 3, less the word at offset 1964, plus the
       // nibble term above.
       c.A1 = ((uint)(c.A2 + c.A1));
-      c.RA = ((uint)(2147667308));
+      c.RA = (2147667308);
       Dispatcher.Call(c, m, 0x80068734);
       c.A0 = ((uint)(c.SP + 32));
       c.A1 = (c.S0);
@@ -215,9 +215,9 @@ public static partial class GranTurismo2
       c.V0 = 5;
       m.WriteU32(c.SP + 20, c.V0);
       c.V0 = 2;
-      m.WriteU32(c.SP + 24, (uint)0U);
+      m.WriteU32(c.SP + 24, 0U);
       m.WriteU32(c.SP + 28, c.V0);
-      c.RA = ((uint)(2147667356));
+      c.RA = (2147667356);
       Dispatcher.Call(c, m, 0x8006B3F4);
       // The draw calls above overwrite V0, so the S7 < 12 test is repeated before the branch at
       // 215.
@@ -226,11 +226,11 @@ public static partial class GranTurismo2
 
     if (c.V0 == 0)
     {
-      c.V0 = ((uint)(2147680256));
+      c.V0 = (2147680256);
     }
     else
     {
-      c.V0 = ((uint)(2147680256));
+      c.V0 = (2147680256);
       c.V0 = ((uint)(c.V0 - 3400));
       c.V1 = ((uint)(c.S7 << 2));
       c.V1 = ((uint)(c.V1 + c.V0));
@@ -250,17 +250,17 @@ public static partial class GranTurismo2
       else
       {
         c.A0 = ((uint)(c.SP + 32));
-        c.A1 = ((uint)(2149318656));
+        c.A1 = (2149318656);
         c.A1 = ((uint)(c.A1 + 27728));
         c.A2 = ((uint)(c.S5 + 4));
         c.A3 = ((uint)(c.S6 + 8));
-        m.WriteU32(c.SP + 16, (uint)0U);
-        c.RA = ((uint)(2147667424));
+        m.WriteU32(c.SP + 16, 0U);
+        c.RA = (2147667424);
         Dispatcher.Call(c, m, 0x8006AC90);
         c.A0 = ((uint)(c.SP + 32));
-        c.A1 = ((uint)(2148073472));
+        c.A1 = (2148073472);
         c.A1 = ((uint)(c.A1 + 12592));
-        c.RA = ((uint)(2147667440));
+        c.RA = (2147667440);
         Dispatcher.Call(c, m, 0x8007DA80);
         c.T0 = ((uint)m.ReadU32(c.SP + 196));
         c.A2 = ((uint)((short)m.ReadU16(c.T0 + 1588)));
@@ -334,12 +334,12 @@ public static partial class GranTurismo2
         }
 
         c.A0 = (c.S3);
-        c.A1 = ((uint)(2147680256));
+        c.A1 = (2147680256);
         c.A1 = ((uint)(c.A1 - 3456));
-        c.RA = ((uint)(2147667576));
+        c.RA = (2147667576);
         Dispatcher.Call(c, m, 0x8008CF34);
         c.A0 = (c.S3);
-        c.RA = ((uint)(2147667584));
+        c.RA = (2147667584);
         Dispatcher.Call(c, m, 0x8008CFC4);
         c.S0 = (c.V0);
         if ((int)c.S0 <= 0)
@@ -454,7 +454,7 @@ public static partial class GranTurismo2
         else
         {
           c.S1 = ((uint)(c.SP + 65));
-          c.V0 = ((uint)(2147680256));
+          c.V0 = (2147680256);
           c.S2 = ((uint)(c.V0 - 2292));
           c.S4 = ((uint)(c.S2 + 2));
           c.S3 = ((uint)(c.S2 - 4));
@@ -463,7 +463,7 @@ public static partial class GranTurismo2
             c.A1 = ((uint)(2621440));
             c.A0 = ((uint)m.ReadU32(c.SP + 192));
             c.A1 = ((uint)(c.A1 | 16504));
-            c.RA = ((uint)(2147667872));
+            c.RA = (2147667872);
             Dispatcher.Call(c, m, 0x80081478);
             // Each digit code indexes a 12-byte record. The halfwords at +0 and +2 are
             // sign-extended and halved, which centres the sprite: x = S5 - a/2 and y = S6 + 19 -
@@ -507,10 +507,10 @@ public static partial class GranTurismo2
           c.S1 = ((uint)(c.S1 + 1));
         }
 
-        c.V0 = ((uint)(2147680256));
+        c.V0 = (2147680256);
         c.A1 = ((uint)m.ReadU16(c.V0 - 2288));
         c.A0 = ((uint)m.ReadU32(c.SP + 192));
-        c.RA = ((uint)(2147668008));
+        c.RA = (2147668008);
         Dispatcher.Call(c, m, 0x8007DA44);
       }
     }

@@ -71,7 +71,7 @@ namespace Recompiled
                 else
                 {
                     c.S3 = ((uint)0);
-                    c.S2 = ((uint)1120u);
+                    c.S2 = (1120u);
                     while (true)
                     {
                         c.V0 = (((int)c.S3 < (int)(uint)4) ? 1u : 0u);
@@ -273,7 +273,7 @@ L1:
                 // d, so wheel i reads -d for even i and d for odd i through SP + 16 + 4*i.
                 c.V0 = (uint)(short)m.ReadU16(c.S7 + 1606);
                 c.V1 = (uint)(short)m.ReadU16(c.S7 + 1782);
-                c.S5 = ((uint)1120u);
+                c.S5 = (1120u);
                 c.V0 = (c.V0 - c.V1) & 0xFFFFFFFF;
                 c.V1 = (((uint)0) - c.V0) & 0xFFFFFFFF;
                 m.WriteU32(c.SP + 24, c.V1);
@@ -433,7 +433,7 @@ L1:
                     c.FP = (c.S6 + 44) & 0xFFFFFFFF;
                 }
                 c.S4 = ((uint)0);
-                c.S3 = ((uint)1120u);
+                c.S3 = (1120u);
                 while (true)
                 {
                     c.V0 = ((c.S4 < (uint)4) ? 1u : 0u);
@@ -605,7 +605,7 @@ L2:
                 c.V0 = (uint)(((uint)0) + 2048);
                 c.V0 = (c.V0 - c.A1) & 0xFFFFFFFF;
             }
-            c.S0 = ((uint)1u);
+            c.S0 = (1u);
 L0:
             c.A1 = c.V0 << 16;
             c.A1 = (uint)((int)c.A1 >> 16);

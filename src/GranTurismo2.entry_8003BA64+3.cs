@@ -25,12 +25,12 @@ public static unsafe partial class GranTurismo2
 		m.WriteU32(c.SP + 64u, c.S2);
 		m.WriteU32(c.SP + 60u, c.S1);
 		m.WriteU32(c.SP + 56u, c.S0);
-		c.RA = (uint)0x8003BA90;
+		c.RA = 0x8003BA90;
 		Dispatch.Dispatcher.Call(c, m, 0x8003B7B8);
 		c.S3 = (uint)0x0;
-		c.V0 = (uint)0x800B0000;
+		c.V0 = 0x800B0000;
 		c.S6 = c.V0 - 27388;
-		c.V0 = (uint)0x80040000;
+		c.V0 = 0x80040000;
 		c.S5 = c.V0 + 28252;
 		// 0x51EB851F times x, with HI shifted right 5, gives x/100 for non-negative x. With the
 		// byte shifted left 12 this is percent of 4096: 50 gives 204800/100 = 2048.
@@ -39,7 +39,7 @@ public static unsafe partial class GranTurismo2
 		// 0x66666667 with HI shifted right 2 divides by 10: a byte of 5 gives 20480/10 = 2048.
 		c.S4 = (uint)0x66660000;
 		c.S4 = c.S4 | 26215;
-		c.V0 = (uint)0x801D0000;
+		c.V0 = 0x801D0000;
 		c.S1 = c.V0 - 31088;
 		// loop
 		while(true) {
@@ -47,15 +47,15 @@ public static unsafe partial class GranTurismo2
 			if(c.V0 == 0) {
 				// V0 must still hold 0x801D0000 on exit, because the code after the loop derives
 				// A3 from it.
-				c.V0 = (uint)0x801D0000;
+				c.V0 = 0x801D0000;
 				break;
 			}
-			c.V0 = (uint)0x801D0000;
+			c.V0 = 0x801D0000;
 			// This byte is the argument for 0x80060E94. Its return value is used as a pointer
 			// whose halfword at +8 holds the flag tested below.
 			c.A0 = (uint)m.ReadU8((uint)(int)c.S6 + 23852);
 			c.S0 = c.S3;
-			c.RA = (uint)0x8003BAD4;
+			c.RA = 0x8003BAD4;
 			Dispatch.Dispatcher.Call(c, m, 0x80060E94);
 			c.V0 = (uint)m.ReadU16((uint)(int)c.V0 + 8);
 			c.V0 = c.V0 & 4;
@@ -94,7 +94,7 @@ public static unsafe partial class GranTurismo2
 			c.A1 = c.A1 << 3;
 			c.A1 = c.A1 + c.V0;
 			c.A1 = c.A1 << 2;
-			c.RA = (uint)0x8003BB5C;
+			c.RA = 0x8003BB5C;
 			Dispatch.Dispatcher.Call(c, m, 0x80075E90);
 			// 0x64000 = 409600 = 100 * 4096, so field +0 becomes 409600/byte0: 100 gives 4096 and
 			// 50 gives 8192. A zero byte skips the divide, and the stored value is whatever LO
@@ -104,9 +104,9 @@ public static unsafe partial class GranTurismo2
 			c.V0 = (uint)m.ReadU8((uint)(int)c.S0 + 0);
 			c.V1 = c.V1 | 16384;
 			if(c.V0 != 0) {
-				if(c.V1 == (uint)0x80000000 && c.V0 == uint.MaxValue)
+				if(c.V1 == 0x80000000 && c.V0 == uint.MaxValue)
 				{
-					c.LO = (uint)0x80000000;
+					c.LO = 0x80000000;
 					c.HI = (uint)0x0;
 				} else
 				{
@@ -213,7 +213,7 @@ public static unsafe partial class GranTurismo2
 		c.A3 = c.V0 - 26464;
 		c.A2 = (uint)0x51EB0000;
 		c.A2 = c.A2 | 34079;
-		c.V0 = (uint)0x801D0000;
+		c.V0 = 0x801D0000;
 		c.A1 = c.V0 - 31088;
 		// loop
 		while(true) {
@@ -270,9 +270,9 @@ public static unsafe partial class GranTurismo2
 			c.V0 = c.V0 + c.V1;
 			c.V0 = c.V0 << 2;
 			if(c.A0 != 0) {
-				if(c.V0 == (uint)0x80000000 && c.A0 == uint.MaxValue)
+				if(c.V0 == 0x80000000 && c.A0 == uint.MaxValue)
 				{
-					c.LO = (uint)0x80000000;
+					c.LO = 0x80000000;
 					c.HI = (uint)0x0;
 				} else
 				{
@@ -286,13 +286,13 @@ public static unsafe partial class GranTurismo2
 			c.A1 = c.A1 + 40;
 			Interrupts.Irq.Poll(c, m);
 		}
-		c.S1 = (uint)0x80040000;
-		c.S5 = (uint)0x80040000;
-		c.S6 = (uint)0x80040000;
-		c.S2 = (uint)0x80040000;
-		c.S7 = (uint)0x80040000;
-		c.S3 = (uint)0x80040000;
-		c.V0 = (uint)0x801D0000;
+		c.S1 = 0x80040000;
+		c.S5 = 0x80040000;
+		c.S6 = 0x80040000;
+		c.S2 = 0x80040000;
+		c.S7 = 0x80040000;
+		c.S3 = 0x80040000;
+		c.V0 = 0x801D0000;
 		c.S0 = c.V0 - 26464;
 		// All seven words start at zero. They stay zero unless byte +29 is non-zero, the flag is
 		// clear, byte 34 < byte 29, byte 35 < byte 30 and byte 31 < byte 30.
@@ -303,14 +303,14 @@ public static unsafe partial class GranTurismo2
 		m.WriteU32((uint)(int)c.S7 + 28504, (uint)0x0);
 		m.WriteU32((uint)(int)c.S3 + 28508, (uint)0x0);
 		c.V0 = (uint)m.ReadU8((uint)(int)c.S0 + 29);
-		c.S4 = (uint)0x80040000;
+		c.S4 = 0x80040000;
 		if(c.V0 == 0) {
 			m.WriteU32((uint)(int)c.S4 + 28512, (uint)0x0);
 		} else {
 			m.WriteU32((uint)(int)c.S4 + 28512, (uint)0x0);
-			c.V0 = (uint)0x800B0000;
+			c.V0 = 0x800B0000;
 			c.A0 = (uint)m.ReadU8((uint)(int)c.V0 - 3536);
-			c.RA = (uint)0x8003BDC8;
+			c.RA = 0x8003BDC8;
 			Dispatch.Dispatcher.Call(c, m, 0x80060E94);
 			c.V0 = (uint)m.ReadU16((uint)(int)c.V0 + 8);
 			c.V0 = c.V0 & 4;
@@ -409,26 +409,26 @@ public static unsafe partial class GranTurismo2
 			}
 		}
 		c.S3 = (uint)0x0;
-		c.T6 = (uint)0x80040000;
+		c.T6 = 0x80040000;
 		c.T5 = c.T6 + 28372;
-		c.V0 = (uint)0x801D0000;
+		c.V0 = 0x801D0000;
 		c.A3 = m.ReadU32(c.V0 - 31376);
 		// 409600 is divided by the byte times the word at 0x801D0000-31376. A zero product skips
 		// the divide, and LO stays the product's low word, 0.
 		c.A0 = (uint)0x60000;
 		c.A0 = c.A0 | 16384;
 		c.T4 = (uint)0x1000;
-		c.V0 = (uint)0x80040000;
+		c.V0 = 0x80040000;
 		c.T3 = c.V0 + 28100;
-		c.V0 = (uint)0x80040000;
+		c.V0 = 0x80040000;
 		c.T2 = c.V0 + 28096;
-		c.V0 = (uint)0x80040000;
+		c.V0 = 0x80040000;
 		c.T1 = c.V0 + 28092;
-		c.V0 = (uint)0x80040000;
+		c.V0 = 0x80040000;
 		c.T0 = c.V0 + 28088;
-		c.V0 = (uint)0x80040000;
+		c.V0 = 0x80040000;
 		c.A2 = c.V0 + 28084;
-		c.V0 = (uint)0x80040000;
+		c.V0 = 0x80040000;
 		c.A1 = c.V0 + 28080;
 		// loop
 		while(true) {
@@ -445,9 +445,9 @@ public static unsafe partial class GranTurismo2
 			c.HI = (uint)((ulong)@do >> 32);
 			c.V1 = c.LO;
 			if(c.V1 != 0) {
-				if(c.A0 == (uint)0x80000000 && c.V1 == uint.MaxValue)
+				if(c.A0 == 0x80000000 && c.V1 == uint.MaxValue)
 				{
-					c.LO = (uint)0x80000000;
+					c.LO = 0x80000000;
 					c.HI = (uint)0x0;
 				} else
 				{
@@ -463,9 +463,9 @@ public static unsafe partial class GranTurismo2
 			c.HI = (uint)((ulong)id >> 32);
 			c.V1 = c.LO;
 			if(c.V1 != 0) {
-				if(c.A0 == (uint)0x80000000 && c.V1 == uint.MaxValue)
+				if(c.A0 == 0x80000000 && c.V1 == uint.MaxValue)
 				{
-					c.LO = (uint)0x80000000;
+					c.LO = 0x80000000;
 					c.HI = (uint)0x0;
 				} else
 				{
@@ -481,9 +481,9 @@ public static unsafe partial class GranTurismo2
 			c.HI = (uint)((ulong)@if >> 32);
 			c.V1 = c.LO;
 			if(c.V1 != 0) {
-				if(c.A0 == (uint)0x80000000 && c.V1 == uint.MaxValue)
+				if(c.A0 == 0x80000000 && c.V1 == uint.MaxValue)
 				{
-					c.LO = (uint)0x80000000;
+					c.LO = 0x80000000;
 					c.HI = (uint)0x0;
 				} else
 				{
@@ -499,9 +499,9 @@ public static unsafe partial class GranTurismo2
 			c.HI = (uint)((ulong)@in >> 32);
 			c.V1 = c.LO;
 			if(c.V1 != 0) {
-				if(c.A0 == (uint)0x80000000 && c.V1 == uint.MaxValue)
+				if(c.A0 == 0x80000000 && c.V1 == uint.MaxValue)
 				{
-					c.LO = (uint)0x80000000;
+					c.LO = 0x80000000;
 					c.HI = (uint)0x0;
 				} else
 				{
@@ -517,9 +517,9 @@ public static unsafe partial class GranTurismo2
 			c.HI = (uint)((ulong)@is >> 32);
 			c.V1 = c.LO;
 			if(c.V1 != 0) {
-				if(c.A0 == (uint)0x80000000 && c.V1 == uint.MaxValue)
+				if(c.A0 == 0x80000000 && c.V1 == uint.MaxValue)
 				{
-					c.LO = (uint)0x80000000;
+					c.LO = 0x80000000;
 					c.HI = (uint)0x0;
 				} else
 				{
@@ -535,9 +535,9 @@ public static unsafe partial class GranTurismo2
 			c.HI = (uint)((ulong)ms >> 32);
 			c.V1 = c.LO;
 			if(c.V1 != 0) {
-				if(c.A0 == (uint)0x80000000 && c.V1 == uint.MaxValue)
+				if(c.A0 == 0x80000000 && c.V1 == uint.MaxValue)
 				{
-					c.LO = (uint)0x80000000;
+					c.LO = 0x80000000;
 					c.HI = (uint)0x0;
 				} else
 				{
@@ -604,7 +604,7 @@ public static unsafe partial class GranTurismo2
     public static void entry_8003C12C(CpuContext c, IMemory m) {
 		c.SP = c.SP - 24u;
 		c.A0 = (uint)0x0;
-		c.V0 = (uint)0x801D0000;
+		c.V0 = 0x801D0000;
 		c.V0 = c.V0 - 26400;
 		c.V1 = (uint)0xBF7C;
 		c.V0 = c.V0 + c.V1;
@@ -618,7 +618,7 @@ public static unsafe partial class GranTurismo2
 			c.S0 = c.A0;
 		} else {
 			c.S0 = c.A0;
-			c.V0 = (uint)0x80040000;
+			c.V0 = 0x80040000;
 			c.V0 = c.V0 + 27740;
 			c.V1 = c.V1 << 2;
 			c.V1 = c.V1 + c.V0;
@@ -626,18 +626,18 @@ public static unsafe partial class GranTurismo2
 			switch(c.V0) {
 				case 0x8003C180:
 					c.A0 = (uint)0x1;
-					c.S0 = (uint)0xFFFFFFFF;
+					c.S0 = 0xFFFFFFFF;
 					break;
 				case 0x8003C184:
-					c.S0 = (uint)0xFFFFFFFF;
+					c.S0 = 0xFFFFFFFF;
 					break;
 				case 0x8003C18C:
-					c.S0 = (uint)0x801D0000;
+					c.S0 = 0x801D0000;
 					c.S0 = c.S0 - 26400;
 					c.V0 = (uint)0xBF7C;
 					c.S0 = c.S0 + c.V0;
 					c.A0 = (uint)(int)(sbyte)m.ReadU8(c.S0 + 7);
-					c.RA = (uint)0x8003C1A8;
+					c.RA = 0x8003C1A8;
 					Dispatch.Dispatcher.Call(c, m, 0x8003B73C);
 					c.A0 = c.V0;
 					// S0 is still the record base for this read and only then becomes the byte at
@@ -654,25 +654,25 @@ public static unsafe partial class GranTurismo2
 					return;
 			}
 		}
-		c.RA = (uint)0x8003C1B8;
+		c.RA = 0x8003C1B8;
 		Dispatch.Dispatcher.Call(c, m, 0x80041E4C);
 		// S0 is a saved register, so it survives the call. The -1 set by the first two cases skips
 		// this step. The byte read in the third case is zero-extended, so that case always takes
 		// it, as do states outside the table (S0 = 0).
 		if((int)c.S0 >= 0) {
 			c.A0 = c.S0;
-			c.RA = (uint)0x8003C1C8;
+			c.RA = 0x8003C1C8;
 			Dispatch.Dispatcher.Call(c, m, 0x8003B69C);
 		}
 		c.A0 = (uint)0x1;
-		c.RA = (uint)0x8003C1D0;
+		c.RA = 0x8003C1D0;
 		Dispatch.Dispatcher.Call(c, m, 0x8003BA64);
-		c.RA = (uint)0x8003C1D8;
+		c.RA = 0x8003C1D8;
 		Dispatch.Dispatcher.Call(c, m, 0x8003C3F4);
-		c.RA = (uint)0x8003C1E0;
+		c.RA = 0x8003C1E0;
 		Dispatch.Dispatcher.Call(c, m, 0x80012378);
 		if(c.V0 != 0) {
-			c.RA = (uint)0x8003C1F0;
+			c.RA = 0x8003C1F0;
 			Dispatch.Dispatcher.Call(c, m, 0x80012410);
 		}
 		c.RA = (uint)m.ReadU32(c.SP + 20);
@@ -689,23 +689,23 @@ public static unsafe partial class GranTurismo2
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static void entry_8003C180(CpuContext c, IMemory m) {
 		c.A0 = (uint)0x1;
-		c.S0 = (uint)0xFFFFFFFF;
-		c.RA = (uint)0x8003C1B8;
+		c.S0 = 0xFFFFFFFF;
+		c.RA = 0x8003C1B8;
 		Dispatch.Dispatcher.Call(c, m, 0x80041E4C);
 		if((int)c.S0 >= 0) {
 			c.A0 = c.S0;
-			c.RA = (uint)0x8003C1C8;
+			c.RA = 0x8003C1C8;
 			Dispatch.Dispatcher.Call(c, m, 0x8003B69C);
 		}
 		c.A0 = (uint)0x1;
-		c.RA = (uint)0x8003C1D0;
+		c.RA = 0x8003C1D0;
 		Dispatch.Dispatcher.Call(c, m, 0x8003BA64);
-		c.RA = (uint)0x8003C1D8;
+		c.RA = 0x8003C1D8;
 		Dispatch.Dispatcher.Call(c, m, 0x8003C3F4);
-		c.RA = (uint)0x8003C1E0;
+		c.RA = 0x8003C1E0;
 		Dispatch.Dispatcher.Call(c, m, 0x80012378);
 		if(c.V0 != 0) {
-			c.RA = (uint)0x8003C1F0;
+			c.RA = 0x8003C1F0;
 			Dispatch.Dispatcher.Call(c, m, 0x80012410);
 		}
 		c.RA = (uint)m.ReadU32(c.SP + 20);
@@ -720,23 +720,23 @@ public static unsafe partial class GranTurismo2
     /// </summary>
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static void entry_8003C184(CpuContext c, IMemory m) {
-		c.S0 = (uint)0xFFFFFFFF;
-		c.RA = (uint)0x8003C1B8;
+		c.S0 = 0xFFFFFFFF;
+		c.RA = 0x8003C1B8;
 		Dispatch.Dispatcher.Call(c, m, 0x80041E4C);
 		if((int)c.S0 >= 0) {
 			c.A0 = c.S0;
-			c.RA = (uint)0x8003C1C8;
+			c.RA = 0x8003C1C8;
 			Dispatch.Dispatcher.Call(c, m, 0x8003B69C);
 		}
 		c.A0 = (uint)0x1;
-		c.RA = (uint)0x8003C1D0;
+		c.RA = 0x8003C1D0;
 		Dispatch.Dispatcher.Call(c, m, 0x8003BA64);
-		c.RA = (uint)0x8003C1D8;
+		c.RA = 0x8003C1D8;
 		Dispatch.Dispatcher.Call(c, m, 0x8003C3F4);
-		c.RA = (uint)0x8003C1E0;
+		c.RA = 0x8003C1E0;
 		Dispatch.Dispatcher.Call(c, m, 0x80012378);
 		if(c.V0 != 0) {
-			c.RA = (uint)0x8003C1F0;
+			c.RA = 0x8003C1F0;
 			Dispatch.Dispatcher.Call(c, m, 0x80012410);
 		}
 		c.RA = (uint)m.ReadU32(c.SP + 20);

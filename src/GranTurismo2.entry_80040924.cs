@@ -73,10 +73,10 @@ namespace Recompiled
                     (c.V0) = (uint)((ulong)((uint)( ((int)((c.FP)) < (int)((c.T9))) ? 1 : 0)));
                     if(((c.V0) == ((uint)(0x0))))
                     {
-                        (c.T9) = (uint)(0x801d0000);
+                        (c.T9) = 0x801d0000;
                         break;
                     }
-                    (c.T9) = (uint)(0x801d0000);
+                    (c.T9) = 0x801d0000;
                     (c.T9) = (uint)((c.T9) - (0x79f0));
                     (c.T8) = (uint)(m.ReadU32((uint)((c.SP) + (0x64))));
                     (c.A0) = (uint)(0x1000);
@@ -89,7 +89,7 @@ namespace Recompiled
                     (c.A2) = (uint)(System.Convert.ToUInt16((ushort)(m.ReadU16((uint)((c.V0) + (0x0))))));
                     (c.V1) = (uint)((c.T8) << (0x1));
                     (c.V1) = (uint)((c.T9) + (c.V1));
-                    (c.T8) = (uint)(0x801d0000);
+                    (c.T8) = 0x801d0000;
                     (c.T8) = (uint)((c.T8) - (0x79f0));
                     (c.V1) = (uint)((c.V1) + (c.T8));
                     (c.V1) = (uint)(System.Convert.ToUInt16((ushort)(m.ReadU16((uint)((c.V1) + (0x0))))));
@@ -128,7 +128,7 @@ namespace Recompiled
                     {
                         (c.A0) = c.V1;
                         (c.A0) = c.A2;
-                        (c.V0) = (uint)(0x801d0000);
+                        (c.V0) = 0x801d0000;
                         (c.V0) = (uint)((c.V0) - (0x7990));
                         (c.T9) = (uint)(m.ReadU32((uint)((c.SP) + (0x5c))));
                         (c.T8) = (uint)(m.ReadU32((uint)((c.SP) + (0x54))));
@@ -138,7 +138,7 @@ namespace Recompiled
                         (c.V1) = (uint)((c.FP) + (c.T9));
                         goto ___label_1base___;
                     }
-                    (c.V0) = (uint)(0x801d0000);
+                    (c.V0) = 0x801d0000;
                     (c.V0) = (uint)((c.V0) - (0x7990));
                     (c.T8) = (uint)(m.ReadU32((uint)((c.SP) + (0x54))));
                     (c.T9) = (uint)(m.ReadU32((uint)((c.SP) + (0x5c))));
@@ -146,7 +146,7 @@ namespace Recompiled
                     (c.S7) = (uint)((c.T9) + (0x2c));
                     (c.T8) = (uint)(m.ReadU32((uint)((c.SP) + (0x58))));
                     (c.T9) = (uint)(m.ReadU32((uint)((c.SP) + (0x38))));
-                    (c.V1) = (uint)((c.T8) + ((uint)(0xffffffff)));
+                    (c.V1) = (uint)((c.T8) + (0xffffffff));
                     (c.V1) = (uint)((c.T9) + (c.V1));
                     // The signed code byte at 0x801c8670 is read at the same index as the chosen
                     // halfword.
@@ -155,13 +155,13 @@ namespace Recompiled
                     (c.A1) = (uint)(System.Convert.ToInt32((sbyte)(m.ReadU8((uint)((c.V1) + (0x0))))));
                     (c.V0) = (uint)(0x1000);
                     (c.V0) = (uint)((c.V0) - (c.A0));
-                    (c.A0) = (uint)(0x80090000);
+                    (c.A0) = 0x80090000;
                     (c.A0) = (uint)((c.A0) + (0x3150));
                     // sp+0x40 keeps 0x1000 minus the chosen entry, cut to 16 bits and read back
                     // sign-extended later. An entry of 0x0c00 gives 0x0400, and an entry above
                     // 0x1000 gives a negative value.
                     m.WriteU16((uint)((c.SP) + (0x40)), System.Convert.ToUInt16((ushort)((c.V0))));
-                    (c.V0) = (uint)(0x80090000);
+                    (c.V0) = 0x80090000;
                     (c.V1) = (uint)(System.Convert.ToUInt16((ushort)(m.ReadU16((uint)((c.S6) + (0x648))))));
                     (c.V0) = (uint)((c.V0) + (0x3950));
                     (c.V1) = (uint)((c.V1) & (0xfff));
@@ -252,15 +252,15 @@ namespace Recompiled
                         (c.S3) = (uint)((c.S3) + (0x4));
                         (c.A0) = (uint)(System.Convert.ToInt32((short)(m.ReadU16((uint)((c.S0) + (0x0))))));
                         (c.S1) = (uint)((c.S1) + (0x1));
-                        (c.RA) = (uint)(0x80040b60);
-                        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, ((uint)(0x80075a5c)));
+                        (c.RA) = 0x80040b60;
+                        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, (0x80075a5c));
                         (c.S2) = (uint)((c.S2) + (c.V0));
                         (c.A1) = (uint)(m.ReadU32((uint)((c.S4) + (0x628))));
                         (c.S4) = (uint)((c.S4) + (0x4));
                         (c.A0) = (uint)(System.Convert.ToInt32((short)(m.ReadU16((uint)((c.S0) + (0x0))))));
                         (c.S0) = (uint)((c.S0) + (0x2));
-                        (c.RA) = (uint)(0x80040b78);
-                        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, ((uint)(0x80075a5c)));
+                        (c.RA) = 0x80040b78;
+                        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, (0x80075a5c));
                         (c.S5) = (uint)((c.S5) - (c.V0));
                         (c.V0) = (uint)( ((int)(c.S1)) < ((int)((uint)(0x3))) ? 1 : 0);
                         if(((c.V0) == ((uint)(0x0))))
@@ -332,11 +332,11 @@ namespace Recompiled
                     (c.V0) = (uint)( ((uint)((c.A0))) < ((uint)((c.T2))) ? 1 : 0);
                     (c.A1) = (uint)((c.A1) + (c.T3));
                     (c.A1) = (uint)((c.A1) + (c.V0));
-                    (c.RA) = (uint)(0x80040c58);
+                    (c.RA) = 0x80040c58;
                     // The low-word carry was folded in by the unsigned compare. A3:A2 carries h6 +
                     // h7 sign-extended to 64 bits. For S2 = 100, h6 = 3, S5 = -40 and h7 = 1, the
                     // call receives A1:A0 = 260 and A3:A2 = 4.
-                    RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, ((uint)(0x80086084)));
+                    RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, (0x80086084));
                     (c.S0) = (uint)((c.V0));
                     // Fills the words at sp+0x10 with 0x80075a5c(d[k], S0).
                     while(true)
@@ -345,8 +345,8 @@ namespace Recompiled
                         (c.A0) = (uint)(System.Convert.ToInt32((short)(m.ReadU16((uint)((c.S2) + (0x0))))));
                         (c.S2) = (uint)((c.S2) + (0x2));
                         (c.S1) = (uint)((c.S1) + (0x1));
-                        (c.RA) = (uint)(0x80040c70);
-                        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, ((uint)(0x80075a5c)));
+                        (c.RA) = 0x80040c70;
+                        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, (0x80075a5c));
                         m.WriteU32((uint)((c.S3) + (0x0)), ((c.V0)));
                         (c.V0) = (uint)( ((int)(c.S1)) < ((int)((uint)(0x3))) ? 1 : 0);
                         if(((c.V0) == ((uint)(0x0))))
@@ -400,16 +400,16 @@ namespace Recompiled
                         (c.V0) = (uint)( ((int)(c.S1)) < ((int)((uint)(0x3))) ? 1 : 0);
                         if(((c.V0) == ((uint)(0x0))))
                         {
-                            (c.S5) = (uint)(0x801d0000);
+                            (c.S5) = 0x801d0000;
                             break;
                         }
-                        (c.S5) = (uint)(0x801d0000);
+                        (c.S5) = 0x801d0000;
                         (c.A1) = (uint)(0x0);
                         (c.A0) = (uint)(System.Convert.ToInt32((short)(m.ReadU16((uint)((c.S0) + (0x0))))));
                         (c.S0) = (uint)((c.S0) + (0x2));
                         (c.S1) = (uint)((c.S1) + (0x1));
-                        (c.RA) = (uint)(0x80040d08);
-                        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, ((uint)(0x80075a5c)));
+                        (c.RA) = 0x80040d08;
+                        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, (0x80075a5c));
                         (c.V1) = (uint)(m.ReadU32((uint)((c.S4) + (0x0))));
                         (c.S4) = (uint)((c.S4) + (0x4));
                         (c.A0) = (uint)(m.ReadU32((uint)((c.S2) + (0x628))));
@@ -439,18 +439,18 @@ namespace Recompiled
                         (c.A1) = (uint)(m.ReadU32((uint)((c.S2) + (0x0))));
                         (c.S2) = (uint)((c.S2) + (0x4));
                         (c.S1) = (uint)((c.S1) + (0x1));
-                        (c.RA) = (uint)(0x80040d64);
-                        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, ((uint)(0x80075a5c)));
+                        (c.RA) = 0x80040d64;
+                        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, (0x80075a5c));
                         (c.A0) = (uint)(m.ReadU32((uint)((c.S5) - (0x7a94))));
                         (c.A1) = (uint)((c.V0));
-                        (c.RA) = (uint)(0x80040d70);
-                        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, ((uint)(0x8007598c)));
+                        (c.RA) = 0x80040d70;
+                        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, (0x8007598c));
                         (c.A1) = (uint)(0x1000);
                         m.WriteU16((uint)((c.S0) + (0x0)), System.Convert.ToUInt16((ushort)((c.V0))));
                         (c.A0) = (uint)(System.Convert.ToInt32((short)(m.ReadU16((uint)((c.S3) + (0x0))))));
                         (c.A2) = (uint)(0x5);
-                        (c.RA) = (uint)(0x80040d84);
-                        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, ((uint)(0x80075b04)));
+                        (c.RA) = 0x80040d84;
+                        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, (0x80075b04));
                         (c.V1) = (uint)(System.Convert.ToUInt16((ushort)(m.ReadU16((uint)((c.S0) + (0x0))))));
                         (c.S3) = (uint)((c.S3) + (0x2));
                         (c.V1) = (uint)((c.V1) + (c.V0));
@@ -497,19 +497,19 @@ namespace Recompiled
                     // The fourth word of each vector is zeroed, since the loop fills only three.
                     m.WriteU32((uint)((c.V0) + (0xc0)), ((uint)(0x0)));
                     m.WriteU32((uint)((c.V0) + (0xd0)), ((uint)(0x0)));
-                    (c.RA) = (uint)(0x80040e00);
+                    (c.RA) = 0x80040e00;
                     // Car S6 gets the negated vector and output slot sp+0x30, car S7 the plain one
                     // and sp+0x34, with A3 = 2 both times. The first result is moved to S0 because
                     // the second call overwrites V0.
-                    RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, ((uint)(0x80033e6c)));
+                    RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, (0x80033e6c));
                     (c.A0) = (uint)((c.S7));
                     (c.A1) = (uint)(0x1f800000);
                     (c.A1) = (uint)((c.A1) | (0xc4));
                     (c.A2) = (uint)((c.SP) + (0x34));
                     (c.A3) = (uint)(0x2);
                     (c.S0) = (uint)((c.V0));
-                    (c.RA) = (uint)(0x80040e1c);
-                    RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, ((uint)(0x80033e6c)));
+                    (c.RA) = 0x80040e1c;
+                    RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, (0x80033e6c));
                     // +0x65c changes only when exactly one call returned nonzero. First only: car
                     // S7's three words gain 0x80075a5c(sp+0x30 word, sp+0x20 halfword k). Second
                     // only: car S6's words lose 0x80075a5c(sp+0x34 word, halfword k). Here A0 is
@@ -530,8 +530,8 @@ namespace Recompiled
                             (c.A0) = (uint)((c.S3));
                             (c.A1) = (uint)(System.Convert.ToInt32((short)(m.ReadU16((uint)((c.S2) + (0x0))))));
                             (c.S2) = (uint)((c.S2) + (0x2));
-                            (c.RA) = (uint)(0x80040e48);
-                            RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, ((uint)(0x80075a5c)));
+                            (c.RA) = 0x80040e48;
+                            RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, (0x80075a5c));
                             (c.V1) = (uint)(m.ReadU32((uint)((c.S0) + (0x65c))));
                             (c.S1) = (uint)((c.S1) + (0x1));
                             (c.V1) = (uint)((c.V1) + (c.V0));
@@ -563,8 +563,8 @@ namespace Recompiled
                         (c.A0) = (uint)((c.S3));
                         (c.A1) = (uint)(System.Convert.ToInt32((short)(m.ReadU16((uint)((c.S2) + (0x0))))));
                         (c.S2) = (uint)((c.S2) + (0x2));
-                        (c.RA) = (uint)(0x80040e90);
-                        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, ((uint)(0x80075a5c)));
+                        (c.RA) = 0x80040e90;
+                        RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, (0x80075a5c));
                         (c.V1) = (uint)(m.ReadU32((uint)((c.S0) + (0x65c))));
                         (c.S1) = (uint)((c.S1) + (0x1));
                         (c.V1) = (uint)((c.V1) - (c.V0));

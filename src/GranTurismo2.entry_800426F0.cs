@@ -111,11 +111,11 @@ namespace Recompiled
             c.V0 = (uint)((int)c.A1 < (int)(uint)0x00000556 ? 1 : 0);
             if (c.V0 != (uint)0)
             {
-                c.V0 = (uint)0x801D0000;
+                c.V0 = 0x801D0000;
             }
             else
             {
-                c.V0 = (uint)0x801D0000;
+                c.V0 = 0x801D0000;
                 c.A1 = (uint)0x00000555;
             }
             // The signed half at 0x73E is compared against a global word. The value at 0x738
@@ -186,7 +186,7 @@ namespace Recompiled
                 m.WriteU32((uint)(c.SP + (int)0x24), c.V0);
             }
             m.WriteU32((uint)(c.SP + (int)0x10), (uint)0);
-            c.V0 = (uint)0x80090000;
+            c.V0 = 0x80090000;
             // S5 is the base of a byte parameter table. Entries read at S4 + S5 pick the first (S4
             // = 0) or second (S4 = 1) byte of each pair.
             c.S5 = c.V0 + (uint)0x00006E20;
@@ -329,12 +329,12 @@ namespace Recompiled
                         c.V0 = (uint)((int)c.V0 < -0x00000080 ? 1 : 0);
                         if (c.V0 == (uint)0)
                         {
-                            c.T1 = (uint)0x80090000;
+                            c.T1 = 0x80090000;
                         }
                         else
                         {
-                            c.T1 = (uint)0x80090000;
-                            c.S3 = (uint)0xFFFFFF80;
+                            c.T1 = 0x80090000;
+                            c.S3 = 0xFFFFFF80;
                         }
                     }
                     else
@@ -347,11 +347,11 @@ namespace Recompiled
                         c.V0 = (uint)((int)c.V0 < (int)(uint)0x00000080 ? 1 : 0);
                         if (c.V0 != (uint)0)
                         {
-                            c.T1 = (uint)0x80090000;
+                            c.T1 = 0x80090000;
                         }
                         else
                         {
-                            c.T1 = (uint)0x80090000;
+                            c.T1 = 0x80090000;
                             c.S3 = (uint)0x0000007F;
                         }
                     }
@@ -367,7 +367,7 @@ namespace Recompiled
                     c.A0 = (uint)(short)m.ReadU16(c.V0 + (int)0x00000000);
                     c.RA = 0x80042A34;
                     Dispatcher.Call(c, m, 0x80075A5C);
-                    c.T2 = (uint)0x80090000;
+                    c.T2 = 0x80090000;
                     c.T2 = c.T2 + (uint)0x00003150;
                     c.V1 = (uint)m.ReadU16(c.S2 + (int)0x0000000C);
                     c.A1 = m.ReadU32(c.S2 + (int)0x0000002C);
@@ -754,11 +754,11 @@ namespace Recompiled
                         c.V0 = (uint)((int)c.S0 < (int)(uint)0x00000100 ? 1 : 0);
                         if (c.V0 != (uint)0)
                         {
-                            c.T1 = (uint)0x800B0000;
+                            c.T1 = 0x800B0000;
                         }
                         else
                         {
-                            c.T1 = (uint)0x800B0000;
+                            c.T1 = 0x800B0000;
                             c.S0 = (uint)255;
                         }
                         c.T1 = c.T1 - (uint)0x00006AFC;
@@ -894,7 +894,7 @@ namespace Recompiled
                 c.A0 = (uint)0x66660000;
                 c.V1 = (uint)0x000000FF;
             }
-            c.V0 = (uint)0x801D0000;
+            c.V0 = 0x801D0000;
             m.WriteU8(c.S6 + (int)0x00000762, (byte)c.V1);
             m.WriteU8(c.S6 + (int)0x00000763, (byte)0x00000000);
             c.V1 = m.ReadU32(c.V0 - (uint)0x00007A90);
@@ -1038,17 +1038,17 @@ namespace Recompiled
             else
             {
                 c.A0 = (uint)0;
-                c.V0 = (uint)0x800B0000;
+                c.V0 = 0x800B0000;
                 c.V0 = c.V0 - (uint)0x00006B00;
                 c.V1 = c.V0 + (uint)4;
                 c.V0 = (uint)m.ReadU8(c.V1 + (int)0x00000018);
                 if (c.V0 != (uint)0)
                 {
-                    c.V0 = (uint)0x801D0000;
+                    c.V0 = 0x801D0000;
                 }
                 else
                 {
-                    c.V0 = (uint)0x801D0000;
+                    c.V0 = 0x801D0000;
                     c.V0 = (uint)m.ReadU8(c.V0 - (uint)0x0000666B);
                     if (c.V0 != (uint)0)
                     {

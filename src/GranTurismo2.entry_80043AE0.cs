@@ -22,8 +22,8 @@ public static partial class GranTurismo2
         // and A1 are spilled to SP+0x88 and SP+0x8C for reuse in every pass.
         c.SP = (uint)(c.SP - 0x88u);
         m.WriteU32(c.SP + 0x80u, c.FP);
-        c.FP = (uint)(0u);
-        c.T4 = (uint)(0x1F800000u);
+        c.FP = 0u;
+        c.T4 = 0x1F800000u;
         c.T5 = (uint)(c.SP + 0x18u);
         m.WriteU32(c.SP + 0x7Cu, c.S7);
         c.S7 = c.FP;
@@ -57,7 +57,7 @@ public static partial class GranTurismo2
             // A value of 7 in this byte skips the car in every pass, and its slot is still
             // advanced.
             c.V1 = (uint)(m.ReadU8(c.S0 + 0x786u));
-            c.V0 = (uint)(0x7u);
+            c.V0 = 0x7u;
             if (c.V1 == c.V0)
             {
                 c.T3 = c.S0;
@@ -80,8 +80,8 @@ public static partial class GranTurismo2
                     // instead of throwing.
                     if (c.V1 == 0x80000000u && c.V0 == 0xFFFFFFFFu)
                     {
-                        c.LO = (uint)(0x80000000u);
-                        c.HI = (uint)(0u);
+                        c.LO = 0x80000000u;
+                        c.HI = 0u;
                     }
                     else
                     {
@@ -90,7 +90,7 @@ public static partial class GranTurismo2
                     }
                 }
                 c.V1 = c.LO;
-                c.S4 = (uint)(0x0u);
+                c.S4 = 0x0u;
                 c.S3 = (uint)(m.ReadU32(c.SP + 0x38u));
                 c.S2 = c.S7;
                 m.WriteU32(c.T2 + 0x4u, c.V1);
@@ -98,7 +98,7 @@ public static partial class GranTurismo2
                 // stored twice so the loop can index one word per wheel.
                 c.A0 = (uint)((short)(m.ReadU16(c.S0 + 0x3E4u)));
                 c.V0 = (uint)((short)(m.ReadU16(c.S0 + 0x134u)));
-                c.S1 = (uint)(0x460u);
+                c.S1 = 0x460u;
                 c.V0 = (uint)(c.V0 - c.A0);
                 m.WriteU32(c.SP + 0x1Cu, c.V0);
                 m.WriteU32(c.SP + 0x18u, c.V0);
@@ -150,8 +150,8 @@ public static partial class GranTurismo2
                     c.S2 = (uint)(c.S2 + 0x4u);
                     Irq.Poll(c, m);
                 }
-                c.T0 = (uint)(0x0u);
-                c.A3 = (uint)(0x1u);
+                c.T0 = 0x0u;
+                c.A3 = 0x1u;
                 c.A1 = c.T0;
                 c.A2 = c.S7;
                 while (true)
@@ -197,8 +197,8 @@ public static partial class GranTurismo2
             c.FP = (uint)(c.FP + 0x1u);
             Irq.Poll(c, m);
         }
-        c.FP = (uint)(0x0u);
-        c.S7 = (uint)(0x1F800000u);
+        c.FP = 0x0u;
+        c.S7 = 0x1F800000u;
         c.S5 = c.FP;
         c.S4 = (uint)(m.ReadU32(c.SP + 0x88u));
         while (true)
@@ -212,7 +212,7 @@ public static partial class GranTurismo2
             }
             c.S3 = (uint)(c.S4 + 0x2Cu);
             c.V1 = (uint)(m.ReadU8(c.S3 + 0x786u));
-            c.V0 = (uint)(0x7u);
+            c.V0 = 0x7u;
             if (c.V1 == c.V0)
             {
                 c.S6 = c.S3;
@@ -220,9 +220,9 @@ public static partial class GranTurismo2
             else
             {
                 c.S6 = c.S3;
-                c.S0 = (uint)(0x0u);
+                c.S0 = 0x0u;
                 c.S2 = c.S5;
-                c.S1 = (uint)(0x460u);
+                c.S1 = 0x460u;
                 c.V0 = (uint)((int)c.S0 < 4 ? 1 : 0);
                 while (true)
                 {
@@ -259,8 +259,8 @@ public static partial class GranTurismo2
             c.FP = (uint)(c.FP + 0x1u);
             Irq.Poll(c, m);
         }
-        c.FP = (uint)(0x0u);
-        c.S7 = (uint)(0x1F800000u);
+        c.FP = 0x0u;
+        c.S7 = 0x1F800000u;
         c.S6 = c.FP;
         c.S5 = c.S7;
         c.S4 = (uint)(m.ReadU32(c.SP + 0x88u));
@@ -275,7 +275,7 @@ public static partial class GranTurismo2
             }
             c.S1 = (uint)(c.S4 + 0x2Cu);
             c.V1 = (uint)(m.ReadU8(c.S1 + 0x786u));
-            c.V0 = (uint)(0x7u);
+            c.V0 = 0x7u;
             if (c.V1 == c.V0)
             {
                 c.S0 = c.S1;
@@ -362,7 +362,7 @@ public static partial class GranTurismo2
                 c.A1 = (uint)(c.A1 - c.V1);
                 c.RA = 0x80043E34u;
                 Dispatcher.Call(c, m, 0x8007596Cu);
-                c.T0 = (uint)(0x0u);
+                c.T0 = 0x0u;
                 c.A2 = c.S1;
                 c.A3 = c.S6;
                 c.V1 = (uint)(m.ReadU32(c.A2 + 0x4A8u));
@@ -438,8 +438,8 @@ public static partial class GranTurismo2
             c.FP = (uint)(c.FP + 0x1u);
             Irq.Poll(c, m);
         }
-        c.FP = (uint)(0x0u);
-        c.S7 = (uint)(0x1F800000u);
+        c.FP = 0x0u;
+        c.S7 = 0x1F800000u;
         c.T5 = (uint)(m.ReadU32(c.SP + 0x88u));
         c.S4 = c.S7;
         while (true)
@@ -451,10 +451,10 @@ public static partial class GranTurismo2
             c.V0 = (uint)((int)c.FP < (int)c.T5 ? 1 : 0);
             if (c.V0 == 0u)
             {
-                c.V0 = (uint)(0x7u);
+                c.V0 = 0x7u;
                 break;
             }
-            c.V0 = (uint)(0x7u);
+            c.V0 = 0x7u;
             c.T5 = (uint)(m.ReadU32(c.SP + 0x4Cu));
             c.S1 = (uint)(c.T5 + 0x2Cu);
             c.V1 = (uint)(m.ReadU8(c.S1 + 0x786u));
@@ -484,19 +484,19 @@ public static partial class GranTurismo2
                     // is stepped only when the word returned at SP+0x28 equals 2.
                     if (c.V0 == 0u)
                     {
-                        c.V0 = (uint)(0x2u);
+                        c.V0 = 0x2u;
                     }
                     else
                     {
-                        c.V0 = (uint)(0x2u);
+                        c.V0 = 0x2u;
                         c.V1 = (uint)(m.ReadU32(c.SP + 0x28u));
                         if (c.V1 != c.V0)
                         {
-                            c.V0 = (uint)(0x801D0000u);
+                            c.V0 = 0x801D0000u;
                         }
                         else
                         {
-                            c.V0 = (uint)(0x801D0000u);
+                            c.V0 = 0x801D0000u;
                             // The table entry is sbyte [+0x6B2] * 40 (five times the index,
                             // shifted by 3) into the list whose address is word +0x18 of the block
                             // pointed to by [0x801C8568]. Word +0x28 of that entry is loaded. For
@@ -521,7 +521,7 @@ public static partial class GranTurismo2
                                 goto applyAttitude;
                             }
                             c.A0 = (uint)(c.S1 + 0x668u);
-                            c.A0 = (uint)(0x1F800000u);
+                            c.A0 = 0x1F800000u;
                             // The step is w * 341 >> 16, where w is the shared word at 0x1F800000.
                             // For example, w = 4096 gives 1396736 >> 16 = 21.
                             c.A0 = (uint)(m.ReadU32(c.A0 + 0x0u));
@@ -657,20 +657,20 @@ public static partial class GranTurismo2
                 else
                 {
                     c.V0 = (uint)((int)c.V1 < -16384 ? 1 : 0);
-                    c.V1 = (uint)(0x3FFFu);
+                    c.V1 = 0x3FFFu;
                     goto storeRate650;
                 }
                 if (c.V0 != 0u)
                 {
-                    c.V1 = (uint)(0xFFFFC000u);
+                    c.V1 = 0xFFFFC000u;
                 }
               storeRate650:
                 m.WriteU16(c.S1 + 0x650u, (ushort)(c.V1));
               integrate644:
-                c.A0 = (uint)(0x1F800000u);
+                c.A0 = 0x1F800000u;
                 c.A0 = (uint)(m.ReadU32(c.A0 + 0x0u));
                 c.A1 = (uint)((short)(m.ReadU16(c.S1 + 0x650u)));
-                c.A2 = (uint)(0x4u);
+                c.A2 = 0x4u;
                 c.RA = 0x80044160u;
                 Dispatcher.Call(c, m, 0x80075B54u);
                 // The add is done on the 16-bit field, so it wraps before the range check. The
@@ -686,18 +686,18 @@ public static partial class GranTurismo2
                 c.V0 = (uint)((int)c.V1 < -512 ? 1 : 0);
                 if (c.V0 != 0u)
                 {
-                    c.V0 = (uint)(0xFFFFFE00u);
+                    c.V0 = 0xFFFFFE00u;
                 }
                 else
                 {
-                    c.V0 = (uint)(0xFFFFFE00u);
+                    c.V0 = 0xFFFFFE00u;
                     c.V0 = (uint)((int)c.V1 < 513 ? 1 : 0);
                     if (c.V0 != 0u)
                     {
-                        c.V0 = (uint)(0x200u);
+                        c.V0 = 0x200u;
                         goto after644;
                     }
-                    c.V0 = (uint)(0x200u);
+                    c.V0 = 0x200u;
                 }
                 m.WriteU16(c.S1 + 0x644u, (ushort)(c.V0));
                 m.WriteU16(c.S1 + 0x650u, (ushort)(0));
@@ -768,20 +768,20 @@ public static partial class GranTurismo2
                 else
                 {
                     c.V0 = (uint)((int)c.V1 < -16384 ? 1 : 0);
-                    c.V1 = (uint)(0x3FFFu);
+                    c.V1 = 0x3FFFu;
                     goto storeRate652;
                 }
                 if (c.V0 != 0u)
                 {
-                    c.V1 = (uint)(0xFFFFC000u);
+                    c.V1 = 0xFFFFC000u;
                 }
               storeRate652:
                 m.WriteU16(c.S1 + 0x652u, (ushort)(c.V1));
               integrate646:
-                c.A0 = (uint)(0x1F800000u);
+                c.A0 = 0x1F800000u;
                 c.A0 = (uint)(m.ReadU32(c.A0 + 0x0u));
                 c.A1 = (uint)((short)(m.ReadU16(c.S1 + 0x652u)));
-                c.A2 = (uint)(0x4u);
+                c.A2 = 0x4u;
                 c.RA = 0x8004427Cu;
                 Dispatcher.Call(c, m, 0x80075B54u);
                 c.V1 = (uint)(m.ReadU16(c.S1 + 0x646u));
@@ -794,14 +794,14 @@ public static partial class GranTurismo2
                 c.V0 = (uint)((int)c.V1 < -512 ? 1 : 0);
                 if (c.V0 != 0u)
                 {
-                    c.V0 = (uint)(0xFFFFFE00u);
+                    c.V0 = 0xFFFFFE00u;
                 }
                 else
                 {
-                    c.V0 = (uint)(0xFFFFFE00u);
+                    c.V0 = 0xFFFFFE00u;
                     c.V0 = (uint)((int)c.V1 < 513 ? 1 : 0);
                     if (c.V0 != 0u) goto after646;
-                    c.V0 = (uint)(0x200u);
+                    c.V0 = 0x200u;
                 }
                 m.WriteU16(c.S1 + 0x646u, (ushort)(c.V0));
                 m.WriteU16(c.S1 + 0x652u, (ushort)(0));
@@ -825,10 +825,10 @@ public static partial class GranTurismo2
                     c.V0 = (uint)(c.V0 + c.V1);
                     if (c.V0 != 0u)
                     {
-                        c.V0 = (uint)(0x1u);
+                        c.V0 = 0x1u;
                         goto afterFlag;
                     }
-                    c.V0 = (uint)(0x1u);
+                    c.V0 = 0x1u;
                     m.WriteU8(c.S1 + 0x6B1u, (byte)(c.V0));
                     goto afterFlag;
                 }
@@ -840,7 +840,7 @@ public static partial class GranTurismo2
                 c.A0 = (uint)(c.S1 + 0x668u);
                 c.A1 = (uint)(c.S1 + 0x670u);
                 c.A2 = (uint)(c.S1 + 0x678u);
-                c.S3 = (uint)(0x0u);
+                c.S3 = 0x0u;
                 c.A3 = (uint)((short)(m.ReadU16(c.S1 + 0x644u)));
                 c.V0 = (uint)((short)(m.ReadU16(c.S1 + 0x646u)));
                 c.S0 = c.S1;
@@ -884,7 +884,7 @@ public static partial class GranTurismo2
                     Irq.Poll(c, m);
                 }
                 c.S0 = (uint)(c.S0 + 0x4u);
-                c.S5 = (uint)(0x0u);
+                c.S5 = 0x0u;
                 c.S0 = c.S1;
                 c.S3 = c.S1;
                 c.A0 = (uint)(m.ReadU32(c.S7 + 0x0u));
@@ -959,10 +959,10 @@ public static partial class GranTurismo2
         }
         c.T5 = (uint)(c.SP + 0x18u);
         m.WriteU32(c.SP + 0x3Cu, c.T5);
-        c.T5 = (uint)(0x1F800000u);
+        c.T5 = 0x1F800000u;
         m.WriteU32(c.SP + 0x44u, c.T5);
         c.T5 = (uint)(m.ReadU32(c.SP + 0x88u));
-        c.FP = (uint)(0x0u);
+        c.FP = 0x0u;
         // SP+0x40 holds the slot offset, SP+0x44 the slot address and SP+0x48 the car pointer.
         // They are kept on the stack because the calls in the body may change registers.
         m.WriteU32(c.SP + 0x40u, 0x0u);
@@ -973,10 +973,10 @@ public static partial class GranTurismo2
             c.V0 = (uint)((int)c.FP < (int)c.T5 ? 1 : 0);
             if (c.V0 == 0u)
             {
-                c.V0 = (uint)(0x7u);
+                c.V0 = 0x7u;
                 break;
             }
-            c.V0 = (uint)(0x7u);
+            c.V0 = 0x7u;
             c.T5 = (uint)(m.ReadU32(c.SP + 0x48u));
             c.S5 = (uint)(c.T5 + 0x2Cu);
             c.V1 = (uint)(m.ReadU8(c.S5 + 0x786u));
@@ -993,8 +993,8 @@ public static partial class GranTurismo2
                     c.A0 = c.S5;
                     c.RA = 0x800444CCu;
                     Dispatcher.Call(c, m, 0x800431A0u);
-                    c.S3 = (uint)(0x0u);
-                    c.S0 = (uint)(0x460u);
+                    c.S3 = 0x0u;
+                    c.S0 = 0x460u;
                     c.S2 = (uint)(m.ReadU32(c.SP + 0x3Cu));
                     c.V1 = (uint)((short)(m.ReadU16(c.S5 + 0x3E4u)));
                     c.T5 = (uint)(m.ReadU32(c.SP + 0x44u));
@@ -1034,15 +1034,15 @@ public static partial class GranTurismo2
                         Dispatcher.Call(c, m, 0x8007596Cu);
                         c.A0 = (uint)(m.ReadU32(c.S2 + 0x0u));
                         c.S2 = (uint)(c.S2 + 0x4u);
-                        c.T5 = (uint)(0x1F800000u);
+                        c.T5 = 0x1F800000u;
                         c.V1 = (uint)(c.S1 + c.T5);
                         c.S1 = (uint)(c.S1 + 0x4u);
                         c.V0 = (uint)(c.V0 + c.A0);
                         m.WriteU32(c.V1 + 0x8u, c.V0);
                         Irq.Poll(c, m);
                     }
-                    c.T0 = (uint)(0x1u);
-                    c.A1 = (uint)(0x0u);
+                    c.T0 = 0x1u;
+                    c.A1 = 0x0u;
                     c.V0 = (uint)(m.ReadU8(c.S5 + 0x719u));
                     c.A3 = (uint)(m.ReadU32(c.SP + 0x40u));
                     // The previous contact bits move to bits 4..7 and the new ones fill bits 0..3.
@@ -1054,10 +1054,10 @@ public static partial class GranTurismo2
                         c.V0 = (uint)((int)c.A1 < 4 ? 1 : 0);
                         if (c.V0 == 0u)
                         {
-                            c.T5 = (uint)(0x1F800000u);
+                            c.T5 = 0x1F800000u;
                             break;
                         }
-                        c.T5 = (uint)(0x1F800000u);
+                        c.T5 = 0x1F800000u;
                         c.A0 = (uint)(c.A3 + c.T5);
                         c.V1 = (uint)((int)c.A1 >> 1);
                         c.V0 = (uint)(c.V1 << 1);
@@ -1088,8 +1088,8 @@ public static partial class GranTurismo2
                     else
                     {
                         m.WriteU8(c.S5 + 0x719u, (byte)(c.A2));
-                        c.S6 = (uint)(0x0u);
-                        c.A1 = (uint)(0x0u);
+                        c.S6 = 0x0u;
+                        c.A1 = 0x0u;
                         c.A0 = (uint)(m.ReadU32(c.SP + 0x3Cu));
                         c.A2 = (uint)(m.ReadU32(c.SP + 0x40u));
                         while (true)
@@ -1097,10 +1097,10 @@ public static partial class GranTurismo2
                             c.V0 = (uint)((int)c.A1 < 4 ? 1 : 0);
                             if (c.V0 == 0u)
                             {
-                                c.T5 = (uint)(0x1F800000u);
+                                c.T5 = 0x1F800000u;
                                 break;
                             }
-                            c.T5 = (uint)(0x1F800000u);
+                            c.T5 = 0x1F800000u;
                             c.V1 = (uint)((int)c.A1 >> 1);
                             c.V0 = (uint)(c.V1 << 1);
                             c.V0 = (uint)(c.V0 + c.V1);
@@ -1285,7 +1285,7 @@ public static partial class GranTurismo2
                         c.V1 = (uint)(c.V1 + c.V0);
                         m.WriteU32(c.S5 + 0x664u, c.V1);
                     }
-                    c.S6 = (uint)(0x0u);
+                    c.S6 = 0x0u;
                     c.S4 = c.S6;
                     c.S3 = c.S6;
                     c.S1 = c.S5;
@@ -1329,7 +1329,7 @@ public static partial class GranTurismo2
                     // 100 unchanged.
                     if ((int)c.S0 > 0)
                     {
-                        c.S0 = (uint)(0x0u);
+                        c.S0 = 0x0u;
                     }
                     c.V0 = (uint)(m.ReadU32(c.S5 + 0x630u));
                     c.V0 = (uint)((int)c.V0 < (int)c.S0 ? 1 : 0);

@@ -143,7 +143,7 @@ public static unsafe partial class GranTurismo2 {
             c.S0 = 0;
         } else {
             c.S0 = 0;
-            c.V0 = unchecked((uint)(0x80040000));
+            c.V0 = unchecked(0x80040000);
             c.V0 = c.V0 + 27932;
             c.V1 = c.V1 << 2;
             c.V1 = c.V1 + c.V0;
@@ -385,7 +385,7 @@ public static unsafe partial class GranTurismo2 {
             c.S0 = c.V0;
             // The direct add, which skips averaging, applies only when the byte at 0x801D585C+10
             // equals mode 3, the S5 byte is 5, and the halfword at 1554 is 3073 or more.
-            c.T1 = unchecked((uint)(0x801D0000));
+            c.T1 = unchecked(0x801D0000);
             c.T1 = c.T1 + 22620;
             c.V0 = (uint)m.ReadU8(c.T1 + 10);
             c.T2 = m.ReadU32(c.SP + 36);
@@ -516,7 +516,7 @@ public static unsafe partial class GranTurismo2 {
         c.A1 = c.S0;
         c.RA = 0x800461FC;
         Dispatcher.Call(c, m, 0x80075A5C);
-        c.A2 = unchecked((uint)(0xFFFFFFFC));
+        c.A2 = unchecked(0xFFFFFFFC);
         c.A0 = m.ReadU32(c.SP + 16);
         c.V1 = m.ReadU32(c.SP + 20);
         c.A1 = m.ReadU32(c.S5 + 152);
@@ -575,7 +575,7 @@ public static unsafe partial class GranTurismo2 {
             m.WriteU32(c.SP + 40, 0u);
         } else {
             m.WriteU32(c.SP + 40, 0u);
-            c.V0 = unchecked((uint)(0x80040000));
+            c.V0 = unchecked(0x80040000);
             c.V0 = c.V0 + 27964;
             c.V1 = c.V1 << 2;
             c.V1 = c.V1 + c.V0;

@@ -18,18 +18,18 @@ public static partial class GranTurismo2
     {
         // The mode slot at SP+0x24 is set to 1 here. It is read back before the per-side loop and
         // before the sign-change check.
-        c.T2 = (uint)(1u); ;
+        c.T2 = 1u; ;
         m.WriteU32(((c.SP + 0x24u)), c.T2); ;
         c.A0 = (uint)(m.ReadU8(((c.S5 + 0x2u)))); ;
-        c.T2 = (uint)(1u); ;
+        c.T2 = 1u; ;
         if (c.A0 == c.T2)
         {
             // T0 stays 0 when the byte at S5+2 is 1, or when the byte at S1+0x619 is not 1.
-            c.T0 = (uint)(0u); ;
+            c.T0 = 0u; ;
         }
         else
         {
-            c.T0 = (uint)(0u); ;
+            c.T0 = 0u; ;
             c.V0 = (uint)(m.ReadU8(((c.S1 + 0x619u)))); ;
             if (c.V0 == c.T2)
             {
@@ -46,7 +46,7 @@ public static partial class GranTurismo2
                     c.LO = (uint)r;
                     c.HI = (uint)((ulong)r >> 32);
                 };
-                c.V0 = (uint)(2u); ;
+                c.V0 = 2u; ;
                 c.T1 = c.LO; ;
                 // Mode byte 2 scales T0 again by the word at S6+0x8C, in the same 4.12 form. For
                 // example, 4096 * 4096 >> 12 = 4096.
@@ -69,14 +69,14 @@ public static partial class GranTurismo2
             }
         }
         c.T2 = (uint)(m.ReadU32(((c.SP + 0x24u)))); ;
-        c.V0 = (uint)(3u); ;
+        c.V0 = 3u; ;
         if (c.T2 != c.V0)
         {
-            c.V0 = (uint)(2u); ;
+            c.V0 = 2u; ;
         }
         else
         {
-            c.V0 = (uint)(2u); ;
+            c.V0 = 2u; ;
             c.V0 = (uint)(m.ReadU32(((c.SP + 0x10u)))); ;
             c.V1 = (uint)(m.ReadU32(((c.SP + 0x14u)))); ;
             c.V0 = (uint)(c.S3 + c.V0); ;
@@ -93,26 +93,26 @@ public static partial class GranTurismo2
             c.V0 = (uint)(c.A0 >> 16); ;
             c.A1 = (uint)(c.A1 | c.V0); ;
             c.A0 = (uint)(c.A0 << 16); ;
-            c.RA = (uint)(0x80046008u);
+            c.RA = 0x80046008u;
             Dispatcher.Call(c, m, 0x80086084u);
-            c.A0 = (uint)(0x1F800000u); ;
+            c.A0 = 0x1F800000u; ;
             c.A0 = (uint)(m.ReadU32(((c.A0 + 0u)))); ;
             c.A1 = c.V0; ;
-            c.RA = (uint)(0x80046018u);
+            c.RA = 0x80046018u;
             Dispatcher.Call(c, m, 0x80075A94u);
             c.S0 = c.V0; ;
-            c.T1 = (uint)(0x801D0000u); ;
+            c.T1 = 0x801D0000u; ;
             c.T1 = (uint)(c.T1 + 0x585Cu); ;
             c.V0 = (uint)(m.ReadU8(((c.T1 + 0xAu)))); ;
             c.T2 = (uint)(m.ReadU32(((c.SP + 0x24u)))); ;
             c.S2 = (uint)(m.ReadU32(((c.S1 + 0x634u)))); ;
             if (c.V0 != c.T2)
             {
-                c.V0 = (uint)(5u); ;
+                c.V0 = 5u; ;
             }
             else
             {
-                c.V0 = (uint)(5u); ;
+                c.V0 = 5u; ;
                 c.V1 = (uint)(m.ReadU8(((c.S5 + 0x0u)))); ;
                 if (c.V1 == c.V0)
                 {
@@ -150,12 +150,12 @@ public static partial class GranTurismo2
             {
                 c.A0 = (uint)(m.ReadU32(((c.S1 + 0x634u)))); ;
                 c.A1 = c.S2; ;
-                c.RA = (uint)(0x800460BCu);
+                c.RA = 0x800460BCu;
                 Dispatcher.Call(c, m, 0x80075BF4u);
                 if ((int)(c.V0) < 0 || c.S2 == 0)
                 {
-                    m.WriteU32(((c.S1 + 0x634u)), (uint)(0u)); ;
-                    c.S0 = (uint)(0u); ;
+                    m.WriteU32(((c.S1 + 0x634u)), 0u); ;
+                    c.S0 = 0u; ;
                 }
             }
             c.V0 = (uint)(m.ReadU32(((c.S1 + 0x634u)))); ;
@@ -191,12 +191,12 @@ public static partial class GranTurismo2
         c.V0 = (uint)(c.A0 >> 16); ;
         c.A1 = (uint)(c.A1 | c.V0); ;
         c.A0 = (uint)(c.A0 << 16); ;
-        c.RA = (uint)(0x80046168u);
+        c.RA = 0x80046168u;
         Dispatcher.Call(c, m, 0x80086084u);
-        c.A1 = (uint)(0x1F800000u); ;
+        c.A1 = 0x1F800000u; ;
         c.A1 = (uint)(m.ReadU32(((c.A1 + 0u)))); ;
         c.A0 = c.V0; ;
-        c.RA = (uint)(0x80046178u);
+        c.RA = 0x80046178u;
         Dispatcher.Call(c, m, 0x80075A94u);
         c.S0 = c.V0; ;
         c.S4 = c.S2; ;
@@ -217,11 +217,11 @@ public static partial class GranTurismo2
         {
             c.A0 = c.S2; ;
             c.A1 = c.S4; ;
-            c.RA = (uint)(0x800461C8u);
+            c.RA = 0x800461C8u;
             Dispatcher.Call(c, m, 0x80075BF4u);
             if ((int)(c.V0) < 0 || c.S4 == 0)
             {
-                c.S2 = (uint)(0u); ;
+                c.S2 = 0u; ;
                 c.S0 = c.S2; ;
             }
         }
@@ -231,20 +231,20 @@ public static partial class GranTurismo2
         m.WriteU16(((c.S1 + 0x4DEu)), (ushort)(c.S0)); ;
         c.S0 = (uint)(c.V1 - c.V0); ;
         c.A1 = c.S0; ;
-        c.RA = (uint)(0x800461FCu);
+        c.RA = 0x800461FCu;
         Dispatcher.Call(c, m, 0x80075A5Cu);
-        c.A2 = (uint)(0xFFFFFFFCu); ;
+        c.A2 = 0xFFFFFFFCu; ;
         c.A0 = (uint)(m.ReadU32(((c.SP + 0x10u)))); ;
         c.V1 = (uint)(m.ReadU32(((c.SP + 0x14u)))); ;
         c.A1 = (uint)(m.ReadU32(((c.S5 + 0x98u)))); ;
         c.A0 = (uint)(c.A0 - c.V1); ;
         c.A0 = (uint)(c.A0 - c.V0); ;
-        c.RA = (uint)(0x80046218u);
+        c.RA = 0x80046218u;
         Dispatcher.Call(c, m, 0x80075B04u);
-        c.A1 = (uint)(0x1F800000u); ;
+        c.A1 = 0x1F800000u; ;
         c.A1 = (uint)(m.ReadU32(((c.A1 + 0u)))); ;
         c.A0 = c.V0; ;
-        c.RA = (uint)(0x80046228u);
+        c.RA = 0x80046228u;
         Dispatcher.Call(c, m, 0x80075A94u);
         c.A0 = c.V0; ;
         c.V0 = (uint)(c.S0 >> 31); ;
@@ -270,7 +270,7 @@ public static partial class GranTurismo2
         else
         {
             c.V0 = (uint)(c.S2 + c.S0); ;
-            c.S0 = (uint)(0u); ;
+            c.S0 = 0u; ;
             c.A0 = (uint)((0u) - c.A1); ;
             c.V0 = (uint)(c.S2 + c.S0); ;
         }
@@ -292,12 +292,12 @@ public static partial class GranTurismo2
         c.V0 = (uint)((c.V1 < 7) ? 1 : 0); ;
         if (c.V0 == 0)
         {
-            m.WriteU32(((c.SP + 0x28u)), (uint)(0u)); ;
+            m.WriteU32(((c.SP + 0x28u)), 0u); ;
         }
         else
         {
-            m.WriteU32(((c.SP + 0x28u)), (uint)(0u)); ;
-            c.V0 = (uint)(0x80040000u); ;
+            m.WriteU32(((c.SP + 0x28u)), 0u); ;
+            c.V0 = 0x80040000u; ;
             c.V0 = (uint)(c.V0 + 0x6D3Cu); ;
             c.V1 = (uint)(c.V1 << 2); ;
             c.V1 = (uint)(c.V1 + c.V0); ;
@@ -320,11 +320,11 @@ public static partial class GranTurismo2
         // Everything goes to the first side: its input gets T0 and the second side's input is 0.
         L_Layout0: ;
             c.V0 = (uint)(m.ReadU32(((c.S5 + 0x90u)))); ;
-            m.WriteU32(((c.SP + 0x1Cu)), (uint)(0u)); ;
+            m.WriteU32(((c.SP + 0x1Cu)), 0u); ;
             c.V0 = (uint)(c.V0 + c.T0); ;
             m.WriteU32(((c.SP + 0x18u)), c.V0); ;
             m.WriteU32(((c.S6 + 0x74u)), c.S3); ;
-            m.WriteU32(((c.S6 + 0x78u)), (uint)(0u)); ;
+            m.WriteU32(((c.S6 + 0x78u)), 0u); ;
             goto L_Segments;
         // The difference between the two side values is passed, together with the halfword at
         // S1+0x374, to 0x80075A5C. The result goes to the second slot and S3 minus the result goes
@@ -339,18 +339,18 @@ public static partial class GranTurismo2
             c.A1 = (uint)(m.ReadU32(((c.S1 + 0x638u)))); ;
             c.A0 = (uint)((short)m.ReadU16(((c.S1 + 0x374u)))); ;
             c.A1 = (uint)(c.V0 - c.A1); ;
-            c.RA = (uint)(0x80046318u);
+            c.RA = 0x80046318u;
             Dispatcher.Call(c, m, 0x80075A5Cu);
             c.V1 = (uint)(c.S3 - c.V0); ;
             m.WriteU32(((c.S6 + 0x74u)), c.V1); ;
             goto L_StoreSecond;
         // Mirror of the first layout: everything goes to the second side.
         L_Layout2: ;
-            m.WriteU32(((c.SP + 0x18u)), (uint)(0u)); ;
+            m.WriteU32(((c.SP + 0x18u)), 0u); ;
             c.V0 = (uint)(m.ReadU32(((c.S5 + 0x94u)))); ;
             c.V0 = (uint)(c.V0 + c.T0); ;
             m.WriteU32(((c.SP + 0x1Cu)), c.V0); ;
-            m.WriteU32(((c.S6 + 0x74u)), (uint)(0u)); ;
+            m.WriteU32(((c.S6 + 0x74u)), 0u); ;
             m.WriteU32(((c.S6 + 0x78u)), c.S3); ;
             goto L_Segments;
         // T0 is added only to the second side's input. S0 is used as it stood on entry, and the
@@ -368,14 +368,14 @@ public static partial class GranTurismo2
         }
     L_Segments: ;
         c.T2 = (uint)(m.ReadU32(((c.SP + 0x24u)))); ;
-        c.T1 = (uint)(1u); ;
+        c.T1 = 1u; ;
         if (c.T2 != c.T1)
         {
-            c.S3 = (uint)(0u); ;
+            c.S3 = 0u; ;
         }
         else
         {
-            c.S3 = (uint)(0u); ;
+            c.S3 = 0u; ;
             // Saves the difference between the two side values before the loop, for the
             // sign-change check after it.
             c.V1 = (uint)(m.ReadU32(((c.S1 + 0x634u)))); ;
@@ -404,11 +404,11 @@ public static partial class GranTurismo2
             // halfword are left untouched.
             if (c.V0 == 0)
             {
-                c.S0 = (uint)(0u); ;
+                c.S0 = 0u; ;
             }
             else
             {
-                c.S0 = (uint)(0u); ;
+                c.S0 = 0u; ;
                 c.V1 = (uint)(c.S3 << 2); ;
                 c.V0 = (uint)(c.SP + c.V1); ;
                 c.V0 = (uint)(m.ReadU32(((c.V0 + 0x18u)))); ;
@@ -425,7 +425,7 @@ public static partial class GranTurismo2
                     c.S4 = (uint)(c.S3 << 1); ;
                     c.A2 = c.V0; ;
                     c.A3 = (uint)((int)(c.V0) >> 31); ;
-                    c.T1 = (uint)(0x1F800000u); ;
+                    c.T1 = 0x1F800000u; ;
                     c.V0 = (uint)(c.FP + c.T1); ;
                     c.V1 = (uint)(c.SP + c.V1); ;
                     c.V0 = (uint)(m.ReadU32(((c.V0 + 0x74u)))); ;
@@ -439,12 +439,12 @@ public static partial class GranTurismo2
                     c.V0 = (uint)(c.A0 >> 16); ;
                     c.A1 = (uint)(c.A1 | c.V0); ;
                     c.A0 = (uint)(c.A0 << 16); ;
-                    c.RA = (uint)(0x80046414u);
+                    c.RA = 0x80046414u;
                     Dispatcher.Call(c, m, 0x80086084u);
-                    c.A1 = (uint)(0x1F800000u); ;
+                    c.A1 = 0x1F800000u; ;
                     c.A1 = (uint)(m.ReadU32(((c.A1 + 0u)))); ;
                     c.A0 = c.V0; ;
-                    c.RA = (uint)(0x80046424u);
+                    c.RA = 0x80046424u;
                     Dispatcher.Call(c, m, 0x80075A94u);
                     c.S0 = c.V0; ;
                 }
@@ -458,7 +458,7 @@ public static partial class GranTurismo2
                 c.V0 = (uint)(c.V0 << 3); ;
                 c.V0 = (uint)(c.S1 + c.V0); ;
                 c.V0 = (uint)((short)m.ReadU16(((c.V0 + 0x476u)))); ;
-                c.T1 = (uint)(0x1F800000u); ;
+                c.T1 = 0x1F800000u; ;
                 c.V0 = (uint)(c.V0 + c.S0); ;
                 // Adding the sign bit before the arithmetic shift makes the halving round toward
                 // zero. For example, -3 becomes -1, not -2.
@@ -493,7 +493,7 @@ public static partial class GranTurismo2
                 {
                     c.A0 = c.A1; ;
                     c.A1 = c.S7; ;
-                    c.RA = (uint)(0x800464B4u);
+                    c.RA = 0x800464B4u;
                     Dispatcher.Call(c, m, 0x80075BF4u);
                     // The new value is kept only if the call result is non-negative and the
                     // previous value was non-zero. Otherwise both the stored value and S0 become
@@ -507,8 +507,8 @@ public static partial class GranTurismo2
                         }
                         c.V1 = (uint)(c.S4 + 1u); ;
                     }
-                    m.WriteU32(((c.S2 + 0x634u)), (uint)(0u)); ;
-                    c.S0 = (uint)(0u); ;
+                    m.WriteU32(((c.S2 + 0x634u)), 0u); ;
+                    c.S0 = 0u; ;
                 }
                 c.V1 = (uint)(c.S4 + 1u); ;
             L_StoreSegment: ;
@@ -529,7 +529,7 @@ public static partial class GranTurismo2
             Irq.Poll(c, m);
         }
         c.T2 = (uint)(m.ReadU32(((c.SP + 0x24u)))); ;
-        c.T1 = (uint)(1u); ;
+        c.T1 = 1u; ;
         if (c.T2 == c.T1)
         {
             c.V1 = (uint)(m.ReadU32(((c.S1 + 0x634u)))); ;
@@ -553,7 +553,7 @@ public static partial class GranTurismo2
             // The byte at S5+3 selects the source side. 0 copies 0x634 into 0x638, and 1 copies
             // 0x638 into 0x634.
             c.V0 = (uint)(m.ReadU8(((c.S5 + 0x3u)))); ;
-            c.T2 = (uint)(1u); ;
+            c.T2 = 1u; ;
             c.V1 = (uint)(c.T2 - c.V0); ;
             c.V1 = (uint)(c.V1 << 2); ;
             c.V0 = (uint)(c.V0 << 2); ;

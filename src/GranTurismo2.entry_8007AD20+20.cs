@@ -26,7 +26,7 @@ public static partial class GranTurismo2 {
         // RA holds the return point during the call so that a callee saving RA stores it. RA is
         // reloaded from the frame afterwards.
         c.RA = 2147986760;
-        Dispatcher.Call(c, m, (uint)2147986428);
+        Dispatcher.Call(c, m, 2147986428);
         c.RA = m.ReadU32(c.SP + 28704u);
         c.SP = c.SP + 28712u;
     }
@@ -220,11 +220,11 @@ public static partial class GranTurismo2 {
         c.SP = c.SP - 24u;
         m.WriteU32(c.SP + 16u, c.RA);
         c.RA = 2147987264;
-        Dispatcher.Call(c, m, (uint)2148016572);
+        Dispatcher.Call(c, m, 2148016572);
         c.RA = 2147987272;
-        Dispatcher.Call(c, m, (uint)2147992336);
+        Dispatcher.Call(c, m, 2147992336);
         c.RA = 2147987280;
-        Dispatcher.Call(c, m, (uint)2148016572);
+        Dispatcher.Call(c, m, 2148016572);
         c.RA = m.ReadU32(c.SP + 16u);
         c.SP = c.SP + 24u;
     }
@@ -256,7 +256,7 @@ public static partial class GranTurismo2 {
         m.WriteU32(c.SP + 20u, c.RA);
         c.S0 = c.A0;
         c.RA = 2147987360;
-        Dispatcher.Call(c, m, (uint)2148012916);
+        Dispatcher.Call(c, m, 2148012916);
         c.V0 = c.S0;
         m.WriteU32(c.V0 + 20u, 0u);
         m.WriteU32(c.V0 + 24u, 0u);
@@ -303,12 +303,12 @@ public static partial class GranTurismo2 {
         m.WriteU32(c.SP + 24u, c.RA);
         c.A1 = c.S1 + 20u;
         c.RA = 2147987496;
-        Dispatcher.Call(c, m, (uint)2147987536);
+        Dispatcher.Call(c, m, 2147987536);
         c.A0 = c.S0;
         c.A1 = c.S0;
         c.A2 = c.S1;
         c.RA = 2147987512;
-        Dispatcher.Call(c, m, (uint)2147989908);
+        Dispatcher.Call(c, m, 2147989908);
         c.V0 = c.S0;
         c.RA = m.ReadU32(c.SP + 24u);
         c.S1 = m.ReadU32(c.SP + 20u);
@@ -326,7 +326,7 @@ public static partial class GranTurismo2 {
         m.WriteU32(c.SP + 20u, c.RA);
         c.A3 = c.A0;
         c.RA = 2147987572;
-        Dispatcher.Call(c, m, (uint)2148016652);
+        Dispatcher.Call(c, m, 2148016652);
         c.V0 = c.S0;
         c.RA = m.ReadU32(c.SP + 20u);
         c.S0 = m.ReadU32(c.SP + 16u);
@@ -340,12 +340,12 @@ public static partial class GranTurismo2 {
         m.WriteU32(c.SP + 44u, c.RA);
         c.A0 = c.SP + 16u;
         c.RA = 2147987616;
-        Dispatcher.Call(c, m, (uint)2148012916);
+        Dispatcher.Call(c, m, 2148012916);
         c.A0 = c.S0;
         c.A1 = c.S0;
         c.A2 = c.SP + 16u;
         c.RA = 2147987632;
-        Dispatcher.Call(c, m, (uint)2147989908);
+        Dispatcher.Call(c, m, 2147989908);
         c.V0 = c.S0;
         c.RA = m.ReadU32(c.SP + 44u);
         c.S0 = m.ReadU32(c.SP + 40u);
@@ -389,7 +389,7 @@ public static partial class GranTurismo2 {
         m.WriteU16(c.SP + 26u, (ushort)c.V0);
         m.WriteU16(c.SP + 30u, (ushort)c.V1);
         c.RA = 2147987768;
-        Dispatcher.Call(c, m, (uint)2147989908);
+        Dispatcher.Call(c, m, 2147989908);
         c.V0 = c.S0;
         c.RA = m.ReadU32(c.SP + 44u);
         c.S0 = m.ReadU32(c.SP + 40u);
@@ -429,7 +429,7 @@ public static partial class GranTurismo2 {
         c.A0 = c.S0;
         m.WriteU16(c.SP + 28u, (ushort)c.V1);
         c.RA = 2147987904;
-        Dispatcher.Call(c, m, (uint)2147989908);
+        Dispatcher.Call(c, m, 2147989908);
         c.V0 = c.S0;
         c.RA = m.ReadU32(c.SP + 44u);
         c.S0 = m.ReadU32(c.SP + 40u);
@@ -469,7 +469,7 @@ public static partial class GranTurismo2 {
         m.WriteU16(c.SP + 18u, (ushort)c.V0);
         m.WriteU16(c.SP + 22u, (ushort)c.V1);
         c.RA = 2147988040;
-        Dispatcher.Call(c, m, (uint)2147989908);
+        Dispatcher.Call(c, m, 2147989908);
         c.V0 = c.S0;
         c.RA = m.ReadU32(c.SP + 44u);
         c.S0 = m.ReadU32(c.SP + 40u);
@@ -519,7 +519,7 @@ public static partial class GranTurismo2 {
         m.WriteU16(c.SP + 30u, (ushort)0);
         m.WriteU16(c.SP + 32u, (ushort)c.A3);
         c.RA = 2147988152;
-        Dispatcher.Call(c, m, (uint)2147989908);
+        Dispatcher.Call(c, m, 2147989908);
         c.V0 = c.S0;
         c.RA = m.ReadU32(c.SP + 44u);
         c.S0 = m.ReadU32(c.SP + 40u);

@@ -262,7 +262,7 @@ public static partial class GranTurismo2
                         // the array whose address is in SP+2604.
                         c.S6 = (uint)(c.S3 & 7);
                         c.S1 = (uint)(c.S1 - 3);
-                        c.T1 = (uint)(2148139008u);
+                        c.T1 = 2148139008u;
                         c.T1 = (uint)(c.T1 + 28856u);
                         c.V0 = (uint)(c.S2 + c.T1);
                         c.S3 = (uint)(c.S3 >> 3);
@@ -325,7 +325,7 @@ public static partial class GranTurismo2
                 c.V0 = (uint)((int)(c.S2) < 19 ? 1 : 0);
                 while (c.V0 != 0)
                 {
-                    c.T1 = (uint)(2148139008u);
+                    c.T1 = 2148139008u;
                     Irq.Poll(c, m);
                     c.T1 = (uint)(c.T1 + 28856u);
                     c.V0 = (uint)(c.S2 + c.T1);
@@ -337,7 +337,7 @@ public static partial class GranTurismo2
                     m.WriteU32(c.V0, 0);
                     c.V0 = (uint)((int)(c.S2) < 19 ? 1 : 0);
                 }
-                c.T1 = (uint)(2148139008u);
+                c.T1 = 2148139008u;
                 c.A0 = c.S0;
                 c.A1 = (uint)(c.SP + 40);
                 // A2 and A3 are both 19 for the code length table. The zero words at SP+16 and
@@ -711,10 +711,10 @@ public static partial class GranTurismo2
                 // +52 is reset again before the literal/length build. The distance build that
                 // follows is not preceded by a reset.
                 m.WriteU32((uint)((c.S0 + 52)), c.V0);
-                c.V0 = (uint)(2148139008u);
+                c.V0 = 2148139008u;
                 c.V0 = (uint)(c.V0 + 28608u);
                 m.WriteU32((uint)((c.SP + 16)), c.V0);
-                c.V0 = (uint)(2148139008u);
+                c.V0 = 2148139008u;
                 c.V0 = (uint)(c.V0 + 28672u);
                 m.WriteU32((uint)((c.SP + 20)), c.V0);
                 c.V0 = (uint)(c.S0 + 56);
@@ -751,10 +751,10 @@ public static partial class GranTurismo2
                 // distance tree arguments
                 c.A0 = c.S0;
                 c.A3 = 0;
-                c.V0 = (uint)(2148139008u);
+                c.V0 = 2148139008u;
                 c.V0 = (uint)(c.V0 + 28736u);
                 m.WriteU32((uint)((c.SP + 16)), c.V0);
-                c.V0 = (uint)(2148139008u);
+                c.V0 = 2148139008u;
                 c.T0 = m.ReadU32((uint)(c.SP + 2600));
                 c.T1 = m.ReadU32((uint)(c.SP + 2604));
                 c.A2 = m.ReadU32((uint)(c.SP + 2596));
@@ -1053,10 +1053,10 @@ public static partial class GranTurismo2
                     c.A1 = (uint)(c.SP + 1304);
                     c.A2 = 288;
                     c.A3 = (uint)(257);
-                    c.V0 = (uint)(2148139008u);
+                    c.V0 = 2148139008u;
                     c.V0 = (uint)(c.V0 + 28608u);
                     m.WriteU32((uint)((c.SP + 16)), c.V0);
-                    c.V0 = (uint)(2148139008u);
+                    c.V0 = 2148139008u;
                     c.V0 = (uint)(c.V0 + 28672u);
                     m.WriteU32((uint)((c.SP + 20)), c.V0);
                     c.V0 = (uint)(c.S0 + 56);
@@ -1073,10 +1073,10 @@ public static partial class GranTurismo2
                     c.A1 = (uint)(c.SP + 2456);
                     c.A2 = 30;
                     c.A3 = 0;
-                    c.V0 = (uint)(2148139008u);
+                    c.V0 = 2148139008u;
                     c.V0 = (uint)(c.V0 + 28736u);
                     m.WriteU32((uint)((c.SP + 16)), c.V0);
-                    c.V0 = (uint)(2148139008u);
+                    c.V0 = 2148139008u;
                     c.V0 = (uint)(c.V0 + 28796u);
                     m.WriteU32((uint)((c.SP + 20)), c.V0);
                     c.V0 = (uint)(c.S0 + 60);

@@ -20,7 +20,7 @@ public static partial class GranTurismo2
 		{
 			c.T1 = 2148139008u;
 			Irq.Poll(c, m);
-			Dispatcher.Call(c, m, (uint)0x80084EC4);
+			Dispatcher.Call(c, m, 0x80084EC4);
 			return;
 		}
 		c.T1 = 2148139008u;
@@ -485,7 +485,7 @@ public static partial class GranTurismo2
 		{
 			c.S6 = c.S3&1u;
 			Irq.Poll(c, m);
-			Dispatcher.Call(c, m, (uint)0x80084B5C);
+			Dispatcher.Call(c, m, 0x80084B5C);
 			return;
 		}
 		c.S6 = c.S3&1u;

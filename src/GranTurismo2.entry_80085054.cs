@@ -61,7 +61,7 @@ namespace Recompiled
                             // slots and reloaded after it.
                             m.WriteU32(((c.SP + 2612)), (c.A1));
                             m.WriteU32(((c.SP + 2620)), (c.A3));
-                            c.RA = (uint)(0x800850C8); // JALR address
+                            c.RA = 0x800850C8; // JALR address
                             RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, c.V0);
                             // Every bit-reader register is reloaded from the returned block, which
                             // may differ from the old S0.
@@ -84,7 +84,7 @@ namespace Recompiled
                     // V1 starts at S6+2 and the loop stops once it is decremented to -1, so it
                     // writes S6+3 entries. With S6=3 that is 6 entries.
                     c.V1 = (uint)(c.S6 + ((uint)(2)));
-                    c.T1 = (uint)(((uint)(4294967295)));
+                    c.T1 = (uint)((4294967295));
                     if (c.V1 == c.T1)
                     {
                         c.V0 = (uint)(uint)(c.S2 << (int)((byte)((2))));
@@ -144,7 +144,7 @@ namespace Recompiled
                                 // A3 is not kept across this call because it is set to zero once
                                 // the run is written.
                                 m.WriteU32(((c.SP + 2612)), (c.A1));
-                                c.RA = (uint)(0x80085190); // JALR address
+                                c.RA = 0x80085190; // JALR address
                                 RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, c.V0);
                                 c.S0 = c.V0;
                                 c.S4 = (uint)(m.ReadU32(((c.S0 + 12))));
@@ -162,7 +162,7 @@ namespace Recompiled
                             c.S3 = (uint)(c.S3 | (c.V0));
                         }
                         c.V1 = (uint)(c.S6 + ((uint)(2)));
-                        c.T1 = (uint)(((uint)(4294967295)));
+                        c.T1 = (uint)((4294967295));
                         if (c.V1 == c.T1)
                         {
                             c.V0 = (uint)(uint)(c.S2 << (int)((byte)((2))));
@@ -213,7 +213,7 @@ namespace Recompiled
                                 m.WriteU32(((c.A0 + 40)), (c.FP));
                                 m.WriteU32(((c.A0 + 72)), (c.S6));
                                 m.WriteU32(((c.SP + 2612)), (c.A1));
-                                c.RA = (uint)(0x80085244); // JALR address
+                                c.RA = 0x80085244; // JALR address
                                 RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, c.V0);
                                 c.S0 = c.V0;
                                 c.S4 = (uint)(m.ReadU32(((c.S0 + 12))));
@@ -233,7 +233,7 @@ namespace Recompiled
                         // The run is S6+11 zeros, so 11 to 138 entries. For example, S6=127 gives
                         // 138.
                         c.V1 = (uint)(c.S6 + ((uint)(10)));
-                        c.T1 = (uint)(((uint)(4294967295)));
+                        c.T1 = (uint)((4294967295));
                         if (c.V1 == c.T1)
                         {
                             c.V0 = (uint)(uint)(c.S2 << (int)((byte)((2))));
@@ -288,7 +288,7 @@ namespace Recompiled
                 m.WriteU32(((c.A0 + 36)), (c.S7));
                 m.WriteU32(((c.A0 + 40)), (c.FP));
                 m.WriteU32(((c.A0 + 72)), (c.S6));
-                c.RA = (uint)(0x800852F8); // JALR address
+                c.RA = 0x800852F8; // JALR address
                 RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, c.V0);
                 c.S0 = c.V0;
                 c.S4 = (uint)(m.ReadU32(((c.S0 + 12))));
@@ -309,10 +309,10 @@ namespace Recompiled
             c.A3 = (uint)(257);
             // The word at S0+44 is copied to S0+52 before the build.
             m.WriteU32(((c.S0 + 52)), (c.V0));
-            c.V0 = (uint)(2148139008);
+            c.V0 = 2148139008;
             c.V0 = (uint)(c.V0 + ((uint)(28608)));
             m.WriteU32(((c.SP + 16)), (c.V0));
-            c.V0 = (uint)(2148139008);
+            c.V0 = 2148139008;
             c.V0 = (uint)(c.V0 + ((uint)(28672)));
             m.WriteU32(((c.SP + 20)), (c.V0));
             c.V0 = (uint)(c.S0 + ((uint)(56)));
@@ -321,7 +321,7 @@ namespace Recompiled
             m.WriteU32(((c.SP + 28)), (c.V0));
             c.V0 = (uint)(((uint)(9)));
             m.WriteU32(((c.SP + 32)), (c.V0));
-            c.RA = (uint)(0x80085364); // JALR address
+            c.RA = 0x80085364; // JALR address
             RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80083E00); // JAL target
             c.V0 = (uint)(m.ReadU32(((c.S0 + 0))));
             c.A0 = c.S0;
@@ -334,7 +334,7 @@ namespace Recompiled
                 m.WriteU32(((c.A0 + 36)), (c.S7));
                 m.WriteU32(((c.A0 + 40)), (c.FP));
                 m.WriteU32(((c.A0 + 72)), (c.S6));
-                c.RA = (uint)(0x80085394); // JALR address
+                c.RA = 0x80085394; // JALR address
                 RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, c.V0);
                 c.S0 = c.V0;
                 c.S4 = (uint)(m.ReadU32(((c.S0 + 12))));
@@ -347,10 +347,10 @@ namespace Recompiled
             }
             c.A0 = c.S0;
             c.A3 = (uint)(0);
-            c.V0 = (uint)(2148139008);
+            c.V0 = 2148139008;
             c.V0 = (uint)(c.V0 + ((uint)(28736)));
             m.WriteU32(((c.SP + 16)), (c.V0));
-            c.V0 = (uint)(2148139008);
+            c.V0 = 2148139008;
             c.T0 = (uint)(m.ReadU32(((c.SP + 2600))));
             c.T1 = (uint)(m.ReadU32(((c.SP + 2604))));
             c.A2 = (uint)(m.ReadU32(((c.SP + 2596))));
@@ -368,7 +368,7 @@ namespace Recompiled
             // argument.
             c.A1 = (uint)(c.T0 << (int)((byte)((2))));
             c.A1 = (uint)(c.T1 + (c.A1));
-            c.RA = (uint)(0x80085794); // JALR address
+            c.RA = 0x80085794; // JALR address
             RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80083E00); // JAL target
             c.V0 = (uint)(m.ReadU32(((c.S0 + 0))));
             c.A0 = c.S0;
@@ -381,7 +381,7 @@ namespace Recompiled
                 m.WriteU32(((c.A0 + 36)), (c.S7));
                 m.WriteU32(((c.A0 + 40)), (c.FP));
                 m.WriteU32(((c.A0 + 72)), (c.S6));
-                c.RA = (uint)(0x800857C4); // JALR address
+                c.RA = 0x800857C4; // JALR address
                 RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, c.V0);
                 c.S0 = c.V0;
                 c.S4 = (uint)(m.ReadU32(((c.S0 + 12))));
@@ -400,7 +400,7 @@ namespace Recompiled
             m.WriteU32(((c.S0 + 16)), (c.S5));
             m.WriteU32(((c.S0 + 20)), (c.S3));
             m.WriteU32(((c.S0 + 24)), (c.S1));
-            c.RA = (uint)(0x80085800); // JALR address
+            c.RA = 0x80085800; // JALR address
             RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80084364); // JAL target
             c.S7 = (uint)(m.ReadU32(((c.S0 + 36))));
             c.FP = (uint)(m.ReadU32(((c.S0 + 40))));

@@ -39,13 +39,13 @@ public static partial class GranTurismo2
         }
         c.A0 = c.S0;
         c.A3 = (uint)(0);
-        c.V0 = (uint)(2148139008);// lui $v0, 32778
+        c.V0 = 2148139008;// lui $v0, 32778
         c.V0 = (uint)((c.V0) + 28736);
         // Slots from SP+16 upward carry the fifth and later arguments of the call at 0x80083E00;
         // the first 16 bytes are left for A0 to A3. Here 0x800A0000 + 28736 = 0x800A7040, and the
         // value stored at SP+20 is 0x800A0000 + 28796 = 0x800A707C.
         m.WriteU32((uint)((c.SP) + 16), c.V0);
-        c.V0 = (uint)(2148139008);// lui $v0, 32778
+        c.V0 = 2148139008;// lui $v0, 32778
         c.T0 = (uint)(m.ReadU32((uint)((c.SP) + 2600)));
         c.T1 = (uint)(m.ReadU32((uint)((c.SP) + 2604)));
         c.A2 = (uint)(m.ReadU32((uint)((c.SP) + 2596)));
@@ -143,10 +143,10 @@ public static partial class GranTurismo2
         c.S6 = m.ReadU32((uint)(c.S0 + 72));
         c.A0 = c.S0;
         c.A3 = (uint)(0);
-        c.V0 = (uint)(2148139008);// lui $v0, 32778
+        c.V0 = 2148139008;// lui $v0, 32778
         c.V0 = (uint)((c.V0) + 28736);
         m.WriteU32((uint)((c.SP) + 16), c.V0);
-        c.V0 = (uint)(2148139008);// lui $v0, 32778
+        c.V0 = 2148139008;// lui $v0, 32778
         c.T0 = (uint)(m.ReadU32((uint)((c.SP) + 2600)));
         c.T1 = (uint)(m.ReadU32((uint)((c.SP) + 2604)));
         c.A2 = (uint)(m.ReadU32((uint)((c.SP) + 2596)));
@@ -228,10 +228,10 @@ public static partial class GranTurismo2
         // and FP must already be loaded, since nothing here restores them first.
         c.A0 = c.S0;
         c.A3 = (uint)(0);
-        c.V0 = (uint)(2148139008);// lui $v0, 32778
+        c.V0 = 2148139008;// lui $v0, 32778
         c.V0 = (uint)((c.V0) + 28736);
         m.WriteU32((uint)((c.SP) + 16), c.V0);
-        c.V0 = (uint)(2148139008);// lui $v0, 32778
+        c.V0 = 2148139008;// lui $v0, 32778
         c.T0 = (uint)(m.ReadU32((uint)((c.SP) + 2600)));
         c.T1 = (uint)(m.ReadU32((uint)((c.SP) + 2604)));
         c.A2 = (uint)(m.ReadU32((uint)((c.SP) + 2596)));

@@ -55,20 +55,20 @@ public static partial class GranTurismo2 {
         bool runReset = false;
         if (c.V1 == c.A0) {c.V0 = unchecked((uint)((int)c.V1 < 2 ? 1 : 0)); runReset = true;}
         else
-        {c.V0 = unchecked((uint)((int)c.V1 < 2 ? 1 : 0)); if (c.V0 != 0) {c.A1 = unchecked((uint)(2148204544)); runBody = c.V1 == 0;}
+        {c.V0 = unchecked((uint)((int)c.V1 < 2 ? 1 : 0)); if (c.V0 != 0) {c.A1 = unchecked(2148204544); runBody = c.V1 == 0;}
         else
         {c.V0 = 2;
         if (c.V1 == c.V0) {
             // In mode 2, a nonzero S1 wins over S3. It also sets the mode back to 0 before the
             // body runs, so the next call goes straight to the body.
-            if (c.S1 != 0) {m.WriteU8((uint)(c.S2 + 261), 0); c.A1 = unchecked((uint)(2148204544)); runBody = true;}
+            if (c.S1 != 0) {m.WriteU8((uint)(c.S2 + 261), 0); c.A1 = unchecked(2148204544); runBody = true;}
             else if (c.S3 != 0) {runReset = true;}
             else
-            {c.V0 = unchecked((uint)m.ReadU8((uint)(c.S2 + 259))); c.A1 = unchecked((uint)(2148204544));
+            {c.V0 = unchecked((uint)m.ReadU8((uint)(c.S2 + 259))); c.A1 = unchecked(2148204544);
                 // This path runs when S1, S3 and +259 are all zero. The index is then forced from
                 // the signed global byte: 1 selects index 0, and any other value selects index 1.
                 // If +259 is nonzero, the index chosen above is kept.
-                if (c.V0 == 0) {c.V0 = unchecked((uint)(2148204544)); c.V0 = unchecked((uint)(sbyte)m.ReadU8((uint)(c.V0 - 25084))); if (c.V0 == c.A0) {m.WriteU8((uint)(c.S2 + 268), 0);}
+                if (c.V0 == 0) {c.V0 = unchecked(2148204544); c.V0 = unchecked((uint)(sbyte)m.ReadU8((uint)(c.V0 - 25084))); if (c.V0 == c.A0) {m.WriteU8((uint)(c.S2 + 268), 0);}
                 else
                 {m.WriteU8((uint)(c.S2 + 268), unchecked((byte)c.A0));}}
                 runBody = true;}}}}
@@ -96,9 +96,9 @@ public static partial class GranTurismo2 {
         // high word is built from the sign word and the top 12 bits of the low word. The span goes
         // sign-extended into A3:A2. The result is stored as a 20.12 ratio: offset 150 over span
         // 200 stores 3072, which is 0.75 of 4096.
-        if (c.T0 == 0) {c.S0 = unchecked((uint)(2148204544)); m.WriteU32((uint)(c.S0 - 29332),0);}
+        if (c.T0 == 0) {c.S0 = unchecked(2148204544); m.WriteU32((uint)(c.S0 - 29332),0);}
         else
-        {c.S0 = unchecked((uint)(2148204544)); c.A0 = c.A2; c.A1 = unchecked((uint)((int)c.A2 >> 31)); c.A2 = c.T0; c.A3 = unchecked((uint)((int)c.T0 >> 31)); c.A1 = unchecked(c.A1 << 12); c.V0 = unchecked(c.A0 >> 20); c.A1 = unchecked((uint)(c.A1 | c.V0)); c.A0 = unchecked(c.A0 << 12); c.RA = 2147552600; Dispatcher.Call(c, m, 2148032644); m.WriteU32((uint)(c.S0 - 29332),c.V0);}
+        {c.S0 = unchecked(2148204544); c.A0 = c.A2; c.A1 = unchecked((uint)((int)c.A2 >> 31)); c.A2 = c.T0; c.A3 = unchecked((uint)((int)c.T0 >> 31)); c.A1 = unchecked(c.A1 << 12); c.V0 = unchecked(c.A0 >> 20); c.A1 = unchecked((uint)(c.A1 | c.V0)); c.A0 = unchecked(c.A0 << 12); c.RA = 2147552600; Dispatcher.Call(c, m, 2148032644); m.WriteU32((uint)(c.S0 - 29332),c.V0);}
         // The record's whole first halfword is copied to +256, but only its low 4 bits select the
         // handler. Kinds 0 to 3 each have one handler; kinds 4 to 15 call nothing.
         c.V0 = unchecked((uint)m.ReadU16(c.S1));
@@ -155,21 +155,21 @@ public static partial class GranTurismo2 {
         else
         {
             c.V0 = unchecked((uint)((int)c.V1 < 2 ? 1 : 0)); if (c.V0 != 0) {
-                c.A1 = unchecked((uint)(2148204544)); runBody = c.V1 == 0;
+                c.A1 = unchecked(2148204544); runBody = c.V1 == 0;
             }
             else
             {
                 c.V0 = 2;
                 if (c.V1 == c.V0)
                 {
-                    if (c.S1 != 0) { m.WriteU8((uint)(c.S2 + 261), 0); c.A1 = unchecked((uint)(2148204544)); runBody = true; }
+                    if (c.S1 != 0) { m.WriteU8((uint)(c.S2 + 261), 0); c.A1 = unchecked(2148204544); runBody = true; }
                     else if (c.S3 != 0) { runReset = true; }
                     else
                     {
-                        c.V0 = unchecked((uint)m.ReadU8((uint)(c.S2 + 259))); c.A1 = unchecked((uint)(2148204544));
+                        c.V0 = unchecked((uint)m.ReadU8((uint)(c.S2 + 259))); c.A1 = unchecked(2148204544);
                         if (c.V0 == 0)
                         {
-                            c.V0 = unchecked((uint)(2148204544)); c.V0 = unchecked((uint)(sbyte)m.ReadU8((uint)(c.V0 - 25084))); if (c.V0 == c.A0) { m.WriteU8((uint)(c.S2 + 268), 0); }
+                            c.V0 = unchecked(2148204544); c.V0 = unchecked((uint)(sbyte)m.ReadU8((uint)(c.V0 - 25084))); if (c.V0 == c.A0) { m.WriteU8((uint)(c.S2 + 268), 0); }
                             else
                             { m.WriteU8((uint)(c.S2 + 268), unchecked((byte)c.A0)); }
                         }
@@ -190,9 +190,9 @@ public static partial class GranTurismo2 {
                 if (c.V0 != 0) { c.A2 = unchecked((uint)(c.A2 + c.A1)); }
                 c.T0 = unchecked((uint)(c.T0 - c.A0)); c.A2 = unchecked((uint)(c.A2 - c.A0));
                 // As in func_80010B48, a zero span stores 0 so the call never sees a zero divisor.
-                if (c.T0 == 0) { c.S0 = unchecked((uint)(2148204544)); m.WriteU32((uint)(c.S0 - 29332), 0); }
+                if (c.T0 == 0) { c.S0 = unchecked(2148204544); m.WriteU32((uint)(c.S0 - 29332), 0); }
                 else
-                { c.S0 = unchecked((uint)(2148204544)); c.A0 = c.A2; c.A1 = unchecked((uint)((int)c.A2 >> 31)); c.A2 = c.T0; c.A3 = unchecked((uint)((int)c.T0 >> 31)); c.A1 = unchecked(c.A1 << 12); c.V0 = unchecked(c.A0 >> 20); c.A1 = unchecked((uint)(c.A1 | c.V0)); c.A0 = unchecked(c.A0 << 12); c.RA = 2147552600; Dispatcher.Call(c, m, 2148032644); m.WriteU32((uint)(c.S0 - 29332), c.V0);
+                { c.S0 = unchecked(2148204544); c.A0 = c.A2; c.A1 = unchecked((uint)((int)c.A2 >> 31)); c.A2 = c.T0; c.A3 = unchecked((uint)((int)c.T0 >> 31)); c.A1 = unchecked(c.A1 << 12); c.V0 = unchecked(c.A0 >> 20); c.A1 = unchecked((uint)(c.A1 | c.V0)); c.A0 = unchecked(c.A0 << 12); c.RA = 2147552600; Dispatcher.Call(c, m, 2148032644); m.WriteU32((uint)(c.S0 - 29332), c.V0);
                 }
                 c.V0 = unchecked((uint)m.ReadU16(c.S1));
                 c.V1 = unchecked((uint)(c.V0 & 15));
@@ -278,20 +278,20 @@ public static partial class GranTurismo2 {
         {
             c.V0 = unchecked((uint)((int)c.V1 < 2 ? 1 : 0));
             if (c.V0 != 0) {
-                c.A1 = unchecked((uint)(2148204544));
+                c.A1 = unchecked(2148204544);
                 runBody = c.V1 == 0;}
             else
             {
                 c.V0 = 2;
                 if (c.V1 == c.V0)
                 {
-                    if (c.S1 != 0) {m.WriteU8((uint)(c.S2 + 261), 0); c.A1 = unchecked((uint)(2148204544)); runBody = true;}
+                    if (c.S1 != 0) {m.WriteU8((uint)(c.S2 + 261), 0); c.A1 = unchecked(2148204544); runBody = true;}
                     else if (c.S3 != 0) {runReset = true;}
                     else
                     { c.V0 = unchecked((uint)m.ReadU8((uint)(c.S2 + 259)));
-                        c.A1 = unchecked((uint)(2148204544));
+                        c.A1 = unchecked(2148204544);
                         if (c.V0 == 0)
-                        {c.V0 = unchecked((uint)(2148204544)); c.V0 = unchecked((uint)(sbyte)m.ReadU8((uint)(c.V0 - 25084)));
+                        {c.V0 = unchecked(2148204544); c.V0 = unchecked((uint)(sbyte)m.ReadU8((uint)(c.V0 - 25084)));
                             if (c.V0 == c.A0) {m.WriteU8((uint)(c.S2 + 268), 0);}
                             else
                             {m.WriteU8((uint)(c.S2 + 268), unchecked((byte)c.A0));}}
@@ -334,9 +334,9 @@ public static partial class GranTurismo2 {
                 c.A2 = unchecked((uint)(c.A2 - c.A0));
                 // A zero span stores 0 directly. Otherwise the 64-bit offset<<12 over the span
                 // gives a 20.12 ratio.
-                if (c.T0 == 0) {c.S0 = unchecked((uint)(2148204544)); m.WriteU32((uint)(c.S0 - 29332),0);}
+                if (c.T0 == 0) {c.S0 = unchecked(2148204544); m.WriteU32((uint)(c.S0 - 29332),0);}
                 else
-                {c.S0 = unchecked((uint)(2148204544));
+                {c.S0 = unchecked(2148204544);
                     c.A0 = c.A2; c.A1 = unchecked((uint)((int)c.A2 >> 31)); c.A2 = c.T0; c.A3 = unchecked((uint)((int)c.T0 >> 31)); c.A1 = unchecked(c.A1 << 12);
                     c.V0 = unchecked(c.A0 >> 20);
                     c.A1 = unchecked((uint)(c.A1 | c.V0));

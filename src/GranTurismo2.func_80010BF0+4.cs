@@ -46,10 +46,10 @@ namespace Recompiled
                 {
                     if (c.V1 == 0u)
                     {
-                        c.A1 = ((uint)0x800E0000u);
+                        c.A1 = (0x800E0000u);
                         goto L0;
                     }
-                    c.A1 = ((uint)0x800E0000u);
+                    c.A1 = (0x800E0000u);
                     goto L6;
                 }
                 c.V0 = 2u;
@@ -76,10 +76,10 @@ namespace Recompiled
                     c.V0 = ((uint)m.ReadU8(c.S2 + 259u));
                     if (c.V0 != 0u)
                     {
-                        c.A1 = ((uint)0x800E0000u);
+                        c.A1 = (0x800E0000u);
                         goto L0;
                     }
-                    c.A1 = ((uint)0x800E0000u);
+                    c.A1 = (0x800E0000u);
                     c.V0 = 2148204544u;
                     c.V0 = ((uint)(sbyte)m.ReadU8(c.V0 - 25084u));
                     if (c.V0 == c.A0)
@@ -89,7 +89,7 @@ namespace Recompiled
                     }
                     m.WriteU8(c.S2 + 268u, ((byte)c.A0));
                 }
-                c.A1 = ((uint)0x800E0000u);
+                c.A1 = (0x800E0000u);
                 L0:;
                 // The base is 0x800E0000 - 27392. S3 points 46388 bytes past it, and its words at
                 // +16 and +28 are read below. S3 is callee-saved, so it survives the dispatched
@@ -157,13 +157,13 @@ namespace Recompiled
                 // reaches the division.
                 if (c.T0 == 0u)
                 {
-                    c.S0 = ((uint)0x800E0000u);
+                    c.S0 = (0x800E0000u);
                 }
                 else
                 {
                     // S0 is set to the 0x800E0000 page before the call so the result can be stored
                     // at S0 - 29332 afterwards. S0 is callee-saved across the call.
-                    c.S0 = ((uint)0x800E0000u);
+                    c.S0 = (0x800E0000u);
                     // The ratio is progress * 4096 / span, so 4096 means the position sits at the
                     // record's end offset. Example: start 100, end 300, position 200 gives 100 *
                     // 4096 / 200 = 2048.
@@ -284,10 +284,10 @@ namespace Recompiled
                 {
                     if (c.V1 == 0u)
                     {
-                        c.A1 = ((uint)0x800E0000u);
+                        c.A1 = (0x800E0000u);
                         goto L0;
                     }
-                    c.A1 = ((uint)0x800E0000u);
+                    c.A1 = (0x800E0000u);
                     goto L6;
                 }
                 c.V0 = 2u;
@@ -308,10 +308,10 @@ namespace Recompiled
                     c.V0 = ((uint)m.ReadU8(c.S2 + 259u));
                     if (c.V0 != 0u)
                     {
-                        c.A1 = ((uint)0x800E0000u);
+                        c.A1 = (0x800E0000u);
                         goto L0;
                     }
-                    c.A1 = ((uint)0x800E0000u);
+                    c.A1 = (0x800E0000u);
                     c.V0 = 2148204544u;
                     c.V0 = ((uint)(sbyte)m.ReadU8(c.V0 - 25084u));
                     if (c.V0 == c.A0)
@@ -321,7 +321,7 @@ namespace Recompiled
                     }
                     m.WriteU8(c.S2 + 268u, ((byte)c.A0));
                 }
-                c.A1 = ((uint)0x800E0000u);
+                c.A1 = (0x800E0000u);
                 L0:;
                 c.A1 = c.A1 - 27392u;
                 c.V0 = 46388u;
@@ -374,11 +374,11 @@ namespace Recompiled
                 // A zero span stores a ratio of 0 and skips the division call.
                 if (c.T0 == 0u)
                 {
-                    c.S0 = ((uint)0x800E0000u);
+                    c.S0 = (0x800E0000u);
                 }
                 else
                 {
-                    c.S0 = ((uint)0x800E0000u);
+                    c.S0 = (0x800E0000u);
                     c.A0 = c.A2;
                     c.A1 = ((uint)((int)c.A2 >> 31));
                     c.A2 = c.T0;
@@ -491,10 +491,10 @@ namespace Recompiled
                     c.V0 = ((uint)m.ReadU8(c.S2 + 259u));
                     if (c.V0 != 0u)
                     {
-                        c.A1 = ((uint)0x800E0000u);
+                        c.A1 = (0x800E0000u);
                         goto L0;
                     }
-                    c.A1 = ((uint)0x800E0000u);
+                    c.A1 = (0x800E0000u);
                     c.V0 = 2148204544u;
                     c.V0 = ((uint)(sbyte)m.ReadU8(c.V0 - 25084u));
                     if (c.V0 == c.A0)
@@ -504,7 +504,7 @@ namespace Recompiled
                     }
                     m.WriteU8(c.S2 + 268u, ((byte)c.A0));
                 }
-                c.A1 = ((uint)0x800E0000u);
+                c.A1 = (0x800E0000u);
                 L0:;
                 c.A1 = c.A1 - 27392u;
                 c.V0 = 46388u;
@@ -557,11 +557,11 @@ namespace Recompiled
                 // A zero span stores a ratio of 0 and skips the division call.
                 if (c.T0 == 0u)
                 {
-                    c.S0 = ((uint)0x800E0000u);
+                    c.S0 = (0x800E0000u);
                 }
                 else
                 {
-                    c.S0 = ((uint)0x800E0000u);
+                    c.S0 = (0x800E0000u);
                     c.A0 = c.A2;
                     c.A1 = ((uint)((int)c.A2 >> 31));
                     c.A2 = c.T0;
@@ -662,11 +662,11 @@ namespace Recompiled
                 c.V0 = ((uint)m.ReadU8(c.S2 + 259u));
                 if (c.V0 != 0u)
                 {
-                    c.A1 = ((uint)0x800E0000u);
+                    c.A1 = (0x800E0000u);
                 }
                 else
                 {
-                    c.A1 = ((uint)0x800E0000u);
+                    c.A1 = (0x800E0000u);
                     c.V0 = 2148204544u;
                     c.V0 = ((uint)(sbyte)m.ReadU8(c.V0 - 25084u));
                     // A global byte of 1 selects slot 0; any other value writes A0 as the slot.
@@ -677,7 +677,7 @@ namespace Recompiled
                     else
                     {
                         m.WriteU8(c.S2 + 268u, ((byte)c.A0));
-                        c.A1 = ((uint)0x800E0000u);
+                        c.A1 = (0x800E0000u);
                     }
                 }
                 // The slot is read back and scaled by the 2880-byte stride.
@@ -731,11 +731,11 @@ namespace Recompiled
                     // A zero span stores a ratio of 0 and skips the division call.
                     if (c.T0 == 0u)
                     {
-                        c.S0 = ((uint)0x800E0000u);
+                        c.S0 = (0x800E0000u);
                     }
                     else
                     {
-                        c.S0 = ((uint)0x800E0000u);
+                        c.S0 = (0x800E0000u);
                         c.A0 = c.A2;
                         c.A1 = ((uint)((int)c.A2 >> 31));
                         c.A2 = c.T0;
@@ -835,7 +835,7 @@ namespace Recompiled
         public static void func_80010C90(CpuContext c, IMemory m)
         {
             m.WriteU8(c.S2 + 268u, ((byte)c.A0));
-            c.A1 = ((uint)0x800E0000u);
+            c.A1 = (0x800E0000u);
             c.A1 = c.A1 - 27392u;
             c.V0 = 46388u;
             c.S3 = c.A1 + c.V0;
@@ -887,11 +887,11 @@ namespace Recompiled
                 // A zero span stores a ratio of 0 and skips the division call.
                 if (c.T0 == 0u)
                 {
-                    c.S0 = ((uint)0x800E0000u);
+                    c.S0 = (0x800E0000u);
                 }
                 else
                 {
-                    c.S0 = ((uint)0x800E0000u);
+                    c.S0 = (0x800E0000u);
                     c.A0 = c.A2;
                     c.A1 = ((uint)((int)c.A2 >> 31));
                     c.A2 = c.T0;

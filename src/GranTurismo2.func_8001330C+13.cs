@@ -88,8 +88,8 @@ namespace Recompiled
                     // The glyph code is big-endian, so the first byte is the high half: bytes 0x12
                     // and 0x34 give 0x1234.
                     c.A1 = c.A1 | c.V0;
-                    c.RA = (uint)0x800133B4u;
-                    Dispatcher.Call(c, m, (uint)0x8007F18Cu);
+                    c.RA = 0x800133B4u;
+                    Dispatcher.Call(c, m, 0x8007F18Cu);
                     // A zero lookup result draws nothing for this glyph, but x still advances by
                     // 12, so later glyphs keep their positions.
                     if (c.V0 == 0)
@@ -101,8 +101,8 @@ namespace Recompiled
                         c.A0 = c.V0;
                         c.A1 = c.S6;
                         c.A2 = c.S5;
-                        c.RA = (uint)0x800133C8u;
-                        Dispatcher.Call(c, m, (uint)0x8007F01Cu);
+                        c.RA = 0x800133C8u;
+                        Dispatcher.Call(c, m, 0x8007F01Cu);
                         c.V1 = m.ReadU16(c.V0 + 18);
                         // The four corners span x..x+15 and y..y+31, a 16 by 32 quad. With the
                         // 12-pixel step, neighbouring glyphs overlap by 4 pixels.
@@ -155,14 +155,14 @@ namespace Recompiled
             else
             {
                 m.WriteU32(c.SP + 20, c.RA);
-                c.RA = (uint)0x80013458u;
-                Dispatcher.Call(c, m, (uint)0x80013230u);
+                c.RA = 0x80013458u;
+                Dispatcher.Call(c, m, 0x80013230u);
                 c.A0 = m.ReadU32(c.S0 + 36);
-                c.RA = (uint)0x80013464u;
-                Dispatcher.Call(c, m, (uint)0x800132CCu);
+                c.RA = 0x80013464u;
+                Dispatcher.Call(c, m, 0x800132CCu);
                 c.A0 = m.ReadU32(c.S0 + 40);
-                c.RA = (uint)0x80013470u;
-                Dispatcher.Call(c, m, (uint)0x800132CCu);
+                c.RA = 0x80013470u;
+                Dispatcher.Call(c, m, 0x800132CCu);
             }
             c.RA = m.ReadU32(c.SP + 20);
             c.S0 = m.ReadU32(c.SP + 16);
@@ -185,11 +185,11 @@ namespace Recompiled
             else
             {
                 m.WriteU32(c.SP + 20, c.RA);
-                c.RA = (uint)0x800134A8u;
-                Dispatcher.Call(c, m, (uint)0x80013230u);
+                c.RA = 0x800134A8u;
+                Dispatcher.Call(c, m, 0x80013230u);
                 c.A0 = m.ReadU32(c.S0 + 32);
-                c.RA = (uint)0x800134B4u;
-                Dispatcher.Call(c, m, (uint)0x800132CCu);
+                c.RA = 0x800134B4u;
+                Dispatcher.Call(c, m, 0x800132CCu);
             }
             c.RA = m.ReadU32(c.SP + 20);
             c.S0 = m.ReadU32(c.SP + 16);
@@ -277,8 +277,8 @@ namespace Recompiled
             // The result is the signed byte at +1676 plus the selected count; for example, 3 and
             // five selected slots give 8. S0 is callee-saved, so it survives the call.
             c.S0 = (uint)((sbyte)m.ReadU8(c.V0 + 1676));
-            c.RA = (uint)0x80013578u;
-            Dispatcher.Call(c, m, (uint)0x80013518u);
+            c.RA = 0x80013578u;
+            Dispatcher.Call(c, m, 0x80013518u);
             c.RA = m.ReadU32(c.SP + 20);
             c.V0 = c.S0 + c.V0;
             c.S0 = m.ReadU32(c.SP + 16);
@@ -298,11 +298,11 @@ namespace Recompiled
             // It can go negative.
             c.S0 = (uint)((short)m.ReadU16(c.V0 + 1678));
             c.A0 = c.V0 + 1680;
-            c.RA = (uint)0x800135ACu;
-            Dispatcher.Call(c, m, (uint)0x80068FE8u);
+            c.RA = 0x800135ACu;
+            Dispatcher.Call(c, m, 0x80068FE8u);
             c.S0 = c.S0 - c.V0;
-            c.RA = (uint)0x800135B4u;
-            Dispatcher.Call(c, m, (uint)0x800134C4u);
+            c.RA = 0x800135B4u;
+            Dispatcher.Call(c, m, 0x800134C4u);
             c.V0 = c.S0 - c.V0;
             c.RA = m.ReadU32(c.SP + 20);
             c.S0 = m.ReadU32(c.SP + 16);
@@ -332,11 +332,11 @@ namespace Recompiled
             m.WriteU32(c.SP + 20, c.S1);
             m.WriteU32(c.SP + 28, c.RA);
             c.S1 = c.A1;
-            c.RA = (uint)0x80013608u;
+            c.RA = 0x80013608u;
             // The remaining amount is taken before this slot's flag is checked. It already
             // excludes the amounts of all selected slots, so this slot's amount is subtracted
             // once.
-            Dispatcher.Call(c, m, (uint)0x8001358Cu);
+            Dispatcher.Call(c, m, 0x8001358Cu);
             c.V1 = c.V0;
             // The status word is cleared first, and each failing check overwrites it before the
             // next one runs.
@@ -371,8 +371,8 @@ namespace Recompiled
                     c.V0 = 0;
                     c.V0 = 2;
                     m.WriteU32(c.S1, c.V0);
-                    c.RA = (uint)0x80013664u;
-                    Dispatcher.Call(c, m, (uint)0x80013558u);
+                    c.RA = 0x80013664u;
+                    Dispatcher.Call(c, m, 0x80013558u);
                     c.V1 = 32;
                     // Refused only when the sum equals 32. The byte at +1676 counts against the
                     // same limit as the selected slots.
@@ -454,8 +454,8 @@ namespace Recompiled
             c.S0 = c.A0 + 6680;
             m.WriteU16(c.A0 + 6680, (ushort)(c.V0));
             c.A0 = c.A0 + 1680;
-            c.RA = (uint)0x80013714u;
-            Dispatcher.Call(c, m, (uint)0x80068FE8u);
+            c.RA = 0x80013714u;
+            Dispatcher.Call(c, m, 0x80068FE8u);
             m.WriteU16(c.S0 + 2, (ushort)(c.V0));
             c.RA = m.ReadU32(c.SP + 20);
             c.S0 = m.ReadU32(c.SP + 16);
@@ -484,8 +484,8 @@ namespace Recompiled
             m.WriteU32(c.SP + 360, c.A0);
             c.A1 = (uint)((short)m.ReadU16(c.S7 + 44));
             c.A0 = c.SP + 32;
-            c.RA = (uint)0x80013770u;
-            Dispatcher.Call(c, m, (uint)0x8006AC68u);
+            c.RA = 0x80013770u;
+            Dispatcher.Call(c, m, 0x8006AC68u);
             // The mask 0xFF9FFFFF clears bits 21 and 22 of the word at +12, and 0x200000 then sets
             // bit 21. This is the same pattern the glyph routine applies to bits 5 and 6 of a
             // halfword.
@@ -502,8 +502,8 @@ namespace Recompiled
             c.V0 = c.V0 | c.V1;
             m.WriteU32(c.S6 + 16, c.T0);
             m.WriteU32(c.S6 + 12, c.V0);
-            c.RA = (uint)0x800137A8u;
-            Dispatcher.Call(c, m, (uint)0x8007DA80u);
+            c.RA = 0x800137A8u;
+            Dispatcher.Call(c, m, 0x8007DA80u);
             c.V0 = 38404096u;
             c.V0 = c.V0 | 16694;
             c.FP = 1;
@@ -522,14 +522,14 @@ namespace Recompiled
                 c.S1 = c.S1 - 1189;
                 c.A2 = (uint)((sbyte)m.ReadU8(c.S0 + 512));
                 c.A1 = c.S1;
-                c.RA = (uint)0x800137E0u;
-                Dispatcher.Call(c, m, (uint)0x8008CF34u);
+                c.RA = 0x800137E0u;
+                Dispatcher.Call(c, m, 0x8008CF34u);
                 c.A0 = c.S6;
                 c.A1 = c.S2;
                 c.A2 = c.FP;
                 c.A3 = 0;
-                c.RA = (uint)0x800137F4u;
-                Dispatcher.Call(c, m, (uint)0x8006B044u);
+                c.RA = 0x800137F4u;
+                Dispatcher.Call(c, m, 0x8006B044u);
                 c.A0 = c.S6;
                 c.A1 = c.S2;
                 c.S5 = 320;
@@ -541,28 +541,28 @@ namespace Recompiled
                 m.WriteU32(c.SP + 16, c.FP);
                 m.WriteU32(c.SP + 20, c.S4);
                 m.WriteU32(c.SP + 24, (uint)(0));
-                c.RA = (uint)0x8001381Cu;
-                Dispatcher.Call(c, m, (uint)0x8006AF40u);
+                c.RA = 0x8001381Cu;
+                Dispatcher.Call(c, m, 0x8006AF40u);
                 c.S3 = c.S7 + 1680;
                 c.S0 = (uint)((short)m.ReadU16(c.S0 + 514));
                 c.A0 = c.S3;
-                c.RA = (uint)0x8001382Cu;
-                Dispatcher.Call(c, m, (uint)0x80068FE8u);
+                c.RA = 0x8001382Cu;
+                Dispatcher.Call(c, m, 0x80068FE8u);
                 c.S0 = c.S0 - c.V0;
-                c.RA = (uint)0x80013834u;
-                Dispatcher.Call(c, m, (uint)0x800135C8u);
+                c.RA = 0x80013834u;
+                Dispatcher.Call(c, m, 0x800135C8u);
                 c.A0 = c.S2;
                 c.A1 = c.S1 + 25;
                 c.A2 = c.S0;
                 c.A3 = c.V0;
-                c.RA = (uint)0x80013848u;
-                Dispatcher.Call(c, m, (uint)0x8008CF34u);
+                c.RA = 0x80013848u;
+                Dispatcher.Call(c, m, 0x8008CF34u);
                 c.A0 = c.S6;
                 c.A1 = c.S2;
                 c.A2 = c.FP;
                 c.A3 = 0;
-                c.RA = (uint)0x8001385Cu;
-                Dispatcher.Call(c, m, (uint)0x8006B044u);
+                c.RA = 0x8001385Cu;
+                Dispatcher.Call(c, m, 0x8006B044u);
                 c.A0 = c.S6;
                 c.A1 = c.S2;
                 c.A2 = c.S5 - c.V0;
@@ -570,11 +570,11 @@ namespace Recompiled
                 m.WriteU32(c.SP + 16, c.FP);
                 m.WriteU32(c.SP + 20, c.S4);
                 m.WriteU32(c.SP + 24, (uint)(0));
-                c.RA = (uint)0x8001387Cu;
-                Dispatcher.Call(c, m, (uint)0x8006AF40u);
+                c.RA = 0x8001387Cu;
+                Dispatcher.Call(c, m, 0x8006AF40u);
                 c.A0 = c.S3;
-                c.RA = (uint)0x80013884u;
-                Dispatcher.Call(c, m, (uint)0x80068FE8u);
+                c.RA = 0x80013884u;
+                Dispatcher.Call(c, m, 0x80068FE8u);
                 c.A0 = c.S7 + 6680;
                 c.A2 = 176;
                 c.A1 = m.ReadU32(c.SP + 360);
@@ -590,21 +590,21 @@ namespace Recompiled
             else
             {
                 c.S1 = 2149515264u;
-                c.RA = (uint)0x800138B4u;
-                Dispatcher.Call(c, m, (uint)0x80013558u);
+                c.RA = 0x800138B4u;
+                Dispatcher.Call(c, m, 0x80013558u);
                 c.S2 = c.SP + 64;
                 c.A0 = c.S2;
                 c.S1 = c.S1 - 1189;
                 c.A1 = c.S1;
                 c.A2 = c.V0;
-                c.RA = (uint)0x800138CCu;
-                Dispatcher.Call(c, m, (uint)0x8008CF34u);
+                c.RA = 0x800138CCu;
+                Dispatcher.Call(c, m, 0x8008CF34u);
                 c.A0 = c.S6;
                 c.A1 = c.S2;
                 c.A2 = 1;
                 c.A3 = 0;
-                c.RA = (uint)0x800138E0u;
-                Dispatcher.Call(c, m, (uint)0x8006B044u);
+                c.RA = 0x800138E0u;
+                Dispatcher.Call(c, m, 0x8006B044u);
                 c.A0 = c.S6;
                 c.A1 = c.S2;
                 c.S4 = 320;
@@ -614,25 +614,25 @@ namespace Recompiled
                 m.WriteU32(c.SP + 16, c.FP);
                 m.WriteU32(c.SP + 20, c.S3);
                 m.WriteU32(c.SP + 24, (uint)(0));
-                c.RA = (uint)0x80013908u;
-                Dispatcher.Call(c, m, (uint)0x8006AF40u);
-                c.RA = (uint)0x80013910u;
-                Dispatcher.Call(c, m, (uint)0x8001358Cu);
+                c.RA = 0x80013908u;
+                Dispatcher.Call(c, m, 0x8006AF40u);
+                c.RA = 0x80013910u;
+                Dispatcher.Call(c, m, 0x8001358Cu);
                 c.S0 = c.V0;
-                c.RA = (uint)0x80013918u;
-                Dispatcher.Call(c, m, (uint)0x800135C8u);
+                c.RA = 0x80013918u;
+                Dispatcher.Call(c, m, 0x800135C8u);
                 c.A0 = c.S2;
                 c.A1 = c.S1 + 25;
                 c.A2 = c.S0;
                 c.A3 = c.V0;
-                c.RA = (uint)0x8001392Cu;
-                Dispatcher.Call(c, m, (uint)0x8008CF34u);
+                c.RA = 0x8001392Cu;
+                Dispatcher.Call(c, m, 0x8008CF34u);
                 c.A0 = c.S6;
                 c.A1 = c.S2;
                 c.A2 = 1;
                 c.A3 = 0;
-                c.RA = (uint)0x80013940u;
-                Dispatcher.Call(c, m, (uint)0x8006B044u);
+                c.RA = 0x80013940u;
+                Dispatcher.Call(c, m, 0x8006B044u);
                 c.A0 = c.S6;
                 c.A1 = c.S2;
                 c.A2 = c.S4 - c.V0;
@@ -640,10 +640,10 @@ namespace Recompiled
                 m.WriteU32(c.SP + 16, c.FP);
                 m.WriteU32(c.SP + 20, c.S3);
                 m.WriteU32(c.SP + 24, (uint)(0));
-                c.RA = (uint)0x80013960u;
-                Dispatcher.Call(c, m, (uint)0x8006AF40u);
-                c.RA = (uint)0x80013968u;
-                Dispatcher.Call(c, m, (uint)0x800134C4u);
+                c.RA = 0x80013960u;
+                Dispatcher.Call(c, m, 0x8006AF40u);
+                c.RA = 0x80013968u;
+                Dispatcher.Call(c, m, 0x800134C4u);
                 c.A0 = c.S7 + 6680;
                 c.A2 = 176;
                 c.A3 = 170;
@@ -655,8 +655,8 @@ namespace Recompiled
                 // 0x8006AA68; the other branch passes 0.
                 m.WriteU32(c.SP + 24, c.V0);
             }
-            c.RA = (uint)0x80013990u;
-            Dispatcher.Call(c, m, (uint)0x8006AA68u);
+            c.RA = 0x80013990u;
+            Dispatcher.Call(c, m, 0x8006AA68u);
             c.RA = m.ReadU32(c.SP + 356);
             c.FP = m.ReadU32(c.SP + 352);
             c.S7 = m.ReadU32(c.SP + 348);
@@ -683,8 +683,8 @@ namespace Recompiled
             m.WriteU32(c.SP + 320, c.S0);
             c.A1 = (uint)((short)m.ReadU16(c.V0 + 44));
             c.A0 = c.SP + 32;
-            c.RA = (uint)0x800139ECu;
-            Dispatcher.Call(c, m, (uint)0x8006AC68u);
+            c.RA = 0x800139ECu;
+            Dispatcher.Call(c, m, 0x8006AC68u);
             c.V1 = 4288610304u;
             c.V1 = c.V1 | 65535u;
             c.S0 = c.SP + 32;
@@ -697,15 +697,15 @@ namespace Recompiled
             c.V1 = 2097152u;
             c.V0 = c.V0 | c.V1;
             m.WriteU32(c.S0 + 12, c.V0);
-            c.RA = (uint)0x80013A20u;
-            Dispatcher.Call(c, m, (uint)0x8007DA80u);
+            c.RA = 0x80013A20u;
+            Dispatcher.Call(c, m, 0x8007DA80u);
             c.V0 = 38404096u;
             c.V0 = c.V0 | 16694;
             c.S2 = 1;
             m.WriteU8(c.S0 + 28, (byte)(c.S2));
             m.WriteU32(c.S0 + 20, c.V0);
-            c.RA = (uint)0x80013A38u;
-            Dispatcher.Call(c, m, (uint)0x80013518u);
+            c.RA = 0x80013A38u;
+            Dispatcher.Call(c, m, 0x80013518u);
             // This shows only the selected count, without the byte at +1676, placed at 320 minus
             // the returned value and y=224.
             c.S1 = c.SP + 64;
@@ -713,14 +713,14 @@ namespace Recompiled
             c.A1 = 2149318656u;
             c.A1 = c.A1 - 26060;
             c.A2 = c.V0;
-            c.RA = (uint)0x80013A50u;
-            Dispatcher.Call(c, m, (uint)0x8008CF34u);
+            c.RA = 0x80013A50u;
+            Dispatcher.Call(c, m, 0x8008CF34u);
             c.A0 = c.S0;
             c.A1 = c.S1;
             c.A2 = c.S2;
             c.A3 = 0;
-            c.RA = (uint)0x80013A64u;
-            Dispatcher.Call(c, m, (uint)0x8006B044u);
+            c.RA = 0x80013A64u;
+            Dispatcher.Call(c, m, 0x8006B044u);
             c.A0 = c.S0;
             c.A1 = c.S1;
             c.A2 = 320;
@@ -730,8 +730,8 @@ namespace Recompiled
             m.WriteU32(c.SP + 16, c.S2);
             m.WriteU32(c.SP + 20, c.V0);
             m.WriteU32(c.SP + 24, (uint)(0));
-            c.RA = (uint)0x80013A8Cu;
-            Dispatcher.Call(c, m, (uint)0x8006AF40u);
+            c.RA = 0x80013A8Cu;
+            Dispatcher.Call(c, m, 0x8006AF40u);
             c.RA = m.ReadU32(c.SP + 332);
             c.S2 = m.ReadU32(c.SP + 328);
             c.S1 = m.ReadU32(c.SP + 324);

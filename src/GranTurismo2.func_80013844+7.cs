@@ -38,7 +38,7 @@ public static partial class GranTurismo2
             c.A0 = c.S5;
             if (c.V0 != 0u)
             {
-                c.A1 = (uint)2148728832U;
+                c.A1 = 2148728832U;
                 c.A1 = c.A1 - 26576u;
                 c.RA = 2147563696u;
                 Dispatcher.Call(c, m, 2147998336u);
@@ -242,7 +242,7 @@ public static partial class GranTurismo2
         c.SP = c.SP - 24u;
         c.V0 = c.A0;
         c.A2 = c.A1;
-        c.A0 = (uint)2148728832U;
+        c.A0 = 2148728832U;
 
         c.A0 = (uint)(c.A0 - 26544u);
         m.WriteU32(c.SP + 16u, c.RA);
@@ -258,7 +258,7 @@ public static partial class GranTurismo2
     public static void func_80013B28(CpuContext c, IMemory m){ /*Wrapper*/
         c.SP = c.SP - 24u;
         c.A1 = c.A0;
-        c.A0 = (uint)2148728832U;
+        c.A0 = 2148728832U;
         m.WriteU32(c.SP + 16u, c.RA);
         c.A0 = (uint)(c.A0 - 26544u);
 
@@ -271,7 +271,7 @@ public static partial class GranTurismo2
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static void func_80013B50(CpuContext c, IMemory m){ /*Wrapper*/
         c.SP = c.SP - 32u;
-        c.A0 = (uint)2148728832U;
+        c.A0 = 2148728832U;
         // SP+48 is the caller's fifth-argument slot. It is copied to this frame's SP+16 so the
         // callee sees it in the same place; A1-A3 pass through unchanged.
         c.V0 = m.ReadU32(c.SP + 48u);
@@ -298,7 +298,7 @@ public static partial class GranTurismo2
 
         c.RA = 2147564432u;
         Dispatcher.Call(c, m, 2148007564u);
-        c.V0 = (uint)2147614720U;
+        c.V0 = 2147614720U;
         c.V0 = c.V0 + 28600u;
 
         m.WriteU32(c.S0, c.V0);
@@ -313,7 +313,7 @@ public static partial class GranTurismo2
     public static void func_80013BB0(CpuContext c, IMemory m){ /*Wrapper*/
         c.SP = c.SP - 24u;
 
-        c.V0 = (uint)2147614720U;
+        c.V0 = 2147614720U;
         c.V0 = c.V0 + 28600u;
         m.WriteU32(c.SP + 16u, c.RA);
 

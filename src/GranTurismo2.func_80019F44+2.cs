@@ -393,7 +393,7 @@ public static partial class GranTurismo2 {
         block_8:;
             // An unsigned compare sends row 9, rows above 10 and negative rows (which wrap to
             // large values) past the table with A1 = 0.
-            c.V0 = c.V1 < (uint)8u ? 1u : 0u;
+            c.V0 = c.V1 < 8u ? 1u : 0u;
             if (c.V0 == 0u) {
                 c.V0 = 2147614720u;
             } else {
@@ -534,9 +534,9 @@ public static partial class GranTurismo2 {
             c.V1 = c.S6 - 1u;
             // For kind 1 the pair is drawn only when the seventh argument is 1 or 2 (S6 − 1 below
             // 2 unsigned) and the row is 1. It is drawn 13 below y.
-            c.V1 = c.V1 < (uint)2u ? 1u : 0u;
+            c.V1 = c.V1 < 2u ? 1u : 0u;
             c.V0 = c.S2 ^ 1u;
-            c.V0 = c.V0 < (uint)1u ? 1u : 0u;
+            c.V0 = c.V0 < 1u ? 1u : 0u;
             c.V1 = c.V1 & c.V0;
             if (c.V1 == 0u) {
                 c.S2 = c.SP + 64u;

@@ -90,12 +90,12 @@ public static partial class GranTurismo2
                 c.V1 = c.S2 << 3;
                 c.V1 = c.V1 + c.S5;
                 c.V1 = c.V1 << 7;
-                c.A0 = (uint)(2148466688u);
+                c.A0 = 2148466688u;
                 c.A0 = c.A0 + 7144u;
                 c.A0 = c.V1 + c.A0;
                 c.A1 = c.V0;
                 c.A2 = 0u;
-                c.A3 = (uint)(2147811328u);
+                c.A3 = 2147811328u;
                 c.T0 = m.ReadU32(c.SP + 112u);
                 c.A3 = c.A3 + 8592u;
                 c.V1 = m.ReadU32(c.T0 + 452u);
@@ -110,14 +110,14 @@ public static partial class GranTurismo2
             c.A1 = (uint)(c.SP + 48u);
             L_80020EB8:
             c.S1 = c.S5 << 2;
-            c.A3 = (uint)(2147811328u);
+            c.A3 = 2147811328u;
             c.T0 = m.ReadU32(c.SP + 112u);
             c.A3 = c.A3 + 8536u;
             c.S1 = c.T0 + c.S1;
             c.V0 = m.ReadU32(c.S1 + 552u);
             c.T0 = m.ReadU32(c.SP + 124u);
             c.A0 = m.ReadU32(c.V0 + 8u);
-            c.V0 = (uint)(2147811328u);
+            c.V0 = 2147811328u;
             // The same byte from A3+1, times 4, indexes two word tables 28 bytes apart at offsets
             // 8536 and 8564. A value of 2 reads the word at +8 in each.
             c.V1 = (uint)(sbyte) m.ReadU8(c.T0 + 1u);
@@ -137,7 +137,7 @@ public static partial class GranTurismo2
             c.V1 = c.S0 << 2;
             c.V1 = c.V1 - c.S5;
             c.V1 = c.V1 << 2;
-            c.A0 = (uint)(2148466688u);
+            c.A0 = 2148466688u;
             c.A0 = c.A0 + 6616u;
             c.V1 = c.V1 + c.A0;
             c.A0 = m.ReadU32(c.S1 + 552u);
@@ -148,7 +148,7 @@ public static partial class GranTurismo2
             c.S0 = c.S0 << 3;
             c.S0 = c.S0 + c.S5;
             c.S0 = c.S0 << 7;
-            c.A0 = (uint)(2148466688u);
+            c.A0 = 2148466688u;
             c.A0 = c.A0 + 7144u;
             c.A0 = c.S0 + c.A0;
             c.A1 = c.V0;
@@ -187,11 +187,11 @@ public static partial class GranTurismo2
         c.V0 = (uint)(sbyte) m.ReadU8(c.V0 + 14u);
         if (c.V0 == 0u)
         {
-            c.V0 = (uint)(2148466688u);
+            c.V0 = 2148466688u;
         }
         else
         {
-            c.V0 = (uint)(2148466688u);
+            c.V0 = 2148466688u;
             // ((7*S5)*8 - S5)*4 = 220*S5, the slot's entry in the 220-byte table at offset 6704
             // (6924 for S5 = 1).
             c.A0 = c.S5 << 3;
@@ -213,7 +213,7 @@ public static partial class GranTurismo2
         c.A0 = c.A0 << 3;
         c.A0 = c.A0 + c.S5;
         c.A0 = c.A0 << 7;
-        c.V0 = (uint)(2148466688u);
+        c.V0 = 2148466688u;
         c.V0 = c.V0 + 7144u;
         c.A0 = c.A0 + c.V0;
         c.RA = 2147618836u;
@@ -246,11 +246,11 @@ public static partial class GranTurismo2
         c.V0 = (uint) (c.V1 < 8u ? 1 : 0);
         if (c.V0 == 0u)
         {
-            c.V0 = (uint)(2147614720u);
+            c.V0 = 2147614720u;
         }
         else
         {
-            c.V0 = (uint)(2147614720u);
+            c.V0 = 2147614720u;
             c.V0 = c.V0 + 29580u;
             c.V1 = c.V1 << 2;
             c.V1 = c.V1 + c.V0;
@@ -291,7 +291,7 @@ public static partial class GranTurismo2
             c.S3 = c.S7;
             goto L_800210D4;
             L_80021098:
-            c.V1 = (uint)(2149318656u);
+            c.V1 = 2149318656u;
             c.V1 = c.V1 + 13136u;
             c.V0 = c.S5 << 1;
             c.V0 = c.V0 + c.V1;
@@ -312,7 +312,7 @@ public static partial class GranTurismo2
                     goto L_800210D0;
                 }
                 c.V0 = c.S5 << 5;
-                c.A0 = (uint)(2147811328u);
+                c.A0 = 2147811328u;
                 // This jumps past L_800210D4 because V0 and A0 already hold what those two lines
                 // compute.
                 goto L_800210DC;
@@ -324,7 +324,7 @@ public static partial class GranTurismo2
         }
         L_800210D4:
         c.V0 = c.S5 << 5;
-        c.A0 = (uint)(2147811328u);
+        c.A0 = 2147811328u;
         L_800210DC:
         c.A0 = c.A0 - 80u;
         c.A0 = c.V0 + c.A0;
@@ -337,7 +337,7 @@ public static partial class GranTurismo2
         // L_80021140 as (12*S5 + S5)*8 = 104*S5.
         c.V1 = c.S1 - c.S5;
         c.V1 = c.V1 << 2;
-        c.A0 = (uint)(2148466688u);
+        c.A0 = 2148466688u;
         c.A0 = c.A0 + 6616u;
         c.A0 = c.V1 + c.A0;
         c.A1 = c.S0;
@@ -351,14 +351,14 @@ public static partial class GranTurismo2
         c.S0 = c.S0 << 2;
         c.S0 = c.S0 - c.S5;
         c.S0 = c.S0 << 3;
-        c.A0 = (uint)(2148466688u);
+        c.A0 = 2148466688u;
         c.A0 = c.A0 + 13544u;
         c.A0 = c.S0 + c.A0;
         c.A1 = c.S2;
         c.FP = c.V0;
         c.RA = 2147619136u;
         Dispatcher.Call(c, m, 2147593348u);
-        c.A0 = (uint)(2148466688u);
+        c.A0 = 2148466688u;
         c.A0 = c.A0 + 13848u;
         c.A0 = c.S0 + c.A0;
         c.A1 = c.S3;
@@ -369,7 +369,7 @@ public static partial class GranTurismo2
         // result goes to S1 and the second to S0.
         c.S1 = c.S1 + c.S5;
         c.S1 = c.S1 << 3;
-        c.S0 = (uint)(2147811328u);
+        c.S0 = 2147811328u;
         c.S0 = c.S0 + 148u;
         c.A0 = c.S1 + c.S0;
         c.A1 = c.S6;
@@ -391,10 +391,10 @@ public static partial class GranTurismo2
         c.V0 = (uint) (c.V1 < 9u ? 1 : 0);
         if (c.V0 == 0u)
         {
-            c.V0 = (uint)(2147614720u);
+            c.V0 = 2147614720u;
             goto L_80022040;
         }
-        c.V0 = (uint)(2147614720u);
+        c.V0 = 2147614720u;
         c.V0 = c.V0 + 29612u;
         c.V1 = c.V1 << 2;
         c.V1 = c.V1 + c.V0;
@@ -439,7 +439,7 @@ public static partial class GranTurismo2
             }
             c.V1 = c.S7 + 4u;
             c.V0 = c.S5 << 5;
-            c.A0 = (uint)(2147811328u);
+            c.A0 = 2147811328u;
             c.A0 = c.A0 - 80u;
             c.A0 = c.V0 + c.A0;
             c.RA = 2147619328u;
@@ -452,11 +452,11 @@ public static partial class GranTurismo2
         c.V0 = (uint) (c.V1 < 10u ? 1 : 0);
         if (c.V0 == 0u)
         {
-            c.V0 = (uint)(2147614720u);
+            c.V0 = 2147614720u;
         }
         else
         {
-            c.V0 = (uint)(2147614720u);
+            c.V0 = 2147614720u;
             c.V0 = c.V0 + 29652u;
             c.V1 = c.V1 << 2;
             c.V1 = c.V1 + c.V0;
@@ -477,7 +477,7 @@ public static partial class GranTurismo2
             }
             L_8002122C:
             c.V0 = c.S5 << 5;
-            c.A0 = (uint)(2147811328u);
+            c.A0 = 2147811328u;
             c.A0 = c.A0 - 80u;
             c.A0 = c.V0 + c.A0;
             c.RA = 2147619392u;
@@ -491,7 +491,7 @@ public static partial class GranTurismo2
             c.RA = 2147619408u;
             Dispatcher.Call(c, m, 2147878976u);
             c.V0 = c.S5 << 5;
-            c.A0 = (uint)(2147811328u);
+            c.A0 = 2147811328u;
             c.A0 = c.A0 - 80u;
             c.T0 = m.ReadU32(c.SP + 124u);
             c.A0 = c.V0 + c.A0;
@@ -505,7 +505,7 @@ public static partial class GranTurismo2
             m.WriteU16(c.T0 + 4u, (ushort)c.V0);
             c.V0 = 1u;
             m.WriteU8(c.T0 + 0u, (byte)c.V0);
-            c.V0 = (uint)(2149318656u);
+            c.V0 = 2149318656u;
             c.V0 = c.V0 + 13136u;
             c.V1 = c.V1 + c.V0;
             // Sets timer 24 and state 1. The slot halfword at +160 gets S7 - 4, so S7 = 5 stores
@@ -525,12 +525,12 @@ public static partial class GranTurismo2
         Dispatcher.Call(c, m, 2147603316u);
         c.S6 = c.V0;
         c.V0 = c.S5 << 5;
-        c.A0 = (uint)(2147811328u);
+        c.A0 = 2147811328u;
         c.A0 = c.A0 - 80u;
         c.A0 = c.V0 + c.A0;
         c.RA = 2147619532u;
         Dispatcher.Call(c, m, 2147596272u);
-        c.V0 = (uint)(2147811328u);
+        c.V0 = 2147811328u;
         c.V0 = c.V0 - 876u;
         // S7*4 indexes parallel word tables at base - 876 and base - 820. Their words are copied
         // to +20 and +32 of the slot's 44-byte entry at offset 6528.
@@ -541,12 +541,12 @@ public static partial class GranTurismo2
         c.S0 = c.S0 << 2;
         c.S0 = c.S0 - c.S5;
         c.S0 = c.S0 << 2;
-        c.A0 = (uint)(2148466688u);
+        c.A0 = 2148466688u;
         c.A0 = c.A0 + 6528u;
         c.V0 = m.ReadU32(c.V0 + 0u);
         c.A0 = c.S0 + c.A0;
         m.WriteU32(c.A0 + 20u, c.V0);
-        c.V0 = (uint)(2147811328u);
+        c.V0 = 2147811328u;
         c.V0 = c.V0 - 820u;
         c.V0 = c.S1 + c.V0;
         c.V0 = m.ReadU32(c.V0 + 0u);
@@ -554,19 +554,19 @@ public static partial class GranTurismo2
         m.WriteU32(c.A0 + 32u, c.V0);
         c.RA = 2147619616u;
         Dispatcher.Call(c, m, 2147590388u);
-        c.V0 = (uint)(2147811328u);
+        c.V0 = 2147811328u;
         c.V0 = c.V0 + 7028u;
         // A halfword from offset 7028 (2 bytes per S7) and a word from offset 8452 (4 bytes per
         // S7) fill +12 and +40 of the 6616 entry. Alongside them, +10 gets S6 and +16 gets 1.
         c.V1 = c.S7 << 1;
         c.V1 = c.V1 + c.V0;
-        c.V0 = (uint)(2148466688u);
+        c.V0 = 2148466688u;
         c.V0 = c.V0 + 6616u;
         c.S0 = c.S0 + c.V0;
         c.V1 = (uint)(short) m.ReadU16(c.V1 + 0u);
         c.V0 = 1u;
         m.WriteU16(c.S0 + 16u, (ushort)c.V0);
-        c.V0 = (uint)(2147811328u);
+        c.V0 = 2147811328u;
         c.V0 = c.V0 + 8452u;
         c.S1 = c.S1 + c.V0;
         m.WriteU16(c.S0 + 10u, (ushort)c.S6);
@@ -614,7 +614,7 @@ public static partial class GranTurismo2
         c.A0 = c.A0 << 3;
         c.A0 = c.A0 - c.S5;
         c.A0 = c.A0 << 2;
-        c.V0 = (uint)(2148466688u);
+        c.V0 = 2148466688u;
         c.V0 = c.V0 + 6704u;
         c.A0 = c.A0 + c.V0;
         c.RA = 2147619840u;
@@ -626,14 +626,14 @@ public static partial class GranTurismo2
         m.WriteU8(c.T0 + 0u, (byte)c.V0);
         c.V0 = 12u;
         m.WriteU16(c.T0 + 4u, (ushort)c.V0);
-        c.V0 = (uint)(2149318656u);
+        c.V0 = 2149318656u;
         c.V0 = c.V0 + 13136u;
         c.S2 = c.S2 + c.V0;
         c.V0 = (uint)(uint.MaxValue);
         m.WriteU16(c.S2 + 160u, (ushort)c.V0);
         goto L_80022040;
         L_8002142C:
-        c.V0 = (uint)(2149318656u);
+        c.V0 = 2149318656u;
         c.V0 = c.V0 + 13136u;
         c.A0 = c.S5 << 1;
         c.V0 = c.A0 + c.V0;
@@ -668,7 +668,7 @@ public static partial class GranTurismo2
                 c.A0 = c.A0 << 2;
                 c.A0 = c.A0 + c.S3;
                 c.A0 = c.A0 << 2;
-                c.V1 = (uint)(2147811328u);
+                c.V1 = 2147811328u;
                 c.V1 = c.V1 + 148u;
                 c.A0 = c.A0 + c.V1;
                 c.A0 = c.V0 + c.A0;
@@ -689,7 +689,7 @@ public static partial class GranTurismo2
         }
         // Codes here: -3 and -4 each make a one-argument call, -2 does nothing, and -1 leads to
         // state 0 with timer 12. Every other value is an entry and goes to L_8002152C.
-        c.V0 = (uint)(4294967293u);
+        c.V0 = 4294967293u;
         if (c.V1 == c.V0)
         {
             c.V0 = (uint) ((int) c.V1 < -2 ? 1 : 0);
@@ -698,11 +698,11 @@ public static partial class GranTurismo2
         c.V0 = (uint) ((int) c.V1 < -2 ? 1 : 0);
         if (c.V0 == 0u)
         {
-            c.V0 = (uint)(4294967292u);
+            c.V0 = 4294967292u;
         }
         else
         {
-            c.V0 = (uint)(4294967292u);
+            c.V0 = 4294967292u;
             if (c.V1 == c.V0)
             {
                 c.A0 = 1u;
@@ -711,10 +711,10 @@ public static partial class GranTurismo2
             // A0 = 1 serves twice at L_8002152C. It is the shift count that doubles the entry and
             // slot index, and it is the argument to 2147878976.
             c.A0 = 1u;
-            c.A1 = (uint)(2148466688u);
+            c.A1 = 2148466688u;
             goto L_8002152C;
         }
-        c.V0 = (uint)(4294967294u);
+        c.V0 = 4294967294u;
         if (c.V1 == c.V0)
         {
             c.V0 = (uint)(uint.MaxValue);
@@ -741,7 +741,7 @@ public static partial class GranTurismo2
             c.A0 = c.A0 << 2;
             c.A0 = c.A0 + c.S3;
             c.A0 = c.A0 << 2;
-            c.V0 = (uint)(2147811328u);
+            c.V0 = 2147811328u;
             c.V0 = c.V0 + 148u;
             c.A0 = c.A0 + c.V0;
             c.A0 = c.V1 + c.A0;
@@ -749,7 +749,7 @@ public static partial class GranTurismo2
             Dispatcher.Call(c, m, 2147929816u);
             goto L_80021CD0;
         }
-        c.A1 = (uint)(2148466688u);
+        c.A1 = 2148466688u;
         L_8002152C:
         c.A1 = c.A1 + 14152u;
         // V1 becomes 2*entry and S4 becomes 2*S5. S0 goes from 3*S5 to (25*S5)*8 = 200*S5. The
@@ -778,7 +778,7 @@ public static partial class GranTurismo2
         c.A0 = c.A0 << 2;
         c.A0 = c.A0 + c.S3;
         c.A0 = c.A0 << 2;
-        c.V0 = (uint)(2147811328u);
+        c.V0 = 2147811328u;
         c.V0 = c.V0 + 148u;
         c.A0 = c.A0 + c.V0;
         c.A0 = c.V1 + c.A0;
@@ -790,12 +790,12 @@ public static partial class GranTurismo2
         c.V1 = c.S3 << 6;
         c.V1 = c.V1 - c.S3;
         c.V1 = c.V1 << 4;
-        c.V0 = (uint)(2148466688u);
+        c.V0 = 2148466688u;
         c.V0 = c.V0 - 576u;
         c.V1 = c.V1 + c.V0;
         c.S0 = c.S0 - c.S5;
         c.S0 = c.S0 << 2;
-        c.A0 = (uint)(2148466688u);
+        c.A0 = 2148466688u;
         c.A0 = c.A0 + 6528u;
         c.S1 = c.S2 << 2;
         c.S1 = c.S1 + c.S2;
@@ -804,14 +804,14 @@ public static partial class GranTurismo2
         c.S6 = (uint)(sbyte) m.ReadU8(c.V0 + 10u);
         // S6*4 indexes the same two word tables as the direct path, filling +20 and +32 of the
         // 6528 entry.
-        c.V0 = (uint)(2147811328u);
+        c.V0 = 2147811328u;
         c.V0 = c.V0 - 876u;
         c.V1 = c.S6 << 2;
         c.V0 = c.V1 + c.V0;
         c.V0 = m.ReadU32(c.V0 + 0u);
         c.A0 = c.S0 + c.A0;
         m.WriteU32(c.A0 + 20u, c.V0);
-        c.V0 = (uint)(2147811328u);
+        c.V0 = 2147811328u;
         c.V0 = c.V0 - 820u;
         c.V1 = c.V1 + c.V0;
         c.V0 = m.ReadU32(c.V1 + 0u);
@@ -820,14 +820,14 @@ public static partial class GranTurismo2
         c.RA = 2147620352u;
         Dispatcher.Call(c, m, 2147590388u);
         // Unlike the direct path, this clears +10 and +40 of the 6616 entry and sets +12 to 1.
-        c.V0 = (uint)(2148466688u);
+        c.V0 = 2148466688u;
         c.V0 = c.V0 + 6616u;
         c.S0 = c.S0 + c.V0;
         c.A0 = m.ReadU32(c.SP + 64u);
         c.V0 = 1u;
         m.WriteU16(c.S0 + 12u, (ushort)c.V0);
         m.WriteU16(c.S0 + 16u, (ushort)c.V0);
-        c.V0 = (uint)(2149384192u);
+        c.V0 = 2149384192u;
         c.V0 = c.V0 - 26400u;
         m.WriteU16(c.S0 + 10u, (ushort)0u);
         m.WriteU32(c.S0 + 40u, 0u);
@@ -862,7 +862,7 @@ public static partial class GranTurismo2
         c.A0 = c.A0 << 3;
         c.A0 = c.A0 - c.S5;
         c.A0 = c.A0 << 2;
-        c.V0 = (uint)(2148466688u);
+        c.V0 = 2148466688u;
         c.V0 = c.V0 + 6704u;
         c.A0 = c.A0 + c.V0;
         c.RA = 2147620520u;
@@ -874,7 +874,7 @@ public static partial class GranTurismo2
         m.WriteU8(c.T0 + 0u, (byte)c.V0);
         c.V0 = 20u;
         m.WriteU16(c.T0 + 4u, (ushort)c.V0);
-        c.V0 = (uint)(2149318656u);
+        c.V0 = 2149318656u;
         c.V0 = c.V0 + 13136u;
         c.S4 = c.S4 + c.V0;
         m.WriteU16(c.S4 + 164u, (ushort)c.S2);
@@ -911,7 +911,7 @@ public static partial class GranTurismo2
             c.V0 = c.S0 << 2;
             c.V0 = c.V0 - c.S5;
             c.V0 = c.V0 << 2;
-            c.A0 = (uint)(2148466688u);
+            c.A0 = 2148466688u;
             c.A0 = c.A0 + 6616u;
             c.A0 = c.V0 + c.A0;
             c.RA = 2147620664u;
@@ -919,7 +919,7 @@ public static partial class GranTurismo2
             c.S0 = c.S0 << 3;
             c.S0 = c.S0 + c.S5;
             c.S0 = c.S0 << 7;
-            c.A0 = (uint)(2148466688u);
+            c.A0 = 2148466688u;
             c.A0 = c.A0 + 7144u;
             c.A0 = c.S0 + c.A0;
             c.RA = 2147620692u;
@@ -934,12 +934,12 @@ public static partial class GranTurismo2
         c.V0 = c.S2 << 2;
         c.V0 = c.V0 - c.S5;
         c.S0 = c.V0 << 2;
-        c.V0 = (uint)(2148466688u);
+        c.V0 = 2148466688u;
         c.V0 = c.V0 + 6616u;
         c.S1 = c.S0 + c.V0;
         // FP is the result for the 6616 entry. A value of -2 does nothing and -3 only calls with
         // 7. A value of -1 leads to state 1 with timer 12, and any other value leads to state 3.
-        c.V0 = (uint)(4294967294u);
+        c.V0 = 4294967294u;
         if (c.FP == c.V0)
         {
             c.V0 = (uint) ((int) c.FP < -1 ? 1 : 0);
@@ -948,11 +948,11 @@ public static partial class GranTurismo2
         c.V0 = (uint) ((int) c.FP < -1 ? 1 : 0);
         if (c.V0 == 0u)
         {
-            c.V0 = (uint)(4294967293u);
+            c.V0 = 4294967293u;
         }
         else
         {
-            c.V0 = (uint)(4294967293u);
+            c.V0 = 4294967293u;
             if (c.FP != c.V0) goto L_80021834;
             goto L_800217B8;
         }
@@ -968,7 +968,7 @@ public static partial class GranTurismo2
         c.A0 = 2u;
         c.RA = 2147620816u;
         Dispatcher.Call(c, m, 2147878976u);
-        c.A0 = (uint)(2148466688u);
+        c.A0 = 2148466688u;
         c.A0 = c.A0 + 6528u;
         c.A0 = c.S0 + c.A0;
         c.RA = 2147620832u;
@@ -979,7 +979,7 @@ public static partial class GranTurismo2
         c.V0 = c.S2 << 3;
         c.V0 = c.V0 + c.S5;
         c.V0 = c.V0 << 7;
-        c.A0 = (uint)(2148466688u);
+        c.A0 = 2148466688u;
         c.A0 = c.A0 + 7144u;
         c.A0 = c.V0 + c.A0;
         c.RA = 2147620868u;
@@ -1003,7 +1003,7 @@ public static partial class GranTurismo2
         Dispatcher.Call(c, m, 2147878976u);
         // A1 is the slot's word from the 4-byte-per-slot table at base + 108.
         c.S0 = c.S5 << 2;
-        c.V0 = (uint)(2147811328u);
+        c.V0 = 2147811328u;
         c.V0 = c.V0 + 108u;
         c.V0 = c.S0 + c.V0;
         c.S0 = c.S0 + c.S5;
@@ -1011,7 +1011,7 @@ public static partial class GranTurismo2
         c.S0 = c.S0 - c.S5;
         c.S0 = c.S0 << 3;
         c.A1 = m.ReadU32(c.V0 + 0u);
-        c.V0 = (uint)(2148466688u);
+        c.V0 = 2148466688u;
         c.V0 = c.V0 + 13544u;
         c.S0 = c.S0 + c.V0;
         c.A0 = c.S0;
@@ -1025,7 +1025,7 @@ public static partial class GranTurismo2
         c.A0 = c.A0 << 3;
         c.A0 = c.A0 + c.S5;
         c.A0 = c.A0 << 7;
-        c.V0 = (uint)(2148466688u);
+        c.V0 = 2148466688u;
         c.V0 = c.V0 + 7144u;
         c.T0 = m.ReadU32(c.SP + 124u);
         c.A0 = c.A0 + c.V0;
@@ -1037,7 +1037,7 @@ public static partial class GranTurismo2
         c.V0 = 3u;
         goto L_8002203C;
         L_800218B4:
-        c.V0 = (uint)(4294967294u);
+        c.V0 = 4294967294u;
         if (c.S2 == c.V0)
         {
             c.V0 = (uint) ((int) c.S2 < -1 ? 1 : 0);
@@ -1046,11 +1046,11 @@ public static partial class GranTurismo2
         c.V0 = (uint) ((int) c.S2 < -1 ? 1 : 0);
         if (c.V0 == 0u)
         {
-            c.V0 = (uint)(4294967293u);
+            c.V0 = 4294967293u;
         }
         else
         {
-            c.V0 = (uint)(4294967293u);
+            c.V0 = 4294967293u;
             if (c.S2 != c.V0) goto L_8002194C;
             goto L_80021DE8;
         }
@@ -1065,7 +1065,7 @@ public static partial class GranTurismo2
             c.A0 = c.A0 << 3;
             c.A0 = c.A0 + c.S5;
             c.A0 = c.A0 << 7;
-            c.V0 = (uint)(2148466688u);
+            c.V0 = 2148466688u;
             c.V0 = c.V0 + 7144u;
             c.A0 = c.A0 + c.V0;
             c.RA = 2147621136u;
@@ -1075,7 +1075,7 @@ public static partial class GranTurismo2
             c.A0 = c.A0 << 2;
             c.A0 = c.A0 - c.S5;
             c.A0 = c.A0 << 3;
-            c.V0 = (uint)(2148466688u);
+            c.V0 = 2148466688u;
             c.V0 = c.V0 + 13544u;
             c.A0 = c.A0 + c.V0;
             c.T0 = m.ReadU32(c.SP + 124u);
@@ -1103,14 +1103,14 @@ public static partial class GranTurismo2
         c.A0 = c.A0 << 2;
         c.A0 = c.A0 - c.S5;
         c.A0 = c.A0 << 3;
-        c.V0 = (uint)(2148466688u);
+        c.V0 = 2148466688u;
         c.V0 = c.V0 + 13544u;
         c.A0 = c.A0 + c.V0;
         c.RA = 2147621272u;
         Dispatcher.Call(c, m, 2147593308u);
-        c.V1 = (uint)(2149318656u);
+        c.V1 = 2149318656u;
         c.V1 = c.V1 + 13136u;
-        c.V0 = (uint)(2147811328u);
+        c.V0 = 2147811328u;
         c.V0 = c.V0 - 604u;
         c.V0 = c.S2 + c.V0;
         // The entry's byte from the table at base - 604 is stored to the slot's byte +182 (one
@@ -1132,7 +1132,7 @@ public static partial class GranTurismo2
         c.A0 = c.A0 << 2;
         c.A0 = c.A0 - c.S5;
         c.A0 = c.A0 << 3;
-        c.V0 = (uint)(2148466688u);
+        c.V0 = 2148466688u;
         c.V0 = c.V0 + 13544u;
         c.A0 = c.A0 + c.V0;
         c.RA = 2147621372u;
@@ -1164,7 +1164,7 @@ public static partial class GranTurismo2
             c.V0 = c.S0 << 2;
             c.V0 = c.V0 - c.S5;
             c.V0 = c.V0 << 2;
-            c.A0 = (uint)(2148466688u);
+            c.A0 = 2148466688u;
             c.A0 = c.A0 + 6616u;
             c.A0 = c.V0 + c.A0;
             c.RA = 2147621460u;
@@ -1172,7 +1172,7 @@ public static partial class GranTurismo2
             c.S0 = c.S0 << 3;
             c.S0 = c.S0 + c.S5;
             c.S0 = c.S0 << 7;
-            c.A0 = (uint)(2148466688u);
+            c.A0 = 2148466688u;
             c.A0 = c.A0 + 7144u;
             c.A0 = c.S0 + c.A0;
             c.RA = 2147621488u;
@@ -1263,7 +1263,7 @@ public static partial class GranTurismo2
             c.V0 = m.ReadU32(c.V0 + 552u);
             c.A0 = c.A0 << 7;
             c.A1 = (uint)(sbyte) m.ReadU8(c.V0 + 13u);
-            c.V0 = (uint)(2148466688u);
+            c.V0 = 2148466688u;
             c.V0 = c.V0 + 7144u;
             c.A0 = c.A0 + c.V0;
             c.RA = 2147621716u;
@@ -1275,13 +1275,13 @@ public static partial class GranTurismo2
         c.V0 = c.S2 << 2;
         c.V0 = c.V0 - c.S5;
         c.S1 = c.V0 << 2;
-        c.V0 = (uint)(2148466688u);
+        c.V0 = 2148466688u;
         c.V0 = c.V0 + 6616u;
         c.S0 = c.S1 + c.V0;
         // S6 is the current +10 halfword of the slot's 6616 entry. The -3 path and the default
         // path use it.
         c.S6 = (uint)(short) m.ReadU16(c.S0 + 10u);
-        c.V0 = (uint)(4294967294u);
+        c.V0 = 4294967294u;
         // Same code split as the earlier FP case, but here -3 stores S6 in byte A3+2 and re-arms
         // the flag. A value of -1 ends in state 0 with timer 12, and other values end in state 6.
         if (c.FP == c.V0)
@@ -1292,11 +1292,11 @@ public static partial class GranTurismo2
         c.V0 = (uint) ((int) c.FP < -1 ? 1 : 0);
         if (c.V0 == 0u)
         {
-            c.V0 = (uint)(4294967293u);
+            c.V0 = 4294967293u;
         }
         else
         {
-            c.V0 = (uint)(4294967293u);
+            c.V0 = 4294967293u;
             if (c.FP != c.V0) goto L_80021CE4;
             goto L_80021BB0;
         }
@@ -1345,7 +1345,7 @@ public static partial class GranTurismo2
         c.A0 = c.A0 << 3;
         c.A0 = c.A0 - c.S5;
         c.A0 = c.A0 << 2;
-        c.V0 = (uint)(2148466688u);
+        c.V0 = 2148466688u;
         c.V0 = c.V0 + 6704u;
         c.A0 = c.A0 + c.V0;
         c.RA = 2147621968u;
@@ -1353,7 +1353,7 @@ public static partial class GranTurismo2
         c.V0 = c.S2 << 3;
         c.V0 = c.V0 + c.S5;
         c.V0 = c.V0 << 7;
-        c.A0 = (uint)(2148466688u);
+        c.A0 = 2148466688u;
         c.A0 = c.A0 + 7144u;
         c.A0 = c.V0 + c.A0;
         c.RA = 2147621996u;
@@ -1366,7 +1366,7 @@ public static partial class GranTurismo2
         c.A0 = 2u;
         c.RA = 2147622020u;
         Dispatcher.Call(c, m, 2147878976u);
-        c.A0 = (uint)(2148466688u);
+        c.A0 = 2148466688u;
         c.A0 = c.A0 + 6528u;
         c.A0 = c.S1 + c.A0;
         c.RA = 2147622036u;
@@ -1377,7 +1377,7 @@ public static partial class GranTurismo2
         c.V0 = c.S2 << 3;
         c.V0 = c.V0 + c.S5;
         c.V0 = c.V0 << 7;
-        c.A0 = (uint)(2148466688u);
+        c.A0 = 2148466688u;
         c.A0 = c.A0 + 7144u;
         c.A0 = c.V0 + c.A0;
         c.RA = 2147622072u;
@@ -1401,7 +1401,7 @@ public static partial class GranTurismo2
         c.RA = 2147622124u;
         Dispatcher.Call(c, m, 2147878976u);
         c.S1 = c.S5 << 2;
-        c.V0 = (uint)(2147811328u);
+        c.V0 = 2147811328u;
         c.V0 = c.V0 + 108u;
         c.V0 = c.S1 + c.V0;
         c.S0 = c.S1 + c.S5;
@@ -1409,7 +1409,7 @@ public static partial class GranTurismo2
         c.S0 = c.S0 - c.S5;
         c.S0 = c.S0 << 3;
         c.A1 = m.ReadU32(c.V0 + 0u);
-        c.V0 = (uint)(2148466688u);
+        c.V0 = 2148466688u;
         c.V0 = c.V0 + 13544u;
         c.S0 = c.S0 + c.V0;
         c.A0 = c.S0;
@@ -1423,7 +1423,7 @@ public static partial class GranTurismo2
         c.A0 = c.A0 << 3;
         c.A0 = c.A0 + c.S5;
         c.A0 = c.A0 << 7;
-        c.V0 = (uint)(2148466688u);
+        c.V0 = 2148466688u;
         c.V0 = c.V0 + 7144u;
         c.T0 = m.ReadU32(c.SP + 124u);
         c.A0 = c.A0 + c.V0;
@@ -1438,7 +1438,7 @@ public static partial class GranTurismo2
         c.A0 = c.V0;
         c.RA = 2147622260u;
         Dispatcher.Call(c, m, 2147879204u);
-        c.A0 = (uint)(2149318656u);
+        c.A0 = 2149318656u;
         c.A0 = c.A0 + 13136u;
         c.V1 = c.S1 + c.A0;
         // Word +168 and halfword +178 of the slot are written here, as on the list-entry path,
@@ -1454,7 +1454,7 @@ public static partial class GranTurismo2
         c.V0 = 6u;
         goto L_8002203C;
         L_80021DB0:
-        c.V0 = (uint)(4294967294u);
+        c.V0 = 4294967294u;
         // S2 in this state: a value of -1 gives state 5 with timer 0, and other values store their
         // byte at +182 and set state 7.
         if (c.S2 == c.V0)
@@ -1465,11 +1465,11 @@ public static partial class GranTurismo2
         c.V0 = (uint) ((int) c.S2 < -1 ? 1 : 0);
         if (c.V0 == 0u)
         {
-            c.V0 = (uint)(4294967293u);
+            c.V0 = 4294967293u;
         }
         else
         {
-            c.V0 = (uint)(4294967293u);
+            c.V0 = 4294967293u;
             if (c.S2 != c.V0) goto L_80021E68;
             goto L_80021DE8;
         }
@@ -1490,7 +1490,7 @@ public static partial class GranTurismo2
         c.A0 = c.A0 << 3;
         c.A0 = c.A0 + c.S5;
         c.A0 = c.A0 << 7;
-        c.V0 = (uint)(2148466688u);
+        c.V0 = 2148466688u;
         c.V0 = c.V0 + 7144u;
         c.A0 = c.A0 + c.V0;
         c.RA = 2147622436u;
@@ -1500,7 +1500,7 @@ public static partial class GranTurismo2
         c.A0 = c.A0 << 2;
         c.A0 = c.A0 - c.S5;
         c.A0 = c.A0 << 3;
-        c.V0 = (uint)(2148466688u);
+        c.V0 = 2148466688u;
         c.V0 = c.V0 + 13544u;
         c.A0 = c.A0 + c.V0;
         c.T0 = m.ReadU32(c.SP + 124u);
@@ -1524,15 +1524,15 @@ public static partial class GranTurismo2
         c.S0 = c.S0 << 2;
         c.S0 = c.S0 - c.S5;
         c.S0 = c.S0 << 3;
-        c.A0 = (uint)(2148466688u);
+        c.A0 = 2148466688u;
         c.A0 = c.A0 + 13544u;
         c.A0 = c.S0 + c.A0;
         c.RA = 2147622548u;
         Dispatcher.Call(c, m, 2147593308u);
-        c.V0 = (uint)(2147811328u);
+        c.V0 = 2147811328u;
         c.V0 = c.V0 + 140u;
         c.S1 = c.S1 + c.V0;
-        c.V0 = (uint)(2148466688u);
+        c.V0 = 2148466688u;
         c.V0 = c.V0 + 13848u;
         c.S0 = c.S0 + c.V0;
         c.A1 = m.ReadU32(c.S1 + 0u);
@@ -1542,9 +1542,9 @@ public static partial class GranTurismo2
         c.A0 = c.S0;
         c.RA = 2147622592u;
         Dispatcher.Call(c, m, 2147593204u);
-        c.V1 = (uint)(2149318656u);
+        c.V1 = 2149318656u;
         c.V1 = c.V1 + 13136u;
-        c.V0 = (uint)(2147811328u);
+        c.V0 = 2147811328u;
         c.V0 = c.V0 - 604u;
         c.V0 = c.S2 + c.V0;
         c.V0 = (uint) m.ReadU8(c.V0 + 0u);
@@ -1552,7 +1552,7 @@ public static partial class GranTurismo2
         m.WriteU8(c.V1 + 182u, (byte)c.V0);
         goto L_80022034;
         L_80021EE4:
-        c.V0 = (uint)(4294967294u);
+        c.V0 = 4294967294u;
         // S3 holds the second 152-byte list's result. A value of -3 only calls with 6 and -1 gives
         // state 6. Other values need byte +14 of the record to be nonzero; they then store their
         // byte at +176 and set state 8.
@@ -1564,11 +1564,11 @@ public static partial class GranTurismo2
         c.V0 = (uint) ((int) c.S3 < -1 ? 1 : 0);
         if (c.V0 == 0u)
         {
-            c.V0 = (uint)(4294967293u);
+            c.V0 = 4294967293u;
         }
         else
         {
-            c.V0 = (uint)(4294967293u);
+            c.V0 = 4294967293u;
             if (c.S3 != c.V0) goto L_80021F74;
             goto L_80021F1C;
         }
@@ -1589,12 +1589,12 @@ public static partial class GranTurismo2
         c.S0 = c.S0 << 2;
         c.S0 = c.S0 - c.S5;
         c.S0 = c.S0 << 3;
-        c.A0 = (uint)(2148466688u);
+        c.A0 = 2148466688u;
         c.A0 = c.A0 + 13544u;
         c.A0 = c.S0 + c.A0;
         c.RA = 2147622744u;
         Dispatcher.Call(c, m, 2147593204u);
-        c.A0 = (uint)(2148466688u);
+        c.A0 = 2148466688u;
         c.A0 = c.A0 + 13848u;
         c.A0 = c.S0 + c.A0;
         c.RA = 2147622760u;
@@ -1617,14 +1617,14 @@ public static partial class GranTurismo2
             c.A0 = c.A0 << 2;
             c.A0 = c.A0 - c.S5;
             c.A0 = c.A0 << 3;
-            c.V0 = (uint)(2148466688u);
+            c.V0 = 2148466688u;
             c.V0 = c.V0 + 13848u;
             c.A0 = c.A0 + c.V0;
             c.RA = 2147622848u;
             Dispatcher.Call(c, m, 2147593308u);
-            c.V1 = (uint)(2149318656u);
+            c.V1 = 2149318656u;
             c.V1 = c.V1 + 13136u;
-            c.V0 = (uint)(2147811328u);
+            c.V0 = 2147811328u;
             c.V0 = c.V0 - 604u;
             c.V0 = c.S3 + c.V0;
             c.V0 = (uint) m.ReadU8(c.V0 + 0u);
@@ -1650,7 +1650,7 @@ public static partial class GranTurismo2
         c.A0 = c.A0 << 2;
         c.A0 = c.A0 - c.S5;
         c.A0 = c.A0 << 3;
-        c.V0 = (uint)(2148466688u);
+        c.V0 = 2148466688u;
         c.V0 = c.V0 + 13848u;
         c.A0 = c.A0 + c.V0;
         c.RA = 2147622964u;

@@ -75,7 +75,7 @@ namespace Recompiled
             c.A1 = (uint)(c.A1 << 16);
             c.A1 = (uint)((int)c.A1 >> 16);
             // RA is set to the guest return address the callee expects.
-            c.RA = (uint)(2147679172u);
+            c.RA = 2147679172u;
             Dispatcher.Call(c, m, 2147735624u);
             // A0 becomes the smaller of the dispatched result and the signed halfword at +96. It
             // only feeds the range test below; the stored limits use the uncapped A1.
@@ -96,7 +96,7 @@ namespace Recompiled
             // Uneven limits are possible only when the signed word at +1700 exceeds 34139.
             // Otherwise +1804 gets A1, +1802 gets −A1, and +1792 is zeroed.
             c.V1 = m.ReadU32((uint)(c.S2 + 1700u));
-            c.V0 = (uint)34139u;
+            c.V0 = 34139u;
             c.V0 = (uint)(((int)c.V0 < (int)c.V1) ? 1 : 0);
             if (c.V0 == 0u)
             {
@@ -188,20 +188,20 @@ namespace Recompiled
                 if ((int)c.V0 > 0)
                 {
                     c.S3 = (uint)m.ReadU16((uint)(c.S2 + 1804u));
-                    c.V0 = (uint)(2147745792u);
+                    c.V0 = 2147745792u;
                 }
                 else
                 {
                     if ((int)c.V0 >= 0)
                     {
-                        c.S3 = (uint)(0u);
+                        c.S3 = 0u;
                     }
                     else
                     {
-                        c.S3 = (uint)(0u);
+                        c.S3 = 0u;
                         c.S3 = (uint)m.ReadU16((uint)(c.S2 + 1802u));
                     }
-                    c.V0 = (uint)(2147745792u);
+                    c.V0 = 2147745792u;
                 }
                 c.S1 = (uint)(c.S3 << 16);
                 c.S1 = (uint)((int)c.S1 >> 16);
@@ -212,13 +212,13 @@ namespace Recompiled
                 c.A0 = (uint)(short)m.ReadU16((uint)(c.S2 + 1548u));
                 c.A1 = m.ReadU32((uint)(c.V0 + 28476u));
                 c.A0 = (uint)(c.S1 - c.A0);
-                c.RA = (uint)(2147679496u);
+                c.RA = 2147679496u;
                 Dispatcher.Call(c, m, 2147965292u);
-                c.V1 = (uint)(2147745792u);
+                c.V1 = 2147745792u;
                 c.A0 = (uint)(short)m.ReadU16((uint)(c.S2 + 1550u));
                 c.A1 = m.ReadU32((uint)(c.V1 + 28480u));
                 c.S0 = c.V0;
-                c.RA = (uint)(2147679516u);
+                c.RA = 2147679516u;
                 Dispatcher.Call(c, m, 2147965292u);
                 if (c.S1 != 0u)
                 {
@@ -227,17 +227,17 @@ namespace Recompiled
                 else
                 {
                     c.S0 = (uint)(c.S0 - c.V0);
-                    c.V0 = (uint)(2147745792u);
+                    c.V0 = 2147745792u;
                     c.A0 = (uint)(short)m.ReadU16((uint)(c.S2 + 1548u));
                     c.A1 = m.ReadU32((uint)(c.V0 + 28484u));
-                    c.RA = (uint)(2147679544u);
+                    c.RA = 2147679544u;
                     Dispatcher.Call(c, m, 2147965292u);
                     c.S0 = (uint)(c.S0 - c.V0);
                 }
-                c.A1 = (uint)(528482304u);
+                c.A1 = 528482304u;
                 c.A1 = m.ReadU32(c.A1);
                 c.A0 = c.S0;
-                c.RA = (uint)(2147679564u);
+                c.RA = 2147679564u;
                 Dispatcher.Call(c, m, 2147965324u);
                 // The new rate is stored unclamped. Only the copy used to move the position is
                 // held to ± the signed halfword at S5+98.
@@ -264,9 +264,9 @@ namespace Recompiled
                     c.A0 = c.V1;
                 }
                 L2:
-                c.A1 = (uint)(528482304u);
+                c.A1 = 528482304u;
                 c.A1 = m.ReadU32(c.A1);
-                c.RA = (uint)(2147679644u);
+                c.RA = 2147679644u;
                 Dispatcher.Call(c, m, 2147965324u);
                 // A0 is the candidate position: the old +1548 plus the dispatched result for the
                 // clamped rate.
@@ -345,17 +345,17 @@ namespace Recompiled
                 c.A1 = (uint)(short)m.ReadU16((uint)(c.S4 + 2u));
                 if ((int)c.A1 >= 0)
                 {
-                    c.A0 = (uint)(2147745792u);
+                    c.A0 = 2147745792u;
                 }
                 else
                 {
-                    c.A0 = (uint)(2147745792u);
+                    c.A0 = 2147745792u;
                     c.A1 = (uint)(0u - c.A1);
                 }
                 c.A0 = (uint)(c.A0 + 28068u);
                 c.A1 = (uint)(c.A1 << 16);
                 c.A1 = (uint)((int)c.A1 >> 16);
-                c.RA = (uint)(2147679824u);
+                c.RA = 2147679824u;
                 Dispatcher.Call(c, m, 2147735624u);
                 c.V0 = (uint)(c.V0 << 16);
                 c.V1 = (uint)(short)m.ReadU16((uint)(c.S4 + 2u));
@@ -412,7 +412,7 @@ namespace Recompiled
             }
             // The step per call is the word at 0x1F800000 times 1479, shifted right by 16. A word
             // of 4096 gives 92.
-            c.V1 = (uint)(528482304u);
+            c.V1 = 528482304u;
             c.V1 = m.ReadU32(c.V1);
             c.A0 = (uint)(short)m.ReadU16((uint)(c.S2 + 1548u));
             c.V0 = (uint)(c.V1 << 1);
@@ -465,8 +465,8 @@ namespace Recompiled
                     // would throw.
                     if (c.V0 == 2147483648u && c.V1 == 4294967295u)
                     {
-                        c.LO = (uint)(2147483648u);
-                        c.HI = (uint)(0u);
+                        c.LO = 2147483648u;
+                        c.HI = 0u;
                     }
                     else
                     {
@@ -490,11 +490,11 @@ namespace Recompiled
                 }
                 if (c.V0 != 0u)
                 {
-                    c.V0 = (uint)(4096u);
+                    c.V0 = 4096u;
                 }
                 else
                 {
-                    c.V0 = (uint)(4096u);
+                    c.V0 = 4096u;
                     m.WriteU16((uint)(c.S2 + 1792u), (System.UInt16)(c.V0));
                 }
             }
@@ -502,11 +502,11 @@ namespace Recompiled
             c.V0 = (uint)m.ReadU8((uint)(c.S2 + 1926u));
             if (c.V0 != 0u)
             {
-                c.A3 = (uint)(0u);
+                c.A3 = 0u;
             }
             else
             {
-                c.A3 = (uint)(0u);
+                c.A3 = 0u;
                 c.A3 = (uint)m.ReadU8((uint)(c.S2 + 1602u));
             }
             // With flag bit 1 clear, +1552 moves by entry S7 of the halfword tables at 0x80040000
@@ -521,12 +521,12 @@ namespace Recompiled
             else
             {
                 c.V1 = (uint)(c.S7 << 1);
-                c.V0 = (uint)(2147745792u);
+                c.V0 = 2147745792u;
                 c.V0 = (uint)(c.V0 + 28084u);
                 c.V0 = (uint)(c.V1 + c.V0);
                 c.V0 = (uint)m.ReadU16(c.V0);
                 c.A0 = (uint)(0u - c.V0);
-                c.V0 = (uint)(2147745792u);
+                c.V0 = 2147745792u;
                 c.V0 = (uint)(c.V0 + 28080u);
                 c.V1 = (uint)(c.V1 + c.V0);
                 c.V0 = (uint)(sbyte)m.ReadU8((uint)(c.S4 + 9u));
@@ -538,11 +538,11 @@ namespace Recompiled
                     c.V0 = (uint)m.ReadU16((uint)(c.S2 + 1934u));
                     if (c.V0 != 0u)
                     {
-                        c.V0 = (uint)(1u);
+                        c.V0 = 1u;
                     }
                     else
                     {
-                        c.V0 = (uint)(1u);
+                        c.V0 = 1u;
                         m.WriteU8(c.S6, (System.Byte)(c.V0));
                         goto L8;
                     }
@@ -564,11 +564,11 @@ namespace Recompiled
                 c.V0 = (uint)(((int)c.A0 < 4097) ? 1 : 0);
                 if (c.V0 == 0u)
                 {
-                    c.V1 = (uint)(4096u);
+                    c.V1 = 4096u;
                 }
                 else if ((int)c.A0 < 0)
                 {
-                    c.V1 = (uint)(0u);
+                    c.V1 = 0u;
                 }
                 m.WriteU16((uint)(c.S2 + 1552u), (System.UInt16)(c.V1));
                 goto L11;
@@ -578,13 +578,13 @@ namespace Recompiled
             c.V0 = (uint)(sbyte)m.ReadU8((uint)(c.S4 + 9u));
             if (c.V0 == 0u)
             {
-                c.V0 = (uint)(1u);
+                c.V0 = 1u;
             }
             else
             {
-                c.V0 = (uint)(1u);
+                c.V0 = 1u;
                 m.WriteU8(c.S6, (System.Byte)(c.V0));
-                c.V0 = (uint)(4096u);
+                c.V0 = 4096u;
                 goto L10;
             }
             m.WriteU8(c.S6, (System.Byte)(0u));
@@ -614,11 +614,11 @@ namespace Recompiled
                 c.V0 = (uint)(short)m.ReadU16((uint)(c.S4 + 4u));
                 if (c.V0 == 0u)
                 {
-                    c.V0 = (uint)(2147745792u);
+                    c.V0 = 2147745792u;
                 }
                 else
                 {
-                    c.V0 = (uint)(2147745792u);
+                    c.V0 = 2147745792u;
                     c.V0 = (uint)(c.V0 + 28088u);
                     c.V1 = (uint)(c.S7 << 1);
                     c.V1 = (uint)(c.V1 + c.V0);
@@ -631,14 +631,14 @@ namespace Recompiled
                     c.V0 = (uint)(((int)c.V0 < 4097) ? 1 : 0);
                     if (c.V0 != 0u)
                     {
-                        c.V0 = (uint)(4096u);
+                        c.V0 = 4096u;
                         goto L12;
                     }
-                    c.V0 = (uint)(4096u);
+                    c.V0 = 4096u;
                     m.WriteU16((uint)(c.S2 + 1554u), (System.UInt16)(c.V0));
                     goto L12;
                 }
-                c.V0 = (uint)(2147745792u);
+                c.V0 = 2147745792u;
                 c.V0 = (uint)(c.V0 + 28092u);
                 c.V1 = (uint)(c.S7 << 1);
                 c.V1 = (uint)(c.V1 + c.V0);
@@ -688,11 +688,11 @@ namespace Recompiled
             c.V0 = (uint)(sbyte)m.ReadU8((uint)(c.S4 + 10u));
             if (c.V0 == 0u)
             {
-                c.V0 = (uint)(2147745792u);
+                c.V0 = 2147745792u;
             }
             else
             {
-                c.V0 = (uint)(2147745792u);
+                c.V0 = 2147745792u;
                 c.V0 = (uint)(c.V0 + 28096u);
                 c.V1 = (uint)(c.S7 << 1);
                 c.V1 = (uint)(c.V1 + c.V0);
@@ -705,14 +705,14 @@ namespace Recompiled
                 c.V0 = (uint)(((int)c.V0 < 4097) ? 1 : 0);
                 if (c.V0 != 0u)
                 {
-                    c.V0 = (uint)(4096u);
+                    c.V0 = 4096u;
                     goto L13;
                 }
-                c.V0 = (uint)(4096u);
+                c.V0 = 4096u;
                 m.WriteU16((uint)(c.S2 + 1556u), (System.UInt16)(c.V0));
                 goto L13;
             }
-            c.V0 = (uint)(2147745792u);
+            c.V0 = 2147745792u;
             c.V0 = (uint)(c.V0 + 28100u);
             c.V1 = (uint)(c.S7 << 1);
             c.V1 = (uint)(c.V1 + c.V0);
@@ -727,7 +727,7 @@ namespace Recompiled
             }
             L13:
             c.V1 = (uint)m.ReadU8((uint)(c.S2 + 882u));
-            c.V0 = (uint)(1u);
+            c.V0 = 1u;
             if (c.V1 != c.V0)
             {
                 c.A0 = c.S2;
@@ -736,22 +736,22 @@ namespace Recompiled
             {
                 c.A0 = c.S2;
                 c.A0 = c.S2;
-                c.RA = (uint)(2147680784u);
+                c.RA = 2147680784u;
                 Dispatcher.Call(c, m, 2147678668u);
                 c.A0 = c.S2;
                 c.A1 = c.S4;
                 c.A2 = c.S6;
-                c.RA = (uint)(2147680800u);
+                c.RA = 2147680800u;
                 Dispatcher.Call(c, m, 2147678816u);
                 goto L14;
             }
             c.A1 = c.S4;
             c.A2 = c.S6;
-            c.RA = (uint)(2147680820u);
+            c.RA = 2147680820u;
             Dispatcher.Call(c, m, 2147678508u);
             // Read again after the call, so the test sees the value as it stands after that call.
             c.V1 = (uint)m.ReadU8((uint)(c.S2 + 882u));
-            c.V0 = (uint)(2u);
+            c.V0 = 2u;
             if (c.V1 == c.V0)
             {
                 // With the byte at +1560 clear, the word at +1700 is negated first. A result below
@@ -770,17 +770,17 @@ namespace Recompiled
                 }
                 if (c.V0 != 0u)
                 {
-                    c.V0 = (uint)(11380u);
+                    c.V0 = 11380u;
                 }
                 else
                 {
-                    c.V0 = (uint)(11380u);
+                    c.V0 = 11380u;
                     c.V1 = (uint)(c.V0 - c.V1);
                     // A value of 11380 or more adds no boost, but the output-byte check below
                     // still runs.
                     if ((int)c.V1 <= 0)
                     {
-                        c.V0 = (uint)(193200128u);
+                        c.V0 = 193200128u;
                     }
                     else
                     {
@@ -788,7 +788,7 @@ namespace Recompiled
                         // shifted value by about 22760, so the boost is about (11380 − v) × 4096 /
                         // 22760. For example, v = 0 gives 2048 and v = −1138 gives 2252. The boost
                         // is added to +1552 and capped at 4096.
-                        c.V0 = (uint)(193200128u);
+                        c.V0 = 193200128u;
                         c.V0 = (uint)(c.V0 | 35659u);
                         c.V1 = (uint)(c.V1 << 12);
                         long f = (long)((int)c.V1 * (long)(int)c.V0);
@@ -803,7 +803,7 @@ namespace Recompiled
                         c.V0 = (uint)(((int)c.V1 < 4097) ? 1 : 0);
                         if (c.V0 == 0u)
                         {
-                            c.V1 = (uint)(4096u);
+                            c.V1 = 4096u;
                         }
                         m.WriteU16((uint)(c.S2 + 1552u), (System.UInt16)(c.V1));
                     }
@@ -818,11 +818,11 @@ namespace Recompiled
                             c.V0 = (uint)m.ReadU8((uint)(c.S2 + 1560u));
                             if (c.V0 != 0u)
                             {
-                                c.V0 = (uint)(1u);
+                                c.V0 = 1u;
                             }
                             else
                             {
-                                c.V0 = (uint)(1u);
+                                c.V0 = 1u;
                                 m.WriteU8(c.S6, (System.Byte)(c.V0));
                             }
                         }

@@ -18,7 +18,7 @@ namespace Recompiled
             c.SP = unchecked(c.SP - 56u);
             m.WriteU32(unchecked(c.SP + 44u), c.S7);
             c.S7 = 0u;
-            c.V1 = unchecked((uint)0x1F800000u);
+            c.V1 = unchecked(0x1F800000u);
             unchecked
             {
                 c.V1 = (uint)(c.V1 | 4u);
@@ -65,17 +65,17 @@ namespace Recompiled
                     // S3 = A0 + 1120 + 104*k, since S6 starts at 1120 and grows by 104 per record.
                     c.S3 = c.T0 + c.S6;
                     c.A1 = m.ReadU32(unchecked(c.S3 + 44u));
-                    c.RA = unchecked((uint)0x80039510u);
+                    c.RA = unchecked(0x80039510u);
                 }
-                Dispatcher.Call(c, m, unchecked((uint)0x80075A5Cu));
+                Dispatcher.Call(c, m, unchecked(0x80075A5Cu));
                 c.A0 = unchecked((uint)(short)m.ReadU16(unchecked(c.S1 + 24u)));
                 unchecked
                 {
                     c.A1 = m.ReadU32(unchecked(c.S3 + 48u));
                     c.S0 = c.V0;
-                    c.RA = unchecked((uint)0x80039520u);
+                    c.RA = unchecked(0x80039520u);
                 }
-                Dispatcher.Call(c, m, unchecked((uint)0x80075A5Cu));
+                Dispatcher.Call(c, m, unchecked(0x80075A5Cu));
                 c.S2 = m.ReadU32(unchecked(c.S3 + 24u));
                 unchecked
                 {
@@ -161,9 +161,9 @@ namespace Recompiled
                             c.A0 = (uint)(short)m.ReadU16(unchecked(c.S3 + 42u));
                             // Here S0 <= S2, so A1 is zero or negative.
                             c.A1 = c.S0 - c.S2;
-                            c.RA = unchecked((uint)0x80039588u);
+                            c.RA = unchecked(0x80039588u);
                         }
-                        Dispatcher.Call(c, m, unchecked((uint)0x80075A5Cu));
+                        Dispatcher.Call(c, m, unchecked(0x80075A5Cu));
                         c.A0 = c.V0;
                         unchecked
                         {
@@ -177,9 +177,9 @@ namespace Recompiled
                             c.V0 = c.A0 >> 20;
                             c.A1 = c.A1 | c.V0;
                             c.A0 = c.A0 << 12;
-                            c.RA = unchecked((uint)0x800395ACu);
+                            c.RA = unchecked(0x800395ACu);
                         }
-                        Dispatcher.Call(c, m, unchecked((uint)0x80086084u));
+                        Dispatcher.Call(c, m, unchecked(0x80086084u));
                         m.WriteU16(unchecked(c.S1 + 20u), (ushort)c.V0);
                         // Both flag bytes become 1 and the label writes are skipped, so byte 16
                         // stays 1.
@@ -201,9 +201,9 @@ namespace Recompiled
                         unchecked
                         {
                             c.A1 = c.S0 - c.S2;
-                            c.RA = unchecked((uint)0x800395DCu);
+                            c.RA = unchecked(0x800395DCu);
                         }
-                        Dispatcher.Call(c, m, unchecked((uint)0x80075A5Cu));
+                        Dispatcher.Call(c, m, unchecked(0x80075A5Cu));
                         c.A0 = c.V0;
                         unchecked
                         {
@@ -214,9 +214,9 @@ namespace Recompiled
                             c.V0 = c.A0 >> 20;
                             c.A1 = c.A1 | c.V0;
                             c.A0 = c.A0 << 12;
-                            c.RA = unchecked((uint)0x80039600u);
+                            c.RA = unchecked(0x80039600u);
                         }
-                        Dispatcher.Call(c, m, unchecked((uint)0x80086084u));
+                        Dispatcher.Call(c, m, unchecked(0x80086084u));
                         m.WriteU16(unchecked(c.S1 + 20u), (ushort)c.V0);
                     }
                     m.WriteU8(unchecked(c.S1 + 18u), (byte)c.S4);
@@ -245,9 +245,9 @@ namespace Recompiled
                         c.A0 = (uint)(short)m.ReadU16(unchecked(c.S3 + 42u));
                         // Here S0 >= S2, so A1 is zero or positive.
                         c.A1 = c.S0 - c.S2;
-                        c.RA = unchecked((uint)0x80039624u);
+                        c.RA = unchecked(0x80039624u);
                     }
-                    Dispatcher.Call(c, m, unchecked((uint)0x80075A5Cu));
+                    Dispatcher.Call(c, m, unchecked(0x80075A5Cu));
                     c.A0 = c.V0;
                     unchecked
                     {
@@ -258,9 +258,9 @@ namespace Recompiled
                         c.V0 = c.A0 >> 20;
                         c.A1 = c.A1 | c.V0;
                         c.A0 = c.A0 << 12;
-                        c.RA = unchecked((uint)0x80039648u);
+                        c.RA = unchecked(0x80039648u);
                     }
-                    Dispatcher.Call(c, m, unchecked((uint)0x80086084u));
+                    Dispatcher.Call(c, m, unchecked(0x80086084u));
                     m.WriteU16(unchecked(c.S1 + 20u), (ushort)c.V0);
                     m.WriteU8(unchecked(c.S1 + 18u), (byte)c.S4);
                     m.WriteU8(unchecked(c.S1 + 16u), (byte)c.S5);
@@ -280,9 +280,9 @@ namespace Recompiled
                     unchecked
                     {
                         c.A1 = c.S0 - c.S2;
-                        c.RA = unchecked((uint)0x80039678u);
+                        c.RA = unchecked(0x80039678u);
                     }
-                    Dispatcher.Call(c, m, unchecked((uint)0x80075A5Cu));
+                    Dispatcher.Call(c, m, unchecked(0x80075A5Cu));
                     c.A0 = c.V0;
                     unchecked
                     {
@@ -293,9 +293,9 @@ namespace Recompiled
                         c.V0 = c.A0 >> 20;
                         c.A1 = c.A1 | c.V0;
                         c.A0 = c.A0 << 12;
-                        c.RA = unchecked((uint)0x8003969Cu);
+                        c.RA = unchecked(0x8003969Cu);
                     }
-                    Dispatcher.Call(c, m, unchecked((uint)0x80086084u));
+                    Dispatcher.Call(c, m, unchecked(0x80086084u));
                     m.WriteU16(unchecked(c.S1 + 20u), (ushort)c.V0);
                 }
             // label_0B0 writes byte 18 = 1 and falls into label_0C8, which writes byte 16 = -1.
@@ -396,9 +396,9 @@ namespace Recompiled
                             c.A0 = c.A0 + c.A2;
                             c.A1 = (uint)(short)m.ReadU16(unchecked(c.S1 + 20u));
                             c.A0 = (uint)((int)c.A0 >> 12);
-                            c.RA = unchecked((uint)0x8003972Cu);
+                            c.RA = unchecked(0x8003972Cu);
                         }
-                        Dispatcher.Call(c, m, unchecked((uint)0x8007596Cu));
+                        Dispatcher.Call(c, m, unchecked(0x8007596Cu));
                         // This result is stored after the clamp, so it is not limited to [-4096,
                         // 4096] here.
                         m.WriteU16(unchecked(c.S1 + 20u), (ushort)c.V0);
@@ -464,9 +464,9 @@ namespace Recompiled
                 {
                     c.A0 = c.S1 + 44u;
                     c.A1 = c.S0;
-                    c.RA = unchecked((uint)0x800397ACu);
+                    c.RA = unchecked(0x800397ACu);
                 }
-                Dispatcher.Call(c, m, unchecked((uint)0x80039490u));
+                Dispatcher.Call(c, m, unchecked(0x80039490u));
                 c.S1 = unchecked(c.S1 + 2880u);
                 c.S0 = unchecked(c.S0 + 1u);
                 Irq.Poll(c, m);
@@ -486,7 +486,7 @@ namespace Recompiled
         {
             c.SP = unchecked(c.SP - 80u);
             c.T0 = 0u;
-            c.T2 = unchecked((uint)0x1F800000u);
+            c.T2 = unchecked(0x1F800000u);
             c.V1 = 4u;
             m.WriteU32(unchecked(c.SP + 72u), c.FP);
             c.FP = c.T0;
@@ -580,9 +580,9 @@ namespace Recompiled
                         m.WriteU32(unchecked(c.SP + 28u), c.T0);
                         m.WriteU32(unchecked(c.SP + 32u), c.T1);
                         m.WriteU32(unchecked(c.SP + 36u), c.T2);
-                        c.RA = unchecked((uint)0x8003989Cu);
+                        c.RA = unchecked(0x8003989Cu);
                     }
-                    Dispatcher.Call(c, m, unchecked((uint)0x8003D940u));
+                    Dispatcher.Call(c, m, unchecked(0x8003D940u));
                     unchecked
                     {
                         c.V0 = (uint)(short)m.ReadU16(unchecked(c.S0 + 24u));
@@ -645,7 +645,7 @@ namespace Recompiled
             c.SP = unchecked(c.SP - 24u);
             m.WriteU32(unchecked(c.SP + 16u), c.S0);
             c.S0 = c.A0;
-            c.V0 = unchecked((uint)0x1F800000u);
+            c.V0 = unchecked(0x1F800000u);
             unchecked
             {
                 c.V0 = (uint)(c.V0 | 868u);
@@ -654,9 +654,9 @@ namespace Recompiled
                 c.A1 = c.A1 << 2;
                 m.WriteU32(unchecked(c.SP + 20u), c.RA);
                 c.A1 = c.A1 + c.V0;
-                c.RA = unchecked((uint)0x80039940u);
+                c.RA = unchecked(0x80039940u);
             }
-            Dispatcher.Call(c, m, unchecked((uint)0x800449C8u));
+            Dispatcher.Call(c, m, unchecked(0x800449C8u));
             c.V1 = c.V0;
             unchecked
             {
@@ -714,9 +714,9 @@ namespace Recompiled
             c.A1 = 60u;
             unchecked
             {
-                c.RA = unchecked((uint)0x800399B0u);
+                c.RA = unchecked(0x800399B0u);
             }
-            Dispatcher.Call(c, m, unchecked((uint)0x80075BF4u));
+            Dispatcher.Call(c, m, unchecked(0x80075BF4u));
             m.WriteU16(unchecked(c.S0 + 1708u), (ushort)c.V0);
             unchecked
             {
@@ -736,7 +736,7 @@ namespace Recompiled
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void entry_800399C4(CpuContext c, IMemory m)
         {
-            c.V0 = unchecked((uint)0x1F800000u);
+            c.V0 = unchecked(0x1F800000u);
             unchecked
             {
                 c.A1 = c.A1 << 2;

@@ -126,7 +126,7 @@ public static partial class GranTurismo2
                 c.A2 = (uint)(c.S0 + 2u);
                 // The same text is drawn a second time with the color word zeroed, offset two
                 // right and three down from the first pass.
-                m.WriteU32((uint)(c.A0 + 20), (uint)((uint)0u));
+                m.WriteU32((uint)(c.A0 + 20), (uint)(0u));
                 m.WriteU32((uint)(c.SP + 16), c.S3);
                 c.A1 = m.ReadU32((uint)(c.S6 + 16));
                 c.A3 = 79u;
@@ -188,8 +188,8 @@ public static partial class GranTurismo2
             m.WriteU16((uint)(c.V0 + 14), (ushort)((ushort)(c.V1)));
             m.WriteU16((uint)(c.V0 + 6), (ushort)((ushort)(c.V1)));
             c.V1 = (uint)(c.S4 + 45u);
-            m.WriteU32((uint)(c.V0 + 24), (uint)((uint)0u));
-            m.WriteU32((uint)(c.V0 + 16), (uint)((uint)0u));
+            m.WriteU32((uint)(c.V0 + 24), (uint)(0u));
+            m.WriteU32((uint)(c.V0 + 16), (uint)(0u));
             m.WriteU16((uint)(c.V0 + 20), (ushort)0);
             m.WriteU16((uint)(c.V0 + 4), (ushort)0);
             m.WriteU16((uint)(c.V0 + 30), (ushort)((ushort)(c.V1)));
@@ -403,7 +403,7 @@ public static partial class GranTurismo2
         c.V0 = (uint)((sbyte)m.ReadU8((uint)(c.S4 + 528)));
         // +460 and the countdown byte +529 are cleared so the first frame starts with no
         // countdown.
-        m.WriteU32((uint)(c.S4 + 460), (uint)((uint)0u));
+        m.WriteU32((uint)(c.S4 + 460), (uint)(0u));
         m.WriteU8((uint)(c.S4 + 529), (byte)((byte)(0)));
         c.V0 = c.V0 << 2;
         c.V0 = (uint)(c.S4 + c.V0);
@@ -424,8 +424,8 @@ public static partial class GranTurismo2
             Dispatcher.Call(c, m, c.V0);
         }
         // Both frame counters at +564 and +572 start at zero. The one at +568 is not reset here.
-        m.WriteU32((uint)(c.S4 + 572), (uint)((uint)0u));
-        m.WriteU32((uint)(c.S4 + 564), (uint)((uint)0u));
+        m.WriteU32((uint)(c.S4 + 572), (uint)(0u));
+        m.WriteU32((uint)(c.S4 + 564), (uint)(0u));
         c.RA = m.ReadU32((uint)(c.SP + 52));
         c.S4 = m.ReadU32((uint)(c.SP + 48));
         c.S3 = m.ReadU32((uint)(c.SP + 44));

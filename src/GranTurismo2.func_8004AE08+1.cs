@@ -143,7 +143,7 @@ m.WriteU32(c.V1 + 684, c.T2);
 m.WriteU32(c.V1 + 688, c.T3);
 c.T1 = (uint)m.ReadU32(c.T0 + 24);
 m.WriteU32(c.V1 + 692, c.T1);
-c.V0 = (uint)4294967295;
+c.V0 = 4294967295;
 // This must follow the word copy, because it overwrites the halfword at +692 that the copy has
 // just set.
 m.WriteU16(c.A2 + 692, (ushort)c.V0);

@@ -28,8 +28,8 @@ namespace Recompiled
             c.S4 = m.ReadU32(c.A0 + 0X8U);
             c.A0 = c.SP + 0x20U;
             c.A1 = 0x6U;
-            c.RA = (uint)0x8004B564;
-            Dispatcher.Call(c, m, (uint)(0x8006AC68));
+            c.RA = 0x8004B564;
+            Dispatcher.Call(c, m, 0x8006AC68);
             c.A2 = 0xB0U;
             c.A3 = 0x5EU;
             c.S1 = c.SP + 0x20U;
@@ -46,14 +46,14 @@ namespace Recompiled
             m.WriteU32(c.SP + 0x10U, c.S1);
             c.A0 = c.A0 +  0x4U;
             c.A1 = c.S4;
-            c.RA = (uint)0x8004B590;
-            Dispatcher.Call(c, m, (uint)(0x80048C60));
+            c.RA = 0x8004B590;
+            Dispatcher.Call(c, m, 0x80048C60);
             c.V0 = 0x80060000U;
             c.S0 = (uint)(c.V0 -  0x517C);
             c.A0 = c.S0;
             c.A1 = (uint)(c.S4 +  0x8U);
-            c.RA = (uint)0x8004B5A4;
-            Dispatcher.Call(c, m, (uint)(0x8006D50C));
+            c.RA = 0x8004B5A4;
+            Dispatcher.Call(c, m, 0x8006D50C);
             c.V0 = (uint)(short)m.ReadU16(c.S0 + 0X26U);
             // A negative short at +0x26 skips the divide and all five strings. The drawing after
             // this block runs either way.
@@ -97,14 +97,14 @@ namespace Recompiled
                 c.V1 = 0x200000U;
                 c.V0 = (uint)(c.V0 | c.V1);
                 m.WriteU32(c.S1 + 0XCU, c.V0);
-                c.RA = (uint)0x8004B60C;
-                Dispatcher.Call(c, m, (uint)(0x8006B548));
+                c.RA = 0x8004B60C;
+                Dispatcher.Call(c, m, 0x8006B548);
                 c.A0 = c.S1;
                 c.A1 = 0x801D0000U;
                 c.A1 = (uint)(c.A1 -  0x6EE0);
                 m.WriteU32(c.S1 + 0X14U, c.V0);
-                c.RA = (uint)0x8004B620;
-                Dispatcher.Call(c, m, (uint)(0x8007DA80));
+                c.RA = 0x8004B620;
+                Dispatcher.Call(c, m, 0x8007DA80);
                 c.A0 = c.S1;
                 c.A1 = 0x801C0000U;
                 c.A1 = (uint)(c.A1 +  0x6C50);
@@ -112,8 +112,8 @@ namespace Recompiled
                 c.A3 = 0x88U;
                 c.V0 = c.S5;
                 m.WriteU32(c.SP + 0X10U, c.V0);
-                c.RA = (uint)0x8004B640;
-                Dispatcher.Call(c, m, (uint)(0x8006AE28));
+                c.RA = 0x8004B640;
+                Dispatcher.Call(c, m, 0x8006AE28);
                 c.S0 = 0x0U;
                 // The loop makes four passes with S0 = 1..4. Each pass formats into the buffer at
                 // SP+0x80 and draws with S2 = 74, 134, 194, 254. S0 is bumped before the call, so
@@ -123,15 +123,15 @@ namespace Recompiled
                     c.A1 = c.S6 +  0x6F6FU;
                     c.S0 = c.S0 +  0x1U;
                     c.A2 = c.S0;
-                    c.RA = (uint)0x8004B658;
-                    Dispatcher.Call(c, m, (uint)(0x8008CF34));
+                    c.RA = 0x8004B658;
+                    Dispatcher.Call(c, m, 0x8008CF34);
                     m.WriteU32(c.SP + 0X10U, c.S5);
                     c.A0 = c.SP + 0x20U;
                     c.A1 = c.S3;
                     c.A2 = c.S2;
                     c.A3 = 0x88U;
-                    c.RA = (uint)0x8004B670;
-                    Dispatcher.Call(c, m, (uint)(0x8006ADB4));
+                    c.RA = 0x8004B670;
+                    Dispatcher.Call(c, m, 0x8006ADB4);
                     // This is a signed compare against 4, which limits the body to four runs.
                     c.V0 = (uint)((int)(c.S0) < (int)( 0x4U) ? 1 : 0);
                     if (c.V0 == 0) {
@@ -150,8 +150,8 @@ namespace Recompiled
                 c.A1 = (uint)(c.A1 +  0x6F7AU);
                 c.A2 = c.S2;
                 c.A3 = 0x88U;
-                c.RA = (uint)0x8004B69C;
-                Dispatcher.Call(c, m, (uint)(0x8006ADB4));
+                c.RA = 0x8004B69C;
+                Dispatcher.Call(c, m, 0x8006ADB4);
             }
             c.A1 = c.S4;
             c.A2 = 0U;
@@ -159,12 +159,12 @@ namespace Recompiled
             c.A0 = (uint)(m.ReadU32(c.S0 -  0x6F60));
             c.A3 = 0x130U;
             c.A0 = c.A0 +  0x29CU;
-            c.RA = (uint)0x8004B6B8;
-            Dispatcher.Call(c, m, (uint)(0x8006BEF4));
+            c.RA = 0x8004B6B8;
+            Dispatcher.Call(c, m, 0x8006BEF4);
             c.A0 = c.S4;
             c.A1 = 0x220U;
-            c.RA = (uint)0x8004B6C4;
-            Dispatcher.Call(c, m, (uint)(0x8007DA44));
+            c.RA = 0x8004B6C4;
+            Dispatcher.Call(c, m, 0x8007DA44);
             c.S0 = m.ReadU32(c.S0 -  0x6F60);
             c.A0 = c.S0 +  0x29CU;
             c.V1 = (uint)(short)m.ReadU16(c.A0 +  0x18U);
@@ -177,8 +177,8 @@ namespace Recompiled
             c.V0 = (uint)(c.V0 | c.V1);
             if (c.V0 != 0) {
                 c.S0 = c.S0 +  0x27CU;
-                c.RA = (uint)0x8004B6F8;
-                Dispatcher.Call(c, m, (uint)(0x8006BEB4));
+                c.RA = 0x8004B6F8;
+                Dispatcher.Call(c, m, 0x8006BEB4);
                 c.A0 = c.S0;
                 c.A1 = c.S4;
                 c.A2 = c.SP + 0x20U;
@@ -186,8 +186,8 @@ namespace Recompiled
                 c.V1 = 0x140U;
                 m.WriteU32(c.SP + 0X10U, c.V1);
                 m.WriteU32(c.SP + 0X14U, c.V0);
-                c.RA = (uint)0x8004B718;
-                Dispatcher.Call(c, m, (uint)(0x800495E4));
+                c.RA = 0x8004B718;
+                Dispatcher.Call(c, m, 0x800495E4);
                 c.S0 = 0x801D0000U;
                 c.S0 = (uint)(c.S0 -  0x6720);
                 c.V0 = 0xC5A8U;
@@ -197,14 +197,14 @@ namespace Recompiled
                 c.S1 = c.SP + 0x40U;
                 c.A1 = m.ReadU16(c.S0 +  0xE0U);
                 c.A0 = c.S1;
-                c.RA = (uint)0x8004B738;
-                Dispatcher.Call(c, m, (uint)(0x80068CA0));
+                c.RA = 0x8004B738;
+                Dispatcher.Call(c, m, 0x80068CA0);
                 c.A0 = c.S1;
                 c.V0 = 0x801C0000U;
                 c.S2 = (uint)(c.V0 +  0x6C87);
                 c.A1 = c.S2;
-                c.RA = (uint)0x8004B74C;
-                Dispatcher.Call(c, m, (uint)(0x8008D020));
+                c.RA = 0x8004B74C;
+                Dispatcher.Call(c, m, 0x8008D020);
                 c.V0 = m.ReadU32(c.S0 +  0xD0U);
                 // ~x is zero only for 0xFFFFFFFF, so the extra draws are skipped when that word is
                 // all ones.
@@ -221,15 +221,15 @@ namespace Recompiled
                     m.WriteU32(c.SP + 0X10U, c.S0);
                     m.WriteU32(c.SP + 0X14U, c.V0);
                     m.WriteU32(c.SP + 0X18U, 0x0U);
-                    c.RA = (uint)0x8004B784;
-                    Dispatcher.Call(c, m, (uint)(0x8006B184));
+                    c.RA = 0x8004B784;
+                    Dispatcher.Call(c, m, 0x8006B184);
                     c.A0 = c.SP + 0x20U;
                     c.A1 = c.S2 +  0x2FAU;
                     c.A2 = 0x108U;
                     c.A3 = 0x12CU;
                     m.WriteU32(c.SP + 0X10U, c.S0);
-                    c.RA = (uint)0x8004B79C;
-                    Dispatcher.Call(c, m, (uint)(0x8006AE28));
+                    c.RA = 0x8004B79C;
+                    Dispatcher.Call(c, m, 0x8006AE28);
                 }
             }
             c.A1 = c.S4;
@@ -240,24 +240,24 @@ namespace Recompiled
             c.S5 = c.SP + 0x20U;
             m.WriteU32(c.SP + 0X10U, c.S5);
             c.A0 = c.A0 +  0x2B8U;
-            c.RA = (uint)0x8004B7C0;
-            Dispatcher.Call(c, m, (uint)(0x80048E84));
+            c.RA = 0x8004B7C0;
+            Dispatcher.Call(c, m, 0x80048E84);
             c.A0 = m.ReadU32(c.S6 -  0x6F60);
             c.A1 = c.S4;
             c.A0 = c.A0 +  0x438U;
-            c.RA = (uint)0x8004B7D0;
-            Dispatcher.Call(c, m, (uint)(0x8006BD08));
+            c.RA = 0x8004B7D0;
+            Dispatcher.Call(c, m, 0x8006BD08);
             c.A1 = c.S4;
             c.A2 = 0U;
             c.A0 = m.ReadU32(c.S6 -  0x6F60);
             c.A3 = 0x16CU;
             c.A0 = c.A0 +  0x328U;
-            c.RA = (uint)0x8004B7E8;
-            Dispatcher.Call(c, m, (uint)(0x8006BEF4));
+            c.RA = 0x8004B7E8;
+            Dispatcher.Call(c, m, 0x8006BEF4);
             c.A0 = c.S4;
             c.A1 = 0x220U;
-            c.RA = (uint)0x8004B7F4;
-            Dispatcher.Call(c, m, (uint)(0x8007DA44));
+            c.RA = 0x8004B7F4;
+            Dispatcher.Call(c, m, 0x8007DA44);
             c.S0 = m.ReadU32(c.S6 -  0x6F60);
             c.A0 = c.S0 +  0x328U;
             c.V1 = (uint)(short)m.ReadU16(c.A0 +  0x18U);
@@ -269,8 +269,8 @@ namespace Recompiled
             c.V0 = (uint)(c.V0 | c.V1);
             if (c.V0 != 0) {
                 c.S0 = c.S0 +  0x308U;
-                c.RA = (uint)0x8004B828;
-                Dispatcher.Call(c, m, (uint)(0x8006BEB4));
+                c.RA = 0x8004B828;
+                Dispatcher.Call(c, m, 0x8006BEB4);
                 c.A0 = c.S0;
                 c.A1 = c.S4;
                 c.A2 = c.S5;
@@ -278,25 +278,25 @@ namespace Recompiled
                 c.V1 = 0x17CU;
                 m.WriteU32(c.SP + 0X10U, c.V1);
                 m.WriteU32(c.SP + 0X14U, c.V0);
-                c.RA = (uint)0x8004B848;
-                Dispatcher.Call(c, m, (uint)(0x800495E4));
-                c.RA = (uint)0x8004B850;
-                Dispatcher.Call(c, m, (uint)(0x8005E764));
+                c.RA = 0x8004B848;
+                Dispatcher.Call(c, m, 0x800495E4);
+                c.RA = 0x8004B850;
+                Dispatcher.Call(c, m, 0x8005E764);
                 c.S0 = c.SP + 0x40U;
                 c.A1 = m.ReadU16(c.V0 +  0x10U);
                 c.A0 = c.S0;
-                c.RA = (uint)0x8004B860;
-                Dispatcher.Call(c, m, (uint)(0x80068CA0));
+                c.RA = 0x8004B860;
+                Dispatcher.Call(c, m, 0x80068CA0);
                 c.A0 = c.S0;
                 c.V0 = 0x801C0000U;
                 c.S2 = (uint)(c.V0 +  0x6C87);
                 c.A1 = c.S2;
-                c.RA = (uint)0x8004B874;
-                Dispatcher.Call(c, m, (uint)(0x8008D020));
+                c.RA = 0x8004B874;
+                Dispatcher.Call(c, m, 0x8008D020);
                 // V0 from the earlier call has been overwritten by the calls since, so 0x8005E764
                 // is called again to get the pointer back before its first word is read.
-                c.RA = (uint)0x8004B87C;
-                Dispatcher.Call(c, m, (uint)(0x8005E764));
+                c.RA = 0x8004B87C;
+                Dispatcher.Call(c, m, 0x8005E764);
                 c.V0 = m.ReadU32(c.V0);
                 c.V0 = (uint)(~(c.V0));
                 if (c.V0 == 0) {
@@ -311,31 +311,31 @@ namespace Recompiled
                     m.WriteU32(c.SP + 0X10U, c.S1);
                     m.WriteU32(c.SP + 0X14U, c.V0);
                     m.WriteU32(c.SP + 0X18U, 0x0U);
-                    c.RA = (uint)0x8004B8B4;
-                    Dispatcher.Call(c, m, (uint)(0x8006B184));
+                    c.RA = 0x8004B8B4;
+                    Dispatcher.Call(c, m, 0x8006B184);
                     c.A0 = c.S5;
                     c.A1 = c.S2 +  0x2FAU;
                     c.A2 = 0x108U;
                     c.A3 = 0x168U;
                     m.WriteU32(c.SP + 0X10U, c.S1);
-                    c.RA = (uint)0x8004B8CC;
-                    Dispatcher.Call(c, m, (uint)(0x8006AE28));
+                    c.RA = 0x8004B8CC;
+                    Dispatcher.Call(c, m, 0x8006AE28);
                     c.S0 = 0x801D0000U;
                     c.S0 = (uint)(c.S0 -  0x6720);
                     c.V0 = 0xC4B8U;
                     c.A0 = m.ReadU32(c.S6 -  0x6F60);
                     c.S0 = c.S0 + c.V0;
                     c.A0 = c.A0 +  0x328U;
-                    c.RA = (uint)0x8004B8E8;
-                    Dispatcher.Call(c, m, (uint)(0x8006BEB4));
+                    c.RA = 0x8004B8E8;
+                    Dispatcher.Call(c, m, 0x8006BEB4);
                     c.A0 = 0x80060000U;
                     c.A0 = (uint)(c.A0 -  0x5188);
                     c.A1 = 0x80060000U;
                     c.A1 = (uint)(c.A1 -  0x5180);
                     c.A2 = c.V0;
                     c.A3 = 0x80U;
-                    c.RA = (uint)0x8004B904;
-                    Dispatcher.Call(c, m, (uint)(0x8006B548));
+                    c.RA = 0x8004B904;
+                    Dispatcher.Call(c, m, 0x8006B548);
                     c.A0 = c.S5;
                     c.A1 = c.S0;
                     c.V1 = m.ReadU32(c.S6 -  0x6F60);
@@ -346,12 +346,12 @@ namespace Recompiled
                     m.WriteU32(c.SP + 0X10U, c.S1);
                     // Both calls add 6 to the signed halfword at +0x394.
                     c.A2 = c.A2 +  0x6U;
-                    c.RA = (uint)0x8004B92C;
-                    Dispatcher.Call(c, m, (uint)(0x8006AC90));
+                    c.RA = 0x8004B92C;
+                    Dispatcher.Call(c, m, 0x8006AC90);
                     c.A0 = c.S4;
                     c.A1 = c.S0;
-                    c.RA = (uint)0x8004B938;
-                    Dispatcher.Call(c, m, (uint)(0x8007D024));
+                    c.RA = 0x8004B938;
+                    Dispatcher.Call(c, m, 0x8007D024);
                     c.A2 = c.V0;
                     c.V0 = 0x188U;
                     c.V1 = m.ReadU32(c.S6 -  0x6F60);
@@ -368,8 +368,8 @@ namespace Recompiled
                     m.WriteU16(c.A2 +  0x4U, (ushort)(c.S3));
                     m.WriteU16(c.A2 +  0x6U, (ushort)(c.S2));
                     m.WriteU16(c.A2 + 0X0U, (ushort)(c.V1));
-                    c.RA = (uint)0x8004B964;
-                    Dispatcher.Call(c, m, (uint)(0x8005E764));
+                    c.RA = 0x8004B964;
+                    Dispatcher.Call(c, m, 0x8005E764);
                     c.A0 = c.S5;
                     c.V1 = m.ReadU32(c.S6 -  0x6F60);
                     c.A1 = c.V0 +  0x18U;
@@ -377,12 +377,12 @@ namespace Recompiled
                     c.A3 = 0x1AAU;
                     m.WriteU32(c.SP + 0X10U, c.S1);
                     c.A2 = c.A2 +  0x6U;
-                    c.RA = (uint)0x8004B984;
-                    Dispatcher.Call(c, m, (uint)(0x8006AC90));
+                    c.RA = 0x8004B984;
+                    Dispatcher.Call(c, m, 0x8006AC90);
                     c.A0 = c.S4;
                     c.A1 = c.S0;
-                    c.RA = (uint)0x8004B990;
-                    Dispatcher.Call(c, m, (uint)(0x8007D024));
+                    c.RA = 0x8004B990;
+                    Dispatcher.Call(c, m, 0x8007D024);
                     c.A2 = c.V0;
                     c.A0 = c.S4;
                     c.V0 = m.ReadU32(c.S6 -  0x6F60);
@@ -393,24 +393,24 @@ namespace Recompiled
                     m.WriteU16(c.A2 +  0x4U, (ushort)(c.S3));
                     m.WriteU16(c.A2 +  0x6U, (ushort)(c.S2));
                     m.WriteU16(c.A2 + 0X0U, (ushort)(c.V1));
-                    c.RA = (uint)0x8004B9BC;
-                    Dispatcher.Call(c, m, (uint)(0x8007DA44));
+                    c.RA = 0x8004B9BC;
+                    Dispatcher.Call(c, m, 0x8007DA44);
                     c.A1 = c.S4;
                     c.A2 = 0x14U;
                     c.A0 = m.ReadU32(c.S6 -  0x6F60);
                     c.A3 = 0x18CU;
                     m.WriteU32(c.SP + 0X10U, c.S5);
                     c.A0 = c.A0 +  0x398U;
-                    c.RA = (uint)0x8004B9D8;
-                    Dispatcher.Call(c, m, (uint)(0x80048E84));
+                    c.RA = 0x8004B9D8;
+                    Dispatcher.Call(c, m, 0x80048E84);
                     c.A1 = c.S4;
                     c.A2 = 0x14U;
                     c.A0 = m.ReadU32(c.S6 -  0x6F60);
                     c.A3 = 0x1A2U;
                     m.WriteU32(c.SP + 0X10U, c.S5);
                     c.A0 = c.A0 +  0x3E8U;
-                    c.RA = (uint)0x8004B9F4;
-                    Dispatcher.Call(c, m, (uint)(0x80048E84));
+                    c.RA = 0x8004B9F4;
+                    Dispatcher.Call(c, m, 0x80048E84);
                 }
             }
             c.A1 = c.S4;
@@ -421,8 +421,8 @@ namespace Recompiled
             c.V0 = (uint)(c.SP + 0x20U);
             m.WriteU32(c.SP + 0X10U, c.V0);
             c.A0 = c.A0 +  0x344U;
-            c.RA = (uint)0x8004BA18;
-            Dispatcher.Call(c, m, (uint)(0x80048E84));
+            c.RA = 0x8004BA18;
+            Dispatcher.Call(c, m, 0x80048E84);
             c.RA = (uint)m.ReadU32(c.SP + 0XDCU);
             c.S6 = (uint)m.ReadU32(c.SP + 0XD8U);
             c.S5 = (uint)m.ReadU32(c.SP + 0XD4U);
@@ -477,15 +477,15 @@ namespace Recompiled
             c.V0 = (uint)(c.V0 << 2);
             c.V0 = (uint)(c.V0 +  0x9A8U);
             c.S3 = (uint)(c.V1 + c.V0);
-            c.RA = (uint)0x8004BAC8;
-            Dispatcher.Call(c, m, (uint)(0x8006AC68));
+            c.RA = 0x8004BAC8;
+            Dispatcher.Call(c, m, 0x8006AC68);
             c.A0 = c.SP + 0x18U;
             c.A1 = 0x801D0000U;
             c.A1 = (uint)(c.A1 -  0x6EB0);
             c.V0 = 0x1U;
             m.WriteU8(c.A0 + 0x1CU, (byte)(c.V0));
-            c.RA = (uint)0x8004BAE0;
-            Dispatcher.Call(c, m, (uint)(0x8007DA80));
+            c.RA = 0x8004BAE0;
+            Dispatcher.Call(c, m, 0x8007DA80);
             // This is an unsigned compare, so an FP of 9 or more, including any value negative as
             // signed, skips the table and returns 0.
             c.V0 = (uint)((c.FP < 0x9U) ? 1 : 0);
@@ -511,8 +511,8 @@ namespace Recompiled
                         c.A0 = c.SP + 0x18U;
                         c.A1 = m.ReadU32(c.S0 +  0x4U);
                         c.A2 = 0x2U;
-                        c.RA = (uint)0x8004BB24;
-                        Dispatcher.Call(c, m, (uint)(0x8006AD3C));
+                        c.RA = 0x8004BB24;
+                        Dispatcher.Call(c, m, 0x8006AD3C);
                         c.V1 = c.V0;
                         c.V0 = (uint)((int)(c.S5) < (int)(c.V1) ? 1 : 0);
                         if (c.V0 != 0) {
@@ -538,8 +538,8 @@ namespace Recompiled
                     c.A1 = 0x80060000U;
                     c.A2 = (uint)(m.ReadU32(c.V0 +  0x4U));
                     c.A1 = (uint)(c.A1 -  0x501CU);
-                    c.RA = (uint)0x8004BB74;
-                    Dispatcher.Call(c, m, (uint)(0x8006C460));
+                    c.RA = 0x8004BB74;
+                    Dispatcher.Call(c, m, 0x8006C460);
                     c.V0 = 0x80060000U;
                     // This copies 28 bytes, one whole S3 record, from 0x8005B000. Fields +0 and
                     // +0x18 are then overwritten with the maximum plus 16 and with 0xFFFF, so the
@@ -567,14 +567,14 @@ namespace Recompiled
                 case 0x8004BBCCU:
                     c.A0 = c.S2;
                     c.A1 = 0XFFFFFFFFU;
-                    c.RA = (uint)0x8004BBD8;
-                    Dispatcher.Call(c, m, (uint)(0x8006C4B0));
+                    c.RA = 0x8004BBD8;
+                    Dispatcher.Call(c, m, 0x8006C4B0);
                     m.WriteU16(c.S3 +  0x18U, (ushort)(0x0U));
                     break;
                 case 0x8004BBE0U:
                     c.A0 = c.S2;
-                    c.RA = (uint)0x8004BBE8;
-                    Dispatcher.Call(c, m, (uint)(0x8006C548));
+                    c.RA = 0x8004BBE8;
+                    Dispatcher.Call(c, m, 0x8006C548);
                     // Halfword +0x18 gets the bitwise complement of +4, cut to 16 bits; for
                     // example, 0x0003 gives 0xFFFC.
                     c.V0 = m.ReadU16(c.S3 + 0X4U);
@@ -583,11 +583,11 @@ namespace Recompiled
                     break;
                 case 0x8004BBFCU:
                     c.A0 = c.S2;
-                    c.RA = (uint)0x8004BC04;
-                    Dispatcher.Call(c, m, (uint)(0x8006C580));
+                    c.RA = 0x8004BC04;
+                    Dispatcher.Call(c, m, 0x8006C580);
                     c.A0 = c.S3;
-                    c.RA = (uint)0x8004BC0C;
-                    Dispatcher.Call(c, m, (uint)(0x8006BE64));
+                    c.RA = 0x8004BC0C;
+                    Dispatcher.Call(c, m, 0x8006BE64);
                     break;
                 case 0x8004BC14U:
                     c.A0 = c.S2;
@@ -599,20 +599,20 @@ namespace Recompiled
                     m.WriteU8(c.A0 +  0x20U, (byte)(c.V0));
                     c.V0 = (uint)(c.SP + 0x18U);
                     m.WriteU32(c.SP + 0X10U, c.V0);
-                    c.RA = (uint)0x8004BC38;
-                    Dispatcher.Call(c, m, (uint)(0x8006C5DC));
+                    c.RA = 0x8004BC38;
+                    Dispatcher.Call(c, m, 0x8006C5DC);
                     c.A0 = c.S3;
                     // S0, S6 and S7 are shifted by +4, -8 and -2 for the second draw.
                     c.S0 = (uint)(c.S0 +  0x4U);
                     c.A1 = c.S0;
                     c.A2 = (uint)(c.S6 -  0x8U);
                     c.A3 = (uint)(c.S7 -  0x2U);
-                    c.RA = (uint)0x8004BC50;
-                    Dispatcher.Call(c, m, (uint)(0x8006BEF4));
+                    c.RA = 0x8004BC50;
+                    Dispatcher.Call(c, m, 0x8006BEF4);
                     c.A0 = c.S0;
                     c.A1 = 0x220U;
-                    c.RA = (uint)0x8004BC5C;
-                    Dispatcher.Call(c, m, (uint)(0x8007DA44));
+                    c.RA = 0x8004BC5C;
+                    Dispatcher.Call(c, m, 0x8007DA44);
                     break;
                 case 0x8004BC64U:
                     c.V1 = 0x700000U;
@@ -632,8 +632,8 @@ namespace Recompiled
                     m.WriteU32(c.A0 +  0x14U, c.V1);
                     c.V0 = (uint)(c.V0 |  0x8U);
                     m.WriteU16(c.A0 +  0xCU, (ushort)(c.V0));
-                    c.RA = (uint)0x8004BCA0;
-                    Dispatcher.Call(c, m, (uint)(0x8006C514));
+                    c.RA = 0x8004BCA0;
+                    Dispatcher.Call(c, m, 0x8006C514);
                     break;
                 case 0x8004BCA8U:
                     c.V1 = 0x900000U;

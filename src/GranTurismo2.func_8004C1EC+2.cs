@@ -41,7 +41,7 @@ namespace Recompiled
             c.V0 = (uint)(c.V0 << 16);
             // bnez $v0, L_8004C268
             if (c.V0 != 0) goto L_8004C268;
-            c.S0 = (uint)(2147876864u);
+            c.S0 = 2147876864u;
             c.S0 = c.S0 - 20612;
             c.A0 = c.S0;
             c.RA = 0x8004C25C;
@@ -71,7 +71,7 @@ namespace Recompiled
             L_8004C29C:
             c.V1 = (uint)(short)m.ReadU16(c.S4 + 24);
             c.V0 = 1;
-            c.A0 = (uint)(2147876864u);
+            c.A0 = 2147876864u;
             // bne $v1, $v0, L_8004C37C
             if (c.V1 != c.V0) goto L_8004C37C;
             // This counter cycles through 0..45 and is reset once the incremented value reaches
@@ -91,7 +91,7 @@ namespace Recompiled
             c.A1 = 0;
             c.RA = 0x8004C2E4;
             Dispatcher.Call(c, m, 0x8006CFC4);
-            c.V0 = (uint)(2147876864u);
+            c.V0 = 2147876864u;
             c.S0 = c.V0 - 20560;
             c.A0 = c.S0;
             c.A1 = c.S3;
@@ -140,7 +140,7 @@ namespace Recompiled
             m.WriteU8(c.V0 - 26219, (byte)(c.A1 & 0xFFU));
             c.RA = 0x8004C368;
             Dispatcher.Call(c, m, 0x80060840);
-            c.A0 = (uint)(2147876864u);
+            c.A0 = 2147876864u;
             c.A0 = c.A0 - 20560;
             m.WriteU16(c.S4 + 24, (ushort)(0));
             c.RA = 0x8004C378;
@@ -152,7 +152,7 @@ namespace Recompiled
             c.A1 = 0;
             c.RA = 0x8004C38C;
             Dispatcher.Call(c, m, 0x8006CFC4);
-            c.A0 = (uint)(2147876864u);
+            c.A0 = 2147876864u;
             c.A0 = c.A0 - 20612;
             c.A1 = c.S3;
             c.RA = 0x8004C39C;
@@ -170,14 +170,14 @@ namespace Recompiled
             // beq $a1, $v0, L_8004C59C
             if (c.A1 == c.V0) { c.V0 = 0xFFFFFFFF; goto L_8004C59C; }
             c.V0 = 0xFFFFFFFF;
-            c.V1 = (uint)(2147876864u);
+            c.V1 = 2147876864u;
             // beq $a1, $v0, L_8004C3EC
             if (c.A1 == c.V0) goto L_8004C3EC;
             c.V1 = c.V1 - 20452;
             goto L_8004C400;
             L_8004C3C8:
             c.V0 = 0xFFFFFFFC;
-            c.V1 = (uint)(2147876864u);
+            c.V1 = 2147876864u;
             // beq $a1, $v0, L_8004C3EC
             if (c.A1 == c.V0) goto L_8004C3EC;
             c.V1 = c.V1 - 20452;
@@ -210,7 +210,7 @@ namespace Recompiled
             c.S0 = 1;
             // beqz $v0, L_8004C540
             if (c.V0 == 0) goto L_8004C540;
-            c.V0 = (uint)(2147876864u);
+            c.V0 = 2147876864u;
             c.V0 = c.V0 - 22336;
             c.V1 = c.V1 << 2;
             c.V1 = c.V1 + c.V0;
@@ -236,7 +236,7 @@ namespace Recompiled
             m.WriteU16(c.V0 - 28484, (ushort)(0));
             c.RA = 0x8004C468;
             Dispatcher.Call(c, m, 0x80060840);
-            c.A0 = (uint)(2147876864u);
+            c.A0 = 2147876864u;
             c.A0 = c.A0 - 20560;
             c.V0 = 1;
             m.WriteU16(c.S4 + 24, (ushort)((c.V0 & 0xFFFF)));
@@ -247,7 +247,7 @@ namespace Recompiled
             Dispatcher.Call(c, m, 0x8006CE70);
             goto L_8004C558;
             L_8004C490:
-            c.A1 = (uint)(2147876864u);
+            c.A1 = 2147876864u;
             c.A1 = c.A1 - 11840;
             c.S5 = 1;
             c.V0 = (uint)(2149384192L);
@@ -261,7 +261,7 @@ namespace Recompiled
             L_8004C4BC:
             c.V0 = (uint)(2149384192L);
             c.A0 = m.ReadU32(c.V0 - 28508);
-            c.A1 = (uint)(2147876864u);
+            c.A1 = 2147876864u;
             c.A1 = c.A1 - 20216;
             c.S5 = 1;
             c.RA = 0x8004C4D4;
@@ -269,7 +269,7 @@ namespace Recompiled
             goto L_8004C558;
             L_8004C4DC:
             c.A0 = c.S2;
-            c.A1 = (uint)(2147876864u);
+            c.A1 = 2147876864u;
             c.A1 = c.A1 - 19172;
             c.RA = 0x8004C4EC;
             Dispatcher.Call(c, m, 0x800483A4);
@@ -281,7 +281,7 @@ namespace Recompiled
             goto L_8004C558;
             L_8004C504:
             c.A0 = c.S2;
-            c.A1 = (uint)(2147876864u);
+            c.A1 = 2147876864u;
             c.A1 = c.A1 - 19136;
             c.RA = 0x8004C514;
             Dispatcher.Call(c, m, 0x800483A4);
@@ -293,13 +293,13 @@ namespace Recompiled
             goto L_8004C558;
             L_8004C52C:
             c.A0 = c.S2;
-            c.A1 = (uint)(2147876864u);
+            c.A1 = 2147876864u;
             c.A1 = c.A1 - 19100;
             goto L_8004C54C;
             L_8004C540:
             m.WriteU8(c.S2 + 124, (byte)(c.A0));
             c.A0 = c.S2;
-            c.A1 = (uint)(2147876864u);
+            c.A1 = 2147876864u;
             c.A1 = c.A1 - 20288;
             L_8004C54C:
             c.S5 = 1;
@@ -324,7 +324,7 @@ namespace Recompiled
             m.WriteU16(c.V1 + 24, (ushort)((c.V0 & 0xFFFF)));
             c.RA = 0x8004C588;
             Dispatcher.Call(c, m, 0x8006C548);
-            c.A0 = (uint)(2147876864u);
+            c.A0 = 2147876864u;
             c.A0 = c.A0 - 20612;
             c.RA = 0x8004C594;
             Dispatcher.Call(c, m, 0x8006CED8);
@@ -354,7 +354,7 @@ namespace Recompiled
         public static void func_8004C5C8(CpuContext c, IMemory m)
         {
             c.SP -= 56;
-            c.V0 = (uint)(2147876864u);
+            c.V0 = 2147876864u;
             m.WriteU32(c.SP + 52, c.RA);
             m.WriteU32(c.SP + 48, c.S4);
             m.WriteU32(c.SP + 44, c.S3);
@@ -379,7 +379,7 @@ namespace Recompiled
             c.A0 = c.A0 + 1764;
             c.RA = 0x8004C62C;
             Dispatcher.Call(c, m, 0x80048C60);
-            c.V0 = (uint)(2147876864u);
+            c.V0 = 2147876864u;
             c.S3 = c.V0 - 20612;
             c.A0 = c.S3;
             c.A1 = c.S2;
@@ -476,7 +476,7 @@ namespace Recompiled
             c.RA = 0x8004C74C;
             Dispatcher.Call(c, m, 0x8008CEDC);
             c.S0 = c.S2;
-            c.V0 = (uint)(2147876864u);
+            c.V0 = 2147876864u;
             c.S1 = c.V0 - 19960;
             // A zero byte at offset 3 ends the local copy after three bytes, so at most that
             // prefix is compared.

@@ -36,7 +36,7 @@ public unsafe static partial class GranTurismo2 {
 		c.A0 = m.ReadU32(c.SP + 0x11C);
 		c.T1 = 0xFFFFFFFF;
 		m.WriteU32(c.SP + 0x12C, c.T1);
-		c.RA = (uint)0x80053D08;
+		c.RA = 0x80053D08;
 		Dispatcher.Call(c, m, 0x80052CB4);
 		c.A0 = c.SP + 0x20;
 		c.A2 = (uint)(short)m.ReadU16(c.S5 + 0xA);
@@ -52,13 +52,13 @@ public unsafe static partial class GranTurismo2 {
 		c.T1 = (uint)(short)m.ReadU16(c.S5);
 		c.FP = c.A2 + c.V1;
 		m.WriteU32(c.SP + 0x130, c.T1);
-		c.RA = (uint)0x80053D3C;
+		c.RA = 0x80053D3C;
 		Dispatcher.Call(c, m, 0x8006AC68);
 		// 0xFF9FFFFF clears bits 21-22 of the word at frame+0x2C, and OR-ing 0x200000 leaves that
 		// two-bit field at 1.
-		c.V1 = (uint)0xFF9F0000;
+		c.V1 = 0xFF9F0000;
 		c.V1 = c.V1 | 65535;
-		c.V0 = (uint)0x80060000;
+		c.V0 = 0x80060000;
 		c.S0 = c.V0 - 15344;
 		c.A0 = c.S0;
 		c.A2 = (uint)0;
@@ -71,40 +71,40 @@ public unsafe static partial class GranTurismo2 {
 		c.V0 = c.V0 | c.V1;
 		m.WriteU32(c.S4 + 16, c.A1);
 		m.WriteU32(c.S4 + 12, c.V0);
-		c.RA = (uint)0x80053D7C;
+		c.RA = 0x80053D7C;
 		Dispatcher.Call(c, m, 0x8006BEF4);
 		c.A0 = m.ReadU32(c.SP + 0x164);
 		c.A1 = (uint)544;
-		c.RA = (uint)0x80053D88;
+		c.RA = 0x80053D88;
 		Dispatcher.Call(c, m, 0x8007DA44);
-		c.V0 = (uint)0x80060000;
+		c.V0 = 0x80060000;
 		c.S6 = c.V0 - 15396;
 		c.A1 = m.ReadU32(c.SP + 0x164);
 		c.A0 = c.S6;
-		c.RA = (uint)0x80053D9C;
+		c.RA = 0x80053D9C;
 		Dispatcher.Call(c, m, 0x8006D50C);
 		c.V0 = (uint)(short)m.ReadU16(c.S0 + 24);
 		c.S7 = 1;
 		if ((int)c.V0 >= 0) {
 			c.A0 = c.S0;
-			c.RA = (uint)0x80053DB4;
+			c.RA = 0x80053DB4;
 			Dispatcher.Call(c, m, 0x8006BEB4);
 			c.A0 = c.S4;
-			c.A1 = (uint)0x801D0000;
+			c.A1 = 0x801D0000;
 			c.A1 = c.A1 - 28336;
 			m.WriteU32(c.SP + 0x134, c.V0);
-			c.RA = (uint)0x80053DC8;
+			c.RA = 0x80053DC8;
 			Dispatcher.Call(c, m, 0x8007DA80);
-			c.A0 = (uint)0x80060000;
+			c.A0 = 0x80060000;
 			c.A0 = c.A0 - 18084;
-			c.A1 = (uint)0x80060000;
+			c.A1 = 0x80060000;
 			c.A1 = c.A1 - 18064;
 			c.A2 = m.ReadU32(c.SP + 0x134);
 			c.A3 = (uint)128;
-			c.RA = (uint)0x80053DE4;
+			c.RA = 0x80053DE4;
 			Dispatcher.Call(c, m, 0x8006B548);
 			c.A0 = c.S4;
-			c.V1 = (uint)0x801D0000;
+			c.V1 = 0x801D0000;
 			c.V1 = (uint)(short)m.ReadU16(c.V1 - 28470);
 			c.A2 = (uint)176;
 			m.WriteU32(c.S4 + 20, c.V0);
@@ -116,7 +116,7 @@ public unsafe static partial class GranTurismo2 {
 			// SP+16, +20 and +24 are the fifth to seventh argument slots of the MIPS calling
 			// convention.
 			m.WriteU32(c.SP + 16, c.S7);
-			c.RA = (uint)0x80053E14;
+			c.RA = 0x80053E14;
 			Dispatcher.Call(c, m, 0x8006ADB4);
 		}
 		c.S2 = c.S5 + 56;
@@ -124,9 +124,9 @@ public unsafe static partial class GranTurismo2 {
 		c.A0 = c.S2;
 		if (c.V0 != 0) {
 			c.A1 = (uint)0;
-			c.RA = (uint)0x80053E30;
+			c.RA = 0x80053E30;
 			Dispatcher.Call(c, m, 0x80057910);
-			c.S0 = (uint)0x80060000;
+			c.S0 = 0x80060000;
 			c.S0 = c.S0 - 15316;
 			c.A0 = c.S0;
 			c.A2 = c.V0;
@@ -134,18 +134,18 @@ public unsafe static partial class GranTurismo2 {
 			c.A1 = m.ReadU32(c.SP + 0x164);
 			c.S1 = (uint)48;
 			m.WriteU32(c.SP + 16, c.S1);
-			c.RA = (uint)0x80053E54;
+			c.RA = 0x80053E54;
 			Dispatcher.Call(c, m, 0x800745B0);
 			c.A0 = c.S2;
 			c.A1 = (uint)0;
-			c.RA = (uint)0x80053E60;
+			c.RA = 0x80053E60;
 			Dispatcher.Call(c, m, 0x80057954);
 			c.A0 = c.S0;
 			c.A2 = c.V0;
 			c.A1 = m.ReadU32(c.SP + 0x164);
 			c.A3 = (uint)1;
 			m.WriteU32(c.SP + 16, c.S1);
-			c.RA = (uint)0x80053E78;
+			c.RA = 0x80053E78;
 			Dispatcher.Call(c, m, 0x800745B0);
 		}
 		// A0's upper half is set before the test so that the following 0x800747D0 call gets
@@ -153,7 +153,7 @@ public unsafe static partial class GranTurismo2 {
 		// overwrite A0.
 		c.V1 = (uint)(sbyte)m.ReadU8(c.S5 + 4);
 		c.V0 = (uint)2;
-		c.A0 = (uint)0x80060000;
+		c.A0 = 0x80060000;
 		if (c.V1 == c.V0) {
 			c.V0 = (uint)(short)m.ReadU16(c.S6 + 6);
 			c.S3 = c.V0 + 1;
@@ -162,9 +162,9 @@ public unsafe static partial class GranTurismo2 {
 			if (c.V0 != 0) {
 				c.A0 = c.S2;
 				c.A1 = c.S3;
-				c.RA = (uint)0x80053EB4;
+				c.RA = 0x80053EB4;
 				Dispatcher.Call(c, m, 0x80057910);
-				c.S0 = (uint)0x80060000;
+				c.S0 = 0x80060000;
 				c.S0 = c.S0 - 15316;
 				c.A0 = c.S0;
 				c.A2 = c.V0;
@@ -172,28 +172,28 @@ public unsafe static partial class GranTurismo2 {
 				c.A1 = m.ReadU32(c.SP + 0x164);
 				c.S1 = (uint)128;
 				m.WriteU32(c.SP + 16, c.S1);
-				c.RA = (uint)0x80053ED8;
+				c.RA = 0x80053ED8;
 				Dispatcher.Call(c, m, 0x800745B0);
 				c.A0 = c.S2;
 				c.A1 = c.S3;
-				c.RA = (uint)0x80053EE4;
+				c.RA = 0x80053EE4;
 				Dispatcher.Call(c, m, 0x80057954);
 				c.A0 = c.S0;
 				c.A2 = c.V0;
 				c.A1 = m.ReadU32(c.SP + 0x164);
 				c.A3 = (uint)1;
 				m.WriteU32(c.SP + 16, c.S1);
-				c.RA = (uint)0x80053EFC;
+				c.RA = 0x80053EFC;
 				Dispatcher.Call(c, m, 0x800745B0);
 				c.A0 = c.S2;
 				c.A1 = c.SP + 64;
 				c.A2 = c.S3;
-				c.RA = (uint)0x80053F0C;
+				c.RA = 0x80053F0C;
 				Dispatcher.Call(c, m, 0x80057998);
 				c.A0 = c.S4;
-				c.A1 = (uint)0x801D0000;
+				c.A1 = 0x801D0000;
 				c.A1 = c.A1 - 28400;
-				c.RA = (uint)0x80053F1C;
+				c.RA = 0x80053F1C;
 				Dispatcher.Call(c, m, 0x8007DA80);
 				// A2 = (short at S6+36 * 128) / short at S6+20, which falls in 0..128 when the
 				// first lies between zero and the second. Example: 3 of 6 gives 64.
@@ -213,22 +213,22 @@ public unsafe static partial class GranTurismo2 {
 					}
 				}
 				c.A2 = c.LO;
-				c.A0 = (uint)0x80060000;
+				c.A0 = 0x80060000;
 				c.A0 = c.A0 - 18084;
-				c.A1 = (uint)0x80060000;
+				c.A1 = 0x80060000;
 				c.A1 = c.A1 - 18056;
 				c.A3 = c.S1;
-				c.RA = (uint)0x80053F48;
+				c.RA = 0x80053F48;
 				Dispatcher.Call(c, m, 0x8006B548);
 				c.S1 = c.SP + 88;
 				c.A0 = c.S1;
-				c.S0 = (uint)0x801C0000;
+				c.S0 = 0x801C0000;
 				c.S0 = c.S0 + 29050;
 				c.A2 = (uint)m.ReadU16(c.SP + 0x4C);
 				c.A3 = (uint)m.ReadU16(c.SP + 0x4E);
 				c.A1 = c.S0;
 				m.WriteU32(c.S4 + 20, c.V0);
-				c.RA = (uint)0x80053F6C;
+				c.RA = 0x80053F6C;
 				Dispatcher.Call(c, m, 0x8008CF34);
 				c.A0 = c.S4;
 				c.A1 = c.S1;
@@ -239,13 +239,13 @@ public unsafe static partial class GranTurismo2 {
 				m.WriteU32(c.SP + 16, c.S7);
 				m.WriteU32(c.SP + 24, 0);
 				m.WriteU32(c.SP + 20, c.T1);
-				c.RA = (uint)0x80053F90;
+				c.RA = 0x80053F90;
 				Dispatcher.Call(c, m, 0x8006AF40);
 				c.A3 = (uint)m.ReadU16(c.SP + 0x50);
 				// This divides by 10 via the reciprocal 0xCCCCCCCD: HI >> 3 is the quotient and A3
 				// - 10*quotient is the remainder. Example: 437 gives 43 and 7. A3 is a
 				// zero-extended 16-bit value, so the unsigned product is exact.
-				c.V0 = (uint)0xCCCC0000;
+				c.V0 = 0xCCCC0000;
 				c.V0 = c.V0 | 52429;
 				ulong unsignedProduct = (ulong)c.A3 * c.V0;
 				c.LO = (uint)unsignedProduct;
@@ -262,7 +262,7 @@ public unsafe static partial class GranTurismo2 {
 				c.V0 = c.V0 << 1;
 				c.A3 = c.A3 - c.V0;
 				c.A3 = c.A3 & 65535;
-				c.RA = (uint)0x80053FD4;
+				c.RA = 0x80053FD4;
 				Dispatcher.Call(c, m, 0x8008CF34);
 				c.A0 = c.S4;
 				c.A1 = c.S1;
@@ -272,14 +272,14 @@ public unsafe static partial class GranTurismo2 {
 				m.WriteU32(c.SP + 16, c.S7);
 				m.WriteU32(c.SP + 24, 0);
 				m.WriteU32(c.SP + 20, c.T1);
-				c.RA = (uint)0x80053FF8;
+				c.RA = 0x80053FF8;
 				Dispatcher.Call(c, m, 0x8006AF40);
-				c.A0 = (uint)0x80060000;
+				c.A0 = 0x80060000;
 			}
 		}
 		c.A1 = m.ReadU32(c.SP + 0x164);
 		c.A0 = c.A0 - 15316;
-		c.RA = (uint)0x80054008;
+		c.RA = 0x80054008;
 		Dispatcher.Call(c, m, 0x800747D0);
 		// 0x2AAAAAAB is the signed reciprocal of 6, so HI minus the sign bit gives (scroll*128)/6
 		// truncated toward zero. Example: scroll 3 gives 384/6 = 64, so S3 = 64 and S7 = 128 - 64
@@ -303,14 +303,14 @@ public unsafe static partial class GranTurismo2 {
 		c.S7 = c.V0 - c.S3;
 		c.S0 = c.S5 + 20;
 		c.A0 = c.S0;
-		c.RA = (uint)0x80054050;
+		c.RA = 0x80054050;
 		Dispatcher.Call(c, m, 0x8006BEB4);
 		c.A0 = c.S5 + 48;
 		c.A1 = c.S5 + 52;
 		c.A2 = c.S7;
 		c.A3 = (uint)128;
 		m.WriteU32(c.SP + 0x134, c.V0);
-		c.RA = (uint)0x80054068;
+		c.RA = 0x80054068;
 		Dispatcher.Call(c, m, 0x8006B548);
 		m.WriteU32(c.S5 + 28, c.V0);
 		// V0 ends up 1 unless the short at S5+44 is exactly -1, because (~v)>>31 is 1 for v >= 0
@@ -323,7 +323,7 @@ public unsafe static partial class GranTurismo2 {
 		c.V0 = c.V0 | c.V1;
 		if (c.V0 != 0) {
 			c.A0 = c.S0;
-			c.RA = (uint)0x80054094;
+			c.RA = 0x80054094;
 			Dispatcher.Call(c, m, 0x8006BEB4);
 			c.S6 = c.V0;
 			// Both edge fades are scaled by the brightness 0x8006BEB4 returned, in 1/128 units.
@@ -385,9 +385,9 @@ public unsafe static partial class GranTurismo2 {
 				c.V1 = c.V1 & c.V0;
 				if (c.V1 != 0) {
 					c.A0 = c.S1;
-					c.RA = (uint)0x80054160;
+					c.RA = 0x80054160;
 					Dispatcher.Call(c, m, 0x80052CB4);
-					c.T1 = (uint)0x80060000;
+					c.T1 = 0x80060000;
 					c.V1 = (uint)(sbyte)m.ReadU8(c.V0 + 12);
 					c.T1 = c.T1 - 18384;
 					// Entries are 12 bytes long, so the address is index*3*4 plus the table base.
@@ -417,7 +417,7 @@ public unsafe static partial class GranTurismo2 {
 					c.A1 = c.S0 | c.A1;
 					c.V0 = c.S0 << 16;
 					c.A1 = c.A1 | c.V0;
-					c.RA = (uint)0x800541CC;
+					c.RA = 0x800541CC;
 					Dispatcher.Call(c, m, 0x80081478);
 					// The record's width and height are sign-extended and halved (<<16 then >>17)
 					// to centre the icon, giving X = column + 42 - w/2 and Y = FP - h/2. Example:
@@ -444,7 +444,7 @@ public unsafe static partial class GranTurismo2 {
 					c.A1 = (uint)m.ReadU16(c.S2 + 8);
 					c.A0 = c.S4;
 					c.A1 = c.A1 | 32;
-					c.RA = (uint)0x80054228;
+					c.RA = 0x80054228;
 					Dispatcher.Call(c, m, 0x8007DA44);
 				}
 				c.FP = c.FP + 60;
@@ -456,33 +456,33 @@ public unsafe static partial class GranTurismo2 {
 			c.V1 = (uint)(sbyte)m.ReadU8(c.S5 + 4);
 			c.V0 = (uint)((int)c.V1 < 2 ? 1 : 0);
 			if (c.V0 != 0) {
-				c.V0 = (uint)0x801D0000;
+				c.V0 = 0x801D0000;
 				if ((int)c.V1 >= 0) {
 					c.V0 = m.ReadU32(c.V0 - 28464);
-					c.V1 = (uint)0xFF9F0000;
+					c.V1 = 0xFF9F0000;
 					if (c.V0 != 0) {
 						c.V1 = c.V1 | 65535;
 						c.S0 = c.SP + 32;
 						c.A0 = c.S0;
-						c.A1 = (uint)0x801D0000;
+						c.A1 = 0x801D0000;
 						c.V0 = m.ReadU32(c.S0 + 12);
 						c.A1 = c.A1 - 28384;
 						c.V0 = c.V0 & c.V1;
 						c.V1 = (uint)0x200000;
 						c.V0 = c.V0 | c.V1;
 						m.WriteU32(c.S0 + 12, c.V0);
-						c.RA = (uint)0x8005428C;
+						c.RA = 0x8005428C;
 						Dispatcher.Call(c, m, 0x8007DA80);
 						c.V0 = (uint)0x02500000;
 						c.V0 = c.V0 | 15400;
 						c.A0 = c.S0;
-						c.A1 = (uint)0x801D0000;
+						c.A1 = 0x801D0000;
 						c.A1 = c.A1 - 31770;
 						c.A2 = (uint)332;
 						c.A3 = (uint)104;
 						m.WriteU32(c.A0 + 20, c.V0);
 						m.WriteU32(c.SP + 16, 0);
-						c.RA = (uint)0x800542B4;
+						c.RA = 0x800542B4;
 						Dispatcher.Call(c, m, 0x8006AE28);
 						c.A0 = c.SP + 0x118;
 						c.A2 = (uint)329;
@@ -495,7 +495,7 @@ public unsafe static partial class GranTurismo2 {
 						c.V0 = (uint)(short)m.ReadU16(c.S5 + 12);
 						c.A3 = (uint)95;
 						m.WriteU32(c.SP + 24, c.V0);
-						c.RA = (uint)0x800542E4;
+						c.RA = 0x800542E4;
 						Dispatcher.Call(c, m, 0x8006B8E8);
 					}
 				}
@@ -511,12 +511,12 @@ public unsafe static partial class GranTurismo2 {
 			if ((int)c.V0 < 0) {
 				c.V0 = c.V0 + 127;
 			}
-			c.A1 = (uint)0x801D0000;
+			c.A1 = 0x801D0000;
 			c.A1 = c.A1 - 28336;
 			c.S0 = (uint)((int)c.V0 >> 7);
-			c.RA = (uint)0x80054314;
+			c.RA = 0x80054314;
 			Dispatcher.Call(c, m, 0x8007DA80);
-			c.T0 = (uint)0xFF9F0000;
+			c.T0 = 0xFF9F0000;
 			c.T0 = c.T0 | 65535;
 			c.A0 = c.SP + 32;
 			c.A3 = c.FP + 30;
@@ -541,17 +541,17 @@ public unsafe static partial class GranTurismo2 {
 			c.A1 = m.ReadU32(c.T1);
 			c.V0 = (uint)1;
 			m.WriteU32(c.SP + 16, c.V0);
-			c.RA = (uint)0x80054374;
+			c.RA = 0x80054374;
 			Dispatcher.Call(c, m, 0x8006AC90);
-			c.V0 = (uint)0x801D0000;
+			c.V0 = 0x801D0000;
 			c.V0 = (uint)m.ReadU8(c.V0 - 26400);
 			if (c.V0 == 0) {
-				c.V0 = (uint)0x801D0000;
+				c.V0 = 0x801D0000;
 				c.V0 = m.ReadU32(c.V0 - 28464);
 				c.A2 = c.S1;
 				if (c.V0 != 0) {
 					c.T1 = m.ReadU32(c.SP + 0x164);
-					c.V0 = (uint)0x80060000;
+					c.V0 = 0x80060000;
 					c.A0 = c.T1 + 4;
 					c.T1 = m.ReadU32(c.SP + 0x120);
 					c.V0 = m.ReadU32(c.V0 - 18060);
@@ -560,17 +560,17 @@ public unsafe static partial class GranTurismo2 {
 					m.WriteU32(c.SP + 16, c.S0);
 					m.WriteU32(c.SP + 24, 0);
 					m.WriteU32(c.SP + 20, c.V0);
-					c.RA = (uint)0x800543C4;
+					c.RA = 0x800543C4;
 					Dispatcher.Call(c, m, 0x800498B0);
 				}
 			} else {
-				c.V0 = (uint)0x801D0000;
+				c.V0 = 0x801D0000;
 			}
 			c.T1 = m.ReadU32(c.SP + 0x164);
 			c.A1 = (uint)0;
 			c.S0 = c.T1 + 4;
 			c.A0 = c.S0;
-			c.RA = (uint)0x800543D8;
+			c.RA = 0x800543D8;
 			Dispatcher.Call(c, m, 0x8007D024);
 			c.A0 = c.S0;
 			c.A1 = (uint)512;
@@ -587,17 +587,17 @@ public unsafe static partial class GranTurismo2 {
 			m.WriteU16(c.V0 + 6, (ushort)c.V1);
 			c.A2 = c.A2 + 4;
 			m.WriteU16(c.V0 + 2, (ushort)c.A2);
-			c.RA = (uint)0x80054410;
+			c.RA = 0x80054410;
 			Dispatcher.Call(c, m, 0x8007DA44);
 			c.A0 = c.S5 + 20;
 			c.A3 = (uint)(short)m.ReadU16(c.S5 + 2);
 			c.A2 = m.ReadU32(c.SP + 0x130);
 			c.A1 = c.S0;
-			c.RA = (uint)0x80054424;
+			c.RA = 0x80054424;
 			Dispatcher.Call(c, m, 0x8006BEF4);
 			c.A0 = c.S0;
 			c.A1 = (uint)512;
-			c.RA = (uint)0x80054430;
+			c.RA = 0x80054430;
 			Dispatcher.Call(c, m, 0x8007DA44);
 			// These are the defaults for the final call: S1 = -1 and S0 = the short at S5+16.
 			// Modes 1 and 2 replace S1 with the signed byte at S5+6, mode 2 also sets S0 to 8, and
@@ -607,11 +607,11 @@ public unsafe static partial class GranTurismo2 {
 			c.S0 = (uint)(short)m.ReadU16(c.S5 + 16);
 			switch ((int)c.V1) {
 				case 1:
-					c.V0 = (uint)0x801D0000;
+					c.V0 = 0x801D0000;
 					c.V0 = m.ReadU32(c.V0 - 28464);
 					c.S1 = (uint)(sbyte)m.ReadU8(c.S5 + 6);
 					if (c.V0 == 0) { break; }
-					c.V0 = (uint)0x801D0000;
+					c.V0 = 0x801D0000;
 					c.V0 = (uint)m.ReadU8(c.V0 - 26400);
 					c.A0 = c.SP + 32;
 					if (c.V0 == 0) {
@@ -619,30 +619,30 @@ public unsafe static partial class GranTurismo2 {
 						c.V0 = c.V0 | 25660;
 						c.A2 = (uint)176;
 						c.A3 = (uint)420;
-						c.V1 = (uint)0x801D0000;
+						c.V1 = 0x801D0000;
 						c.A0 = m.ReadU32(c.SP + 0x164);
 						c.A1 = m.ReadU32(c.V1 - 28456);
 						c.V1 = (uint)128;
 						m.WriteU32(c.SP + 0x10, c.V1);
 						m.WriteU32(c.SP + 0x14, c.V0);
 						m.WriteU32(c.SP + 0x18, c.S2);
-						c.RA = (uint)0x80054550;
+						c.RA = 0x80054550;
 						Dispatcher.Call(c, m, 0x800498B0);
 					} else {
-						c.A1 = (uint)0x801D0000;
+						c.A1 = 0x801D0000;
 						c.A1 = c.A1 - 28336;
-						c.RA = (uint)0x80054564;
+						c.RA = 0x80054564;
 						Dispatcher.Call(c, m, 0x8007DA80);
 						c.V1 = (uint)0x02780000;
 						c.V1 = c.V1 | 20490;
 						c.A0 = c.SP + 32;
 						c.A2 = (uint)176;
-						c.V0 = (uint)0x801D0000;
+						c.V0 = 0x801D0000;
 						c.A1 = m.ReadU32(c.V0 - 28456);
 						c.A3 = (uint)444;
 						m.WriteU32(c.A0 + 20, c.V1);
 						m.WriteU32(c.SP + 16, c.S2);
-						c.RA = (uint)0x8005458C;
+						c.RA = 0x8005458C;
 						Dispatcher.Call(c, m, 0x8006ADB4);
 					}
 					break;
@@ -663,7 +663,7 @@ public unsafe static partial class GranTurismo2 {
 						c.A2 = c.A2 + 42;
 						c.A3 = c.A3 + 2;
 						m.WriteU32(c.SP + 24, c.V0);
-						c.RA = (uint)0x800544AC;
+						c.RA = 0x800544AC;
 						Dispatcher.Call(c, m, 0x8006B828);
 					}
 					c.V0 = (uint)(short)m.ReadU16(c.S5 + 8);
@@ -683,12 +683,12 @@ public unsafe static partial class GranTurismo2 {
 						c.A2 = c.A2 + 42;
 						c.A3 = c.A3 + 62;
 						m.WriteU32(c.SP + 24, c.V0);
-						c.RA = (uint)0x800544F4;
+						c.RA = 0x800544F4;
 						Dispatcher.Call(c, m, 0x8006B828);
 					}
 					break;
 				case 2:
-					c.V0 = (uint)0x801D0000;
+					c.V0 = 0x801D0000;
 					c.V0 = c.V0 - 26400;
 					c.V1 = (uint)49020;
 					c.V0 = c.V0 + c.V1;
@@ -709,26 +709,26 @@ public unsafe static partial class GranTurismo2 {
 						c.HI = (uint)(countProduct >> 32);
 						c.S0 = c.SP + 152;
 						c.A0 = c.S0;
-						c.A1 = (uint)0x801D0000;
+						c.A1 = 0x801D0000;
 						c.A1 = c.A1 - 31678;
 						c.A2 = (uint)((int)c.A2 >> 31);
 						c.T1 = c.HI;
 						c.V0 = (uint)((int)c.T1 >> 7);
 						c.A2 = c.V0 - c.A2;
-						c.RA = (uint)0x800545F4;
+						c.RA = 0x800545F4;
 						Dispatcher.Call(c, m, 0x8008CF34);
 						c.A0 = c.SP + 32;
-						c.A1 = (uint)0x801D0000;
+						c.A1 = 0x801D0000;
 						c.A1 = c.A1 - 28384;
-						c.RA = (uint)0x80054604;
+						c.RA = 0x80054604;
 						Dispatcher.Call(c, m, 0x8007DA80);
-						c.A0 = (uint)0x80060000;
+						c.A0 = 0x80060000;
 						c.A0 = c.A0 - 18084;
-						c.A1 = (uint)0x80060000;
+						c.A1 = 0x80060000;
 						c.A1 = c.A1 - 18052;
 						c.A2 = m.ReadU32(c.SP + 0x134);
 						c.A3 = (uint)128;
-						c.RA = (uint)0x80054620;
+						c.RA = 0x80054620;
 						Dispatcher.Call(c, m, 0x8006B548);
 						c.A0 = c.SP + 32;
 						c.A1 = c.S0;
@@ -739,13 +739,13 @@ public unsafe static partial class GranTurismo2 {
 						m.WriteU32(c.SP + 16, c.S2);
 						m.WriteU32(c.SP + 20, c.V0);
 						m.WriteU32(c.SP + 24, 0);
-						c.RA = (uint)0x80054648;
+						c.RA = 0x80054648;
 						Dispatcher.Call(c, m, 0x8006B184);
 					}
 					// This computes the same ratio as the header bar, scales it by 100/128 and
 					// subtracts it from the brightness in 0x134. Example: ratio 64 gives 6400/128
 					// = 50, so 128 becomes 78.
-					c.V0 = (uint)0x80060000;
+					c.V0 = 0x80060000;
 					c.V0 = c.V0 - 15396;
 					c.V1 = (uint)(short)m.ReadU16(c.V0 + 36);
 					c.V0 = (uint)(short)m.ReadU16(c.V0 + 20);
@@ -783,7 +783,7 @@ public unsafe static partial class GranTurismo2 {
 			c.V1 = (uint)0x000C0000;
 			c.V1 = c.V1 | 21399;
 			c.A2 = c.S1;
-			c.V0 = (uint)0x800B0000;
+			c.V0 = 0x800B0000;
 			c.V0 = c.V0 - 27392;
 			c.V0 = c.V0 + c.V1;
 			c.V1 = 0xFFFFFFFC;
@@ -799,7 +799,7 @@ public unsafe static partial class GranTurismo2 {
 			c.T0 = c.T0 + 100;
 			m.WriteU32(c.SP + 0x14, c.T1);
 			m.WriteU32(c.SP + 0x10, c.T0);
-			c.RA = (uint)0x800546EC;
+			c.RA = 0x800546EC;
 			Dispatcher.Call(c, m, 0x800529C0);
 		}
 		// The callee-saved registers and SP are restored to their entry values before returning.

@@ -44,7 +44,7 @@ namespace Recompiled {
             // The caller's A2 is kept in a global word, which the cancel and 0x500 paths clear to
             // 0.
             m.WriteU32(c.S2 - 28444, c.A2);
-            c.RA = (uint)0x800561F8;
+            c.RA = 0x800561F8;
             Dispatcher.Call(c, m, 0x8006BE64);
             // The halfword at +12 moves one step toward zero per call: a negative value rises, a
             // positive one falls, and zero stays. For example, -6 and 6 each reach 0 after six
@@ -91,7 +91,7 @@ namespace Recompiled {
             }
             c.S1 = c.V0 - 11896;
             c.A0 = c.S1;
-            c.RA = (uint)0x80056280;
+            c.RA = 0x80056280;
             Dispatcher.Call(c, m, 0x8006BE64);
             // A negative halfword at +10 ends the call: after the call with A1 = 0 it returns -1
             // without looking at the state.
@@ -103,7 +103,7 @@ namespace Recompiled {
                 c.A0 = 2147876864;
                 c.A0 = c.A0 - 11948;
                 c.A1 = 0;
-                c.RA = (uint)0x800562A0;
+                c.RA = 0x800562A0;
                 Dispatcher.Call(c, m, 0x8006CFC4);
                 c.V0 = 4294967295u;
                 goto epilogue;
@@ -137,7 +137,7 @@ namespace Recompiled {
             c.A0 = 2147876864;
             c.A0 = c.A0 - 11948;
             c.A1 = 0;
-            c.RA = (uint)0x800562F0;
+            c.RA = 0x800562F0;
             Dispatcher.Call(c, m, 0x8006CFC4);
             // With a null input block, states 0 and 1 return -1 right after the call.
             if (c.S0 == 0) {
@@ -174,7 +174,7 @@ namespace Recompiled {
                 c.V0 = 2149384192;
                 m.WriteU16(c.V0 - 28452, (ushort)c.V1);
                 m.WriteU8(c.A0 + 4, (byte)c.S4);
-                c.RA = (uint)0x80056344;
+                c.RA = 0x80056344;
                 Dispatcher.Call(c, m, 0x8005613C);
                 c.V0 = c.S5;
                 goto epilogue;
@@ -228,7 +228,7 @@ namespace Recompiled {
             }
             c.A0 = c.S3;
             c.A1 = c.S0;
-            c.RA = (uint)0x800563D0;
+            c.RA = 0x800563D0;
             Dispatcher.Call(c, m, 0x80056000);
         setMinusTwo:
             c.S5 = 4294967294u;
@@ -237,7 +237,7 @@ namespace Recompiled {
             c.A0 = 2147876864;
             c.A0 = c.A0 - 11948;
             c.A1 = 0;
-            c.RA = (uint)0x800563E8;
+            c.RA = 0x800563E8;
             Dispatcher.Call(c, m, 0x8006CFC4);
             if (c.S0 == 0) {
                 c.V0 = c.S5;
@@ -285,7 +285,7 @@ namespace Recompiled {
                 c.V1 = c.V1 + c.V0;
                 c.A1 = (uint)(short)m.ReadU16(c.V1 + 20);
                 c.A0 = c.S6;
-                c.RA = (uint)0x80056460;
+                c.RA = 0x80056460;
                 Dispatcher.Call(c, m, 0x80060410);
                 c.V0 = c.S5;
                 goto epilogue;
@@ -318,7 +318,7 @@ namespace Recompiled {
                 c.V1 = m.ReadU32(c.V1 + 16);
                 c.A1 = c.S2;
                 m.WriteU32(c.SP + 24, c.V1);
-                c.RA = (uint)0x800564C4;
+                c.RA = 0x800564C4;
                 Dispatcher.Call(c, m, 0x8005FC9C);
                 c.S4 = c.V0;
                 if ((int)c.S4 <= 0) {
@@ -436,7 +436,7 @@ namespace Recompiled {
                     m.WriteU32(c.SP + 32, c.T0);
                     // Only the low four bits of the byte at +13 are passed.
                     c.A3 = c.A3 & 15;
-                    c.RA = (uint)0x800565E4;
+                    c.RA = 0x800565E4;
                     Dispatcher.Call(c, m, 0x80054CD4);
                     c.T0 = m.ReadU32(c.SP + 32);
                     c.V0 = ((int)c.S1 < (int)c.S4) ? 1u : 0;
@@ -456,7 +456,7 @@ namespace Recompiled {
                 c.T4 = m.ReadU16(c.SP + 28);
                 m.WriteU16(c.V1 - 11948, (ushort)c.S4);
                 m.WriteU16(c.A0 + 6, (ushort)c.T4);
-                c.RA = (uint)0x8005661C;
+                c.RA = 0x8005661C;
                 Dispatcher.Call(c, m, 0x8006CE70);
                 c.V0 = 2147876864;
                 m.WriteU16(c.V0 - 11872, (ushort)0);
@@ -489,7 +489,7 @@ namespace Recompiled {
             c.V0 = c.V0 << 2;
             c.V0 = c.V0 + c.V1;
             c.A0 = m.ReadU32(c.V0);
-            c.RA = (uint)0x80056674;
+            c.RA = 0x80056674;
             Dispatcher.Call(c, m, 0x80055808);
             c.V1 = c.V0;
             c.V0 = c.S1 & 2;
@@ -507,7 +507,7 @@ namespace Recompiled {
             }
             c.A0 = c.S3;
             c.A1 = c.S0;
-            c.RA = (uint)0x800566B0;
+            c.RA = 0x800566B0;
             Dispatcher.Call(c, m, 0x8005613C);
             c.S5 = 4294967294u;
             goto returnStatus;
@@ -516,7 +516,7 @@ namespace Recompiled {
             c.S2 = c.V0 - 11948;
             c.A0 = c.S2;
             c.A1 = c.S0;
-            c.RA = (uint)0x800566CC;
+            c.RA = 0x800566CC;
             Dispatcher.Call(c, m, 0x8006CFC4);
             // The result of 0x8006CFC4 decides the outcome: -1 aborts to state 1 with -6, -3
             // returns -2 and stays in state 2, and any other value finishes the load.
@@ -550,7 +550,7 @@ namespace Recompiled {
                     c.S5 = 4294967290u;
                     c.V0 = ~(0u | c.V0);
                     m.WriteU16(c.S1 + 24, (ushort)c.V0);
-                    c.RA = (uint)0x80056718;
+                    c.RA = 0x80056718;
                     Dispatcher.Call(c, m, 0x8006CED8);
                     m.WriteU8(c.S3 + 4, (byte)c.S4);
                     goto returnStatus;
@@ -604,7 +604,7 @@ namespace Recompiled {
                 c.A3 = (uint)(short)m.ReadU16(c.V0 - 28448);
                 // Finishing returns -6 and sets the state back to 1.
                 c.S5 = 4294967290u;
-                c.RA = (uint)0x800567B0;
+                c.RA = 0x800567B0;
                 Dispatcher.Call(c, m, 0x8005F9DC);
                 c.V1 = 2147876864;
                 c.V1 = c.V1 - 11896;
@@ -615,7 +615,7 @@ namespace Recompiled {
                 // The halfword at +24 gets the bitwise complement of the one at +4.
                 c.V0 = ~(0u | c.V0);
                 m.WriteU16(c.V1 + 24, (ushort)c.V0);
-                c.RA = (uint)0x800567D4;
+                c.RA = 0x800567D4;
                 Dispatcher.Call(c, m, 0x8006CED8);
                 c.V0 = 1;
                 m.WriteU8(c.S3 + 4, (byte)c.V0);

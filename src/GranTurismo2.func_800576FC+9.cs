@@ -235,11 +235,11 @@ namespace Recompiled
             c.V0 = (uint)(sbyte)m.ReadU8(c.V0 + 10u);
             if (c.V0 == 0u)
             {
-                c.V1 = (uint)0u;
+                c.V1 = 0u;
             }
             else
             {
-                c.V1 = (uint)0u;
+                c.V1 = 0u;
                 // Same 1076-byte stride as the setup routine.
                 c.V0 = c.A1 << 4;
                 c.V0 = c.V0 + c.A1;
@@ -266,11 +266,11 @@ namespace Recompiled
             c.V0 = (uint)(sbyte)m.ReadU8(c.V0 + 10u);
             if (c.V0 == 0u)
             {
-                c.V1 = (uint)0u;
+                c.V1 = 0u;
             }
             else
             {
-                c.V1 = (uint)0u;
+                c.V1 = 0u;
                 c.V0 = c.A1 << 4;
                 c.V0 = c.V0 + c.A1;
                 c.V0 = c.V0 << 2;

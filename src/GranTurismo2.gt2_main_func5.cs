@@ -19,7 +19,7 @@ public static partial class GranTurismo2 {
             // SP+320..356. Every exit must pass through L21 so these are restored and SP is put
             // back.
             c.SP -= 360;
-            c.V0 = (((uint)0x801D0000));
+            c.V0 = ((0x801D0000));
             m.WriteU32(c.SP + 332, c.S3);
             // S3 is the base of the state block and is read from the word at 0x801D0000 - 27476.
             // The reads at S3+2132 and S3+2872 happen before the mode check, so S3 must hold a
@@ -49,9 +49,9 @@ public static partial class GranTurismo2 {
             c.S2 = (uint)(int)(sbyte)m.ReadU8((((uint)(int)((short)((488 & 0x8000) != 0 ? 0xFFFF : 0x0000) | (short)512))) + c.S1);
             // Modes are compared signed, so a negative A0 returns -1 just like a mode above 2.
             if (c.S4 == c.S5) {
-                c.S6 = (((uint)0xFFFFFFFF));
+                c.S6 = ((0xFFFFFFFF));
             } else {
-                c.S6 = (((uint)0xFFFFFFFF));
+                c.S6 = ((0xFFFFFFFF));
                 c.V0 = (uint)((int)c.S4 < (int)2 ? 1 : 0);
                 if (c.V0 == 0) {
                     c.V0 = (((uint)(int)((short)((2 & 0x8000) != 0 ? 0xFFFF : 0x0000) | (short)2)));
@@ -71,7 +71,7 @@ public static partial class GranTurismo2 {
                 c.V0 = c.S6;
                 goto L21;
                 L0:
-                c.V0 = (((uint)0x80090000));
+                c.V0 = ((0x80090000));
                 c.V0 = c.V0 - 1336;
                 m.WriteU32(c.S3 + 40, c.V0);
                 m.WriteU32(c.S3 + 44, c.V0);
@@ -109,7 +109,7 @@ public static partial class GranTurismo2 {
                 // every per-entry call.
                 c.V0 = (((uint)(int)((short)((1 & 0x8000) != 0 ? 0xFFFF : 0x0000) | (short)1))) << 15;
                 c.S4 = c.S3 + c.V0;
-                c.V0 = (((uint)0x80090000));
+                c.V0 = ((0x80090000));
                 c.V1 = c.S2 + (uint)(int)1;
                 // The list header at 0x80090000+8164 (0x80091FE4) gets count+1 at +0, which
                 // includes the trailing entry. It gets S2 at +6, the index the trailing entry
@@ -151,7 +151,7 @@ public static partial class GranTurismo2 {
                 c.V0 = c.S0 + c.S3;
                 c.A1 = c.V0;
                 c.A0 = (((uint)(int)((short)((1080 & 0x8000) != 0 ? 0xFFFF : 0x0000) | (short)2360))) + c.S3;
-                c.V1 = (((uint)0xFFFFFFFF));
+                c.V1 = ((0xFFFFFFFF));
                 m.WriteU8((((uint)(int)((short)((8332 & 0x8000) != 0 ? 0xFFFF : 0x0000) | (short)2192))) + c.V0, (byte)c.V1);
                 c.V0 = (((uint)(int)((short)((1 & 0x8000) != 0 ? 0xFFFF : 0x0000) | (short)1)));
                 m.WriteU8((((uint)(int)((short)((8333 & 0x8000) != 0 ? 0xFFFF : 0x0000) | (short)2193))) + c.A1, (byte)c.V0);
@@ -171,7 +171,7 @@ public static partial class GranTurismo2 {
                 L1:
                 c.S1 = 0;
                 c.A1 = (((uint)(int)((short)((1 & 0x8000) != 0 ? 0xFFFF : 0x0000) | (short)1)));
-                c.V0 = (((uint)0x80090000));
+                c.V0 = ((0x80090000));
                 c.V1 = c.S2 + c.A1;
                 m.WriteU16((((uint)(int)((short)((8676 & 0x8000) != 0 ? 0xFFFF : 0x0000) | (short)8164))) + c.V0, (ushort)c.V1);
                 c.V1 = (uint)(int)(short)m.ReadU16((((uint)(int)((short)((10050 & 0x8000) != 0 ? 0xFFFF : 0x0000) | (short)2354))) + c.S3);
@@ -196,7 +196,7 @@ public static partial class GranTurismo2 {
                 c.V1 = c.V0 + c.S3;
                 c.A1 = c.V1;
                 c.V0 = c.V1;
-                c.A0 = (((uint)0xFFFFFFFF));
+                c.A0 = ((0xFFFFFFFF));
                 m.WriteU8((((uint)(int)((short)((8332 & 0x8000) != 0 ? 0xFFFF : 0x0000) | (short)2192))) + c.V1, (byte)c.A0);
                 c.V1 = (((uint)(int)((short)((2 & 0x8000) != 0 ? 0xFFFF : 0x0000) | (short)2)));
                 m.WriteU8((((uint)(int)((short)((8333 & 0x8000) != 0 ? 0xFFFF : 0x0000) | (short)2193))) + c.A1, (byte)c.V1);
@@ -222,7 +222,7 @@ public static partial class GranTurismo2 {
                     c.A0 = (((uint)(int)((short)((7 & 0x8000) != 0 ? 0xFFFF : 0x0000) | (short)7)));
                     c.RA = 2147940624;
                     Dispatcher.Call(c, m, 2147878976);
-                    c.A0 = (((uint)0x80090000));
+                    c.A0 = ((0x80090000));
                     c.A0 = (((uint)(int)((short)((8676 & 0x8000) != 0 ? 0xFFFF : 0x0000) | (short)8164))) + c.A0;
                     c.RA = 2147940636;
                     Dispatcher.Call(c, m, 2147929712);
@@ -237,9 +237,9 @@ public static partial class GranTurismo2 {
             c.V1 = c.V1 + c.V0;
             c.V0 = (uint)(int)(short)m.ReadU16(c.V1);
             if (c.V0 == 0) {
-                c.A0 = (((uint)0x80090000));
+                c.A0 = ((0x80090000));
             } else {
-                c.A0 = (((uint)0x80090000));
+                c.A0 = ((0x80090000));
                 c.A0 = (((uint)(int)((short)((8676 & 0x8000) != 0 ? 0xFFFF : 0x0000) | (short)8164))) + c.A0;
                 c.RA = 2147940676;
                 Dispatcher.Call(c, m, 2147929816);
@@ -250,31 +250,31 @@ public static partial class GranTurismo2 {
             // -1. -2 returns -1 with no call. -1 calls with 2 and returns 2 for list kind 0, 21
             // for kind 2, or -1 for any other kind. Every other value is an entry index handled at
             // L4.
-            c.V0 = (((uint)0xFFFFFFFD));
+            c.V0 = ((0xFFFFFFFD));
             if (c.S0 == c.V0) {
                 c.V0 = (uint)((int)c.S0 < (int)-2 ? 1 : 0);
             } else {
                 c.V0 = (uint)((int)c.S0 < (int)-2 ? 1 : 0);
                 if (c.V0 == 0) {
-                    c.V0 = (((uint)0xFFFFFFFC));
+                    c.V0 = ((0xFFFFFFFC));
                 } else {
-                    c.V0 = (((uint)0xFFFFFFFC));
+                    c.V0 = ((0xFFFFFFFC));
                     if (c.S0 != c.V0) {
                         goto L4;
                     }
                     goto L3;
                 }
-                c.V0 = (((uint)0xFFFFFFFE));
+                c.V0 = ((0xFFFFFFFE));
                 if (c.S0 == c.V0) {
-                    c.V0 = (((uint)0xFFFFFFFF));
+                    c.V0 = ((0xFFFFFFFF));
                     goto L20;
                 }
-                c.V0 = (((uint)0xFFFFFFFF));
+                c.V0 = ((0xFFFFFFFF));
                 if (c.S0 != c.V0) {
-                    c.A0 = (((uint)0x80090000));
+                    c.A0 = ((0x80090000));
                     goto L4;
                 }
-                c.A0 = (((uint)0x80090000));
+                c.A0 = ((0x80090000));
                 c.A0 = (((uint)(int)((short)((8676 & 0x8000) != 0 ? 0xFFFF : 0x0000) | (short)8164))) + c.A0;
                 c.RA = 2147940748;
                 Dispatcher.Call(c, m, 2147929816);
@@ -320,15 +320,15 @@ public static partial class GranTurismo2 {
             Dispatcher.Call(c, m, 2147878976);
             c.V1 = (uint)(int)(short)m.ReadU16(c.S3);
             if (c.V1 == 0) {
-                c.S1 = (((uint)0xFFFFFFFF));
+                c.S1 = ((0xFFFFFFFF));
             } else {
-                c.S1 = (((uint)0xFFFFFFFF));
+                c.S1 = ((0xFFFFFFFF));
                 c.V0 = (((uint)(int)((short)((2 & 0x8000) != 0 ? 0xFFFF : 0x0000) | (short)2)));
                 if (c.V1 == c.V0) {
-                    c.A0 = (((uint)0x80090000));
+                    c.A0 = ((0x80090000));
                     goto L6;
                 }
-                c.A0 = (((uint)0x80090000));
+                c.A0 = ((0x80090000));
                 goto L8;
             }
             c.V0 = c.S0 << 2;
@@ -350,17 +350,17 @@ public static partial class GranTurismo2 {
                 goto L5;
             }
             if (c.V0 != c.V1) {
-                c.A0 = (((uint)0x80090000));
+                c.A0 = ((0x80090000));
                 goto L8;
             }
-            c.A0 = (((uint)0x80090000));
+            c.A0 = ((0x80090000));
             c.A0 = (((uint)(int)((short)((8676 & 0x8000) != 0 ? 0xFFFF : 0x0000) | (short)8164))) + c.A0;
             c.RA = 2147940956;
             Dispatcher.Call(c, m, 2147929816);
             c.S6 = (((uint)(int)((short)((25 & 0x8000) != 0 ? 0xFFFF : 0x0000) | (short)25)));
             goto L20;
             L7:
-            c.A0 = (((uint)0x80090000));
+            c.A0 = ((0x80090000));
             // If the byte at S3+32 is nonzero, S1 goes to the call at 2147915228, the countdown is
             // set to 1 and 10 is returned. Otherwise S1 is stored at S3+2352, the countdown is set
             // to 12 and 11 is returned.
@@ -392,9 +392,9 @@ public static partial class GranTurismo2 {
             c.A0 = c.S0;
             c.RA = 2147941052;
             Dispatcher.Call(c, m, 2147921000);
-            c.V1 = (((uint)0xFF9F0000));
+            c.V1 = ((0xFF9F0000));
             c.V1 = c.V1 | 65535;
-            c.A0 = (((uint)0x80090000));
+            c.A0 = ((0x80090000));
             c.A1 = c.A0 - 1336;
             // T0 defaults to 0x00606060 and A1 to 0x8008FAC8. The branches below replace them only
             // according to the entry at header +6.
@@ -406,7 +406,7 @@ public static partial class GranTurismo2 {
             c.V1 = (((uint)(int)((short)((32 & 0x8000) != 0 ? 0xFFFF : 0x0000) | (short)32))) << 16;
             c.V0 = c.V0 | c.V1;
             m.WriteU32((((uint)(int)((short)((300 & 0x8000) != 0 ? 0xFFFF : 0x0000) | (short)300))) + c.SP, c.V0);
-            c.V0 = (((uint)0x80090000));
+            c.V0 = ((0x80090000));
             c.V1 = (uint)(int)(short)m.ReadU16(c.S3);
             c.V0 = (uint)(int)(short)m.ReadU16((((uint)(int)((short)((8676 & 0x8000) != 0 ? 0xFFFF : 0x0000) | (short)8170))) + c.V0);
             // S4 still holds the mode argument, which is 2 on this path, so this checks whether
@@ -431,14 +431,14 @@ public static partial class GranTurismo2 {
             c.V0 = c.A0 + c.S3;
             c.A2 = (uint)(int)(sbyte)m.ReadU8((((uint)(int)((short)((8333 & 0x8000) != 0 ? 0xFFFF : 0x0000) | (short)2193))) + c.V0);
             if (c.A2 == 0) {
-                c.V1 = (((uint)0x801F0000));
+                c.V1 = ((0x801F0000));
             } else {
-                c.V1 = (((uint)0x801F0000));
+                c.V1 = ((0x801F0000));
                 if (c.A2 == c.S5) {
-                    c.V1 = (((uint)0x801F0000));
+                    c.V1 = ((0x801F0000));
                     goto L10;
                 }
-                c.V1 = (((uint)0x801F0000));
+                c.V1 = ((0x801F0000));
                 c.A0 = c.FP;
                 goto L16;
             }
@@ -454,11 +454,11 @@ public static partial class GranTurismo2 {
             }
             c.V0 = (uint)(int)(sbyte)m.ReadU8((((uint)(int)((short)((32 & 0x8000) != 0 ? 0xFFFF : 0x0000) | (short)32))) + c.S3);
             if (c.V0 == 0) {
-                c.V0 = (((uint)0x801F0000));
+                c.V0 = ((0x801F0000));
                 goto L15;
             }
-            c.V0 = (((uint)0x801F0000));
-            c.A1 = (((uint)0x801F0000));
+            c.V0 = ((0x801F0000));
+            c.A1 = ((0x801F0000));
             c.A1 = c.A1 - 1259;
             c.A0 = c.FP;
             goto L16;
@@ -484,10 +484,10 @@ public static partial class GranTurismo2 {
             L11:
             c.V0 = (uint)(int)(sbyte)m.ReadU8((((uint)(int)((short)((32 & 0x8000) != 0 ? 0xFFFF : 0x0000) | (short)32))) + c.S3);
             if (c.V0 == 0) {
-                c.V0 = (((uint)0x80090000));
+                c.V0 = ((0x80090000));
                 goto L15;
             }
-            c.V0 = (((uint)0x80090000));
+            c.V0 = ((0x80090000));
             goto L14;
             // These are the kind-2 labels. Kind byte 0 gives 0x801F0000-1350, or -1259 when the
             // byte at S3+32 is set. The trailing entry gives -1327, or 0x8008FAC8 when that byte
@@ -504,19 +504,19 @@ public static partial class GranTurismo2 {
                 c.A2 = (((uint)(int)((short)((24 & 0x8000) != 0 ? 0xFFFF : 0x0000) | (short)24)));
                 goto L17;
             }
-            c.V0 = (((uint)0x801F0000));
+            c.V0 = ((0x801F0000));
             c.V1 = (uint)(int)(sbyte)m.ReadU8((((uint)(int)((short)((32 & 0x8000) != 0 ? 0xFFFF : 0x0000) | (short)32))) + c.S3);
             if (c.V1 == 0) {
                 c.A1 = c.V0 - 1350;
                 goto L15;
             }
             c.A1 = c.V0 - 1350;
-            c.A1 = (((uint)0x801F0000));
+            c.A1 = ((0x801F0000));
             c.A1 = c.A1 - 1259;
             c.A0 = c.FP;
             goto L16;
             L13:
-            c.V0 = (((uint)0x801F0000));
+            c.V0 = ((0x801F0000));
             c.V1 = (uint)(int)(sbyte)m.ReadU8((((uint)(int)((short)((32 & 0x8000) != 0 ? 0xFFFF : 0x0000) | (short)32))) + c.S3);
             if (c.V1 == 0) {
                 c.A1 = c.V0 - 1327;
@@ -524,7 +524,7 @@ public static partial class GranTurismo2 {
             }
             c.A1 = c.V0 - 1327;
             L14:
-            c.A1 = (((uint)0x80090000));
+            c.A1 = ((0x80090000));
             c.A1 = c.A1 - 1336;
             L15:
             c.A0 = c.FP;
@@ -538,14 +538,14 @@ public static partial class GranTurismo2 {
             Dispatcher.Call(c, m, 2147937800);
             c.S4 = c.SP + (uint)(int)288;
             c.A0 = c.S4;
-            c.A1 = (((uint)0x801D0000));
+            c.A1 = ((0x801D0000));
             c.A1 = c.A1 - 27468;
             c.RA = 2147941464;
             Dispatcher.Call(c, m, 2147998336);
             c.V1 = (((uint)0x020C0000));
             c.V1 = c.V1 | 12384;
             c.A0 = c.S4;
-            c.V0 = (((uint)0x801F0000));
+            c.V0 = ((0x801F0000));
             c.S5 = c.V0 - 1118;
             c.A1 = c.S5;
             c.A2 = (((uint)(int)((short)((0 & 0x8000) != 0 ? 0xFFFF : 0x0000) | (short)0)));
@@ -574,7 +574,7 @@ public static partial class GranTurismo2 {
                 c.V0 = c.S6;
                 goto L21;
             }
-            c.V0 = (((uint)0x80090000));
+            c.V0 = ((0x80090000));
             c.A0 = (((uint)(int)((short)((8676 & 0x8000) != 0 ? 0xFFFF : 0x0000) | (short)8164))) + c.V0;
             c.V0 = (uint)(int)(short)m.ReadU16((((uint)(int)((short)((6 & 0x8000) != 0 ? 0xFFFF : 0x0000) | (short)6))) + c.A0);
             c.V1 = c.V0 << 2;
@@ -605,7 +605,7 @@ public static partial class GranTurismo2 {
             // give (3 << 7) / 12 = 32.
             if (c.V1 != 0) {
                 if (c.V0 == 2147483648 && c.V1 == 4294967295) {
-                    c.LO = (uint)0x80000000;
+                    c.LO = 0x80000000;
                     c.HI = (uint)0;
                 } else {
                     c.LO = (uint)((int)c.V0 / (int)c.V1);
@@ -630,7 +630,7 @@ public static partial class GranTurismo2 {
             c.RA = 2147941712;
             Dispatcher.Call(c, m, 2147920488);
             c.A0 = c.S4;
-            c.A1 = (((uint)0x801D0000));
+            c.A1 = ((0x801D0000));
             c.A1 = c.A1 - 27436;
             c.RA = 2147941728;
             Dispatcher.Call(c, m, 2147998336);
@@ -699,7 +699,7 @@ public static partial class GranTurismo2 {
             c.A2 = c.V0 - 8;
             goto L19;
             L18:
-            c.V0 = (((uint)0x80090000));
+            c.V0 = ((0x80090000));
             c.A0 = (((uint)(int)((short)((8676 & 0x8000) != 0 ? 0xFFFF : 0x0000) | (short)8164))) + c.V0;
             c.V0 = (uint)(int)(short)m.ReadU16((((uint)(int)((short)((6 & 0x8000) != 0 ? 0xFFFF : 0x0000) | (short)6))) + c.A0);
             c.V1 = c.V0 << 2;
@@ -724,7 +724,7 @@ public static partial class GranTurismo2 {
             c.V1 = c.V1 << 7;
             if (c.V0 != 0) {
                 if (c.V1 == 2147483648 && c.V0 == 4294967295) {
-                    c.LO = (uint)0x80000000;
+                    c.LO = 0x80000000;
                     c.HI = (uint)0;
                 } else {
                     c.LO = (uint)((int)c.V1 / (int)c.V0);
@@ -742,7 +742,7 @@ public static partial class GranTurismo2 {
             c.RA = 2147942072;
             Dispatcher.Call(c, m, 2147920488);
             c.A0 = c.S4;
-            c.A1 = (((uint)0x801D0000));
+            c.A1 = ((0x801D0000));
             c.A1 = c.A1 - 27436;
             c.RA = 2147942088;
             Dispatcher.Call(c, m, 2147998336);

@@ -68,20 +68,20 @@ namespace Recompiled {
             c.V0 = (uint)((int)c.V0 >> 25);
             c.V1 = c.V1 + c.V0;
             m.WriteU32(c.SP + 0x15C, c.V1);
-            c.RA = (uint)0x80073FAC;
+            c.RA = 0x80073FAC;
             Dispatcher.Call(c, m, 0x8006AC68);
             c.T0 = m.ReadU32(c.SP + 0x194);
             m.WriteU32(c.SP + 0x130, c.T0);
             c.A1 = m.ReadU32(c.S5 + 0x10);
             c.A0 = c.S0;
-            c.RA = (uint)0x80073FC4;
+            c.RA = 0x80073FC4;
             Dispatcher.Call(c, m, 0x8007DA80);
             c.T0 = m.ReadU32(c.SP + 0x14C);
             if (c.FP != 0) {
                 // C# int division of int.MinValue by -1 throws OverflowException. This branch
                 // instead yields LO = 0x80000000 and HI = 0, the result the emulated divide gives.
                 if (c.T0 == 0x80000000 && c.FP == 0xFFFFFFFF) {
-                        c.LO = (uint)0x80000000;
+                        c.LO = 0x80000000;
                         c.HI = 0;
                     } else {
                     c.LO = (uint)(((int)c.T0) / ((int)c.FP));
@@ -133,7 +133,7 @@ namespace Recompiled {
                 c.V1 = c.LO;
                 if (c.FP != 0) {
                     if (c.V1 == 0x80000000 && c.FP == 0xFFFFFFFF) {
-                        c.LO = (uint)0x80000000;
+                        c.LO = 0x80000000;
                         c.HI = 0;
                     } else {
                         c.LO = (uint)(((int)c.V1) / ((int)c.FP));
@@ -161,7 +161,7 @@ namespace Recompiled {
                 c.A2 = c.S0;
                 c.A0 = m.ReadU32(c.SP + 0x164);
                 c.A3 = 8;
-                c.RA = (uint)0x80074088;
+                c.RA = 0x80074088;
                 Dispatcher.Call(c, m, 0x8006B548);
                 c.A1 = 0x80090000;
                 c.A1 = c.A1 + 9096;
@@ -169,7 +169,7 @@ namespace Recompiled {
                 c.A0 = m.ReadU32(c.SP + 0x164);
                 c.A3 = 16;
                 m.WriteU32(c.SP + 0x150, c.V0);
-                c.RA = (uint)0x800740A4;
+                c.RA = 0x800740A4;
                 Dispatcher.Call(c, m, 0x8006B548);
                 c.T0 = m.ReadU32(c.SP + 0x14C);
                 {
@@ -181,7 +181,7 @@ namespace Recompiled {
                 c.T0 = m.ReadU32(c.SP + 0x148);
                 if (c.T0 != 0) {
                     if (c.V1 == 0x80000000 && c.T0 == 0xFFFFFFFF) {
-                        c.LO = (uint)0x80000000;
+                        c.LO = 0x80000000;
                         c.HI = 0;
                     } else {
                         c.LO = (uint)(((int)c.V1) / ((int)c.T0));
@@ -196,7 +196,7 @@ namespace Recompiled {
                 m.WriteU32(c.SP + 0x154, c.V0);
                 c.V1 = c.V1 + c.T0;
                 c.S3 = c.V1 - c.A2;
-                c.RA = (uint)0x800740E4;
+                c.RA = 0x800740E4;
                 Dispatcher.Call(c, m, 0x8007D024);
                 c.V1 = c.V0;
                 c.T0 = (uint)(0x2);
@@ -231,7 +231,7 @@ namespace Recompiled {
                     c.A1 = 0x80090000;
                     c.A1 = c.A1 - 1224;
                     c.A2 = c.S7;
-                    c.RA = (uint)0x8007414C;
+                    c.RA = 0x8007414C;
                     Dispatcher.Call(c, m, 0x8008CF34);
                     c.T0 = m.ReadU32(c.SP + 0x198);
                     // With the word at SP+0x198 zero, the value passed on is S4 minus the returned
@@ -242,7 +242,7 @@ namespace Recompiled {
                         c.A1 = c.SP + 0x20;
                         c.A2 = (uint)(0x1);
                         c.A3 = 0;
-                        c.RA = (uint)0x80074178;
+                        c.RA = 0x80074178;
                         Dispatcher.Call(c, m, 0x8006B044);
                         c.V0 = c.V0 + 4;
                         c.A2 = c.S4 - c.V0;
@@ -288,7 +288,7 @@ namespace Recompiled {
                         c.A0 = c.SP + 0x120;
                         c.A1 = m.ReadU32(c.SP + 0x160);
                         c.A2 = (uint)(0x1);
-                        c.RA = (uint)0x8007420C;
+                        c.RA = 0x8007420C;
                         Dispatcher.Call(c, m, 0x8006AD3C);
                         c.V0 = c.V0 + 2;
                         c.A2 = c.S4 - c.V0;
@@ -300,7 +300,7 @@ namespace Recompiled {
                     c.V0 = (uint)(0x1);
                     m.WriteU32(c.SP + 0x134, c.T0);
                     m.WriteU32(c.SP + 0x10, c.V0);
-                    c.RA = (uint)0x80074234;
+                    c.RA = 0x80074234;
                     Dispatcher.Call(c, m, 0x8006AC90);
                 }
                 c.T0 = m.ReadU32(c.SP + 0x144);
@@ -406,7 +406,7 @@ namespace Recompiled {
                 c.V1 = c.LO;
                 if (c.S7 != 0) {
                     if (c.V1 == 0x80000000 && c.S7 == 0xFFFFFFFF) {
-                        c.LO = (uint)0x80000000;
+                        c.LO = 0x80000000;
                         c.HI = 0;
                     } else {
                         c.LO = (uint)(((int)c.V1) / ((int)c.S7));
@@ -431,7 +431,7 @@ namespace Recompiled {
                 c.A2 = c.S2;
                 c.A1 = m.ReadU32(c.SP + 0x14C);
                 c.A3 = 8;
-                c.RA = (uint)0x800743A0;
+                c.RA = 0x800743A0;
                 Dispatcher.Call(c, m, 0x8006B548);
                 c.A0 = 0x80090000;
                 c.A0 = c.A0 + 9100;
@@ -439,7 +439,7 @@ namespace Recompiled {
                 c.A3 = 16;
                 c.A1 = m.ReadU32(c.SP + 0x14C);
                 c.S0 = c.V0;
-                c.RA = (uint)0x800743BC;
+                c.RA = 0x800743BC;
                 Dispatcher.Call(c, m, 0x8006B548);
                 c.A0 = 0x80090000;
                 c.A0 = c.A0 + 9100;
@@ -447,7 +447,7 @@ namespace Recompiled {
                 c.A1 = m.ReadU32(c.SP + 0x14C);
                 c.A3 = 32;
                 m.WriteU32(c.SP + 0x138, c.V0);
-                c.RA = (uint)0x800743D8;
+                c.RA = 0x800743D8;
                 Dispatcher.Call(c, m, 0x8006B548);
                 c.V1 = (uint)(short)m.ReadU16(c.S3 + 6);
                 {
@@ -458,7 +458,7 @@ namespace Recompiled {
                 c.V1 = c.LO;
                 if (c.S7 != 0) {
                     if (c.V1 == 0x80000000 && c.S7 == 0xFFFFFFFF) {
-                        c.LO = (uint)0x80000000;
+                        c.LO = 0x80000000;
                         c.HI = 0;
                     } else {
                         c.LO = (uint)(((int)c.V1) / ((int)c.S7));
@@ -473,7 +473,7 @@ namespace Recompiled {
                 // S5 = offset 2 plus offset 6 * S6 / S7, truncated. With 10, 60, S7 = 5 and S6 = 2
                 // it is 34.
                 c.S5 = c.V1 + c.A2;
-                c.RA = (uint)0x80074410;
+                c.RA = 0x80074410;
                 Dispatcher.Call(c, m, 0x8007D024);
                 c.A0 = c.SP + 0x18;
                 c.A1 = 0x80090000;
@@ -488,12 +488,12 @@ namespace Recompiled {
                 c.A3 = c.A3 + c.T0;
                 m.WriteU16(c.V0 + 4, (ushort)c.T2);
                 m.WriteU16(c.V0 + 2, (ushort)c.A3);
-                c.RA = (uint)0x80074448;
+                c.RA = 0x80074448;
                 Dispatcher.Call(c, m, 0x8008CF34);
                 c.A0 = c.FP;
                 c.A2 = (uint)(sbyte)m.ReadU8(c.S3 + 12);
                 c.A1 = c.SP + 0x18;
-                c.RA = (uint)0x80074458;
+                c.RA = 0x80074458;
                 Dispatcher.Call(c, m, 0x8006AD3C);
                 c.S4 = c.V0;
                 // S1 centres the returned value S4 on S5, as S5 - (S4 >> 1) - 1. So S4 = 20 at S5
@@ -540,7 +540,7 @@ namespace Recompiled {
                     c.A0 = m.ReadU32(c.SP + 0x17C);
                     c.A1 = m.ReadU32(c.SP + 0x13C);
                     c.S0 = (uint)((int)c.A2 >> 3);
-                    c.RA = (uint)0x800744CC;
+                    c.RA = 0x800744CC;
                     Dispatcher.Call(c, m, 0x8007F7F4);
                     c.A0 = c.V0;
                     // Offsets 0 and 4 of the record both get S5. Offset 2 gets the shifted start

@@ -349,7 +349,7 @@ namespace Recompiled {
                     c.A0 = c.LO;
                     c.A3 = (uint)((int)c.V0 >> 31);
                     c.RA = 2147966588U;
-                    Dispatcher.Call(c, m, (uint)2148032644U);
+                    Dispatcher.Call(c, m, 2148032644U);
                     c.V0 = c.V0 + c.S0;
                 }
             }
@@ -389,7 +389,7 @@ namespace Recompiled {
             m.WriteU32((c.SP + 16U), c.RA);
             c.A3 = c.T1;
             c.RA = 2147966696U;
-            Dispatcher.Call(c, m, (uint)2148032644U);
+            Dispatcher.Call(c, m, 2148032644U);
             c.RA = m.ReadU32((c.SP + 16U));
             c.SP += 24U;
         }
@@ -599,7 +599,7 @@ namespace Recompiled {
                         c.V0 = 2148204544U;
                         c.A0 = (uint)m.ReadU8(c.V0 - 3536U);
                         c.RA = 2147967280U;
-                        Dispatcher.Call(c, m, (uint)2147880596U);
+                        Dispatcher.Call(c, m, 2147880596U);
                         // The call's V0 is used as a pointer. Mask 4 of the halfword at +8 decides
                         // whether the byte read from +81 is replaced by 4.
                         c.V0 = (uint)m.ReadU16(c.V0 + 8U);
@@ -679,7 +679,7 @@ namespace Recompiled {
                                 c.A0 = (uint)(short)m.ReadU16(c.S1);
                                 c.A2 = 0U;
                                 c.RA = 2147967488U;
-                                Dispatcher.Call(c, m, (uint)2147966608U);
+                                Dispatcher.Call(c, m, 2147966608U);
                                 m.WriteU16(c.S1, (ushort)c.V0);
                                 c.V0 = 5880U;
                                 m.WriteU16(c.S5, (ushort)c.V0);

@@ -486,7 +486,7 @@ namespace Recompiled
             c.A3 = (uint)(m.ReadU16(c.SP + 40u));
             // Unsigned 0 < x is 1 for any nonzero byte, negative ones included. It is passed as
             // the fifth argument at SP+16.
-            c.V0 = (uint)(((uint)(0u) < c.V0) ? 1 : 0);
+            c.V0 = (uint)((0u < c.V0) ? 1 : 0);
             m.WriteU32(c.SP + 16u, c.V0);
             c.RA = 2147563980u;
             Call(c, m, 0x8005E3C4u);

@@ -27,7 +27,7 @@ public static partial class GranTurismo2
         // Slot base is this address plus 16424*index + 15476, built from shifts (513, 2052, 2053,
         // then 16424 times index). Example: index 1 gives +31900. The same formula recurs in every
         // routine here.
-        c.V1 = (uint)(2149384192);
+        c.V1 = 2149384192;
         c.V1 = c.V1 - (uint)26400;
         c.V0 = c.A3 << 9;
         c.V0 = c.V0 + c.A3;
@@ -42,11 +42,11 @@ public static partial class GranTurismo2
         m.WriteU32((uint)(c.SP + 176), c.S0);
         // The buffer at SP+32 is filled and the call at 2147579728 runs before the money test, so
         // both happen even when the purchase is then refused.
-        c.RA = (uint)(2147580356);
+        c.RA = 2147580356;
         Call(c, m, 2147969364);
         c.A0 = c.S2;
         c.A1 = (uint)(c.SP + 32);
-        c.RA = (uint)(2147580368);
+        c.RA = 2147580368;
         Call(c, m, 2147579728);
         // Money sits at slot base + 16404 and is compared as a signed int. Only money < price
         // refuses, so equal money is accepted and leaves 0.
@@ -63,12 +63,12 @@ public static partial class GranTurismo2
             goto L_80017A64;
         }
         c.A0 = c.S2;
-        c.RA = (uint)(2147580404);
+        c.RA = 2147580404;
         Call(c, m, 2147580132);
         c.A0 = c.S2;
         c.A1 = (uint)(c.SP + 168);
         c.S0 = c.V0;
-        c.RA = (uint)(2147580420);
+        c.RA = 2147580420;
         Call(c, m, 2147579932);
         c.A0 = c.S1;
         c.A1 = c.S2;
@@ -80,7 +80,7 @@ public static partial class GranTurismo2
         m.WriteU32((uint)(c.SP + 20), c.S3);
         m.WriteU32((uint)(c.SP + 24), c.S0);
         m.WriteU32((uint)(c.SP + 28), c.V0);
-        c.RA = (uint)(2147580456);
+        c.RA = 2147580456;
         Call(c, m, 2147610232);
         // The XOR leaves zero only for a result of exactly 1. Any other value, including other
         // nonzero values, gives -2.
@@ -128,7 +128,7 @@ public static partial class GranTurismo2
         c.SP -= (uint)32;
         m.WriteU32((uint)(c.SP + 16), c.S0);
         c.S0 = c.A0;
-        c.V1 = (uint)(2149384192);
+        c.V1 = 2149384192;
         c.V1 = c.V1 - (uint)26400;
         c.V0 = c.A1 << 9;
         c.V0 = c.V0 + c.A1;
@@ -150,12 +150,12 @@ public static partial class GranTurismo2
         // The word is read and converted before the call at 2147610028 receives the same slot and
         // index. The quarter therefore reflects the record as it stood on entry.
         c.A0 = m.ReadU32((uint)(c.V0 + 4));
-        c.RA = (uint)(2147580620);
+        c.RA = 2147580620;
         Call(c, m, 2147579860);
         c.A0 = c.S1;
         c.A1 = c.S0;
         c.S0 = c.V0;
-        c.RA = (uint)(2147580636);
+        c.RA = 2147580636;
         Call(c, m, 2147610028);
         // Adding 3 to a negative value before the arithmetic shift rounds toward zero. Example: -5
         // gives -1, where a plain shift would give -2.
@@ -169,7 +169,7 @@ public static partial class GranTurismo2
             c.S0 = c.S0 + (uint)3;
         }
         c.A1 = (uint)((int)c.S0 >> 2);
-        c.RA = (uint)(2147580656);
+        c.RA = 2147580656;
         Call(c, m, 2147870640);
         c.RA = m.ReadU32((uint)(c.SP + 24));
         c.S1 = m.ReadU32((uint)(c.SP + 20));
@@ -191,7 +191,7 @@ public static partial class GranTurismo2
         c.A0 = c.A1;
         c.A1 = c.V0;
         c.A2 = (uint)(c.SP + 16);
-        c.RA = (uint)(2147580704);
+        c.RA = 2147580704;
         Call(c, m, 2147968368);
         if ((int)c.V0  >= 0)
         {
@@ -218,7 +218,7 @@ public static partial class GranTurismo2
         c.SP -= (uint)40;
         m.WriteU32((uint)(c.SP + 24), c.S2);
         c.S2 = c.A1;
-        c.V0 = (uint)(2149384192);
+        c.V0 = 2149384192;
         c.V0 = c.V0 - (uint)26400;
         c.V1 = c.A2 << 9;
         c.V1 = c.V1 + c.A2;
@@ -240,14 +240,14 @@ public static partial class GranTurismo2
         m.WriteU32((uint)(c.SP + 20), c.S1);
         c.A0 = m.ReadU32(c.S0);
         c.S3 = c.V1;
-        c.RA = (uint)(2147580840);
+        c.RA = 2147580840;
         Call(c, m, 2147580676);
         c.A0 = c.S2;
         c.S1 = c.V0;
         // This repeats the price lookup with a null output address, so only its sign is used.
         c.A1 = m.ReadU32(c.S0);
         c.A2 = (uint)0;
-        c.RA = (uint)(2147580860);
+        c.RA = 2147580860;
         Call(c, m, 2147968368);
         if ((int)c.V0  < 0)
         {
@@ -269,7 +269,7 @@ public static partial class GranTurismo2
                 c.V0 = 4294967295;
                 c.A0 = c.S0;
                 c.A1 = c.S2;
-                c.RA = (uint)(2147580900);
+                c.RA = 2147580900;
                 // Any nonzero result from this test for the part itself refuses with -3.
                 Call(c, m, 2147870836);
                 if (c.V0 != 0)
@@ -316,7 +316,7 @@ public static partial class GranTurismo2
                         L_80018004:
                         c.A0 = c.S0;
                         c.A1 = (uint)18;
-                        c.RA = (uint)(2147580976);
+                        c.RA = 2147580976;
                         Call(c, m, 2147870836);
                         // Only a result of exactly 1 from the prerequisite test lets the purchase
                         // through. This is stricter than the any-nonzero rule used for the part
@@ -332,7 +332,7 @@ public static partial class GranTurismo2
                     }
                     c.A0 = c.S0;
                     c.A1 = (uint)19;
-                    c.RA = (uint)(2147581008);
+                    c.RA = 2147581008;
                     Call(c, m, 2147870836);
                     c.V0 = c.V0 ^ 1;
                     if (c.V0 == 0)
@@ -344,7 +344,7 @@ public static partial class GranTurismo2
                     goto L_80018114;
                     L_80017FC4:
                     c.A1 = (uint)20;
-                    c.RA = (uint)(2147581036);
+                    c.RA = 2147581036;
                     Call(c, m, 2147870836);
                     c.V1 = c.V0 ^ 1;
                     if (c.V1 != 0)
@@ -380,7 +380,7 @@ public static partial class GranTurismo2
         m.WriteU32((uint)(c.SP + 32), c.S4);
         m.WriteU32((uint)(c.SP + 20), c.S1);
         c.S1 = c.A2;
-        c.V1 = (uint)(2149384192);
+        c.V1 = 2149384192;
         c.V1 = c.V1 - (uint)26400;
         c.V0 = c.S1 << 9;
         c.V0 = c.V0 + c.S1;
@@ -403,13 +403,13 @@ public static partial class GranTurismo2
         // lookup and returns -8, so the -1 is never deducted.
         c.A0 = m.ReadU32(c.S3);
         c.S4 = c.A1;
-        c.RA = (uint)(2147581192);
+        c.RA = 2147581192;
         Call(c, m, 2147580676);
         c.A0 = c.S0;
         c.A1 = c.S4;
         c.A2 = c.S1;
         c.S0 = c.V0;
-        c.RA = (uint)(2147581212);
+        c.RA = 2147581212;
         Call(c, m, 2147580736);
         c.V1 = c.V0;
         c.V0 = 1;
@@ -423,7 +423,7 @@ public static partial class GranTurismo2
             c.A0 = c.S3;
             c.A1 = c.S4;
             c.A2 = c.S0;
-            c.RA = (uint)(2147581244);
+            c.RA = 2147581244;
             Call(c, m, 2147870896);
             // The deducted amount is the price computed above, which is the same amount passed to
             // the fitting call.
@@ -456,7 +456,7 @@ public static partial class GranTurismo2
         c.S1 = c.A1;
         m.WriteU32((uint)(c.SP + 44), c.S5);
         c.S5 = c.A3;
-        c.V1 = (uint)(2149384192);
+        c.V1 = 2149384192;
         c.V1 = c.V1 - (uint)26400;
         c.V0 = c.A2 << 9;
         c.V0 = c.V0 + c.A2;
@@ -477,7 +477,7 @@ public static partial class GranTurismo2
         c.A0 = c.S2;
         m.WriteU32((uint)(c.SP + 48), c.RA);
         m.WriteU32((uint)(c.SP + 24), c.S0);
-        c.RA = (uint)(2147581408);
+        c.RA = 2147581408;
         Call(c, m, 2147870836);
         c.V0 = c.V0 ^ 1;
         if (c.V0 != 0)
@@ -490,7 +490,7 @@ public static partial class GranTurismo2
             c.A0 = c.S1;
             c.A1 = m.ReadU32(c.S2);
             c.A2 = (uint)0;
-            c.RA = (uint)(2147581436);
+            c.RA = 2147581436;
             Call(c, m, 2147968368);
             if ((int)c.V0  >= 0)
             {
@@ -517,7 +517,7 @@ public static partial class GranTurismo2
                 c.S1 = 2148204544;
                 c.A2 = (uint)SignExtend16(m.ReadU16((uint)(c.S1 + 23672)));
                 c.A1 = (uint)19;
-                c.RA = (uint)(2147581488);
+                c.RA = 2147581488;
                 Call(c, m, 2147871424);
                 // The halfword is read again rather than reusing A2, so the table index reflects
                 // any change made by the call.
@@ -564,12 +564,12 @@ public static partial class GranTurismo2
                         // Example: part 41 writes 3.
                         c.S1 = c.S1 - (uint)38;
                         c.A2 = c.S1;
-                        c.RA = (uint)(2147581584);
+                        c.RA = 2147581584;
                         Call(c, m, 2147871424);
                         c.A0 = c.S0;
                         c.A1 = (uint)4;
                         c.A2 = c.S1;
-                        c.RA = (uint)(2147581600);
+                        c.RA = 2147581600;
                         Call(c, m, 2147871424);
                         c.A0 = c.S2;
                         goto L_800180C8;
@@ -579,14 +579,14 @@ public static partial class GranTurismo2
             // All other parts take a pair of halfwords from 2147577964 and pass them as the field
             // and value.
             c.A1 = (uint)(c.SP + 16);
-            c.RA = (uint)(2147581616);
+            c.RA = 2147581616;
             Call(c, m, 2147577964);
             c.S0 = 2148204544;
             c.S0 = c.S0 + 17552;
             c.A1 = (uint)SignExtend16(m.ReadU16((uint)(c.SP + 16)));
             c.A2 = (uint)SignExtend16(m.ReadU16((uint)(c.SP + 18)));
             c.A0 = c.S0;
-            c.RA = (uint)(2147581640);
+            c.RA = 2147581640;
             Call(c, m, 2147871424);
             // The record address is rebuilt because A0 was reused for the part number.
             c.A0 = c.S3 << 2;
@@ -599,7 +599,7 @@ public static partial class GranTurismo2
             L_800180C8:
             c.A1 = c.S0;
             L_800180D4:
-            c.RA = (uint)(2147581680);
+            c.RA = 2147581680;
             Call(c, m, 2147577616);
             c.V0 = (uint)1;
         }
@@ -629,14 +629,14 @@ public static partial class GranTurismo2
         c.V1 = c.A2;
         m.WriteU32((uint)(c.SP + 40), c.S4);
         c.S4 = c.A3;
-        c.V0 = (uint)(2148204544);
+        c.V0 = 2148204544;
         m.WriteU32((uint)(c.SP + 36), c.S3);
         c.S3 = c.V0 + 17552;
         c.A0 = c.S3;
         c.A1 = c.S4;
         c.A2 = 4294967295;
         c.A3 = (uint)0;
-        c.V0 = (uint)(2149384192);
+        c.V0 = 2149384192;
         c.V0 = c.V0 - (uint)26400;
         m.WriteU32((uint)(c.SP + 24), c.S0);
         c.S0 = c.V1 << 9;
@@ -647,7 +647,7 @@ public static partial class GranTurismo2
         c.S0 = c.S0 + (uint)15476;
         m.WriteU32((uint)(c.SP + 44), c.RA);
         c.S0 = c.S0 + c.V0;
-        c.RA = (uint)(2147581828);
+        c.RA = 2147581828;
         Call(c, m, 2147872836);
         c.A0 = c.S2;
         c.V0 = c.S1 << 2;
@@ -658,7 +658,7 @@ public static partial class GranTurismo2
         c.V0 = c.V0 + c.S0;
         c.A1 = m.ReadU32((uint)(c.V0 + 4));
         c.A2 = (uint)0;
-        c.RA = (uint)(2147581868);
+        c.RA = 2147581868;
         Call(c, m, 2147968368);
         if ((int)c.V0  < 0)
         {
@@ -681,13 +681,13 @@ public static partial class GranTurismo2
             }
             c.A0 = c.S2;
             c.A1 = (uint)(c.SP + 16);
-            c.RA = (uint)(2147581904);
+            c.RA = 2147581904;
             Call(c, m, 2147577964);
             c.A0 = c.S3;
             c.A2 = (uint)SignExtend16(m.ReadU16((uint)(c.SP + 16)));
             c.A3 = (uint)SignExtend16(m.ReadU16((uint)(c.SP + 18)));
             c.A1 = c.S4;
-            c.RA = (uint)(2147581924);
+            c.RA = 2147581924;
             Call(c, m, 2147872836);
         }
         L_80018054:
@@ -708,7 +708,7 @@ public static partial class GranTurismo2
         c.S2 = c.A0;
         m.WriteU32((uint)(c.SP + 20), c.S1);
         c.S1 = c.A2;
-        c.V0 = (uint)(2149384192);
+        c.V0 = 2149384192;
         c.V0 = c.V0 - (uint)26400;
         m.WriteU32((uint)(c.SP + 16), c.S0);
         c.S0 = c.A1 << 9;
@@ -719,7 +719,7 @@ public static partial class GranTurismo2
         c.S0 = c.S0 + (uint)15476;
         m.WriteU32((uint)(c.SP + 28), c.RA);
         c.S0 = c.S0 + c.V0;
-        c.RA = (uint)(2147582024);
+        c.RA = 2147582024;
         Call(c, m, 2147578856);
         c.V0 = c.S2 << 2;
         c.V0 = c.V0 + c.S2;
@@ -730,7 +730,7 @@ public static partial class GranTurismo2
         c.S0 = c.S0 + c.V0;
         c.A0 = c.S0;
         c.A1 = (uint)45;
-        c.RA = (uint)(2147582064);
+        c.RA = 2147582064;
         Call(c, m, 2147870836);
         // This is a bitwise AND, not a logical one. The flag must share a bit with the test
         // result. Example: flag 2 with result 1 gives 0, so the other path runs.
@@ -745,13 +745,13 @@ public static partial class GranTurismo2
             c.A1 = (uint)45;
             c.A2 = (uint)0;
             c.A3 = c.A2;
-            c.RA = (uint)(2147582092);
+            c.RA = 2147582092;
             // Part 45 is applied again through entry_80017D6C_gt2_05, and that path skips the
             // field reset below.
             Call(c, m, 2147581292);
             goto L_80018160;
         }
-        c.V0 = (uint)2148204544;
+        c.V0 = 2148204544;
         c.S1 = c.V0 + 17552;
         c.V0 = (uint)SignExtend16(m.ReadU16((uint)(c.S1 + 6070)));
         c.V1 = (uint)SignExtend16(m.ReadU16((uint)(c.S1 + 6072)));
@@ -772,16 +772,16 @@ public static partial class GranTurismo2
             // to 1 to 7.
             c.A1 = (uint)3;
             c.A2 = (uint)0;
-            c.RA = (uint)(2147582156);
+            c.RA = 2147582156;
             Call(c, m, 2147871424);
             c.A0 = c.S1;
             c.A1 = (uint)4;
             c.A2 = (uint)0;
-            c.RA = (uint)(2147582172);
+            c.RA = 2147582172;
             Call(c, m, 2147871424);
             c.A0 = c.S0;
             c.A1 = c.S1;
-            c.RA = (uint)(2147582184);
+            c.RA = 2147582184;
             Call(c, m, 2147577616);
         }
         L_80018160:
@@ -808,7 +808,7 @@ public static partial class GranTurismo2
         c.S3 = c.A2;
         c.A1 = c.A3;
         c.A0 = c.S3;
-        c.V1 = (uint)(2149384192);
+        c.V1 = 2149384192;
         c.V1 = c.V1 - (uint)26400;
         c.V0 = c.A1 << 9;
         c.V0 = c.V0 + c.A1;
@@ -819,7 +819,7 @@ public static partial class GranTurismo2
         m.WriteU32((uint)(c.SP + 20), c.S1);
         m.WriteU32((uint)(c.SP + 32), c.RA);
         c.S1 = c.V0 + c.V1;
-        c.RA = (uint)(2147582292);
+        c.RA = 2147582292;
         // The amount in A2 is first checked here with the slot, and only a result of exactly 1
         // goes on.
         Call(c, m, 2147582416);
@@ -833,13 +833,13 @@ public static partial class GranTurismo2
         {
             c.V0 = c.V1;
             c.A0 = c.S0;
-            c.RA = (uint)(2147582316);
+            c.RA = 2147582316;
             Call(c, m, 2147621644);
             c.S0 = 2148204544;
             c.S0 = c.S0 + 17552;
             c.A0 = c.S0;
             c.A1 = c.V0;
-            c.RA = (uint)(2147582336);
+            c.RA = 2147582336;
             Call(c, m, 2147621688);
             c.A0 = c.S2 << 2;
             c.A0 = c.A0 + c.S2;
@@ -849,7 +849,7 @@ public static partial class GranTurismo2
             c.A0 = c.A0 + (uint)4;
             c.A0 = c.S1 + c.A0;
             c.A1 = c.S0;
-            c.RA = (uint)(2147582372);
+            c.RA = 2147582372;
             Call(c, m, 2147577616);
             // The same amount that passed the check is deducted from the slot's money at +16404.
             c.V1 = m.ReadU32((uint)(c.S1 + 16404));

@@ -38,7 +38,7 @@ public static partial class GranTurismo2 {
     // gt2/ovr6/decdctout_caller0
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static void gt2_ovr6_decdctout_caller0(CpuContext c, IMemory m) {
-        c.V0 = (uint)2148204544u;
+        c.V0 = 2148204544u;
         // fill_memory_task0 passes the same global word, 29348 below 2148204544, as A0.
         c.A0 = (uint)m.ReadU32(c.V0 - 29348u);
         c.SP = c.SP - 24u;
@@ -73,7 +73,7 @@ public static partial class GranTurismo2 {
         c.V0 = c.S1 + c.V0;
         c.A1 = (uint)m.ReadU32(c.V0 + 52u);
         c.S3 = (uint)m.ReadU8(c.S1 + 45u);
-        c.A2 = (uint)0u;
+        c.A2 = 0u;
         c.RA = 2147550476u;
         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2147990128u);
         c.V0 = (uint)m.ReadU16(c.S1 + 36u);
@@ -92,7 +92,7 @@ public static partial class GranTurismo2 {
             c.A0 = c.S1 + 8u;
         } else {
             c.A0 = c.S1 + 8u;
-            c.V0 = (uint)4294967287u;
+            c.V0 = 4294967287u;
             // 4294967287 is ~8, so bit 3 is cleared before the same call that
             // main_task200110_caller0000 makes with A0+8.
             c.V0 = c.V1 & c.V0;
@@ -101,17 +101,17 @@ public static partial class GranTurismo2 {
             RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2147550956u);
         }
         if (c.S2 == 0u) {
-            c.V0 = (uint)1u;
+            c.V0 = 1u;
             m.WriteU8(c.S1 + 44u, (byte)c.V0);
         } else {
-            c.V0 = (uint)1u;
+            c.V0 = 1u;
             c.V0 = (uint)m.ReadU8(c.S1 + 44u);
             // Any nonzero state is rewritten as 1, and no new buffer is started.
             if (c.V0 != 0u) {
-                c.V0 = (uint)1u;
+                c.V0 = 1u;
                 m.WriteU8(c.S1 + 44u, (byte)c.V0);
             } else {
-                c.V0 = (uint)1u;
+                c.V0 = 1u;
                 if (c.S3 != 0u) {
                     c.V0 = c.S2 & 1u;
                 } else {
@@ -142,7 +142,7 @@ public static partial class GranTurismo2 {
     // gt2/ovr6/fill_memory_task0
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static void gt2_ovr6_fill_memory_task0(CpuContext c, IMemory m) {
-        c.V0 = (uint)2148204544u;
+        c.V0 = 2148204544u;
         c.A0 = (uint)m.ReadU32(c.V0 - 29348u);
         c.SP = c.SP - 24u;
         m.WriteU32(c.SP + 16u, c.RA);
@@ -159,14 +159,14 @@ public static partial class GranTurismo2 {
         // with A0 still as the argument. A zero address skips the call, and other states are left
         // unchanged.
         c.SP = c.SP - 24u;
-        c.V1 = (uint)1u;
+        c.V1 = 1u;
         m.WriteU32(c.SP + 16u, c.RA);
         c.V0 = (uint)m.ReadU8(c.A0 + 44u);
         c.A1 = (uint)m.ReadU32(c.A0 + 4u);
         if (c.V0 != c.V1) {
-            c.V0 = (uint)2u;
+            c.V0 = 2u;
         } else {
-            c.V0 = (uint)2u;
+            c.V0 = 2u;
             if (c.A1 == 0u) {
                 m.WriteU8(c.A0 + 44u, (byte)c.V0);
             } else {
@@ -184,9 +184,9 @@ public static partial class GranTurismo2 {
     public static void gt2_ovr6_memset_caller0(CpuContext c, IMemory m) {
         c.SP = c.SP - 24u;
         // The arguments are (A0, 0, 28). memset_caller1 calls the same routine with 24.
-        c.A1 = (uint)0u;
+        c.A1 = 0u;
         m.WriteU32(c.SP + 16u, c.RA);
-        c.A2 = (uint)28u;
+        c.A2 = 28u;
         c.RA = 2147550756u;
         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2148060720u);
         c.RA = (uint)m.ReadU32(c.SP + 16u);
@@ -202,7 +202,7 @@ public static partial class GranTurismo2 {
         m.WriteU32(c.SP + 16u, c.S0);
         c.S0 = c.A0;
         m.WriteU32(c.SP + 20u, c.RA);
-        c.A0 = (uint)0u;
+        c.A0 = 0u;
         c.RA = 2147550796u;
         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2148015352u);
         c.V1 = (uint)m.ReadU32(c.S0);
@@ -214,9 +214,9 @@ public static partial class GranTurismo2 {
         c.V1 = c.V1 & 1u;
         m.WriteU32(c.S0, c.V1);
         c.V1 = (uint)m.ReadU32(c.A0);
-        c.A0 = (uint)5u;
-        m.WriteU32(c.S0 + 20u, (uint)0u);
-        m.WriteU32(c.S0 + 24u, (uint)0u);
+        c.A0 = 5u;
+        m.WriteU32(c.S0 + 20u, 0u);
+        m.WriteU32(c.S0 + 24u, 0u);
         // +16 restarts at the first table entry, the word that the pointer at +12 points to.
         m.WriteU32(c.S0 + 16u, c.V1);
         // V0 still holds the first call's result, because nothing above writes V0. It is needed
@@ -242,7 +242,7 @@ public static partial class GranTurismo2 {
         m.WriteU32(c.SP + 16u, c.S0);
         c.S0 = c.A0;
         m.WriteU32(c.SP + 20u, c.RA);
-        c.A0 = (uint)0u;
+        c.A0 = 0u;
         c.RA = 2147550908u;
         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2148015352u);
         c.V1 = (uint)m.ReadU32(c.S0);
@@ -272,7 +272,7 @@ public static partial class GranTurismo2 {
         c.S1 = c.A0;
         // The header fills SP+16..SP+47, the 32 bytes below the saved S0 at SP+48.
         c.A0 = c.SP + 16u;
-        c.A1 = (uint)8u;
+        c.A1 = 8u;
         m.WriteU32(c.SP + 76u, c.RA);
         m.WriteU32(c.SP + 72u, c.S6);
         m.WriteU32(c.SP + 68u, c.S5);
@@ -282,20 +282,20 @@ public static partial class GranTurismo2 {
         m.WriteU32(c.SP + 48u, c.S0);
         c.RA = 2147551008u;
         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2147995604u);
-        c.V1 = (uint)352u;
+        c.V1 = 352u;
         c.V0 = (uint)m.ReadU16(c.SP + 16u);
         c.A0 = (uint)m.ReadU16(c.SP + 18u);
         // Both halfwords must match (352 and 21321). Otherwise 0 is returned and the struct is
         // left untouched.
         if (c.V0 != c.V1) {
-            c.V0 = (uint)0u;
+            c.V0 = 0u;
         } else {
-            c.V0 = (uint)0u;
-            c.V0 = (uint)21321u;
+            c.V0 = 0u;
+            c.V0 = 21321u;
             if (c.A0 != c.V0) {
-                c.V0 = (uint)0u;
+                c.V0 = 0u;
             } else {
-                c.V0 = (uint)0u;
+                c.V0 = 0u;
                 c.S0 = (uint)m.ReadU32(c.S1);
                 c.S4 = (uint)m.ReadU32(c.S1 + 24u);
                 c.S6 = (uint)m.ReadU32(c.S1 + 20u);
@@ -307,10 +307,10 @@ public static partial class GranTurismo2 {
                 // If bit 2 is already set, nothing is read or written back and 1 is returned.
                 if (c.V0 != 0u) {
                     c.S3 = c.A0;
-                    c.V0 = (uint)1u;
+                    c.V0 = 1u;
                 } else {
                     c.S3 = c.A0;
-                    c.V1 = (uint)1073676288u;
+                    c.V1 = 1073676288u;
                     // This completes the mask 0x3FFFFFFF, which keeps the low 30 bits of the word
                     // at SP+32 as the limit in T1.
                     c.V1 = c.V1 | 65535u;
@@ -341,7 +341,7 @@ public static partial class GranTurismo2 {
                         }
                     } else {
                         c.T1 = c.V0 & c.V1;
-                        c.V0 = (uint)4294967293u;
+                        c.V0 = 4294967293u;
                         // An index-0 piece clears bit 1 (mask ~2), so a new sequence can start
                         // after a rejected one.
                         c.S0 = c.S0 & c.V0;
@@ -363,7 +363,7 @@ public static partial class GranTurismo2 {
                             c.V0 = (uint)((int)c.V0 >> 14);
                             c.V0 = c.V0 + c.V1;
                             c.A0 = (uint)m.ReadU32(c.V0);
-                            c.S4 = (uint)0u;
+                            c.S4 = 0u;
                             advance = true;
                         }
                     }
@@ -400,7 +400,7 @@ public static partial class GranTurismo2 {
                                 c.S5 = c.S5 + 1u;
                             } else {
                                 c.S5 = c.S5 + 1u;
-                                c.S2 = (uint)0u;
+                                c.S2 = 0u;
                             }
                             c.V0 = c.S2 << 16;
                             c.V1 = (uint)m.ReadU32(c.S1 + 12u);
@@ -412,7 +412,7 @@ public static partial class GranTurismo2 {
                                 c.S0 = c.S0 | 4u;
                             }
                         }
-                        c.A1 = (uint)504u;
+                        c.A1 = 504u;
                         c.RA = 2147551308u;
                         // Data goes to A0, the current destination. S3 holds the next destination,
                         // which is stored at +16.
@@ -449,7 +449,7 @@ public static partial class GranTurismo2 {
         c.SP = c.SP - 32u;
         m.WriteU32(c.SP + 16u, c.S0);
         c.S0 = c.A0;
-        c.A0 = (uint)0u;
+        c.A0 = 0u;
         m.WriteU32(c.SP + 24u, c.RA);
         m.WriteU32(c.SP + 20u, c.S1);
         c.RA = 2147551408u;
@@ -461,16 +461,16 @@ public static partial class GranTurismo2 {
         c.V0 = (uint)(short)m.ReadU16(c.S0 + 8u);
         c.A2 = (uint)(short)m.ReadU16(c.S0 + 10u);
         if (c.V0 == 0u) {
-            c.S1 = (uint)0u;
+            c.S1 = 0u;
         } else {
-            c.S1 = (uint)0u;
+            c.S1 = 0u;
             c.V0 = c.A1 << 2;
             c.V1 = (uint)m.ReadU32(c.S0 + 12u);
             c.A1 = c.A1 + 1u;
             c.V0 = c.V0 + c.V1;
             c.S1 = (uint)m.ReadU32(c.V0);
             if (c.A1 == c.A2) {
-                c.A1 = (uint)0u;
+                c.A1 = 0u;
             }
             m.WriteU16(c.S0 + 4u, (ushort)c.A1);
         }
@@ -490,7 +490,7 @@ public static partial class GranTurismo2 {
         m.WriteU32(c.SP + 16u, c.S0);
         c.S0 = c.A0;
         m.WriteU32(c.SP + 20u, c.RA);
-        c.A0 = (uint)0u;
+        c.A0 = 0u;
         c.RA = 2147551524u;
         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2148015352u);
         c.V1 = (uint)(short)m.ReadU16(c.S0 + 8u);
@@ -518,13 +518,13 @@ public static partial class GranTurismo2 {
         m.WriteU32(c.SP + 20u, c.S1);
         // A1 is moved to S1 before A1 is reused as 0. It ends up in byte +9.
         c.S1 = c.A1;
-        c.A1 = (uint)0u;
+        c.A1 = 0u;
         m.WriteU32(c.SP + 24u, c.RA);
-        c.A2 = (uint)24u;
+        c.A2 = 24u;
         c.RA = 2147551604u;
         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2148060720u);
         // Byte +8 is set to 2 here. DecDCT_inout sets it to 0 and dct_reset_handler sets it to 3.
-        c.V0 = (uint)2u;
+        c.V0 = 2u;
         m.WriteU8(c.S0 + 8u, (byte)c.V0);
         m.WriteU8(c.S0 + 9u, (byte)c.S1);
         c.RA = (uint)m.ReadU32(c.SP + 24u);
@@ -541,7 +541,7 @@ public static partial class GranTurismo2 {
         // Rounds up to whole 16s: 100 gives 115 >> 4 = 7, which is stored at +12.
         c.A1 = (uint)((int)c.A1 >> 4);
         c.A0 = c.A2 + 15u;
-        c.V0 = (uint)4294967280u;
+        c.V0 = 4294967280u;
         c.V1 = (uint)m.ReadU8(c.A3 + 9u);
         // Rounds A2 up to a multiple of 16 (mask ~15), so 100 becomes 112. +6 keeps the raw A2.
         c.A0 = c.A0 & c.V0;
@@ -552,11 +552,11 @@ public static partial class GranTurismo2 {
             // (x·2 + x)·4 = 12x, and with +9 clear the value is 8x, so 112 gives 1344 or 896. +10
             // is 16 bits, so it wraps from x = 5472 (×12) or 8192 (×8).
             c.V0 = c.V0 << 2;
-            c.A1 = (uint)24u;
+            c.A1 = 24u;
         } else {
             m.WriteU16(c.A3 + 12u, (ushort)c.A1);
             c.V0 = c.A0 << 3;
-            c.A1 = (uint)16u;
+            c.A1 = 16u;
         }
         m.WriteU16(c.A3 + 4u, (ushort)c.A1);
         m.WriteU16(c.A3 + 6u, (ushort)c.A2);
@@ -592,7 +592,7 @@ public static partial class GranTurismo2 {
             m.WriteU16(c.S0, (ushort)c.V0);
         }
         m.WriteU16(c.S0 + 2u, (ushort)c.A2);
-        c.A0 = (uint)1u;
+        c.A0 = 1u;
         c.RA = 2147551804u;
         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2148034136u);
         if (c.S1 != 0u) {
@@ -633,10 +633,10 @@ public static partial class GranTurismo2 {
         m.WriteU32(c.SP + 20u, c.RA);
         // This is the same call with 1 that DecDCT_inout makes, and it is followed by setting
         // state 3 at +8.
-        c.A0 = (uint)1u;
+        c.A0 = 1u;
         c.RA = 2147551912u;
         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2148034136u);
-        c.V0 = (uint)3u;
+        c.V0 = 3u;
         m.WriteU8(c.S0 + 8u, (byte)c.V0);
         c.RA = (uint)m.ReadU32(c.SP + 20u);
         c.S0 = (uint)m.ReadU32(c.SP + 16u);
