@@ -55,10 +55,10 @@ public static partial class GranTurismo2
             // Each copied entry is 11 bytes: two Left/Right pairs for bytes 0-3 and 4-7, then
             // single bytes 8-10. Entries are read 12 bytes apart (5488, 5500, 5512, 5524) but
             // written 11 apart, at 0, 11, 22 and 33.
-            c.T1 = (uint)(m.ReadWordLeft(c.T1, (uint)(c.T4 + 3)));
-            c.T1 = (uint)(m.ReadWordRight(c.T1, (uint)(c.T4 + 0)));
-            c.T2 = (uint)(m.ReadWordLeft(c.T2, (uint)(c.T4 + 7)));
-            c.T2 = (uint)(m.ReadWordRight(c.T2, (uint)(c.T4 + 4)));
+            c.T1 = m.ReadWordLeft(c.T1, (uint)(c.T4 + 3));
+            c.T1 = m.ReadWordRight(c.T1, (uint)(c.T4 + 0));
+            c.T2 = m.ReadWordLeft(c.T2, (uint)(c.T4 + 7));
+            c.T2 = m.ReadWordRight(c.T2, (uint)(c.T4 + 4));
             // The byte store truncates again, so the sign extension leaves the stored byte as
             // read.
             c.T3 = (uint)((int)(sbyte)m.ReadU8((uint)(c.T4 + 8)));
@@ -72,10 +72,10 @@ public static partial class GranTurismo2
             m.WriteU8((uint)(c.V0 + 9), (byte)c.T1);
             m.WriteU8((uint)(c.V0 + 10), (byte)c.T2);
             c.T4 = (uint)(c.A3 + 5500);
-            c.T1 = (uint)(m.ReadWordLeft(c.T1, (uint)(c.T4 + 3)));
-            c.T1 = (uint)(m.ReadWordRight(c.T1, (uint)(c.T4 + 0)));
-            c.T2 = (uint)(m.ReadWordLeft(c.T2, (uint)(c.T4 + 7)));
-            c.T2 = (uint)(m.ReadWordRight(c.T2, (uint)(c.T4 + 4)));
+            c.T1 = m.ReadWordLeft(c.T1, (uint)(c.T4 + 3));
+            c.T1 = m.ReadWordRight(c.T1, (uint)(c.T4 + 0));
+            c.T2 = m.ReadWordLeft(c.T2, (uint)(c.T4 + 7));
+            c.T2 = m.ReadWordRight(c.T2, (uint)(c.T4 + 4));
             c.T3 = (uint)((int)(sbyte)m.ReadU8((uint)(c.T4 + 8)));
             m.WriteWordLeft((uint)(c.V0 + 14), c.T1);
             m.WriteWordRight((uint)(c.V0 + 11), c.T1);
@@ -87,10 +87,10 @@ public static partial class GranTurismo2
             m.WriteU8((uint)(c.V0 + 20), (byte)c.T1);
             m.WriteU8((uint)(c.V0 + 21), (byte)c.T2);
             c.T4 = (uint)(c.A2 + 5512);
-            c.T1 = (uint)(m.ReadWordLeft(c.T1, (uint)(c.T4 + 3)));
-            c.T1 = (uint)(m.ReadWordRight(c.T1, (uint)(c.T4 + 0)));
-            c.T2 = (uint)(m.ReadWordLeft(c.T2, (uint)(c.T4 + 7)));
-            c.T2 = (uint)(m.ReadWordRight(c.T2, (uint)(c.T4 + 4)));
+            c.T1 = m.ReadWordLeft(c.T1, (uint)(c.T4 + 3));
+            c.T1 = m.ReadWordRight(c.T1, (uint)(c.T4 + 0));
+            c.T2 = m.ReadWordLeft(c.T2, (uint)(c.T4 + 7));
+            c.T2 = m.ReadWordRight(c.T2, (uint)(c.T4 + 4));
             c.T3 = (uint)((int)(sbyte)m.ReadU8((uint)(c.T4 + 8)));
             m.WriteWordLeft((uint)(c.V0 + 25), c.T1);
             m.WriteWordRight((uint)(c.V0 + 22), c.T1);
@@ -102,10 +102,10 @@ public static partial class GranTurismo2
             m.WriteU8((uint)(c.V0 + 31), (byte)c.T1);
             m.WriteU8((uint)(c.V0 + 32), (byte)c.T2);
             c.T4 = (uint)(c.A1 + 5524);
-            c.T1 = (uint)(m.ReadWordLeft(c.T1, (uint)(c.T4 + 3)));
-            c.T1 = (uint)(m.ReadWordRight(c.T1, (uint)(c.T4 + 0)));
-            c.T2 = (uint)(m.ReadWordLeft(c.T2, (uint)(c.T4 + 7)));
-            c.T2 = (uint)(m.ReadWordRight(c.T2, (uint)(c.T4 + 4)));
+            c.T1 = m.ReadWordLeft(c.T1, (uint)(c.T4 + 3));
+            c.T1 = m.ReadWordRight(c.T1, (uint)(c.T4 + 0));
+            c.T2 = m.ReadWordLeft(c.T2, (uint)(c.T4 + 7));
+            c.T2 = m.ReadWordRight(c.T2, (uint)(c.T4 + 4));
             c.T3 = (uint)((int)(sbyte)m.ReadU8((uint)(c.T4 + 8)));
             m.WriteWordLeft((uint)(c.V0 + 36), c.T1);
             m.WriteWordRight((uint)(c.V0 + 33), c.T1);
@@ -119,22 +119,22 @@ public static partial class GranTurismo2
             // A 20-byte block goes to slot offsets 62-81. Offsets 44-61 are skipped and keep their
             // earlier contents.
             c.T4 = (uint)(c.A0 + 28376);
-            c.T1 = (uint)(m.ReadWordLeft(c.T1, (uint)(c.T4 + 3)));
-            c.T1 = (uint)(m.ReadWordRight(c.T1, (uint)(c.T4 + 0)));
-            c.T2 = (uint)(m.ReadWordLeft(c.T2, (uint)(c.T4 + 7)));
-            c.T2 = (uint)(m.ReadWordRight(c.T2, (uint)(c.T4 + 4)));
-            c.T3 = (uint)(m.ReadWordLeft(c.T3, (uint)(c.T4 + 11)));
-            c.T3 = (uint)(m.ReadWordRight(c.T3, (uint)(c.T4 + 8)));
+            c.T1 = m.ReadWordLeft(c.T1, (uint)(c.T4 + 3));
+            c.T1 = m.ReadWordRight(c.T1, (uint)(c.T4 + 0));
+            c.T2 = m.ReadWordLeft(c.T2, (uint)(c.T4 + 7));
+            c.T2 = m.ReadWordRight(c.T2, (uint)(c.T4 + 4));
+            c.T3 = m.ReadWordLeft(c.T3, (uint)(c.T4 + 11));
+            c.T3 = m.ReadWordRight(c.T3, (uint)(c.T4 + 8));
             m.WriteWordLeft((uint)(c.V0 + 65), c.T1);
             m.WriteWordRight((uint)(c.V0 + 62), c.T1);
             m.WriteWordLeft((uint)(c.V0 + 69), c.T2);
             m.WriteWordRight((uint)(c.V0 + 66), c.T2);
             m.WriteWordLeft((uint)(c.V0 + 73), c.T3);
             m.WriteWordRight((uint)(c.V0 + 70), c.T3);
-            c.T1 = (uint)(m.ReadWordLeft(c.T1, (uint)(c.T4 + 15)));
-            c.T1 = (uint)(m.ReadWordRight(c.T1, (uint)(c.T4 + 12)));
-            c.T2 = (uint)(m.ReadWordLeft(c.T2, (uint)(c.T4 + 19)));
-            c.T2 = (uint)(m.ReadWordRight(c.T2, (uint)(c.T4 + 16)));
+            c.T1 = m.ReadWordLeft(c.T1, (uint)(c.T4 + 15));
+            c.T1 = m.ReadWordRight(c.T1, (uint)(c.T4 + 12));
+            c.T2 = m.ReadWordLeft(c.T2, (uint)(c.T4 + 19));
+            c.T2 = m.ReadWordRight(c.T2, (uint)(c.T4 + 16));
             m.WriteWordLeft((uint)(c.V0 + 77), c.T1);
             m.WriteWordRight((uint)(c.V0 + 74), c.T1);
             m.WriteWordLeft((uint)(c.V0 + 81), c.T2);

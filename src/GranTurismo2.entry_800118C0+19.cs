@@ -90,10 +90,10 @@ namespace Recompiled
             }
             // The restore offsets (RA +0x1C, S2 +0x18, S1 +0x14, S0 +0x10) must match the frame
             // built by the loader's prologue.
-            c.RA = (uint)m.ReadU32((c.SP + 0x1cu));
-            c.S2 = (uint)m.ReadU32((c.SP + 0x18u));
-            c.S1 = (uint)m.ReadU32((c.SP + 0x14u));
-            c.S0 = (uint)m.ReadU32((c.SP + 0x10u));
+            c.RA = m.ReadU32((c.SP + 0x1cu));
+            c.S2 = m.ReadU32((c.SP + 0x18u));
+            c.S1 = m.ReadU32((c.SP + 0x14u));
+            c.S0 = m.ReadU32((c.SP + 0x10u));
             c.SP = (uint)((c.SP + 0x20u));
         }
 
@@ -150,10 +150,10 @@ namespace Recompiled
                 }
                 c.V1 = (uint)((c.V1 + 0x8u));
             }
-            c.RA = (uint)m.ReadU32((c.SP + 0x1cu));
-            c.S2 = (uint)m.ReadU32((c.SP + 0x18u));
-            c.S1 = (uint)m.ReadU32((c.SP + 0x14u));
-            c.S0 = (uint)m.ReadU32((c.SP + 0x10u));
+            c.RA = m.ReadU32((c.SP + 0x1cu));
+            c.S2 = m.ReadU32((c.SP + 0x18u));
+            c.S1 = m.ReadU32((c.SP + 0x14u));
+            c.S0 = m.ReadU32((c.SP + 0x10u));
             c.SP = (uint)((c.SP + 0x20u));
         }
 
@@ -207,10 +207,10 @@ namespace Recompiled
                 }
                 c.V1 = (uint)((c.V1 + 0x8u));
             }
-            c.RA = (uint)m.ReadU32((c.SP + 0x1cu));
-            c.S2 = (uint)m.ReadU32((c.SP + 0x18u));
-            c.S1 = (uint)m.ReadU32((c.SP + 0x14u));
-            c.S0 = (uint)m.ReadU32((c.SP + 0x10u));
+            c.RA = m.ReadU32((c.SP + 0x1cu));
+            c.S2 = m.ReadU32((c.SP + 0x18u));
+            c.S1 = m.ReadU32((c.SP + 0x14u));
+            c.S0 = m.ReadU32((c.SP + 0x10u));
             c.SP = (uint)((c.SP + 0x20u));
         }
 
@@ -276,10 +276,10 @@ namespace Recompiled
                 }
                 c.V1 = (uint)((c.V1 + 0x8u));
             }
-            c.RA = (uint)m.ReadU32((c.SP + 0x1cu));
-            c.S2 = (uint)m.ReadU32((c.SP + 0x18u));
-            c.S1 = (uint)m.ReadU32((c.SP + 0x14u));
-            c.S0 = (uint)m.ReadU32((c.SP + 0x10u));
+            c.RA = m.ReadU32((c.SP + 0x1cu));
+            c.S2 = m.ReadU32((c.SP + 0x18u));
+            c.S1 = m.ReadU32((c.SP + 0x14u));
+            c.S0 = m.ReadU32((c.SP + 0x10u));
             c.SP = (uint)((c.SP + 0x20u));
         }
 
@@ -318,10 +318,10 @@ namespace Recompiled
                 }
                 c.V1 = (uint)((c.V1 + 0x8u));
             }
-            c.RA = (uint)m.ReadU32((c.SP + 0x1cu));
-            c.S2 = (uint)m.ReadU32((c.SP + 0x18u));
-            c.S1 = (uint)m.ReadU32((c.SP + 0x14u));
-            c.S0 = (uint)m.ReadU32((c.SP + 0x10u));
+            c.RA = m.ReadU32((c.SP + 0x1cu));
+            c.S2 = m.ReadU32((c.SP + 0x18u));
+            c.S1 = m.ReadU32((c.SP + 0x14u));
+            c.S0 = m.ReadU32((c.SP + 0x10u));
             c.SP = (uint)((c.SP + 0x20u));
         }
 
@@ -352,10 +352,10 @@ namespace Recompiled
 
             // This is the same one-past-the-end step as on the inline exit.
             c.V1 = (uint)((c.V1 + 0x8u));
-            c.RA = (uint)m.ReadU32((c.SP + 0x1cu));
-            c.S2 = (uint)m.ReadU32((c.SP + 0x18u));
-            c.S1 = (uint)m.ReadU32((c.SP + 0x14u));
-            c.S0 = (uint)m.ReadU32((c.SP + 0x10u));
+            c.RA = m.ReadU32((c.SP + 0x1cu));
+            c.S2 = m.ReadU32((c.SP + 0x18u));
+            c.S1 = m.ReadU32((c.SP + 0x14u));
+            c.S0 = m.ReadU32((c.SP + 0x10u));
             c.SP = (uint)((c.SP + 0x20u));
         }
 
@@ -380,10 +380,10 @@ namespace Recompiled
             }
 
             c.V1 = (uint)((c.V1 + 0x8u));
-            c.RA = (uint)m.ReadU32((c.SP + 0x1cu));
-            c.S2 = (uint)m.ReadU32((c.SP + 0x18u));
-            c.S1 = (uint)m.ReadU32((c.SP + 0x14u));
-            c.S0 = (uint)m.ReadU32((c.SP + 0x10u));
+            c.RA = m.ReadU32((c.SP + 0x1cu));
+            c.S2 = m.ReadU32((c.SP + 0x18u));
+            c.S1 = m.ReadU32((c.SP + 0x14u));
+            c.S0 = m.ReadU32((c.SP + 0x10u));
             c.SP = (uint)((c.SP + 0x20u));
         }
 
@@ -403,10 +403,10 @@ namespace Recompiled
             }
 
             c.V1 = (uint)((c.V1 + 0x8u));
-            c.RA = (uint)m.ReadU32((c.SP + 0x1cu));
-            c.S2 = (uint)m.ReadU32((c.SP + 0x18u));
-            c.S1 = (uint)m.ReadU32((c.SP + 0x14u));
-            c.S0 = (uint)m.ReadU32((c.SP + 0x10u));
+            c.RA = m.ReadU32((c.SP + 0x1cu));
+            c.S2 = m.ReadU32((c.SP + 0x18u));
+            c.S1 = m.ReadU32((c.SP + 0x14u));
+            c.S0 = m.ReadU32((c.SP + 0x10u));
             c.SP = (uint)((c.SP + 0x20u));
         }
 
@@ -417,9 +417,9 @@ namespace Recompiled
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void entry_80011938(CpuContext c, IMemory m)
         {
-            c.S2 = (uint)m.ReadU32((c.SP + 0x18u));
-            c.S1 = (uint)m.ReadU32((c.SP + 0x14u));
-            c.S0 = (uint)m.ReadU32((c.SP + 0x10u));
+            c.S2 = m.ReadU32((c.SP + 0x18u));
+            c.S1 = m.ReadU32((c.SP + 0x14u));
+            c.S0 = m.ReadU32((c.SP + 0x10u));
             c.SP = (uint)((c.SP + 0x20u));
         }
 
@@ -429,8 +429,8 @@ namespace Recompiled
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void entry_8001193C(CpuContext c, IMemory m)
         {
-            c.S1 = (uint)m.ReadU32((c.SP + 0x14u));
-            c.S0 = (uint)m.ReadU32((c.SP + 0x10u));
+            c.S1 = m.ReadU32((c.SP + 0x14u));
+            c.S0 = m.ReadU32((c.SP + 0x10u));
             c.SP = (uint)((c.SP + 0x20u));
         }
 
@@ -534,13 +534,13 @@ namespace Recompiled
 
                 RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
             }
-            c.RA = (uint)m.ReadU32(c.SP + 0x1cu);
+            c.RA = m.ReadU32(c.SP + 0x1cu);
             c.V0 = 0x801d0000u;
             // 0x801D0000 - 0x6C4C = 0x801C93B4. Only the low 16 bits of the count are kept.
             m.WriteU16(c.V0 - 0x6c4cu, (ushort)(c.S2));
-            c.S2 = (uint)m.ReadU32((c.SP + 0x18));
-            c.S1 = (uint)m.ReadU32((c.SP + 0x14));
-            c.S0 = (uint)m.ReadU32((c.SP + 0x10));
+            c.S2 = m.ReadU32((c.SP + 0x18));
+            c.S1 = m.ReadU32((c.SP + 0x14));
+            c.S0 = m.ReadU32((c.SP + 0x10));
             c.SP = (uint)((c.SP + 0x20));
             return;
         }
@@ -614,12 +614,12 @@ namespace Recompiled
 
                 RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
             }
-            c.RA = (uint)m.ReadU32(c.SP + 0x1cu);
+            c.RA = m.ReadU32(c.SP + 0x1cu);
             c.V0 = 0x801d0000u;
             m.WriteU16(c.V0 - 0x6c4cu, (ushort)(c.S2));
-            c.S2 = (uint)m.ReadU32((c.SP + 0x18));
-            c.S1 = (uint)m.ReadU32((c.SP + 0x14));
-            c.S0 = (uint)m.ReadU32((c.SP + 0x10));
+            c.S2 = m.ReadU32((c.SP + 0x18));
+            c.S1 = m.ReadU32((c.SP + 0x14));
+            c.S0 = m.ReadU32((c.SP + 0x10));
             c.SP = (uint)((c.SP + 0x20));
             return;
         }
@@ -684,12 +684,12 @@ namespace Recompiled
 
                 RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
             }
-            c.RA = (uint)m.ReadU32(c.SP + 0x1cu);
+            c.RA = m.ReadU32(c.SP + 0x1cu);
             c.V0 = 0x801d0000u;
             m.WriteU16(c.V0 - 0x6c4cu, (ushort)(c.S2));
-            c.S2 = (uint)m.ReadU32((c.SP + 0x18));
-            c.S1 = (uint)m.ReadU32((c.SP + 0x14));
-            c.S0 = (uint)m.ReadU32((c.SP + 0x10));
+            c.S2 = m.ReadU32((c.SP + 0x18));
+            c.S1 = m.ReadU32((c.SP + 0x14));
+            c.S0 = m.ReadU32((c.SP + 0x10));
             c.SP = (uint)((c.SP + 0x20));
             return;
         }
@@ -750,12 +750,12 @@ namespace Recompiled
 
                 RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
             }
-            c.RA = (uint)m.ReadU32(c.SP + 0x1cu);
+            c.RA = m.ReadU32(c.SP + 0x1cu);
             c.V0 = 0x801d0000u;
             m.WriteU16(c.V0 - 0x6c4cu, (ushort)(c.S2));
-            c.S2 = (uint)m.ReadU32((c.SP + 0x18));
-            c.S1 = (uint)m.ReadU32((c.SP + 0x14));
-            c.S0 = (uint)m.ReadU32((c.SP + 0x10));
+            c.S2 = m.ReadU32((c.SP + 0x18));
+            c.S1 = m.ReadU32((c.SP + 0x14));
+            c.S0 = m.ReadU32((c.SP + 0x10));
             c.SP = (uint)((c.SP + 0x20));
             return;
         }
@@ -815,12 +815,12 @@ namespace Recompiled
 
                 RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
             }
-            c.RA = (uint)m.ReadU32(c.SP + 0x1cu);
+            c.RA = m.ReadU32(c.SP + 0x1cu);
             c.V0 = 0x801d0000u;
             m.WriteU16(c.V0 - 0x6c4cu, (ushort)(c.S2));
-            c.S2 = (uint)m.ReadU32((c.SP + 0x18));
-            c.S1 = (uint)m.ReadU32((c.SP + 0x14));
-            c.S0 = (uint)m.ReadU32((c.SP + 0x10));
+            c.S2 = m.ReadU32((c.SP + 0x18));
+            c.S1 = m.ReadU32((c.SP + 0x14));
+            c.S0 = m.ReadU32((c.SP + 0x10));
             c.SP = (uint)((c.SP + 0x20));
             return;
         }
@@ -868,12 +868,12 @@ namespace Recompiled
 
                 RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
             }
-            c.RA = (uint)m.ReadU32(c.SP + 0x1cu);
+            c.RA = m.ReadU32(c.SP + 0x1cu);
             c.V0 = 0x801d0000u;
             m.WriteU16(c.V0 - 0x6c4cu, (ushort)(c.S2));
-            c.S2 = (uint)m.ReadU32((c.SP + 0x18));
-            c.S1 = (uint)m.ReadU32((c.SP + 0x14));
-            c.S0 = (uint)m.ReadU32((c.SP + 0x10));
+            c.S2 = m.ReadU32((c.SP + 0x18));
+            c.S1 = m.ReadU32((c.SP + 0x14));
+            c.S0 = m.ReadU32((c.SP + 0x10));
             c.SP = (uint)((c.SP + 0x20));
             return;
         }
@@ -910,12 +910,12 @@ namespace Recompiled
 
                 RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
             }
-            c.RA = (uint)m.ReadU32((c.SP + 0x1cu));
+            c.RA = m.ReadU32((c.SP + 0x1cu));
             c.V0 = 0x801d0000u;
             m.WriteU16(c.V0 - 0x6c4cu, (ushort)(c.S2));
-            c.S2 = (uint)m.ReadU32((c.SP + 0x18));
-            c.S1 = (uint)m.ReadU32((c.SP + 0x14));
-            c.S0 = (uint)m.ReadU32((c.SP + 0x10));
+            c.S2 = m.ReadU32((c.SP + 0x18));
+            c.S1 = m.ReadU32((c.SP + 0x14));
+            c.S0 = m.ReadU32((c.SP + 0x10));
             c.SP = (uint)((c.SP + 0x20));
             return;
         }

@@ -20,10 +20,10 @@ public static partial class GranTurismo2
         c.V0 = (uint)(c.V0 + 0x0604);
         while (true)
         {
-            c.A2 = (uint)(m.ReadU32((uint)(c.V1 + 0x0000)));
-            c.A3 = (uint)(m.ReadU32((uint)(c.V1 + 0x0004)));
-            c.T0 = (uint)(m.ReadU32((uint)(c.V1 + 0x0008)));
-            c.T1 = (uint)(m.ReadU32((uint)(c.V1 + 0x000C)));
+            c.A2 = m.ReadU32((uint)(c.V1 + 0x0000));
+            c.A3 = m.ReadU32((uint)(c.V1 + 0x0004));
+            c.T0 = m.ReadU32((uint)(c.V1 + 0x0008));
+            c.T1 = m.ReadU32((uint)(c.V1 + 0x000C));
             m.WriteU32((uint)(c.A1 + 0x0000), c.A2);
             m.WriteU32((uint)(c.A1 + 0x0004), c.A3);
             m.WriteU32((uint)(c.A1 + 0x0008), c.T0);
@@ -37,15 +37,15 @@ public static partial class GranTurismo2
             Irq.Poll(c, m);
         }
         c.A1 = (uint)(c.A1 + 0x0010);
-        c.A2 = (uint)(m.ReadU32((uint)(c.V1 + 0x0000)));
-        c.A3 = (uint)(m.ReadU32((uint)(c.V1 + 0x0004)));
-        c.T0 = (uint)(m.ReadU32((uint)(c.V1 + 0x0008)));
+        c.A2 = m.ReadU32((uint)(c.V1 + 0x0000));
+        c.A3 = m.ReadU32((uint)(c.V1 + 0x0004));
+        c.T0 = m.ReadU32((uint)(c.V1 + 0x0008));
         m.WriteU32((uint)(c.A1 + 0x0000), c.A2);
         m.WriteU32((uint)(c.A1 + 0x0004), c.A3);
         m.WriteU32((uint)(c.A1 + 0x0008), c.T0);
         c.RA = 0x80012400;
         Dispatcher.Call(c, m, 0x80031440);
-        c.RA = (uint)(m.ReadU32((uint)(c.SP + 16)));
+        c.RA = m.ReadU32((uint)(c.SP + 16));
         c.SP = (uint)(c.SP + 24);
     }
 
@@ -61,7 +61,7 @@ public static partial class GranTurismo2
         c.RA = 0x80012428;
         Dispatcher.Call(c, m, 0x8003FE4C);
         c.A0 = 0x80030000;
-        c.V0 = (uint)(m.ReadU32((uint)(c.A0 - 0x0B4C)));
+        c.V0 = m.ReadU32((uint)(c.A0 - 0x0B4C));
         if (c.V0 != 0)
         {
             c.V0 = 0x800B0000;
@@ -117,7 +117,7 @@ public static partial class GranTurismo2
         c.SP -= 24;
         c.V0 = 0x800B0000;
         c.A1 = 1;
-        c.A0 = (uint)(m.ReadU32((uint)(c.V0 - 0x5E1C)));
+        c.A0 = m.ReadU32((uint)(c.V0 - 0x5E1C));
         m.WriteU32((uint)(c.SP + 16), c.RA);
         c.A2 = 0x1000;
         c.RA = 0x800124CC;
@@ -161,7 +161,7 @@ public static partial class GranTurismo2
             return;
         }
         c.V0 = 0;
-        c.V0 = (uint)(m.ReadU32((uint)(c.V1 + 0x0CE4)));
+        c.V0 = m.ReadU32((uint)(c.V1 + 0x0CE4));
         if (c.V0 != 0)
         {
             c.V0 = (uint)(m.ReadU16((uint)(c.V0 + 0x000C)));
@@ -239,10 +239,10 @@ public static partial class GranTurismo2
                     c.A1 = (uint)(c.A0 + 0x11F0);
                     while (true)
                     {
-                        c.T3 = (uint)(m.ReadU32((uint)(c.V0 + 0x0000)));
-                        c.T4 = (uint)(m.ReadU32((uint)(c.V0 + 0x0004)));
-                        c.T5 = (uint)(m.ReadU32((uint)(c.V0 + 0x0008)));
-                        c.T6 = (uint)(m.ReadU32((uint)(c.V0 + 0x000C)));
+                        c.T3 = m.ReadU32((uint)(c.V0 + 0x0000));
+                        c.T4 = m.ReadU32((uint)(c.V0 + 0x0004));
+                        c.T5 = m.ReadU32((uint)(c.V0 + 0x0008));
+                        c.T6 = m.ReadU32((uint)(c.V0 + 0x000C));
                         m.WriteU32((uint)(c.V1 + 0x0000), c.T3);
                         m.WriteU32((uint)(c.V1 + 0x0004), c.T4);
                         m.WriteU32((uint)(c.V1 + 0x0008), c.T5);
@@ -256,9 +256,9 @@ public static partial class GranTurismo2
                         Irq.Poll(c, m);
                     }
                     c.V1 = (uint)(c.V1 + 0x0010);
-                    c.T3 = (uint)(m.ReadU32((uint)(c.V0 + 0x0000)));
-                    c.T4 = (uint)(m.ReadU32((uint)(c.V0 + 0x0004)));
-                    c.T5 = (uint)(m.ReadU32((uint)(c.V0 + 0x0008)));
+                    c.T3 = m.ReadU32((uint)(c.V0 + 0x0000));
+                    c.T4 = m.ReadU32((uint)(c.V0 + 0x0004));
+                    c.T5 = m.ReadU32((uint)(c.V0 + 0x0008));
                     m.WriteU32((uint)(c.V1 + 0x0000), c.T3);
                     m.WriteU32((uint)(c.V1 + 0x0004), c.T4);
                     m.WriteU32((uint)(c.V1 + 0x0008), c.T5);
@@ -296,10 +296,10 @@ public static partial class GranTurismo2
                 c.A1 = (uint)(c.A0 + 0x10F0);
                 while (true)
                 {
-                    c.T3 = (uint)(m.ReadU32((uint)(c.V0 + 0x0000)));
-                    c.T4 = (uint)(m.ReadU32((uint)(c.V0 + 0x0004)));
-                    c.T5 = (uint)(m.ReadU32((uint)(c.V0 + 0x0008)));
-                    c.T6 = (uint)(m.ReadU32((uint)(c.V0 + 0x000C)));
+                    c.T3 = m.ReadU32((uint)(c.V0 + 0x0000));
+                    c.T4 = m.ReadU32((uint)(c.V0 + 0x0004));
+                    c.T5 = m.ReadU32((uint)(c.V0 + 0x0008));
+                    c.T6 = m.ReadU32((uint)(c.V0 + 0x000C));
                     m.WriteU32((uint)(c.V1 + 0x0000), c.T3);
                     m.WriteU32((uint)(c.V1 + 0x0004), c.T4);
                     m.WriteU32((uint)(c.V1 + 0x0008), c.T5);
@@ -313,9 +313,9 @@ public static partial class GranTurismo2
                     Irq.Poll(c, m);
                 }
                 c.V1 = (uint)(c.V1 + 0x0010);
-                c.T3 = (uint)(m.ReadU32((uint)(c.V0 + 0x0000)));
-                c.T4 = (uint)(m.ReadU32((uint)(c.V0 + 0x0004)));
-                c.T5 = (uint)(m.ReadU32((uint)(c.V0 + 0x0008)));
+                c.T3 = m.ReadU32((uint)(c.V0 + 0x0000));
+                c.T4 = m.ReadU32((uint)(c.V0 + 0x0004));
+                c.T5 = m.ReadU32((uint)(c.V0 + 0x0008));
                 m.WriteU32((uint)(c.V1 + 0x0000), c.T3);
                 m.WriteU32((uint)(c.V1 + 0x0004), c.T4);
                 m.WriteU32((uint)(c.V1 + 0x0008), c.T5);
@@ -346,10 +346,10 @@ public static partial class GranTurismo2
             c.A0 = c.V1;
             while (true)
             {
-                c.T3 = (uint)(m.ReadU32((uint)(c.V0 + 0x0000)));
-                c.T4 = (uint)(m.ReadU32((uint)(c.V0 + 0x0004)));
-                c.T5 = (uint)(m.ReadU32((uint)(c.V0 + 0x0008)));
-                c.T6 = (uint)(m.ReadU32((uint)(c.V0 + 0x000C)));
+                c.T3 = m.ReadU32((uint)(c.V0 + 0x0000));
+                c.T4 = m.ReadU32((uint)(c.V0 + 0x0004));
+                c.T5 = m.ReadU32((uint)(c.V0 + 0x0008));
+                c.T6 = m.ReadU32((uint)(c.V0 + 0x000C));
                 m.WriteU32((uint)(c.V1 + 0x0000), c.T3);
                 m.WriteU32((uint)(c.V1 + 0x0004), c.T4);
                 m.WriteU32((uint)(c.V1 + 0x0008), c.T5);
@@ -369,15 +369,15 @@ public static partial class GranTurismo2
             c.V0 = (uint)(c.V0 + c.V1);
             c.A0 = (uint)(c.V0 + 0x012C);
             c.V1 = (uint)(c.V0 + 0x005C);
-            c.V0 = (uint)(m.ReadU32((uint)(c.A2 + 0x0000)));
+            c.V0 = m.ReadU32((uint)(c.A2 + 0x0000));
             c.A1 = c.A0;
             m.WriteU32((uint)(c.A2 + 0x0004), c.V0);
             while (true)
             {
-                c.T3 = (uint)(m.ReadU32((uint)(c.V1 + 0x0000)));
-                c.T4 = (uint)(m.ReadU32((uint)(c.V1 + 0x0004)));
-                c.T5 = (uint)(m.ReadU32((uint)(c.V1 + 0x0008)));
-                c.T6 = (uint)(m.ReadU32((uint)(c.V1 + 0x000C)));
+                c.T3 = m.ReadU32((uint)(c.V1 + 0x0000));
+                c.T4 = m.ReadU32((uint)(c.V1 + 0x0004));
+                c.T5 = m.ReadU32((uint)(c.V1 + 0x0008));
+                c.T6 = m.ReadU32((uint)(c.V1 + 0x000C));
                 m.WriteU32((uint)(c.A0 + 0x0000), c.T3);
                 m.WriteU32((uint)(c.A0 + 0x0004), c.T4);
                 m.WriteU32((uint)(c.A0 + 0x0008), c.T5);
@@ -412,10 +412,10 @@ public static partial class GranTurismo2
                 c.V0 = (uint)(c.A0 + 0x01C0);
                 while (true)
                 {
-                    c.T3 = (uint)(m.ReadU32((uint)(c.A0 + 0x0000)));
-                    c.T4 = (uint)(m.ReadU32((uint)(c.A0 + 0x0004)));
-                    c.T5 = (uint)(m.ReadU32((uint)(c.A0 + 0x0008)));
-                    c.T6 = (uint)(m.ReadU32((uint)(c.A0 + 0x000C)));
+                    c.T3 = m.ReadU32((uint)(c.A0 + 0x0000));
+                    c.T4 = m.ReadU32((uint)(c.A0 + 0x0004));
+                    c.T5 = m.ReadU32((uint)(c.A0 + 0x0008));
+                    c.T6 = m.ReadU32((uint)(c.A0 + 0x000C));
                     m.WriteU32((uint)(c.V1 + 0x0000), c.T3);
                     m.WriteU32((uint)(c.V1 + 0x0004), c.T4);
                     m.WriteU32((uint)(c.V1 + 0x0008), c.T5);

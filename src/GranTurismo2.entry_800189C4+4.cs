@@ -55,10 +55,10 @@ namespace Recompiled {
         }
         c.RA = 2147584592u;
         Dispatcher.Call(c, m, 2147977472u);
-        c.RA = (uint)m.ReadU32(c.SP + 36u);
-        c.S2 = (uint)m.ReadU32(c.SP + 32u);
-        c.S1 = (uint)m.ReadU32(c.SP + 28u);
-        c.S0 = (uint)m.ReadU32(c.SP + 24u);
+        c.RA = m.ReadU32(c.SP + 36u);
+        c.S2 = m.ReadU32(c.SP + 32u);
+        c.S1 = m.ReadU32(c.SP + 28u);
+        c.S0 = m.ReadU32(c.SP + 24u);
         c.SP = (uint)(c.SP + 40u);
         return;
         }
@@ -96,8 +96,8 @@ namespace Recompiled {
         // The four words at SP+16..28 go with count 4 to the same routine that func_80018B00 uses
         // for its bar packets.
         Dispatcher.Call(c, m, 2148012304u);
-        c.RA = (uint)m.ReadU32(c.SP + 36u);
-        c.S0 = (uint)m.ReadU32(c.SP + 32u);
+        c.RA = m.ReadU32(c.SP + 36u);
+        c.S0 = m.ReadU32(c.SP + 32u);
         c.SP = (uint)(c.SP + 40u);
         return;
         }
@@ -111,7 +111,7 @@ namespace Recompiled {
         c.RA = 2147584752u;
         // Passes the struct at 0x801C6C30 that entry_80018A68 fills.
         Dispatcher.Call(c, m, 2148012240u);
-        c.RA = (uint)m.ReadU32(c.SP + 16u);
+        c.RA = m.ReadU32(c.SP + 16u);
         c.SP = (uint)(c.SP + 24u);
         return;
         }
@@ -174,7 +174,7 @@ namespace Recompiled {
         c.FP = 320u;
         c.S4 = 83u;
         c.S6 = 301u;
-        c.A2 = (uint)m.ReadU32(c.SP + 96u);
+        c.A2 = m.ReadU32(c.SP + 96u);
         c.S3 = 61u;
         c.V0 = (uint)m.ReadU16(c.A2 + 16u);
         c.S5 = 80u;
@@ -190,7 +190,7 @@ namespace Recompiled {
             if (c.V0 == 0u) {
                 break;
             }
-            c.A2 = (uint)m.ReadU32(c.SP + 96u);
+            c.A2 = m.ReadU32(c.SP + 96u);
             c.V0 = (uint)(short)m.ReadU16(c.A2 + 16u);
             c.S0 = (uint)(c.V0 - c.S5);
             // At t = 0 the call with A0 = 1 is made once for that bar. Only the 4-word packet is
@@ -271,16 +271,16 @@ namespace Recompiled {
         }
         }
         }
-        c.RA = (uint)m.ReadU32(c.SP + 92u);
-        c.FP = (uint)m.ReadU32(c.SP + 88u);
-        c.S7 = (uint)m.ReadU32(c.SP + 84u);
-        c.S6 = (uint)m.ReadU32(c.SP + 80u);
-        c.S5 = (uint)m.ReadU32(c.SP + 76u);
-        c.S4 = (uint)m.ReadU32(c.SP + 72u);
-        c.S3 = (uint)m.ReadU32(c.SP + 68u);
-        c.S2 = (uint)m.ReadU32(c.SP + 64u);
-        c.S1 = (uint)m.ReadU32(c.SP + 60u);
-        c.S0 = (uint)m.ReadU32(c.SP + 56u);
+        c.RA = m.ReadU32(c.SP + 92u);
+        c.FP = m.ReadU32(c.SP + 88u);
+        c.S7 = m.ReadU32(c.SP + 84u);
+        c.S6 = m.ReadU32(c.SP + 80u);
+        c.S5 = m.ReadU32(c.SP + 76u);
+        c.S4 = m.ReadU32(c.SP + 72u);
+        c.S3 = m.ReadU32(c.SP + 68u);
+        c.S2 = m.ReadU32(c.SP + 64u);
+        c.S1 = m.ReadU32(c.SP + 60u);
+        c.S0 = m.ReadU32(c.SP + 56u);
         c.SP = (uint)(c.SP + 96u);
         return;
         }
@@ -299,7 +299,7 @@ namespace Recompiled {
         Gte.WriteControl(5, 0u);
         Gte.WriteControl(6, 0u);
         Gte.WriteControl(7, 0u);
-        c.RA = (uint)m.ReadU32(c.SP + 16u);
+        c.RA = m.ReadU32(c.SP + 16u);
         c.SP = (uint)(c.SP + 24u);
         return;
         }

@@ -1231,7 +1231,7 @@ namespace Recompiled
 
             // Passes base+4 from scratch+0x64, the same head that positive first words link to,
             // together with S4 and S2.
-            c.A0 = (uint)m.ReadU32(c.S3 + 0x64);
+            c.A0 = m.ReadU32(c.S3 + 0x64);
             c.A2 = c.S2;
             c.A0 = c.A0 + 4;
             c.RA = 0x80019694;

@@ -12,7 +12,7 @@ namespace Recompiled
             // and a pass with those bits clear ends it at once.
             while (true) {
                 c.V0 = (uint)(ushort)m.ReadU16(c.S0);
-                c.V1 = (uint)m.ReadU32(c.S2);
+                c.V1 = m.ReadU32(c.S2);
                 c.V0 = c.V0 + 1;
                 m.WriteU16(c.S0, (ushort)(c.V0));
                 c.V0 = c.V1 & 2560u;
@@ -43,11 +43,11 @@ namespace Recompiled
 
             // Reload RA and S0-S3 from the 40-byte frame and pop it; these offsets must match the
             // slots where they were saved.
-            c.RA = (uint)m.ReadU32((uint)(c.SP + 32));
-            c.S3 = (uint)m.ReadU32((uint)(c.SP + 28));
-            c.S2 = (uint)m.ReadU32((uint)(c.SP + 24));
-            c.S1 = (uint)m.ReadU32((uint)(c.SP + 20));
-            c.S0 = (uint)m.ReadU32((uint)(c.SP + 16));
+            c.RA = m.ReadU32((uint)(c.SP + 32));
+            c.S3 = m.ReadU32((uint)(c.SP + 28));
+            c.S2 = m.ReadU32((uint)(c.SP + 24));
+            c.S1 = m.ReadU32((uint)(c.SP + 20));
+            c.S0 = m.ReadU32((uint)(c.SP + 16));
             c.SP = c.SP + 40;
         }
 
@@ -65,7 +65,7 @@ namespace Recompiled
                 // call with A0 = 1, steps to 230 and stops.
                 if (c.V0 != c.V1) {
                     c.V0 = c.A0 + 1u;
-                    c.V1 = (uint)m.ReadU32(c.S2);
+                    c.V1 = m.ReadU32(c.S2);
                     m.WriteU16(c.S0, (ushort)(c.V0));
                     c.V0 = c.V1 & 2560u;
                     if (c.V0 != 0u) {
@@ -76,7 +76,7 @@ namespace Recompiled
                     }
                 } else {
                     c.V0 = c.A0 + 1u;
-                    c.V1 = (uint)m.ReadU32(c.S2 + 4);
+                    c.V1 = m.ReadU32(c.S2 + 4);
                     c.V0 = c.V1 & 2560u;
                     if (c.V0 == 0u) {
                         c.S1 = 0u;
@@ -113,11 +113,11 @@ namespace Recompiled
                 c.V0 = 0u; // v0 = 0
             }
 
-            c.RA = (uint)m.ReadU32((uint)(c.SP + 32));
-            c.S3 = (uint)m.ReadU32((uint)(c.SP + 28));
-            c.S2 = (uint)m.ReadU32((uint)(c.SP + 24));
-            c.S1 = (uint)m.ReadU32((uint)(c.SP + 20));
-            c.S0 = (uint)m.ReadU32((uint)(c.SP + 16));
+            c.RA = m.ReadU32((uint)(c.SP + 32));
+            c.S3 = m.ReadU32((uint)(c.SP + 28));
+            c.S2 = m.ReadU32((uint)(c.SP + 24));
+            c.S1 = m.ReadU32((uint)(c.SP + 20));
+            c.S0 = m.ReadU32((uint)(c.SP + 16));
             c.SP = c.SP + 40;
         }
 
@@ -158,7 +158,7 @@ namespace Recompiled
                 }
 
                 if (checkHold) {
-                    c.V1 = (uint)m.ReadU32(c.S2 + 4);
+                    c.V1 = m.ReadU32(c.S2 + 4);
                     c.V0 = c.V1 & 2560u;
                     if (c.V0 == 0u) {
                         c.S1 = 0u;
@@ -178,7 +178,7 @@ namespace Recompiled
                         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2147656612u);
                     }
                     c.V0 = (uint)(ushort)m.ReadU16(c.S0);
-                    c.V1 = (uint)m.ReadU32(c.S2);
+                    c.V1 = m.ReadU32(c.S2);
                     c.V0 = c.V0 + 1u;
                     m.WriteU16(c.S0, (ushort)(c.V0));
                     c.V0 = c.V1 & 2560u;
@@ -220,11 +220,11 @@ namespace Recompiled
                 m.WriteU16(c.S0, (ushort)(c.V1));
             }
 
-            c.RA = (uint)m.ReadU32((uint)(c.SP + 32));
-            c.S3 = (uint)m.ReadU32((uint)(c.SP + 28));
-            c.S2 = (uint)m.ReadU32((uint)(c.SP + 24));
-            c.S1 = (uint)m.ReadU32((uint)(c.SP + 20));
-            c.S0 = (uint)m.ReadU32((uint)(c.SP + 16));
+            c.RA = m.ReadU32((uint)(c.SP + 32));
+            c.S3 = m.ReadU32((uint)(c.SP + 28));
+            c.S2 = m.ReadU32((uint)(c.SP + 24));
+            c.S1 = m.ReadU32((uint)(c.SP + 20));
+            c.S0 = m.ReadU32((uint)(c.SP + 16));
             c.SP = c.SP + 40;
         }
 

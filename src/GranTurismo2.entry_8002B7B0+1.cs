@@ -292,16 +292,16 @@ public static partial class GranTurismo2
         }
         // This restores RA, FP and S0 to S7 from SP+160 to SP+196 and releases the 200-byte frame.
         // Every read through SP+200 or SP+204 must come before this.
-        c.RA = (uint)(m.ReadU32((uint)(c.SP + 196u)));
-        c.FP = (uint)(m.ReadU32((uint)(c.SP + 192u)));
-        c.S7 = (uint)(m.ReadU32((uint)(c.SP + 188u)));
-        c.S6 = (uint)(m.ReadU32((uint)(c.SP + 184u)));
-        c.S5 = (uint)(m.ReadU32((uint)(c.SP + 180u)));
-        c.S4 = (uint)(m.ReadU32((uint)(c.SP + 176u)));
-        c.S3 = (uint)(m.ReadU32((uint)(c.SP + 172u)));
-        c.S2 = (uint)(m.ReadU32((uint)(c.SP + 168u)));
-        c.S1 = (uint)(m.ReadU32((uint)(c.SP + 164u)));
-        c.S0 = (uint)(m.ReadU32((uint)(c.SP + 160u)));
+        c.RA = m.ReadU32((uint)(c.SP + 196u));
+        c.FP = m.ReadU32((uint)(c.SP + 192u));
+        c.S7 = m.ReadU32((uint)(c.SP + 188u));
+        c.S6 = m.ReadU32((uint)(c.SP + 184u));
+        c.S5 = m.ReadU32((uint)(c.SP + 180u));
+        c.S4 = m.ReadU32((uint)(c.SP + 176u));
+        c.S3 = m.ReadU32((uint)(c.SP + 172u));
+        c.S2 = m.ReadU32((uint)(c.SP + 168u));
+        c.S1 = m.ReadU32((uint)(c.SP + 164u));
+        c.S0 = m.ReadU32((uint)(c.SP + 160u));
         c.SP = (uint)(c.SP + 200u);
         return;
 
@@ -513,16 +513,16 @@ public static partial class GranTurismo2
                 m.WriteU16((uint)(c.V1 + 6u), (ushort)(c.S1));
             }
         }
-        c.RA = (uint)(m.ReadU32((uint)(c.SP + 196u)));
-        c.FP = (uint)(m.ReadU32((uint)(c.SP + 192u)));
-        c.S7 = (uint)(m.ReadU32((uint)(c.SP + 188u)));
-        c.S6 = (uint)(m.ReadU32((uint)(c.SP + 184u)));
-        c.S5 = (uint)(m.ReadU32((uint)(c.SP + 180u)));
-        c.S4 = (uint)(m.ReadU32((uint)(c.SP + 176u)));
-        c.S3 = (uint)(m.ReadU32((uint)(c.SP + 172u)));
-        c.S2 = (uint)(m.ReadU32((uint)(c.SP + 168u)));
-        c.S1 = (uint)(m.ReadU32((uint)(c.SP + 164u)));
-        c.S0 = (uint)(m.ReadU32((uint)(c.SP + 160u)));
+        c.RA = m.ReadU32((uint)(c.SP + 196u));
+        c.FP = m.ReadU32((uint)(c.SP + 192u));
+        c.S7 = m.ReadU32((uint)(c.SP + 188u));
+        c.S6 = m.ReadU32((uint)(c.SP + 184u));
+        c.S5 = m.ReadU32((uint)(c.SP + 180u));
+        c.S4 = m.ReadU32((uint)(c.SP + 176u));
+        c.S3 = m.ReadU32((uint)(c.SP + 172u));
+        c.S2 = m.ReadU32((uint)(c.SP + 168u));
+        c.S1 = m.ReadU32((uint)(c.SP + 164u));
+        c.S0 = m.ReadU32((uint)(c.SP + 160u));
         c.SP = (uint)(c.SP + 200u);
         return;
 

@@ -130,7 +130,7 @@ namespace Recompiled;
             c.V1 = unchecked(c.V1 + c.A2);
 
             // lw $v1, 0x0($v1)
-            c.V1 = unchecked((uint)m.ReadU32(c.V1));
+            c.V1 = unchecked(m.ReadU32(c.V1));
 
             // sw $v1, 0x4($v0)
             m.WriteU32((uint)(int)(c.V0 + 4), c.V1);
@@ -154,7 +154,7 @@ namespace Recompiled;
             c.V1 = unchecked(c.V1 + c.A2);
 
             // lw $v1, 0x4($v1)
-            c.V1 = unchecked((uint)m.ReadU32((uint)(int)(c.V1 + 4)));
+            c.V1 = unchecked(m.ReadU32((uint)(int)(c.V1 + 4)));
 
             // ori $s4, $s4, 0x5050
             c.S4 = unchecked(c.S4 | ((uint)(0x5050 & 0xFFFF)));
@@ -255,7 +255,7 @@ namespace Recompiled;
                     c.A0 = unchecked(c.S5 + c.A0);
 
                     // lw $v1, 0xC($a0)
-                    c.V1 = unchecked((uint)m.ReadU32((uint)(int)(c.A0 + 12)));
+                    c.V1 = unchecked(m.ReadU32((uint)(int)(c.A0 + 12)));
 
                     // addiu $a1, $s0, 0x1
                     c.A1 = unchecked(c.S0 + (uint)(int)((short)(0x1 & 0xFFFF)));
@@ -267,7 +267,7 @@ namespace Recompiled;
                     m.WriteU32((uint)(int)(c.V0 + 4), c.V1);
 
                     // lw $v1, 0x10($a0)
-                    c.V1 = unchecked((uint)m.ReadU32((uint)(int)(c.A0 + 16)));
+                    c.V1 = unchecked(m.ReadU32((uint)(int)(c.A0 + 16)));
 
                     // sll $a0, $a1, 3
                     c.A0 = unchecked((uint)((int)c.A1 << 3));
@@ -282,7 +282,7 @@ namespace Recompiled;
                     m.WriteU32((uint)(int)(c.V0 + 8), c.V1);
 
                     // lw $v1, 0xC($a0)
-                    c.V1 = unchecked((uint)m.ReadU32((uint)(int)(c.A0 + 12)));
+                    c.V1 = unchecked(m.ReadU32((uint)(int)(c.A0 + 12)));
 
                     // addu $v1, $v1, $s3
                     c.V1 = unchecked(c.V1 + c.S3);
@@ -291,7 +291,7 @@ namespace Recompiled;
                     m.WriteU32((uint)(int)(c.V0 + 12), c.V1);
 
                     // lw $v1, 0x10($a0)
-                    c.V1 = unchecked((uint)m.ReadU32((uint)(int)(c.A0 + 16)));
+                    c.V1 = unchecked(m.ReadU32((uint)(int)(c.A0 + 16)));
 
                     // move $s0, $a1
                     c.S0 = c.A1;
@@ -333,28 +333,28 @@ namespace Recompiled;
             c.RA = unchecked(0x8002c1a4);
             RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x8007da44);
             // lw $ra, 0x2C($sp)
-            c.RA = unchecked((uint)m.ReadU32((uint)(int)(c.SP + 44)));
+            c.RA = unchecked(m.ReadU32((uint)(int)(c.SP + 44)));
 
             // lw $s6, 0x28($sp)
-            c.S6 = unchecked((uint)m.ReadU32((uint)(int)(c.SP + 40)));
+            c.S6 = unchecked(m.ReadU32((uint)(int)(c.SP + 40)));
 
             // lw $s5, 0x24($sp)
-            c.S5 = unchecked((uint)m.ReadU32((uint)(int)(c.SP + 36)));
+            c.S5 = unchecked(m.ReadU32((uint)(int)(c.SP + 36)));
 
             // lw $s4, 0x20($sp)
-            c.S4 = unchecked((uint)m.ReadU32((uint)(int)(c.SP + 32)));
+            c.S4 = unchecked(m.ReadU32((uint)(int)(c.SP + 32)));
 
             // lw $s3, 0x1C($sp)
-            c.S3 = unchecked((uint)m.ReadU32((uint)(int)(c.SP + 28)));
+            c.S3 = unchecked(m.ReadU32((uint)(int)(c.SP + 28)));
 
             // lw $s2, 0x18($sp)
-            c.S2 = unchecked((uint)m.ReadU32((uint)(int)(c.SP + 24)));
+            c.S2 = unchecked(m.ReadU32((uint)(int)(c.SP + 24)));
 
             // lw $s1, 0x14($sp)
-            c.S1 = unchecked((uint)m.ReadU32((uint)(int)(c.SP + 20)));
+            c.S1 = unchecked(m.ReadU32((uint)(int)(c.SP + 20)));
 
             // lw $s0, 0x10($sp)
-            c.S0 = unchecked((uint)m.ReadU32((uint)(int)(c.SP + 16)));
+            c.S0 = unchecked(m.ReadU32((uint)(int)(c.SP + 16)));
 
             // jr $ra
             // addiu $sp, $sp, 0x30
@@ -638,7 +638,7 @@ namespace Recompiled;
             c.V0 = unchecked(c.V0 + c.A1);
 
             // lw $v0, 0x0($v0)
-            c.V0 = unchecked((uint)m.ReadU32(c.V0));
+            c.V0 = unchecked(m.ReadU32(c.V0));
 
             // sw $v0, 0x4($a3)
             m.WriteU32((uint)(int)(c.A3 + 4), c.V0);
@@ -665,7 +665,7 @@ namespace Recompiled;
             c.V0 = unchecked(c.V0 + c.A1);
 
             // lw $v0, 0x4($v0)
-            c.V0 = unchecked((uint)m.ReadU32((uint)(int)(c.V0 + 4)));
+            c.V0 = unchecked(m.ReadU32((uint)(int)(c.V0 + 4)));
 
             // sw $v0, 0x8($a3)
             m.WriteU32((uint)(int)(c.A3 + 8), c.V0);
@@ -793,7 +793,7 @@ namespace Recompiled;
             m.WriteU32(c.A3, c.V1);
 
             // lw $v0, -0x4($a0)
-            c.V0 = unchecked((uint)m.ReadU32((uint)(int)(c.A0 - 0x4)));
+            c.V0 = unchecked(m.ReadU32((uint)(int)(c.A0 - 0x4)));
 
             // addiu $a0, $a0, -0x4
             c.A0 = unchecked(c.A0 + (uint)(int)((short)(-0x4 & 0xFFFF)));
@@ -802,7 +802,7 @@ namespace Recompiled;
             m.WriteU32((uint)(int)(c.A3 + 4), c.V0);
 
             // lw $v0, 0x4($a0)
-            c.V0 = unchecked((uint)m.ReadU32((uint)(int)(c.A0 + 4)));
+            c.V0 = unchecked(m.ReadU32((uint)(int)(c.A0 + 4)));
 
             // sw $v0, 0x8($a3)
             m.WriteU32((uint)(int)(c.A3 + 8), c.V0);
@@ -1006,13 +1006,13 @@ namespace Recompiled;
                     m.WriteU32(c.A3, c.V1);
 
                     // lw $v0, 0x0($a0)
-                    c.V0 = unchecked((uint)m.ReadU32(c.A0));
+                    c.V0 = unchecked(m.ReadU32(c.A0));
 
                     // sw $v0, 0x4($a3)
                     m.WriteU32((uint)(int)(c.A3 + 4), c.V0);
 
                     // lw $v0, 0x4($a0)
-                    c.V0 = unchecked((uint)m.ReadU32((uint)(int)(c.A0 + 4)));
+                    c.V0 = unchecked(m.ReadU32((uint)(int)(c.A0 + 4)));
 
                     // addiu $s3, $zero, 0x1
                     c.S3 = unchecked(0u + (uint)(int)((short)(0x1 & 0xFFFF)));
@@ -1109,34 +1109,34 @@ namespace Recompiled;
             // 0x8002F680 ORed with 0x20.
             RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x8007da44);
             // lw $ra, 0x34($sp)
-            c.RA = unchecked((uint)m.ReadU32((uint)(int)(c.SP + 52)));
+            c.RA = unchecked(m.ReadU32((uint)(int)(c.SP + 52)));
 
             // lw $fp, 0x30($sp)
-            c.FP = unchecked((uint)m.ReadU32((uint)(int)(c.SP + 48)));
+            c.FP = unchecked(m.ReadU32((uint)(int)(c.SP + 48)));
 
             // lw $s7, 0x2C($sp)
-            c.S7 = unchecked((uint)m.ReadU32((uint)(int)(c.SP + 44)));
+            c.S7 = unchecked(m.ReadU32((uint)(int)(c.SP + 44)));
 
             // lw $s6, 0x28($sp)
-            c.S6 = unchecked((uint)m.ReadU32((uint)(int)(c.SP + 40)));
+            c.S6 = unchecked(m.ReadU32((uint)(int)(c.SP + 40)));
 
             // lw $s5, 0x24($sp)
-            c.S5 = unchecked((uint)m.ReadU32((uint)(int)(c.SP + 36)));
+            c.S5 = unchecked(m.ReadU32((uint)(int)(c.SP + 36)));
 
             // lw $s4, 0x20($sp)
-            c.S4 = unchecked((uint)m.ReadU32((uint)(int)(c.SP + 32)));
+            c.S4 = unchecked(m.ReadU32((uint)(int)(c.SP + 32)));
 
             // lw $s3, 0x1C($sp)
-            c.S3 = unchecked((uint)m.ReadU32((uint)(int)(c.SP + 28)));
+            c.S3 = unchecked(m.ReadU32((uint)(int)(c.SP + 28)));
 
             // lw $s2, 0x18($sp)
-            c.S2 = unchecked((uint)m.ReadU32((uint)(int)(c.SP + 24)));
+            c.S2 = unchecked(m.ReadU32((uint)(int)(c.SP + 24)));
 
             // lw $s1, 0x14($sp)
-            c.S1 = unchecked((uint)m.ReadU32((uint)(int)(c.SP + 20)));
+            c.S1 = unchecked(m.ReadU32((uint)(int)(c.SP + 20)));
 
             // lw $s0, 0x10($sp)
-            c.S0 = unchecked((uint)m.ReadU32((uint)(int)(c.SP + 16)));
+            c.S0 = unchecked(m.ReadU32((uint)(int)(c.SP + 16)));
 
             // jr $ra
             // addiu $sp, $sp, 0x38
@@ -1397,13 +1397,13 @@ namespace Recompiled;
                 m.WriteU32(c.A1, c.V1);
 
                 // lw $v0, 0x0($a0)
-                c.V0 = unchecked((uint)m.ReadU32(c.A0));
+                c.V0 = unchecked(m.ReadU32(c.A0));
 
                 // sw $v0, 0x4($a1)
                 m.WriteU32((uint)(int)(c.A1 + 4), c.V0);
 
                 // lw $v0, 0x4($a0)
-                c.V0 = unchecked((uint)m.ReadU32((uint)(int)(c.A0 + 4)));
+                c.V0 = unchecked(m.ReadU32((uint)(int)(c.A0 + 4)));
 
                 // sw $v0, 0x8($a1)
                 m.WriteU32((uint)(int)(c.A1 + 8), c.V0);
@@ -1477,7 +1477,7 @@ namespace Recompiled;
                 m.WriteU32(c.A1, c.V1);
 
                 // lw $v0, -0x4($a0)
-                c.V0 = unchecked((uint)m.ReadU32((uint)(int)(c.A0 - 0x4)));
+                c.V0 = unchecked(m.ReadU32((uint)(int)(c.A0 - 0x4)));
 
                 // addiu $a0, $a0, -0x4
                 c.A0 = unchecked(c.A0 + (uint)(int)((short)(-0x4 & 0xFFFF)));
@@ -1486,7 +1486,7 @@ namespace Recompiled;
                 m.WriteU32((uint)(int)(c.A1 + 4), c.V0);
 
                 // lw $v0, 0x4($a0)
-                c.V0 = unchecked((uint)m.ReadU32((uint)(int)(c.A0 + 4)));
+                c.V0 = unchecked(m.ReadU32((uint)(int)(c.A0 + 4)));
 
                 // sw $v0, 0x8($a1)
                 m.WriteU32((uint)(int)(c.A1 + 8), c.V0);
@@ -1505,25 +1505,25 @@ namespace Recompiled;
             }
 
             // lw $ra, 0x28($sp)
-            c.RA = unchecked((uint)m.ReadU32((uint)(int)(c.SP + 40)));
+            c.RA = unchecked(m.ReadU32((uint)(int)(c.SP + 40)));
 
             // lw $s5, 0x24($sp)
-            c.S5 = unchecked((uint)m.ReadU32((uint)(int)(c.SP + 36)));
+            c.S5 = unchecked(m.ReadU32((uint)(int)(c.SP + 36)));
 
             // lw $s4, 0x20($sp)
-            c.S4 = unchecked((uint)m.ReadU32((uint)(int)(c.SP + 32)));
+            c.S4 = unchecked(m.ReadU32((uint)(int)(c.SP + 32)));
 
             // lw $s3, 0x1C($sp)
-            c.S3 = unchecked((uint)m.ReadU32((uint)(int)(c.SP + 28)));
+            c.S3 = unchecked(m.ReadU32((uint)(int)(c.SP + 28)));
 
             // lw $s2, 0x18($sp)
-            c.S2 = unchecked((uint)m.ReadU32((uint)(int)(c.SP + 24)));
+            c.S2 = unchecked(m.ReadU32((uint)(int)(c.SP + 24)));
 
             // lw $s1, 0x14($sp)
-            c.S1 = unchecked((uint)m.ReadU32((uint)(int)(c.SP + 20)));
+            c.S1 = unchecked(m.ReadU32((uint)(int)(c.SP + 20)));
 
             // lw $s0, 0x10($sp)
-            c.S0 = unchecked((uint)m.ReadU32((uint)(int)(c.SP + 16)));
+            c.S0 = unchecked(m.ReadU32((uint)(int)(c.SP + 16)));
 
             // jr $ra
             // addiu $sp, $sp, 0x30

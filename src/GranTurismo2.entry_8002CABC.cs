@@ -24,7 +24,7 @@ public static partial class GranTurismo2
     c.A2 = (2147680256);
     c.A1 = ((uint)(c.A2 - 1824));
     c.V1 = ((uint)(c.S5 + 2));
-    c.A0 = ((uint)m.ReadU32(c.SP + 192));
+    c.A0 = (m.ReadU32(c.SP + 192));
     // V0 here is the result of the call at 27, so these stores must come after it.
     c.V0 = ((uint)(c.V0 + 5));
     m.WriteU16(c.A2 - 1824, (ushort)(((ushort)c.V1)));
@@ -34,12 +34,12 @@ public static partial class GranTurismo2
     c.RA = (2147666696);
     Dispatcher.Call(c, m, 0x8006B77C);
     c.V0 = (2148204544);
-    c.T0 = ((uint)m.ReadU32(c.SP + 136));
+    c.T0 = (m.ReadU32(c.SP + 136));
     c.V0 = ((uint)m.ReadU8(c.V0 - 27364));
     c.S3 = ((uint)((short)m.ReadU16(c.T0 + 4)));
     if (c.V0 == 0)
     {
-      c.T0 = ((uint)m.ReadU32(c.SP + 140));
+      c.T0 = (m.ReadU32(c.SP + 140));
       if (c.T0 == 0)
       {
         c.V1 = ((uint)(c.FP - 1));
@@ -78,9 +78,9 @@ public static partial class GranTurismo2
         // that are drawn.
         if ((int)c.S2 >= 0)
         {
-          c.T0 = ((uint)m.ReadU32(c.SP + 136));
+          c.T0 = (m.ReadU32(c.SP + 136));
           c.V0 = ((uint)(c.T0 + c.S0));
-          c.A1 = ((uint)m.ReadU32(c.V0));
+          c.A1 = (m.ReadU32(c.V0));
           c.A0 = (c.S1);
           c.RA = (2147666944);
           Dispatcher.Call(c, m, 0x80068734);
@@ -107,11 +107,11 @@ public static partial class GranTurismo2
     }
     else
     {
-      c.T0 = ((uint)m.ReadU32(c.SP + 196));
+      c.T0 = (m.ReadU32(c.SP + 196));
       c.A0 = ((uint)(c.T0 + 44));
       c.RA = (2147667016);
       Dispatcher.Call(c, m, 0x8003D1E4);
-      c.A0 = ((uint)m.ReadU32(c.SP + 136));
+      c.A0 = (m.ReadU32(c.SP + 136));
       // The result of the call at 109 is turned into a zero-based index.
       c.A1 = ((uint)(c.V0 - 1));
       c.RA = (2147667028);
@@ -159,7 +159,7 @@ public static partial class GranTurismo2
       c.S4 = ((uint)(c.S4 + 9));
     }
 
-    c.T0 = ((uint)m.ReadU32(c.SP + 140));
+    c.T0 = (m.ReadU32(c.SP + 140));
     if (c.T0 != 0)
     {
       c.V0 = ((uint)((c.S7 < (uint)12) ? 1 : 0));
@@ -168,7 +168,7 @@ public static partial class GranTurismo2
     {
       c.V0 = ((uint)((c.S7 < (uint)12) ? 1U : 0U));
       c.V0 = (2147745792);
-      c.V1 = ((uint)m.ReadU32(c.V0 + 28516));
+      c.V1 = (m.ReadU32(c.V0 + 28516));
       c.V0 = (2863267840);
       c.V0 = ((uint)(c.V0 | 43691));
       // Multiplying by 0xAAAAAAAB and keeping the high word shifted right once is an unsigned
@@ -190,9 +190,9 @@ public static partial class GranTurismo2
       long b_1 = (long)((int)c.V0) * (long)((int)c.A0);
       c.LO = ((uint)b_1);
       c.HI = ((uint)(b_1 >> 32));
-      c.T0 = ((uint)m.ReadU32(c.SP + 196));
+      c.T0 = (m.ReadU32(c.SP + 196));
       c.S0 = ((uint)(c.SP + 64));
-      c.A1 = ((uint)m.ReadU32(c.T0 + 1964));
+      c.A1 = (m.ReadU32(c.T0 + 1964));
       c.A0 = (c.S0);
       c.V1 = ((uint)(c.A2 >> 1));
       c.A2 = ((uint)(c.V1 - c.A1));
@@ -234,7 +234,7 @@ public static partial class GranTurismo2
       c.V0 = ((uint)(c.V0 - 3400));
       c.V1 = ((uint)(c.S7 << 2));
       c.V1 = ((uint)(c.V1 + c.V0));
-      c.V0 = ((uint)m.ReadU32(c.V1));
+      c.V0 = (m.ReadU32(c.V1));
       // Jump table indexed by S7, with four bytes per entry. One entry value continues inline,
       // another skips straight to the register restore, and any other entry is called as a
       // handler. After that call this method returns at once, without running the restore at the
@@ -262,14 +262,14 @@ public static partial class GranTurismo2
         c.A1 = ((uint)(c.A1 + 12592));
         c.RA = (2147667440);
         Dispatcher.Call(c, m, 0x8007DA80);
-        c.T0 = ((uint)m.ReadU32(c.SP + 196));
+        c.T0 = (m.ReadU32(c.SP + 196));
         c.A2 = ((uint)((short)m.ReadU16(c.T0 + 1588)));
         if ((int)c.A2 <= 0)
         {
           c.A2 = ((uint)(1));
         }
 
-        c.T0 = ((uint)m.ReadU32(c.SP + 144));
+        c.T0 = (m.ReadU32(c.SP + 144));
         c.V0 = ((uint)(((int)c.T0 < (int)c.A2) ? 1 : 0));
         if (c.V0 == 0)
         {
@@ -403,7 +403,7 @@ public static partial class GranTurismo2
         }
 
         c.V0 = ((uint)(1717960704));
-        c.T0 = ((uint)m.ReadU32(c.SP + 144));
+        c.T0 = (m.ReadU32(c.SP + 144));
         c.V0 = ((uint)(c.V0 | 26215));
         long g_1 = (long)((int)c.T0) * (long)((int)c.V0);
         c.LO = ((uint)g_1);
@@ -421,7 +421,7 @@ public static partial class GranTurismo2
         m.WriteU8(c.S1, (byte)(((byte)c.V0)));
         c.T0 = (c.HI);
         c.V1 = ((uint)((int)c.T0 >> 2));
-        c.T0 = ((uint)m.ReadU32(c.SP + 144));
+        c.T0 = (m.ReadU32(c.SP + 144));
         c.V0 = ((uint)((int)c.T0 >> 31));
         c.S0 = ((uint)(c.V1 - c.V0));
         if (c.S0 == 0)
@@ -437,7 +437,7 @@ public static partial class GranTurismo2
 
         c.V0 = ((uint)(c.S0 << 2));
         c.V0 = ((uint)(c.V0 + c.S0));
-        c.T0 = ((uint)m.ReadU32(c.SP + 144));
+        c.T0 = (m.ReadU32(c.SP + 144));
         c.V0 = ((uint)(c.V0 << 1));
         c.V0 = ((uint)(c.T0 - c.V0));
         m.WriteU8(c.S1, (byte)(((byte)c.V0)));
@@ -461,7 +461,7 @@ public static partial class GranTurismo2
           while (true)
           {
             c.A1 = ((uint)(2621440));
-            c.A0 = ((uint)m.ReadU32(c.SP + 192));
+            c.A0 = (m.ReadU32(c.SP + 192));
             c.A1 = ((uint)(c.A1 | 16504));
             c.RA = (2147667872);
             Dispatcher.Call(c, m, 0x80081478);
@@ -489,9 +489,9 @@ public static partial class GranTurismo2
             // primitive.
             c.V1 = ((uint)(c.V1 + c.V0));
             m.WriteU32(c.A2, c.V1);
-            c.V0 = ((uint)m.ReadU32(c.A0));
+            c.V0 = (m.ReadU32(c.A0));
             m.WriteU32(c.A2 + 4, c.V0);
-            c.V0 = ((uint)m.ReadU32(c.A0 + 4));
+            c.V0 = (m.ReadU32(c.A0 + 4));
             c.S5 = ((uint)(c.S5 + 8));
             m.WriteU32(c.A2 + 8, c.V0);
             c.S0 = ((uint)((sbyte)m.ReadU8(c.S1)));
@@ -509,7 +509,7 @@ public static partial class GranTurismo2
 
         c.V0 = (2147680256);
         c.A1 = ((uint)m.ReadU16(c.V0 - 2288));
-        c.A0 = ((uint)m.ReadU32(c.SP + 192));
+        c.A0 = (m.ReadU32(c.SP + 192));
         c.RA = (2147668008);
         Dispatcher.Call(c, m, 0x8007DA44);
       }
@@ -517,16 +517,16 @@ public static partial class GranTurismo2
 
     // Restores the saved registers and pops the 192-byte frame. Every path except the handler call
     // at 230 ends here.
-    c.RA = ((uint)m.ReadU32(c.SP + 188));
-    c.FP = ((uint)m.ReadU32(c.SP + 184));
-    c.S7 = ((uint)m.ReadU32(c.SP + 180));
-    c.S6 = ((uint)m.ReadU32(c.SP + 176));
-    c.S5 = ((uint)m.ReadU32(c.SP + 172));
-    c.S4 = ((uint)m.ReadU32(c.SP + 168));
-    c.S3 = ((uint)m.ReadU32(c.SP + 164));
-    c.S2 = ((uint)m.ReadU32(c.SP + 160));
-    c.S1 = ((uint)m.ReadU32(c.SP + 156));
-    c.S0 = ((uint)m.ReadU32(c.SP + 152));
+    c.RA = (m.ReadU32(c.SP + 188));
+    c.FP = (m.ReadU32(c.SP + 184));
+    c.S7 = (m.ReadU32(c.SP + 180));
+    c.S6 = (m.ReadU32(c.SP + 176));
+    c.S5 = (m.ReadU32(c.SP + 172));
+    c.S4 = (m.ReadU32(c.SP + 168));
+    c.S3 = (m.ReadU32(c.SP + 164));
+    c.S2 = (m.ReadU32(c.SP + 160));
+    c.S1 = (m.ReadU32(c.SP + 156));
+    c.S0 = (m.ReadU32(c.SP + 152));
     c.SP = ((uint)(c.SP + 192));
   }
 }

@@ -588,15 +588,15 @@ public static unsafe partial class GranTurismo2
 			c.S3 = c.S3 + 1;
 			Interrupts.Irq.Poll(c, m);
 		}
-		c.RA = (uint)m.ReadU32(c.SP + 88);
-		c.S7 = (uint)m.ReadU32(c.SP + 84);
-		c.S6 = (uint)m.ReadU32(c.SP + 80);
-		c.S5 = (uint)m.ReadU32(c.SP + 76);
-		c.S4 = (uint)m.ReadU32(c.SP + 72);
-		c.S3 = (uint)m.ReadU32(c.SP + 68);
-		c.S2 = (uint)m.ReadU32(c.SP + 64);
-		c.S1 = (uint)m.ReadU32(c.SP + 60);
-		c.S0 = (uint)m.ReadU32(c.SP + 56);
+		c.RA = m.ReadU32(c.SP + 88);
+		c.S7 = m.ReadU32(c.SP + 84);
+		c.S6 = m.ReadU32(c.SP + 80);
+		c.S5 = m.ReadU32(c.SP + 76);
+		c.S4 = m.ReadU32(c.SP + 72);
+		c.S3 = m.ReadU32(c.SP + 68);
+		c.S2 = m.ReadU32(c.SP + 64);
+		c.S1 = m.ReadU32(c.SP + 60);
+		c.S0 = m.ReadU32(c.SP + 56);
 		c.SP = c.SP + 96;
     }
 
@@ -622,7 +622,7 @@ public static unsafe partial class GranTurismo2
 			c.V0 = c.V0 + 27740;
 			c.V1 = c.V1 << 2;
 			c.V1 = c.V1 + c.V0;
-			c.V0 = (uint)m.ReadU32(c.V1);
+			c.V0 = m.ReadU32(c.V1);
 			switch(c.V0) {
 				case 0x8003C180:
 					c.A0 = (uint)0x1;
@@ -675,8 +675,8 @@ public static unsafe partial class GranTurismo2
 			c.RA = 0x8003C1F0;
 			Dispatch.Dispatcher.Call(c, m, 0x80012410);
 		}
-		c.RA = (uint)m.ReadU32(c.SP + 20);
-		c.S0 = (uint)m.ReadU32(c.SP + 16);
+		c.RA = m.ReadU32(c.SP + 20);
+		c.S0 = m.ReadU32(c.SP + 16);
 		c.SP = c.SP + 24;
     }
 
@@ -708,8 +708,8 @@ public static unsafe partial class GranTurismo2
 			c.RA = 0x8003C1F0;
 			Dispatch.Dispatcher.Call(c, m, 0x80012410);
 		}
-		c.RA = (uint)m.ReadU32(c.SP + 20);
-		c.S0 = (uint)m.ReadU32(c.SP + 16);
+		c.RA = m.ReadU32(c.SP + 20);
+		c.S0 = m.ReadU32(c.SP + 16);
 		c.SP = c.SP + 24;
     }
 
@@ -739,8 +739,8 @@ public static unsafe partial class GranTurismo2
 			c.RA = 0x8003C1F0;
 			Dispatch.Dispatcher.Call(c, m, 0x80012410);
 		}
-		c.RA = (uint)m.ReadU32(c.SP + 20);
-		c.S0 = (uint)m.ReadU32(c.SP + 16);
+		c.RA = m.ReadU32(c.SP + 20);
+		c.S0 = m.ReadU32(c.SP + 16);
 		c.SP = c.SP + 24;
     }
 }

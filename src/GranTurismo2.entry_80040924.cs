@@ -53,8 +53,8 @@ namespace Recompiled
             m.WriteU32((uint)((c.SP) + (0x64)), (uint)((c.T9)));
             while(true)
             {
-                c.T8 = (uint)(m.ReadU32((uint)((c.SP) + (0x38))));
-                c.T9 = (uint)(m.ReadU32((uint)((c.SP) + (0x94))));
+                c.T8 = m.ReadU32((uint)((c.SP) + (0x38)));
+                c.T9 = m.ReadU32((uint)((c.SP) + (0x94)));
                 (c.V0) = (uint)((ulong)((uint)( ((int)((c.T8)) < (int)((c.T9))) ? 1 : 0)));
                 // Signed compare, so a negative count also ends at once.
                 if(((c.V0) == ((uint)(0x0))))
@@ -63,13 +63,13 @@ namespace Recompiled
                     break;
                 }
                 (c.FP) = (uint)(0x0);
-                (c.T8) = (uint)(m.ReadU32((uint)((c.SP) + (0x90))));
+                (c.T8) = m.ReadU32((uint)((c.SP) + (0x90)));
                 // Per-j cursors: sp+0x58 is 5*j and sp+0x54 is car j, both restarted for every i.
                 m.WriteU32((uint)((c.SP) + (0x58)), (uint)(0x0));
                 m.WriteU32((uint)((c.SP) + (0x54)), (uint)((c.T8)));
                 while(true)
                 {
-                    c.T9 = (uint)(m.ReadU32((uint)((c.SP) + (0x38))));
+                    c.T9 = m.ReadU32((uint)((c.SP) + (0x38)));
                     (c.V0) = (uint)((ulong)((uint)( ((int)((c.FP)) < (int)((c.T9))) ? 1 : 0)));
                     if(((c.V0) == ((uint)(0x0))))
                     {
@@ -78,13 +78,13 @@ namespace Recompiled
                     }
                     (c.T9) = 0x801d0000;
                     (c.T9) = (uint)((c.T9) - (0x79f0));
-                    (c.T8) = (uint)(m.ReadU32((uint)((c.SP) + (0x64))));
+                    (c.T8) = m.ReadU32((uint)((c.SP) + (0x64)));
                     (c.A0) = (uint)(0x1000);
                     (c.V0) = (uint)((c.T8) + (c.FP));
                     (c.V0) = (uint)((c.V0) << (0x1));
                     (c.V0) = (uint)((c.V0) + (c.T9));
-                    (c.T8) = (uint)(m.ReadU32((uint)((c.SP) + (0x58))));
-                    (c.T9) = (uint)(m.ReadU32((uint)((c.SP) + (0x60))));
+                    (c.T8) = m.ReadU32((uint)((c.SP) + (0x58)));
+                    (c.T9) = m.ReadU32((uint)((c.SP) + (0x60)));
                     (c.A1) = (uint)(System.Convert.ToInt32((short)(m.ReadU16((uint)((c.V0) + (0x0))))));
                     (c.A2) = (uint)(System.Convert.ToUInt16((ushort)(m.ReadU16((uint)((c.V0) + (0x0))))));
                     (c.V1) = (uint)((c.T8) << (0x1));
@@ -130,22 +130,22 @@ namespace Recompiled
                         (c.A0) = c.A2;
                         (c.V0) = 0x801d0000;
                         (c.V0) = (uint)((c.V0) - (0x7990));
-                        (c.T9) = (uint)(m.ReadU32((uint)((c.SP) + (0x5c))));
-                        (c.T8) = (uint)(m.ReadU32((uint)((c.SP) + (0x54))));
+                        (c.T9) = m.ReadU32((uint)((c.SP) + (0x5c)));
+                        (c.T8) = m.ReadU32((uint)((c.SP) + (0x54)));
                         (c.S6) = (uint)((c.T9) + (0x2c));
-                        (c.T9) = (uint)(m.ReadU32((uint)((c.SP) + (0x64))));
+                        (c.T9) = m.ReadU32((uint)((c.SP) + (0x64)));
                         (c.S7) = (uint)((c.T8) + (0x2c));
                         (c.V1) = (uint)((c.FP) + (c.T9));
                         goto ___label_1base___;
                     }
                     (c.V0) = 0x801d0000;
                     (c.V0) = (uint)((c.V0) - (0x7990));
-                    (c.T8) = (uint)(m.ReadU32((uint)((c.SP) + (0x54))));
-                    (c.T9) = (uint)(m.ReadU32((uint)((c.SP) + (0x5c))));
+                    (c.T8) = m.ReadU32((uint)((c.SP) + (0x54)));
+                    (c.T9) = m.ReadU32((uint)((c.SP) + (0x5c)));
                     (c.S6) = (uint)((c.T8) + (0x2c));
                     (c.S7) = (uint)((c.T9) + (0x2c));
-                    (c.T8) = (uint)(m.ReadU32((uint)((c.SP) + (0x58))));
-                    (c.T9) = (uint)(m.ReadU32((uint)((c.SP) + (0x38))));
+                    (c.T8) = m.ReadU32((uint)((c.SP) + (0x58)));
+                    (c.T9) = m.ReadU32((uint)((c.SP) + (0x38)));
                     (c.V1) = (uint)((c.T8) + (0xffffffff));
                     (c.V1) = (uint)((c.T9) + (c.V1));
                     // The signed code byte at 0x801c8670 is read at the same index as the chosen
@@ -239,7 +239,7 @@ namespace Recompiled
                      ___label_3base___:
                     (c.S1) = (uint)((c.S5));
                     (c.S4) = (uint)((c.S7));
-                    (c.S0) = (uint)(m.ReadU32((uint)((c.SP) + (0x48))));
+                    (c.S0) = m.ReadU32((uint)((c.SP) + (0x48)));
                     (c.S3) = (uint)((c.S6));
                     // The third component of the sp+0x28 vector is always 0.
                     m.WriteU16((uint)((c.SP) + (0x2c)), System.Convert.ToUInt16((ushort)((uint)(0x0))));
@@ -248,14 +248,14 @@ namespace Recompiled
                     // both calls use the same d[k].
                     while(true)
                     {
-                        (c.A1) = (uint)(m.ReadU32((uint)((c.S3) + (0x628))));
+                        (c.A1) = m.ReadU32((uint)((c.S3) + (0x628)));
                         (c.S3) = (uint)((c.S3) + (0x4));
                         (c.A0) = (uint)(System.Convert.ToInt32((short)(m.ReadU16((uint)((c.S0) + (0x0))))));
                         (c.S1) = (uint)((c.S1) + (0x1));
                         (c.RA) = 0x80040b60;
                         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, (0x80075a5c));
                         (c.S2) = (uint)((c.S2) + (c.V0));
-                        (c.A1) = (uint)(m.ReadU32((uint)((c.S4) + (0x628))));
+                        (c.A1) = m.ReadU32((uint)((c.S4) + (0x628)));
                         (c.S4) = (uint)((c.S4) + (0x4));
                         (c.A0) = (uint)(System.Convert.ToInt32((short)(m.ReadU16((uint)((c.S0) + (0x0))))));
                         (c.S0) = (uint)((c.S0) + (0x2));
@@ -318,8 +318,8 @@ namespace Recompiled
                     c.LO = (uint)(signedProduct3);
                     c.HI = (uint)(signedProduct3 >> 32);
                     (c.S1) = (uint)(0x0);
-                    (c.S3) = (uint)(m.ReadU32((uint)((c.SP) + (0x50))));
-                    (c.S2) = (uint)(m.ReadU32((uint)((c.SP) + (0x48))));
+                    (c.S3) = m.ReadU32((uint)((c.SP) + (0x50)));
+                    (c.S2) = m.ReadU32((uint)((c.SP) + (0x48)));
                     (c.T6) = (uint)((c.T6) + (c.T7));
                     (c.A2) = (uint)((c.T6));
                     (c.A3) = (uint)(((int)((c.T6)) >> (int)((byte)(0x1f))));
@@ -385,12 +385,12 @@ namespace Recompiled
                     (c.V0) = (uint)((c.V0) + (c.S0));
                     m.WriteU16((uint)((c.S7) + (0x740)), System.Convert.ToUInt16((ushort)((c.V0))));
                     (c.V0) = (uint)(m.ReadU8((uint)((c.S6) + (0x63d))));
-                    (c.S4) = (uint)(m.ReadU32((uint)((c.SP) + (0x50))));
+                    (c.S4) = m.ReadU32((uint)((c.SP) + (0x50)));
                     (c.V0) = (uint)((c.V0) | (0x2));
                     // Sets bit 0x2 of +0x63d on both cars and keeps the other bits.
                     m.WriteU8((uint)((c.S6) + (0x63d)), System.Convert.ToByte((byte)((c.V0))));
                     (c.V0) = (uint)(m.ReadU8((uint)((c.S7) + (0x63d))));
-                    (c.S0) = (uint)(m.ReadU32((uint)((c.SP) + (0x48))));
+                    (c.S0) = m.ReadU32((uint)((c.SP) + (0x48)));
                     (c.V0) = (uint)((c.V0) | (0x2));
                     m.WriteU8((uint)((c.S7) + (0x63d)), System.Convert.ToByte((byte)((c.V0))));
                     // V1 = sp+0x10 word k + 0x80075a5c(d[k], 0). Car S6 loses exactly what car S7
@@ -410,13 +410,13 @@ namespace Recompiled
                         (c.S1) = (uint)((c.S1) + (0x1));
                         (c.RA) = 0x80040d08;
                         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, (0x80075a5c));
-                        (c.V1) = (uint)(m.ReadU32((uint)((c.S4) + (0x0))));
+                        (c.V1) = m.ReadU32((uint)((c.S4) + (0x0)));
                         (c.S4) = (uint)((c.S4) + (0x4));
-                        (c.A0) = (uint)(m.ReadU32((uint)((c.S2) + (0x628))));
+                        (c.A0) = m.ReadU32((uint)((c.S2) + (0x628)));
                         (c.V1) = (uint)((c.V1) + (c.V0));
                         (c.A0) = (uint)((c.A0) - (c.V1));
                         m.WriteU32((uint)((c.S2) + (0x628)), ((c.A0)));
-                        (c.V0) = (uint)(m.ReadU32((uint)((c.S3) + (0x628))));
+                        (c.V0) = m.ReadU32((uint)((c.S3) + (0x628)));
                         (c.S2) = (uint)((c.S2) + (0x4));
                         (c.V0) = (uint)((c.V0) + (c.V1));
                         m.WriteU32((uint)((c.S3) + (0x628)), ((c.V0)));
@@ -425,9 +425,9 @@ namespace Recompiled
                     }
                     (c.S1) = (uint)(0x0);
                     (c.T8) = (uint)(System.Convert.ToUInt16((ushort)(m.ReadU16((uint)((c.SP) + (0x40))))));
-                    (c.S0) = (uint)(m.ReadU32((uint)((c.SP) + (0x4c))));
-                    (c.S3) = (uint)(m.ReadU32((uint)((c.SP) + (0x48))));
-                    (c.S2) = (uint)(m.ReadU32((uint)((c.SP) + (0x50))));
+                    (c.S0) = m.ReadU32((uint)((c.SP) + (0x4c)));
+                    (c.S3) = m.ReadU32((uint)((c.SP) + (0x48)));
+                    (c.S2) = m.ReadU32((uint)((c.SP) + (0x50)));
                     (c.S4) = (uint)((c.T8) << (0x10));
                     // Halfword k at sp+0x20 becomes 0x8007598c(word at 0x801c856c,
                     // 0x80075a5c(sp+0x40 sign-extended, sp+0x10 word k)) plus 0x80075b04(d[k],
@@ -436,12 +436,12 @@ namespace Recompiled
                     while(true)
                     {
                         (c.A0) = (uint)(((int)((c.S4)) >> (int)((byte)(0x10))));
-                        (c.A1) = (uint)(m.ReadU32((uint)((c.S2) + (0x0))));
+                        (c.A1) = m.ReadU32((uint)((c.S2) + (0x0)));
                         (c.S2) = (uint)((c.S2) + (0x4));
                         (c.S1) = (uint)((c.S1) + (0x1));
                         (c.RA) = 0x80040d64;
                         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, (0x80075a5c));
-                        (c.A0) = (uint)(m.ReadU32((uint)((c.S5) - (0x7a94))));
+                        (c.A0) = m.ReadU32((uint)((c.S5) - (0x7a94)));
                         (c.A1) = (uint)((c.V0));
                         (c.RA) = 0x80040d70;
                         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, (0x8007598c));
@@ -465,7 +465,7 @@ namespace Recompiled
                     }
                     (c.S0) = (uint)((c.S0) + (0x2));
                     (c.S1) = (uint)(0x0);
-                    (c.A0) = (uint)(m.ReadU32((uint)((c.SP) + (0x4c))));
+                    (c.A0) = m.ReadU32((uint)((c.SP) + (0x4c)));
                     (c.V1) = (uint)(0x1f800000);
                     // Builds two four-word vectors: the negated sp+0x20 values at 0x1f8000b4 and
                     // the plain values at 0x1f8000c4. Both must be complete before 0x80033e6c
@@ -523,8 +523,8 @@ namespace Recompiled
                         }
                         (c.S1) = (uint)(0x0);
                         (c.S0) = (uint)((c.S7));
-                        (c.S3) = (uint)(m.ReadU32((uint)((c.SP) + (0x30))));
-                        (c.S2) = (uint)(m.ReadU32((uint)((c.SP) + (0x4c))));
+                        (c.S3) = m.ReadU32((uint)((c.SP) + (0x30)));
+                        (c.S2) = m.ReadU32((uint)((c.SP) + (0x4c)));
                         while(true)
                         {
                             (c.A0) = (uint)((c.S3));
@@ -532,7 +532,7 @@ namespace Recompiled
                             (c.S2) = (uint)((c.S2) + (0x2));
                             (c.RA) = 0x80040e48;
                             RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, (0x80075a5c));
-                            (c.V1) = (uint)(m.ReadU32((uint)((c.S0) + (0x65c))));
+                            (c.V1) = m.ReadU32((uint)((c.S0) + (0x65c)));
                             (c.S1) = (uint)((c.S1) + (0x1));
                             (c.V1) = (uint)((c.V1) + (c.V0));
                             m.WriteU32((uint)((c.S0) + (0x65c)), ((c.V1)));
@@ -556,8 +556,8 @@ namespace Recompiled
                     }
                     (c.S1) = (uint)(0x0);
                     (c.S0) = (uint)((c.S6));
-                    (c.S3) = (uint)(m.ReadU32((uint)((c.SP) + (0x34))));
-                    (c.S2) = (uint)(m.ReadU32((uint)((c.SP) + (0x4c))));
+                    (c.S3) = m.ReadU32((uint)((c.SP) + (0x34)));
+                    (c.S2) = m.ReadU32((uint)((c.SP) + (0x4c)));
                     while(true)
                     {
                         (c.A0) = (uint)((c.S3));
@@ -565,7 +565,7 @@ namespace Recompiled
                         (c.S2) = (uint)((c.S2) + (0x2));
                         (c.RA) = 0x80040e90;
                         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, (0x80075a5c));
-                        (c.V1) = (uint)(m.ReadU32((uint)((c.S0) + (0x65c))));
+                        (c.V1) = m.ReadU32((uint)((c.S0) + (0x65c)));
                         (c.S1) = (uint)((c.S1) + (0x1));
                         (c.V1) = (uint)((c.V1) - (c.V0));
                         m.WriteU32((uint)((c.S0) + (0x65c)), ((c.V1)));
@@ -582,39 +582,39 @@ namespace Recompiled
                     (c.FP) = (uint)((c.FP) + (0x1));
                      // Advances the per-j cursors: car j by 0xb40 and sp+0x58 by 5.
                      ___label_8base___:
-                    (c.T9) = (uint)(m.ReadU32((uint)((c.SP) + (0x54))));
-                    (c.T8) = (uint)(m.ReadU32((uint)((c.SP) + (0x58))));
+                    (c.T9) = m.ReadU32((uint)((c.SP) + (0x54)));
+                    (c.T8) = m.ReadU32((uint)((c.SP) + (0x58)));
                     (c.T9) = (uint)((c.T9) + (0xb40));
                     (c.T8) = (uint)((c.T8) + (0x5));
                     m.WriteU32((uint)((c.SP) + (0x54)), ((c.T9)));
                     m.WriteU32((uint)((c.SP) + (0x58)), ((c.T8)));
                     RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
                 }
-                (c.T9) = (uint)(m.ReadU32((uint)((c.SP) + (0x5c))));
-                (c.T8) = (uint)(m.ReadU32((uint)((c.SP) + (0x60))));
+                (c.T9) = m.ReadU32((uint)((c.SP) + (0x5c)));
+                (c.T8) = m.ReadU32((uint)((c.SP) + (0x60)));
                 (c.T9) = (uint)((c.T9) + (0xb40));
                 // Advances the per-i cursors so they stay car i, 2*(i-1) and 5*i for the next i.
                 m.WriteU32((uint)((c.SP) + (0x5c)), ((c.T9)));
-                (c.T9) = (uint)(m.ReadU32((uint)((c.SP) + (0x64))));
+                (c.T9) = m.ReadU32((uint)((c.SP) + (0x64)));
                 (c.T8) = (uint)((c.T8) + (0x2));
                 m.WriteU32((uint)((c.SP) + (0x60)), ((c.T8)));
-                (c.T8) = (uint)(m.ReadU32((uint)((c.SP) + (0x38))));
+                (c.T8) = m.ReadU32((uint)((c.SP) + (0x38)));
                 (c.T9) = (uint)((c.T9) + (0x5));
                 (c.T8) = (uint)((c.T8) + (0x1));
                 m.WriteU32((uint)((c.SP) + (0x64)), ((c.T9)));
                 m.WriteU32((uint)((c.SP) + (0x38)), ((c.T8)));
                 RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
             }
-            (c.RA) = (uint)(m.ReadU32((uint)((c.SP) + (0x8c))));
-            (c.FP) = (uint)(m.ReadU32((uint)((c.SP) + (0x88))));
-            (c.S7) = (uint)(m.ReadU32((uint)((c.SP) + (0x84))));
-            (c.S6) = (uint)(m.ReadU32((uint)((c.SP) + (0x80))));
-            (c.S5) = (uint)(m.ReadU32((uint)((c.SP) + (0x7c))));
-            (c.S4) = (uint)(m.ReadU32((uint)((c.SP) + (0x78))));
-            (c.S3) = (uint)(m.ReadU32((uint)((c.SP) + (0x74))));
-            (c.S2) = (uint)(m.ReadU32((uint)((c.SP) + (0x70))));
-            (c.S1) = (uint)(m.ReadU32((uint)((c.SP) + (0x6c))));
-            (c.S0) = (uint)(m.ReadU32((uint)((c.SP) + (0x68))));
+            (c.RA) = m.ReadU32((uint)((c.SP) + (0x8c)));
+            (c.FP) = m.ReadU32((uint)((c.SP) + (0x88)));
+            (c.S7) = m.ReadU32((uint)((c.SP) + (0x84)));
+            (c.S6) = m.ReadU32((uint)((c.SP) + (0x80)));
+            (c.S5) = m.ReadU32((uint)((c.SP) + (0x7c)));
+            (c.S4) = m.ReadU32((uint)((c.SP) + (0x78)));
+            (c.S3) = m.ReadU32((uint)((c.SP) + (0x74)));
+            (c.S2) = m.ReadU32((uint)((c.SP) + (0x70)));
+            (c.S1) = m.ReadU32((uint)((c.SP) + (0x6c)));
+            (c.S0) = m.ReadU32((uint)((c.SP) + (0x68)));
             (c.SP) = (uint)((c.SP) + (0x90));
         }
     }

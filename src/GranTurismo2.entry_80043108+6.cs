@@ -101,11 +101,11 @@ public static partial class GranTurismo2
         m.WriteU16(c.S1 + 1264u, (ushort)c.S0);
         m.WriteU16(c.S1 + 1368u, (ushort)c.V1);
         m.WriteU16(c.S1 + 1472u, (ushort)c.V0);
-        c.RA = (uint)m.ReadU32(c.SP + 32u);
-        c.S3 = (uint)m.ReadU32(c.SP + 28u);
-        c.S2 = (uint)m.ReadU32(c.SP + 24u);
-        c.S1 = (uint)m.ReadU32(c.SP + 20u);
-        c.S0 = (uint)m.ReadU32(c.SP + 16u);
+        c.RA = m.ReadU32(c.SP + 32u);
+        c.S3 = m.ReadU32(c.SP + 28u);
+        c.S2 = m.ReadU32(c.SP + 24u);
+        c.S1 = m.ReadU32(c.SP + 20u);
+        c.S0 = m.ReadU32(c.SP + 16u);
         c.SP = (uint)(c.SP + 40u);
         return;
     }
@@ -187,15 +187,15 @@ public static partial class GranTurismo2
         m.WriteU16(c.S0 + 1366u, (ushort)c.V1);
         m.WriteU16(c.S0 + 1468u, (ushort)c.S3);
         m.WriteU16(c.S0 + 1470u, (ushort)c.V0);
-        c.RA = (uint)m.ReadU32(c.SP + 48u);
-        c.S7 = (uint)m.ReadU32(c.SP + 44u);
-        c.S6 = (uint)m.ReadU32(c.SP + 40u);
-        c.S5 = (uint)m.ReadU32(c.SP + 36u);
-        c.S4 = (uint)m.ReadU32(c.SP + 32u);
-        c.S3 = (uint)m.ReadU32(c.SP + 28u);
-        c.S2 = (uint)m.ReadU32(c.SP + 24u);
-        c.S1 = (uint)m.ReadU32(c.SP + 20u);
-        c.S0 = (uint)m.ReadU32(c.SP + 16u);
+        c.RA = m.ReadU32(c.SP + 48u);
+        c.S7 = m.ReadU32(c.SP + 44u);
+        c.S6 = m.ReadU32(c.SP + 40u);
+        c.S5 = m.ReadU32(c.SP + 36u);
+        c.S4 = m.ReadU32(c.SP + 32u);
+        c.S3 = m.ReadU32(c.SP + 28u);
+        c.S2 = m.ReadU32(c.SP + 24u);
+        c.S1 = m.ReadU32(c.SP + 20u);
+        c.S0 = m.ReadU32(c.SP + 16u);
         c.SP = (uint)(c.SP + 56u);
         return;
     }
@@ -213,8 +213,8 @@ public static partial class GranTurismo2
         c.A0 = c.S0;
         c.RA = 2147758968u;
         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2147758652u);
-        c.RA = (uint)m.ReadU32(c.SP + 20u);
-        c.S0 = (uint)m.ReadU32(c.SP + 16u);
+        c.RA = m.ReadU32(c.SP + 20u);
+        c.S0 = m.ReadU32(c.SP + 16u);
         c.SP = (uint)(c.SP + 24u);
         return;
     }
@@ -269,8 +269,8 @@ public static partial class GranTurismo2
         c.V0 = (uint)((int)c.S4 < (int)4 ? 1 : 0);
         if(c.V0 == 0u) goto L7;
         c.S0 = c.S1 + c.S2;
-        c.A0 = (uint)m.ReadU32(c.S0 + 44u);
-        c.A1 = (uint)m.ReadU32(c.S0 + 48u);
+        c.A0 = m.ReadU32(c.S0 + 44u);
+        c.A1 = m.ReadU32(c.S0 + 48u);
         c.RA = 2147759136u;
         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2147730272u);
         c.A0 = c.V0;
@@ -320,16 +320,16 @@ public static partial class GranTurismo2
         RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
         goto L2;
         L8:
-        c.RA = (uint)m.ReadU32(c.SP + 52u);
-        c.FP = (uint)m.ReadU32(c.SP + 48u);
-        c.S7 = (uint)m.ReadU32(c.SP + 44u);
-        c.S6 = (uint)m.ReadU32(c.SP + 40u);
-        c.S5 = (uint)m.ReadU32(c.SP + 36u);
-        c.S4 = (uint)m.ReadU32(c.SP + 32u);
-        c.S3 = (uint)m.ReadU32(c.SP + 28u);
-        c.S2 = (uint)m.ReadU32(c.SP + 24u);
-        c.S1 = (uint)m.ReadU32(c.SP + 20u);
-        c.S0 = (uint)m.ReadU32(c.SP + 16u);
+        c.RA = m.ReadU32(c.SP + 52u);
+        c.FP = m.ReadU32(c.SP + 48u);
+        c.S7 = m.ReadU32(c.SP + 44u);
+        c.S6 = m.ReadU32(c.SP + 40u);
+        c.S5 = m.ReadU32(c.SP + 36u);
+        c.S4 = m.ReadU32(c.SP + 32u);
+        c.S3 = m.ReadU32(c.SP + 28u);
+        c.S2 = m.ReadU32(c.SP + 24u);
+        c.S1 = m.ReadU32(c.SP + 20u);
+        c.S0 = m.ReadU32(c.SP + 16u);
         c.SP = (uint)(c.SP + 56u);
         return;
     }
@@ -378,14 +378,14 @@ public static partial class GranTurismo2
         RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
         goto L0;
         L4:
-        c.RA = (uint)m.ReadU32(c.SP + 44u);
-        c.S6 = (uint)m.ReadU32(c.SP + 40u);
-        c.S5 = (uint)m.ReadU32(c.SP + 36u);
-        c.S4 = (uint)m.ReadU32(c.SP + 32u);
-        c.S3 = (uint)m.ReadU32(c.SP + 28u);
-        c.S2 = (uint)m.ReadU32(c.SP + 24u);
-        c.S1 = (uint)m.ReadU32(c.SP + 20u);
-        c.S0 = (uint)m.ReadU32(c.SP + 16u);
+        c.RA = m.ReadU32(c.SP + 44u);
+        c.S6 = m.ReadU32(c.SP + 40u);
+        c.S5 = m.ReadU32(c.SP + 36u);
+        c.S4 = m.ReadU32(c.SP + 32u);
+        c.S3 = m.ReadU32(c.SP + 28u);
+        c.S2 = m.ReadU32(c.SP + 24u);
+        c.S1 = m.ReadU32(c.SP + 20u);
+        c.S0 = m.ReadU32(c.SP + 16u);
         c.SP = (uint)(c.SP + 48u);
         return;
     }
@@ -419,15 +419,15 @@ public static partial class GranTurismo2
         m.WriteU32(c.SP + 32u, c.A3);
         m.WriteU32(c.SP + 36u, c.A0);
         L0:
-        c.T0 = (uint)m.ReadU32(c.SP + 16u);
-        c.A3 = (uint)m.ReadU32(c.SP + 84u);
+        c.T0 = m.ReadU32(c.SP + 16u);
+        c.A3 = m.ReadU32(c.SP + 84u);
         c.V0 = (uint)((int)c.T0 < (int)c.A3 ? 1 : 0);
         if(c.V0 == 0u) goto L25;
         c.S5 = 0;
         c.FP = c.S5;
-        c.S7 = (uint)m.ReadU32(c.SP + 28u);
-        c.T0 = (uint)m.ReadU32(c.SP + 32u);
-        c.A3 = (uint)m.ReadU32(c.SP + 36u);
+        c.S7 = m.ReadU32(c.SP + 28u);
+        c.T0 = m.ReadU32(c.SP + 32u);
+        c.A3 = m.ReadU32(c.SP + 36u);
         c.S6 = 1120;
         // SP+20 counts wheels whose type byte is 2 or more, and SP+24 counts wheels whose entry
         // byte 6 has bit 1 set. S5 counts wheels that hit the sentinel or type 6. Each count is
@@ -448,12 +448,12 @@ public static partial class GranTurismo2
         c.V0 = c.V0 | 65535;
         c.T0 = (uint)(528482304U & 0xFFFF0000);
         c.A2 = c.S7 + c.T0;
-        c.V1 = (uint)m.ReadU32(c.A2 + 24u);
+        c.V1 = m.ReadU32(c.A2 + 24u);
         c.S2 = c.S3 + c.S6;
         if(c.V1 == c.V0) goto L17;
         // wheel+0 becomes (previous + new entry+24 value) >> 5, an arithmetic shift. For example,
         // 64 and 96 give 160 >> 5 = 5. wheel+4 keeps the new value for the next frame.
-        c.V0 = (uint)m.ReadU32(c.S2 + 4u);
+        c.V0 = m.ReadU32(c.S2 + 4u);
         m.WriteU32(c.S2 + 4u, c.V1);
         c.V0 = c.V1 + c.V0;
         c.V0 = (uint)((int)c.V0 >> 5);
@@ -465,7 +465,7 @@ public static partial class GranTurismo2
         c.V0 = (uint)m.ReadU8(c.A2 + 6u);
         c.V0 = c.V0 & 2;
         if(c.V0 == 0u) goto L6;
-        c.A3 = (uint)m.ReadU32(c.SP + 24u);
+        c.A3 = m.ReadU32(c.SP + 24u);
         c.A3 = c.A3 + 1u;
         m.WriteU32(c.SP + 24u, c.A3);
         L6:
@@ -476,7 +476,7 @@ public static partial class GranTurismo2
         goto L10;
         L9:
         c.V0 = 6;
-        c.T0 = (uint)m.ReadU32(c.SP + 20u);
+        c.T0 = m.ReadU32(c.SP + 20u);
         c.T0 = c.T0 + 1u;
         m.WriteU32(c.SP + 20u, c.T0);
         L10:
@@ -502,8 +502,8 @@ public static partial class GranTurismo2
         c.T0 = c.T0 + 28568u;
         c.V0 = c.V1 + c.T0;
         c.S0 = (uint)(short)m.ReadU16(c.V0);
-        c.A1 = (uint)m.ReadU32(c.A2 + 12u);
-        c.S1 = (uint)m.ReadU32(c.A2 + 20u);
+        c.A1 = m.ReadU32(c.A2 + 12u);
+        c.S1 = m.ReadU32(c.A2 + 20u);
         c.A0 = c.S0;
         c.RA = 2147759848u;
         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2147965940u);
@@ -561,7 +561,7 @@ public static partial class GranTurismo2
         RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
         goto L1;
         L20:
-        c.T0 = (uint)m.ReadU32(c.SP + 24u);
+        c.T0 = m.ReadU32(c.SP + 24u);
         if(c.T0 == 0u) goto L22;
         c.RA = 2147760024u;
         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2147752632u);
@@ -599,13 +599,13 @@ public static partial class GranTurismo2
         c.S0 = c.V1;
         goto L31;
         L28:
-        c.A3 = (uint)m.ReadU32(c.SP + 24u);
+        c.A3 = m.ReadU32(c.SP + 24u);
         if(c.A3 == c.V0) goto L29;
         c.V0 = (uint)(2149384192U & 0xFFFF0000);
         goto L30;
         L29:
         c.V0 = (uint)(2149384192U & 0xFFFF0000);
-        c.A0 = (uint)m.ReadU32(c.S3 + 1540u);
+        c.A0 = m.ReadU32(c.S3 + 1540u);
         c.A1 = 0u;
         c.RA = 2147760148u;
         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2147707868u);
@@ -626,7 +626,7 @@ public static partial class GranTurismo2
         goto L31;
         L34:
         c.V0 = 4;
-        c.T0 = (uint)m.ReadU32(c.SP + 20u);
+        c.T0 = m.ReadU32(c.SP + 20u);
         if(c.T0 != c.V0) goto L31;
         L33:
         c.V0 = (uint)m.ReadU8(c.S3 + 1787u);
@@ -649,14 +649,14 @@ public static partial class GranTurismo2
         c.V0 = 2;
         m.WriteU8(c.S3 + 1786u, (byte)c.V0);
         L24:
-        c.A3 = (uint)m.ReadU32(c.SP + 28u);
-        c.T0 = (uint)m.ReadU32(c.SP + 32u);
+        c.A3 = m.ReadU32(c.SP + 28u);
+        c.T0 = m.ReadU32(c.SP + 32u);
         c.A3 = c.A3 + 96u;
         m.WriteU32(c.SP + 28u, c.A3);
-        c.A3 = (uint)m.ReadU32(c.SP + 36u);
+        c.A3 = m.ReadU32(c.SP + 36u);
         c.T0 = c.T0 + 96u;
         m.WriteU32(c.SP + 32u, c.T0);
-        c.T0 = (uint)m.ReadU32(c.SP + 16u);
+        c.T0 = m.ReadU32(c.SP + 16u);
         c.A3 = c.A3 + 2880u;
         c.T0 = c.T0 + 1u;
         m.WriteU32(c.SP + 36u, c.A3);
@@ -664,16 +664,16 @@ public static partial class GranTurismo2
         RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
         goto L0;
         L25:
-        c.RA = (uint)m.ReadU32(c.SP + 76u);
-        c.FP = (uint)m.ReadU32(c.SP + 72u);
-        c.S7 = (uint)m.ReadU32(c.SP + 68u);
-        c.S6 = (uint)m.ReadU32(c.SP + 64u);
-        c.S5 = (uint)m.ReadU32(c.SP + 60u);
-        c.S4 = (uint)m.ReadU32(c.SP + 56u);
-        c.S3 = (uint)m.ReadU32(c.SP + 52u);
-        c.S2 = (uint)m.ReadU32(c.SP + 48u);
-        c.S1 = (uint)m.ReadU32(c.SP + 44u);
-        c.S0 = (uint)m.ReadU32(c.SP + 40u);
+        c.RA = m.ReadU32(c.SP + 76u);
+        c.FP = m.ReadU32(c.SP + 72u);
+        c.S7 = m.ReadU32(c.SP + 68u);
+        c.S6 = m.ReadU32(c.SP + 64u);
+        c.S5 = m.ReadU32(c.SP + 60u);
+        c.S4 = m.ReadU32(c.SP + 56u);
+        c.S3 = m.ReadU32(c.SP + 52u);
+        c.S2 = m.ReadU32(c.SP + 48u);
+        c.S1 = m.ReadU32(c.SP + 44u);
+        c.S0 = m.ReadU32(c.SP + 40u);
         c.SP = (uint)(c.SP + 80u);
         return;
     }

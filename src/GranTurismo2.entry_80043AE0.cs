@@ -46,7 +46,7 @@ public static partial class GranTurismo2
         {
             // The count is reloaded from the stack each time because the calls in the body may
             // change A1. Zero or a negative count skips the pass, since the test is signed.
-            c.T5 = (uint)(m.ReadU32(c.SP + 0x8Cu));
+            c.T5 = m.ReadU32(c.SP + 0x8Cu);
             c.V0 = (uint)((int)c.FP < (int)c.T5 ? 1 : 0);
             if (c.V0 == 0u)
             {
@@ -91,7 +91,7 @@ public static partial class GranTurismo2
                 }
                 c.V1 = c.LO;
                 c.S4 = 0x0u;
-                c.S3 = (uint)(m.ReadU32(c.SP + 0x38u));
+                c.S3 = m.ReadU32(c.SP + 0x38u);
                 c.S2 = c.S7;
                 m.WriteU32(c.T2 + 0x4u, c.V1);
                 // Wheels 0 and 1 share the first difference and wheels 2 and 3 the second. Each is
@@ -108,7 +108,7 @@ public static partial class GranTurismo2
                 c.V0 = (uint)(c.V0 - c.A0);
                 m.WriteU32(c.SP + 0x24u, c.V0);
                 m.WriteU32(c.SP + 0x20u, c.V0);
-                c.S5 = (uint)(m.ReadU32(c.S0 + 0x664u));
+                c.S5 = m.ReadU32(c.S0 + 0x664u);
                 while (true)
                 {
                     c.V0 = (uint)((int)c.S4 < 4 ? 1 : 0);
@@ -123,7 +123,7 @@ public static partial class GranTurismo2
                     c.V0 = (uint)(c.S0 + c.S1);
                     c.S1 = (uint)(c.S1 + 0x68u);
                     c.A0 = (uint)((short)(m.ReadU16(c.V0 + 0x28u)));
-                    c.V1 = (uint)(m.ReadU32(c.V0 + 0x0u));
+                    c.V1 = m.ReadU32(c.V0 + 0x0u);
                     c.V0 = (uint)((short)(m.ReadU16(c.V0 + 0x42u)));
                     c.S4 = (uint)(c.S4 + 0x1u);
                     // T registers are not kept across the call, so T1..T4 are parked on the stack
@@ -138,15 +138,15 @@ public static partial class GranTurismo2
                     c.A0 = (uint)(c.A0 - c.V0);
                     c.RA = 0x80043BF0u;
                     Dispatcher.Call(c, m, 0x8007596Cu);
-                    c.A0 = (uint)(m.ReadU32(c.S3 + 0x0u));
-                    c.T4 = (uint)(m.ReadU32(c.SP + 0x5Cu));
+                    c.A0 = m.ReadU32(c.S3 + 0x0u);
+                    c.T4 = m.ReadU32(c.SP + 0x5Cu);
                     c.S3 = (uint)(c.S3 + 0x4u);
                     c.V1 = (uint)(c.S2 + c.T4);
                     c.V0 = (uint)(c.V0 + c.A0);
                     m.WriteU32(c.V1 + 0x8u, c.V0);
-                    c.T1 = (uint)(m.ReadU32(c.SP + 0x50u));
-                    c.T2 = (uint)(m.ReadU32(c.SP + 0x54u));
-                    c.T3 = (uint)(m.ReadU32(c.SP + 0x58u));
+                    c.T1 = m.ReadU32(c.SP + 0x50u);
+                    c.T2 = m.ReadU32(c.SP + 0x54u);
+                    c.T3 = m.ReadU32(c.SP + 0x58u);
                     c.S2 = (uint)(c.S2 + 0x4u);
                     Irq.Poll(c, m);
                 }
@@ -173,7 +173,7 @@ public static partial class GranTurismo2
                     c.V0 = (uint)(c.V0 + c.V1);
                     c.V0 = (uint)(c.V0 << 2);
                     c.V0 = (uint)(c.T3 + c.V0);
-                    c.V1 = (uint)(m.ReadU32(c.A0 + 0x8u));
+                    c.V1 = m.ReadU32(c.A0 + 0x8u);
                     c.V0 = (uint)((short)(m.ReadU16(c.V0 + 0x12Eu)));
                     c.V1 = (uint)((int)c.V1 < (int)c.V0 ? 1 : 0);
                     if (c.V1 != 0u)
@@ -200,10 +200,10 @@ public static partial class GranTurismo2
         c.FP = 0x0u;
         c.S7 = 0x1F800000u;
         c.S5 = c.FP;
-        c.S4 = (uint)(m.ReadU32(c.SP + 0x88u));
+        c.S4 = m.ReadU32(c.SP + 0x88u);
         while (true)
         {
-            c.T5 = (uint)(m.ReadU32(c.SP + 0x8Cu));
+            c.T5 = m.ReadU32(c.SP + 0x8Cu);
             c.V0 = (uint)((int)c.FP < (int)c.T5 ? 1 : 0);
             if (c.V0 == 0u)
             {
@@ -243,7 +243,7 @@ public static partial class GranTurismo2
                     c.A3 = (uint)(c.S6 + c.A3);
                     c.V0 = (uint)(c.S2 + c.S7);
                     c.S2 = (uint)(c.S2 + 0x4u);
-                    c.A2 = (uint)(m.ReadU32(c.V0 + 0x8u));
+                    c.A2 = m.ReadU32(c.V0 + 0x8u);
                     c.S1 = (uint)(c.S1 + 0x68u);
                     // The wheel index is the fifth argument, passed at SP+0x10.
                     m.WriteU32(c.SP + 0x10u, c.S0);
@@ -263,10 +263,10 @@ public static partial class GranTurismo2
         c.S7 = 0x1F800000u;
         c.S6 = c.FP;
         c.S5 = c.S7;
-        c.S4 = (uint)(m.ReadU32(c.SP + 0x88u));
+        c.S4 = m.ReadU32(c.SP + 0x88u);
         while (true)
         {
-            c.T5 = (uint)(m.ReadU32(c.SP + 0x8Cu));
+            c.T5 = m.ReadU32(c.SP + 0x8Cu);
             c.V0 = (uint)((int)c.FP < (int)c.T5 ? 1 : 0);
             if (c.V0 == 0u)
             {
@@ -299,7 +299,7 @@ public static partial class GranTurismo2
                     long firstSquare = (long)(int)c.V1 * (long)(int)c.V1;
                     c.LO = (uint)firstSquare;
                     c.HI = (uint)(firstSquare >> 32);
-                    c.A0 = (uint)(m.ReadU32(c.A0 + 0x28u));
+                    c.A0 = m.ReadU32(c.A0 + 0x28u);
                     c.T5 = c.LO;
                     c.A1 = (uint)((int)c.T5 >> 12);
                     c.RA = 0x80043DA0u;
@@ -312,7 +312,7 @@ public static partial class GranTurismo2
                 long firstSquareNeg = (long)(int)c.V1 * (long)(int)c.V1;
                 c.LO = (uint)firstSquareNeg;
                 c.HI = (uint)(firstSquareNeg >> 32);
-                c.A0 = (uint)(m.ReadU32(c.A0 + 0x28u));
+                c.A0 = m.ReadU32(c.A0 + 0x28u);
                 c.T5 = c.LO;
                 c.A1 = (uint)((int)c.T5 >> 12);
                 c.RA = 0x80043DBCu;
@@ -332,7 +332,7 @@ public static partial class GranTurismo2
                     long secondSquare = (long)(int)c.V1 * (long)(int)c.V1;
                     c.LO = (uint)secondSquare;
                     c.HI = (uint)(secondSquare >> 32);
-                    c.A0 = (uint)(m.ReadU32(c.A0 + 0x28u));
+                    c.A0 = m.ReadU32(c.A0 + 0x28u);
                     c.T5 = c.LO;
                     c.A1 = (uint)((int)c.T5 >> 12);
                     c.RA = 0x80043DECu;
@@ -343,20 +343,20 @@ public static partial class GranTurismo2
                 long secondSquareNeg = (long)(int)c.V1 * (long)(int)c.V1;
                 c.LO = (uint)secondSquareNeg;
                 c.HI = (uint)(secondSquareNeg >> 32);
-                c.A0 = (uint)(m.ReadU32(c.A0 + 0x28u));
+                c.A0 = m.ReadU32(c.A0 + 0x28u);
                 c.T5 = c.LO;
                 c.A1 = (uint)((int)c.T5 >> 12);
                 c.RA = 0x80043E08u;
                 Dispatcher.Call(c, m, 0x80075BF4u);
                 c.S3 = (uint)(0x0u - c.V0);
               afterSecondRoot:
-                c.A1 = (uint)(m.ReadU32(c.S1 + 0x728u));
+                c.A1 = m.ReadU32(c.S1 + 0x728u);
                 c.A0 = (uint)((short)(m.ReadU16(c.S0 + 0x1Eu)));
                 c.A1 = (uint)(0x0u - c.A1);
                 c.RA = 0x80043E1Cu;
                 Dispatcher.Call(c, m, 0x8007596Cu);
-                c.V1 = (uint)(m.ReadU32(c.S1 + 0x72Cu));
-                c.A1 = (uint)(m.ReadU32(c.S1 + 0x734u));
+                c.V1 = m.ReadU32(c.S1 + 0x72Cu);
+                c.A1 = m.ReadU32(c.S1 + 0x734u);
                 c.A0 = (uint)((short)(m.ReadU16(c.S0 + 0x20u)));
                 c.S0 = c.V0;
                 c.A1 = (uint)(c.A1 - c.V1);
@@ -365,8 +365,8 @@ public static partial class GranTurismo2
                 c.T0 = 0x0u;
                 c.A2 = c.S1;
                 c.A3 = c.S6;
-                c.V1 = (uint)(m.ReadU32(c.A2 + 0x4A8u));
-                c.A0 = (uint)(m.ReadU32(c.A2 + 0x71Cu));
+                c.V1 = m.ReadU32(c.A2 + 0x4A8u);
+                c.A0 = m.ReadU32(c.A2 + 0x71Cu);
                 c.V1 = (uint)(c.V1 - c.S2);
                 // Adding the sign bit before the arithmetic shift halves with rounding toward
                 // zero. For example, -5 becomes (-5 + 1) >> 1 = -2, where a plain shift would give
@@ -383,8 +383,8 @@ public static partial class GranTurismo2
                 // subtracted for wheel 0 and added for wheel 1, and S3 is subtracted for wheel 2
                 // and added for wheel 3.
                 m.WriteU32(c.S5 + 0x18u, c.V1);
-                c.V1 = (uint)(m.ReadU32(c.A2 + 0x510u));
-                c.A0 = (uint)(m.ReadU32(c.A2 + 0x71Cu));
+                c.V1 = m.ReadU32(c.A2 + 0x510u);
+                c.A0 = m.ReadU32(c.A2 + 0x71Cu);
                 c.V1 = (uint)(c.V1 + c.S2);
                 c.A1 = (uint)(c.A0 >> 31);
                 c.A0 = (uint)(c.A0 + c.A1);
@@ -393,8 +393,8 @@ public static partial class GranTurismo2
                 c.V1 = (uint)(c.V1 + c.V0);
                 c.V1 = (uint)(c.V1 - c.S0);
                 m.WriteU32(c.S5 + 0x1Cu, c.V1);
-                c.V1 = (uint)(m.ReadU32(c.A2 + 0x578u));
-                c.A0 = (uint)(m.ReadU32(c.A2 + 0x720u));
+                c.V1 = m.ReadU32(c.A2 + 0x578u);
+                c.A0 = m.ReadU32(c.A2 + 0x720u);
                 c.V1 = (uint)(c.V1 - c.S3);
                 c.A1 = (uint)(c.A0 >> 31);
                 c.A0 = (uint)(c.A0 + c.A1);
@@ -403,8 +403,8 @@ public static partial class GranTurismo2
                 c.V1 = (uint)(c.V1 - c.V0);
                 c.V1 = (uint)(c.V1 + c.S0);
                 m.WriteU32(c.S5 + 0x20u, c.V1);
-                c.V1 = (uint)(m.ReadU32(c.A2 + 0x5E0u));
-                c.A0 = (uint)(m.ReadU32(c.A2 + 0x720u));
+                c.V1 = m.ReadU32(c.A2 + 0x5E0u);
+                c.A0 = m.ReadU32(c.A2 + 0x720u);
                 c.V1 = (uint)(c.V1 + c.S3);
                 c.A1 = (uint)(c.A0 >> 31);
                 c.A0 = (uint)(c.A0 + c.A1);
@@ -422,7 +422,7 @@ public static partial class GranTurismo2
                         break;
                     }
                     c.V0 = (uint)(c.A3 + c.S7);
-                    c.V1 = (uint)(m.ReadU32(c.A2 + 0x4ACu));
+                    c.V1 = m.ReadU32(c.A2 + 0x4ACu);
                     c.A2 = (uint)(c.A2 + 0x68u);
                     c.A3 = (uint)(c.A3 + 0x4u);
                     c.T0 = (uint)(c.T0 + 0x1u);
@@ -440,14 +440,14 @@ public static partial class GranTurismo2
         }
         c.FP = 0x0u;
         c.S7 = 0x1F800000u;
-        c.T5 = (uint)(m.ReadU32(c.SP + 0x88u));
+        c.T5 = m.ReadU32(c.SP + 0x88u);
         c.S4 = c.S7;
         while (true)
         {
             // The car pointer is kept at SP+0x4C because T5 is reused for the count and is not
             // kept across calls. nextCar reloads it.
             m.WriteU32(c.SP + 0x4Cu, c.T5);
-            c.T5 = (uint)(m.ReadU32(c.SP + 0x8Cu));
+            c.T5 = m.ReadU32(c.SP + 0x8Cu);
             c.V0 = (uint)((int)c.FP < (int)c.T5 ? 1 : 0);
             if (c.V0 == 0u)
             {
@@ -455,7 +455,7 @@ public static partial class GranTurismo2
                 break;
             }
             c.V0 = 0x7u;
-            c.T5 = (uint)(m.ReadU32(c.SP + 0x4Cu));
+            c.T5 = m.ReadU32(c.SP + 0x4Cu);
             c.S1 = (uint)(c.T5 + 0x2Cu);
             c.V1 = (uint)(m.ReadU8(c.S1 + 0x786u));
             if (c.V1 == c.V0)
@@ -489,7 +489,7 @@ public static partial class GranTurismo2
                     else
                     {
                         c.V0 = 0x2u;
-                        c.V1 = (uint)(m.ReadU32(c.SP + 0x28u));
+                        c.V1 = m.ReadU32(c.SP + 0x28u);
                         if (c.V1 != c.V0)
                         {
                             c.V0 = 0x801D0000u;
@@ -503,13 +503,13 @@ public static partial class GranTurismo2
                             // example, index 2 gives offset 80, and a negative index gives a
                             // negative offset.
                             c.A0 = (uint)((sbyte)m.ReadU8(c.S1 + 0x6B2u));
-                            c.V0 = (uint)(m.ReadU32(c.V0 - 0x7A98u));
+                            c.V0 = m.ReadU32(c.V0 - 0x7A98u);
                             c.V1 = (uint)(c.A0 << 2);
                             c.V1 = (uint)(c.V1 + c.A0);
-                            c.V0 = (uint)(m.ReadU32(c.V0 + 0x18u));
+                            c.V0 = m.ReadU32(c.V0 + 0x18u);
                             c.V1 = (uint)(c.V1 << 3);
                             c.V0 = (uint)(c.V0 + c.V1);
-                            c.S0 = (uint)(m.ReadU32(c.V0 + 0x28u));
+                            c.S0 = m.ReadU32(c.V0 + 0x28u);
                             c.A1 = (uint)((short)(m.ReadU16(c.S1 + 0x648u)));
                             c.A0 = c.S0;
                             c.RA = 0x80043FCCu;
@@ -524,7 +524,7 @@ public static partial class GranTurismo2
                             c.A0 = 0x1F800000u;
                             // The step is w * 341 >> 16, where w is the shared word at 0x1F800000.
                             // For example, w = 4096 gives 1396736 >> 16 = 21.
-                            c.A0 = (uint)(m.ReadU32(c.A0 + 0x0u));
+                            c.A0 = m.ReadU32(c.A0 + 0x0u);
                             c.V0 = (uint)(c.A0 << 2);
                             c.V0 = (uint)(c.V0 + c.A0);
                             c.V1 = (uint)(c.V0 << 4);
@@ -588,40 +588,40 @@ public static partial class GranTurismo2
                 // word as an argument, so it must be stored before the rate updates. The special
                 // path above does not write it, so there it holds the last value stored.
                 m.WriteU32(c.S7 + 0x0u, c.V0);
-                c.V0 = (uint)(m.ReadU32(c.S4 + 0x18u));
-                c.A0 = (uint)(m.ReadU32(c.S4 + 0x1Cu));
-                c.A1 = (uint)(m.ReadU32(c.S6 + 0x6Cu));
+                c.V0 = m.ReadU32(c.S4 + 0x18u);
+                c.A0 = m.ReadU32(c.S4 + 0x1Cu);
+                c.A1 = m.ReadU32(c.S6 + 0x6Cu);
                 c.A0 = (uint)(c.V0 + c.A0);
                 c.RA = 0x80044090u;
                 Dispatcher.Call(c, m, 0x8007596Cu);
                 c.S0 = c.V0;
-                c.V1 = (uint)(m.ReadU32(c.S4 + 0x20u));
-                c.A0 = (uint)(m.ReadU32(c.S4 + 0x24u));
-                c.A1 = (uint)(m.ReadU32(c.S6 + 0x70u));
+                c.V1 = m.ReadU32(c.S4 + 0x20u);
+                c.A0 = m.ReadU32(c.S4 + 0x24u);
+                c.A1 = m.ReadU32(c.S6 + 0x70u);
                 c.A0 = (uint)(c.V1 + c.A0);
                 c.RA = 0x800440A8u;
                 Dispatcher.Call(c, m, 0x8007596Cu);
-                c.A1 = (uint)(m.ReadU32(c.S7 + 0x0u));
+                c.A1 = m.ReadU32(c.S7 + 0x0u);
                 c.A0 = (uint)(c.S0 - c.V0);
                 c.RA = 0x800440B4u;
                 Dispatcher.Call(c, m, 0x8007598Cu);
                 c.V1 = (uint)(m.ReadU16(c.S1 + 0x650u));
                 c.V1 = (uint)(c.V1 + c.V0);
                 m.WriteU16(c.S1 + 0x650u, (ushort)(c.V1));
-                c.V0 = (uint)(m.ReadU32(c.S4 + 0x28u));
-                c.A0 = (uint)(m.ReadU32(c.S4 + 0x2Cu));
-                c.A1 = (uint)(m.ReadU32(c.S6 + 0x6Cu));
+                c.V0 = m.ReadU32(c.S4 + 0x28u);
+                c.A0 = m.ReadU32(c.S4 + 0x2Cu);
+                c.A1 = m.ReadU32(c.S6 + 0x6Cu);
                 c.A0 = (uint)(c.V0 + c.A0);
                 c.RA = 0x800440D8u;
                 Dispatcher.Call(c, m, 0x8007596Cu);
                 c.S0 = c.V0;
-                c.V1 = (uint)(m.ReadU32(c.S4 + 0x30u));
-                c.A0 = (uint)(m.ReadU32(c.S4 + 0x34u));
-                c.A1 = (uint)(m.ReadU32(c.S6 + 0x70u));
+                c.V1 = m.ReadU32(c.S4 + 0x30u);
+                c.A0 = m.ReadU32(c.S4 + 0x34u);
+                c.A1 = m.ReadU32(c.S6 + 0x70u);
                 c.A0 = (uint)(c.V1 + c.A0);
                 c.RA = 0x800440F0u;
                 Dispatcher.Call(c, m, 0x8007596Cu);
-                c.A1 = (uint)(m.ReadU32(c.S7 + 0x0u));
+                c.A1 = m.ReadU32(c.S7 + 0x0u);
                 c.A0 = (uint)(c.S0 - c.V0);
                 c.RA = 0x800440FCu;
                 Dispatcher.Call(c, m, 0x8007598Cu);
@@ -668,7 +668,7 @@ public static partial class GranTurismo2
                 m.WriteU16(c.S1 + 0x650u, (ushort)(c.V1));
               integrate644:
                 c.A0 = 0x1F800000u;
-                c.A0 = (uint)(m.ReadU32(c.A0 + 0x0u));
+                c.A0 = m.ReadU32(c.A0 + 0x0u);
                 c.A1 = (uint)((short)(m.ReadU16(c.S1 + 0x650u)));
                 c.A2 = 0x4u;
                 c.RA = 0x80044160u;
@@ -702,40 +702,40 @@ public static partial class GranTurismo2
                 m.WriteU16(c.S1 + 0x644u, (ushort)(c.V0));
                 m.WriteU16(c.S1 + 0x650u, (ushort)(0));
               after644:
-                c.V0 = (uint)(m.ReadU32(c.S4 + 0x18u));
-                c.A0 = (uint)(m.ReadU32(c.S4 + 0x1Cu));
-                c.A1 = (uint)(m.ReadU32(c.S6 + 0x74u));
+                c.V0 = m.ReadU32(c.S4 + 0x18u);
+                c.A0 = m.ReadU32(c.S4 + 0x1Cu);
+                c.A1 = m.ReadU32(c.S6 + 0x74u);
                 c.A0 = (uint)(c.V0 - c.A0);
                 c.RA = 0x800441ACu;
                 Dispatcher.Call(c, m, 0x8007596Cu);
                 c.S0 = c.V0;
-                c.V1 = (uint)(m.ReadU32(c.S4 + 0x20u));
-                c.A0 = (uint)(m.ReadU32(c.S4 + 0x24u));
-                c.A1 = (uint)(m.ReadU32(c.S6 + 0x78u));
+                c.V1 = m.ReadU32(c.S4 + 0x20u);
+                c.A0 = m.ReadU32(c.S4 + 0x24u);
+                c.A1 = m.ReadU32(c.S6 + 0x78u);
                 c.A0 = (uint)(c.V1 - c.A0);
                 c.RA = 0x800441C4u;
                 Dispatcher.Call(c, m, 0x8007596Cu);
-                c.A1 = (uint)(m.ReadU32(c.S7 + 0x0u));
+                c.A1 = m.ReadU32(c.S7 + 0x0u);
                 c.A0 = (uint)(c.S0 + c.V0);
                 c.RA = 0x800441D0u;
                 Dispatcher.Call(c, m, 0x8007598Cu);
                 c.V1 = (uint)(m.ReadU16(c.S1 + 0x652u));
                 c.V1 = (uint)(c.V1 + c.V0);
                 m.WriteU16(c.S1 + 0x652u, (ushort)(c.V1));
-                c.V0 = (uint)(m.ReadU32(c.S4 + 0x28u));
-                c.A0 = (uint)(m.ReadU32(c.S4 + 0x2Cu));
-                c.A1 = (uint)(m.ReadU32(c.S6 + 0x6Cu));
+                c.V0 = m.ReadU32(c.S4 + 0x28u);
+                c.A0 = m.ReadU32(c.S4 + 0x2Cu);
+                c.A1 = m.ReadU32(c.S6 + 0x6Cu);
                 c.A0 = (uint)(c.V0 - c.A0);
                 c.RA = 0x800441F4u;
                 Dispatcher.Call(c, m, 0x8007596Cu);
                 c.S0 = c.V0;
-                c.V1 = (uint)(m.ReadU32(c.S4 + 0x30u));
-                c.A0 = (uint)(m.ReadU32(c.S4 + 0x34u));
-                c.A1 = (uint)(m.ReadU32(c.S6 + 0x70u));
+                c.V1 = m.ReadU32(c.S4 + 0x30u);
+                c.A0 = m.ReadU32(c.S4 + 0x34u);
+                c.A1 = m.ReadU32(c.S6 + 0x70u);
                 c.A0 = (uint)(c.V1 - c.A0);
                 c.RA = 0x8004420Cu;
                 Dispatcher.Call(c, m, 0x8007596Cu);
-                c.A1 = (uint)(m.ReadU32(c.S7 + 0x0u));
+                c.A1 = m.ReadU32(c.S7 + 0x0u);
                 c.A0 = (uint)(c.S0 + c.V0);
                 c.RA = 0x80044218u;
                 Dispatcher.Call(c, m, 0x8007598Cu);
@@ -779,7 +779,7 @@ public static partial class GranTurismo2
                 m.WriteU16(c.S1 + 0x652u, (ushort)(c.V1));
               integrate646:
                 c.A0 = 0x1F800000u;
-                c.A0 = (uint)(m.ReadU32(c.A0 + 0x0u));
+                c.A0 = m.ReadU32(c.A0 + 0x0u);
                 c.A1 = (uint)((short)(m.ReadU16(c.S1 + 0x652u)));
                 c.A2 = 0x4u;
                 c.RA = 0x8004427Cu;
@@ -806,12 +806,12 @@ public static partial class GranTurismo2
                 m.WriteU16(c.S1 + 0x646u, (ushort)(c.V0));
                 m.WriteU16(c.S1 + 0x652u, (ushort)(0));
               after646:
-                c.V0 = (uint)(m.ReadU32(c.S1 + 0x468u));
-                c.V1 = (uint)(m.ReadU32(c.S1 + 0x4D0u));
-                c.A0 = (uint)(m.ReadU32(c.S1 + 0x538u));
+                c.V0 = m.ReadU32(c.S1 + 0x468u);
+                c.V1 = m.ReadU32(c.S1 + 0x4D0u);
+                c.A0 = m.ReadU32(c.S1 + 0x538u);
                 c.V0 = (uint)(c.V0 + c.V1);
                 c.V0 = (uint)(c.V0 + c.A0);
-                c.V1 = (uint)(m.ReadU32(c.S1 + 0x5A0u));
+                c.V1 = m.ReadU32(c.S1 + 0x5A0u);
                 // The flag at +0x6B1 ends as 1 when the four wheel words sum to zero and as 0
                 // otherwise. It is written only when it changes. A sum of zero does not require
                 // each word to be zero.
@@ -850,17 +850,17 @@ public static partial class GranTurismo2
                 m.WriteU32(c.SP + 0x14u, c.V0);
                 c.RA = 0x8004432Cu;
                 Dispatcher.Call(c, m, 0x80044EA4u);
-                c.A0 = (uint)(m.ReadU32(c.S4 + 0x18u));
-                c.V0 = (uint)(m.ReadU32(c.S4 + 0x1Cu));
+                c.A0 = m.ReadU32(c.S4 + 0x18u);
+                c.V0 = m.ReadU32(c.S4 + 0x1Cu);
                 c.A1 = (uint)((short)(m.ReadU16(c.S6 + 0x2Cu)));
                 c.A0 = (uint)(c.A0 + c.V0);
-                c.V0 = (uint)(m.ReadU32(c.S4 + 0x20u));
-                c.V1 = (uint)(m.ReadU32(c.S4 + 0x24u));
+                c.V0 = m.ReadU32(c.S4 + 0x20u);
+                c.V1 = m.ReadU32(c.S4 + 0x24u);
                 c.A0 = (uint)(c.A0 + c.V0);
                 c.A0 = (uint)(c.A0 + c.V1);
                 c.RA = 0x80044350u;
                 Dispatcher.Call(c, m, 0x80075A5Cu);
-                c.A1 = (uint)(m.ReadU32(c.S7 + 0x0u));
+                c.A1 = m.ReadU32(c.S7 + 0x0u);
                 c.A0 = c.V0;
                 c.RA = 0x8004435Cu;
                 Dispatcher.Call(c, m, 0x8007598Cu);
@@ -874,7 +874,7 @@ public static partial class GranTurismo2
                     c.S2 = (uint)(c.S2 + 0x2u);
                     c.RA = 0x80044370u;
                     Dispatcher.Call(c, m, 0x8007596Cu);
-                    c.V1 = (uint)(m.ReadU32(c.S0 + 0x628u));
+                    c.V1 = m.ReadU32(c.S0 + 0x628u);
                     c.S3 = (uint)(c.S3 + 0x1u);
                     c.V1 = (uint)(c.V1 + c.V0);
                     m.WriteU32(c.S0 + 0x628u, c.V1);
@@ -887,8 +887,8 @@ public static partial class GranTurismo2
                 c.S5 = 0x0u;
                 c.S0 = c.S1;
                 c.S3 = c.S1;
-                c.A0 = (uint)(m.ReadU32(c.S7 + 0x0u));
-                c.A2 = (uint)(m.ReadU32(c.S1 + 0x630u));
+                c.A0 = m.ReadU32(c.S7 + 0x0u);
+                c.A2 = m.ReadU32(c.S1 + 0x630u);
                 // The step is w * 40141 >> 16, built from shifts and subtracts, where w is the
                 // shared word at 0x1F800000. For example, w = 4096 gives 164417536 >> 16 = 2508.
                 // It is subtracted from +0x630 before the second set of adds, and S6 keeps the
@@ -906,18 +906,18 @@ public static partial class GranTurismo2
                 c.V0 = (uint)((int)c.V0 >> 16);
                 c.A2 = (uint)(c.A2 - c.V0);
                 m.WriteU32(c.S1 + 0x630u, c.A2);
-                c.A0 = (uint)(m.ReadU32(c.S4 + 0x28u));
-                c.V0 = (uint)(m.ReadU32(c.S4 + 0x2Cu));
+                c.A0 = m.ReadU32(c.S4 + 0x28u);
+                c.V0 = m.ReadU32(c.S4 + 0x2Cu);
                 c.A1 = (uint)((short)(m.ReadU16(c.S6 + 0x2Cu)));
                 c.S6 = c.A2;
                 c.A0 = (uint)(c.A0 + c.V0);
-                c.V0 = (uint)(m.ReadU32(c.S4 + 0x30u));
-                c.V1 = (uint)(m.ReadU32(c.S4 + 0x34u));
+                c.V0 = m.ReadU32(c.S4 + 0x30u);
+                c.V1 = m.ReadU32(c.S4 + 0x34u);
                 c.A0 = (uint)(c.A0 + c.V0);
                 c.A0 = (uint)(c.A0 + c.V1);
                 c.RA = 0x800443FCu;
                 Dispatcher.Call(c, m, 0x80075A5Cu);
-                c.A1 = (uint)(m.ReadU32(c.S7 + 0x0u));
+                c.A1 = m.ReadU32(c.S7 + 0x0u);
                 c.A0 = c.V0;
                 c.RA = 0x80044408u;
                 Dispatcher.Call(c, m, 0x8007598Cu);
@@ -929,7 +929,7 @@ public static partial class GranTurismo2
                     c.S3 = (uint)(c.S3 + 0x2u);
                     c.RA = 0x8004441Cu;
                     Dispatcher.Call(c, m, 0x8007596Cu);
-                    c.V1 = (uint)(m.ReadU32(c.S0 + 0x628u));
+                    c.V1 = m.ReadU32(c.S0 + 0x628u);
                     c.S5 = (uint)(c.S5 + 0x1u);
                     c.V1 = (uint)(c.V1 + c.V0);
                     m.WriteU32(c.S0 + 0x628u, c.V1);
@@ -939,7 +939,7 @@ public static partial class GranTurismo2
                     Irq.Poll(c, m);
                 }
                 c.S0 = (uint)(c.S0 + 0x4u);
-                c.V0 = (uint)(m.ReadU32(c.S1 + 0x630u));
+                c.V0 = m.ReadU32(c.S1 + 0x630u);
                 // The sign bit of the XOR is set when the final +0x630 and the post-subtraction
                 // value differ in sign, and then the word is zeroed. Zero counts as non-negative.
                 // So if the subtraction left exactly 0, any negative final value is zeroed, for
@@ -952,7 +952,7 @@ public static partial class GranTurismo2
             }
             c.S4 = (uint)(c.S4 + 0x34u);
           nextCar:
-            c.T5 = (uint)(m.ReadU32(c.SP + 0x4Cu));
+            c.T5 = m.ReadU32(c.SP + 0x4Cu);
             c.FP = (uint)(c.FP + 0x1u);
             c.T5 = (uint)(c.T5 + 0xB40u);
             Irq.Poll(c, m);
@@ -961,7 +961,7 @@ public static partial class GranTurismo2
         m.WriteU32(c.SP + 0x3Cu, c.T5);
         c.T5 = 0x1F800000u;
         m.WriteU32(c.SP + 0x44u, c.T5);
-        c.T5 = (uint)(m.ReadU32(c.SP + 0x88u));
+        c.T5 = m.ReadU32(c.SP + 0x88u);
         c.FP = 0x0u;
         // SP+0x40 holds the slot offset, SP+0x44 the slot address and SP+0x48 the car pointer.
         // They are kept on the stack because the calls in the body may change registers.
@@ -969,7 +969,7 @@ public static partial class GranTurismo2
         while (true)
         {
             m.WriteU32(c.SP + 0x48u, c.T5);
-            c.T5 = (uint)(m.ReadU32(c.SP + 0x8Cu));
+            c.T5 = m.ReadU32(c.SP + 0x8Cu);
             c.V0 = (uint)((int)c.FP < (int)c.T5 ? 1 : 0);
             if (c.V0 == 0u)
             {
@@ -977,7 +977,7 @@ public static partial class GranTurismo2
                 break;
             }
             c.V0 = 0x7u;
-            c.T5 = (uint)(m.ReadU32(c.SP + 0x48u));
+            c.T5 = m.ReadU32(c.SP + 0x48u);
             c.S5 = (uint)(c.T5 + 0x2Cu);
             c.V1 = (uint)(m.ReadU8(c.S5 + 0x786u));
             if (c.V1 == c.V0)
@@ -995,23 +995,23 @@ public static partial class GranTurismo2
                     Dispatcher.Call(c, m, 0x800431A0u);
                     c.S3 = 0x0u;
                     c.S0 = 0x460u;
-                    c.S2 = (uint)(m.ReadU32(c.SP + 0x3Cu));
+                    c.S2 = m.ReadU32(c.SP + 0x3Cu);
                     c.V1 = (uint)((short)(m.ReadU16(c.S5 + 0x3E4u)));
-                    c.T5 = (uint)(m.ReadU32(c.SP + 0x44u));
+                    c.T5 = m.ReadU32(c.SP + 0x44u);
                     c.V0 = (uint)((short)(m.ReadU16(c.S5 + 0x134u)));
                     // This reads back the quotient that pass 1 stored at slot+0x04, so the wheel
                     // values are rebuilt on the same scale.
-                    c.S7 = (uint)(m.ReadU32(c.T5 + 0x4u));
+                    c.S7 = m.ReadU32(c.T5 + 0x4u);
                     c.V0 = (uint)(c.V0 - c.V1);
                     m.WriteU32(c.SP + 0x1Cu, c.V0);
                     m.WriteU32(c.SP + 0x18u, c.V0);
                     c.V1 = (uint)((short)(m.ReadU16(c.S5 + 0x3E6u)));
                     c.V0 = (uint)((short)(m.ReadU16(c.S5 + 0x168u)));
-                    c.S1 = (uint)(m.ReadU32(c.SP + 0x40u));
+                    c.S1 = m.ReadU32(c.SP + 0x40u);
                     c.V0 = (uint)(c.V0 - c.V1);
                     m.WriteU32(c.SP + 0x24u, c.V0);
                     m.WriteU32(c.SP + 0x20u, c.V0);
-                    c.S6 = (uint)(m.ReadU32(c.S5 + 0x664u));
+                    c.S6 = m.ReadU32(c.S5 + 0x664u);
                     while (true)
                     {
                         c.V0 = (uint)((int)c.S3 < 4 ? 1 : 0);
@@ -1025,14 +1025,14 @@ public static partial class GranTurismo2
                         c.S0 = (uint)(c.S0 + 0x68u);
                         c.S3 = (uint)(c.S3 + 0x1u);
                         c.A0 = (uint)((short)(m.ReadU16(c.V0 + 0x28u)));
-                        c.V1 = (uint)(m.ReadU32(c.V0 + 0x0u));
+                        c.V1 = m.ReadU32(c.V0 + 0x0u);
                         c.V0 = (uint)((short)(m.ReadU16(c.V0 + 0x42u)));
                         c.A0 = (uint)(c.S6 + c.A0);
                         c.A0 = (uint)(c.A0 - c.V1);
                         c.A0 = (uint)(c.A0 - c.V0);
                         c.RA = 0x80044544u;
                         Dispatcher.Call(c, m, 0x8007596Cu);
-                        c.A0 = (uint)(m.ReadU32(c.S2 + 0x0u));
+                        c.A0 = m.ReadU32(c.S2 + 0x0u);
                         c.S2 = (uint)(c.S2 + 0x4u);
                         c.T5 = 0x1F800000u;
                         c.V1 = (uint)(c.S1 + c.T5);
@@ -1044,7 +1044,7 @@ public static partial class GranTurismo2
                     c.T0 = 0x1u;
                     c.A1 = 0x0u;
                     c.V0 = (uint)(m.ReadU8(c.S5 + 0x719u));
-                    c.A3 = (uint)(m.ReadU32(c.SP + 0x40u));
+                    c.A3 = m.ReadU32(c.SP + 0x40u);
                     // The previous contact bits move to bits 4..7 and the new ones fill bits 0..3.
                     // The byte store drops the older high nibble. For example, old 0x05 and new
                     // 0x03 give 0x53.
@@ -1066,7 +1066,7 @@ public static partial class GranTurismo2
                         c.V0 = (uint)(c.V0 + c.V1);
                         c.V0 = (uint)(c.V0 << 2);
                         c.V0 = (uint)(c.S4 + c.V0);
-                        c.V1 = (uint)(m.ReadU32(c.A0 + 0x8u));
+                        c.V1 = m.ReadU32(c.A0 + 0x8u);
                         c.V0 = (uint)((short)(m.ReadU16(c.V0 + 0x12Eu)));
                         c.V1 = (uint)((int)c.V1 < (int)c.V0 ? 1 : 0);
                         if (c.V1 != 0u)
@@ -1090,8 +1090,8 @@ public static partial class GranTurismo2
                         m.WriteU8(c.S5 + 0x719u, (byte)(c.A2));
                         c.S6 = 0x0u;
                         c.A1 = 0x0u;
-                        c.A0 = (uint)(m.ReadU32(c.SP + 0x3Cu));
-                        c.A2 = (uint)(m.ReadU32(c.SP + 0x40u));
+                        c.A0 = m.ReadU32(c.SP + 0x3Cu);
+                        c.A2 = m.ReadU32(c.SP + 0x40u);
                         while (true)
                         {
                             c.V0 = (uint)((int)c.A1 < 4 ? 1 : 0);
@@ -1280,7 +1280,7 @@ public static partial class GranTurismo2
                         c.S6 = (uint)(c.S6 + c.V1);
                         c.V0 = (uint)(c.S6 << 16);
                       applyHeight:
-                        c.V1 = (uint)(m.ReadU32(c.S5 + 0x664u));
+                        c.V1 = m.ReadU32(c.S5 + 0x664u);
                         c.V0 = (uint)((int)c.V0 >> 16);
                         c.V1 = (uint)(c.V1 + c.V0);
                         m.WriteU32(c.S5 + 0x664u, c.V1);
@@ -1294,7 +1294,7 @@ public static partial class GranTurismo2
                     {
                         c.V0 = (uint)((int)c.S3 < 3 ? 1 : 0);
                         if (c.V0 == 0u) break;
-                        c.S0 = (uint)(m.ReadU32(c.S2 + 0x628u));
+                        c.S0 = m.ReadU32(c.S2 + 0x628u);
                         c.A0 = (uint)((short)(m.ReadU16(c.S1 + 0x68Cu)));
                         c.A1 = c.S0;
                         c.RA = 0x800447F8u;
@@ -1331,7 +1331,7 @@ public static partial class GranTurismo2
                     {
                         c.S0 = 0x0u;
                     }
-                    c.V0 = (uint)(m.ReadU32(c.S5 + 0x630u));
+                    c.V0 = m.ReadU32(c.S5 + 0x630u);
                     c.V0 = (uint)((int)c.V0 < (int)c.S0 ? 1 : 0);
                     if (c.V0 != 0u)
                     {
@@ -1339,27 +1339,27 @@ public static partial class GranTurismo2
                     }
                 }
             }
-            c.T5 = (uint)(m.ReadU32(c.SP + 0x40u));
+            c.T5 = m.ReadU32(c.SP + 0x40u);
             c.T5 = (uint)(c.T5 + 0x34u);
             m.WriteU32(c.SP + 0x40u, c.T5);
-            c.T5 = (uint)(m.ReadU32(c.SP + 0x44u));
+            c.T5 = m.ReadU32(c.SP + 0x44u);
             c.T5 = (uint)(c.T5 + 0x34u);
             m.WriteU32(c.SP + 0x44u, c.T5);
-            c.T5 = (uint)(m.ReadU32(c.SP + 0x48u));
+            c.T5 = m.ReadU32(c.SP + 0x48u);
             c.FP = (uint)(c.FP + 0x1u);
             c.T5 = (uint)(c.T5 + 0xB40u);
             Irq.Poll(c, m);
         }
-        c.RA = (uint)(m.ReadU32(c.SP + 0x84u));
-        c.FP = (uint)(m.ReadU32(c.SP + 0x80u));
-        c.S7 = (uint)(m.ReadU32(c.SP + 0x7Cu));
-        c.S6 = (uint)(m.ReadU32(c.SP + 0x78u));
-        c.S5 = (uint)(m.ReadU32(c.SP + 0x74u));
-        c.S4 = (uint)(m.ReadU32(c.SP + 0x70u));
-        c.S3 = (uint)(m.ReadU32(c.SP + 0x6Cu));
-        c.S2 = (uint)(m.ReadU32(c.SP + 0x68u));
-        c.S1 = (uint)(m.ReadU32(c.SP + 0x64u));
-        c.S0 = (uint)(m.ReadU32(c.SP + 0x60u));
+        c.RA = m.ReadU32(c.SP + 0x84u);
+        c.FP = m.ReadU32(c.SP + 0x80u);
+        c.S7 = m.ReadU32(c.SP + 0x7Cu);
+        c.S6 = m.ReadU32(c.SP + 0x78u);
+        c.S5 = m.ReadU32(c.SP + 0x74u);
+        c.S4 = m.ReadU32(c.SP + 0x70u);
+        c.S3 = m.ReadU32(c.SP + 0x6Cu);
+        c.S2 = m.ReadU32(c.SP + 0x68u);
+        c.S1 = m.ReadU32(c.SP + 0x64u);
+        c.S0 = m.ReadU32(c.SP + 0x60u);
         c.SP = (uint)(c.SP + 0x88u);
     }
 }

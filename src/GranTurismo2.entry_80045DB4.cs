@@ -37,7 +37,7 @@ public static partial class GranTurismo2
                 c.V1 = (uint)((short)m.ReadU16(((c.S5 + 0x8u)))); ;
                 c.V0 = (uint)(c.V0 << 2); ;
                 c.V0 = (uint)(c.S5 + c.V0); ;
-                c.V0 = (uint)(m.ReadU32(((c.V0 + 0x34u)))); ;
+                c.V0 = m.ReadU32(((c.V0 + 0x34u))); ;
                 {
                     // The inputs are 4.12 fixed point and only the low 32 bits of the product are
                     // kept. For example, 2048 * 8192 = 16777216, and shifting right by 12 gives
@@ -57,7 +57,7 @@ public static partial class GranTurismo2
                 else
                 {
                     c.T0 = (uint)((int)(c.T1) >> 12); ;
-                    c.V0 = (uint)(m.ReadU32(((c.S6 + 0x8Cu)))); ;
+                    c.V0 = m.ReadU32(((c.S6 + 0x8Cu))); ;
                     {
                         var r = (long)((int)(c.V0)) * (long)((int)(c.T0));
                         c.LO = (uint)r;
@@ -68,7 +68,7 @@ public static partial class GranTurismo2
                 }
             }
         }
-        c.T2 = (uint)(m.ReadU32(((c.SP + 0x24u)))); ;
+        c.T2 = m.ReadU32(((c.SP + 0x24u))); ;
         c.V0 = 3u; ;
         if (c.T2 != c.V0)
         {
@@ -77,14 +77,14 @@ public static partial class GranTurismo2
         else
         {
             c.V0 = 2u; ;
-            c.V0 = (uint)(m.ReadU32(((c.SP + 0x10u)))); ;
-            c.V1 = (uint)(m.ReadU32(((c.SP + 0x14u)))); ;
+            c.V0 = m.ReadU32(((c.SP + 0x10u))); ;
+            c.V1 = m.ReadU32(((c.SP + 0x14u))); ;
             c.V0 = (uint)(c.S3 + c.V0); ;
             c.V0 = (uint)(c.V0 + c.V1); ;
             c.A0 = c.V0; ;
             c.A1 = (uint)((int)(c.V0) >> 31); ;
-            c.V0 = (uint)(m.ReadU32(((c.S5 + 0x90u)))); ;
-            c.V1 = (uint)(m.ReadU32(((c.S5 + 0x94u)))); ;
+            c.V0 = m.ReadU32(((c.S5 + 0x90u))); ;
+            c.V1 = m.ReadU32(((c.S5 + 0x94u))); ;
             c.V0 = (uint)(c.V0 + c.V1); ;
             c.V0 = (uint)(c.V0 + c.T0); ;
             c.A2 = c.V0; ;
@@ -96,7 +96,7 @@ public static partial class GranTurismo2
             c.RA = 0x80046008u;
             Dispatcher.Call(c, m, 0x80086084u);
             c.A0 = 0x1F800000u; ;
-            c.A0 = (uint)(m.ReadU32(((c.A0 + 0u)))); ;
+            c.A0 = m.ReadU32(((c.A0 + 0u))); ;
             c.A1 = c.V0; ;
             c.RA = 0x80046018u;
             Dispatcher.Call(c, m, 0x80075A94u);
@@ -104,8 +104,8 @@ public static partial class GranTurismo2
             c.T1 = 0x801D0000u; ;
             c.T1 = (uint)(c.T1 + 0x585Cu); ;
             c.V0 = (uint)(m.ReadU8(((c.T1 + 0xAu)))); ;
-            c.T2 = (uint)(m.ReadU32(((c.SP + 0x24u)))); ;
-            c.S2 = (uint)(m.ReadU32(((c.S1 + 0x634u)))); ;
+            c.T2 = m.ReadU32(((c.SP + 0x24u))); ;
+            c.S2 = m.ReadU32(((c.S1 + 0x634u))); ;
             if (c.V0 != c.T2)
             {
                 c.V0 = 5u; ;
@@ -134,21 +134,21 @@ public static partial class GranTurismo2
             c.V0 = (uint)(c.V0 + c.S0); ;
             c.V1 = (uint)(c.V0 >> 31); ;
             c.V0 = (uint)(c.V0 + c.V1); ;
-            c.V1 = (uint)(m.ReadU32(((c.S1 + 0x634u)))); ;
+            c.V1 = m.ReadU32(((c.S1 + 0x634u))); ;
             c.V0 = (uint)((int)(c.V0) >> 1); ;
             c.V1 = (uint)(c.V1 + c.V0); ;
             m.WriteU32(((c.S1 + 0x634u)), c.V1); ;
         L_Accumulated: ;
-            c.V0 = (uint)(m.ReadU32(((c.S6 + 0x4u)))); ;
-            c.V1 = (uint)(m.ReadU32(((c.S6 + 0x20u)))); ;
+            c.V0 = m.ReadU32(((c.S6 + 0x4u))); ;
+            c.V1 = m.ReadU32(((c.S6 + 0x20u))); ;
             c.V0 = (uint)(c.V0 + c.V1); ;
-            c.V1 = (uint)(m.ReadU32(((c.S6 + 0x3Cu)))); ;
-            c.A0 = (uint)(m.ReadU32(((c.S6 + 0x58u)))); ;
+            c.V1 = m.ReadU32(((c.S6 + 0x3Cu))); ;
+            c.A0 = m.ReadU32(((c.S6 + 0x58u))); ;
             c.V0 = (uint)(c.V0 + c.V1); ;
             c.V0 = (uint)(c.V0 + c.A0); ;
             if (c.V0 != 0)
             {
-                c.A0 = (uint)(m.ReadU32(((c.S1 + 0x634u)))); ;
+                c.A0 = m.ReadU32(((c.S1 + 0x634u))); ;
                 c.A1 = c.S2; ;
                 c.RA = 0x800460BCu;
                 Dispatcher.Call(c, m, 0x80075BF4u);
@@ -158,7 +158,7 @@ public static partial class GranTurismo2
                     c.S0 = 0u; ;
                 }
             }
-            c.V0 = (uint)(m.ReadU32(((c.S1 + 0x634u)))); ;
+            c.V0 = m.ReadU32(((c.S1 + 0x634u))); ;
             m.WriteU16(((c.S1 + 0x5AEu)), (ushort)(c.S0)); ;
             m.WriteU16(((c.S1 + 0x4DEu)), (ushort)(c.S0)); ;
             m.WriteU32(((c.S1 + 0x638u)), c.V0); ;
@@ -167,22 +167,22 @@ public static partial class GranTurismo2
             c.V0 = (uint)((int)(c.V0) >> 1); ;
             goto L_StoreSplit;
         }
-        c.T1 = (uint)(m.ReadU32(((c.SP + 0x24u)))); ;
+        c.T1 = m.ReadU32(((c.SP + 0x24u))); ;
         if (c.T1 != c.V0) goto L_PerLayout;
-        c.V1 = (uint)(m.ReadU32(((c.S1 + 0x634u)))); ;
-        c.V0 = (uint)(m.ReadU32(((c.S1 + 0x638u)))); ;
+        c.V1 = m.ReadU32(((c.S1 + 0x634u))); ;
+        c.V0 = m.ReadU32(((c.S1 + 0x638u))); ;
         c.V1 = (uint)(c.V1 + c.V0); ;
         c.V0 = (uint)(c.V1 >> 31); ;
         c.V1 = (uint)(c.V1 + c.V0); ;
         c.S2 = (uint)((int)(c.V1) >> 1); ;
-        c.V0 = (uint)(m.ReadU32(((c.SP + 0x10u)))); ;
-        c.V1 = (uint)(m.ReadU32(((c.SP + 0x14u)))); ;
+        c.V0 = m.ReadU32(((c.SP + 0x10u))); ;
+        c.V1 = m.ReadU32(((c.SP + 0x14u))); ;
         c.V0 = (uint)(c.S3 + c.V0); ;
         c.V0 = (uint)(c.V0 + c.V1); ;
         c.A0 = c.V0; ;
         c.A1 = (uint)((int)(c.V0) >> 31); ;
-        c.V0 = (uint)(m.ReadU32(((c.S5 + 0x90u)))); ;
-        c.V1 = (uint)(m.ReadU32(((c.S5 + 0x94u)))); ;
+        c.V0 = m.ReadU32(((c.S5 + 0x90u))); ;
+        c.V1 = m.ReadU32(((c.S5 + 0x94u))); ;
         c.V0 = (uint)(c.V0 + c.V1); ;
         c.V0 = (uint)(c.V0 + c.T0); ;
         c.A2 = c.V0; ;
@@ -194,23 +194,23 @@ public static partial class GranTurismo2
         c.RA = 0x80046168u;
         Dispatcher.Call(c, m, 0x80086084u);
         c.A1 = 0x1F800000u; ;
-        c.A1 = (uint)(m.ReadU32(((c.A1 + 0u)))); ;
+        c.A1 = m.ReadU32(((c.A1 + 0u))); ;
         c.A0 = c.V0; ;
         c.RA = 0x80046178u;
         Dispatcher.Call(c, m, 0x80075A94u);
         c.S0 = c.V0; ;
         c.S4 = c.S2; ;
         c.V0 = (uint)((short)m.ReadU16(((c.S1 + 0x4DEu)))); ;
-        c.A0 = (uint)(m.ReadU32(((c.S6 + 0x20u)))); ;
+        c.A0 = m.ReadU32(((c.S6 + 0x20u))); ;
         c.V0 = (uint)(c.V0 + c.S0); ;
         c.V1 = (uint)(c.V0 >> 31); ;
         c.V0 = (uint)(c.V0 + c.V1); ;
         c.V0 = (uint)((int)(c.V0) >> 1); ;
         c.S2 = (uint)(c.S2 + c.V0); ;
-        c.V1 = (uint)(m.ReadU32(((c.S6 + 0x4u)))); ;
-        c.V0 = (uint)(m.ReadU32(((c.S6 + 0x3Cu)))); ;
+        c.V1 = m.ReadU32(((c.S6 + 0x4u))); ;
+        c.V0 = m.ReadU32(((c.S6 + 0x3Cu))); ;
         c.V1 = (uint)(c.V1 + c.A0); ;
-        c.A0 = (uint)(m.ReadU32(((c.S6 + 0x58u)))); ;
+        c.A0 = m.ReadU32(((c.S6 + 0x58u))); ;
         c.V1 = (uint)(c.V1 + c.V0); ;
         c.V1 = (uint)(c.V1 + c.A0); ;
         if (c.V1 != 0)
@@ -226,23 +226,23 @@ public static partial class GranTurismo2
             }
         }
         c.A0 = (uint)((short)m.ReadU16(((c.S1 + 0x374u)))); ;
-        c.V1 = (uint)(m.ReadU32(((c.S1 + 0x634u)))); ;
-        c.V0 = (uint)(m.ReadU32(((c.S1 + 0x638u)))); ;
+        c.V1 = m.ReadU32(((c.S1 + 0x634u))); ;
+        c.V0 = m.ReadU32(((c.S1 + 0x638u))); ;
         m.WriteU16(((c.S1 + 0x4DEu)), (ushort)(c.S0)); ;
         c.S0 = (uint)(c.V1 - c.V0); ;
         c.A1 = c.S0; ;
         c.RA = 0x800461FCu;
         Dispatcher.Call(c, m, 0x80075A5Cu);
         c.A2 = 0xFFFFFFFCu; ;
-        c.A0 = (uint)(m.ReadU32(((c.SP + 0x10u)))); ;
-        c.V1 = (uint)(m.ReadU32(((c.SP + 0x14u)))); ;
-        c.A1 = (uint)(m.ReadU32(((c.S5 + 0x98u)))); ;
+        c.A0 = m.ReadU32(((c.SP + 0x10u))); ;
+        c.V1 = m.ReadU32(((c.SP + 0x14u))); ;
+        c.A1 = m.ReadU32(((c.S5 + 0x98u))); ;
         c.A0 = (uint)(c.A0 - c.V1); ;
         c.A0 = (uint)(c.A0 - c.V0); ;
         c.RA = 0x80046218u;
         Dispatcher.Call(c, m, 0x80075B04u);
         c.A1 = 0x1F800000u; ;
-        c.A1 = (uint)(m.ReadU32(((c.A1 + 0u)))); ;
+        c.A1 = m.ReadU32(((c.A1 + 0u))); ;
         c.A0 = c.V0; ;
         c.RA = 0x80046228u;
         Dispatcher.Call(c, m, 0x80075A94u);
@@ -301,7 +301,7 @@ public static partial class GranTurismo2
             c.V0 = (uint)(c.V0 + 0x6D3Cu); ;
             c.V1 = (uint)(c.V1 << 2); ;
             c.V1 = (uint)(c.V1 + c.V0); ;
-            c.V0 = (uint)(m.ReadU32(((c.V1 + 0x0u)))); ;
+            c.V0 = m.ReadU32(((c.V1 + 0x0u))); ;
             // Only these table targets are handled here. Any other word read from the table is
             // called, and the method then returns without running the side loop or moving to the
             // next record.
@@ -319,7 +319,7 @@ public static partial class GranTurismo2
             return;
         // Everything goes to the first side: its input gets T0 and the second side's input is 0.
         L_Layout0: ;
-            c.V0 = (uint)(m.ReadU32(((c.S5 + 0x90u)))); ;
+            c.V0 = m.ReadU32(((c.S5 + 0x90u))); ;
             m.WriteU32(((c.SP + 0x1Cu)), 0u); ;
             c.V0 = (uint)(c.V0 + c.T0); ;
             m.WriteU32(((c.SP + 0x18u)), c.V0); ;
@@ -330,13 +330,13 @@ public static partial class GranTurismo2
         // S1+0x374, to 0x80075A5C. The result goes to the second slot and S3 minus the result goes
         // to the first, so the two always sum to S3 modulo 2^32.
         L_Layout1: ;
-            c.V0 = (uint)(m.ReadU32(((c.S5 + 0x90u)))); ;
+            c.V0 = m.ReadU32(((c.S5 + 0x90u))); ;
             c.V0 = (uint)(c.V0 + c.T0); ;
             m.WriteU32(((c.SP + 0x18u)), c.V0); ;
-            c.V0 = (uint)(m.ReadU32(((c.S5 + 0x94u)))); ;
+            c.V0 = m.ReadU32(((c.S5 + 0x94u))); ;
             m.WriteU32(((c.SP + 0x1Cu)), c.V0); ;
-            c.V0 = (uint)(m.ReadU32(((c.S1 + 0x634u)))); ;
-            c.A1 = (uint)(m.ReadU32(((c.S1 + 0x638u)))); ;
+            c.V0 = m.ReadU32(((c.S1 + 0x634u))); ;
+            c.A1 = m.ReadU32(((c.S1 + 0x638u))); ;
             c.A0 = (uint)((short)m.ReadU16(((c.S1 + 0x374u)))); ;
             c.A1 = (uint)(c.V0 - c.A1); ;
             c.RA = 0x80046318u;
@@ -347,7 +347,7 @@ public static partial class GranTurismo2
         // Mirror of the first layout: everything goes to the second side.
         L_Layout2: ;
             m.WriteU32(((c.SP + 0x18u)), 0u); ;
-            c.V0 = (uint)(m.ReadU32(((c.S5 + 0x94u)))); ;
+            c.V0 = m.ReadU32(((c.S5 + 0x94u))); ;
             c.V0 = (uint)(c.V0 + c.T0); ;
             m.WriteU32(((c.SP + 0x1Cu)), c.V0); ;
             m.WriteU32(((c.S6 + 0x74u)), 0u); ;
@@ -356,9 +356,9 @@ public static partial class GranTurismo2
         // T0 is added only to the second side's input. S0 is used as it stood on entry, and the
         // second side receives S3 - S0.
         L_Layout3: ;
-            c.V0 = (uint)(m.ReadU32(((c.S5 + 0x90u)))); ;
+            c.V0 = m.ReadU32(((c.S5 + 0x90u))); ;
             m.WriteU32(((c.SP + 0x18u)), c.V0); ;
-            c.V0 = (uint)(m.ReadU32(((c.S5 + 0x94u)))); ;
+            c.V0 = m.ReadU32(((c.S5 + 0x94u))); ;
             c.V0 = (uint)(c.V0 + c.T0); ;
             m.WriteU32(((c.SP + 0x1Cu)), c.V0); ;
             c.V0 = (uint)(c.S3 - c.S0); ;
@@ -367,7 +367,7 @@ public static partial class GranTurismo2
             m.WriteU32(((c.S6 + 0x78u)), c.V0); ;
         }
     L_Segments: ;
-        c.T2 = (uint)(m.ReadU32(((c.SP + 0x24u)))); ;
+        c.T2 = m.ReadU32(((c.SP + 0x24u))); ;
         c.T1 = 1u; ;
         if (c.T2 != c.T1)
         {
@@ -378,12 +378,12 @@ public static partial class GranTurismo2
             c.S3 = 0u; ;
             // Saves the difference between the two side values before the loop, for the
             // sign-change check after it.
-            c.V1 = (uint)(m.ReadU32(((c.S1 + 0x634u)))); ;
-            c.V0 = (uint)(m.ReadU32(((c.S1 + 0x638u)))); ;
+            c.V1 = m.ReadU32(((c.S1 + 0x634u))); ;
+            c.V0 = m.ReadU32(((c.S1 + 0x638u))); ;
             c.V1 = (uint)(c.V1 - c.V0); ;
             m.WriteU32(((c.SP + 0x28u)), c.V1); ;
         }
-        c.T2 = (uint)(m.ReadU32(((c.SP + 0x30u)))); ;
+        c.T2 = m.ReadU32(((c.SP + 0x30u))); ;
         // S2 steps from 0x634 to 0x638 by 4 per side. FP steps through the scratchpad words by 4
         // per side. SP+0x2C keeps the unadvanced base for the paired reads inside the loop.
         c.S2 = c.S1; ;
@@ -411,10 +411,10 @@ public static partial class GranTurismo2
                 c.S0 = 0u; ;
                 c.V1 = (uint)(c.S3 << 2); ;
                 c.V0 = (uint)(c.SP + c.V1); ;
-                c.V0 = (uint)(m.ReadU32(((c.V0 + 0x18u)))); ;
+                c.V0 = m.ReadU32(((c.V0 + 0x18u))); ;
                 // The previous value is kept in S7 so it can be compared against the new one
                 // below.
-                c.S7 = (uint)(m.ReadU32(((c.S2 + 0x634u)))); ;
+                c.S7 = m.ReadU32(((c.S2 + 0x634u))); ;
                 // A zero input leaves S0 at 0 and makes neither call.
                 if (c.V0 == 0)
                 {
@@ -428,8 +428,8 @@ public static partial class GranTurismo2
                     c.T1 = 0x1F800000u; ;
                     c.V0 = (uint)(c.FP + c.T1); ;
                     c.V1 = (uint)(c.SP + c.V1); ;
-                    c.V0 = (uint)(m.ReadU32(((c.V0 + 0x74u)))); ;
-                    c.V1 = (uint)(m.ReadU32(((c.V1 + 0x10u)))); ;
+                    c.V0 = m.ReadU32(((c.V0 + 0x74u))); ;
+                    c.V1 = m.ReadU32(((c.V1 + 0x10u))); ;
                     c.V0 = (uint)(c.V0 + c.V1); ;
                     c.A0 = c.V0; ;
                     c.A1 = (uint)((int)(c.V0) >> 31); ;
@@ -442,7 +442,7 @@ public static partial class GranTurismo2
                     c.RA = 0x80046414u;
                     Dispatcher.Call(c, m, 0x80086084u);
                     c.A1 = 0x1F800000u; ;
-                    c.A1 = (uint)(m.ReadU32(((c.A1 + 0u)))); ;
+                    c.A1 = m.ReadU32(((c.A1 + 0u))); ;
                     c.A0 = c.V0; ;
                     c.RA = 0x80046424u;
                     Dispatcher.Call(c, m, 0x80075A94u);
@@ -464,7 +464,7 @@ public static partial class GranTurismo2
                 // zero. For example, -3 becomes -1, not -2.
                 c.V1 = (uint)(c.V0 >> 31); ;
                 c.V0 = (uint)(c.V0 + c.V1); ;
-                c.V1 = (uint)(m.ReadU32(((c.S2 + 0x634u)))); ;
+                c.V1 = m.ReadU32(((c.S2 + 0x634u))); ;
                 c.V0 = (uint)((int)(c.V0) >> 1); ;
                 c.A1 = (uint)(c.V1 + c.V0); ;
                 // The offsets are 56 * side and 28 * (2 * side + 1). So side 0 reads entries 0 and
@@ -475,14 +475,14 @@ public static partial class GranTurismo2
                 c.V0 = (uint)(c.A0 << 3); ;
                 c.V0 = (uint)(c.V0 - c.A0); ;
                 m.WriteU32(((c.S2 + 0x634u)), c.A1); ;
-                c.T2 = (uint)(m.ReadU32(((c.SP + 0x2Cu)))); ;
+                c.T2 = m.ReadU32(((c.SP + 0x2Cu))); ;
                 c.V0 = (uint)(c.V0 << 2); ;
                 c.V1 = (uint)(c.V1 + c.T2); ;
                 c.V1 = (uint)(c.V1 + c.T1); ;
                 c.V0 = (uint)(c.V0 + c.T2); ;
                 c.V0 = (uint)(c.V0 + c.T1); ;
-                c.V1 = (uint)(m.ReadU32(((c.V1 + 0x4u)))); ;
-                c.V0 = (uint)(m.ReadU32(((c.V0 + 0x4u)))); ;
+                c.V1 = m.ReadU32(((c.V1 + 0x4u))); ;
+                c.V0 = m.ReadU32(((c.V0 + 0x4u))); ;
                 c.V1 = (uint)(c.V1 + c.V0); ;
                 // If both entries are zero, the new value is kept without calling 0x80075BF4.
                 if (c.V1 == 0)
@@ -528,13 +528,13 @@ public static partial class GranTurismo2
             // Interrupts are polled once per side.
             Irq.Poll(c, m);
         }
-        c.T2 = (uint)(m.ReadU32(((c.SP + 0x24u)))); ;
+        c.T2 = m.ReadU32(((c.SP + 0x24u))); ;
         c.T1 = 1u; ;
         if (c.T2 == c.T1)
         {
-            c.V1 = (uint)(m.ReadU32(((c.S1 + 0x634u)))); ;
-            c.V0 = (uint)(m.ReadU32(((c.S1 + 0x638u)))); ;
-            c.T2 = (uint)(m.ReadU32(((c.SP + 0x28u)))); ;
+            c.V1 = m.ReadU32(((c.S1 + 0x634u))); ;
+            c.V0 = m.ReadU32(((c.S1 + 0x638u))); ;
+            c.T2 = m.ReadU32(((c.SP + 0x28u))); ;
             // The copy happens only when the difference changes sign. Positive before and zero or
             // less after triggers it, as does negative before and zero or more after. A difference
             // of exactly zero before never triggers it.
@@ -547,7 +547,7 @@ public static partial class GranTurismo2
                 c.V1 = (uint)(c.V1 - c.V0); ;
                 if ((int)(c.V1) <= 0) goto L_Swap;
             }
-            c.T1 = (uint)(m.ReadU32(((c.SP + 0x28u)))); ;
+            c.T1 = m.ReadU32(((c.SP + 0x28u))); ;
             if ((int)(c.T1) >= 0 || (int)(c.V1) < 0) goto L_Next;
         L_Swap: ;
             // The byte at S5+3 selects the source side. 0 copies 0x634 into 0x638, and 1 copies
@@ -558,7 +558,7 @@ public static partial class GranTurismo2
             c.V1 = (uint)(c.V1 << 2); ;
             c.V0 = (uint)(c.V0 << 2); ;
             c.V0 = (uint)(c.S1 + c.V0); ;
-            c.V0 = (uint)(m.ReadU32(((c.V0 + 0x634u)))); ;
+            c.V0 = m.ReadU32(((c.V0 + 0x634u))); ;
             c.V1 = (uint)(c.S1 + c.V1); ;
             m.WriteU32(((c.V1 + 0x634u)), c.V0); ;
             c.V0 = (uint)(m.ReadU8(((c.S5 + 0x0u)))); ;
@@ -580,11 +580,11 @@ public static partial class GranTurismo2
         // Records are 144 bytes apart. The slot at SP+0x34 advances by 2880, which is 20 records,
         // and SP+0x20 counts the steps taken.
         c.S6 = (uint)(c.S6 + 144u); ;
-        c.T2 = (uint)(m.ReadU32(((c.SP + 0x30u)))); ;
-        c.T1 = (uint)(m.ReadU32(((c.SP + 0x34u)))); ;
+        c.T2 = m.ReadU32(((c.SP + 0x30u))); ;
+        c.T1 = m.ReadU32(((c.SP + 0x34u))); ;
         c.T2 = (uint)(c.T2 + 144u); ;
         m.WriteU32(((c.SP + 0x30u)), c.T2); ;
-        c.T2 = (uint)(m.ReadU32(((c.SP + 0x20u)))); ;
+        c.T2 = m.ReadU32(((c.SP + 0x20u))); ;
         c.T1 = (uint)(c.T1 + 2880u); ;
         m.WriteU32(((c.SP + 0x34u)), c.T1); ;
         c.T2 = (uint)(c.T2 + 1u); ;

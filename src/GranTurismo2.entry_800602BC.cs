@@ -63,7 +63,7 @@ public static void entry_800602BC(CpuContext c, IMemory m) {
       /* addu      $v1,$a0,$v1*/
       c.V1 = (uint)((int)(c.A0) + (int)(c.V1));
       /* lw        $v0,0($v0)*/
-      c.V0 = (uint)(m.ReadU32(c.V0));
+      c.V0 = m.ReadU32(c.V0);
       /* sll       $v1,$v1,0x2*/
       c.V1 = (uint)((int)(c.V1) << (int)(2));
       /* addu      $v0,$s4,$v0*/
@@ -75,7 +75,7 @@ public static void entry_800602BC(CpuContext c, IMemory m) {
       /* sh        $v0,0($s2)*/
       m.WriteU16(c.S2 + 0, (ushort)(c.V0));
       /* lw        $v0,8($v1)*/
-      c.V0 = (uint)(m.ReadU32(c.V1 + 8));
+      c.V0 = m.ReadU32(c.V1 + 8);
       /* addu      $v0,$a3,$v0*/
       c.V0 = (uint)((int)(c.A3) + (int)(c.V0));
       /* lbu       $v0,0($v0)*/
@@ -83,7 +83,7 @@ public static void entry_800602BC(CpuContext c, IMemory m) {
       /* sh        $v0,2($a1)*/
       m.WriteU16(c.A1 + 2, (ushort)(c.V0));
       /* lw        $v0,4($v1)*/
-      c.V0 = (uint)(m.ReadU32(c.V1 + 4));
+      c.V0 = m.ReadU32(c.V1 + 4);
       /* addu      $v0,$a3,$v0*/
       c.V0 = (uint)((int)(c.A3) + (int)(c.V0));
       /* lbu       $v0,0($v0)*/

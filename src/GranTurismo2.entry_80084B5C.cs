@@ -705,7 +705,7 @@ public static partial class GranTurismo2
                 // literal/length tree
                 c.A0 = c.S0;
                 c.A1 = (uint)(c.SP + 40);
-                c.A2 = (uint)(m.ReadU32((uint)(c.SP + 2600)));
+                c.A2 = m.ReadU32((uint)(c.SP + 2600));
                 c.V0 = m.ReadU32((uint)(c.S0 + 44));
                 c.A3 = (uint)(257);
                 // +52 is reset again before the literal/length build. The distance build that

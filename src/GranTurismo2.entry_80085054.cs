@@ -47,7 +47,7 @@ namespace Recompiled
                         // refills the input and returns the state block to use from then on.
                         if (c.S4 == c.S5)
                         {
-                            c.V0 = (uint)(m.ReadU32(((c.S0 + 4))));
+                            c.V0 = m.ReadU32(((c.S0 + 4)));
                             c.A0 = c.S0;
                             // S4 equals S5 here, so storing S5 at +12 stores the read pointer.
                             m.WriteU32(((c.A0 + 12)), (c.S5));
@@ -66,15 +66,15 @@ namespace Recompiled
                             // Every bit-reader register is reloaded from the returned block, which
                             // may differ from the old S0.
                             c.S0 = c.V0;
-                            c.S4 = (uint)(m.ReadU32(((c.S0 + 12))));
-                            c.S5 = (uint)(m.ReadU32(((c.S0 + 16))));
-                            c.S3 = (uint)(m.ReadU32(((c.S0 + 20))));
-                            c.S1 = (uint)(m.ReadU32(((c.S0 + 24))));
-                            c.S7 = (uint)(m.ReadU32(((c.S0 + 36))));
-                            c.FP = (uint)(m.ReadU32(((c.S0 + 40))));
-                            c.S6 = (uint)(m.ReadU32(((c.S0 + 72))));
-                            c.A3 = (uint)(m.ReadU32(((c.SP + 2620))));
-                            c.A1 = (uint)(m.ReadU32(((c.SP + 2612))));
+                            c.S4 = m.ReadU32(((c.S0 + 12)));
+                            c.S5 = m.ReadU32(((c.S0 + 16)));
+                            c.S3 = m.ReadU32(((c.S0 + 20)));
+                            c.S1 = m.ReadU32(((c.S0 + 24)));
+                            c.S7 = m.ReadU32(((c.S0 + 36)));
+                            c.FP = m.ReadU32(((c.S0 + 40)));
+                            c.S6 = m.ReadU32(((c.S0 + 72)));
+                            c.A3 = m.ReadU32(((c.SP + 2620)));
+                            c.A1 = m.ReadU32(((c.SP + 2612)));
                         }
                         c.V0 = (uint)(m.ReadU16(((c.S4 + 0))));
                         c.S4 = (uint)(c.S4 + ((uint)(2)));
@@ -95,7 +95,7 @@ namespace Recompiled
                         c.A0 = c.T1;
                         // Entries are written through the base held at SP+2604 and indexed by S2.
                         // A1 is stepped alongside so both stay at the same entry.
-                        c.T0 = (uint)(m.ReadU32(((c.SP + 2604))));
+                        c.T0 = m.ReadU32(((c.SP + 2604)));
                         c.V0 = (uint)(c.V0 + (c.T0));
                         do
                         {
@@ -132,7 +132,7 @@ namespace Recompiled
                             c.S1 = (uint)(c.S1 + ((uint)(16)));
                             if (c.S4 == c.S5)
                             {
-                                c.V0 = (uint)(m.ReadU32(((c.S0 + 4))));
+                                c.V0 = m.ReadU32(((c.S0 + 4)));
                                 c.A0 = c.S0;
                                 m.WriteU32(((c.A0 + 12)), (c.S5));
                                 m.WriteU32(((c.A0 + 16)), (c.S5));
@@ -147,14 +147,14 @@ namespace Recompiled
                                 c.RA = 0x80085190; // JALR address
                                 RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, c.V0);
                                 c.S0 = c.V0;
-                                c.S4 = (uint)(m.ReadU32(((c.S0 + 12))));
-                                c.S5 = (uint)(m.ReadU32(((c.S0 + 16))));
-                                c.S3 = (uint)(m.ReadU32(((c.S0 + 20))));
-                                c.S1 = (uint)(m.ReadU32(((c.S0 + 24))));
-                                c.S7 = (uint)(m.ReadU32(((c.S0 + 36))));
-                                c.FP = (uint)(m.ReadU32(((c.S0 + 40))));
-                                c.S6 = (uint)(m.ReadU32(((c.S0 + 72))));
-                                c.A1 = (uint)(m.ReadU32(((c.SP + 2612))));
+                                c.S4 = m.ReadU32(((c.S0 + 12)));
+                                c.S5 = m.ReadU32(((c.S0 + 16)));
+                                c.S3 = m.ReadU32(((c.S0 + 20)));
+                                c.S1 = m.ReadU32(((c.S0 + 24)));
+                                c.S7 = m.ReadU32(((c.S0 + 36)));
+                                c.FP = m.ReadU32(((c.S0 + 40)));
+                                c.S6 = m.ReadU32(((c.S0 + 72)));
+                                c.A1 = m.ReadU32(((c.SP + 2612)));
                             }
                             c.V0 = (uint)(m.ReadU16(((c.S4 + 0))));
                             c.S4 = (uint)(c.S4 + ((uint)(2)));
@@ -171,7 +171,7 @@ namespace Recompiled
                         {
                             c.V0 = (uint)(uint)(c.S2 << (int)((byte)((2))));
                             c.A0 = c.T1;
-                            c.T0 = (uint)(m.ReadU32(((c.SP + 2604))));
+                            c.T0 = m.ReadU32(((c.SP + 2604)));
                             c.V0 = (uint)(c.V0 + (c.T0));
                             do
                             {
@@ -203,7 +203,7 @@ namespace Recompiled
                             c.S1 = (uint)(c.S1 + ((uint)(16)));
                             if (c.S4 == c.S5)
                             {
-                                c.V0 = (uint)(m.ReadU32(((c.S0 + 4))));
+                                c.V0 = m.ReadU32(((c.S0 + 4)));
                                 c.A0 = c.S0;
                                 m.WriteU32(((c.A0 + 12)), (c.S5));
                                 m.WriteU32(((c.A0 + 16)), (c.S5));
@@ -216,14 +216,14 @@ namespace Recompiled
                                 c.RA = 0x80085244; // JALR address
                                 RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, c.V0);
                                 c.S0 = c.V0;
-                                c.S4 = (uint)(m.ReadU32(((c.S0 + 12))));
-                                c.S5 = (uint)(m.ReadU32(((c.S0 + 16))));
-                                c.S3 = (uint)(m.ReadU32(((c.S0 + 20))));
-                                c.S1 = (uint)(m.ReadU32(((c.S0 + 24))));
-                                c.S7 = (uint)(m.ReadU32(((c.S0 + 36))));
-                                c.FP = (uint)(m.ReadU32(((c.S0 + 40))));
-                                c.S6 = (uint)(m.ReadU32(((c.S0 + 72))));
-                                c.A1 = (uint)(m.ReadU32(((c.SP + 2612))));
+                                c.S4 = m.ReadU32(((c.S0 + 12)));
+                                c.S5 = m.ReadU32(((c.S0 + 16)));
+                                c.S3 = m.ReadU32(((c.S0 + 20)));
+                                c.S1 = m.ReadU32(((c.S0 + 24)));
+                                c.S7 = m.ReadU32(((c.S0 + 36)));
+                                c.FP = m.ReadU32(((c.S0 + 40)));
+                                c.S6 = m.ReadU32(((c.S0 + 72)));
+                                c.A1 = m.ReadU32(((c.SP + 2612)));
                             }
                             c.V0 = (uint)(m.ReadU16(((c.S4 + 0))));
                             c.S4 = (uint)(c.S4 + ((uint)(2)));
@@ -242,7 +242,7 @@ namespace Recompiled
                         {
                             c.V0 = (uint)(uint)(c.S2 << (int)((byte)((2))));
                             c.A0 = c.T1;
-                            c.T0 = (uint)(m.ReadU32(((c.SP + 2604))));
+                            c.T0 = m.ReadU32(((c.SP + 2604)));
                             c.V0 = (uint)(c.V0 + (c.T0));
                             do
                             {
@@ -265,7 +265,7 @@ namespace Recompiled
             }
             // The frame slot at SP+2592 holds the number of entries to fill. The compare is
             // signed.
-            c.T1 = (uint)(m.ReadU32(((c.SP + 2592))));
+            c.T1 = m.ReadU32(((c.SP + 2592)));
             c.V0 = (uint)(((int)(c.S2) < (int)(c.T1)) ? 1 : 0);
             if ((c.V0) != 0)
             {
@@ -277,7 +277,7 @@ namespace Recompiled
             }
             // A nonzero pointer at S0+0 is a hook. The bit-reader state goes into the block before
             // the call and is reloaded from the returned block after it.
-            c.V0 = (uint)(m.ReadU32(((c.S0 + 0))));
+            c.V0 = m.ReadU32(((c.S0 + 0)));
             c.A0 = c.S0;
             if (c.V0 != (uint)(0))
             {
@@ -291,21 +291,21 @@ namespace Recompiled
                 c.RA = 0x800852F8; // JALR address
                 RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, c.V0);
                 c.S0 = c.V0;
-                c.S4 = (uint)(m.ReadU32(((c.S0 + 12))));
-                c.S5 = (uint)(m.ReadU32(((c.S0 + 16))));
-                c.S3 = (uint)(m.ReadU32(((c.S0 + 20))));
-                c.S1 = (uint)(m.ReadU32(((c.S0 + 24))));
-                c.S7 = (uint)(m.ReadU32(((c.S0 + 36))));
-                c.FP = (uint)(m.ReadU32(((c.S0 + 40))));
-                c.S6 = (uint)(m.ReadU32(((c.S0 + 72))));
+                c.S4 = m.ReadU32(((c.S0 + 12)));
+                c.S5 = m.ReadU32(((c.S0 + 16)));
+                c.S3 = m.ReadU32(((c.S0 + 20)));
+                c.S1 = m.ReadU32(((c.S0 + 24)));
+                c.S7 = m.ReadU32(((c.S0 + 36)));
+                c.FP = m.ReadU32(((c.S0 + 40)));
+                c.S6 = m.ReadU32(((c.S0 + 72)));
             }
             c.A0 = c.S0;
             // This is the first table build. It takes the entries at SP+40, the count from
             // SP+2600, 257 in A3, and five stack arguments: two fixed addresses, the output slots
             // S0+56 and S0+64, and 9.
             c.A1 = (uint)(c.SP + ((uint)(40)));
-            c.A2 = (uint)(m.ReadU32(((c.SP + 2600))));
-            c.V0 = (uint)(m.ReadU32(((c.S0 + 44))));
+            c.A2 = m.ReadU32(((c.SP + 2600)));
+            c.V0 = m.ReadU32(((c.S0 + 44)));
             c.A3 = (uint)(257);
             // The word at S0+44 is copied to S0+52 before the build.
             m.WriteU32(((c.S0 + 52)), (c.V0));
@@ -323,7 +323,7 @@ namespace Recompiled
             m.WriteU32(((c.SP + 32)), (c.V0));
             c.RA = 0x80085364; // JALR address
             RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80083E00); // JAL target
-            c.V0 = (uint)(m.ReadU32(((c.S0 + 0))));
+            c.V0 = m.ReadU32(((c.S0 + 0)));
             c.A0 = c.S0;
             if (c.V0 != (uint)(0))
             {
@@ -337,13 +337,13 @@ namespace Recompiled
                 c.RA = 0x80085394; // JALR address
                 RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, c.V0);
                 c.S0 = c.V0;
-                c.S4 = (uint)(m.ReadU32(((c.S0 + 12))));
-                c.S5 = (uint)(m.ReadU32(((c.S0 + 16))));
-                c.S3 = (uint)(m.ReadU32(((c.S0 + 20))));
-                c.S1 = (uint)(m.ReadU32(((c.S0 + 24))));
-                c.S7 = (uint)(m.ReadU32(((c.S0 + 36))));
-                c.FP = (uint)(m.ReadU32(((c.S0 + 40))));
-                c.S6 = (uint)(m.ReadU32(((c.S0 + 72))));
+                c.S4 = m.ReadU32(((c.S0 + 12)));
+                c.S5 = m.ReadU32(((c.S0 + 16)));
+                c.S3 = m.ReadU32(((c.S0 + 20)));
+                c.S1 = m.ReadU32(((c.S0 + 24)));
+                c.S7 = m.ReadU32(((c.S0 + 36)));
+                c.FP = m.ReadU32(((c.S0 + 40)));
+                c.S6 = m.ReadU32(((c.S0 + 72)));
             }
             c.A0 = c.S0;
             c.A3 = (uint)(0);
@@ -351,9 +351,9 @@ namespace Recompiled
             c.V0 = (uint)(c.V0 + ((uint)(28736)));
             m.WriteU32(((c.SP + 16)), (c.V0));
             c.V0 = 2148139008;
-            c.T0 = (uint)(m.ReadU32(((c.SP + 2600))));
-            c.T1 = (uint)(m.ReadU32(((c.SP + 2604))));
-            c.A2 = (uint)(m.ReadU32(((c.SP + 2596))));
+            c.T0 = m.ReadU32(((c.SP + 2600)));
+            c.T1 = m.ReadU32(((c.SP + 2604)));
+            c.A2 = m.ReadU32(((c.SP + 2596)));
             c.V0 = (uint)(c.V0 + ((uint)(28796)));
             m.WriteU32(((c.SP + 20)), (c.V0));
             c.V0 = (uint)(c.S0 + ((uint)(60)));
@@ -370,7 +370,7 @@ namespace Recompiled
             c.A1 = (uint)(c.T1 + (c.A1));
             c.RA = 0x80085794; // JALR address
             RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80083E00); // JAL target
-            c.V0 = (uint)(m.ReadU32(((c.S0 + 0))));
+            c.V0 = m.ReadU32(((c.S0 + 0)));
             c.A0 = c.S0;
             if (c.V0 != (uint)(0))
             {
@@ -384,12 +384,12 @@ namespace Recompiled
                 c.RA = 0x800857C4; // JALR address
                 RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, c.V0);
                 c.S0 = c.V0;
-                c.S4 = (uint)(m.ReadU32(((c.S0 + 12))));
-                c.S5 = (uint)(m.ReadU32(((c.S0 + 16))));
-                c.S3 = (uint)(m.ReadU32(((c.S0 + 20))));
-                c.S1 = (uint)(m.ReadU32(((c.S0 + 24))));
-                c.S7 = (uint)(m.ReadU32(((c.S0 + 36))));
-                c.FP = (uint)(m.ReadU32(((c.S0 + 40))));
+                c.S4 = m.ReadU32(((c.S0 + 12)));
+                c.S5 = m.ReadU32(((c.S0 + 16)));
+                c.S3 = m.ReadU32(((c.S0 + 20)));
+                c.S1 = m.ReadU32(((c.S0 + 24)));
+                c.S7 = m.ReadU32(((c.S0 + 36)));
+                c.FP = m.ReadU32(((c.S0 + 40)));
             }
             c.A0 = c.S0;
             // 0x80084364 works on the bit reader through the state block, so the registers are
@@ -402,13 +402,13 @@ namespace Recompiled
             m.WriteU32(((c.S0 + 24)), (c.S1));
             c.RA = 0x80085800; // JALR address
             RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80084364); // JAL target
-            c.S7 = (uint)(m.ReadU32(((c.S0 + 36))));
-            c.FP = (uint)(m.ReadU32(((c.S0 + 40))));
-            c.S4 = (uint)(m.ReadU32(((c.S0 + 12))));
-            c.S5 = (uint)(m.ReadU32(((c.S0 + 16))));
-            c.S3 = (uint)(m.ReadU32(((c.S0 + 20))));
-            c.S1 = (uint)(m.ReadU32(((c.S0 + 24))));
-            c.T1 = (uint)(m.ReadU32(((c.SP + 2584))));
+            c.S7 = m.ReadU32(((c.S0 + 36)));
+            c.FP = m.ReadU32(((c.S0 + 40)));
+            c.S4 = m.ReadU32(((c.S0 + 12)));
+            c.S5 = m.ReadU32(((c.S0 + 16)));
+            c.S3 = m.ReadU32(((c.S0 + 20)));
+            c.S1 = m.ReadU32(((c.S0 + 24)));
+            c.T1 = m.ReadU32(((c.SP + 2584)));
             // A zero in SP+2584 sends control on to 0x80084B5C with this frame still in place.
             // Otherwise the saved registers are restored and the 2664-byte frame is released.
             if (c.T1 == (uint)(0))
@@ -419,16 +419,16 @@ namespace Recompiled
                 return;
             }
             c.S6 = (uint)(c.S3 & ((uint)(1)));
-            c.RA = (uint)(m.ReadU32(((c.SP + 2660))));
-            c.FP = (uint)(m.ReadU32(((c.SP + 2656))));
-            c.S7 = (uint)(m.ReadU32(((c.SP + 2652))));
-            c.S6 = (uint)(m.ReadU32(((c.SP + 2648))));
-            c.S5 = (uint)(m.ReadU32(((c.SP + 2644))));
-            c.S4 = (uint)(m.ReadU32(((c.SP + 2640))));
-            c.S3 = (uint)(m.ReadU32(((c.SP + 2636))));
-            c.S2 = (uint)(m.ReadU32(((c.SP + 2632))));
-            c.S1 = (uint)(m.ReadU32(((c.SP + 2628))));
-            c.S0 = (uint)(m.ReadU32(((c.SP + 2624))));
+            c.RA = m.ReadU32(((c.SP + 2660)));
+            c.FP = m.ReadU32(((c.SP + 2656)));
+            c.S7 = m.ReadU32(((c.SP + 2652)));
+            c.S6 = m.ReadU32(((c.SP + 2648)));
+            c.S5 = m.ReadU32(((c.SP + 2644)));
+            c.S4 = m.ReadU32(((c.SP + 2640)));
+            c.S3 = m.ReadU32(((c.SP + 2636)));
+            c.S2 = m.ReadU32(((c.SP + 2632)));
+            c.S1 = m.ReadU32(((c.SP + 2628)));
+            c.S0 = m.ReadU32(((c.SP + 2624)));
             c.SP = (uint)(c.SP + ((uint)(2664)));
         }
     }

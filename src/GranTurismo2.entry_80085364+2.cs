@@ -46,9 +46,9 @@ public static partial class GranTurismo2
         // value stored at SP+20 is 0x800A0000 + 28796 = 0x800A707C.
         m.WriteU32((uint)((c.SP) + 16), c.V0);
         c.V0 = 2148139008;// lui $v0, 32778
-        c.T0 = (uint)(m.ReadU32((uint)((c.SP) + 2600)));
-        c.T1 = (uint)(m.ReadU32((uint)((c.SP) + 2604)));
-        c.A2 = (uint)(m.ReadU32((uint)((c.SP) + 2596)));
+        c.T0 = m.ReadU32((uint)((c.SP) + 2600));
+        c.T1 = m.ReadU32((uint)((c.SP) + 2604));
+        c.A2 = m.ReadU32((uint)((c.SP) + 2596));
         c.V0 = (uint)((c.V0) + 28796);
         m.WriteU32((uint)((c.SP) + 20), c.V0);
         c.V0 = (uint)((c.S0) + 60);
@@ -147,9 +147,9 @@ public static partial class GranTurismo2
         c.V0 = (uint)((c.V0) + 28736);
         m.WriteU32((uint)((c.SP) + 16), c.V0);
         c.V0 = 2148139008;// lui $v0, 32778
-        c.T0 = (uint)(m.ReadU32((uint)((c.SP) + 2600)));
-        c.T1 = (uint)(m.ReadU32((uint)((c.SP) + 2604)));
-        c.A2 = (uint)(m.ReadU32((uint)((c.SP) + 2596)));
+        c.T0 = m.ReadU32((uint)((c.SP) + 2600));
+        c.T1 = m.ReadU32((uint)((c.SP) + 2604));
+        c.A2 = m.ReadU32((uint)((c.SP) + 2596));
         c.V0 = (uint)((c.V0) + 28796);
         m.WriteU32((uint)((c.SP) + 20), c.V0);
         c.V0 = (uint)((c.S0) + 60);
@@ -232,9 +232,9 @@ public static partial class GranTurismo2
         c.V0 = (uint)((c.V0) + 28736);
         m.WriteU32((uint)((c.SP) + 16), c.V0);
         c.V0 = 2148139008;// lui $v0, 32778
-        c.T0 = (uint)(m.ReadU32((uint)((c.SP) + 2600)));
-        c.T1 = (uint)(m.ReadU32((uint)((c.SP) + 2604)));
-        c.A2 = (uint)(m.ReadU32((uint)((c.SP) + 2596)));
+        c.T0 = m.ReadU32((uint)((c.SP) + 2600));
+        c.T1 = m.ReadU32((uint)((c.SP) + 2604));
+        c.A2 = m.ReadU32((uint)((c.SP) + 2596));
         c.V0 = (uint)((c.V0) + 28796);
         m.WriteU32((uint)((c.SP) + 20), c.V0);
         c.V0 = (uint)((c.S0) + 60);

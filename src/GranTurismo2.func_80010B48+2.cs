@@ -76,13 +76,13 @@ public static partial class GranTurismo2 {
         // A1 becomes the table base. S3 is set to base+46388 and S0 to base+index*2880+392. Both
         // are callee-saved registers, so they survive the lookup call. The lookup gets the word at
         // S3+28, the signed halfword at S0+1588 and the word at S0+1584.
-        c.A1 = unchecked((uint)(c.A1 - 27392)); c.V0 = unchecked((uint)(46388)); c.S3 = unchecked((uint)(c.A1 + c.V0)); c.V0 = unchecked((uint)m.ReadU8((uint)(c.S2 + 268))); c.A0 = unchecked((uint)m.ReadU32((uint)(c.S3 + 28))); c.V1 = unchecked(c.V0 << 1); c.V1 = unchecked((uint)(c.V1 + c.V0)); c.V0 = unchecked(c.V1 << 4); c.V0 = unchecked((uint)(c.V0 - c.V1)); c.V0 = unchecked(c.V0 << 6); c.A1 = unchecked((uint)(c.A1 + c.V0)); c.S0 = unchecked((uint)(c.A1 + 392)); c.A1 = unchecked((uint)(short)m.ReadU16((uint)(c.S0 + 1588))); c.A2 = unchecked((uint)m.ReadU32((uint)(c.S0 + 1584))); c.RA = 2147552472; Dispatcher.Call(c, m, 2147555268);
+        c.A1 = unchecked((uint)(c.A1 - 27392)); c.V0 = unchecked((uint)(46388)); c.S3 = unchecked((uint)(c.A1 + c.V0)); c.V0 = unchecked((uint)m.ReadU8((uint)(c.S2 + 268))); c.A0 = unchecked(m.ReadU32((uint)(c.S3 + 28))); c.V1 = unchecked(c.V0 << 1); c.V1 = unchecked((uint)(c.V1 + c.V0)); c.V0 = unchecked(c.V1 << 4); c.V0 = unchecked((uint)(c.V0 - c.V1)); c.V0 = unchecked(c.V0 << 6); c.A1 = unchecked((uint)(c.A1 + c.V0)); c.S0 = unchecked((uint)(c.A1 + 392)); c.A1 = unchecked((uint)(short)m.ReadU16((uint)(c.S0 + 1588))); c.A2 = unchecked(m.ReadU32((uint)(c.S0 + 1584))); c.RA = 2147552472; Dispatcher.Call(c, m, 2147555268);
         c.S1 = c.V0;
         // A zero result means there is no matching record. The empty-state routine runs instead,
         // and neither the ratio nor +256 is written.
         if (c.S1 == 0){c.A0 = c.S2; c.RA = 2147552492; Dispatcher.Call(c, m, 2147549912);}
         else
-        {c.A2 = unchecked((uint)m.ReadU32((uint)(c.S0 + 1584))); c.T0 = unchecked((uint)m.ReadU32((uint)(c.S1 + 12))); c.A0 = unchecked((uint)m.ReadU32((uint)(c.S1 + 8))); c.V0 = unchecked((uint)m.ReadU32((uint)(c.S3 + 16))); c.V1 = unchecked((uint)((int)c.T0 < (int)c.A0 ? 1 : 0)); c.A1 = unchecked((uint)m.ReadU32(c.V0)); if (c.V1 == 0) {c.V0 = unchecked((uint)((int)c.A2 < (int)c.A0 ? 1 : 0));}
+        {c.A2 = unchecked(m.ReadU32((uint)(c.S0 + 1584))); c.T0 = unchecked(m.ReadU32((uint)(c.S1 + 12))); c.A0 = unchecked(m.ReadU32((uint)(c.S1 + 8))); c.V0 = unchecked(m.ReadU32((uint)(c.S3 + 16))); c.V1 = unchecked((uint)((int)c.T0 < (int)c.A0 ? 1 : 0)); c.A1 = unchecked(m.ReadU32(c.V0)); if (c.V1 == 0) {c.V0 = unchecked((uint)((int)c.A2 < (int)c.A0 ? 1 : 0));}
         else
         {c.V0 = unchecked((uint)((int)c.A2 < (int)c.A0 ? 1 : 0)); c.T0 = unchecked((uint)(c.T0 + c.A1));}
         // Start (+8), end (+12) and position all lie on a loop whose length is the word at
@@ -180,11 +180,11 @@ public static partial class GranTurismo2 {
         }
         if (runBody)
         {
-            c.A1 = unchecked((uint)(c.A1 - 27392)); c.V0 = unchecked((uint)(46388)); c.S3 = unchecked((uint)(c.A1 + c.V0)); c.V0 = unchecked((uint)m.ReadU8((uint)(c.S2 + 268))); c.A0 = unchecked((uint)m.ReadU32((uint)(c.S3 + 28))); c.V1 = unchecked(c.V0 << 1); c.V1 = unchecked((uint)(c.V1 + c.V0)); c.V0 = unchecked(c.V1 << 4); c.V0 = unchecked((uint)(c.V0 - c.V1)); c.V0 = unchecked(c.V0 << 6); c.A1 = unchecked((uint)(c.A1 + c.V0)); c.S0 = unchecked((uint)(c.A1 + 392)); c.A1 = unchecked((uint)(short)m.ReadU16((uint)(c.S0 + 1588))); c.A2 = unchecked((uint)m.ReadU32((uint)(c.S0 + 1584))); c.RA = 2147552472; Dispatcher.Call(c, m, 2147555268);
+            c.A1 = unchecked((uint)(c.A1 - 27392)); c.V0 = unchecked((uint)(46388)); c.S3 = unchecked((uint)(c.A1 + c.V0)); c.V0 = unchecked((uint)m.ReadU8((uint)(c.S2 + 268))); c.A0 = unchecked(m.ReadU32((uint)(c.S3 + 28))); c.V1 = unchecked(c.V0 << 1); c.V1 = unchecked((uint)(c.V1 + c.V0)); c.V0 = unchecked(c.V1 << 4); c.V0 = unchecked((uint)(c.V0 - c.V1)); c.V0 = unchecked(c.V0 << 6); c.A1 = unchecked((uint)(c.A1 + c.V0)); c.S0 = unchecked((uint)(c.A1 + 392)); c.A1 = unchecked((uint)(short)m.ReadU16((uint)(c.S0 + 1588))); c.A2 = unchecked(m.ReadU32((uint)(c.S0 + 1584))); c.RA = 2147552472; Dispatcher.Call(c, m, 2147555268);
             c.S1 = c.V0;
             if (c.S1 == 0) { c.A0 = c.S2; c.RA = 2147552492; Dispatcher.Call(c, m, 2147549912); }
             else
-            { c.A2 = unchecked((uint)m.ReadU32((uint)(c.S0 + 1584))); c.T0 = unchecked((uint)m.ReadU32((uint)(c.S1 + 12))); c.A0 = unchecked((uint)m.ReadU32((uint)(c.S1 + 8))); c.V0 = unchecked((uint)m.ReadU32((uint)(c.S3 + 16))); c.V1 = unchecked((uint)((int)c.T0 < (int)c.A0 ? 1 : 0)); c.A1 = unchecked((uint)m.ReadU32(c.V0)); if (c.V1 == 0) { c.V0 = unchecked((uint)((int)c.A2 < (int)c.A0 ? 1 : 0)); }
+            { c.A2 = unchecked(m.ReadU32((uint)(c.S0 + 1584))); c.T0 = unchecked(m.ReadU32((uint)(c.S1 + 12))); c.A0 = unchecked(m.ReadU32((uint)(c.S1 + 8))); c.V0 = unchecked(m.ReadU32((uint)(c.S3 + 16))); c.V1 = unchecked((uint)((int)c.T0 < (int)c.A0 ? 1 : 0)); c.A1 = unchecked(m.ReadU32(c.V0)); if (c.V1 == 0) { c.V0 = unchecked((uint)((int)c.A2 < (int)c.A0 ? 1 : 0)); }
                 else
                 { c.V0 = unchecked((uint)((int)c.A2 < (int)c.A0 ? 1 : 0)); c.T0 = unchecked((uint)(c.T0 + c.A1)); }
                 if (c.V0 != 0) { c.A2 = unchecked((uint)(c.A2 + c.A1)); }
@@ -305,7 +305,7 @@ public static partial class GranTurismo2 {
             c.V0 = unchecked((uint)(46388));
             c.S3 = unchecked((uint)(c.A1 + c.V0));
             c.V0 = unchecked((uint)m.ReadU8((uint)(c.S2 + 268)));
-            c.A0 = unchecked((uint)m.ReadU32((uint)(c.S3 + 28)));
+            c.A0 = unchecked(m.ReadU32((uint)(c.S3 + 28)));
             c.V1 = unchecked(c.V0 << 1);
             c.V1 = unchecked((uint)(c.V1 + c.V0));
             c.V0 = unchecked(c.V1 << 4);
@@ -314,18 +314,18 @@ public static partial class GranTurismo2 {
             c.A1 = unchecked((uint)(c.A1 + c.V0));
             c.S0 = unchecked((uint)(c.A1 + 392));
             c.A1 = unchecked((uint)(short)m.ReadU16((uint)(c.S0 + 1588)));
-            c.A2 = unchecked((uint)m.ReadU32((uint)(c.S0 + 1584)));
+            c.A2 = unchecked(m.ReadU32((uint)(c.S0 + 1584)));
             c.RA = 2147552472;
             Dispatcher.Call(c, m, 2147555268);
             c.S1 = c.V0;
             if (c.S1 == 0){c.A0 = c.S2; c.RA = 2147552492; Dispatcher.Call(c, m, 2147549912);}
             else
-            {c.A2 = unchecked((uint)m.ReadU32((uint)(c.S0 + 1584)));
-                c.T0 = unchecked((uint)m.ReadU32((uint)(c.S1 + 12)));
-                c.A0 = unchecked((uint)m.ReadU32((uint)(c.S1 + 8)));
-                c.V0 = unchecked((uint)m.ReadU32((uint)(c.S3 + 16)));
+            {c.A2 = unchecked(m.ReadU32((uint)(c.S0 + 1584)));
+                c.T0 = unchecked(m.ReadU32((uint)(c.S1 + 12)));
+                c.A0 = unchecked(m.ReadU32((uint)(c.S1 + 8)));
+                c.V0 = unchecked(m.ReadU32((uint)(c.S3 + 16)));
                 c.V1 = unchecked((uint)((int)c.T0 < (int)c.A0 ? 1 : 0));
-                c.A1 = unchecked((uint)m.ReadU32(c.V0));
+                c.A1 = unchecked(m.ReadU32(c.V0));
                 if (c.V1 == 0) {c.V0 = unchecked((uint)((int)c.A2 < (int)c.A0 ? 1 : 0));}
                 else
                 {c.V0 = unchecked((uint)((int)c.A2 < (int)c.A0 ? 1 : 0)); c.T0 = unchecked((uint)(c.T0 + c.A1));}

@@ -98,7 +98,7 @@ namespace Recompiled
                 c.V0 = 46388u;
                 c.S3 = c.A1 + c.V0;
                 c.V0 = ((uint)m.ReadU8(c.S2 + 268u));
-                c.A0 = ((uint)m.ReadU32(c.S3 + 28u));
+                c.A0 = (m.ReadU32(c.S3 + 28u));
                 // This computes slot * 3, then * 15 via (x << 4) - x, then * 64, which is a
                 // per-slot stride of 2880 bytes. Slot 1 puts S0 at base + 2880 + 392. The slot
                 // byte is used without a range check.
@@ -110,7 +110,7 @@ namespace Recompiled
                 c.A1 = c.A1 + c.V0;
                 c.S0 = c.A1 + 392u;
                 c.A1 = ((uint)((short)m.ReadU16(c.S0 + 1588u)));
-                c.A2 = ((uint)m.ReadU32(c.S0 + 1584u));
+                c.A2 = (m.ReadU32(c.S0 + 1584u));
                 // RA is loaded with the return address in this routine before each dispatched
                 // call, as a native jump-and-link would set it.
                 c.RA = 2147552472u;
@@ -127,17 +127,17 @@ namespace Recompiled
                 }
                 // A2 is an argument register and is not kept across the call, so the position word
                 // is read again.
-                c.A2 = ((uint)m.ReadU32(c.S0 + 1584u));
-                c.T0 = ((uint)m.ReadU32(c.S1 + 12u));
-                c.A0 = ((uint)m.ReadU32(c.S1 + 8u));
-                c.V0 = ((uint)m.ReadU32(c.S3 + 16u));
+                c.A2 = (m.ReadU32(c.S0 + 1584u));
+                c.T0 = (m.ReadU32(c.S1 + 12u));
+                c.A0 = (m.ReadU32(c.S1 + 8u));
+                c.V0 = (m.ReadU32(c.S3 + 16u));
                 // Offsets are compared as signed values. If the end (record+12) or the position is
                 // below the start (record+8), it has wrapped, and the ring size read through the
                 // pointer at S3+16 is added back. Example: size 1000, start 900, end 100 and
                 // position 50 give span 1100 - 900 = 200 and progress 1050 - 900 = 150, so the
                 // ratio is 3072.
                 c.V1 = ((uint)((int)c.T0 < (int)c.A0 ? 1 : 0));
-                c.A1 = ((uint)m.ReadU32(c.V0));
+                c.A1 = (m.ReadU32(c.V0));
                 if (c.V1 == 0u)
                 {
                     c.V0 = ((uint)((int)c.A2 < (int)c.A0 ? 1 : 0));
@@ -256,11 +256,11 @@ namespace Recompiled
             // This epilogue pops a 40-byte frame that the method never pushes. The caller must
             // already have saved S0 to S3 and RA at SP+16 to SP+32, or unrelated stack words are
             // loaded into them.
-            c.RA = ((uint)m.ReadU32(c.SP + 32u));
-            c.S3 = ((uint)m.ReadU32(c.SP + 28u));
-            c.S2 = ((uint)m.ReadU32(c.SP + 24u));
-            c.S1 = ((uint)m.ReadU32(c.SP + 20u));
-            c.S0 = ((uint)m.ReadU32(c.SP + 16u));
+            c.RA = (m.ReadU32(c.SP + 32u));
+            c.S3 = (m.ReadU32(c.SP + 28u));
+            c.S2 = (m.ReadU32(c.SP + 24u));
+            c.S1 = (m.ReadU32(c.SP + 20u));
+            c.S0 = (m.ReadU32(c.SP + 16u));
             c.SP = c.SP + 40u;
         }
 
@@ -328,7 +328,7 @@ namespace Recompiled
                 c.S3 = c.A1 + c.V0;
                 // The slot byte is scaled by the 2880-byte stride, as in func_80010BF0.
                 c.V0 = ((uint)m.ReadU8(c.S2 + 268u));
-                c.A0 = ((uint)m.ReadU32(c.S3 + 28u));
+                c.A0 = (m.ReadU32(c.S3 + 28u));
                 c.V1 = c.V0 << 1;
                 c.V1 = c.V1 + c.V0;
                 c.V0 = c.V1 << 4;
@@ -337,7 +337,7 @@ namespace Recompiled
                 c.A1 = c.A1 + c.V0;
                 c.S0 = c.A1 + 392u;
                 c.A1 = ((uint)((short)m.ReadU16(c.S0 + 1588u)));
-                c.A2 = ((uint)m.ReadU32(c.S0 + 1584u));
+                c.A2 = (m.ReadU32(c.S0 + 1584u));
                 c.RA = 2147552472u;
                 Dispatcher.Call(c, m, 2147555268u);
                 c.S1 = c.V0;
@@ -348,14 +348,14 @@ namespace Recompiled
                     Dispatcher.Call(c, m, 2147549912u);
                     goto L6;
                 }
-                c.A2 = ((uint)m.ReadU32(c.S0 + 1584u));
-                c.T0 = ((uint)m.ReadU32(c.S1 + 12u));
-                c.A0 = ((uint)m.ReadU32(c.S1 + 8u));
-                c.V0 = ((uint)m.ReadU32(c.S3 + 16u));
+                c.A2 = (m.ReadU32(c.S0 + 1584u));
+                c.T0 = (m.ReadU32(c.S1 + 12u));
+                c.A0 = (m.ReadU32(c.S1 + 8u));
+                c.V0 = (m.ReadU32(c.S3 + 16u));
                 // The signed wrap checks add the ring size to the end or position when it falls
                 // below the start.
                 c.V1 = ((uint)((int)c.T0 < (int)c.A0 ? 1 : 0));
-                c.A1 = ((uint)m.ReadU32(c.V0));
+                c.A1 = (m.ReadU32(c.V0));
                 if (c.V1 == 0u)
                 {
                     c.V0 = ((uint)((int)c.A2 < (int)c.A0 ? 1 : 0));
@@ -459,11 +459,11 @@ namespace Recompiled
             Dispatcher.Call(c, m, 2147555076u);
             L6:;
             // The caller must have pushed the 40-byte frame that is restored here.
-            c.RA = ((uint)m.ReadU32(c.SP + 32u));
-            c.S3 = ((uint)m.ReadU32(c.SP + 28u));
-            c.S2 = ((uint)m.ReadU32(c.SP + 24u));
-            c.S1 = ((uint)m.ReadU32(c.SP + 20u));
-            c.S0 = ((uint)m.ReadU32(c.SP + 16u));
+            c.RA = (m.ReadU32(c.SP + 32u));
+            c.S3 = (m.ReadU32(c.SP + 28u));
+            c.S2 = (m.ReadU32(c.SP + 24u));
+            c.S1 = (m.ReadU32(c.SP + 20u));
+            c.S0 = (m.ReadU32(c.SP + 16u));
             c.SP = c.SP + 40u;
         }
 
@@ -511,7 +511,7 @@ namespace Recompiled
                 c.S3 = c.A1 + c.V0;
                 // The slot selects a 2880-byte block, as in func_80010BF0.
                 c.V0 = ((uint)m.ReadU8(c.S2 + 268u));
-                c.A0 = ((uint)m.ReadU32(c.S3 + 28u));
+                c.A0 = (m.ReadU32(c.S3 + 28u));
                 c.V1 = c.V0 << 1;
                 c.V1 = c.V1 + c.V0;
                 c.V0 = c.V1 << 4;
@@ -520,7 +520,7 @@ namespace Recompiled
                 c.A1 = c.A1 + c.V0;
                 c.S0 = c.A1 + 392u;
                 c.A1 = ((uint)((short)m.ReadU16(c.S0 + 1588u)));
-                c.A2 = ((uint)m.ReadU32(c.S0 + 1584u));
+                c.A2 = (m.ReadU32(c.S0 + 1584u));
                 c.RA = 2147552472u;
                 Dispatcher.Call(c, m, 2147555268u);
                 c.S1 = c.V0;
@@ -531,14 +531,14 @@ namespace Recompiled
                     Dispatcher.Call(c, m, 2147549912u);
                     goto L6;
                 }
-                c.A2 = ((uint)m.ReadU32(c.S0 + 1584u));
-                c.T0 = ((uint)m.ReadU32(c.S1 + 12u));
-                c.A0 = ((uint)m.ReadU32(c.S1 + 8u));
-                c.V0 = ((uint)m.ReadU32(c.S3 + 16u));
+                c.A2 = (m.ReadU32(c.S0 + 1584u));
+                c.T0 = (m.ReadU32(c.S1 + 12u));
+                c.A0 = (m.ReadU32(c.S1 + 8u));
+                c.V0 = (m.ReadU32(c.S3 + 16u));
                 // A position or end below the start is treated as wrapped and gets the ring size
                 // added.
                 c.V1 = ((uint)((int)c.T0 < (int)c.A0 ? 1 : 0));
-                c.A1 = ((uint)m.ReadU32(c.V0));
+                c.A1 = (m.ReadU32(c.V0));
                 if (c.V1 == 0u)
                 {
                     c.V0 = ((uint)((int)c.A2 < (int)c.A0 ? 1 : 0));
@@ -641,11 +641,11 @@ namespace Recompiled
             }
             L6:;
             // This restores a frame the method did not push; the caller owns it.
-            c.RA = ((uint)m.ReadU32(c.SP + 32u));
-            c.S3 = ((uint)m.ReadU32(c.SP + 28u));
-            c.S2 = ((uint)m.ReadU32(c.SP + 24u));
-            c.S1 = ((uint)m.ReadU32(c.SP + 20u));
-            c.S0 = ((uint)m.ReadU32(c.SP + 16u));
+            c.RA = (m.ReadU32(c.SP + 32u));
+            c.S3 = (m.ReadU32(c.SP + 28u));
+            c.S2 = (m.ReadU32(c.SP + 24u));
+            c.S1 = (m.ReadU32(c.SP + 20u));
+            c.S0 = (m.ReadU32(c.SP + 16u));
             c.SP = c.SP + 40u;
         }
 
@@ -685,7 +685,7 @@ namespace Recompiled
                 c.V0 = 46388u;
                 c.S3 = c.A1 + c.V0;
                 c.V0 = ((uint)m.ReadU8(c.S2 + 268u));
-                c.A0 = ((uint)m.ReadU32(c.S3 + 28u));
+                c.A0 = (m.ReadU32(c.S3 + 28u));
                 c.V1 = c.V0 << 1;
                 c.V1 = c.V1 + c.V0;
                 c.V0 = c.V1 << 4;
@@ -694,7 +694,7 @@ namespace Recompiled
                 c.A1 = c.A1 + c.V0;
                 c.S0 = c.A1 + 392u;
                 c.A1 = ((uint)((short)m.ReadU16(c.S0 + 1588u)));
-                c.A2 = ((uint)m.ReadU32(c.S0 + 1584u));
+                c.A2 = (m.ReadU32(c.S0 + 1584u));
                 c.RA = 2147552472u;
                 Dispatcher.Call(c, m, 2147555268u);
                 c.S1 = c.V0;
@@ -706,13 +706,13 @@ namespace Recompiled
                 }
                 else
                 {
-                    c.A2 = ((uint)m.ReadU32(c.S0 + 1584u));
-                    c.T0 = ((uint)m.ReadU32(c.S1 + 12u));
-                    c.A0 = ((uint)m.ReadU32(c.S1 + 8u));
-                    c.V0 = ((uint)m.ReadU32(c.S3 + 16u));
+                    c.A2 = (m.ReadU32(c.S0 + 1584u));
+                    c.T0 = (m.ReadU32(c.S1 + 12u));
+                    c.A0 = (m.ReadU32(c.S1 + 8u));
+                    c.V0 = (m.ReadU32(c.S3 + 16u));
                     // A position or end below the start is treated as wrapped.
                     c.V1 = ((uint)((int)c.T0 < (int)c.A0 ? 1 : 0));
-                    c.A1 = ((uint)m.ReadU32(c.V0));
+                    c.A1 = (m.ReadU32(c.V0));
                     if (c.V1 == 0u)
                     {
                         c.V0 = ((uint)((int)c.A2 < (int)c.A0 ? 1 : 0));
@@ -818,11 +818,11 @@ namespace Recompiled
             }
             L4:;
             // The caller must have pushed the 40-byte frame that is restored here.
-            c.RA = ((uint)m.ReadU32(c.SP + 32u));
-            c.S3 = ((uint)m.ReadU32(c.SP + 28u));
-            c.S2 = ((uint)m.ReadU32(c.SP + 24u));
-            c.S1 = ((uint)m.ReadU32(c.SP + 20u));
-            c.S0 = ((uint)m.ReadU32(c.SP + 16u));
+            c.RA = (m.ReadU32(c.SP + 32u));
+            c.S3 = (m.ReadU32(c.SP + 28u));
+            c.S2 = (m.ReadU32(c.SP + 24u));
+            c.S1 = (m.ReadU32(c.SP + 20u));
+            c.S0 = (m.ReadU32(c.SP + 16u));
             c.SP = c.SP + 40u;
         }
 
@@ -840,7 +840,7 @@ namespace Recompiled
             c.V0 = 46388u;
             c.S3 = c.A1 + c.V0;
             c.V0 = ((uint)m.ReadU8(c.S2 + 268u));
-            c.A0 = ((uint)m.ReadU32(c.S3 + 28u));
+            c.A0 = (m.ReadU32(c.S3 + 28u));
             c.V1 = c.V0 << 1;
             c.V1 = c.V1 + c.V0;
             c.V0 = c.V1 << 4;
@@ -849,7 +849,7 @@ namespace Recompiled
             c.A1 = c.A1 + c.V0;
             c.S0 = c.A1 + 392u;
             c.A1 = ((uint)((short)m.ReadU16(c.S0 + 1588u)));
-            c.A2 = ((uint)m.ReadU32(c.S0 + 1584u));
+            c.A2 = (m.ReadU32(c.S0 + 1584u));
             c.RA = 2147552472u;
             Dispatcher.Call(c, m, 2147555268u);
             c.S1 = c.V0;
@@ -861,14 +861,14 @@ namespace Recompiled
             }
             else
             {
-                c.A2 = ((uint)m.ReadU32(c.S0 + 1584u));
-                c.T0 = ((uint)m.ReadU32(c.S1 + 12u));
-                c.A0 = ((uint)m.ReadU32(c.S1 + 8u));
-                c.V0 = ((uint)m.ReadU32(c.S3 + 16u));
+                c.A2 = (m.ReadU32(c.S0 + 1584u));
+                c.T0 = (m.ReadU32(c.S1 + 12u));
+                c.A0 = (m.ReadU32(c.S1 + 8u));
+                c.V0 = (m.ReadU32(c.S3 + 16u));
                 // Signed compares detect a wrapped end or position, which then gets the ring size
                 // added.
                 c.V1 = ((uint)((int)c.T0 < (int)c.A0 ? 1 : 0));
-                c.A1 = ((uint)m.ReadU32(c.V0));
+                c.A1 = (m.ReadU32(c.V0));
                 if (c.V1 == 0u)
                 {
                     c.V0 = ((uint)((int)c.A2 < (int)c.A0 ? 1 : 0));
@@ -967,11 +967,11 @@ namespace Recompiled
             }
             L4:;
             // The caller must have pushed the 40-byte frame that is restored here.
-            c.RA = ((uint)m.ReadU32(c.SP + 32u));
-            c.S3 = ((uint)m.ReadU32(c.SP + 28u));
-            c.S2 = ((uint)m.ReadU32(c.SP + 24u));
-            c.S1 = ((uint)m.ReadU32(c.SP + 20u));
-            c.S0 = ((uint)m.ReadU32(c.SP + 16u));
+            c.RA = (m.ReadU32(c.SP + 32u));
+            c.S3 = (m.ReadU32(c.SP + 28u));
+            c.S2 = (m.ReadU32(c.SP + 24u));
+            c.S1 = (m.ReadU32(c.SP + 20u));
+            c.S0 = (m.ReadU32(c.SP + 16u));
             c.SP = c.SP + 40u;
         }
     }

@@ -332,14 +332,14 @@ public static partial class GranTurismo2
             while (true)
             {
                 // Left/right partial reads build each word at any byte alignment.
-                c.A2 = (uint)(m.ReadWordLeft(c.A2, c.V1 + 3u));
-                c.A2 = (uint)(m.ReadWordRight(c.A2, c.V1 + 0u));
-                c.A3 = (uint)(m.ReadWordLeft(c.A3, c.V1 + 7u));
-                c.A3 = (uint)(m.ReadWordRight(c.A3, c.V1 + 4u));
-                c.T0 = (uint)(m.ReadWordLeft(c.T0, c.V1 + 11u));
-                c.T0 = (uint)(m.ReadWordRight(c.T0, c.V1 + 8u));
-                c.T1 = (uint)(m.ReadWordLeft(c.T1, c.V1 + 15u));
-                c.T1 = (uint)(m.ReadWordRight(c.T1, c.V1 + 12u));
+                c.A2 = m.ReadWordLeft(c.A2, c.V1 + 3u);
+                c.A2 = m.ReadWordRight(c.A2, c.V1 + 0u);
+                c.A3 = m.ReadWordLeft(c.A3, c.V1 + 7u);
+                c.A3 = m.ReadWordRight(c.A3, c.V1 + 4u);
+                c.T0 = m.ReadWordLeft(c.T0, c.V1 + 11u);
+                c.T0 = m.ReadWordRight(c.T0, c.V1 + 8u);
+                c.T1 = m.ReadWordLeft(c.T1, c.V1 + 15u);
+                c.T1 = m.ReadWordRight(c.T1, c.V1 + 12u);
                 m.WriteWordLeft(c.A0 + 3u, c.A2);
                 m.WriteWordRight(c.A0 + 0u, c.A2);
                 m.WriteWordLeft(c.A0 + 7u, c.A3);
@@ -360,8 +360,8 @@ public static partial class GranTurismo2
         // Finishes the record with one word through partial accesses, which work at any alignment,
         // then three single bytes: 3648 + 4 + 3 = 3655.
         c.A0 += 16u;
-        c.A2 = (uint)(m.ReadWordLeft(c.A2, c.V1 + 3u));
-        c.A2 = (uint)(m.ReadWordRight(c.A2, c.V1 + 0u));
+        c.A2 = m.ReadWordLeft(c.A2, c.V1 + 3u);
+        c.A2 = m.ReadWordRight(c.A2, c.V1 + 0u);
         c.A3 = (uint)(sbyte)m.ReadU8(c.V1 + 4u);
         c.T0 = (uint)(sbyte)m.ReadU8(c.V1 + 5u);
         c.T1 = (uint)(sbyte)m.ReadU8(c.V1 + 6u);

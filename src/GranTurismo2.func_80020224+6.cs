@@ -25,9 +25,9 @@ public static partial class GranTurismo2 {
         m.WriteU32(c.SP + 92, c.A1);
         m.WriteU32(c.SP + 100, c.A3);
         c.S7 = (uint)((short)m.ReadU16(c.A0 + 16));
-        c.V1 = (uint)(m.ReadU32(c.A0 + 20));
+        c.V1 = m.ReadU32(c.A0 + 20);
         // This is the fifth argument, read above this 88-byte frame (88 + 16).
-        c.S1 = (uint)(m.ReadU32(c.SP + 104));
+        c.S1 = m.ReadU32(c.SP + 104);
         c.V0 = c.S7 ^ c.A1;
         // S5 is 1 when the signed halfword at A0+16 equals A1. A negative A1 also forces it to 1.
         // It is the SP+20 argument of the three calls to 2147588992.
@@ -43,8 +43,8 @@ public static partial class GranTurismo2 {
         c.V0 = c.V1 + c.V0;
         m.WriteU32(c.SP + 32, c.V0);
         c.T0 = (uint)((short)m.ReadU16(c.A0 + 10));
-        c.S4 = (uint)(m.ReadU32(c.V1 + 452));
-        c.S3 = (uint)(m.ReadU32(c.A0 + 4));
+        c.S4 = m.ReadU32(c.V1 + 452);
+        c.S3 = m.ReadU32(c.A0 + 4);
         c.S6 = (uint)((short)m.ReadU16(c.A0 + 8));
         m.WriteU32(c.SP + 36, c.T0);
         c.A0 = (uint)((short)m.ReadU16(c.A0 + 12));
@@ -125,11 +125,11 @@ public static partial class GranTurismo2 {
         c.A2 = c.S6 + c.A2;
         c.RA = 2147615660;
         Dispatcher.Call(c, m, 2147588992);
-        c.T0 = (uint)(m.ReadU32(c.SP + 92));
+        c.T0 = m.ReadU32(c.SP + 92);
         // A negative A1 ends the routine after the three calls.
         if ((int)c.T0 >= 0) {
             bool direct = false;
-            c.T0 = (uint)(m.ReadU32(c.SP + 100));
+            c.T0 = m.ReadU32(c.SP + 100);
             // A saved A3 of 4 or 5 takes the direct path with 0 at SP+24. Any other value goes
             // through 2147603236 first.
             c.V0 = ((int)c.T0 < 6) ? 1U : 0U;
@@ -141,19 +141,19 @@ public static partial class GranTurismo2 {
                     c.A1 = c.S3;
                 } else {
                     c.A1 = c.S3;
-                    c.A0 = (uint)(m.ReadU32(c.SP + 32));
-                    c.T0 = (uint)(m.ReadU32(c.SP + 36));
+                    c.A0 = m.ReadU32(c.SP + 32);
+                    c.T0 = m.ReadU32(c.SP + 36);
                     c.V0 = 64;
                     m.WriteU32(c.SP + 28, c.V0);
                     m.WriteU32(c.SP + 16, c.T0);
-                    c.T0 = (uint)(m.ReadU32(c.SP + 40));
+                    c.T0 = m.ReadU32(c.SP + 40);
                     c.V0 = 2149318656;
                     m.WriteU32(c.SP + 20, c.T0);
-                    c.T0 = (uint)(m.ReadU32(c.SP + 44));
+                    c.T0 = m.ReadU32(c.SP + 44);
                     c.V0 = c.V0 + 13136;
                     m.WriteU32(c.SP + 24, 0);
                     c.V0 = c.T0 + c.V0;
-                    c.A2 = (uint)(m.ReadU32(c.V0 + 168));
+                    c.A2 = m.ReadU32(c.V0 + 168);
                     c.A3 = c.S6;
                     direct = true;
                 }
@@ -161,7 +161,7 @@ public static partial class GranTurismo2 {
             if (!direct) {
                 // 2147603236 is called again before each use because V0 and the A registers do not
                 // survive the next call. A0 is reloaded from its home slot for the same reason.
-                c.A0 = (uint)(m.ReadU32(c.SP + 100));
+                c.A0 = m.ReadU32(c.SP + 100);
                 c.A1 = c.S7;
                 c.RA = 2147615776;
                 Dispatcher.Call(c, m, 2147603236);
@@ -173,7 +173,7 @@ public static partial class GranTurismo2 {
                 // S0 becomes 1 when either comparison call returns 0. It then skips the extra call
                 // below and is passed as the SP+24 argument of the final call.
                 c.S0 = (c.V0 < 1) ? 1U : 0U;
-                c.A0 = (uint)(m.ReadU32(c.SP + 100));
+                c.A0 = m.ReadU32(c.SP + 100);
                 c.A1 = c.S7;
                 c.RA = 2147615808;
                 Dispatcher.Call(c, m, 2147603236);
@@ -186,7 +186,7 @@ public static partial class GranTurismo2 {
                     c.S0 = 1;
                 }
                 if (c.S0 == 0) {
-                    c.A0 = (uint)(m.ReadU32(c.SP + 100));
+                    c.A0 = m.ReadU32(c.SP + 100);
                     c.A1 = c.S7;
                     c.RA = 2147615856;
                     Dispatcher.Call(c, m, 2147603276);
@@ -202,19 +202,19 @@ public static partial class GranTurismo2 {
                     // shifting left 16 and then arithmetically right 18. This divides it by 4,
                     // rounding down: 40 gives 10, so A3 = saved value - 12, and -6 gives -2.
                     c.A3 = (uint)(m.ReadU16(c.A1 + 6));
-                    c.T0 = (uint)(m.ReadU32(c.SP + 40));
+                    c.T0 = m.ReadU32(c.SP + 40);
                     c.V0 = 64;
                     m.WriteU32(c.SP + 20, c.V0);
                     c.A3 = (uint)((int)c.A3 << 16);
                     m.WriteU32(c.SP + 16, c.T0);
-                    c.T0 = (uint)(m.ReadU32(c.SP + 36));
+                    c.T0 = m.ReadU32(c.SP + 36);
                     c.A3 = (uint)((int)c.A3 >> 18);
                     c.A3 = c.T0 - c.A3;
                     c.A3 = c.A3 - 2;
                     c.RA = 2147615932;
                     Dispatcher.Call(c, m, 2147556424);
                 }
-                c.A0 = (uint)(m.ReadU32(c.SP + 100));
+                c.A0 = m.ReadU32(c.SP + 100);
                 c.A1 = c.S7;
                 c.RA = 2147615944;
                 Dispatcher.Call(c, m, 2147603236);
@@ -223,11 +223,11 @@ public static partial class GranTurismo2 {
                 Dispatcher.Call(c, m, 2147879204);
                 c.A1 = c.S3;
                 c.A2 = c.V0;
-                c.A0 = (uint)(m.ReadU32(c.SP + 32));
-                c.T0 = (uint)(m.ReadU32(c.SP + 36));
+                c.A0 = m.ReadU32(c.SP + 32);
+                c.T0 = m.ReadU32(c.SP + 36);
                 c.A3 = c.S6;
                 m.WriteU32(c.SP + 16, c.T0);
-                c.T0 = (uint)(m.ReadU32(c.SP + 40));
+                c.T0 = m.ReadU32(c.SP + 40);
                 c.V0 = 64;
                 m.WriteU32(c.SP + 24, c.S0);
                 m.WriteU32(c.SP + 28, c.V0);
@@ -240,16 +240,16 @@ public static partial class GranTurismo2 {
         }
         // These restore offsets must match the prologue, since callers expect S0 to S7, FP and RA
         // unchanged.
-        c.RA = (uint)(m.ReadU32(c.SP + 84));
-        c.FP = (uint)(m.ReadU32(c.SP + 80));
-        c.S7 = (uint)(m.ReadU32(c.SP + 76));
-        c.S6 = (uint)(m.ReadU32(c.SP + 72));
-        c.S5 = (uint)(m.ReadU32(c.SP + 68));
-        c.S4 = (uint)(m.ReadU32(c.SP + 64));
-        c.S3 = (uint)(m.ReadU32(c.SP + 60));
-        c.S2 = (uint)(m.ReadU32(c.SP + 56));
-        c.S1 = (uint)(m.ReadU32(c.SP + 52));
-        c.S0 = (uint)(m.ReadU32(c.SP + 48));
+        c.RA = m.ReadU32(c.SP + 84);
+        c.FP = m.ReadU32(c.SP + 80);
+        c.S7 = m.ReadU32(c.SP + 76);
+        c.S6 = m.ReadU32(c.SP + 72);
+        c.S5 = m.ReadU32(c.SP + 68);
+        c.S4 = m.ReadU32(c.SP + 64);
+        c.S3 = m.ReadU32(c.SP + 60);
+        c.S2 = m.ReadU32(c.SP + 56);
+        c.S1 = m.ReadU32(c.SP + 52);
+        c.S0 = m.ReadU32(c.SP + 48);
         c.SP += 88;
         return;
     }
@@ -269,7 +269,7 @@ public static partial class GranTurismo2 {
         c.A2 = 0;
         c.RA = 2147616088;
         Dispatcher.Call(c, m, 2147615268);
-        c.RA = (uint)(m.ReadU32(c.SP + 24));
+        c.RA = m.ReadU32(c.SP + 24);
         c.SP += 32;
         return;
     }
@@ -288,7 +288,7 @@ public static partial class GranTurismo2 {
         c.A2 = 1;
         c.RA = 2147616140;
         Dispatcher.Call(c, m, 2147615268);
-        c.RA = (uint)(m.ReadU32(c.SP + 24));
+        c.RA = m.ReadU32(c.SP + 24);
         c.SP += 32;
         return;
     }
@@ -320,7 +320,7 @@ public static partial class GranTurismo2 {
         m.WriteU32(c.SP + 20, c.V1);
         c.RA = 2147616236;
         Dispatcher.Call(c, m, 2147611944);
-        c.RA = (uint)(m.ReadU32(c.SP + 24));
+        c.RA = m.ReadU32(c.SP + 24);
         c.SP += 32;
         return;
     }
@@ -350,7 +350,7 @@ public static partial class GranTurismo2 {
         m.WriteU32(c.SP + 20, c.V1);
         c.RA = 2147616332;
         Dispatcher.Call(c, m, 2147611944);
-        c.RA = (uint)(m.ReadU32(c.SP + 24));
+        c.RA = m.ReadU32(c.SP + 24);
         c.SP += 32;
         return;
     }
@@ -380,7 +380,7 @@ public static partial class GranTurismo2 {
         m.WriteU32(c.SP + 20, c.V1);
         c.RA = 2147616428;
         Dispatcher.Call(c, m, 2147611944);
-        c.RA = (uint)(m.ReadU32(c.SP + 24));
+        c.RA = m.ReadU32(c.SP + 24);
         c.SP += 32;
         return;
     }
@@ -410,7 +410,7 @@ public static partial class GranTurismo2 {
         m.WriteU32(c.SP + 20, c.V1);
         c.RA = 2147616524;
         Dispatcher.Call(c, m, 2147611944);
-        c.RA = (uint)(m.ReadU32(c.SP + 24));
+        c.RA = m.ReadU32(c.SP + 24);
         c.SP += 32;
         return;
     }

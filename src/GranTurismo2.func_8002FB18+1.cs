@@ -830,15 +830,15 @@ namespace Recompiled
                 }
             }
             L14:
-            c.RA = (uint)m.ReadU32((uint)(c.SP + 48u));
-            c.S7 = (uint)m.ReadU32((uint)(c.SP + 44u));
-            c.S6 = (uint)m.ReadU32((uint)(c.SP + 40u));
-            c.S5 = (uint)m.ReadU32((uint)(c.SP + 36u));
-            c.S4 = (uint)m.ReadU32((uint)(c.SP + 32u));
-            c.S3 = (uint)m.ReadU32((uint)(c.SP + 28u));
-            c.S2 = (uint)m.ReadU32((uint)(c.SP + 24u));
-            c.S1 = (uint)m.ReadU32((uint)(c.SP + 20u));
-            c.S0 = (uint)m.ReadU32((uint)(c.SP + 16u));
+            c.RA = m.ReadU32((uint)(c.SP + 48u));
+            c.S7 = m.ReadU32((uint)(c.SP + 44u));
+            c.S6 = m.ReadU32((uint)(c.SP + 40u));
+            c.S5 = m.ReadU32((uint)(c.SP + 36u));
+            c.S4 = m.ReadU32((uint)(c.SP + 32u));
+            c.S3 = m.ReadU32((uint)(c.SP + 28u));
+            c.S2 = m.ReadU32((uint)(c.SP + 24u));
+            c.S1 = m.ReadU32((uint)(c.SP + 20u));
+            c.S0 = m.ReadU32((uint)(c.SP + 16u));
             c.SP = (uint)(c.SP + 56u);
         }
         /// <summary>

@@ -37,7 +37,7 @@ namespace Recompiled
             // 0x801D0000 - 0x6F60 is 0x801C90A0. The word there is a base pointer, which is read
             // again before each use, with parts at +0x4, +0x29C, +0x2B8, +0x328, +0x344, +0x398,
             // +0x3E8 and +0x438.
-            c.A0 = (uint)(m.ReadU32(c.V0 -  0x6F60));
+            c.A0 = m.ReadU32(c.V0 -  0x6F60);
             c.V0 = 0x1U;
             m.WriteU8(c.S1 + 0x1CU, (byte)(c.V0));
             // Words at SP+0x10 and up are the fifth and later call arguments, held in stack slots
@@ -156,7 +156,7 @@ namespace Recompiled
             c.A1 = c.S4;
             c.A2 = 0U;
             c.S0 = 0x801D0000U;
-            c.A0 = (uint)(m.ReadU32(c.S0 -  0x6F60));
+            c.A0 = m.ReadU32(c.S0 -  0x6F60);
             c.A3 = 0x130U;
             c.A0 = c.A0 +  0x29CU;
             c.RA = 0x8004B6B8;
@@ -236,7 +236,7 @@ namespace Recompiled
             c.A2 = 0x14U;
             c.A3 = 0x122U;
             c.S6 = 0x801D0000U;
-            c.A0 = (uint)(m.ReadU32(c.S6 -  0x6F60));
+            c.A0 = m.ReadU32(c.S6 -  0x6F60);
             c.S5 = c.SP + 0x20U;
             m.WriteU32(c.SP + 0X10U, c.S5);
             c.A0 = c.A0 +  0x2B8U;
@@ -417,20 +417,20 @@ namespace Recompiled
             c.A2 = 0x14U;
             c.A3 = 0x15EU;
             c.V0 = 0x801D0000U;
-            c.A0 = (uint)(m.ReadU32(c.V0 -  0x6F60));
+            c.A0 = m.ReadU32(c.V0 -  0x6F60);
             c.V0 = (uint)(c.SP + 0x20U);
             m.WriteU32(c.SP + 0X10U, c.V0);
             c.A0 = c.A0 +  0x344U;
             c.RA = 0x8004BA18;
             Dispatcher.Call(c, m, 0x80048E84);
-            c.RA = (uint)m.ReadU32(c.SP + 0XDCU);
-            c.S6 = (uint)m.ReadU32(c.SP + 0XD8U);
-            c.S5 = (uint)m.ReadU32(c.SP + 0XD4U);
-            c.S4 = (uint)m.ReadU32(c.SP + 0XD0U);
-            c.S3 = (uint)m.ReadU32(c.SP + 0XCCU);
-            c.S2 = (uint)m.ReadU32(c.SP + 0XC8U);
-            c.S1 = (uint)m.ReadU32(c.SP + 0XC4U);
-            c.S0 = (uint)m.ReadU32(c.SP + 0XC0U);
+            c.RA = m.ReadU32(c.SP + 0XDCU);
+            c.S6 = m.ReadU32(c.SP + 0XD8U);
+            c.S5 = m.ReadU32(c.SP + 0XD4U);
+            c.S4 = m.ReadU32(c.SP + 0XD0U);
+            c.S3 = m.ReadU32(c.SP + 0XCCU);
+            c.S2 = m.ReadU32(c.SP + 0XC8U);
+            c.S1 = m.ReadU32(c.SP + 0XC4U);
+            c.S0 = m.ReadU32(c.SP + 0XC0U);
             c.SP = c.SP +  0xE0U;
             return;
         }
@@ -456,7 +456,7 @@ namespace Recompiled
             c.V0 = (uint)(c.S4 << 2);
             c.V0 = (uint)(c.V0 + c.S4);
             c.V0 = (uint)(c.V0 << 3);
-            c.V1 = (uint)(m.ReadU32(c.V1 -  0x6F60));
+            c.V1 = m.ReadU32(c.V1 -  0x6F60);
             c.V0 = (uint)(c.V0 +  0x728U);
             // RA has to be saved before the first call, to 0x8006AC68, overwrites it.
             m.WriteU32(c.SP + 0X64U, c.RA);
@@ -536,7 +536,7 @@ namespace Recompiled
                     c.V0 = (uint)(c.V0 << 2);
                     c.V0 = (uint)(c.V0 + c.V1);
                     c.A1 = 0x80060000U;
-                    c.A2 = (uint)(m.ReadU32(c.V0 +  0x4U));
+                    c.A2 = m.ReadU32(c.V0 +  0x4U);
                     c.A1 = (uint)(c.A1 -  0x501CU);
                     c.RA = 0x8004BB74;
                     Dispatcher.Call(c, m, 0x8006C460);
@@ -661,16 +661,16 @@ namespace Recompiled
             }
             // V0 is loaded before the restores, none of which touch it.
             c.V0 = m.ReadU32(c.SP + 0X38U);
-            c.RA = (uint)m.ReadU32(c.SP + 0X64U);
-            c.FP = (uint)m.ReadU32(c.SP + 0X60U);
-            c.S7 = (uint)m.ReadU32(c.SP + 0X5CU);
-            c.S6 = (uint)m.ReadU32(c.SP + 0X58U);
-            c.S5 = (uint)m.ReadU32(c.SP + 0X54U);
-            c.S4 = (uint)m.ReadU32(c.SP + 0X50U);
-            c.S3 = (uint)m.ReadU32(c.SP + 0X4CU);
-            c.S2 = (uint)m.ReadU32(c.SP + 0X48U);
-            c.S1 = (uint)m.ReadU32(c.SP + 0X44U);
-            c.S0 = (uint)m.ReadU32(c.SP + 0X40U);
+            c.RA = m.ReadU32(c.SP + 0X64U);
+            c.FP = m.ReadU32(c.SP + 0X60U);
+            c.S7 = m.ReadU32(c.SP + 0X5CU);
+            c.S6 = m.ReadU32(c.SP + 0X58U);
+            c.S5 = m.ReadU32(c.SP + 0X54U);
+            c.S4 = m.ReadU32(c.SP + 0X50U);
+            c.S3 = m.ReadU32(c.SP + 0X4CU);
+            c.S2 = m.ReadU32(c.SP + 0X48U);
+            c.S1 = m.ReadU32(c.SP + 0X44U);
+            c.S0 = m.ReadU32(c.SP + 0X40U);
             c.SP = c.SP +  0x68U;
             return;
         }

@@ -48,12 +48,12 @@ c.A1 = 2147876864u;
 m.WriteU32((c.SP + 60u), c.RA);
 m.WriteU32((c.SP + 56u), c.S4);
 m.WriteU32((c.SP + 52u), c.S3);
-c.V0 = (uint)(m.ReadU32((c.S0 + 92u)));
+c.V0 = m.ReadU32((c.S0 + 92u));
 // A two-word record at SP+16 is passed in A1; word +4 is filled per state below.
 m.WriteU32((c.SP + 16u), c.V0);
 c.V0 = 50600u;
 c.V0 = c.S2 + c.V0;
-c.S3 = (uint)(m.ReadU32((c.V0 + 208u)));
+c.S3 = m.ReadU32((c.V0 + 208u));
 c.S4 = (uint)(m.ReadU16((c.V0 + 224u)));
 c.A1 = c.A1 - 22144u;
 c.RA = 2147814868u;
@@ -87,16 +87,16 @@ if (c.V1 == 7u || c.V1 == 8u || c.V1 == 9u) {
 	c.S1 = c.V0;
 }
 c.V0 = 2149384192u;
-c.V0 = (uint)(m.ReadU32((c.V0 - 28512u)));
+c.V0 = m.ReadU32((c.V0 - 28512u));
 m.WriteU16((c.V0 + 2u), (ushort)c.S1);
 m.WriteU32((c.V0 + 8u), c.S3);
 m.WriteU32((c.V0 + 12u), c.S4);
-c.RA = (uint)(m.ReadU32((c.SP + 60u)));
-c.S4 = (uint)(m.ReadU32((c.SP + 56u)));
-c.S3 = (uint)(m.ReadU32((c.SP + 52u)));
-c.S2 = (uint)(m.ReadU32((c.SP + 48u)));
-c.S1 = (uint)(m.ReadU32((c.SP + 44u)));
-c.S0 = (uint)(m.ReadU32((c.SP + 40u)));
+c.RA = m.ReadU32((c.SP + 60u));
+c.S4 = m.ReadU32((c.SP + 56u));
+c.S3 = m.ReadU32((c.SP + 52u));
+c.S2 = m.ReadU32((c.SP + 48u));
+c.S1 = m.ReadU32((c.SP + 44u));
+c.S0 = m.ReadU32((c.SP + 40u));
 c.SP = c.SP + 64u;
 return;
 }
@@ -105,11 +105,11 @@ return;
     public static void func_80050E94(CpuContext c, IMemory m) {
 c.V0 = 2149384192u;
 c.V1 = 2149384192u;
-c.V0 = (uint)(m.ReadU32((c.V0 - 28508u)));
-c.A1 = (uint)(m.ReadU32((c.V1 - 28512u)));
+c.V0 = m.ReadU32((c.V0 - 28508u));
+c.A1 = m.ReadU32((c.V1 - 28512u));
 c.SP = c.SP - 24u;
 m.WriteU32((c.SP + 16u), c.RA);
-c.A2 = (uint)(m.ReadU32((c.V0 + 456u)));
+c.A2 = m.ReadU32((c.V0 + 456u));
 c.V0 = 24u;
 c.A1 = c.A1 + 1603u;
 // Countdown of 24: func_80050EE4 returns 1 for 23 calls and acts on the 24th.
@@ -123,7 +123,7 @@ c.A0 = c.A0 - 20944u;
 c.A1 = c.A1 & c.V0;
 c.RA = 2147815124u;
 Dispatcher.Call(c, m, 2147812704u);
-c.RA = (uint)(m.ReadU32((c.SP + 16u)));
+c.RA = m.ReadU32((c.SP + 16u));
 c.SP = c.SP + 24u;
 return;
 }
@@ -131,11 +131,11 @@ return;
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_80050EE4(CpuContext c, IMemory m) {
 c.V0 = 2149384192u;
-c.V0 = (uint)(m.ReadU32((c.V0 - 28508u)));
+c.V0 = m.ReadU32((c.V0 - 28508u));
 c.SP = c.SP - 24u;
 m.WriteU32((c.SP + 20u), c.RA);
 m.WriteU32((c.SP + 16u), c.S0);
-c.A0 = (uint)(m.ReadU32((c.V0 + 456u)));
+c.A0 = m.ReadU32((c.V0 + 456u));
 c.V0 = (uint)(short)(m.ReadU16((c.A0 + 20u)));
 c.V1 = (uint)(m.ReadU16((c.A0 + 20u)));
 // An expired or unset counter returns 0 and changes nothing.
@@ -172,7 +172,7 @@ if ((int)c.V0 <= 0) {
 					c.RA = 2147815288u;
 					Dispatcher.Call(c, m, 2147814776u);
 					c.V0 = 2149384192u;
-					c.V0 = (uint)(m.ReadU32((c.V0 - 28512u)));
+					c.V0 = m.ReadU32((c.V0 - 28512u));
 					c.V0 = (uint)(short)(m.ReadU16((c.V0 + 2u)));
 					// A negative halfword means func_80050D78 got no result, so S0 keeps the 18420
 					// entry.
@@ -188,7 +188,7 @@ if ((int)c.V0 <= 0) {
 				}
 			}
 			c.V0 = 2149384192u;
-			c.A0 = (uint)(m.ReadU32((c.V0 - 28508u)));
+			c.A0 = m.ReadU32((c.V0 - 28508u));
 			c.A1 = c.S0;
 			c.RA = 2147815344u;
 			Dispatcher.Call(c, m, 2147779492u);
@@ -196,8 +196,8 @@ if ((int)c.V0 <= 0) {
 		}
 	}
 }
-c.RA = (uint)(m.ReadU32((c.SP + 20u)));
-c.S0 = (uint)(m.ReadU32((c.SP + 16u)));
+c.RA = m.ReadU32((c.SP + 20u));
+c.S0 = m.ReadU32((c.SP + 16u));
 c.V0 = c.A1;
 c.SP = c.SP + 24u;
 return;

@@ -49,14 +49,14 @@ namespace Recompiled
                 c.V0 = c.V0 - c.S2;
                 c.V0 = c.V0 << 2;
                 c.V0 = c.V0 + c.S2;
-                c.V1 = (uint)(m.ReadU32(c.S5 + 4u));
+                c.V1 = m.ReadU32(c.S5 + 4u);
                 c.V0 = c.V0 << 2;
                 // Slot 0 skips the check and always counts as set up. Every other slot first
                 // passes its signed halfwords at +0 and +2 to a check call.
                 if (c.S2 != 0u)
                 {
                     c.S1 = (uint)(c.V1 + c.V0);
-                    c.A0 = (uint)(m.ReadU32(c.S5 + 0u));
+                    c.A0 = m.ReadU32(c.S5 + 0u);
                     c.S3 = (uint)(short)m.ReadU16(c.S1 + 0u);
                     c.S0 = (uint)(short)m.ReadU16(c.S1 + 2u);
                     c.A1 = c.S3;
@@ -73,7 +73,7 @@ namespace Recompiled
                     else
                     {
                         c.A1 = (uint)(c.S1 + 4u);
-                        c.A0 = (uint)(m.ReadU32(c.S5 + 0u));
+                        c.A0 = m.ReadU32(c.S5 + 0u);
                         c.A2 = c.S3;
                         c.A3 = c.S0;
                         c.S4 = 1u;
@@ -84,7 +84,7 @@ namespace Recompiled
                 else
                 {
                     c.S1 = (uint)(c.V1 + c.V0);
-                    c.A0 = (uint)(m.ReadU32(c.S5 + 0u));
+                    c.A0 = m.ReadU32(c.S5 + 0u);
                     c.A1 = (uint)(c.S1 + 4u);
                     c.S4 = 1u;
                     c.RA = 2147841912u;
@@ -143,14 +143,14 @@ namespace Recompiled
                     c.V0 = c.S6;
                 }
             }
-            c.RA = (uint)m.ReadU32(c.SP + 52u);
-            c.S6 = (uint)m.ReadU32(c.SP + 48u);
-            c.S5 = (uint)m.ReadU32(c.SP + 44u);
-            c.S4 = (uint)m.ReadU32(c.SP + 40u);
-            c.S3 = (uint)m.ReadU32(c.SP + 36u);
-            c.S2 = (uint)m.ReadU32(c.SP + 32u);
-            c.S1 = (uint)m.ReadU32(c.SP + 28u);
-            c.S0 = (uint)m.ReadU32(c.SP + 24u);
+            c.RA = m.ReadU32(c.SP + 52u);
+            c.S6 = m.ReadU32(c.SP + 48u);
+            c.S5 = m.ReadU32(c.SP + 44u);
+            c.S4 = m.ReadU32(c.SP + 40u);
+            c.S3 = m.ReadU32(c.SP + 36u);
+            c.S2 = m.ReadU32(c.SP + 32u);
+            c.S1 = m.ReadU32(c.SP + 28u);
+            c.S0 = m.ReadU32(c.SP + 24u);
             c.SP = c.SP + 56u;
             return;
         }
@@ -173,7 +173,7 @@ namespace Recompiled
             {
                 c.V0 = (uint)(((int)c.A3 < (int)c.T5) ? 1 : 0);
                 if (c.V0 == 0u) break;
-                c.V0 = (uint)(m.ReadU32(c.A0 + 4u));
+                c.V0 = m.ReadU32(c.A0 + 4u);
                 c.T0 = (uint)(c.V0 + c.T1);
                 c.V0 = (uint)(c.A0 + c.A3);
                 c.V0 = (uint)(sbyte)m.ReadU8(c.V0 + 10u);
@@ -247,7 +247,7 @@ namespace Recompiled
                 c.V0 = c.V0 - c.A1;
                 c.V0 = c.V0 << 2;
                 c.V0 = c.V0 + c.A1;
-                c.V1 = (uint)(m.ReadU32(c.A0 + 4u));
+                c.V1 = m.ReadU32(c.A0 + 4u);
                 c.V0 = c.V0 << 2;
                 c.V1 = c.V1 + c.V0;
                 c.V1 = c.V1 + 756u;
@@ -277,7 +277,7 @@ namespace Recompiled
                 c.V0 = c.V0 - c.A1;
                 c.V0 = c.V0 << 2;
                 c.V0 = c.V0 + c.A1;
-                c.V1 = (uint)(m.ReadU32(c.A0 + 4u));
+                c.V1 = m.ReadU32(c.A0 + 4u);
                 c.V0 = c.V0 << 2;
                 c.V1 = c.V1 + c.V0;
                 c.V1 = c.V1 + 916u;
@@ -306,20 +306,20 @@ namespace Recompiled
             c.V1 = c.V1 - c.A2;
             c.V1 = c.V1 << 2;
             c.V1 = c.V1 + c.A2;
-            c.V0 = (uint)(m.ReadU32(c.A0 + 4u));
+            c.V0 = m.ReadU32(c.A0 + 4u);
             c.V1 = c.V1 << 2;
             c.V0 = c.V1 + c.V0;
             c.V0 = (uint)(m.ReadU16(c.V0 + 648u));
             m.WriteU16(c.A1 + 12u, (ushort)c.V0);
-            c.V0 = (uint)(m.ReadU32(c.A0 + 4u));
+            c.V0 = m.ReadU32(c.A0 + 4u);
             c.V0 = c.V1 + c.V0;
             c.V0 = (uint)(m.ReadU16(c.V0 + 650u));
             m.WriteU16(c.A1 + 14u, (ushort)c.V0);
-            c.V0 = (uint)(m.ReadU32(c.A0 + 4u));
+            c.V0 = m.ReadU32(c.A0 + 4u);
             c.V0 = c.V1 + c.V0;
             c.V0 = (uint)(m.ReadU16(c.V0 + 652u));
             m.WriteU16(c.A1 + 16u, (ushort)c.V0);
-            c.V0 = (uint)(m.ReadU32(c.A0 + 4u));
+            c.V0 = m.ReadU32(c.A0 + 4u);
             c.V1 = c.V1 + c.V0;
             c.V0 = (uint)(m.ReadU16(c.V1 + 654u));
             m.WriteU16(c.A1 + 18u, (ushort)c.V0);
@@ -343,7 +343,7 @@ namespace Recompiled
                 c.V0 = c.V0 - c.A1;
                 c.V0 = c.V0 << 2;
                 c.V0 = c.V0 + c.A1;
-                c.V1 = (uint)(m.ReadU32(c.A0 + 4u));
+                c.V1 = m.ReadU32(c.A0 + 4u);
                 c.V0 = c.V0 << 2;
                 c.V0 = c.V0 + c.V1;
                 c.V0 = (uint)(m.ReadU16(c.V0 + 648u));
@@ -578,15 +578,15 @@ namespace Recompiled
                 }
             }
             c.V0 = c.S7;
-            c.RA = (uint)m.ReadU32(c.SP + 88u);
-            c.S7 = (uint)m.ReadU32(c.SP + 84u);
-            c.S6 = (uint)m.ReadU32(c.SP + 80u);
-            c.S5 = (uint)m.ReadU32(c.SP + 76u);
-            c.S4 = (uint)m.ReadU32(c.SP + 72u);
-            c.S3 = (uint)m.ReadU32(c.SP + 68u);
-            c.S2 = (uint)m.ReadU32(c.SP + 64u);
-            c.S1 = (uint)m.ReadU32(c.SP + 60u);
-            c.S0 = (uint)m.ReadU32(c.SP + 56u);
+            c.RA = m.ReadU32(c.SP + 88u);
+            c.S7 = m.ReadU32(c.SP + 84u);
+            c.S6 = m.ReadU32(c.SP + 80u);
+            c.S5 = m.ReadU32(c.SP + 76u);
+            c.S4 = m.ReadU32(c.SP + 72u);
+            c.S3 = m.ReadU32(c.SP + 68u);
+            c.S2 = m.ReadU32(c.SP + 64u);
+            c.S1 = m.ReadU32(c.SP + 60u);
+            c.S0 = m.ReadU32(c.SP + 56u);
             c.SP = c.SP + 96u;
             return;
         }
@@ -618,7 +618,7 @@ namespace Recompiled
             c.A0 = 8u;
             c.RA = 2147843428u;
             Dispatcher.Call(c, m, 2147779016u);
-            c.RA = (uint)m.ReadU32(c.SP + 16u);
+            c.RA = m.ReadU32(c.SP + 16u);
             c.SP = c.SP + 24u;
             return;
         }
@@ -724,9 +724,9 @@ namespace Recompiled
                     c.A1 = 1u;
                 }
             }
-            c.RA = (uint)m.ReadU32(c.SP + 24u);
-            c.S1 = (uint)m.ReadU32(c.SP + 20u);
-            c.S0 = (uint)m.ReadU32(c.SP + 16u);
+            c.RA = m.ReadU32(c.SP + 24u);
+            c.S1 = m.ReadU32(c.SP + 20u);
+            c.S0 = m.ReadU32(c.SP + 16u);
             c.V0 = c.A1;
             c.SP = c.SP + 32u;
             return;

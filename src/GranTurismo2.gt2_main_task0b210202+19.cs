@@ -42,7 +42,7 @@ public static partial class GranTurismo2 {
     // This clears bits 4 and 5 of the control value. RAM-to-SPU then sets bit 5 alone, and
     // SPU-to-RAM sets both bits.
     c.T3 = unchecked(c.V0 & (65487));
-    c.V0 = (uint)(m.ReadU32(c.T4));
+    c.V0 = m.ReadU32(c.T4);
     c.T1 = unchecked(c.T3 | (32));
     // The mask 0xF0FFFFFF clears bits 24–27 before bit 29 is set. The SPU-to-RAM path also sets
     // bit 25.
@@ -115,7 +115,7 @@ public static partial class GranTurismo2 {
     c.V1 = unchecked(c.V1 | (64324));
     c.A1 = 16777216u;
     while (true) {
-      c.V0 = (uint)(m.ReadU32(unchecked(c.A0 + (8))));
+      c.V0 = m.ReadU32(unchecked(c.A0 + (8)));
       c.V0 = unchecked(c.V0 & c.A1);
       // The exit rule matches entry_8007C32C: V0 is 0 when the channel is idle and 0x01000000 on
       // timeout.
@@ -146,7 +146,7 @@ public static partial class GranTurismo2 {
     c.V1 = unchecked(c.V1 | (64324));
     c.A1 = 16777216u;
     while (true) {
-      c.V0 = (uint)(m.ReadU32(unchecked(c.A0 + (8))));
+      c.V0 = m.ReadU32(unchecked(c.A0 + (8)));
       c.V0 = unchecked(c.V0 & c.A1);
       // The idle exit leaves V0 = 0. When the budget runs out, V0 still holds 0x01000000, and this
       // is the only sign of a timeout.
@@ -315,8 +315,8 @@ public static partial class GranTurismo2 {
     c.A1 = 1u;
     c.RA = 2147992796u;
     Dispatcher.Call(c, m, 2147992824u);
-    c.RA = (uint)(m.ReadU32(unchecked(c.SP + (20))));
-    c.S0 = (uint)(m.ReadU32(unchecked(c.SP + (16))));
+    c.RA = m.ReadU32(unchecked(c.SP + (20)));
+    c.S0 = m.ReadU32(unchecked(c.SP + (16)));
     c.SP = unchecked(c.SP + (24));
   }
 
@@ -353,9 +353,9 @@ public static partial class GranTurismo2 {
     c.RA = 2147992888u;
     Dispatcher.Call(c, m, 2148015352u);
     c.V0 = c.S0;
-    c.RA = (uint)(m.ReadU32(unchecked(c.SP + (24))));
-    c.S1 = (uint)(m.ReadU32(unchecked(c.SP + (20))));
-    c.S0 = (uint)(m.ReadU32(unchecked(c.SP + (16))));
+    c.RA = m.ReadU32(unchecked(c.SP + (24)));
+    c.S1 = m.ReadU32(unchecked(c.SP + (20)));
+    c.S0 = m.ReadU32(unchecked(c.SP + (16)));
     c.SP = unchecked(c.SP + (32));
   }
 
@@ -387,8 +387,8 @@ public static partial class GranTurismo2 {
     c.A1 = 2u;
     c.RA = 2147992984u;
     Dispatcher.Call(c, m, 2147992824u);
-    c.RA = (uint)(m.ReadU32(unchecked(c.SP + (20))));
-    c.S0 = (uint)(m.ReadU32(unchecked(c.SP + (16))));
+    c.RA = m.ReadU32(unchecked(c.SP + (20)));
+    c.S0 = m.ReadU32(unchecked(c.SP + (16)));
     c.SP = unchecked(c.SP + (24));
   }
 
@@ -411,7 +411,7 @@ public static partial class GranTurismo2 {
     m.WriteU8(unchecked(c.SP + (17)), ((byte)(c.V0)));
     c.RA = 2147993056u;
     Dispatcher.Call(c, m, 2147992428u);
-    c.RA = (uint)(m.ReadU32(unchecked(c.SP + (24))));
+    c.RA = m.ReadU32(unchecked(c.SP + (24)));
     c.SP = unchecked(c.SP + (32));
   }
 
@@ -431,8 +431,8 @@ public static partial class GranTurismo2 {
     m.WriteU32(unchecked(c.S0 + (76)), 0u);
     c.RA = 2147993112u;
     Dispatcher.Call(c, m, 2148015352u);
-    c.RA = (uint)(m.ReadU32(unchecked(c.SP + (20))));
-    c.S0 = (uint)(m.ReadU32(unchecked(c.SP + (16))));
+    c.RA = m.ReadU32(unchecked(c.SP + (20)));
+    c.S0 = m.ReadU32(unchecked(c.SP + (16)));
     c.SP = unchecked(c.SP + (24));
   }
 
@@ -447,7 +447,7 @@ public static partial class GranTurismo2 {
     c.V1 = 3u;
     m.WriteU32(unchecked(c.SP + (16)), c.RA);
     c.V0 = (uint)(m.ReadU8(unchecked(c.A0 + (358))));
-    c.A1 = (uint)(m.ReadU32(c.A1));
+    c.A1 = m.ReadU32(c.A1);
     // When byte +358 is 3, the word goes to +132 only if byte +351 is 0, and V0 reports whether it
     // was stored. Otherwise the word is passed to the routine in A1 with A2 = 0, and V0 is 1
     // whatever that call returns.
@@ -465,7 +465,7 @@ public static partial class GranTurismo2 {
       Dispatcher.Call(c, m, 2147993412u);
       c.A2 = 1u;
     }
-    c.RA = (uint)(m.ReadU32(unchecked(c.SP + (16))));
+    c.RA = m.ReadU32(unchecked(c.SP + (16)));
     c.V0 = c.A2;
     c.SP = unchecked(c.SP + (24));
   }

@@ -32,7 +32,7 @@ public static partial class GranTurismo2
         c.A0 = c.S2 + 0xE8;
         // Two frame counters are kept, +0x21C here and +0x220 below. Both are bumped once per tick
         // whichever branch is taken.
-        c.V0 = (uint)(m.ReadU32((uint)(c.S2 + 0x21C)));
+        c.V0 = m.ReadU32((uint)(c.S2 + 0x21C));
         c.A1 = c.S2 + 0x1A4;
         c.V0 += c.S3;
         m.WriteU32((uint)(c.S2 + 0x21C), c.V0);
@@ -52,7 +52,7 @@ public static partial class GranTurismo2
         c.RA = 0x8001421C;
         Dispatcher.Call(c, m, 0x800136F8);
         m.WriteU32((uint)(c.S2 + 0x238), c.V0);
-        c.V0 = (uint)(m.ReadU32((uint)(c.S2 + 0x220)));
+        c.V0 = m.ReadU32((uint)(c.S2 + 0x220));
         // The callback at +0x74 runs only while the signed byte at +0x70 is nonzero. It gets the
         // word at +0x78 with 1 and 1, and the low byte of its result becomes the new flag, so
         // returning 0 stops further calls.
@@ -67,7 +67,7 @@ public static partial class GranTurismo2
             m.WriteU32((uint)(c.S2 + 0x220), c.V0);
             c.A1 = c.S3;
             c.A0 = m.ReadU32((uint)(c.S2 + 0x78));
-            c.V0 = (uint)(m.ReadU32((uint)(c.S2 + 0x74)));
+            c.V0 = m.ReadU32((uint)(c.S2 + 0x74));
             c.A2 = c.S3;
             // entry_8001424C starts at this return address and repeats the rest of this method.
             c.RA = 0x8001424C;
@@ -94,7 +94,7 @@ public static partial class GranTurismo2
             {
                 // +0x1C8 is set to whichever entry is about to run its hook: first the outgoing
                 // one from +0x1CC, then the current one below.
-                c.V0 = (uint)(m.ReadU32((uint)(c.S2 + 0x1CC)));
+                c.V0 = m.ReadU32((uint)(c.S2 + 0x1CC));
                 if (c.V0 == 0)
                 {
                     m.WriteU32((uint)(c.S2 + 0x1C8), c.V0);
@@ -103,7 +103,7 @@ public static partial class GranTurismo2
                 {
                     m.WriteU32((uint)(c.S2 + 0x1C8), c.V0);
                     // A null +4 hook is skipped; A1 = 0 marks the entry as outgoing.
-                    c.V0 = (uint)(m.ReadU32(c.V0 + 0x4));
+                    c.V0 = m.ReadU32(c.V0 + 0x4);
                     if (c.V0 == 0)
                     {
                         c.A0 = c.S2;
@@ -123,13 +123,13 @@ public static partial class GranTurismo2
         c.V0 = (uint)((sbyte)m.ReadU8((uint)(c.S2 + 0x210)));
         c.V0 <<= 2;
         c.V0 = c.S2 + c.V0;
-        c.V1 = (uint)(m.ReadU32((uint)(c.V0 + 0x1D0)));
+        c.V1 = m.ReadU32((uint)(c.V0 + 0x1D0));
         c.V0 = (uint)((sbyte)m.ReadU8((uint)(c.S2 + 0x210)));
         c.V0 <<= 2;
         c.V0 = c.S2 + c.V0;
         m.WriteU32((uint)(c.S2 + 0x1C8), c.V1);
-        c.V0 = (uint)(m.ReadU32((uint)(c.V0 + 0x1D0)));
-        c.V0 = (uint)(m.ReadU32((uint)(c.V0 + 0x4)));
+        c.V0 = m.ReadU32((uint)(c.V0 + 0x1D0));
+        c.V0 = m.ReadU32((uint)(c.V0 + 0x4));
         // The current entry's +4 hook runs with A1 = 1; a null hook counts as result 0.
         if (c.V0 == 0)
         {
@@ -161,7 +161,7 @@ public static partial class GranTurismo2
             c.V0 += 0x6F98;
             c.V1 <<= 2;
             c.V1 += c.V0;
-            c.V0 = (uint)(m.ReadU32(c.V1));
+            c.V0 = m.ReadU32(c.V1);
             uint ra = c.V0;
             if (ra <= 0x800143D4u)
             {
@@ -181,13 +181,13 @@ public static partial class GranTurismo2
             c.V0 = (uint)((sbyte)m.ReadU8((uint)(c.S2 + 0x210)));
             c.V0 <<= 2;
             c.V0 = c.S2 + c.V0;
-            c.V1 = (uint)(m.ReadU32((uint)(c.V0 + 0x1D0)));
+            c.V1 = m.ReadU32((uint)(c.V0 + 0x1D0));
             c.V0 = (uint)((sbyte)m.ReadU8((uint)(c.S2 + 0x210)));
             c.V0 <<= 2;
             c.V0 = c.S2 + c.V0;
             m.WriteU32((uint)(c.S2 + 0x1C8), c.V1);
-            c.V0 = (uint)(m.ReadU32((uint)(c.V0 + 0x1D0)));
-            c.V0 = (uint)(m.ReadU32((uint)(c.V0 + 0x0)));
+            c.V0 = m.ReadU32((uint)(c.V0 + 0x1D0));
+            c.V0 = m.ReadU32((uint)(c.V0 + 0x0));
             if (c.V0 == 0)
             {
                 c.A0 = c.S2;
@@ -216,13 +216,13 @@ public static partial class GranTurismo2
             c.V0 = (uint)((sbyte)m.ReadU8((uint)(c.S2 + 0x210)));
             c.V0 <<= 2;
             c.V0 = c.S2 + c.V0;
-            c.V1 = (uint)(m.ReadU32((uint)(c.V0 + 0x1D0)));
+            c.V1 = m.ReadU32((uint)(c.V0 + 0x1D0));
             c.V0 = (uint)((sbyte)m.ReadU8((uint)(c.S2 + 0x210)));
             c.V0 <<= 2;
             c.V0 = c.S2 + c.V0;
             m.WriteU32((uint)(c.S2 + 0x1C8), c.V1);
-            c.V0 = (uint)(m.ReadU32((uint)(c.V0 + 0x1D0)));
-            c.V0 = (uint)(m.ReadU32((uint)(c.V0 + 0x0)));
+            c.V0 = m.ReadU32((uint)(c.V0 + 0x1D0));
+            c.V0 = m.ReadU32((uint)(c.V0 + 0x0));
             if (c.V0 == 0)
             {
                 c.A0 = c.S2;
@@ -286,7 +286,7 @@ public static partial class GranTurismo2
         // The words at +0x228 and +0x22C are passed in turn to 0x80016640.
         do
         {
-            c.A0 = (uint)(m.ReadU32((uint)(c.S1 + 0x228)));
+            c.A0 = m.ReadU32((uint)(c.S1 + 0x228));
             c.A1 = c.S2;
             c.S1 += 0x4;
             c.S0 += 0x1;
@@ -310,11 +310,11 @@ public static partial class GranTurismo2
         c.RA = 0x8001446C;
         Dispatcher.Call(c, m, 0x80018078);
         c.V0 = c.S3;
-        c.RA = (uint)(m.ReadU32((uint)(c.SP + 0x20)));
-        c.S3 = (uint)(m.ReadU32((uint)(c.SP + 0x1C)));
-        c.S2 = (uint)(m.ReadU32((uint)(c.SP + 0x18)));
-        c.S1 = (uint)(m.ReadU32((uint)(c.SP + 0x14)));
-        c.S0 = (uint)(m.ReadU32((uint)(c.SP + 0x10)));
+        c.RA = m.ReadU32((uint)(c.SP + 0x20));
+        c.S3 = m.ReadU32((uint)(c.SP + 0x1C));
+        c.S2 = m.ReadU32((uint)(c.SP + 0x18));
+        c.S1 = m.ReadU32((uint)(c.SP + 0x14));
+        c.S0 = m.ReadU32((uint)(c.SP + 0x10));
         c.SP += 0x28;
     }
 
@@ -342,7 +342,7 @@ public static partial class GranTurismo2
             c.V0 <<= 16;
             if ((int)c.V0 > 0)
             {
-                c.V0 = (uint)(m.ReadU32((uint)(c.S2 + 0x1CC)));
+                c.V0 = m.ReadU32((uint)(c.S2 + 0x1CC));
                 if (c.V0 == 0)
                 {
                     m.WriteU32((uint)(c.S2 + 0x1C8), c.V0);
@@ -350,7 +350,7 @@ public static partial class GranTurismo2
                 else
                 {
                     m.WriteU32((uint)(c.S2 + 0x1C8), c.V0);
-                    c.V0 = (uint)(m.ReadU32(c.V0 + 0x4));
+                    c.V0 = m.ReadU32(c.V0 + 0x4);
                     if (c.V0 == 0)
                     {
                         c.A0 = c.S2;
@@ -368,13 +368,13 @@ public static partial class GranTurismo2
         c.V0 = (uint)((sbyte)m.ReadU8((uint)(c.S2 + 0x210)));
         c.V0 <<= 2;
         c.V0 = c.S2 + c.V0;
-        c.V1 = (uint)(m.ReadU32((uint)(c.V0 + 0x1D0)));
+        c.V1 = m.ReadU32((uint)(c.V0 + 0x1D0));
         c.V0 = (uint)((sbyte)m.ReadU8((uint)(c.S2 + 0x210)));
         c.V0 <<= 2;
         c.V0 = c.S2 + c.V0;
         m.WriteU32((uint)(c.S2 + 0x1C8), c.V1);
-        c.V0 = (uint)(m.ReadU32((uint)(c.V0 + 0x1D0)));
-        c.V0 = (uint)(m.ReadU32((uint)(c.V0 + 0x4)));
+        c.V0 = m.ReadU32((uint)(c.V0 + 0x1D0));
+        c.V0 = m.ReadU32((uint)(c.V0 + 0x4));
         if (c.V0 == 0)
         {
             c.V1 = 0;
@@ -399,7 +399,7 @@ public static partial class GranTurismo2
             c.V0 += 0x6F98;
             c.V1 <<= 2;
             c.V1 += c.V0;
-            c.V0 = (uint)(m.ReadU32(c.V1));
+            c.V0 = m.ReadU32(c.V1);
             uint ra = c.V0;
             if (ra <= 0x800143D4u)
             {
@@ -419,13 +419,13 @@ public static partial class GranTurismo2
             c.V0 = (uint)((sbyte)m.ReadU8((uint)(c.S2 + 0x210)));
             c.V0 <<= 2;
             c.V0 = c.S2 + c.V0;
-            c.V1 = (uint)(m.ReadU32((uint)(c.V0 + 0x1D0)));
+            c.V1 = m.ReadU32((uint)(c.V0 + 0x1D0));
             c.V0 = (uint)((sbyte)m.ReadU8((uint)(c.S2 + 0x210)));
             c.V0 <<= 2;
             c.V0 = c.S2 + c.V0;
             m.WriteU32((uint)(c.S2 + 0x1C8), c.V1);
-            c.V0 = (uint)(m.ReadU32((uint)(c.V0 + 0x1D0)));
-            c.V0 = (uint)(m.ReadU32((uint)(c.V0 + 0x0)));
+            c.V0 = m.ReadU32((uint)(c.V0 + 0x1D0));
+            c.V0 = m.ReadU32((uint)(c.V0 + 0x0));
             if (c.V0 == 0)
             {
                 c.A0 = c.S2;
@@ -454,13 +454,13 @@ public static partial class GranTurismo2
             c.V0 = (uint)((sbyte)m.ReadU8((uint)(c.S2 + 0x210)));
             c.V0 <<= 2;
             c.V0 = c.S2 + c.V0;
-            c.V1 = (uint)(m.ReadU32((uint)(c.V0 + 0x1D0)));
+            c.V1 = m.ReadU32((uint)(c.V0 + 0x1D0));
             c.V0 = (uint)((sbyte)m.ReadU8((uint)(c.S2 + 0x210)));
             c.V0 <<= 2;
             c.V0 = c.S2 + c.V0;
             m.WriteU32((uint)(c.S2 + 0x1C8), c.V1);
-            c.V0 = (uint)(m.ReadU32((uint)(c.V0 + 0x1D0)));
-            c.V0 = (uint)(m.ReadU32((uint)(c.V0 + 0x0)));
+            c.V0 = m.ReadU32((uint)(c.V0 + 0x1D0));
+            c.V0 = m.ReadU32((uint)(c.V0 + 0x0));
             if (c.V0 == 0)
             {
                 c.A0 = c.S2;
@@ -521,7 +521,7 @@ public static partial class GranTurismo2
         c.S1 = c.S2;
         do
         {
-            c.A0 = (uint)(m.ReadU32((uint)(c.S1 + 0x228)));
+            c.A0 = m.ReadU32((uint)(c.S1 + 0x228));
             c.A1 = c.S2;
             c.S1 += 0x4;
             c.S0 += 0x1;
@@ -545,11 +545,11 @@ public static partial class GranTurismo2
         c.RA = 0x8001446C;
         Dispatcher.Call(c, m, 0x80018078);
         c.V0 = c.S3;
-        c.RA = (uint)(m.ReadU32((uint)(c.SP + 0x20)));
-        c.S3 = (uint)(m.ReadU32((uint)(c.SP + 0x1C)));
-        c.S2 = (uint)(m.ReadU32((uint)(c.SP + 0x18)));
-        c.S1 = (uint)(m.ReadU32((uint)(c.SP + 0x14)));
-        c.S0 = (uint)(m.ReadU32((uint)(c.SP + 0x10)));
+        c.RA = m.ReadU32((uint)(c.SP + 0x20));
+        c.S3 = m.ReadU32((uint)(c.SP + 0x1C));
+        c.S2 = m.ReadU32((uint)(c.SP + 0x18));
+        c.S1 = m.ReadU32((uint)(c.SP + 0x14));
+        c.S0 = m.ReadU32((uint)(c.SP + 0x10));
         c.SP += 0x28;
     }
 
@@ -666,7 +666,7 @@ public static partial class GranTurismo2
         {
             c.S3 = (uint)((int)c.A3 >> 4);
             c.A0 = c.S1;
-            c.A1 = (uint)(m.ReadU32((uint)(c.S1 + 0x1cc)));
+            c.A1 = m.ReadU32((uint)(c.S1 + 0x1cc));
             c.S0 = c.S1 + 0x9C;
             c.A2 = c.S0;
             c.A3 = c.S3;
@@ -684,7 +684,7 @@ public static partial class GranTurismo2
         c.A3 = 128;
         c.V0 <<= 2;
         c.V0 = c.S1 + c.V0;
-        c.A1 = (uint)(m.ReadU32((uint)(c.V0 + 0x1D0)));
+        c.A1 = m.ReadU32((uint)(c.V0 + 0x1D0));
         c.A3 = c.A3 - c.S3;
         c.RA = 0x80014600;
         Dispatcher.Call(c, m, 0x80013844);
@@ -694,7 +694,7 @@ public static partial class GranTurismo2
         Dispatcher.Call(c, m, 0x8008034C);
         // The pointer returned by 0x8007D024 is filled with a full 352x480 rectangle at 0,0 before
         // 0x80018170 runs.
-        c.A0 = (uint)(m.ReadU32((uint)(c.S1 + 0xb4)));
+        c.A0 = m.ReadU32((uint)(c.S1 + 0xb4));
         c.A1 = 0;
         c.RA = 0x80014618;
         Dispatcher.Call(c, m, 0x8007D024);
@@ -711,13 +711,13 @@ public static partial class GranTurismo2
         Dispatcher.Call(c, m, 0x80018170);
         // +0x218 takes the word at 0x801F0698 only after drawing.
         c.V0 = 0x801F0000;
-        c.V0 = (uint)(m.ReadU32((uint)(c.V0 + 0x698)));
+        c.V0 = m.ReadU32((uint)(c.V0 + 0x698));
         m.WriteU32((uint)(c.S1 + 0x218), c.V0);
-        c.RA = (uint)(m.ReadU32((uint)(c.SP + 0x30)));
-        c.S3 = (uint)(m.ReadU32((uint)(c.SP + 0x2C)));
-        c.S2 = (uint)(m.ReadU32((uint)(c.SP + 0x28)));
-        c.S1 = (uint)(m.ReadU32((uint)(c.SP + 0x24)));
-        c.S0 = (uint)(m.ReadU32((uint)(c.SP + 0x20)));
+        c.RA = m.ReadU32((uint)(c.SP + 0x30));
+        c.S3 = m.ReadU32((uint)(c.SP + 0x2C));
+        c.S2 = m.ReadU32((uint)(c.SP + 0x28));
+        c.S1 = m.ReadU32((uint)(c.SP + 0x24));
+        c.S0 = m.ReadU32((uint)(c.SP + 0x20));
         c.SP += 0x38;
     }
 
@@ -754,8 +754,8 @@ public static partial class GranTurismo2
             // so it spins until the check passes.
             Irq.Poll(c, m);
         }
-        c.RA = (uint)(m.ReadU32((uint)(c.SP + 0x14)));
-        c.S0 = (uint)(m.ReadU32((uint)(c.SP + 0x10)));
+        c.RA = m.ReadU32((uint)(c.SP + 0x14));
+        c.S0 = m.ReadU32((uint)(c.SP + 0x10));
         c.SP += 0x18;
     }
 
@@ -774,7 +774,7 @@ public static partial class GranTurismo2
     func_800146B8(CpuContext c, IMemory m)
     {
         c.V0 = 0x80120000;
-        c.V1 = (uint)(m.ReadU32((uint)(c.V0 + 0x3800)));
+        c.V1 = m.ReadU32((uint)(c.V0 + 0x3800));
         c.SP -= 0x18;
         m.WriteU32((uint)(c.SP + 0x10), c.S0);
         c.S0 = c.V0 + 0x3800;
@@ -794,8 +794,8 @@ public static partial class GranTurismo2
             Dispatcher.Call(c, m, 0x80085B3C);
         }
         c.V0 = c.S0;
-        c.RA = (uint)(m.ReadU32((uint)(c.SP + 0x14)));
-        c.S0 = (uint)(m.ReadU32((uint)(c.SP + 0x10)));
+        c.RA = m.ReadU32((uint)(c.SP + 0x14));
+        c.S0 = m.ReadU32((uint)(c.SP + 0x10));
         c.SP += 0x18;
     }
 }

@@ -15,7 +15,7 @@ public static partial class GranTurismo2 {
         // SP is restored.
         m.WriteU32(c.SP + 16u, c.RA);
         c.V0 = (uint)m.ReadU8(c.A0 + 44u);
-        c.V1 = (uint)m.ReadU32(c.A0 + 8u);
+        c.V1 = m.ReadU32(c.A0 + 8u);
         if (c.V0 != 0u) {
             c.V0 = c.V1 | 8u;
             c.A0 = c.A1;
@@ -31,7 +31,7 @@ public static partial class GranTurismo2 {
             c.V0 = c.V1 >> 1;
             c.V0 = c.V0 & 2u;
         }
-        c.RA = (uint)m.ReadU32(c.SP + 16u);
+        c.RA = m.ReadU32(c.SP + 16u);
         c.SP = c.SP + 24u;
     }
 
@@ -40,12 +40,12 @@ public static partial class GranTurismo2 {
     public static void gt2_ovr6_decdctout_caller0(CpuContext c, IMemory m) {
         c.V0 = 2148204544u;
         // fill_memory_task0 passes the same global word, 29348 below 2148204544, as A0.
-        c.A0 = (uint)m.ReadU32(c.V0 - 29348u);
+        c.A0 = m.ReadU32(c.V0 - 29348u);
         c.SP = c.SP - 24u;
         m.WriteU32(c.SP + 16u, c.RA);
         c.RA = 2147550388u;
         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2147550404u);
-        c.RA = (uint)m.ReadU32(c.SP + 16u);
+        c.RA = m.ReadU32(c.SP + 16u);
         c.SP = c.SP + 24u;
     }
 
@@ -71,7 +71,7 @@ public static partial class GranTurismo2 {
         c.V0 = c.S2 & 1u;
         c.V0 = c.V0 << 2;
         c.V0 = c.S1 + c.V0;
-        c.A1 = (uint)m.ReadU32(c.V0 + 52u);
+        c.A1 = m.ReadU32(c.V0 + 52u);
         c.S3 = (uint)m.ReadU8(c.S1 + 45u);
         c.A2 = 0u;
         c.RA = 2147550476u;
@@ -84,7 +84,7 @@ public static partial class GranTurismo2 {
         // For example, position 480 with step 24 becomes 504. The field is 16 bits, so it wraps
         // past 65535.
         c.V0 = c.V0 + c.V1;
-        c.V1 = (uint)m.ReadU32(c.S1 + 8u);
+        c.V1 = m.ReadU32(c.S1 + 8u);
         m.WriteU16(c.S1 + 50u, (ushort)c.S2);
         m.WriteU16(c.S1 + 36u, (ushort)c.V0);
         c.V0 = c.V1 & 8u;
@@ -125,17 +125,17 @@ public static partial class GranTurismo2 {
                 // starts +52.
                 c.V0 = c.V0 << 2;
                 c.V0 = c.S1 + c.V0;
-                c.A0 = (uint)m.ReadU32(c.V0 + 52u);
+                c.A0 = m.ReadU32(c.V0 + 52u);
                 c.A1 = (uint)m.ReadU16(c.S1 + 46u);
                 c.RA = 2147550608u;
                 RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2148034604u);
             }
         }
-        c.RA = (uint)m.ReadU32(c.SP + 32u);
-        c.S3 = (uint)m.ReadU32(c.SP + 28u);
-        c.S2 = (uint)m.ReadU32(c.SP + 24u);
-        c.S1 = (uint)m.ReadU32(c.SP + 20u);
-        c.S0 = (uint)m.ReadU32(c.SP + 16u);
+        c.RA = m.ReadU32(c.SP + 32u);
+        c.S3 = m.ReadU32(c.SP + 28u);
+        c.S2 = m.ReadU32(c.SP + 24u);
+        c.S1 = m.ReadU32(c.SP + 20u);
+        c.S0 = m.ReadU32(c.SP + 16u);
         c.SP = c.SP + 40u;
     }
 
@@ -143,12 +143,12 @@ public static partial class GranTurismo2 {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static void gt2_ovr6_fill_memory_task0(CpuContext c, IMemory m) {
         c.V0 = 2148204544u;
-        c.A0 = (uint)m.ReadU32(c.V0 - 29348u);
+        c.A0 = m.ReadU32(c.V0 - 29348u);
         c.SP = c.SP - 24u;
         m.WriteU32(c.SP + 16u, c.RA);
         c.RA = 2147550660u;
         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2147550676u);
-        c.RA = (uint)m.ReadU32(c.SP + 16u);
+        c.RA = m.ReadU32(c.SP + 16u);
         c.SP = c.SP + 24u;
     }
 
@@ -162,7 +162,7 @@ public static partial class GranTurismo2 {
         c.V1 = 1u;
         m.WriteU32(c.SP + 16u, c.RA);
         c.V0 = (uint)m.ReadU8(c.A0 + 44u);
-        c.A1 = (uint)m.ReadU32(c.A0 + 4u);
+        c.A1 = m.ReadU32(c.A0 + 4u);
         if (c.V0 != c.V1) {
             c.V0 = 2u;
         } else {
@@ -175,7 +175,7 @@ public static partial class GranTurismo2 {
                 RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, c.A1);
             }
         }
-        c.RA = (uint)m.ReadU32(c.SP + 16u);
+        c.RA = m.ReadU32(c.SP + 16u);
         c.SP = c.SP + 24u;
     }
 
@@ -189,7 +189,7 @@ public static partial class GranTurismo2 {
         c.A2 = 28u;
         c.RA = 2147550756u;
         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2148060720u);
-        c.RA = (uint)m.ReadU32(c.SP + 16u);
+        c.RA = m.ReadU32(c.SP + 16u);
         c.SP = c.SP + 24u;
     }
 
@@ -205,15 +205,15 @@ public static partial class GranTurismo2 {
         c.A0 = 0u;
         c.RA = 2147550796u;
         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2148015352u);
-        c.V1 = (uint)m.ReadU32(c.S0);
-        c.A0 = (uint)m.ReadU32(c.S0 + 12u);
+        c.V1 = m.ReadU32(c.S0);
+        c.A0 = m.ReadU32(c.S0 + 12u);
         m.WriteU16(c.S0 + 4u, (ushort)0u);
         m.WriteU16(c.S0 + 6u, (ushort)0u);
         m.WriteU16(c.S0 + 8u, (ushort)0u);
         // Only bit 0 of the flags word survives, so bits 1 and 2 are cleared.
         c.V1 = c.V1 & 1u;
         m.WriteU32(c.S0, c.V1);
-        c.V1 = (uint)m.ReadU32(c.A0);
+        c.V1 = m.ReadU32(c.A0);
         c.A0 = 5u;
         m.WriteU32(c.S0 + 20u, 0u);
         m.WriteU32(c.S0 + 24u, 0u);
@@ -230,8 +230,8 @@ public static partial class GranTurismo2 {
         c.RA = 2147550864u;
         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2148015352u);
         c.V0 = c.S0;
-        c.RA = (uint)m.ReadU32(c.SP + 20u);
-        c.S0 = (uint)m.ReadU32(c.SP + 16u);
+        c.RA = m.ReadU32(c.SP + 20u);
+        c.S0 = m.ReadU32(c.SP + 16u);
         c.SP = c.SP + 24u;
     }
 
@@ -245,7 +245,7 @@ public static partial class GranTurismo2 {
         c.A0 = 0u;
         c.RA = 2147550908u;
         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2148015352u);
-        c.V1 = (uint)m.ReadU32(c.S0);
+        c.V1 = m.ReadU32(c.S0);
         // Sets bit 2, which makes cdgetsector_task0 return 1 without reading.
         c.V1 = c.V1 | 4u;
         m.WriteU32(c.S0, c.V1);
@@ -255,8 +255,8 @@ public static partial class GranTurismo2 {
         c.A0 = c.S0;
         c.RA = 2147550940u;
         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2148015352u);
-        c.RA = (uint)m.ReadU32(c.SP + 20u);
-        c.S0 = (uint)m.ReadU32(c.SP + 16u);
+        c.RA = m.ReadU32(c.SP + 20u);
+        c.S0 = m.ReadU32(c.SP + 16u);
         c.SP = c.SP + 24u;
     }
 
@@ -296,10 +296,10 @@ public static partial class GranTurismo2 {
                 c.V0 = 0u;
             } else {
                 c.V0 = 0u;
-                c.S0 = (uint)m.ReadU32(c.S1);
-                c.S4 = (uint)m.ReadU32(c.S1 + 24u);
-                c.S6 = (uint)m.ReadU32(c.S1 + 20u);
-                c.A0 = (uint)m.ReadU32(c.S1 + 16u);
+                c.S0 = m.ReadU32(c.S1);
+                c.S4 = m.ReadU32(c.S1 + 24u);
+                c.S6 = m.ReadU32(c.S1 + 20u);
+                c.A0 = m.ReadU32(c.S1 + 16u);
                 c.S2 = (uint)m.ReadU16(c.S1 + 6u);
                 c.S5 = (uint)m.ReadU16(c.S1 + 8u);
                 c.T0 = (uint)m.ReadU16(c.S1 + 10u);
@@ -314,8 +314,8 @@ public static partial class GranTurismo2 {
                     // This completes the mask 0x3FFFFFFF, which keeps the low 30 bits of the word
                     // at SP+32 as the limit in T1.
                     c.V1 = c.V1 | 65535u;
-                    c.V0 = (uint)m.ReadU32(c.SP + 32u);
-                    c.A2 = (uint)m.ReadU32(c.SP + 24u);
+                    c.V0 = m.ReadU32(c.SP + 32u);
+                    c.A2 = m.ReadU32(c.SP + 24u);
                     c.A1 = (uint)m.ReadU16(c.SP + 20u);
                     c.A3 = (uint)m.ReadU16(c.SP + 22u);
                     bool advance;
@@ -357,12 +357,12 @@ public static partial class GranTurismo2 {
                         } else {
                             c.V0 = c.S2 << 16;
                             c.S6 = c.A2;
-                            c.V1 = (uint)m.ReadU32(c.S1 + 12u);
+                            c.V1 = m.ReadU32(c.S1 + 12u);
                             // (index << 16) >> 14 sign-extends the 16-bit index and multiplies it
                             // by 4, one table entry per four bytes. Index 3 gives offset 12.
                             c.V0 = (uint)((int)c.V0 >> 14);
                             c.V0 = c.V0 + c.V1;
-                            c.A0 = (uint)m.ReadU32(c.V0);
+                            c.A0 = m.ReadU32(c.V0);
                             c.S4 = 0u;
                             advance = true;
                         }
@@ -403,10 +403,10 @@ public static partial class GranTurismo2 {
                                 c.S2 = 0u;
                             }
                             c.V0 = c.S2 << 16;
-                            c.V1 = (uint)m.ReadU32(c.S1 + 12u);
+                            c.V1 = m.ReadU32(c.S1 + 12u);
                             c.V0 = (uint)((int)c.V0 >> 14);
                             c.V0 = c.V0 + c.V1;
-                            c.S3 = (uint)m.ReadU32(c.V0);
+                            c.S3 = m.ReadU32(c.V0);
                             c.V0 = (uint)(c.A2 < c.T1 ? 1 : 0);
                             if (c.V0 == 0u) {
                                 c.S0 = c.S0 | 4u;
@@ -429,14 +429,14 @@ public static partial class GranTurismo2 {
                 }
             }
         }
-        c.RA = (uint)m.ReadU32(c.SP + 76u);
-        c.S6 = (uint)m.ReadU32(c.SP + 72u);
-        c.S5 = (uint)m.ReadU32(c.SP + 68u);
-        c.S4 = (uint)m.ReadU32(c.SP + 64u);
-        c.S3 = (uint)m.ReadU32(c.SP + 60u);
-        c.S2 = (uint)m.ReadU32(c.SP + 56u);
-        c.S1 = (uint)m.ReadU32(c.SP + 52u);
-        c.S0 = (uint)m.ReadU32(c.SP + 48u);
+        c.RA = m.ReadU32(c.SP + 76u);
+        c.S6 = m.ReadU32(c.SP + 72u);
+        c.S5 = m.ReadU32(c.SP + 68u);
+        c.S4 = m.ReadU32(c.SP + 64u);
+        c.S3 = m.ReadU32(c.SP + 60u);
+        c.S2 = m.ReadU32(c.SP + 56u);
+        c.S1 = m.ReadU32(c.SP + 52u);
+        c.S0 = m.ReadU32(c.SP + 48u);
         c.SP = c.SP + 80u;
     }
 
@@ -465,10 +465,10 @@ public static partial class GranTurismo2 {
         } else {
             c.S1 = 0u;
             c.V0 = c.A1 << 2;
-            c.V1 = (uint)m.ReadU32(c.S0 + 12u);
+            c.V1 = m.ReadU32(c.S0 + 12u);
             c.A1 = c.A1 + 1u;
             c.V0 = c.V0 + c.V1;
-            c.S1 = (uint)m.ReadU32(c.V0);
+            c.S1 = m.ReadU32(c.V0);
             if (c.A1 == c.A2) {
                 c.A1 = 0u;
             }
@@ -477,9 +477,9 @@ public static partial class GranTurismo2 {
         c.RA = 2147551476u;
         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2148015352u);
         c.V0 = c.S1;
-        c.RA = (uint)m.ReadU32(c.SP + 24u);
-        c.S1 = (uint)m.ReadU32(c.SP + 20u);
-        c.S0 = (uint)m.ReadU32(c.SP + 16u);
+        c.RA = m.ReadU32(c.SP + 24u);
+        c.S1 = m.ReadU32(c.SP + 20u);
+        c.S0 = m.ReadU32(c.SP + 16u);
         c.SP = c.SP + 32u;
     }
 
@@ -504,8 +504,8 @@ public static partial class GranTurismo2 {
         m.WriteU16(c.S0 + 8u, (ushort)c.V1);
         c.RA = 2147551552u;
         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2148015352u);
-        c.RA = (uint)m.ReadU32(c.SP + 20u);
-        c.S0 = (uint)m.ReadU32(c.SP + 16u);
+        c.RA = m.ReadU32(c.SP + 20u);
+        c.S0 = m.ReadU32(c.SP + 16u);
         c.SP = c.SP + 24u;
     }
 
@@ -527,9 +527,9 @@ public static partial class GranTurismo2 {
         c.V0 = 2u;
         m.WriteU8(c.S0 + 8u, (byte)c.V0);
         m.WriteU8(c.S0 + 9u, (byte)c.S1);
-        c.RA = (uint)m.ReadU32(c.SP + 24u);
-        c.S1 = (uint)m.ReadU32(c.SP + 20u);
-        c.S0 = (uint)m.ReadU32(c.SP + 16u);
+        c.RA = m.ReadU32(c.SP + 24u);
+        c.S1 = m.ReadU32(c.SP + 20u);
+        c.S0 = m.ReadU32(c.SP + 16u);
         c.SP = c.SP + 32u;
     }
 
@@ -612,15 +612,15 @@ public static partial class GranTurismo2 {
         c.V0 = c.S2 & 1u;
         c.V0 = c.V0 << 2;
         c.V0 = c.S0 + c.V0;
-        c.A0 = (uint)m.ReadU32(c.V0 + 16u);
+        c.A0 = m.ReadU32(c.V0 + 16u);
         c.A1 = (uint)m.ReadU16(c.S0 + 10u);
         c.RA = 2147551860u;
         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2148034604u);
-        c.RA = (uint)m.ReadU32(c.SP + 32u);
-        c.S3 = (uint)m.ReadU32(c.SP + 28u);
-        c.S2 = (uint)m.ReadU32(c.SP + 24u);
-        c.S1 = (uint)m.ReadU32(c.SP + 20u);
-        c.S0 = (uint)m.ReadU32(c.SP + 16u);
+        c.RA = m.ReadU32(c.SP + 32u);
+        c.S3 = m.ReadU32(c.SP + 28u);
+        c.S2 = m.ReadU32(c.SP + 24u);
+        c.S1 = m.ReadU32(c.SP + 20u);
+        c.S0 = m.ReadU32(c.SP + 16u);
         c.SP = c.SP + 40u;
     }
 
@@ -638,8 +638,8 @@ public static partial class GranTurismo2 {
         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2148034136u);
         c.V0 = 3u;
         m.WriteU8(c.S0 + 8u, (byte)c.V0);
-        c.RA = (uint)m.ReadU32(c.SP + 20u);
-        c.S0 = (uint)m.ReadU32(c.SP + 16u);
+        c.RA = m.ReadU32(c.SP + 20u);
+        c.S0 = m.ReadU32(c.SP + 16u);
         c.SP = c.SP + 24u;
     }
 }
