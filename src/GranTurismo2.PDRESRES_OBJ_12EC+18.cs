@@ -23,7 +23,7 @@ namespace Recompiled
             m.WriteU32(c.T0 + 4, c.V1);
             c.At = 2149384192;
             m.WriteU32(c.At - 27208, c.V1);
-            c.A3 = (uint)(c.A3 - 1);
+            c.A3 = c.A3 - 1;
             Irq.Poll(c, m);
             Dispatcher.Call(c, m, 2148043128);
         }
@@ -36,8 +36,8 @@ namespace Recompiled
         public static void entry_8008896C(CpuContext c, IMemory m)
         {
             c.A3 = 5;
-            c.A0 = (uint)(c.A2 + 3);
-            c.A3 = (uint)(c.A3 - 1);
+            c.A0 = c.A2 + 3;
+            c.A3 = c.A3 - 1;
             PDRESRES_OBJ_1310(c, m);
         }
 
@@ -54,10 +54,10 @@ namespace Recompiled
             // An all-ones A3 means nothing to copy, so only the status checks below run.
             if (c.A3 != c.V0)
             {
-                c.T0 = (uint)(c.A1 + 227);
+                c.T0 = c.A1 + 227;
                 c.T2 = 65535;
                 c.A2 = 2149384192;
-                c.A2 = (uint)(c.A2 - 27208);
+                c.A2 = c.A2 - 27208;
                 c.T1 = 4294967295;
                 while (true)
                 {
@@ -96,13 +96,13 @@ namespace Recompiled
                     // store.
                     c.V0 = m.ReadU32(c.A2);
                     c.V1 = m.ReadU8(c.A0);
-                    c.A0 = (uint)(c.A0 + 1);
+                    c.A0 = c.A0 + 1;
                     m.WriteU8(c.V0, (byte)c.V1);
-                    c.V0 = (uint)(c.V0 + 1);
+                    c.V0 = c.V0 + 1;
                     m.WriteU32(c.A2, c.V0);
                     c.V0 = m.ReadU8(c.A1 + 72);
-                    c.A3 = (uint)(c.A3 - 1);
-                    c.V0 = (uint)(c.V0 - 1);
+                    c.A3 = c.A3 - 1;
+                    c.V0 = c.V0 - 1;
                     // The decrement comes before this test, so the final count is stored after the
                     // loop rather than inside it.
                     if (c.A3 == c.T1)
@@ -148,7 +148,7 @@ namespace Recompiled
             c.V1 = m.ReadU8(c.A1 + 234);
             // Only the low byte is kept and compared. For example, with a limit of 3, the third
             // completed pass takes the limit path. With a limit of 0, every pass does.
-            c.V0 = (uint)(c.V0 + 1);
+            c.V0 = c.V0 + 1;
             m.WriteU8(c.A1 + 71, (byte)c.V0);
             c.V0 = c.V0 & 255;
             c.V0 = (uint)(c.V0 < c.V1 ? 1 : 0);
@@ -200,7 +200,7 @@ namespace Recompiled
         {
             c.V0 = 67;
             m.WriteU8(c.A0 + 55, (byte)c.V0);
-            c.V0 = (uint)(c.A0 + 36);
+            c.V0 = c.A0 + 36;
             m.WriteU32(c.A0 + 44, c.V0);
             c.V0 = 1;
             m.WriteU8(c.A0 + 36, (byte)c.A1);
@@ -228,7 +228,7 @@ namespace Recompiled
         {
             c.V0 = 76;
             m.WriteU8(c.A0 + 55, (byte)c.V0);
-            c.V0 = (uint)(c.A0 + 36);
+            c.V0 = c.A0 + 36;
             m.WriteU32(c.A0 + 44, c.V0);
             c.V0 = 1;
             m.WriteU8(c.A0 + 36, (byte)c.A1);
@@ -243,7 +243,7 @@ namespace Recompiled
         {
             c.V0 = 70;
             m.WriteU8(c.A0 + 55, (byte)c.V0);
-            c.V0 = (uint)(c.A0 + 36);
+            c.V0 = c.A0 + 36;
             m.WriteU32(c.A0 + 44, c.V0);
             c.V0 = 1;
             m.WriteU8(c.A0 + 36, (byte)c.A1);
@@ -258,7 +258,7 @@ namespace Recompiled
         {
             c.V0 = 71;
             m.WriteU8(c.A0 + 55, (byte)c.V0);
-            c.V0 = (uint)(c.A0 + 36);
+            c.V0 = c.A0 + 36;
             m.WriteU32(c.A0 + 44, c.V0);
             c.V0 = 1;
             m.WriteU8(c.A0 + 36, (byte)c.A1);
@@ -385,7 +385,7 @@ namespace Recompiled
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void PDRESRES_OBJ_158C(CpuContext c, IMemory m)
         {
-            c.SP = (uint)(c.SP - 24);
+            c.SP = c.SP - 24;
             m.WriteU32(c.SP + 16, c.S0);
             c.V0 = 2148139008;
             c.V0 = m.ReadU32(c.V0 + 30388);
@@ -403,7 +403,7 @@ namespace Recompiled
             Dispatcher.Call(c, m, 2148039812);
             c.RA = m.ReadU32(c.SP + 20);
             c.S0 = m.ReadU32(c.SP + 16);
-            c.SP = (uint)(c.SP + 24);
+            c.SP = c.SP + 24;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -413,7 +413,7 @@ namespace Recompiled
             c.V1 = m.ReadU32(c.V1 + 30428);
             c.V0 = 2148139008;
             c.V0 = m.ReadU32(c.V0 + 30444);
-            c.SP = (uint)(c.SP - 24);
+            c.SP = c.SP - 24;
             m.WriteU32(c.SP + 16, c.S0);
             c.S0 = c.A0;
             // The handlers at +30412 and then +30408 run only when the words at +30428 and +30444
@@ -453,7 +453,7 @@ namespace Recompiled
                 c.A0 = m.ReadU32(c.S0 + 12);
                 c.V0 = 2148139008;
                 c.V0 = m.ReadU32(c.V0 + 30388);
-                c.A0 = (uint)(c.A0 + 240);
+                c.A0 = c.A0 + 240;
                 c.RA = 2148044000;
                 Dispatcher.Call(c, m, c.V0);
             }
@@ -473,7 +473,7 @@ namespace Recompiled
             Dispatcher.Call(c, m, 2148040360);
             c.RA = m.ReadU32(c.SP + 20);
             c.S0 = m.ReadU32(c.SP + 16);
-            c.SP = (uint)(c.SP + 24);
+            c.SP = c.SP + 24;
         }
 
         /// <summary>
@@ -484,7 +484,7 @@ namespace Recompiled
         {
             c.V0 = 2148139008;
             c.V0 = m.ReadU32(c.V0 + 30492);
-            c.SP = (uint)(c.SP - 24);
+            c.SP = c.SP - 24;
             m.WriteU32(c.SP + 16, c.S0);
             c.S0 = c.A0;
             if (c.V0 == 0)
@@ -497,13 +497,13 @@ namespace Recompiled
                 c.A0 = m.ReadU32(c.S0 + 12);
                 c.V0 = 2148139008;
                 c.V0 = m.ReadU32(c.V0 + 30388);
-                c.A0 = (uint)(c.A0 + 480);
+                c.A0 = c.A0 + 480;
                 c.RA = 2148044104;
                 Dispatcher.Call(c, m, c.V0);
                 c.A0 = m.ReadU32(c.S0 + 12);
                 c.V0 = 2148139008;
                 c.V0 = m.ReadU32(c.V0 + 30388);
-                c.A0 = (uint)(c.A0 + 720);
+                c.A0 = c.A0 + 720;
                 c.RA = 2148044128;
                 Dispatcher.Call(c, m, c.V0);
             }
@@ -546,7 +546,7 @@ namespace Recompiled
             }
             c.RA = m.ReadU32(c.SP + 20);
             c.S0 = m.ReadU32(c.SP + 16);
-            c.SP = (uint)(c.SP + 24);
+            c.SP = c.SP + 24;
         }
 
         /// <summary>
@@ -556,7 +556,7 @@ namespace Recompiled
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void PDRESRES_OBJ_1758(CpuContext c, IMemory m)
         {
-            c.SP = (uint)(c.SP - 24);
+            c.SP = c.SP - 24;
             m.WriteU32(c.SP + 16, c.S0);
             c.S0 = c.A0;
             c.V0 = 2148139008;
@@ -658,7 +658,7 @@ namespace Recompiled
             }
             c.RA = m.ReadU32(c.SP + 20);
             c.S0 = m.ReadU32(c.SP + 16);
-            c.SP = (uint)(c.SP + 24);
+            c.SP = c.SP + 24;
         }
     }
 }

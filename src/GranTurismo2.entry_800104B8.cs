@@ -21,11 +21,11 @@ public static partial class GranTurismo2
         // caller put there, so the caller must load the record address and the second argument
         // first.
         c.A2 = 182;
-        m.WriteU32((uint)(c.SP + 36), c.RA);
-        m.WriteU32((uint)(c.SP + 32), c.S4);
-        m.WriteU32((uint)(c.SP + 28), c.S3);
-        m.WriteU32((uint)(c.SP + 24), c.S2);
-        m.WriteU32((uint)(c.SP + 16), c.S0);
+        m.WriteU32(c.SP + 36, c.RA);
+        m.WriteU32(c.SP + 32, c.S4);
+        m.WriteU32(c.SP + 28, c.S3);
+        m.WriteU32(c.SP + 24, c.S2);
+        m.WriteU32(c.SP + 16, c.S0);
         c.RA = 0x800104D4;
         // S1 is still used as the record address after this call, so the callee has to return with
         // S1 unchanged.
@@ -50,126 +50,126 @@ public static partial class GranTurismo2
                 break;
             }
             c.V0 = (uint)(c.S1 + c.V1);
-            c.V1 = (uint)(c.V1 + 82);
-            c.T4 = (uint)(c.T0 + 5488);
+            c.V1 = c.V1 + 82;
+            c.T4 = c.T0 + 5488;
             // Each copied entry is 11 bytes: two Left/Right pairs for bytes 0-3 and 4-7, then
             // single bytes 8-10. Entries are read 12 bytes apart (5488, 5500, 5512, 5524) but
             // written 11 apart, at 0, 11, 22 and 33.
-            c.T1 = m.ReadWordLeft(c.T1, (uint)(c.T4 + 3));
-            c.T1 = m.ReadWordRight(c.T1, (uint)(c.T4 + 0));
-            c.T2 = m.ReadWordLeft(c.T2, (uint)(c.T4 + 7));
-            c.T2 = m.ReadWordRight(c.T2, (uint)(c.T4 + 4));
+            c.T1 = m.ReadWordLeft(c.T1, c.T4 + 3);
+            c.T1 = m.ReadWordRight(c.T1, c.T4 + 0);
+            c.T2 = m.ReadWordLeft(c.T2, c.T4 + 7);
+            c.T2 = m.ReadWordRight(c.T2, c.T4 + 4);
             // The byte store truncates again, so the sign extension leaves the stored byte as
             // read.
-            c.T3 = (uint)((int)(sbyte)m.ReadU8((uint)(c.T4 + 8)));
-            m.WriteWordLeft((uint)(c.V0 + 3), c.T1);
-            m.WriteWordRight((uint)(c.V0 + 0), c.T1);
-            m.WriteWordLeft((uint)(c.V0 + 7), c.T2);
-            m.WriteWordRight((uint)(c.V0 + 4), c.T2);
-            m.WriteU8((uint)(c.V0 + 8), (byte)c.T3);
-            c.T1 = (uint)((int)(sbyte)m.ReadU8((uint)(c.T4 + 9)));
-            c.T2 = (uint)((int)(sbyte)m.ReadU8((uint)(c.T4 + 10)));
-            m.WriteU8((uint)(c.V0 + 9), (byte)c.T1);
-            m.WriteU8((uint)(c.V0 + 10), (byte)c.T2);
-            c.T4 = (uint)(c.A3 + 5500);
-            c.T1 = m.ReadWordLeft(c.T1, (uint)(c.T4 + 3));
-            c.T1 = m.ReadWordRight(c.T1, (uint)(c.T4 + 0));
-            c.T2 = m.ReadWordLeft(c.T2, (uint)(c.T4 + 7));
-            c.T2 = m.ReadWordRight(c.T2, (uint)(c.T4 + 4));
-            c.T3 = (uint)((int)(sbyte)m.ReadU8((uint)(c.T4 + 8)));
-            m.WriteWordLeft((uint)(c.V0 + 14), c.T1);
-            m.WriteWordRight((uint)(c.V0 + 11), c.T1);
-            m.WriteWordLeft((uint)(c.V0 + 18), c.T2);
-            m.WriteWordRight((uint)(c.V0 + 15), c.T2);
-            m.WriteU8((uint)(c.V0 + 19), (byte)c.T3);
-            c.T1 = (uint)((int)(sbyte)m.ReadU8((uint)(c.T4 + 9)));
-            c.T2 = (uint)((int)(sbyte)m.ReadU8((uint)(c.T4 + 10)));
-            m.WriteU8((uint)(c.V0 + 20), (byte)c.T1);
-            m.WriteU8((uint)(c.V0 + 21), (byte)c.T2);
-            c.T4 = (uint)(c.A2 + 5512);
-            c.T1 = m.ReadWordLeft(c.T1, (uint)(c.T4 + 3));
-            c.T1 = m.ReadWordRight(c.T1, (uint)(c.T4 + 0));
-            c.T2 = m.ReadWordLeft(c.T2, (uint)(c.T4 + 7));
-            c.T2 = m.ReadWordRight(c.T2, (uint)(c.T4 + 4));
-            c.T3 = (uint)((int)(sbyte)m.ReadU8((uint)(c.T4 + 8)));
-            m.WriteWordLeft((uint)(c.V0 + 25), c.T1);
-            m.WriteWordRight((uint)(c.V0 + 22), c.T1);
-            m.WriteWordLeft((uint)(c.V0 + 29), c.T2);
-            m.WriteWordRight((uint)(c.V0 + 26), c.T2);
-            m.WriteU8((uint)(c.V0 + 30), (byte)c.T3);
-            c.T1 = (uint)((int)(sbyte)m.ReadU8((uint)(c.T4 + 9)));
-            c.T2 = (uint)((int)(sbyte)m.ReadU8((uint)(c.T4 + 10)));
-            m.WriteU8((uint)(c.V0 + 31), (byte)c.T1);
-            m.WriteU8((uint)(c.V0 + 32), (byte)c.T2);
-            c.T4 = (uint)(c.A1 + 5524);
-            c.T1 = m.ReadWordLeft(c.T1, (uint)(c.T4 + 3));
-            c.T1 = m.ReadWordRight(c.T1, (uint)(c.T4 + 0));
-            c.T2 = m.ReadWordLeft(c.T2, (uint)(c.T4 + 7));
-            c.T2 = m.ReadWordRight(c.T2, (uint)(c.T4 + 4));
-            c.T3 = (uint)((int)(sbyte)m.ReadU8((uint)(c.T4 + 8)));
-            m.WriteWordLeft((uint)(c.V0 + 36), c.T1);
-            m.WriteWordRight((uint)(c.V0 + 33), c.T1);
-            m.WriteWordLeft((uint)(c.V0 + 40), c.T2);
-            m.WriteWordRight((uint)(c.V0 + 37), c.T2);
-            m.WriteU8((uint)(c.V0 + 41), (byte)c.T3);
-            c.T1 = (uint)((int)(sbyte)m.ReadU8((uint)(c.T4 + 9)));
-            c.T2 = (uint)((int)(sbyte)m.ReadU8((uint)(c.T4 + 10)));
-            m.WriteU8((uint)(c.V0 + 42), (byte)c.T1);
-            m.WriteU8((uint)(c.V0 + 43), (byte)c.T2);
+            c.T3 = (uint)((int)(sbyte)m.ReadU8(c.T4 + 8));
+            m.WriteWordLeft(c.V0 + 3, c.T1);
+            m.WriteWordRight(c.V0 + 0, c.T1);
+            m.WriteWordLeft(c.V0 + 7, c.T2);
+            m.WriteWordRight(c.V0 + 4, c.T2);
+            m.WriteU8(c.V0 + 8, (byte)c.T3);
+            c.T1 = (uint)((int)(sbyte)m.ReadU8(c.T4 + 9));
+            c.T2 = (uint)((int)(sbyte)m.ReadU8(c.T4 + 10));
+            m.WriteU8(c.V0 + 9, (byte)c.T1);
+            m.WriteU8(c.V0 + 10, (byte)c.T2);
+            c.T4 = c.A3 + 5500;
+            c.T1 = m.ReadWordLeft(c.T1, c.T4 + 3);
+            c.T1 = m.ReadWordRight(c.T1, c.T4 + 0);
+            c.T2 = m.ReadWordLeft(c.T2, c.T4 + 7);
+            c.T2 = m.ReadWordRight(c.T2, c.T4 + 4);
+            c.T3 = (uint)((int)(sbyte)m.ReadU8(c.T4 + 8));
+            m.WriteWordLeft(c.V0 + 14, c.T1);
+            m.WriteWordRight(c.V0 + 11, c.T1);
+            m.WriteWordLeft(c.V0 + 18, c.T2);
+            m.WriteWordRight(c.V0 + 15, c.T2);
+            m.WriteU8(c.V0 + 19, (byte)c.T3);
+            c.T1 = (uint)((int)(sbyte)m.ReadU8(c.T4 + 9));
+            c.T2 = (uint)((int)(sbyte)m.ReadU8(c.T4 + 10));
+            m.WriteU8(c.V0 + 20, (byte)c.T1);
+            m.WriteU8(c.V0 + 21, (byte)c.T2);
+            c.T4 = c.A2 + 5512;
+            c.T1 = m.ReadWordLeft(c.T1, c.T4 + 3);
+            c.T1 = m.ReadWordRight(c.T1, c.T4 + 0);
+            c.T2 = m.ReadWordLeft(c.T2, c.T4 + 7);
+            c.T2 = m.ReadWordRight(c.T2, c.T4 + 4);
+            c.T3 = (uint)((int)(sbyte)m.ReadU8(c.T4 + 8));
+            m.WriteWordLeft(c.V0 + 25, c.T1);
+            m.WriteWordRight(c.V0 + 22, c.T1);
+            m.WriteWordLeft(c.V0 + 29, c.T2);
+            m.WriteWordRight(c.V0 + 26, c.T2);
+            m.WriteU8(c.V0 + 30, (byte)c.T3);
+            c.T1 = (uint)((int)(sbyte)m.ReadU8(c.T4 + 9));
+            c.T2 = (uint)((int)(sbyte)m.ReadU8(c.T4 + 10));
+            m.WriteU8(c.V0 + 31, (byte)c.T1);
+            m.WriteU8(c.V0 + 32, (byte)c.T2);
+            c.T4 = c.A1 + 5524;
+            c.T1 = m.ReadWordLeft(c.T1, c.T4 + 3);
+            c.T1 = m.ReadWordRight(c.T1, c.T4 + 0);
+            c.T2 = m.ReadWordLeft(c.T2, c.T4 + 7);
+            c.T2 = m.ReadWordRight(c.T2, c.T4 + 4);
+            c.T3 = (uint)((int)(sbyte)m.ReadU8(c.T4 + 8));
+            m.WriteWordLeft(c.V0 + 36, c.T1);
+            m.WriteWordRight(c.V0 + 33, c.T1);
+            m.WriteWordLeft(c.V0 + 40, c.T2);
+            m.WriteWordRight(c.V0 + 37, c.T2);
+            m.WriteU8(c.V0 + 41, (byte)c.T3);
+            c.T1 = (uint)((int)(sbyte)m.ReadU8(c.T4 + 9));
+            c.T2 = (uint)((int)(sbyte)m.ReadU8(c.T4 + 10));
+            m.WriteU8(c.V0 + 42, (byte)c.T1);
+            m.WriteU8(c.V0 + 43, (byte)c.T2);
             // A 20-byte block goes to slot offsets 62-81. Offsets 44-61 are skipped and keep their
             // earlier contents.
-            c.T4 = (uint)(c.A0 + 28376);
-            c.T1 = m.ReadWordLeft(c.T1, (uint)(c.T4 + 3));
-            c.T1 = m.ReadWordRight(c.T1, (uint)(c.T4 + 0));
-            c.T2 = m.ReadWordLeft(c.T2, (uint)(c.T4 + 7));
-            c.T2 = m.ReadWordRight(c.T2, (uint)(c.T4 + 4));
-            c.T3 = m.ReadWordLeft(c.T3, (uint)(c.T4 + 11));
-            c.T3 = m.ReadWordRight(c.T3, (uint)(c.T4 + 8));
-            m.WriteWordLeft((uint)(c.V0 + 65), c.T1);
-            m.WriteWordRight((uint)(c.V0 + 62), c.T1);
-            m.WriteWordLeft((uint)(c.V0 + 69), c.T2);
-            m.WriteWordRight((uint)(c.V0 + 66), c.T2);
-            m.WriteWordLeft((uint)(c.V0 + 73), c.T3);
-            m.WriteWordRight((uint)(c.V0 + 70), c.T3);
-            c.T1 = m.ReadWordLeft(c.T1, (uint)(c.T4 + 15));
-            c.T1 = m.ReadWordRight(c.T1, (uint)(c.T4 + 12));
-            c.T2 = m.ReadWordLeft(c.T2, (uint)(c.T4 + 19));
-            c.T2 = m.ReadWordRight(c.T2, (uint)(c.T4 + 16));
-            m.WriteWordLeft((uint)(c.V0 + 77), c.T1);
-            m.WriteWordRight((uint)(c.V0 + 74), c.T1);
-            m.WriteWordLeft((uint)(c.V0 + 81), c.T2);
-            m.WriteWordRight((uint)(c.V0 + 78), c.T2);
-            c.S2 = (uint)(c.S2 + 1);
+            c.T4 = c.A0 + 28376;
+            c.T1 = m.ReadWordLeft(c.T1, c.T4 + 3);
+            c.T1 = m.ReadWordRight(c.T1, c.T4 + 0);
+            c.T2 = m.ReadWordLeft(c.T2, c.T4 + 7);
+            c.T2 = m.ReadWordRight(c.T2, c.T4 + 4);
+            c.T3 = m.ReadWordLeft(c.T3, c.T4 + 11);
+            c.T3 = m.ReadWordRight(c.T3, c.T4 + 8);
+            m.WriteWordLeft(c.V0 + 65, c.T1);
+            m.WriteWordRight(c.V0 + 62, c.T1);
+            m.WriteWordLeft(c.V0 + 69, c.T2);
+            m.WriteWordRight(c.V0 + 66, c.T2);
+            m.WriteWordLeft(c.V0 + 73, c.T3);
+            m.WriteWordRight(c.V0 + 70, c.T3);
+            c.T1 = m.ReadWordLeft(c.T1, c.T4 + 15);
+            c.T1 = m.ReadWordRight(c.T1, c.T4 + 12);
+            c.T2 = m.ReadWordLeft(c.T2, c.T4 + 19);
+            c.T2 = m.ReadWordRight(c.T2, c.T4 + 16);
+            m.WriteWordLeft(c.V0 + 77, c.T1);
+            m.WriteWordRight(c.V0 + 74, c.T1);
+            m.WriteWordLeft(c.V0 + 81, c.T2);
+            m.WriteWordRight(c.V0 + 78, c.T2);
+            c.S2 = c.S2 + 1;
             Irq.Poll(c, m);
         }
         c.S2 = 0;
         c.V0 = 2149384192;
         // Base of the block: 0x801D0000 - 26400 = 0x801C98E0. Every array below is addressed from
         // here.
-        c.S3 = (uint)(c.V0 - 26400);
+        c.S3 = c.V0 - 26400;
         c.S0 = (uint)(15476);
         c.A0 = (uint)(1);
         c.V1 = c.A0;
         c.V0 = (uint)(240);
-        m.WriteU8((uint)(c.S1 + 179), (byte)c.V0);
+        m.WriteU8(c.S1 + 179, (byte)c.V0);
         c.V0 = (uint)(192);
-        m.WriteU8((uint)(c.S1 + 180), (byte)c.V0);
+        m.WriteU8(c.S1 + 180, (byte)c.V0);
         // With V0 = S1 + 1, a store to V0 + n writes offset n + 1. Offsets 2 and 5 get 0, 3 and 6
         // get 2, 4 and 8 get 1, and 1, 7, 9 and 176 are not written.
         c.V0 = (uint)(c.S1 + c.A0);
-        m.WriteU8((uint)(c.S1 + 177), (byte)c.V1);
-        m.WriteU8((uint)(c.S1 + 178), (byte)c.V1);
-        m.WriteU8((uint)(c.S1 + 181), (byte)c.V1);
+        m.WriteU8(c.S1 + 177, (byte)c.V1);
+        m.WriteU8(c.S1 + 178, (byte)c.V1);
+        m.WriteU8(c.S1 + 181, (byte)c.V1);
         c.V1 = (uint)(2);
-        m.WriteU8((uint)(c.S1 + 0), (byte)c.A0);
-        m.WriteU8((uint)(c.S1 + 174), (byte)0);
-        m.WriteU8((uint)(c.S1 + 175), (byte)0);
-        m.WriteU8((uint)(c.V0 + 1), (byte)0);
-        m.WriteU8((uint)(c.V0 + 2), (byte)c.V1);
-        m.WriteU8((uint)(c.V0 + 3), (byte)c.A0);
-        m.WriteU8((uint)(c.V0 + 4), (byte)0);
-        m.WriteU8((uint)(c.V0 + 5), (byte)c.V1);
-        m.WriteU8((uint)(c.V0 + 7), (byte)c.A0);
+        m.WriteU8(c.S1 + 0, (byte)c.A0);
+        m.WriteU8(c.S1 + 174, (byte)0);
+        m.WriteU8(c.S1 + 175, (byte)0);
+        m.WriteU8(c.V0 + 1, (byte)0);
+        m.WriteU8(c.V0 + 2, (byte)c.V1);
+        m.WriteU8(c.V0 + 3, (byte)c.A0);
+        m.WriteU8(c.V0 + 4, (byte)0);
+        m.WriteU8(c.V0 + 5, (byte)c.V1);
+        m.WriteU8(c.V0 + 7, (byte)c.A0);
         while(true)
         {
             c.V0 = (uint)(((int)c.S2 < (int)2) ? 1u : 0u);
@@ -184,21 +184,21 @@ public static partial class GranTurismo2
             c.A0 = (uint)(c.S0 + c.S3);
             c.RA = 0x800106C0;
             Dispatcher.Call(c, m, 0x80010798u);
-            c.S0 = (uint)(c.S0 + 16424);
-            c.S2 = (uint)(c.S2 + 1);
+            c.S0 = c.S0 + 16424;
+            c.S2 = c.S2 + 1;
             Irq.Poll(c, m);
         }
         c.S2 = 0;
         // V0 is set to 2149449728 on the exit path as well, so here S3 = 2149449728 + 6368.
-        c.S3 = (uint)(c.V0 + 6368);
+        c.S3 = c.V0 + 6368;
         c.V0 = 2149384192;
-        c.S1 = (uint)(c.V0 - 26400);
+        c.S1 = c.V0 - 26400;
         c.S0 = (uint)(536);
         while(true)
         {
             // The limit is the halfword at S3 + 6 and is read again on each pass. Zero means no
             // calls. Entries start at base + 536 and are 36 bytes apart.
-            c.V0 = (uint)(m.ReadU16((uint)(c.S3 + 6)));
+            c.V0 = (uint)(m.ReadU16(c.S3 + 6));
             c.V0 = (uint)(((int)c.S2 < (int)c.V0) ? 1u : 0u);
             if (c.V0 == 0)
             {
@@ -209,12 +209,12 @@ public static partial class GranTurismo2
             c.A0 = (uint)(c.S0 + c.S1);
             c.RA = 0x800106FC;
             Dispatcher.Call(c, m, 0x8005DD68u);
-            c.S0 = (uint)(c.S0 + 36);
-            c.S2 = (uint)(c.S2 + 1);
+            c.S0 = c.S0 + 36;
+            c.S2 = c.S2 + 1;
             Irq.Poll(c, m);
         }
         c.S2 = 0;
-        c.S4 = (uint)(c.V0 - 26400);
+        c.S4 = c.V0 - 26400;
         // Six groups of ten 164-byte entries. The group step is 1640 = 10 × 164, so the 60 entries
         // follow one another from base + 5144 to base + 14984.
         c.S3 = (uint)(5144);
@@ -235,37 +235,37 @@ public static partial class GranTurismo2
                 c.A0 = c.S0;
                 c.RA = 0x80010738;
                 Dispatcher.Call(c, m, 0x8005DE1Cu);
-                c.S0 = (uint)(c.S0 + 164);
-                c.S1 = (uint)(c.S1 + 1);
+                c.S0 = c.S0 + 164;
+                c.S1 = c.S1 + 1;
                 Irq.Poll(c, m);
             }
-            c.S3 = (uint)(c.S3 + 1640);
-            c.S2 = (uint)(c.S2 + 1);
+            c.S3 = c.S3 + 1640;
+            c.S2 = c.S2 + 1;
             Irq.Poll(c, m);
         }
         c.S0 = 2149384192;
-        c.S0 = (uint)(c.S0 - 26400);
+        c.S0 = c.S0 - 26400;
         // The same 164-byte spacing continues: 14984, 15148 and 15312 come right after the 60
         // entries, and 15312 + 164 = 15476 is where the 16424-byte blocks start.
-        c.A0 = (uint)(c.S0 + 14984);
+        c.A0 = c.S0 + 14984;
         c.RA = 0x80010760;
         Dispatcher.Call(c, m, 0x8005E07Cu);
-        c.A0 = (uint)(c.S0 + 15148);
+        c.A0 = c.S0 + 15148;
         c.RA = 0x80010768;
         Dispatcher.Call(c, m, 0x8005E07Cu);
-        c.A0 = (uint)(c.S0 + 15312);
+        c.A0 = c.S0 + 15312;
         c.RA = 0x80010770;
         Dispatcher.Call(c, m, 0x8005E07Cu);
-        c.A0 = (uint)(c.S0 + 184);
+        c.A0 = c.S0 + 184;
         c.RA = 0x80010778;
         Dispatcher.Call(c, m, 0x800107B4u);
         // Restores the saved registers and frees the 40-byte frame.
-        c.RA = m.ReadU32((uint)(c.SP + 36));
-        c.S4 = m.ReadU32((uint)(c.SP + 32));
-        c.S3 = m.ReadU32((uint)(c.SP + 28));
-        c.S2 = m.ReadU32((uint)(c.SP + 24));
-        c.S1 = m.ReadU32((uint)(c.SP + 20));
-        c.S0 = m.ReadU32((uint)(c.SP + 16));
+        c.RA = m.ReadU32(c.SP + 36);
+        c.S4 = m.ReadU32(c.SP + 32);
+        c.S3 = m.ReadU32(c.SP + 28);
+        c.S2 = m.ReadU32(c.SP + 24);
+        c.S1 = m.ReadU32(c.SP + 20);
+        c.S0 = m.ReadU32(c.SP + 16);
         c.SP += 40;
     }
 }

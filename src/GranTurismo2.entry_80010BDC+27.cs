@@ -19,19 +19,19 @@ public static partial class GranTurismo2
         c.V0 = c.A1;
         c.V0 = c.A1 | 0x80U;  // ori
         m.WriteU16(c.A0, (ushort)c.V0);  // sh
-        m.WriteU16((uint)(c.A0 + 8U), (ushort)c.A3);  // sh
+        m.WriteU16(c.A0 + 8U, (ushort)c.A3);  // sh
         // This read must come before the subtraction below. Later entries skip it and expect V0 to
         // hold this value already.
         c.V0 = m.ReadU16(c.S1 + 140U);
         c.S0 = c.S0 + 1U;  // increment
-        m.WriteU8((uint)(c.A0 + 13U), (byte)0);  // sb
-        m.WriteU8((uint)(c.A0 + 12U), (byte)0);  // sb
-        m.WriteU16((uint)(c.A0 + 14U), (ushort)c.S4);  // sh
-        m.WriteU16((uint)(c.A0 + 16U), (ushort)c.S3);  // sh
-        m.WriteU16((uint)(c.A0 + 18U), (ushort)c.T0);  // sh
+        m.WriteU8(c.A0 + 13U, (byte)0);  // sb
+        m.WriteU8(c.A0 + 12U, (byte)0);  // sb
+        m.WriteU16(c.A0 + 14U, (ushort)c.S4);  // sh
+        m.WriteU16(c.A0 + 16U, (ushort)c.S3);  // sh
+        m.WriteU16(c.A0 + 18U, (ushort)c.T0);  // sh
         // Stored as 16 bits, so the difference wraps: T1 = 5 and a halfword of 10 store 0xFFFB.
         c.V0 = (uint)(c.T1 - c.V0);
-        m.WriteU16((uint)(c.A0 + 10U), (ushort)c.V0);  // sh
+        m.WriteU16(c.A0 + 10U, (ushort)c.V0);  // sh
         // Interrupts are polled before each jump back.
         Irq.Poll(c, m);
         Dispatcher.Call(c, m, 0x80010B84U);
@@ -43,16 +43,16 @@ public static partial class GranTurismo2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void entry_80010BE8(CpuContext c, IMemory m)
     {
-        m.WriteU16((uint)(c.A0 + 8U), (ushort)c.A3);  // sh
+        m.WriteU16(c.A0 + 8U, (ushort)c.A3);  // sh
         c.V0 = m.ReadU16(c.S1 + 140U);
         c.S0 = c.S0 + 1U;  // increment
-        m.WriteU8((uint)(c.A0 + 13U), (byte)0);  // sb
-        m.WriteU8((uint)(c.A0 + 12U), (byte)0);  // sb
-        m.WriteU16((uint)(c.A0 + 14U), (ushort)c.S4);  // sh
-        m.WriteU16((uint)(c.A0 + 16U), (ushort)c.S3);  // sh
-        m.WriteU16((uint)(c.A0 + 18U), (ushort)c.T0);  // sh
+        m.WriteU8(c.A0 + 13U, (byte)0);  // sb
+        m.WriteU8(c.A0 + 12U, (byte)0);  // sb
+        m.WriteU16(c.A0 + 14U, (ushort)c.S4);  // sh
+        m.WriteU16(c.A0 + 16U, (ushort)c.S3);  // sh
+        m.WriteU16(c.A0 + 18U, (ushort)c.T0);  // sh
         c.V0 = (uint)(c.T1 - c.V0);
-        m.WriteU16((uint)(c.A0 + 10U), (ushort)c.V0);  // sh
+        m.WriteU16(c.A0 + 10U, (ushort)c.V0);  // sh
         Irq.Poll(c, m);
         Dispatcher.Call(c, m, 0x80010B84U);
     }
@@ -62,13 +62,13 @@ public static partial class GranTurismo2
     {
         c.V0 = m.ReadU16(c.S1 + 140U);
         c.S0 = c.S0 + 1U;  // increment
-        m.WriteU8((uint)(c.A0 + 13U), (byte)0);  // sb
-        m.WriteU8((uint)(c.A0 + 12U), (byte)0);  // sb
-        m.WriteU16((uint)(c.A0 + 14U), (ushort)c.S4);  // sh
-        m.WriteU16((uint)(c.A0 + 16U), (ushort)c.S3);  // sh
-        m.WriteU16((uint)(c.A0 + 18U), (ushort)c.T0);  // sh
+        m.WriteU8(c.A0 + 13U, (byte)0);  // sb
+        m.WriteU8(c.A0 + 12U, (byte)0);  // sb
+        m.WriteU16(c.A0 + 14U, (ushort)c.S4);  // sh
+        m.WriteU16(c.A0 + 16U, (ushort)c.S3);  // sh
+        m.WriteU16(c.A0 + 18U, (ushort)c.T0);  // sh
         c.V0 = (uint)(c.T1 - c.V0);
-        m.WriteU16((uint)(c.A0 + 10U), (ushort)c.V0);  // sh
+        m.WriteU16(c.A0 + 10U, (ushort)c.V0);  // sh
         Irq.Poll(c, m);
         Dispatcher.Call(c, m, 0x80010B84U);
     }
@@ -80,13 +80,13 @@ public static partial class GranTurismo2
     public static void entry_80010BF0(CpuContext c, IMemory m)
     {
         c.S0 = c.S0 + 1U;  // increment
-        m.WriteU8((uint)(c.A0 + 13U), (byte)0);  // sb
-        m.WriteU8((uint)(c.A0 + 12U), (byte)0);  // sb
-        m.WriteU16((uint)(c.A0 + 14U), (ushort)c.S4);  // sh
-        m.WriteU16((uint)(c.A0 + 16U), (ushort)c.S3);  // sh
-        m.WriteU16((uint)(c.A0 + 18U), (ushort)c.T0);  // sh
+        m.WriteU8(c.A0 + 13U, (byte)0);  // sb
+        m.WriteU8(c.A0 + 12U, (byte)0);  // sb
+        m.WriteU16(c.A0 + 14U, (ushort)c.S4);  // sh
+        m.WriteU16(c.A0 + 16U, (ushort)c.S3);  // sh
+        m.WriteU16(c.A0 + 18U, (ushort)c.T0);  // sh
         c.V0 = (uint)(c.T1 - c.V0);
-        m.WriteU16((uint)(c.A0 + 10U), (ushort)c.V0);  // sh
+        m.WriteU16(c.A0 + 10U, (ushort)c.V0);  // sh
         Irq.Poll(c, m);
         Dispatcher.Call(c, m, 0x80010B84U);
     }
@@ -98,11 +98,11 @@ public static partial class GranTurismo2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void entry_80010BFC(CpuContext c, IMemory m)
     {
-        m.WriteU16((uint)(c.A0 + 14U), (ushort)c.S4);  // sh
-        m.WriteU16((uint)(c.A0 + 16U), (ushort)c.S3);  // sh
-        m.WriteU16((uint)(c.A0 + 18U), (ushort)c.T0);  // sh
+        m.WriteU16(c.A0 + 14U, (ushort)c.S4);  // sh
+        m.WriteU16(c.A0 + 16U, (ushort)c.S3);  // sh
+        m.WriteU16(c.A0 + 18U, (ushort)c.T0);  // sh
         c.V0 = (uint)(c.T1 - c.V0);
-        m.WriteU16((uint)(c.A0 + 10U), (ushort)c.V0);  // sh
+        m.WriteU16(c.A0 + 10U, (ushort)c.V0);  // sh
         Irq.Poll(c, m);
         Dispatcher.Call(c, m, 0x80010B84U);
     }
@@ -113,10 +113,10 @@ public static partial class GranTurismo2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void entry_80010C00(CpuContext c, IMemory m)
     {
-        m.WriteU16((uint)(c.A0 + 16U), (ushort)c.S3);  // sh
-        m.WriteU16((uint)(c.A0 + 18U), (ushort)c.T0);  // sh
+        m.WriteU16(c.A0 + 16U, (ushort)c.S3);  // sh
+        m.WriteU16(c.A0 + 18U, (ushort)c.T0);  // sh
         c.V0 = (uint)(c.T1 - c.V0);
-        m.WriteU16((uint)(c.A0 + 10U), (ushort)c.V0);  // sh
+        m.WriteU16(c.A0 + 10U, (ushort)c.V0);  // sh
         Irq.Poll(c, m);
         Dispatcher.Call(c, m, 0x80010B84U);
     }
@@ -127,7 +127,7 @@ public static partial class GranTurismo2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void entry_80010C0C(CpuContext c, IMemory m)
     {
-        m.WriteU16((uint)(c.A0 + 10U), (ushort)c.V0);  // sh
+        m.WriteU16(c.A0 + 10U, (ushort)c.V0);  // sh
         Irq.Poll(c, m);
         Dispatcher.Call(c, m, 0x80010B84U);
     }
@@ -158,12 +158,12 @@ public static partial class GranTurismo2
         m.WriteWordRight(c.V0 + 4U, c.T3);
         // Frame layout is S0 at SP+16 up to S4 at SP+32, with RA at SP+36. These loads must
         // precede the SP increase because they are based on SP.
-        c.RA = m.ReadU32((uint)(c.SP + 36U));  // lw
-        c.S4 = m.ReadU32((uint)(c.SP + 32U));  // lw
-        c.S3 = m.ReadU32((uint)(c.SP + 28U));  // lw
-        c.S2 = m.ReadU32((uint)(c.SP + 24U));  // lw
-        c.S1 = m.ReadU32((uint)(c.SP + 20U));  // lw
-        c.S0 = m.ReadU32((uint)(c.SP + 16U));  // lw
+        c.RA = m.ReadU32(c.SP + 36U);  // lw
+        c.S4 = m.ReadU32(c.SP + 32U);  // lw
+        c.S3 = m.ReadU32(c.SP + 28U);  // lw
+        c.S2 = m.ReadU32(c.SP + 24U);  // lw
+        c.S1 = m.ReadU32(c.SP + 20U);  // lw
+        c.S0 = m.ReadU32(c.SP + 16U);  // lw
         c.SP = c.SP + 40U;  // addiu
     }
 
@@ -181,12 +181,12 @@ public static partial class GranTurismo2
         m.WriteWordRight(c.V0, c.T2);
         m.WriteWordLeft(c.V0 + 7U, c.T3);
         m.WriteWordRight(c.V0 + 4U, c.T3);
-        c.RA = m.ReadU32((uint)(c.SP + 36U));  // lw
-        c.S4 = m.ReadU32((uint)(c.SP + 32U));  // lw
-        c.S3 = m.ReadU32((uint)(c.SP + 28U));  // lw
-        c.S2 = m.ReadU32((uint)(c.SP + 24U));  // lw
-        c.S1 = m.ReadU32((uint)(c.SP + 20U));  // lw
-        c.S0 = m.ReadU32((uint)(c.SP + 16U));  // lw
+        c.RA = m.ReadU32(c.SP + 36U);  // lw
+        c.S4 = m.ReadU32(c.SP + 32U);  // lw
+        c.S3 = m.ReadU32(c.SP + 28U);  // lw
+        c.S2 = m.ReadU32(c.SP + 24U);  // lw
+        c.S1 = m.ReadU32(c.SP + 20U);  // lw
+        c.S0 = m.ReadU32(c.SP + 16U);  // lw
         c.SP = c.SP + 40U;  // addiu
     }
 
@@ -200,12 +200,12 @@ public static partial class GranTurismo2
         m.WriteWordRight(c.V0, c.T2);
         m.WriteWordLeft(c.V0 + 7U, c.T3);
         m.WriteWordRight(c.V0 + 4U, c.T3);
-        c.RA = m.ReadU32((uint)(c.SP + 36U));  // lw
-        c.S4 = m.ReadU32((uint)(c.SP + 32U));  // lw
-        c.S3 = m.ReadU32((uint)(c.SP + 28U));  // lw
-        c.S2 = m.ReadU32((uint)(c.SP + 24U));  // lw
-        c.S1 = m.ReadU32((uint)(c.SP + 20U));  // lw
-        c.S0 = m.ReadU32((uint)(c.SP + 16U));  // lw
+        c.RA = m.ReadU32(c.SP + 36U);  // lw
+        c.S4 = m.ReadU32(c.SP + 32U);  // lw
+        c.S3 = m.ReadU32(c.SP + 28U);  // lw
+        c.S2 = m.ReadU32(c.SP + 24U);  // lw
+        c.S1 = m.ReadU32(c.SP + 20U);  // lw
+        c.S0 = m.ReadU32(c.SP + 16U);  // lw
         c.SP = c.SP + 40U;  // addiu
     }
 
@@ -217,12 +217,12 @@ public static partial class GranTurismo2
     {
         m.WriteWordLeft(c.V0 + 7U, c.T3);
         m.WriteWordRight(c.V0 + 4U, c.T3);
-        c.RA = m.ReadU32((uint)(c.SP + 36U));  // lw
-        c.S4 = m.ReadU32((uint)(c.SP + 32U));  // lw
-        c.S3 = m.ReadU32((uint)(c.SP + 28U));  // lw
-        c.S2 = m.ReadU32((uint)(c.SP + 24U));  // lw
-        c.S1 = m.ReadU32((uint)(c.SP + 20U));  // lw
-        c.S0 = m.ReadU32((uint)(c.SP + 16U));  // lw
+        c.RA = m.ReadU32(c.SP + 36U);  // lw
+        c.S4 = m.ReadU32(c.SP + 32U);  // lw
+        c.S3 = m.ReadU32(c.SP + 28U);  // lw
+        c.S2 = m.ReadU32(c.SP + 24U);  // lw
+        c.S1 = m.ReadU32(c.SP + 20U);  // lw
+        c.S0 = m.ReadU32(c.SP + 16U);  // lw
         c.SP = c.SP + 40U;  // addiu
     }
 
@@ -232,11 +232,11 @@ public static partial class GranTurismo2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void entry_80010C4C(CpuContext c, IMemory m)
     {
-        c.S4 = m.ReadU32((uint)(c.SP + 32U));  // lw
-        c.S3 = m.ReadU32((uint)(c.SP + 28U));  // lw
-        c.S2 = m.ReadU32((uint)(c.SP + 24U));  // lw
-        c.S1 = m.ReadU32((uint)(c.SP + 20U));  // lw
-        c.S0 = m.ReadU32((uint)(c.SP + 16U));  // lw
+        c.S4 = m.ReadU32(c.SP + 32U);  // lw
+        c.S3 = m.ReadU32(c.SP + 28U);  // lw
+        c.S2 = m.ReadU32(c.SP + 24U);  // lw
+        c.S1 = m.ReadU32(c.SP + 20U);  // lw
+        c.S0 = m.ReadU32(c.SP + 16U);  // lw
         c.SP = c.SP + 40U;  // addiu
     }
 
@@ -246,19 +246,19 @@ public static partial class GranTurismo2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void entry_80010C50(CpuContext c, IMemory m)
     {
-        c.S3 = m.ReadU32((uint)(c.SP + 28U));  // lw
-        c.S2 = m.ReadU32((uint)(c.SP + 24U));  // lw
-        c.S1 = m.ReadU32((uint)(c.SP + 20U));  // lw
-        c.S0 = m.ReadU32((uint)(c.SP + 16U));  // lw
+        c.S3 = m.ReadU32(c.SP + 28U);  // lw
+        c.S2 = m.ReadU32(c.SP + 24U);  // lw
+        c.S1 = m.ReadU32(c.SP + 20U);  // lw
+        c.S0 = m.ReadU32(c.SP + 16U);  // lw
         c.SP = c.SP + 40U;  // addiu
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void entry_80010C54(CpuContext c, IMemory m)
     {
-        c.S2 = m.ReadU32((uint)(c.SP + 24U));  // lw
-        c.S1 = m.ReadU32((uint)(c.SP + 20U));  // lw
-        c.S0 = m.ReadU32((uint)(c.SP + 16U));  // lw
+        c.S2 = m.ReadU32(c.SP + 24U);  // lw
+        c.S1 = m.ReadU32(c.SP + 20U);  // lw
+        c.S0 = m.ReadU32(c.SP + 16U);  // lw
         c.SP = c.SP + 40U;  // addiu
     }
 
@@ -268,7 +268,7 @@ public static partial class GranTurismo2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void entry_80010C5C(CpuContext c, IMemory m)
     {
-        c.S0 = m.ReadU32((uint)(c.SP + 16U));  // lw
+        c.S0 = m.ReadU32(c.SP + 16U);  // lw
         c.SP = c.SP + 40U;  // addiu
     }
 
@@ -294,8 +294,8 @@ public static partial class GranTurismo2
         c.A0 = c.SP + 24U;  // addiu
         c.A1 = 0U;  // move
         c.A2 = 32768U;  // move
-        m.WriteU32((uint)(c.T5 - 4U), c.RA);
-        m.WriteU32((uint)(c.T5 - 8U), c.S0);
+        m.WriteU32(c.T5 - 4U, c.RA);
+        m.WriteU32(c.T5 - 8U, c.S0);
         c.RA = 0x80010C8CU;
         // Passes the block at SP+24 with A1 = 0 and A2 = 32768, its full length.
         Dispatcher.Call(c, m, 0x8008CE30U);
@@ -306,11 +306,11 @@ public static partial class GranTurismo2
         // The record at SP+16 holds the halfwords 0, row, 1024 and 16. 1024 × 16 × 2 bytes equals
         // the 32768-byte block, and every pass hands over the same block with the next 16-row
         // strip.
-        m.WriteU16((uint)(c.SP + 20U), (ushort)c.V0);
+        m.WriteU16(c.SP + 20U, (ushort)c.V0);
         c.V0 = 16U;
-        m.WriteU16((uint)(c.SP + 16U), (ushort)0);
-        m.WriteU16((uint)(c.SP + 18U), (ushort)0);
-        m.WriteU16((uint)(c.SP + 22U), (ushort)c.V0);
+        m.WriteU16(c.SP + 16U, (ushort)0);
+        m.WriteU16(c.SP + 18U, (ushort)0);
+        m.WriteU16(c.SP + 22U, (ushort)c.V0);
         // Signed compare. Starting at 0 with a step of 16, the loop makes 512 / 16 = 32 passes,
         // covering rows 0 through 496.
         c.V0 = (uint)((int)c.S0 < 512 ? 1 : 0);
@@ -319,7 +319,7 @@ public static partial class GranTurismo2
             c.A0 = c.SP + 16U;  // addiu
             // The row goes into the record before each call because the callee is given the
             // record, not S0. It fits 16 bits since it stays below 512.
-            m.WriteU16((uint)(c.SP + 18U), (ushort)c.S0);
+            m.WriteU16(c.SP + 18U, (ushort)c.S0);
             c.A1 = c.SP + 24U;  // addiu
             c.A2 = 0U;  // move
             c.RA = 0x80010CC4U;
@@ -338,8 +338,8 @@ public static partial class GranTurismo2
         // reloaded before SP is raised, since their addresses come from SP.
         c.T4 = 32800U;  // move
         c.T5 = (uint)(c.T4 + c.SP);
-        c.RA = m.ReadU32((uint)(c.T5 - 4U));  // lw
-        c.S0 = m.ReadU32((uint)(c.T5 - 8U));  // lw
+        c.RA = m.ReadU32(c.T5 - 4U);  // lw
+        c.S0 = m.ReadU32(c.T5 - 8U);  // lw
         c.SP = c.SP + c.T4;  // addu
     }
 
@@ -352,22 +352,22 @@ public static partial class GranTurismo2
     {
         c.A1 = 0U;  // move
         c.A2 = 32768U;  // move
-        m.WriteU32((uint)(c.T5 - 4U), c.RA);
-        m.WriteU32((uint)(c.T5 - 8U), c.S0);
+        m.WriteU32(c.T5 - 4U, c.RA);
+        m.WriteU32(c.T5 - 8U, c.S0);
         c.RA = 0x80010C8CU;
         Dispatcher.Call(c, m, 0x8008CE30U);
         c.S0 = 0U;  // move
         c.V0 = 1024U;
-        m.WriteU16((uint)(c.SP + 20U), (ushort)c.V0);
+        m.WriteU16(c.SP + 20U, (ushort)c.V0);
         c.V0 = 16U;
-        m.WriteU16((uint)(c.SP + 16U), (ushort)0);
-        m.WriteU16((uint)(c.SP + 18U), (ushort)0);
-        m.WriteU16((uint)(c.SP + 22U), (ushort)c.V0);
+        m.WriteU16(c.SP + 16U, (ushort)0);
+        m.WriteU16(c.SP + 18U, (ushort)0);
+        m.WriteU16(c.SP + 22U, (ushort)c.V0);
         c.V0 = (uint)((int)c.S0 < 512 ? 1 : 0);
         while (c.V0 != 0U)
         {
             c.A0 = c.SP + 16U;  // addiu
-            m.WriteU16((uint)(c.SP + 18U), (ushort)c.S0);
+            m.WriteU16(c.SP + 18U, (ushort)c.S0);
             c.A1 = c.SP + 24U;  // addiu
             c.A2 = 0U;  // move
             c.RA = 0x80010CC4U;
@@ -382,8 +382,8 @@ public static partial class GranTurismo2
         c.A0 = c.SP + 16U;  // addiu
         c.T4 = 32800U;  // move
         c.T5 = (uint)(c.T4 + c.SP);
-        c.RA = m.ReadU32((uint)(c.T5 - 4U));  // lw
-        c.S0 = m.ReadU32((uint)(c.T5 - 8U));  // lw
+        c.RA = m.ReadU32(c.T5 - 4U);  // lw
+        c.S0 = m.ReadU32(c.T5 - 8U);  // lw
         c.SP = c.SP + c.T4;  // addu
     }
 
@@ -393,22 +393,22 @@ public static partial class GranTurismo2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void entry_80010C80(CpuContext c, IMemory m)
     {
-        m.WriteU32((uint)(c.T5 - 4U), c.RA);
-        m.WriteU32((uint)(c.T5 - 8U), c.S0);
+        m.WriteU32(c.T5 - 4U, c.RA);
+        m.WriteU32(c.T5 - 8U, c.S0);
         c.RA = 0x80010C8CU;
         Dispatcher.Call(c, m, 0x8008CE30U);
         c.S0 = 0U;  // move
         c.V0 = 1024U;
-        m.WriteU16((uint)(c.SP + 20U), (ushort)c.V0);
+        m.WriteU16(c.SP + 20U, (ushort)c.V0);
         c.V0 = 16U;
-        m.WriteU16((uint)(c.SP + 16U), (ushort)0);
-        m.WriteU16((uint)(c.SP + 18U), (ushort)0);
-        m.WriteU16((uint)(c.SP + 22U), (ushort)c.V0);
+        m.WriteU16(c.SP + 16U, (ushort)0);
+        m.WriteU16(c.SP + 18U, (ushort)0);
+        m.WriteU16(c.SP + 22U, (ushort)c.V0);
         c.V0 = (uint)((int)c.S0 < 512 ? 1 : 0);
         while (c.V0 != 0U)
         {
             c.A0 = c.SP + 16U;  // addiu
-            m.WriteU16((uint)(c.SP + 18U), (ushort)c.S0);
+            m.WriteU16(c.SP + 18U, (ushort)c.S0);
             c.A1 = c.SP + 24U;  // addiu
             c.A2 = 0U;  // move
             c.RA = 0x80010CC4U;
@@ -423,8 +423,8 @@ public static partial class GranTurismo2
         c.A0 = c.SP + 16U;  // addiu
         c.T4 = 32800U;  // move
         c.T5 = (uint)(c.T4 + c.SP);
-        c.RA = m.ReadU32((uint)(c.T5 - 4U));  // lw
-        c.S0 = m.ReadU32((uint)(c.T5 - 8U));  // lw
+        c.RA = m.ReadU32(c.T5 - 4U);  // lw
+        c.S0 = m.ReadU32(c.T5 - 8U);  // lw
         c.SP = c.SP + c.T4;  // addu
     }
 
@@ -434,21 +434,21 @@ public static partial class GranTurismo2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void entry_80010C84(CpuContext c, IMemory m)
     {
-        m.WriteU32((uint)(c.T5 - 8U), c.S0);
+        m.WriteU32(c.T5 - 8U, c.S0);
         c.RA = 0x80010C8CU;
         Dispatcher.Call(c, m, 0x8008CE30U);
         c.S0 = 0U;  // move
         c.V0 = 1024U;
-        m.WriteU16((uint)(c.SP + 20U), (ushort)c.V0);
+        m.WriteU16(c.SP + 20U, (ushort)c.V0);
         c.V0 = 16U;
-        m.WriteU16((uint)(c.SP + 16U), (ushort)0);
-        m.WriteU16((uint)(c.SP + 18U), (ushort)0);
-        m.WriteU16((uint)(c.SP + 22U), (ushort)c.V0);
+        m.WriteU16(c.SP + 16U, (ushort)0);
+        m.WriteU16(c.SP + 18U, (ushort)0);
+        m.WriteU16(c.SP + 22U, (ushort)c.V0);
         c.V0 = (uint)((int)c.S0 < 512 ? 1 : 0);
         while (c.V0 != 0U)
         {
             c.A0 = c.SP + 16U;  // addiu
-            m.WriteU16((uint)(c.SP + 18U), (ushort)c.S0);
+            m.WriteU16(c.SP + 18U, (ushort)c.S0);
             c.A1 = c.SP + 24U;  // addiu
             c.A2 = 0U;  // move
             c.RA = 0x80010CC4U;
@@ -463,8 +463,8 @@ public static partial class GranTurismo2
         c.A0 = c.SP + 16U;  // addiu
         c.T4 = 32800U;  // move
         c.T5 = (uint)(c.T4 + c.SP);
-        c.RA = m.ReadU32((uint)(c.T5 - 4U));  // lw
-        c.S0 = m.ReadU32((uint)(c.T5 - 8U));  // lw
+        c.RA = m.ReadU32(c.T5 - 4U);  // lw
+        c.S0 = m.ReadU32(c.T5 - 8U);  // lw
         c.SP = c.SP + c.T4;  // addu
     }
 
@@ -475,19 +475,19 @@ public static partial class GranTurismo2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void entry_80010C88(CpuContext c, IMemory m)
     {
-        m.WriteU32((uint)(c.T5 - 8U), c.S0);
+        m.WriteU32(c.T5 - 8U, c.S0);
         c.S0 = 0U;  // move
         c.V0 = 1024U;
-        m.WriteU16((uint)(c.SP + 20U), (ushort)c.V0);
+        m.WriteU16(c.SP + 20U, (ushort)c.V0);
         c.V0 = 16U;
-        m.WriteU16((uint)(c.SP + 16U), (ushort)0);
-        m.WriteU16((uint)(c.SP + 18U), (ushort)0);
-        m.WriteU16((uint)(c.SP + 22U), (ushort)c.V0);
+        m.WriteU16(c.SP + 16U, (ushort)0);
+        m.WriteU16(c.SP + 18U, (ushort)0);
+        m.WriteU16(c.SP + 22U, (ushort)c.V0);
         c.V0 = (uint)((int)c.S0 < 512 ? 1 : 0);
         while (c.V0 != 0U)
         {
             c.A0 = c.SP + 16U;  // addiu
-            m.WriteU16((uint)(c.SP + 18U), (ushort)c.S0);
+            m.WriteU16(c.SP + 18U, (ushort)c.S0);
             c.A1 = c.SP + 24U;  // addiu
             c.A2 = 0U;  // move
             c.RA = 0x80010CC4U;
@@ -502,8 +502,8 @@ public static partial class GranTurismo2
         c.A0 = c.SP + 16U;  // addiu
         c.T4 = 32800U;  // move
         c.T5 = (uint)(c.T4 + c.SP);
-        c.RA = m.ReadU32((uint)(c.T5 - 4U));  // lw
-        c.S0 = m.ReadU32((uint)(c.T5 - 8U));  // lw
+        c.RA = m.ReadU32(c.T5 - 4U);  // lw
+        c.S0 = m.ReadU32(c.T5 - 8U);  // lw
         c.SP = c.SP + c.T4;  // addu
     }
 
@@ -515,16 +515,16 @@ public static partial class GranTurismo2
     public static void entry_80010C90(CpuContext c, IMemory m)
     {
         c.V0 = 1024U;
-        m.WriteU16((uint)(c.SP + 20U), (ushort)c.V0);
+        m.WriteU16(c.SP + 20U, (ushort)c.V0);
         c.V0 = 16U;
-        m.WriteU16((uint)(c.SP + 16U), (ushort)0);
-        m.WriteU16((uint)(c.SP + 18U), (ushort)0);
-        m.WriteU16((uint)(c.SP + 22U), (ushort)c.V0);
+        m.WriteU16(c.SP + 16U, (ushort)0);
+        m.WriteU16(c.SP + 18U, (ushort)0);
+        m.WriteU16(c.SP + 22U, (ushort)c.V0);
         c.V0 = (uint)((int)c.S0 < 512 ? 1 : 0);
         while (c.V0 != 0U)
         {
             c.A0 = c.SP + 16U;  // addiu
-            m.WriteU16((uint)(c.SP + 18U), (ushort)c.S0);
+            m.WriteU16(c.SP + 18U, (ushort)c.S0);
             c.A1 = c.SP + 24U;  // addiu
             c.A2 = 0U;  // move
             c.RA = 0x80010CC4U;
@@ -539,8 +539,8 @@ public static partial class GranTurismo2
         c.A0 = c.SP + 16U;  // addiu
         c.T4 = 32800U;  // move
         c.T5 = (uint)(c.T4 + c.SP);
-        c.RA = m.ReadU32((uint)(c.T5 - 4U));  // lw
-        c.S0 = m.ReadU32((uint)(c.T5 - 8U));  // lw
+        c.RA = m.ReadU32(c.T5 - 4U);  // lw
+        c.S0 = m.ReadU32(c.T5 - 8U);  // lw
         c.SP = c.SP + c.T4;  // addu
     }
 
@@ -550,16 +550,16 @@ public static partial class GranTurismo2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void entry_80010C94(CpuContext c, IMemory m)
     {
-        m.WriteU16((uint)(c.SP + 20U), (ushort)c.V0);
+        m.WriteU16(c.SP + 20U, (ushort)c.V0);
         c.V0 = 16U;
-        m.WriteU16((uint)(c.SP + 16U), (ushort)0);
-        m.WriteU16((uint)(c.SP + 18U), (ushort)0);
-        m.WriteU16((uint)(c.SP + 22U), (ushort)c.V0);
+        m.WriteU16(c.SP + 16U, (ushort)0);
+        m.WriteU16(c.SP + 18U, (ushort)0);
+        m.WriteU16(c.SP + 22U, (ushort)c.V0);
         c.V0 = (uint)((int)c.S0 < 512 ? 1 : 0);
         while (c.V0 != 0U)
         {
             c.A0 = c.SP + 16U;  // addiu
-            m.WriteU16((uint)(c.SP + 18U), (ushort)c.S0);
+            m.WriteU16(c.SP + 18U, (ushort)c.S0);
             c.A1 = c.SP + 24U;  // addiu
             c.A2 = 0U;  // move
             c.RA = 0x80010CC4U;
@@ -574,8 +574,8 @@ public static partial class GranTurismo2
         c.A0 = c.SP + 16U;  // addiu
         c.T4 = 32800U;  // move
         c.T5 = (uint)(c.T4 + c.SP);
-        c.RA = m.ReadU32((uint)(c.T5 - 4U));  // lw
-        c.S0 = m.ReadU32((uint)(c.T5 - 8U));  // lw
+        c.RA = m.ReadU32(c.T5 - 4U);  // lw
+        c.S0 = m.ReadU32(c.T5 - 8U);  // lw
         c.SP = c.SP + c.T4;  // addu
     }
 
@@ -586,14 +586,14 @@ public static partial class GranTurismo2
     public static void entry_80010C98(CpuContext c, IMemory m)
     {
         c.V0 = 16U;
-        m.WriteU16((uint)(c.SP + 16U), (ushort)0);
-        m.WriteU16((uint)(c.SP + 18U), (ushort)0);
-        m.WriteU16((uint)(c.SP + 22U), (ushort)c.V0);
+        m.WriteU16(c.SP + 16U, (ushort)0);
+        m.WriteU16(c.SP + 18U, (ushort)0);
+        m.WriteU16(c.SP + 22U, (ushort)c.V0);
         c.V0 = (uint)((int)c.S0 < 512 ? 1 : 0);
         while (c.V0 != 0U)
         {
             c.A0 = c.SP + 16U;  // addiu
-            m.WriteU16((uint)(c.SP + 18U), (ushort)c.S0);
+            m.WriteU16(c.SP + 18U, (ushort)c.S0);
             c.A1 = c.SP + 24U;  // addiu
             c.A2 = 0U;  // move
             c.RA = 0x80010CC4U;
@@ -608,8 +608,8 @@ public static partial class GranTurismo2
         c.A0 = c.SP + 16U;  // addiu
         c.T4 = 32800U;  // move
         c.T5 = (uint)(c.T4 + c.SP);
-        c.RA = m.ReadU32((uint)(c.T5 - 4U));  // lw
-        c.S0 = m.ReadU32((uint)(c.T5 - 8U));  // lw
+        c.RA = m.ReadU32(c.T5 - 4U);  // lw
+        c.S0 = m.ReadU32(c.T5 - 8U);  // lw
         c.SP = c.SP + c.T4;  // addu
     }
 
@@ -620,7 +620,7 @@ public static partial class GranTurismo2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void entry_80010CB4(CpuContext c, IMemory m)
     {
-        m.WriteU16((uint)(c.SP + 18U), (ushort)c.S0);
+        m.WriteU16(c.SP + 18U, (ushort)c.S0);
         c.A1 = c.SP + 24U;  // addiu
         c.A2 = 0U;  // move
         c.RA = 0x80010CC4U;
@@ -660,8 +660,8 @@ public static partial class GranTurismo2
         c.V0 = (uint)((int)c.S0 < 512 ? 1 : 0);
         c.T4 = 32800U;  // move
         c.T5 = (uint)(c.T4 + c.SP);
-        c.RA = m.ReadU32((uint)(c.T5 - 4U));  // lw
-        c.S0 = m.ReadU32((uint)(c.T5 - 8U));  // lw
+        c.RA = m.ReadU32(c.T5 - 4U);  // lw
+        c.S0 = m.ReadU32(c.T5 - 8U);  // lw
         c.SP = c.SP + c.T4;  // addu
     }
 
@@ -672,7 +672,7 @@ public static partial class GranTurismo2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void entry_80010CE0(CpuContext c, IMemory m)
     {
-        c.S0 = m.ReadU32((uint)(c.T5 - 8U));  // lw
+        c.S0 = m.ReadU32(c.T5 - 8U);  // lw
         c.SP = c.SP + c.T4;  // addu
     }
 

@@ -17,13 +17,13 @@ public static partial class GranTurismo2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void entry_80011800(CpuContext c, IMemory m)
     {
-        c.RA = m.ReadU32((uint)(c.SP + 36));
-        c.S4 = m.ReadU32((uint)(c.SP + 32));
-        c.S3 = m.ReadU32((uint)(c.SP + 28));
-        c.S2 = m.ReadU32((uint)(c.SP + 24));
-        c.S1 = m.ReadU32((uint)(c.SP + 20));
-        c.S0 = m.ReadU32((uint)(c.SP + 16));
-        c.SP = (uint)(c.SP + 40);
+        c.RA = m.ReadU32(c.SP + 36);
+        c.S4 = m.ReadU32(c.SP + 32);
+        c.S3 = m.ReadU32(c.SP + 28);
+        c.S2 = m.ReadU32(c.SP + 24);
+        c.S1 = m.ReadU32(c.SP + 20);
+        c.S0 = m.ReadU32(c.SP + 16);
+        c.SP = c.SP + 40;
     }
 
     /// <summary>
@@ -33,12 +33,12 @@ public static partial class GranTurismo2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void entry_80011804(CpuContext c, IMemory m)
     {
-        c.S4 = m.ReadU32((uint)(c.SP + 32));
-        c.S3 = m.ReadU32((uint)(c.SP + 28));
-        c.S2 = m.ReadU32((uint)(c.SP + 24));
-        c.S1 = m.ReadU32((uint)(c.SP + 20));
-        c.S0 = m.ReadU32((uint)(c.SP + 16));
-        c.SP = (uint)(c.SP + 40);
+        c.S4 = m.ReadU32(c.SP + 32);
+        c.S3 = m.ReadU32(c.SP + 28);
+        c.S2 = m.ReadU32(c.SP + 24);
+        c.S1 = m.ReadU32(c.SP + 20);
+        c.S0 = m.ReadU32(c.SP + 16);
+        c.SP = c.SP + 40;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -47,16 +47,16 @@ public static partial class GranTurismo2
         // This sets up a 32-byte frame with saved registers at offsets 16 to 28. Every entry_
         // method after the loader restores from this layout and pops 32 bytes, so each of them
         // needs this frame to be in place already.
-        c.SP = (uint)(c.SP - 32);
+        c.SP = c.SP - 32;
         c.A0 = 2147549184;
-        c.A0 = (uint)(c.A0 + 7628);
+        c.A0 = c.A0 + 7628;
         c.A1 = (uint)(0);
         // RA has to be stored before the first call overwrites it, and it is reloaded from here at
         // the end. S0 to S2 are saved because the loops below reuse them.
-        m.WriteU32((uint)(c.SP + 28), c.RA);
-        m.WriteU32((uint)(c.SP + 24), c.S2);
-        m.WriteU32((uint)(c.SP + 20), c.S1);
-        m.WriteU32((uint)(c.SP + 16), c.S0);
+        m.WriteU32(c.SP + 28, c.RA);
+        m.WriteU32(c.SP + 24, c.S2);
+        m.WriteU32(c.SP + 20, c.S1);
+        m.WriteU32(c.SP + 16, c.S0);
         // RA is set as the machine's call would set it, before control passes through the
         // dispatcher.
         c.RA = 2147555396;
@@ -64,13 +64,13 @@ public static partial class GranTurismo2
         c.V1 = 2148204544;
         // V0 is the pointer returned by the first call, and its halfword at offset 4 is the entry
         // index.
-        c.V0 = (uint)m.ReadU16((uint)(c.V0 + 4));
-        c.V1 = (uint)(c.V1 - 26672);
+        c.V0 = (uint)m.ReadU16(c.V0 + 4);
+        c.V1 = c.V1 - 26672;
         // The index times 32 gives the entry offset, so index 3 lands 96 bytes past the table
         // base.
         c.V0 = (uint)(c.V0 << 5);
         c.S0 = (uint)(c.V0 + c.V1);
-        c.V0 = (uint)m.ReadU8((uint)(c.S0 + 6));
+        c.V0 = (uint)m.ReadU8(c.S0 + 6);
         c.V1 = (uint)(1);
         c.V0 = (uint)(c.V0 & 3);
         // Leading entries whose byte 6 has low two bits equal to 1 are passed over. S2 ends on the
@@ -80,33 +80,33 @@ public static partial class GranTurismo2
             c.S2 = c.S0;
         } else {
             c.S2 = c.S0;
-            c.S0 = (uint)(c.S0 + 32);
+            c.S0 = c.S0 + 32;
             while (true)
             {
-                c.V0 = (uint)m.ReadU8((uint)(c.S0 + 6));
+                c.V0 = (uint)m.ReadU8(c.S0 + 6);
                 c.V0 = (uint)(c.V0 & 3);
                 if (c.V0 != c.V1) {
                     break;
                 }
-                c.S0 = (uint)(c.S0 + 32);
+                c.S0 = c.S0 + 32;
                 Irq.Poll(c, m);
             }
             // The add and subtract cancel, so S0 stays on the entry that ended the skip.
-            c.S0 = (uint)(c.S0 + 32);
-            c.S0 = (uint)(c.S0 - 32);
+            c.S0 = c.S0 + 32;
+            c.S0 = c.S0 - 32;
             c.S2 = c.S0;
         }
-        c.S1 = (uint)(c.S2 + 38);
+        c.S1 = c.S2 + 38;
         while (true)
         {
             // The first call gets the address of offset 7 of the record, and its return value
             // becomes A0 for the second call.
-            c.A0 = (uint)(c.S0 + 7);
+            c.A0 = c.S0 + 7;
             c.RA = 2147555480;
             Dispatcher.Call(c, m, 2147879204);
             // S0 and S1 both step by 64, so S1 always stays 38 bytes ahead of S0. That makes S1 -
             // 26 byte 12 of the current record and S1 - 34 its halfword at offset 4.
-            c.V1 = (uint)m.ReadU8((uint)(c.S1 - 26));
+            c.V1 = (uint)m.ReadU8(c.S1 - 26);
             c.A0 = c.V0;
             // Records whose byte 12 is 112 or 113 skip the second lookup. Every other value,
             // including 114 and up, gets it. The signed compares only ever see 0 to 255, because
@@ -126,8 +126,8 @@ public static partial class GranTurismo2
                 // A zero return writes nothing. Otherwise the record's halfword at offset 4 is
                 // copied into the returned entry at offset 6.
                 if (c.V1 != 0) {
-                    c.V0 = (uint)m.ReadU16((uint)(c.S1 - 34));
-                    m.WriteU16((uint)(c.V1 + 6), (ushort)(c.V0));
+                    c.V0 = (uint)m.ReadU16(c.S1 - 34);
+                    m.WriteU16(c.V1 + 6, (ushort)(c.V0));
                 }
             }
             // Byte 38 of a record is byte 6 of the following 32-byte entry, and bit 7 there marks
@@ -136,53 +136,53 @@ public static partial class GranTurismo2
             c.V0 = (uint)m.ReadU8(c.S1);
             c.V0 = (uint)(c.V0 & 128);
             if (c.V0 != 0) {
-                c.S1 = (uint)(c.S1 + 64);
+                c.S1 = c.S1 + 64;
                 break;
             }
-            c.S1 = (uint)(c.S1 + 64);
+            c.S1 = c.S1 + 64;
             // Records are 64 bytes apart, twice the 32-byte stride used while skipping leading
             // entries.
-            c.S0 = (uint)(c.S0 + 64);
+            c.S0 = c.S0 + 64;
             Irq.Poll(c, m);
         }
         c.V0 = 2149384192;
         // The slot count is read as a signed halfword. A count of zero, or one with the top bit
         // set, leaves the slot list untouched.
-        c.V0 = (uint)(short)m.ReadU16((uint)(c.V0 - 27704));
+        c.V0 = (uint)(short)m.ReadU16(c.V0 - 27704);
         // The default is taken from the first entry kept after the skip, not from the last record
         // walked.
-        c.A2 = (uint)m.ReadU16((uint)(c.S2 + 4));
+        c.A2 = (uint)m.ReadU16(c.S2 + 4);
         if ((int)c.V0 <= 0) {
             c.A0 = (uint)(0);
         } else {
             c.A0 = (uint)(0);
             c.A1 = c.V0;
             c.V0 = 2149449728;
-            c.V1 = (uint)(c.V0 - 2608);
+            c.V1 = c.V0 - 2608;
             // Slots are 8 bytes apart. Only slots whose halfword at offset 6 is zero receive the
             // default, so filled slots keep their value. A count of 3 visits base, base + 8 and
             // base + 16.
             while (true)
             {
-                c.V0 = (uint)m.ReadU16((uint)(c.V1 + 6));
+                c.V0 = (uint)m.ReadU16(c.V1 + 6);
                 if (c.V0 == 0) {
-                    m.WriteU16((uint)(c.V1 + 6), (ushort)(c.A2));
+                    m.WriteU16(c.V1 + 6, (ushort)(c.A2));
                 }
-                c.A0 = (uint)(c.A0 + 1);
+                c.A0 = c.A0 + 1;
                 c.V0 = (uint)((int)c.A0 < (int)c.A1 ? 1 : 0);
                 if (c.V0 == 0) {
                     break;
                 }
-                c.V1 = (uint)(c.V1 + 8);
+                c.V1 = c.V1 + 8;
                 Irq.Poll(c, m);
             }
-            c.V1 = (uint)(c.V1 + 8);
+            c.V1 = c.V1 + 8;
         }
-        c.RA = m.ReadU32((uint)(c.SP + 28));
-        c.S2 = m.ReadU32((uint)(c.SP + 24));
-        c.S1 = m.ReadU32((uint)(c.SP + 20));
-        c.S0 = m.ReadU32((uint)(c.SP + 16));
-        c.SP = (uint)(c.SP + 32);
+        c.RA = m.ReadU32(c.SP + 28);
+        c.S2 = m.ReadU32(c.SP + 24);
+        c.S1 = m.ReadU32(c.SP + 20);
+        c.S0 = m.ReadU32(c.SP + 16);
+        c.SP = c.SP + 32;
     }
 
     /// <summary>
@@ -194,35 +194,35 @@ public static partial class GranTurismo2
     {
         c.V0 = (uint)(c.V0 << 5);
         c.S0 = (uint)(c.V0 + c.V1);
-        c.V0 = (uint)m.ReadU8((uint)(c.S0 + 6));
+        c.V0 = (uint)m.ReadU8(c.S0 + 6);
         c.V1 = (uint)(1);
         c.V0 = (uint)(c.V0 & 3);
         if (c.V0 != c.V1) {
             c.S2 = c.S0;
         } else {
             c.S2 = c.S0;
-            c.S0 = (uint)(c.S0 + 32);
+            c.S0 = c.S0 + 32;
             while (true)
             {
-                c.V0 = (uint)m.ReadU8((uint)(c.S0 + 6));
+                c.V0 = (uint)m.ReadU8(c.S0 + 6);
                 c.V0 = (uint)(c.V0 & 3);
                 if (c.V0 != c.V1) {
                     break;
                 }
-                c.S0 = (uint)(c.S0 + 32);
+                c.S0 = c.S0 + 32;
                 Irq.Poll(c, m);
             }
-            c.S0 = (uint)(c.S0 + 32);
-            c.S0 = (uint)(c.S0 - 32);
+            c.S0 = c.S0 + 32;
+            c.S0 = c.S0 - 32;
             c.S2 = c.S0;
         }
-        c.S1 = (uint)(c.S2 + 38);
+        c.S1 = c.S2 + 38;
         while (true)
         {
-            c.A0 = (uint)(c.S0 + 7);
+            c.A0 = c.S0 + 7;
             c.RA = 2147555480;
             Dispatcher.Call(c, m, 2147879204);
-            c.V1 = (uint)m.ReadU8((uint)(c.S1 - 26));
+            c.V1 = (uint)m.ReadU8(c.S1 - 26);
             c.A0 = c.V0;
             c.V0 = (uint)((int)c.V1 < 114 ? 1 : 0);
             bool skip = false;
@@ -237,51 +237,51 @@ public static partial class GranTurismo2
                 Dispatcher.Call(c, m, 2147866960);
                 c.V1 = c.V0;
                 if (c.V1 != 0) {
-                    c.V0 = (uint)m.ReadU16((uint)(c.S1 - 34));
-                    m.WriteU16((uint)(c.V1 + 6), (ushort)(c.V0));
+                    c.V0 = (uint)m.ReadU16(c.S1 - 34);
+                    m.WriteU16(c.V1 + 6, (ushort)(c.V0));
                 }
             }
             c.V0 = (uint)m.ReadU8(c.S1);
             c.V0 = (uint)(c.V0 & 128);
             if (c.V0 != 0) {
-                c.S1 = (uint)(c.S1 + 64);
+                c.S1 = c.S1 + 64;
                 break;
             }
-            c.S1 = (uint)(c.S1 + 64);
-            c.S0 = (uint)(c.S0 + 64);
+            c.S1 = c.S1 + 64;
+            c.S0 = c.S0 + 64;
             Irq.Poll(c, m);
         }
         c.V0 = 2149384192;
-        c.V0 = (uint)(short)m.ReadU16((uint)(c.V0 - 27704));
-        c.A2 = (uint)m.ReadU16((uint)(c.S2 + 4));
+        c.V0 = (uint)(short)m.ReadU16(c.V0 - 27704);
+        c.A2 = (uint)m.ReadU16(c.S2 + 4);
         if ((int)c.V0 <= 0) {
             c.A0 = (uint)(0);
         } else {
             c.A0 = (uint)(0);
             c.A1 = c.V0;
             c.V0 = 2149449728;
-            c.V1 = (uint)(c.V0 - 2608);
+            c.V1 = c.V0 - 2608;
             while (true)
             {
-                c.V0 = (uint)m.ReadU16((uint)(c.V1 + 6));
+                c.V0 = (uint)m.ReadU16(c.V1 + 6);
                 if (c.V0 == 0) {
-                    m.WriteU16((uint)(c.V1 + 6), (ushort)(c.A2));
+                    m.WriteU16(c.V1 + 6, (ushort)(c.A2));
                 }
-                c.A0 = (uint)(c.A0 + 1);
+                c.A0 = c.A0 + 1;
                 c.V0 = (uint)((int)c.A0 < (int)c.A1 ? 1 : 0);
                 if (c.V0 == 0) {
                     break;
                 }
-                c.V1 = (uint)(c.V1 + 8);
+                c.V1 = c.V1 + 8;
                 Irq.Poll(c, m);
             }
-            c.V1 = (uint)(c.V1 + 8);
+            c.V1 = c.V1 + 8;
         }
-        c.RA = m.ReadU32((uint)(c.SP + 28));
-        c.S2 = m.ReadU32((uint)(c.SP + 24));
-        c.S1 = m.ReadU32((uint)(c.SP + 20));
-        c.S0 = m.ReadU32((uint)(c.SP + 16));
-        c.SP = (uint)(c.SP + 32);
+        c.RA = m.ReadU32(c.SP + 28);
+        c.S2 = m.ReadU32(c.SP + 24);
+        c.S1 = m.ReadU32(c.SP + 20);
+        c.S0 = m.ReadU32(c.SP + 16);
+        c.SP = c.SP + 32;
     }
 
     /// <summary>
@@ -290,35 +290,35 @@ public static partial class GranTurismo2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void entry_80011858(CpuContext c, IMemory m)
     {
-        c.V0 = (uint)m.ReadU8((uint)(c.S0 + 6));
+        c.V0 = (uint)m.ReadU8(c.S0 + 6);
         c.V1 = (uint)(1);
         c.V0 = (uint)(c.V0 & 3);
         if (c.V0 != c.V1) {
             c.S2 = c.S0;
         } else {
             c.S2 = c.S0;
-            c.S0 = (uint)(c.S0 + 32);
+            c.S0 = c.S0 + 32;
             while (true)
             {
-                c.V0 = (uint)m.ReadU8((uint)(c.S0 + 6));
+                c.V0 = (uint)m.ReadU8(c.S0 + 6);
                 c.V0 = (uint)(c.V0 & 3);
                 if (c.V0 != c.V1) {
                     break;
                 }
-                c.S0 = (uint)(c.S0 + 32);
+                c.S0 = c.S0 + 32;
                 Irq.Poll(c, m);
             }
-            c.S0 = (uint)(c.S0 + 32);
-            c.S0 = (uint)(c.S0 - 32);
+            c.S0 = c.S0 + 32;
+            c.S0 = c.S0 - 32;
             c.S2 = c.S0;
         }
-        c.S1 = (uint)(c.S2 + 38);
+        c.S1 = c.S2 + 38;
         while (true)
         {
-            c.A0 = (uint)(c.S0 + 7);
+            c.A0 = c.S0 + 7;
             c.RA = 2147555480;
             Dispatcher.Call(c, m, 2147879204);
-            c.V1 = (uint)m.ReadU8((uint)(c.S1 - 26));
+            c.V1 = (uint)m.ReadU8(c.S1 - 26);
             c.A0 = c.V0;
             c.V0 = (uint)((int)c.V1 < 114 ? 1 : 0);
             bool skip = false;
@@ -333,51 +333,51 @@ public static partial class GranTurismo2
                 Dispatcher.Call(c, m, 2147866960);
                 c.V1 = c.V0;
                 if (c.V1 != 0) {
-                    c.V0 = (uint)m.ReadU16((uint)(c.S1 - 34));
-                    m.WriteU16((uint)(c.V1 + 6), (ushort)(c.V0));
+                    c.V0 = (uint)m.ReadU16(c.S1 - 34);
+                    m.WriteU16(c.V1 + 6, (ushort)(c.V0));
                 }
             }
             c.V0 = (uint)m.ReadU8(c.S1);
             c.V0 = (uint)(c.V0 & 128);
             if (c.V0 != 0) {
-                c.S1 = (uint)(c.S1 + 64);
+                c.S1 = c.S1 + 64;
                 break;
             }
-            c.S1 = (uint)(c.S1 + 64);
-            c.S0 = (uint)(c.S0 + 64);
+            c.S1 = c.S1 + 64;
+            c.S0 = c.S0 + 64;
             Irq.Poll(c, m);
         }
         c.V0 = 2149384192;
-        c.V0 = (uint)(short)m.ReadU16((uint)(c.V0 - 27704));
-        c.A2 = (uint)m.ReadU16((uint)(c.S2 + 4));
+        c.V0 = (uint)(short)m.ReadU16(c.V0 - 27704);
+        c.A2 = (uint)m.ReadU16(c.S2 + 4);
         if ((int)c.V0 <= 0) {
             c.A0 = (uint)(0);
         } else {
             c.A0 = (uint)(0);
             c.A1 = c.V0;
             c.V0 = 2149449728;
-            c.V1 = (uint)(c.V0 - 2608);
+            c.V1 = c.V0 - 2608;
             while (true)
             {
-                c.V0 = (uint)m.ReadU16((uint)(c.V1 + 6));
+                c.V0 = (uint)m.ReadU16(c.V1 + 6);
                 if (c.V0 == 0) {
-                    m.WriteU16((uint)(c.V1 + 6), (ushort)(c.A2));
+                    m.WriteU16(c.V1 + 6, (ushort)(c.A2));
                 }
-                c.A0 = (uint)(c.A0 + 1);
+                c.A0 = c.A0 + 1;
                 c.V0 = (uint)((int)c.A0 < (int)c.A1 ? 1 : 0);
                 if (c.V0 == 0) {
                     break;
                 }
-                c.V1 = (uint)(c.V1 + 8);
+                c.V1 = c.V1 + 8;
                 Irq.Poll(c, m);
             }
-            c.V1 = (uint)(c.V1 + 8);
+            c.V1 = c.V1 + 8;
         }
-        c.RA = m.ReadU32((uint)(c.SP + 28));
-        c.S2 = m.ReadU32((uint)(c.SP + 24));
-        c.S1 = m.ReadU32((uint)(c.SP + 20));
-        c.S0 = m.ReadU32((uint)(c.SP + 16));
-        c.SP = (uint)(c.SP + 32);
+        c.RA = m.ReadU32(c.SP + 28);
+        c.S2 = m.ReadU32(c.SP + 24);
+        c.S1 = m.ReadU32(c.SP + 20);
+        c.S0 = m.ReadU32(c.SP + 16);
+        c.SP = c.SP + 32;
     }
 
     /// <summary>
@@ -391,28 +391,28 @@ public static partial class GranTurismo2
             c.S2 = c.S0;
         } else {
             c.S2 = c.S0;
-            c.S0 = (uint)(c.S0 + 32);
+            c.S0 = c.S0 + 32;
             while (true)
             {
-                c.V0 = (uint)m.ReadU8((uint)(c.S0 + 6));
+                c.V0 = (uint)m.ReadU8(c.S0 + 6);
                 c.V0 = (uint)(c.V0 & 3);
                 if (c.V0 != c.V1) {
                     break;
                 }
-                c.S0 = (uint)(c.S0 + 32);
+                c.S0 = c.S0 + 32;
                 Irq.Poll(c, m);
             }
-            c.S0 = (uint)(c.S0 + 32);
-            c.S0 = (uint)(c.S0 - 32);
+            c.S0 = c.S0 + 32;
+            c.S0 = c.S0 - 32;
             c.S2 = c.S0;
         }
-        c.S1 = (uint)(c.S2 + 38);
+        c.S1 = c.S2 + 38;
         while (true)
         {
-            c.A0 = (uint)(c.S0 + 7);
+            c.A0 = c.S0 + 7;
             c.RA = 2147555480;
             Dispatcher.Call(c, m, 2147879204);
-            c.V1 = (uint)m.ReadU8((uint)(c.S1 - 26));
+            c.V1 = (uint)m.ReadU8(c.S1 - 26);
             c.A0 = c.V0;
             c.V0 = (uint)((int)c.V1 < 114 ? 1 : 0);
             bool skip = false;
@@ -427,51 +427,51 @@ public static partial class GranTurismo2
                 Dispatcher.Call(c, m, 2147866960);
                 c.V1 = c.V0;
                 if (c.V1 != 0) {
-                    c.V0 = (uint)m.ReadU16((uint)(c.S1 - 34));
-                    m.WriteU16((uint)(c.V1 + 6), (ushort)(c.V0));
+                    c.V0 = (uint)m.ReadU16(c.S1 - 34);
+                    m.WriteU16(c.V1 + 6, (ushort)(c.V0));
                 }
             }
             c.V0 = (uint)m.ReadU8(c.S1);
             c.V0 = (uint)(c.V0 & 128);
             if (c.V0 != 0) {
-                c.S1 = (uint)(c.S1 + 64);
+                c.S1 = c.S1 + 64;
                 break;
             }
-            c.S1 = (uint)(c.S1 + 64);
-            c.S0 = (uint)(c.S0 + 64);
+            c.S1 = c.S1 + 64;
+            c.S0 = c.S0 + 64;
             Irq.Poll(c, m);
         }
         c.V0 = 2149384192;
-        c.V0 = (uint)(short)m.ReadU16((uint)(c.V0 - 27704));
-        c.A2 = (uint)m.ReadU16((uint)(c.S2 + 4));
+        c.V0 = (uint)(short)m.ReadU16(c.V0 - 27704);
+        c.A2 = (uint)m.ReadU16(c.S2 + 4);
         if ((int)c.V0 <= 0) {
             c.A0 = (uint)(0);
         } else {
             c.A0 = (uint)(0);
             c.A1 = c.V0;
             c.V0 = 2149449728;
-            c.V1 = (uint)(c.V0 - 2608);
+            c.V1 = c.V0 - 2608;
             while (true)
             {
-                c.V0 = (uint)m.ReadU16((uint)(c.V1 + 6));
+                c.V0 = (uint)m.ReadU16(c.V1 + 6);
                 if (c.V0 == 0) {
-                    m.WriteU16((uint)(c.V1 + 6), (ushort)(c.A2));
+                    m.WriteU16(c.V1 + 6, (ushort)(c.A2));
                 }
-                c.A0 = (uint)(c.A0 + 1);
+                c.A0 = c.A0 + 1;
                 c.V0 = (uint)((int)c.A0 < (int)c.A1 ? 1 : 0);
                 if (c.V0 == 0) {
                     break;
                 }
-                c.V1 = (uint)(c.V1 + 8);
+                c.V1 = c.V1 + 8;
                 Irq.Poll(c, m);
             }
-            c.V1 = (uint)(c.V1 + 8);
+            c.V1 = c.V1 + 8;
         }
-        c.RA = m.ReadU32((uint)(c.SP + 28));
-        c.S2 = m.ReadU32((uint)(c.SP + 24));
-        c.S1 = m.ReadU32((uint)(c.SP + 20));
-        c.S0 = m.ReadU32((uint)(c.SP + 16));
-        c.SP = (uint)(c.SP + 32);
+        c.RA = m.ReadU32(c.SP + 28);
+        c.S2 = m.ReadU32(c.SP + 24);
+        c.S1 = m.ReadU32(c.SP + 20);
+        c.S0 = m.ReadU32(c.SP + 16);
+        c.SP = c.SP + 32;
     }
 
     /// <summary>
@@ -482,27 +482,27 @@ public static partial class GranTurismo2
     public static void entry_80011868(CpuContext c, IMemory m)
     {
         c.S2 = c.S0;
-        c.S0 = (uint)(c.S0 + 32);
+        c.S0 = c.S0 + 32;
         while (true)
         {
-            c.V0 = (uint)m.ReadU8((uint)(c.S0 + 6));
+            c.V0 = (uint)m.ReadU8(c.S0 + 6);
             c.V0 = (uint)(c.V0 & 3);
             if (c.V0 != c.V1) {
                 break;
             }
-            c.S0 = (uint)(c.S0 + 32);
+            c.S0 = c.S0 + 32;
             Irq.Poll(c, m);
         }
-        c.S0 = (uint)(c.S0 + 32);
-        c.S0 = (uint)(c.S0 - 32);
+        c.S0 = c.S0 + 32;
+        c.S0 = c.S0 - 32;
         c.S2 = c.S0;
-        c.S1 = (uint)(c.S2 + 38);
+        c.S1 = c.S2 + 38;
         while (true)
         {
-            c.A0 = (uint)(c.S0 + 7);
+            c.A0 = c.S0 + 7;
             c.RA = 2147555480;
             Dispatcher.Call(c, m, 2147879204);
-            c.V1 = (uint)m.ReadU8((uint)(c.S1 - 26));
+            c.V1 = (uint)m.ReadU8(c.S1 - 26);
             c.A0 = c.V0;
             c.V0 = (uint)((int)c.V1 < 114 ? 1 : 0);
             bool skip = false;
@@ -517,51 +517,51 @@ public static partial class GranTurismo2
                 Dispatcher.Call(c, m, 2147866960);
                 c.V1 = c.V0;
                 if (c.V1 != 0) {
-                    c.V0 = (uint)m.ReadU16((uint)(c.S1 - 34));
-                    m.WriteU16((uint)(c.V1 + 6), (ushort)(c.V0));
+                    c.V0 = (uint)m.ReadU16(c.S1 - 34);
+                    m.WriteU16(c.V1 + 6, (ushort)(c.V0));
                 }
             }
             c.V0 = (uint)m.ReadU8(c.S1);
             c.V0 = (uint)(c.V0 & 128);
             if (c.V0 != 0) {
-                c.S1 = (uint)(c.S1 + 64);
+                c.S1 = c.S1 + 64;
                 break;
             }
-            c.S1 = (uint)(c.S1 + 64);
-            c.S0 = (uint)(c.S0 + 64);
+            c.S1 = c.S1 + 64;
+            c.S0 = c.S0 + 64;
             Irq.Poll(c, m);
         }
         c.V0 = 2149384192;
-        c.V0 = (uint)(short)m.ReadU16((uint)(c.V0 - 27704));
-        c.A2 = (uint)m.ReadU16((uint)(c.S2 + 4));
+        c.V0 = (uint)(short)m.ReadU16(c.V0 - 27704);
+        c.A2 = (uint)m.ReadU16(c.S2 + 4);
         if ((int)c.V0 <= 0) {
             c.A0 = (uint)(0);
         } else {
             c.A0 = (uint)(0);
             c.A1 = c.V0;
             c.V0 = 2149449728;
-            c.V1 = (uint)(c.V0 - 2608);
+            c.V1 = c.V0 - 2608;
             while (true)
             {
-                c.V0 = (uint)m.ReadU16((uint)(c.V1 + 6));
+                c.V0 = (uint)m.ReadU16(c.V1 + 6);
                 if (c.V0 == 0) {
-                    m.WriteU16((uint)(c.V1 + 6), (ushort)(c.A2));
+                    m.WriteU16(c.V1 + 6, (ushort)(c.A2));
                 }
-                c.A0 = (uint)(c.A0 + 1);
+                c.A0 = c.A0 + 1;
                 c.V0 = (uint)((int)c.A0 < (int)c.A1 ? 1 : 0);
                 if (c.V0 == 0) {
                     break;
                 }
-                c.V1 = (uint)(c.V1 + 8);
+                c.V1 = c.V1 + 8;
                 Irq.Poll(c, m);
             }
-            c.V1 = (uint)(c.V1 + 8);
+            c.V1 = c.V1 + 8;
         }
-        c.RA = m.ReadU32((uint)(c.SP + 28));
-        c.S2 = m.ReadU32((uint)(c.SP + 24));
-        c.S1 = m.ReadU32((uint)(c.SP + 20));
-        c.S0 = m.ReadU32((uint)(c.SP + 16));
-        c.SP = (uint)(c.SP + 32);
+        c.RA = m.ReadU32(c.SP + 28);
+        c.S2 = m.ReadU32(c.SP + 24);
+        c.S1 = m.ReadU32(c.SP + 20);
+        c.S0 = m.ReadU32(c.SP + 16);
+        c.SP = c.SP + 32;
     }
 
     /// <summary>
@@ -573,21 +573,21 @@ public static partial class GranTurismo2
     public static void entry_8001187C(CpuContext c, IMemory m)
     {
         if (c.V0 == c.V1) {
-            c.S0 = (uint)(c.S0 + 32);
+            c.S0 = c.S0 + 32;
             Irq.Poll(c, m);
             Dispatcher.Call(c, m, 2147555440);
             return;
         }
-        c.S0 = (uint)(c.S0 + 32);
-        c.S0 = (uint)(c.S0 - 32);
+        c.S0 = c.S0 + 32;
+        c.S0 = c.S0 - 32;
         c.S2 = c.S0;
-        c.S1 = (uint)(c.S2 + 38);
+        c.S1 = c.S2 + 38;
         while (true)
         {
-            c.A0 = (uint)(c.S0 + 7);
+            c.A0 = c.S0 + 7;
             c.RA = 2147555480;
             Dispatcher.Call(c, m, 2147879204);
-            c.V1 = (uint)m.ReadU8((uint)(c.S1 - 26));
+            c.V1 = (uint)m.ReadU8(c.S1 - 26);
             c.A0 = c.V0;
             c.V0 = (uint)((int)c.V1 < 114 ? 1 : 0);
             bool skip = false;
@@ -602,51 +602,51 @@ public static partial class GranTurismo2
                 Dispatcher.Call(c, m, 2147866960);
                 c.V1 = c.V0;
                 if (c.V1 != 0) {
-                    c.V0 = (uint)m.ReadU16((uint)(c.S1 - 34));
-                    m.WriteU16((uint)(c.V1 + 6), (ushort)(c.V0));
+                    c.V0 = (uint)m.ReadU16(c.S1 - 34);
+                    m.WriteU16(c.V1 + 6, (ushort)(c.V0));
                 }
             }
             c.V0 = (uint)m.ReadU8(c.S1);
             c.V0 = (uint)(c.V0 & 128);
             if (c.V0 != 0) {
-                c.S1 = (uint)(c.S1 + 64);
+                c.S1 = c.S1 + 64;
                 break;
             }
-            c.S1 = (uint)(c.S1 + 64);
-            c.S0 = (uint)(c.S0 + 64);
+            c.S1 = c.S1 + 64;
+            c.S0 = c.S0 + 64;
             Irq.Poll(c, m);
         }
         c.V0 = 2149384192;
-        c.V0 = (uint)(short)m.ReadU16((uint)(c.V0 - 27704));
-        c.A2 = (uint)m.ReadU16((uint)(c.S2 + 4));
+        c.V0 = (uint)(short)m.ReadU16(c.V0 - 27704);
+        c.A2 = (uint)m.ReadU16(c.S2 + 4);
         if ((int)c.V0 <= 0) {
             c.A0 = (uint)(0);
         } else {
             c.A0 = (uint)(0);
             c.A1 = c.V0;
             c.V0 = 2149449728;
-            c.V1 = (uint)(c.V0 - 2608);
+            c.V1 = c.V0 - 2608;
             while (true)
             {
-                c.V0 = (uint)m.ReadU16((uint)(c.V1 + 6));
+                c.V0 = (uint)m.ReadU16(c.V1 + 6);
                 if (c.V0 == 0) {
-                    m.WriteU16((uint)(c.V1 + 6), (ushort)(c.A2));
+                    m.WriteU16(c.V1 + 6, (ushort)(c.A2));
                 }
-                c.A0 = (uint)(c.A0 + 1);
+                c.A0 = c.A0 + 1;
                 c.V0 = (uint)((int)c.A0 < (int)c.A1 ? 1 : 0);
                 if (c.V0 == 0) {
                     break;
                 }
-                c.V1 = (uint)(c.V1 + 8);
+                c.V1 = c.V1 + 8;
                 Irq.Poll(c, m);
             }
-            c.V1 = (uint)(c.V1 + 8);
+            c.V1 = c.V1 + 8;
         }
-        c.RA = m.ReadU32((uint)(c.SP + 28));
-        c.S2 = m.ReadU32((uint)(c.SP + 24));
-        c.S1 = m.ReadU32((uint)(c.SP + 20));
-        c.S0 = m.ReadU32((uint)(c.SP + 16));
-        c.SP = (uint)(c.SP + 32);
+        c.RA = m.ReadU32(c.SP + 28);
+        c.S2 = m.ReadU32(c.SP + 24);
+        c.S1 = m.ReadU32(c.SP + 20);
+        c.S0 = m.ReadU32(c.SP + 16);
+        c.SP = c.SP + 32;
     }
 
     /// <summary>
@@ -655,16 +655,16 @@ public static partial class GranTurismo2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void entry_80011880(CpuContext c, IMemory m)
     {
-        c.S0 = (uint)(c.S0 + 32);
-        c.S0 = (uint)(c.S0 - 32);
+        c.S0 = c.S0 + 32;
+        c.S0 = c.S0 - 32;
         c.S2 = c.S0;
-        c.S1 = (uint)(c.S2 + 38);
+        c.S1 = c.S2 + 38;
         while (true)
         {
-            c.A0 = (uint)(c.S0 + 7);
+            c.A0 = c.S0 + 7;
             c.RA = 2147555480;
             Dispatcher.Call(c, m, 2147879204);
-            c.V1 = (uint)m.ReadU8((uint)(c.S1 - 26));
+            c.V1 = (uint)m.ReadU8(c.S1 - 26);
             c.A0 = c.V0;
             c.V0 = (uint)((int)c.V1 < 114 ? 1 : 0);
             bool skip = false;
@@ -679,51 +679,51 @@ public static partial class GranTurismo2
                 Dispatcher.Call(c, m, 2147866960);
                 c.V1 = c.V0;
                 if (c.V1 != 0) {
-                    c.V0 = (uint)m.ReadU16((uint)(c.S1 - 34));
-                    m.WriteU16((uint)(c.V1 + 6), (ushort)(c.V0));
+                    c.V0 = (uint)m.ReadU16(c.S1 - 34);
+                    m.WriteU16(c.V1 + 6, (ushort)(c.V0));
                 }
             }
             c.V0 = (uint)m.ReadU8(c.S1);
             c.V0 = (uint)(c.V0 & 128);
             if (c.V0 != 0) {
-                c.S1 = (uint)(c.S1 + 64);
+                c.S1 = c.S1 + 64;
                 break;
             }
-            c.S1 = (uint)(c.S1 + 64);
-            c.S0 = (uint)(c.S0 + 64);
+            c.S1 = c.S1 + 64;
+            c.S0 = c.S0 + 64;
             Irq.Poll(c, m);
         }
         c.V0 = 2149384192;
-        c.V0 = (uint)(short)m.ReadU16((uint)(c.V0 - 27704));
-        c.A2 = (uint)m.ReadU16((uint)(c.S2 + 4));
+        c.V0 = (uint)(short)m.ReadU16(c.V0 - 27704);
+        c.A2 = (uint)m.ReadU16(c.S2 + 4);
         if ((int)c.V0 <= 0) {
             c.A0 = (uint)(0);
         } else {
             c.A0 = (uint)(0);
             c.A1 = c.V0;
             c.V0 = 2149449728;
-            c.V1 = (uint)(c.V0 - 2608);
+            c.V1 = c.V0 - 2608;
             while (true)
             {
-                c.V0 = (uint)m.ReadU16((uint)(c.V1 + 6));
+                c.V0 = (uint)m.ReadU16(c.V1 + 6);
                 if (c.V0 == 0) {
-                    m.WriteU16((uint)(c.V1 + 6), (ushort)(c.A2));
+                    m.WriteU16(c.V1 + 6, (ushort)(c.A2));
                 }
-                c.A0 = (uint)(c.A0 + 1);
+                c.A0 = c.A0 + 1;
                 c.V0 = (uint)((int)c.A0 < (int)c.A1 ? 1 : 0);
                 if (c.V0 == 0) {
                     break;
                 }
-                c.V1 = (uint)(c.V1 + 8);
+                c.V1 = c.V1 + 8;
                 Irq.Poll(c, m);
             }
-            c.V1 = (uint)(c.V1 + 8);
+            c.V1 = c.V1 + 8;
         }
-        c.RA = m.ReadU32((uint)(c.SP + 28));
-        c.S2 = m.ReadU32((uint)(c.SP + 24));
-        c.S1 = m.ReadU32((uint)(c.SP + 20));
-        c.S0 = m.ReadU32((uint)(c.SP + 16));
-        c.SP = (uint)(c.SP + 32);
+        c.RA = m.ReadU32(c.SP + 28);
+        c.S2 = m.ReadU32(c.SP + 24);
+        c.S1 = m.ReadU32(c.SP + 20);
+        c.S0 = m.ReadU32(c.SP + 16);
+        c.SP = c.SP + 32;
     }
 
     /// <summary>
@@ -733,13 +733,13 @@ public static partial class GranTurismo2
     public static void entry_80011888(CpuContext c, IMemory m)
     {
         c.S2 = c.S0;
-        c.S1 = (uint)(c.S2 + 38);
+        c.S1 = c.S2 + 38;
         while (true)
         {
-            c.A0 = (uint)(c.S0 + 7);
+            c.A0 = c.S0 + 7;
             c.RA = 2147555480;
             Dispatcher.Call(c, m, 2147879204);
-            c.V1 = (uint)m.ReadU8((uint)(c.S1 - 26));
+            c.V1 = (uint)m.ReadU8(c.S1 - 26);
             c.A0 = c.V0;
             c.V0 = (uint)((int)c.V1 < 114 ? 1 : 0);
             bool skip = false;
@@ -754,50 +754,50 @@ public static partial class GranTurismo2
                 Dispatcher.Call(c, m, 2147866960);
                 c.V1 = c.V0;
                 if (c.V1 != 0) {
-                    c.V0 = (uint)m.ReadU16((uint)(c.S1 - 34));
-                    m.WriteU16((uint)(c.V1 + 6), (ushort)(c.V0));
+                    c.V0 = (uint)m.ReadU16(c.S1 - 34);
+                    m.WriteU16(c.V1 + 6, (ushort)(c.V0));
                 }
             }
             c.V0 = (uint)m.ReadU8(c.S1);
             c.V0 = (uint)(c.V0 & 128);
             if (c.V0 != 0) {
-                c.S1 = (uint)(c.S1 + 64);
+                c.S1 = c.S1 + 64;
                 break;
             }
-            c.S1 = (uint)(c.S1 + 64);
-            c.S0 = (uint)(c.S0 + 64);
+            c.S1 = c.S1 + 64;
+            c.S0 = c.S0 + 64;
             Irq.Poll(c, m);
         }
         c.V0 = 2149384192;
-        c.V0 = (uint)(short)m.ReadU16((uint)(c.V0 - 27704));
-        c.A2 = (uint)m.ReadU16((uint)(c.S2 + 4));
+        c.V0 = (uint)(short)m.ReadU16(c.V0 - 27704);
+        c.A2 = (uint)m.ReadU16(c.S2 + 4);
         if ((int)c.V0 <= 0) {
             c.A0 = (uint)(0);
         } else {
             c.A0 = (uint)(0);
             c.A1 = c.V0;
             c.V0 = 2149449728;
-            c.V1 = (uint)(c.V0 - 2608);
+            c.V1 = c.V0 - 2608;
             while (true)
             {
-                c.V0 = (uint)m.ReadU16((uint)(c.V1 + 6));
+                c.V0 = (uint)m.ReadU16(c.V1 + 6);
                 if (c.V0 == 0) {
-                    m.WriteU16((uint)(c.V1 + 6), (ushort)(c.A2));
+                    m.WriteU16(c.V1 + 6, (ushort)(c.A2));
                 }
-                c.A0 = (uint)(c.A0 + 1);
+                c.A0 = c.A0 + 1;
                 c.V0 = (uint)((int)c.A0 < (int)c.A1 ? 1 : 0);
                 if (c.V0 == 0) {
                     break;
                 }
-                c.V1 = (uint)(c.V1 + 8);
+                c.V1 = c.V1 + 8;
                 Irq.Poll(c, m);
             }
-            c.V1 = (uint)(c.V1 + 8);
+            c.V1 = c.V1 + 8;
         }
-        c.RA = m.ReadU32((uint)(c.SP + 28));
-        c.S2 = m.ReadU32((uint)(c.SP + 24));
-        c.S1 = m.ReadU32((uint)(c.SP + 20));
-        c.S0 = m.ReadU32((uint)(c.SP + 16));
-        c.SP = (uint)(c.SP + 32);
+        c.RA = m.ReadU32(c.SP + 28);
+        c.S2 = m.ReadU32(c.SP + 24);
+        c.S1 = m.ReadU32(c.SP + 20);
+        c.S0 = m.ReadU32(c.SP + 16);
+        c.SP = c.SP + 32;
     }
 }

@@ -64,7 +64,7 @@ namespace Recompiled
                 c.V0 = 0x801e0000u;
                 // 0x801E0000 - 0xA30 = 0x801DF5D0 is the first 8-byte slot; its identifier sits at
                 // +6.
-                c.V1 = (uint)(c.V0 - 0xa30u);
+                c.V1 = c.V0 - 0xa30u;
 
                 while(true) {
                     c.V0 = (uint)m.ReadU16((c.V1 + 0x6u));
@@ -74,13 +74,13 @@ namespace Recompiled
                     {
                         m.WriteU16((c.V1 + 0x6u), (ushort)(c.A2));
                     }
-                    c.A0 = (uint)(c.A0 + 0x1u);
+                    c.A0 = c.A0 + 0x1u;
                     // This is a signed compare, matching the signed count. For example, a count of
                     // 3 visits the slots at 0x801DF5D0, 0x801DF5D8 and 0x801DF5E0.
                     c.V0 = (uint)((int)(c.A0) < (int)(c.A1)? 1 : 0);
 
                     if((c.V0 == 0)) break;
-                    c.V1 = (uint)(c.V1 + 0x8u);
+                    c.V1 = c.V1 + 0x8u;
 
                     Irq.Poll(c, m);
                 }
@@ -132,7 +132,7 @@ namespace Recompiled
                 c.A0 = 0x0u;
                 c.A1 = c.V0;
                 c.V0 = 0x801e0000u;
-                c.V1 = (uint)(c.V0 - 0xa30u);
+                c.V1 = c.V0 - 0xa30u;
 
                 while(true) {
                     c.V0 = (uint)m.ReadU16((c.V1 + 0x6u));
@@ -140,11 +140,11 @@ namespace Recompiled
                     {
                         m.WriteU16((c.V1 + 0x6u), (ushort)(c.A2));
                     }
-                    c.A0 = (uint)(c.A0 + 0x1u);
+                    c.A0 = c.A0 + 0x1u;
                     c.V0 = (uint)((int)(c.A0) < (int)(c.A1)? 1 : 0);
 
                     if((c.V0 == 0)) break;
-                    c.V1 = (uint)(c.V1 + 0x8u);
+                    c.V1 = c.V1 + 0x8u;
 
                     Irq.Poll(c, m);
                 }
@@ -189,7 +189,7 @@ namespace Recompiled
                 c.A0 = 0x0u;
                 c.A1 = c.V0;
                 c.V0 = 0x801e0000u;
-                c.V1 = (uint)(c.V0 - 0xa30u);
+                c.V1 = c.V0 - 0xa30u;
 
                 while(true) {
                     c.V0 = (uint)m.ReadU16((c.V1 + 0x6u));
@@ -197,11 +197,11 @@ namespace Recompiled
                     {
                         m.WriteU16((c.V1 + 0x6u), (ushort)(c.A2));
                     }
-                    c.A0 = (uint)(c.A0 + 0x1u);
+                    c.A0 = c.A0 + 0x1u;
                     c.V0 = (uint)((int)(c.A0) < (int)(c.A1)? 1 : 0);
 
                     if((c.V0 == 0)) break;
-                    c.V1 = (uint)(c.V1 + 0x8u);
+                    c.V1 = c.V1 + 0x8u;
 
                     Irq.Poll(c, m);
                 }
@@ -258,7 +258,7 @@ namespace Recompiled
                 c.A0 = 0x0u;
                 c.A1 = c.V0;
                 c.V0 = 0x801e0000u;
-                c.V1 = (uint)(c.V0 - 0xa30u);
+                c.V1 = c.V0 - 0xa30u;
 
                 while(true) {
                     c.V0 = (uint)m.ReadU16((c.V1 + 0x6u));
@@ -266,11 +266,11 @@ namespace Recompiled
                     {
                         m.WriteU16((c.V1 + 0x6u), (ushort)(c.A2));
                     }
-                    c.A0 = (uint)(c.A0 + 0x1u);
+                    c.A0 = c.A0 + 0x1u;
                     c.V0 = (uint)((int)(c.A0) < (int)(c.A1)? 1 : 0);
 
                     if((c.V0 == 0)) break;
-                    c.V1 = (uint)(c.V1 + 0x8u);
+                    c.V1 = c.V1 + 0x8u;
 
                     Irq.Poll(c, m);
                 }
@@ -300,7 +300,7 @@ namespace Recompiled
                 c.A0 = 0x0u;
                 c.A1 = c.V0;
                 c.V0 = 0x801e0000u;
-                c.V1 = (uint)(c.V0 - 0xa30u);
+                c.V1 = c.V0 - 0xa30u;
 
                 while(true) {
                     c.V0 = (uint)m.ReadU16((c.V1 + 0x6u));
@@ -308,11 +308,11 @@ namespace Recompiled
                     {
                         m.WriteU16((c.V1 + 0x6u), (ushort)(c.A2));
                     }
-                    c.A0 = (uint)(c.A0 + 0x1u);
+                    c.A0 = c.A0 + 0x1u;
                     c.V0 = (uint)((int)(c.A0) < (int)(c.A1)? 1 : 0);
 
                     if((c.V0 == 0)) break;
-                    c.V1 = (uint)(c.V1 + 0x8u);
+                    c.V1 = c.V1 + 0x8u;
 
                     Irq.Poll(c, m);
                 }
@@ -336,14 +336,14 @@ namespace Recompiled
             {
                 m.WriteU16((c.V1 + 0x6u), (ushort)(c.A2));
             }
-            c.A0 = (uint)(c.A0 + 0x1u);
+            c.A0 = c.A0 + 0x1u;
             c.V0 = (uint)((int)(c.A0) < (int)(c.A1)? 1 : 0);
 
             // When more slots remain, this steps to the next slot and re-enters the loop at
             // 0x80011910, where the slot is read again.
             if((c.V0 != 0))
             {
-                c.V1 = (uint)(c.V1 + 0x8u);
+                c.V1 = c.V1 + 0x8u;
 
                 Irq.Poll(c, m);
                 RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80011910u);
@@ -367,12 +367,12 @@ namespace Recompiled
         public static void entry_8001191C(CpuContext c, IMemory m)
         {
             m.WriteU16((c.V1 + 0x6u), (ushort)(c.A2));
-            c.A0 = (uint)(c.A0 + 0x1u);
+            c.A0 = c.A0 + 0x1u;
             c.V0 = (uint)((int)(c.A0) < (int)(c.A1)? 1 : 0);
 
             if((c.V0 != 0))
             {
-                c.V1 = (uint)(c.V1 + 0x8u);
+                c.V1 = c.V1 + 0x8u;
 
                 Irq.Poll(c, m);
                 RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80011910u);
@@ -395,7 +395,7 @@ namespace Recompiled
         {
             if((c.V0 != 0))
             {
-                c.V1 = (uint)(c.V1 + 0x8u);
+                c.V1 = c.V1 + 0x8u;
 
                 Irq.Poll(c, m);
                 RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80011910u);
@@ -454,7 +454,7 @@ namespace Recompiled
         {
             // Every entry_ routine above that restores from SP + 0x10..0x1C relies on this frame
             // layout.
-            c.SP = (uint)(c.SP - 0x20u);
+            c.SP = c.SP - 0x20u;
             c.A0 = 0x80010000u;
             c.A0 += 0x1dd8u;
             c.A1 = 0x0u;
@@ -470,7 +470,7 @@ namespace Recompiled
             // The u16 at +4 of the returned pointer is a record index. 0x800B0000 - 0x6830 =
             // 0x800A97D0, so index 3 gives 3 << 5 = 0x60 and a record at 0x800A9830.
             c.V0 = (uint)m.ReadU16(c.V0 + 0x4u);
-            c.V1 = (uint)(c.V1 - 0x6830u);
+            c.V1 = c.V1 - 0x6830u;
             c.V0 <<= 0x5;
             c.A0 = (uint)(c.V0 + c.V1);
             c.V0 = (uint)m.ReadU8(c.A0 + 0x6u);
@@ -506,9 +506,9 @@ namespace Recompiled
                 c.S2 = 0x0u;
             }
             // S0 points at +7 of the record, so the flag byte is read back at S0 - 1.
-            c.S0 = (uint)(c.A0 + 0x7u);
+            c.S0 = c.A0 + 0x7u;
             c.V0 = 0x801e0000u;
-            c.S1 = (uint)(c.V0 + 0x30f0u);
+            c.S1 = c.V0 + 0x30f0u;
 
             while(true) {
                 c.A0 = c.S0;
@@ -552,7 +552,7 @@ namespace Recompiled
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void entry_80011954(CpuContext c, IMemory m)
         {
-            c.A0 = (uint)(c.A0 + 0x1dd8u);
+            c.A0 = c.A0 + 0x1dd8u;
             c.A1 = 0x0u;
             m.WriteU32((c.SP + 0x1cu),c.RA);
             m.WriteU32((c.SP + 0x18u),c.S2);
@@ -562,7 +562,7 @@ namespace Recompiled
             Dispatcher.Call(c, m, 0x800100e4u);
             c.V1 = 0x800b0000u;
             c.V0 = (uint)m.ReadU16(c.V0 + 0x4u);
-            c.V1 = (uint)(c.V1 - 0x6830u);
+            c.V1 = c.V1 - 0x6830u;
             c.V0 <<= 0x5;
             c.A0 = (uint)(c.V0 + c.V1);
             c.V0 = (uint)m.ReadU8(c.A0 + 0x6u);
@@ -592,9 +592,9 @@ namespace Recompiled
                 c.A0 = c.A0 - 0x20u;
                 c.S2 = 0x0u;
             }
-            c.S0 = (uint)(c.A0 + 0x7u);
+            c.S0 = c.A0 + 0x7u;
             c.V0 = 0x801e0000u;
-            c.S1 = (uint)(c.V0 + 0x30f0u);
+            c.S1 = c.V0 + 0x30f0u;
 
             while(true) {
                 c.A0 = c.S0;
@@ -632,7 +632,7 @@ namespace Recompiled
         {
             c.V1 = 0x800b0000u;
             c.V0 = (uint)m.ReadU16(c.V0 + 0x4u);
-            c.V1 = (uint)(c.V1 - 0x6830u);
+            c.V1 = c.V1 - 0x6830u;
             c.V0 <<= 0x5;
             c.A0 = (uint)(c.V0 + c.V1);
             c.V0 = (uint)m.ReadU8(c.A0 + 0x6u);
@@ -662,9 +662,9 @@ namespace Recompiled
                 c.A0 = c.A0 - 0x20u;
                 c.S2 = 0x0u;
             }
-            c.S0 = (uint)(c.A0 + 0x7u);
+            c.S0 = c.A0 + 0x7u;
             c.V0 = 0x801e0000u;
-            c.S1 = (uint)(c.V0 + 0x30f0u);
+            c.S1 = c.V0 + 0x30f0u;
 
             while(true) {
                 c.A0 = c.S0;
@@ -728,9 +728,9 @@ namespace Recompiled
                 c.A0 = c.A0 - 0x20u;
                 c.S2 = 0x0u;
             }
-            c.S0 = (uint)(c.A0 + 0x7u);
+            c.S0 = c.A0 + 0x7u;
             c.V0 = 0x801e0000u;
-            c.S1 = (uint)(c.V0 + 0x30f0u);
+            c.S1 = c.V0 + 0x30f0u;
 
             while(true) {
                 c.A0 = c.S0;
@@ -793,9 +793,9 @@ namespace Recompiled
                 c.A0 = c.A0 - 0x20u;
                 c.S2 = 0x0u;
             }
-            c.S0 = (uint)(c.A0 + 0x7u);
+            c.S0 = c.A0 + 0x7u;
             c.V0 = 0x801e0000u;
-            c.S1 = (uint)(c.V0 + 0x30f0u);
+            c.S1 = c.V0 + 0x30f0u;
 
             while(true) {
                 c.A0 = c.S0;
@@ -846,9 +846,9 @@ namespace Recompiled
             c.A0 = c.A0 + 0x20u;
             c.A0 = c.A0 - 0x20u;
             c.S2 = 0x0u;
-            c.S0 = (uint)(c.A0 + 0x7u);
+            c.S0 = c.A0 + 0x7u;
             c.V0 = 0x801e0000u;
-            c.S1 = (uint)(c.V0 + 0x30f0u);
+            c.S1 = c.V0 + 0x30f0u;
 
             while(true) {
                 c.A0 = c.S0;
@@ -884,8 +884,8 @@ namespace Recompiled
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void entry_800119AC(CpuContext c, IMemory m)
         {
-            c.A0 = (uint)(c.A0 + 0x20u);
-            c.A0 = (uint)(c.A0 - 0x20u);
+            c.A0 = c.A0 + 0x20u;
+            c.A0 = c.A0 - 0x20u;
             c.S2 = 0x0u;
             c.S0 = (uint)((c.A0 + 0x7u));
             c.V0 = 0x801e0000u;

@@ -22,7 +22,7 @@ public static partial class GranTurismo2
         c.S2 = 0u;
         // S0 points at byte 7 of the record, so the flag read below at S0-1 is byte 6. For
         // example, a record at 0x80100000 gives S0 = 0x80100007 and a flag read from 0x80100006.
-        c.S0 = (uint)(c.A0 + 7);
+        c.S0 = c.A0 + 7;
         c.V0 = 0x801E0000u;
         // 0x801E0000 + 0x30F0 = 0x801E30F0.
         c.S1 = c.V0 + 0x30F0u;
@@ -49,14 +49,14 @@ public static partial class GranTurismo2
             Irq.Poll(c, m);
         }
 
-        c.RA = m.ReadU32((uint)(c.SP + 28));
+        c.RA = m.ReadU32(c.SP + 28);
         c.V0 = 0x801D0000u;
         // 0x801D0000 - 27724 = 0x801C93B4. Only the low 16 bits of the count are kept, so 65536
         // records would store 0.
         m.WriteU16(c.V0 - 27724, (ushort)c.S2);
-        c.S2 = m.ReadU32((uint)(c.SP + 24));
-        c.S1 = m.ReadU32((uint)(c.SP + 20));
-        c.S0 = m.ReadU32((uint)(c.SP + 16));
+        c.S2 = m.ReadU32(c.SP + 24);
+        c.S1 = m.ReadU32(c.SP + 20);
+        c.S0 = m.ReadU32(c.SP + 16);
         // This must balance the 32 bytes reserved by whoever saved the registers restored above.
         c.SP += 32;
     }
@@ -86,12 +86,12 @@ public static partial class GranTurismo2
             Dispatcher.Call(c, m, 0x800119C4u);
             return;
         }
-        c.RA = m.ReadU32((uint)(c.SP + 28));
+        c.RA = m.ReadU32(c.SP + 28);
         c.V0 = 0x801D0000u;
         m.WriteU16(c.V0 - 27724, (ushort)c.S2);
-        c.S2 = m.ReadU32((uint)(c.SP + 24));
-        c.S1 = m.ReadU32((uint)(c.SP + 20));
-        c.S0 = m.ReadU32((uint)(c.SP + 16));
+        c.S2 = m.ReadU32(c.SP + 24);
+        c.S1 = m.ReadU32(c.SP + 20);
+        c.S0 = m.ReadU32(c.SP + 16);
         c.SP += 32;
     }
 
@@ -117,12 +117,12 @@ public static partial class GranTurismo2
             Dispatcher.Call(c, m, 0x800119C4u);
             return;
         }
-        c.RA = m.ReadU32((uint)(c.SP + 28));
+        c.RA = m.ReadU32(c.SP + 28);
         c.V0 = 0x801D0000u;
         m.WriteU16(c.V0 - 27724, (ushort)c.S2);
-        c.S2 = m.ReadU32((uint)(c.SP + 24));
-        c.S1 = m.ReadU32((uint)(c.SP + 20));
-        c.S0 = m.ReadU32((uint)(c.SP + 16));
+        c.S2 = m.ReadU32(c.SP + 24);
+        c.S1 = m.ReadU32(c.SP + 20);
+        c.S0 = m.ReadU32(c.SP + 16);
         c.SP += 32;
     }
 
@@ -133,8 +133,8 @@ public static partial class GranTurismo2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void entry_80011A00(CpuContext c, IMemory m)
     {
-        c.S1 = m.ReadU32((uint)(c.SP + 20));
-        c.S0 = m.ReadU32((uint)(c.SP + 16));
+        c.S1 = m.ReadU32(c.SP + 20);
+        c.S0 = m.ReadU32(c.SP + 16);
         c.SP += 32;
     }
 
@@ -145,7 +145,7 @@ public static partial class GranTurismo2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void entry_80011A04(CpuContext c, IMemory m)
     {
-        c.S0 = m.ReadU32((uint)(c.SP + 16));
+        c.S0 = m.ReadU32(c.SP + 16);
         c.SP += 32;
     }
 
@@ -214,7 +214,7 @@ public static partial class GranTurismo2
         {
             c.S2 = 0u;
             // S0 points at byte 7 of the start record, which is the byte just tested.
-            c.S0 = (uint)(c.A0 + 7u);
+            c.S0 = c.A0 + 7u;
             c.V0 = 0x801E0000u;
             // 0x801E0000 - 3264 = 0x801DF340. Each result takes a 2-byte slot.
             c.S1 = c.V0 - 3264u;
@@ -312,7 +312,7 @@ public static partial class GranTurismo2
         else
         {
             c.S2 = 0u;
-            c.S0 = (uint)(c.A0 + 7u);
+            c.S0 = c.A0 + 7u;
             c.V0 = 0x801E0000u;
             c.S1 = c.V0 - 3264u;
             while (true)
@@ -397,7 +397,7 @@ public static partial class GranTurismo2
         else
         {
             c.S2 = 0u;
-            c.S0 = (uint)(c.A0 + 7u);
+            c.S0 = c.A0 + 7u;
             c.V0 = 0x801E0000u;
             c.S1 = c.V0 - 3264u;
             while (true)
@@ -481,7 +481,7 @@ public static partial class GranTurismo2
         else
         {
             c.S2 = 0u;
-            c.S0 = (uint)(c.A0 + 7u);
+            c.S0 = c.A0 + 7u;
             c.V0 = 0x801E0000u;
             c.S1 = c.V0 - 3264u;
             while (true)
@@ -565,7 +565,7 @@ public static partial class GranTurismo2
         else
         {
             c.S2 = 0u;
-            c.S0 = (uint)(c.A0 + 7u);
+            c.S0 = c.A0 + 7u;
             c.V0 = 0x801E0000u;
             c.S1 = c.V0 - 3264u;
             while (true)
@@ -647,7 +647,7 @@ public static partial class GranTurismo2
         else
         {
             c.S2 = 0u;
-            c.S0 = (uint)(c.A0 + 7u);
+            c.S0 = c.A0 + 7u;
             c.V0 = 0x801E0000u;
             c.S1 = c.V0 - 3264u;
             while (true)
@@ -723,7 +723,7 @@ public static partial class GranTurismo2
         else
         {
             c.S2 = 0u;
-            c.S0 = (uint)(c.A0 + 7u);
+            c.S0 = c.A0 + 7u;
             c.V0 = 0x801E0000u;
             c.S1 = c.V0 - 3264u;
             while (true)
@@ -794,7 +794,7 @@ public static partial class GranTurismo2
         else
         {
             c.S2 = 0u;
-            c.S0 = (uint)(c.A0 + 7u);
+            c.S0 = c.A0 + 7u;
             c.V0 = 0x801E0000u;
             c.S1 = c.V0 - 3264u;
             while (true)
@@ -862,7 +862,7 @@ public static partial class GranTurismo2
         else
         {
             c.S2 = 0u;
-            c.S0 = (uint)(c.A0 + 7u);
+            c.S0 = c.A0 + 7u;
             c.V0 = 0x801E0000u;
             c.S1 = c.V0 - 3264u;
             while (true)

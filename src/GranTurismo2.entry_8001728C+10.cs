@@ -98,7 +98,7 @@ namespace Recompiled {
             }
             c.RA = m.ReadU32(c.SP+20);
             c.S0 = m.ReadU32(c.SP+16);
-            c.SP = (uint)(c.SP + 24);
+            c.SP = c.SP + 24;
         }
 
         /// <summary>
@@ -135,7 +135,7 @@ namespace Recompiled {
             m.WriteU8(c.S0+1489, (byte)0);
             c.RA = m.ReadU32(c.SP+20);
             c.S0 = m.ReadU32(c.SP+16);
-            c.SP = (uint)(c.SP + 24);
+            c.SP = c.SP + 24;
         }
 
         /// <summary>
@@ -190,7 +190,7 @@ namespace Recompiled {
             }
             c.RA = m.ReadU32(c.SP+20);
             c.S0 = m.ReadU32(c.SP+16);
-            c.SP = (uint)(c.SP + 24);
+            c.SP = c.SP + 24;
         }
 
         /// <summary>
@@ -199,7 +199,7 @@ namespace Recompiled {
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void entry_80017438(RecompOne.Runtime.Context.CpuContext c, RecompOne.Runtime.Memory.IMemory m) {
-            c.SP = (uint)(c.SP - 32);
+            c.SP = c.SP - 32;
             m.WriteU32(c.SP+16, c.S0);
             c.S0 = c.A0;
             // The caller's second argument moves to A2 because A1 carries the +16 sub-object for
@@ -230,7 +230,7 @@ namespace Recompiled {
             c.RA = m.ReadU32(c.SP+24);
             c.S1 = m.ReadU32(c.SP+20);
             c.S0 = m.ReadU32(c.SP+16);
-            c.SP = (uint)(c.SP + 32);
+            c.SP = c.SP + 32;
         }
 
         /// <summary>
@@ -240,7 +240,7 @@ namespace Recompiled {
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void entry_80017498(RecompOne.Runtime.Context.CpuContext c, RecompOne.Runtime.Memory.IMemory m) {
-            c.SP = (uint)(c.SP - 32);
+            c.SP = c.SP - 32;
             m.WriteU32(c.SP+16, c.S0);
             c.S0 = c.A0;
             m.WriteU32(c.SP+20, c.S1);
@@ -268,7 +268,7 @@ namespace Recompiled {
             c.RA = m.ReadU32(c.SP+24);
             c.S1 = m.ReadU32(c.SP+20);
             c.S0 = m.ReadU32(c.SP+16);
-            c.SP = (uint)(c.SP + 32);
+            c.SP = c.SP + 32;
         }
 
         /// <summary>
@@ -278,7 +278,7 @@ namespace Recompiled {
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void entry_80017500(RecompOne.Runtime.Context.CpuContext c, RecompOne.Runtime.Memory.IMemory m) {
-            c.SP = (uint)(c.SP - 32);
+            c.SP = c.SP - 32;
             c.V0 = c.A0+908;
             m.WriteU32(c.SP+24, c.RA);
             m.WriteU32(c.SP+20, c.S1);
@@ -350,14 +350,14 @@ namespace Recompiled {
                         break;
                     case 2147579340u:
                         c.V0 = m.ReadU32(c.A1 + 72);
-                        c.V0 = (uint)(c.V0 + 1);
+                        c.V0 = c.V0 + 1;
                         m.WriteU32(c.A1+72, c.V0);
                         c.RA = 2147579360;
                         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2147578008u);
                         break;
                     case 2147579368u:
                         c.V0 = m.ReadU32(c.A1 + 72);
-                        c.V0 = (uint)(c.V0 + 1);
+                        c.V0 = c.V0 + 1;
                         m.WriteU32(c.A1+72, c.V0);
                         c.RA = 2147579388;
                         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2147578008u);
@@ -494,7 +494,7 @@ namespace Recompiled {
             c.S0 = m.ReadU32(c.SP+16);
             // Every path that falls through to here returns 5.
             c.V0 = 5;
-            c.SP = (uint)(c.SP + 32);
+            c.SP = c.SP + 32;
         }
 
         /// <summary>
@@ -532,7 +532,7 @@ namespace Recompiled {
             c.S1 = m.ReadU32(c.SP+20);
             c.S0 = m.ReadU32(c.SP+16);
             c.V0 = 5;
-            c.SP = (uint)(c.SP + 32);
+            c.SP = c.SP + 32;
         }
 
         /// <summary>
@@ -541,7 +541,7 @@ namespace Recompiled {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void entry_800175CC(RecompOne.Runtime.Context.CpuContext c, RecompOne.Runtime.Memory.IMemory m) {
             c.V0 = m.ReadU32(c.A1 + 72);
-            c.V0 = (uint)(c.V0 + 1);
+            c.V0 = c.V0 + 1;
             m.WriteU32(c.A1+72, c.V0);
             c.RA = 2147579360;
             RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2147578008u);
@@ -549,7 +549,7 @@ namespace Recompiled {
             c.S1 = m.ReadU32(c.SP+20);
             c.S0 = m.ReadU32(c.SP+16);
             c.V0 = 5;
-            c.SP = (uint)(c.SP + 32);
+            c.SP = c.SP + 32;
         }
 
         /// <summary>
@@ -559,7 +559,7 @@ namespace Recompiled {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void entry_800175E8(RecompOne.Runtime.Context.CpuContext c, RecompOne.Runtime.Memory.IMemory m) {
             c.V0 = m.ReadU32(c.A1 + 72);
-            c.V0 = (uint)(c.V0 + 1);
+            c.V0 = c.V0 + 1;
             m.WriteU32(c.A1+72, c.V0);
             c.RA = 2147579388;
             RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2147578008u);
@@ -600,7 +600,7 @@ namespace Recompiled {
             c.S1 = m.ReadU32(c.SP+20);
             c.S0 = m.ReadU32(c.SP+16);
             c.V0 = 5;
-            c.SP = (uint)(c.SP + 32);
+            c.SP = c.SP + 32;
         }
 
         /// <summary>
@@ -621,7 +621,7 @@ namespace Recompiled {
             c.S1 = m.ReadU32(c.SP+20);
             c.S0 = m.ReadU32(c.SP+16);
             c.V0 = 5;
-            c.SP = (uint)(c.SP + 32);
+            c.SP = c.SP + 32;
         }
 
         /// <summary>
@@ -696,7 +696,7 @@ namespace Recompiled {
             c.S1 = m.ReadU32(c.SP+20);
             c.S0 = m.ReadU32(c.SP+16);
             c.V0 = 5;
-            c.SP = (uint)(c.SP + 32);
+            c.SP = c.SP + 32;
         }
     }
 }

@@ -9,12 +9,12 @@ namespace Recompiled {
     public static partial class GranTurismo2 {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void entry_800189C4(CpuContext c, IMemory m) {
-            c.SP = (uint)(c.SP - 40u);
+            c.SP = c.SP - 40u;
         
         // A0 indexes 2-byte entries at 0x8002F530. For example, index 3 reads the bytes at
         // 0x8002F536 and 0x8002F537.
         c.V0 = 2147680256u;
-        c.V0 = (uint)(c.V0 - 2768u);
+        c.V0 = c.V0 - 2768u;
         c.A0 = (uint)(c.A0 << 1);
         c.A0 = (uint)(c.A0 + c.V0);
         c.V0 = 2149056512u;
@@ -29,7 +29,7 @@ namespace Recompiled {
         // the second byte with 127. If they are equal, there is one call with 64. All calls use
         // 0x8017D894 and 16384.
         if (c.A1 != c.S1) {
-            c.S2 = (uint)(c.V0 - 10092u);
+            c.S2 = c.V0 - 10092u;
             c.A0 = c.S2;
             c.A2 = 0u;
             c.A3 = 16384u;
@@ -45,7 +45,7 @@ namespace Recompiled {
             // argument slots.
             m.WriteU32(c.SP + 16u, c.S0);
         } else {
-        c.S2 = (uint)(c.V0 - 10092u);
+        c.S2 = c.V0 - 10092u;
         c.V0 = 4294967295u;
         m.WriteU32(c.SP + 16u, c.V0);
         c.A0 = c.S2;
@@ -59,15 +59,15 @@ namespace Recompiled {
         c.S2 = m.ReadU32(c.SP + 32u);
         c.S1 = m.ReadU32(c.SP + 28u);
         c.S0 = m.ReadU32(c.SP + 24u);
-        c.SP = (uint)(c.SP + 40u);
+        c.SP = c.SP + 40u;
         return;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void entry_80018A68(CpuContext c, IMemory m) {
         c.A0 = 2149318656u;
-        c.A0 = (uint)(c.A0 + 27696u);
-        c.SP = (uint)(c.SP - 40u);
+        c.A0 = c.A0 + 27696u;
+        c.SP = c.SP - 40u;
         m.WriteU32(c.SP + 32u, c.S0);
         m.WriteU32(c.SP + 36u, c.RA);
         c.S0 = c.A0;
@@ -77,12 +77,12 @@ namespace Recompiled {
         c.V1 = (uint)(c.V1 | 49472u);
         c.A1 = 3774873600u;
         c.A1 = (uint)(c.A1 | 32u);
-        c.A0 = (uint)(c.SP + 16u);
+        c.A0 = c.SP + 16u;
         // The value built here is 0x80018B00, the address of func_80018B00. It goes to offset 8 of
         // the struct at 0x801C6C30. The 16-bit counter at offset 16 is zeroed so the bars start
         // again from frame 0.
         c.V0 = 2147614720u;
-        c.V0 = (uint)(c.V0 - 29952u);
+        c.V0 = c.V0 - 29952u;
         m.WriteU32(c.S0 + 8u, c.V0);
         c.V0 = 3808428032u;
         m.WriteU16(c.S0 + 16u, (ushort)0u);
@@ -98,40 +98,40 @@ namespace Recompiled {
         Dispatcher.Call(c, m, 2148012304u);
         c.RA = m.ReadU32(c.SP + 36u);
         c.S0 = m.ReadU32(c.SP + 32u);
-        c.SP = (uint)(c.SP + 40u);
+        c.SP = c.SP + 40u;
         return;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void entry_80018AD8(CpuContext c, IMemory m) {
         c.A0 = 2149318656u;
-        c.A0 = (uint)(c.A0 + 27696u);
-        c.SP = (uint)(c.SP - 24u);
+        c.A0 = c.A0 + 27696u;
+        c.SP = c.SP - 24u;
         m.WriteU32(c.SP + 16u, c.RA);
         c.RA = 2147584752u;
         // Passes the struct at 0x801C6C30 that entry_80018A68 fills.
         Dispatcher.Call(c, m, 2148012240u);
         c.RA = m.ReadU32(c.SP + 16u);
-        c.SP = (uint)(c.SP + 24u);
+        c.SP = c.SP + 24u;
         return;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_80018B00(CpuContext c, IMemory m) {
         c.A0 = 2149318656u;
-        c.A0 = (uint)(c.A0 + 27696u);
-        c.SP = (uint)(c.SP - 96u);
+        c.A0 = c.A0 + 27696u;
+        c.SP = c.SP - 96u;
         // The struct address lives in the caller's argument slot at SP+96 and is reloaded each
         // pass, because A0 and A2 are reused for the calls.
         m.WriteU32(c.SP + 96u, c.A0);
         c.A0 = 0u;
         c.V0 = 2149384192u;
-        c.V0 = (uint)(c.V0 - 26400u);
+        c.V0 = c.V0 - 26400u;
         c.V1 = 49020u;
         c.A1 = (uint)(c.V0 + c.V1);
         c.V0 = 2149515264u;
         c.V1 = (uint)m.ReadU8(c.V0 + 1700u);
-        c.V0 = (uint)(c.V0 + 1700u);
+        c.V0 = c.V0 + 1700u;
         m.WriteU32(c.SP + 92u, c.RA);
         m.WriteU32(c.SP + 88u, c.FP);
         m.WriteU32(c.SP + 84u, c.S7);
@@ -170,7 +170,7 @@ namespace Recompiled {
             c.S7 = 0u;
         } else {
         c.S7 = 0u;
-        c.S2 = (uint)(c.SP + 16u);
+        c.S2 = c.SP + 16u;
         c.FP = 320u;
         c.S4 = 83u;
         c.S6 = 301u;
@@ -178,7 +178,7 @@ namespace Recompiled {
         c.S3 = 61u;
         c.V0 = (uint)m.ReadU16(c.A2 + 16u);
         c.S5 = 80u;
-        c.V0 = (uint)(c.V0 + 1u);
+        c.V0 = c.V0 + 1u;
         // This is the only increment of the counter, once per call that passes the checks above.
         // It is read back sign-extended, so past 32767 it turns negative.
         m.WriteU16(c.A2 + 16u, (ushort)c.V0);
@@ -222,13 +222,13 @@ namespace Recompiled {
             }
             // t − 1 < 14 unsigned selects t = 1..14, because t = 0 wraps to 0xFFFFFFFF. The 5-word
             // quad is appended at SP+32 and spans x 0..320, y 61+24k..83+24k.
-            c.V0 = (uint)(c.S0 - 1u);
+            c.V0 = c.S0 - 1u;
             c.V0 = (uint)((c.V0 < 14u) ? 1 : 0);
             if (c.V0 == 0u) {
                 c.A1 = (uint)(c.S1 << 2);
             } else {
             c.A1 = (uint)(c.S1 << 2);
-            c.S1 = (uint)(c.S1 + 5u);
+            c.S1 = c.S1 + 5u;
             c.A1 = (uint)(c.S2 + c.A1);
             c.V0 = 16u;
             c.V0 = (uint)(c.V0 - c.S0);
@@ -253,18 +253,18 @@ namespace Recompiled {
             }
             // S1 is 0, 4 or 9 words, so nothing is sent for a bar outside its window.
             if ((int)c.S1 <= 0) {
-                c.A0 = (uint)(c.SP + 16u);
+                c.A0 = c.SP + 16u;
             } else {
-            c.A0 = (uint)(c.SP + 16u);
+            c.A0 = c.SP + 16u;
             c.A1 = c.S1;
             c.RA = 2147585184u;
             Dispatcher.Call(c, m, 2148012304u);
             }
-            c.S4 = (uint)(c.S4 + 24u);
-            c.S6 = (uint)(c.S6 + 24u);
-            c.S3 = (uint)(c.S3 + 24u);
-            c.S5 = (uint)(c.S5 + 40u);
-            c.S7 = (uint)(c.S7 + 1u);
+            c.S4 = c.S4 + 24u;
+            c.S6 = c.S6 + 24u;
+            c.S3 = c.S3 + 24u;
+            c.S5 = c.S5 + 40u;
+            c.S7 = c.S7 + 1u;
             Irq.Poll(c, m);
         }
         }
@@ -281,13 +281,13 @@ namespace Recompiled {
         c.S2 = m.ReadU32(c.SP + 64u);
         c.S1 = m.ReadU32(c.SP + 60u);
         c.S0 = m.ReadU32(c.SP + 56u);
-        c.SP = (uint)(c.SP + 96u);
+        c.SP = c.SP + 96u;
         return;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void entry_80018CE8(CpuContext c, IMemory m) {
-        c.SP = (uint)(c.SP - 24u);
+        c.SP = c.SP - 24u;
         c.A1 = 0u;
         c.A2 = c.A1;
         m.WriteU32(c.SP + 16u, c.RA);
@@ -300,7 +300,7 @@ namespace Recompiled {
         Gte.WriteControl(6, 0u);
         Gte.WriteControl(7, 0u);
         c.RA = m.ReadU32(c.SP + 16u);
-        c.SP = (uint)(c.SP + 24u);
+        c.SP = c.SP + 24u;
         return;
         }
     }

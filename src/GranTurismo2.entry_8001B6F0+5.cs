@@ -3,10 +3,10 @@ namespace Recompiled {
         // Promoted function: entry_8001B6F0
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void entry_8001B6F0(RecompOne.Runtime.Context.CpuContext c, RecompOne.Runtime.Memory.IMemory m) {
-            c.SP = (uint)(c.SP - 24);
-            m.WriteU32((uint)(c.SP + 20), c.RA);
-            m.WriteU32((uint)(c.SP + 16), c.S0);
-            c.V1 = m.ReadU32((uint)(c.A0 + 8));
+            c.SP = c.SP - 24;
+            m.WriteU32(c.SP + 20, c.RA);
+            m.WriteU32(c.SP + 16, c.S0);
+            c.V1 = m.ReadU32(c.A0 + 8);
             // The arithmetic shift drags the sign bit in, but the mask keeps only the one tested
             // bit, so the sign never reaches the result.
             c.V0 = (uint)((int)c.V1 >> 27);
@@ -65,10 +65,10 @@ namespace Recompiled {
                 c.V0 = (uint)(2147483648u | 131072u);
                 // Table base is 0x80020000 + 14860 = 0x80023A0C. Entry n is read from base + n*4,
                 // e.g. n = 3 reads 0x80023A18.
-                c.V0 = (uint)(c.V0 + 14860);
+                c.V0 = c.V0 + 14860;
                 c.V1 = (uint)(c.V1 << 2);
                 c.V1 = (uint)(c.V1 + c.V0);
-                c.V0 = m.ReadU32((uint)(c.V1 + 0));
+                c.V0 = m.ReadU32(c.V1 + 0);
                 uint _enh_target = c.V0;
                 // Known targets jump to labels inside this method. Any other word runs through the
                 // dispatcher, and this method returns at once, leaving the 24-byte frame for that
@@ -94,7 +94,7 @@ namespace Recompiled {
                 c.V0 = (uint)1;
                 goto L_8001B808;
                 L_8001B7AC:
-                c.V0 = m.ReadU32((uint)(c.A0 + 8));
+                c.V0 = m.ReadU32(c.A0 + 8);
                 c.V0 = (uint)((int)c.V0 >> 18);
                 c.V0 = c.V0 & 1;
                 if (c.V0 == 0) {
@@ -104,7 +104,7 @@ namespace Recompiled {
                 c.V0 = (uint)1;
                 // A byte of 0 calls with A0 = 1, a byte of 1 calls with A0 = 0, and any other
                 // value returns 0 without the call.
-                c.A0 = (uint)m.ReadU8((uint)(c.A0 + 74));
+                c.A0 = (uint)m.ReadU8(c.A0 + 74);
                 if (c.A0 != 0) {
                     if (c.A0 == c.V0) {
                         c.V0 = c.S0;
@@ -128,9 +128,9 @@ namespace Recompiled {
             L_8001B804:
             c.V0 = c.S0;
             L_8001B808:
-            c.RA = m.ReadU32((uint)(c.SP + 20));
-            c.S0 = m.ReadU32((uint)(c.SP + 16));
-            c.SP = (uint)(c.SP + 24);
+            c.RA = m.ReadU32(c.SP + 20);
+            c.S0 = m.ReadU32(c.SP + 16);
+            c.SP = c.SP + 24;
         }
         // Promoted function: entry_8001B790
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -145,14 +145,14 @@ namespace Recompiled {
                 c.V0 = c.S0;
                 c.V0 = (uint)1;
             }
-            c.RA = m.ReadU32((uint)(c.SP + 20));
-            c.S0 = m.ReadU32((uint)(c.SP + 16));
-            c.SP = (uint)(c.SP + 24);
+            c.RA = m.ReadU32(c.SP + 20);
+            c.S0 = m.ReadU32(c.SP + 16);
+            c.SP = c.SP + 24;
         }
         // Promoted function: entry_8001B7AC
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void entry_8001B7AC(RecompOne.Runtime.Context.CpuContext c, RecompOne.Runtime.Memory.IMemory m) {
-            c.V0 = m.ReadU32((uint)(c.A0 + 8));
+            c.V0 = m.ReadU32(c.A0 + 8);
             c.V0 = (uint)((int)c.V0 >> 18);
             c.V0 = c.V0 & 1;
             if (c.V0 == 0) {
@@ -160,7 +160,7 @@ namespace Recompiled {
             }
             else {
                 c.V0 = (uint)1;
-                c.A0 = (uint)m.ReadU8((uint)(c.A0 + 74));
+                c.A0 = (uint)m.ReadU8(c.A0 + 74);
                 if (c.A0 != 0) {
                     if (c.A0 == c.V0) {
                         c.V0 = c.S0;
@@ -180,52 +180,52 @@ namespace Recompiled {
                 c.V0 = c.S0;
             }
             L_8001B80C:
-            c.RA = m.ReadU32((uint)(c.SP + 20));
-            c.S0 = m.ReadU32((uint)(c.SP + 16));
-            c.SP = (uint)(c.SP + 24);
+            c.RA = m.ReadU32(c.SP + 20);
+            c.S0 = m.ReadU32(c.SP + 16);
+            c.SP = c.SP + 24;
         }
         // Promoted function: entry_8001B800
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void entry_8001B800(RecompOne.Runtime.Context.CpuContext c, RecompOne.Runtime.Memory.IMemory m) {
             c.S0 = (uint)1;
             c.V0 = c.S0;
-            c.RA = m.ReadU32((uint)(c.SP + 20));
-            c.S0 = m.ReadU32((uint)(c.SP + 16));
-            c.SP = (uint)(c.SP + 24);
+            c.RA = m.ReadU32(c.SP + 20);
+            c.S0 = m.ReadU32(c.SP + 16);
+            c.SP = c.SP + 24;
         }
         // Promoted function: entry_8001B804
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void entry_8001B804(RecompOne.Runtime.Context.CpuContext c, RecompOne.Runtime.Memory.IMemory m) {
             c.V0 = c.S0;
-            c.RA = m.ReadU32((uint)(c.SP + 20));
-            c.S0 = m.ReadU32((uint)(c.SP + 16));
-            c.SP = (uint)(c.SP + 24);
+            c.RA = m.ReadU32(c.SP + 20);
+            c.S0 = m.ReadU32(c.SP + 16);
+            c.SP = c.SP + 24;
         }
         // Promoted function: gt2_ovr5_get_display_name_for_current_car
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void gt2_ovr5_get_display_name_for_current_car(RecompOne.Runtime.Context.CpuContext c, RecompOne.Runtime.Memory.IMemory m) {
-            c.SP = (uint)(c.SP - 64);
-            m.WriteU32((uint)(c.SP + 48), c.S6);
+            c.SP = c.SP - 64;
+            m.WriteU32(c.SP + 48, c.S6);
             // With SP lowered by 64, SP+80 is the caller's SP+16, the fifth argument. SP+84..96
             // are the sixth to ninth.
-            c.S6 = m.ReadU32((uint)(c.SP + 80));
-            m.WriteU32((uint)(c.SP + 28), c.S1);
-            c.S1 = m.ReadU32((uint)(c.SP + 84));
-            m.WriteU32((uint)(c.SP + 56), c.FP);
-            c.FP = m.ReadU32((uint)(c.SP + 88));
-            m.WriteU32((uint)(c.SP + 36), c.S3);
+            c.S6 = m.ReadU32(c.SP + 80);
+            m.WriteU32(c.SP + 28, c.S1);
+            c.S1 = m.ReadU32(c.SP + 84);
+            m.WriteU32(c.SP + 56, c.FP);
+            c.FP = m.ReadU32(c.SP + 88);
+            m.WriteU32(c.SP + 36, c.S3);
             c.S3 = c.A0;
-            m.WriteU32((uint)(c.SP + 24), c.S0);
+            m.WriteU32(c.SP + 24, c.S0);
             c.S0 = c.A1;
-            m.WriteU32((uint)(c.SP + 32), c.S2);
+            m.WriteU32(c.SP + 32, c.S2);
             c.S2 = c.A2;
-            m.WriteU32((uint)(c.SP + 40), c.S4);
-            c.S4 = m.ReadU32((uint)(c.SP + 96));
+            m.WriteU32(c.SP + 40, c.S4);
+            c.S4 = m.ReadU32(c.SP + 96);
             c.A0 = c.S0;
-            m.WriteU32((uint)(c.SP + 44), c.S5);
+            m.WriteU32(c.SP + 44, c.S5);
             c.S5 = c.A3;
-            m.WriteU32((uint)(c.SP + 60), c.RA);
-            m.WriteU32((uint)(c.SP + 52), c.S7);
+            m.WriteU32(c.SP + 60, c.RA);
+            m.WriteU32(c.SP + 52, c.S7);
             c.RA = 2147596396;
             // Both lookups take the same A1 value. The first result (S7) is always drawn; the
             // second (S0) is drawn only when the eighth argument is nonzero.
@@ -241,7 +241,7 @@ namespace Recompiled {
             else {
                 c.S0 = c.V0;
                 // Read from the stack each time because T0 does not survive calls.
-                c.T0 = m.ReadU32((uint)(c.SP + 92));
+                c.T0 = m.ReadU32(c.SP + 92);
                 if (c.T0 == 0) {
                     c.A0 = c.S3;
                 }
@@ -252,8 +252,8 @@ namespace Recompiled {
                     c.A3 = c.S5;
                     // Rewritten before every draw so each call gets the same fifth and sixth
                     // arguments.
-                    m.WriteU32((uint)(c.SP + 16), c.S4);
-                    m.WriteU32((uint)(c.SP + 20), c.S6);
+                    m.WriteU32(c.SP + 16, c.S4);
+                    m.WriteU32(c.SP + 20, c.S6);
                     c.RA = 2147596456;
                     RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2147613736);
                     // 8 is the gap. E.g. x = 200 with width 40 puts the name at 152; a name width
@@ -265,8 +265,8 @@ namespace Recompiled {
                 c.A1 = c.S7;
                 c.A2 = c.S2;
                 c.A3 = c.S5;
-                m.WriteU32((uint)(c.SP + 16), c.S4);
-                m.WriteU32((uint)(c.SP + 20), c.S6);
+                m.WriteU32(c.SP + 16, c.S4);
+                m.WriteU32(c.SP + 20, c.S6);
                 c.RA = 2147596492;
                 RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2147613736);
                 if (c.FP == 0) {
@@ -281,8 +281,8 @@ namespace Recompiled {
                 c.A1 = c.V0;
                 c.A2 = c.S2;
                 c.A3 = c.S5;
-                m.WriteU32((uint)(c.SP + 16), c.S4);
-                m.WriteU32((uint)(c.SP + 20), c.S6);
+                m.WriteU32(c.SP + 16, c.S4);
+                m.WriteU32(c.SP + 20, c.S6);
                 c.RA = 2147596536;
                 RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2147613736);
                 goto L_8001B87C;
@@ -299,8 +299,8 @@ namespace Recompiled {
                 c.A1 = c.V0;
                 c.A2 = c.S2;
                 c.A3 = c.S5;
-                m.WriteU32((uint)(c.SP + 16), c.S4);
-                m.WriteU32((uint)(c.SP + 20), c.S6);
+                m.WriteU32(c.SP + 16, c.S4);
+                m.WriteU32(c.SP + 20, c.S6);
                 c.RA = 2147596588;
                 RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2147613676);
                 // No gap after the label, but 8 after the name. E.g. x = 100 with label width 30
@@ -311,12 +311,12 @@ namespace Recompiled {
             c.A1 = c.S7;
             c.A2 = c.S2;
             c.A3 = c.S5;
-            m.WriteU32((uint)(c.SP + 16), c.S4);
-            m.WriteU32((uint)(c.SP + 20), c.S6);
+            m.WriteU32(c.SP + 16, c.S4);
+            m.WriteU32(c.SP + 20, c.S6);
             c.RA = 2147596620;
             RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2147613676);
-            c.V1 = (uint)(c.S2 + 8);
-            c.T0 = m.ReadU32((uint)(c.SP + 92));
+            c.V1 = c.S2 + 8;
+            c.T0 = m.ReadU32(c.SP + 92);
             if (c.T0 == 0) {
                 c.S2 = c.V1 + c.V0;
             }
@@ -326,23 +326,23 @@ namespace Recompiled {
                 c.A1 = c.S0;
                 c.A2 = c.S2;
                 c.A3 = c.S5;
-                m.WriteU32((uint)(c.SP + 16), c.S4);
-                m.WriteU32((uint)(c.SP + 20), c.S6);
+                m.WriteU32(c.SP + 16, c.S4);
+                m.WriteU32(c.SP + 20, c.S6);
                 c.RA = 2147596668;
                 RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2147613676);
             }
             L_8001B87C:
-            c.RA = m.ReadU32((uint)(c.SP + 60));
-            c.FP = m.ReadU32((uint)(c.SP + 56));
-            c.S7 = m.ReadU32((uint)(c.SP + 52));
-            c.S6 = m.ReadU32((uint)(c.SP + 48));
-            c.S5 = m.ReadU32((uint)(c.SP + 44));
-            c.S4 = m.ReadU32((uint)(c.SP + 40));
-            c.S3 = m.ReadU32((uint)(c.SP + 36));
-            c.S2 = m.ReadU32((uint)(c.SP + 32));
-            c.S1 = m.ReadU32((uint)(c.SP + 28));
-            c.S0 = m.ReadU32((uint)(c.SP + 24));
-            c.SP = (uint)(c.SP + 64);
+            c.RA = m.ReadU32(c.SP + 60);
+            c.FP = m.ReadU32(c.SP + 56);
+            c.S7 = m.ReadU32(c.SP + 52);
+            c.S6 = m.ReadU32(c.SP + 48);
+            c.S5 = m.ReadU32(c.SP + 44);
+            c.S4 = m.ReadU32(c.SP + 40);
+            c.S3 = m.ReadU32(c.SP + 36);
+            c.S2 = m.ReadU32(c.SP + 32);
+            c.S1 = m.ReadU32(c.SP + 28);
+            c.S0 = m.ReadU32(c.SP + 24);
+            c.SP = c.SP + 64;
         }
     }
 }

@@ -99,7 +99,7 @@ public static partial class GranTurismo2
         c.T1 = 2149384192u;
         c.T1 = c.T1 - 26216u;
         c.A1 = m.ReadU32(c.T1 + 64);
-        c.A0 = (uint)(c.SP + 40);
+        c.A0 = c.SP + 40;
         c.RA = 2147599400;
         Dispatcher.Call(c, m, 0x80020110);
         c.A0 = c.S5;
@@ -107,7 +107,7 @@ public static partial class GranTurismo2
         // sign-extended. The routines from entry_8001C484 on use halfwords 0 and 6 instead.
         c.A2 = (uint)(short)m.ReadU16(c.S2 + 4);
         c.A3 = (uint)(short)m.ReadU16(c.S2 + 6);
-        c.A1 = (uint)(c.SP + 40);
+        c.A1 = c.SP + 40;
         // Under the MIPS O32 convention, the fifth and sixth arguments travel in the stack slots
         // at SP+16 and SP+20, so they must be written before the call.
         m.WriteU32(c.SP + 16, c.S6);
@@ -126,13 +126,13 @@ public static partial class GranTurismo2
         c.T1 = 2149384192u;
         c.T1 = c.T1 - 10924u;
         c.A1 = m.ReadU32(c.T1 + 16404);
-        c.A0 = (uint)(c.SP + 40);
+        c.A0 = c.SP + 40;
         c.RA = 2147599428;
         Dispatcher.Call(c, m, 0x8001FCDC);
         c.A0 = c.S5;
         c.A2 = (uint)(short)m.ReadU16(c.S2 + 4);
         c.A3 = (uint)(short)m.ReadU16(c.S2 + 6);
-        c.A1 = (uint)(c.SP + 40);
+        c.A1 = c.SP + 40;
         m.WriteU32(c.SP + 16, c.S6);
         m.WriteU32(c.SP + 20, c.S4);
         c.RA = 2147601808;
@@ -148,7 +148,7 @@ public static partial class GranTurismo2
     {
         c.T1 = m.ReadU32(c.SP + 836);
         c.A1 = m.ReadU32(c.T1 + 956);
-        c.A0 = (uint)(c.SP + 40);
+        c.A0 = c.SP + 40;
         // The logical shift divides by 4 and drops the two low bits (1000 → 250). A negative
         // stored word becomes a large positive value.
         c.A1 = c.A1 >> 2;
@@ -157,7 +157,7 @@ public static partial class GranTurismo2
         c.A0 = c.S5;
         c.A2 = (uint)(short)m.ReadU16(c.S2 + 4);
         c.A3 = (uint)(short)m.ReadU16(c.S2 + 6);
-        c.A1 = (uint)(c.SP + 40);
+        c.A1 = c.SP + 40;
         m.WriteU32(c.SP + 16, c.S6);
         m.WriteU32(c.SP + 20, c.S4);
         c.RA = 2147601808;
@@ -315,7 +315,7 @@ public static partial class GranTurismo2
             c.A3 = (uint)((int)c.V0 >> 13);
             if (c.A3 == 0)
             {
-                c.A0 = (uint)(c.SP + 552);
+                c.A0 = c.SP + 552;
                 c.A1 = 2149318656u;
                 c.A1 = c.A1 + 12575u;
                 c.RA = 2147599864;
@@ -323,7 +323,7 @@ public static partial class GranTurismo2
             }
             else
             {
-                c.A0 = (uint)(c.SP + 552);
+                c.A0 = c.SP + 552;
                 c.A2 = 4294901760u;
                 c.A2 = c.A2 | 8191u;
                 c.A1 = 2149318656u;
@@ -338,7 +338,7 @@ public static partial class GranTurismo2
         else
         {
             c.A2 = c.V1;
-            c.A0 = (uint)(c.SP + 552);
+            c.A0 = c.SP + 552;
             c.A1 = 2147614720u;
             c.A1 = c.A1 + 15624u;
             c.RA = 2147599796;
@@ -347,7 +347,7 @@ public static partial class GranTurismo2
         c.A0 = c.S5;
         c.A2 = (uint)(short)m.ReadU16(c.S2);
         c.A3 = (uint)(short)m.ReadU16(c.S2 + 6);
-        c.A1 = (uint)(c.SP + 552);
+        c.A1 = c.SP + 552;
         m.WriteU32(c.SP + 16, c.S6);
         m.WriteU32(c.SP + 20, c.S4);
         c.RA = 2147601668;
@@ -366,7 +366,7 @@ public static partial class GranTurismo2
         c.A2 = (uint)(short)m.ReadU16(c.S2);
         c.A3 = (uint)(short)m.ReadU16(c.S2 + 6);
         c.V1 = m.ReadU32(c.T1 + 940);
-        c.V0 = (uint)(c.V0 + 4704);
+        c.V0 = c.V0 + 4704;
         m.WriteU32(c.SP + 16, c.S6);
         m.WriteU32(c.SP + 20, c.S4);
         c.V1 = c.V1 << 2;
@@ -447,7 +447,7 @@ public static partial class GranTurismo2
                 long b = (long)(int)c.A2 * (long)(int)c.V0;
                 c.LO = (uint)b;
                 c.HI = (uint)(b >> 32);
-                c.A0 = (uint)(c.SP + 552);
+                c.A0 = c.SP + 552;
                 c.A1 = 2149318656u;
                 c.A1 = c.A1 + 12525u;
                 // The product's high word, shifted right by 7 and less the sign bit, is a quotient
@@ -471,7 +471,7 @@ public static partial class GranTurismo2
                 long a = (long)(int)c.A2 * (long)(int)c.V0;
                 c.LO = (uint)a;
                 c.HI = (uint)(a >> 32);
-                c.A0 = (uint)(c.SP + 552);
+                c.A0 = c.SP + 552;
                 c.A1 = 2149318656u;
                 c.A1 = c.A1 + 12603u;
                 c.A2 = (uint)((int)c.A2 >> 31);
@@ -485,7 +485,7 @@ public static partial class GranTurismo2
         else
         {
             c.A3 = c.V0;
-            c.A0 = (uint)(c.SP + 552);
+            c.A0 = c.SP + 552;
             c.A1 = 2147614720u;
             c.A1 = c.A1 + 15624u;
             c.RA = 2147600088;
@@ -494,7 +494,7 @@ public static partial class GranTurismo2
         c.A0 = c.S5;
         c.A2 = (uint)(short)m.ReadU16(c.S2);
         c.A3 = (uint)(short)m.ReadU16(c.S2 + 6);
-        c.A1 = (uint)(c.SP + 552);
+        c.A1 = c.SP + 552;
         m.WriteU32(c.SP + 16, c.S6);
         m.WriteU32(c.SP + 20, c.S4);
         c.RA = 2147601668;
@@ -511,7 +511,7 @@ public static partial class GranTurismo2
         // This routine reaches its record through the pointer at SP+880 plus 40, not through
         // SP+836 as the others do. The same address later feeds the second lookup.
         c.T1 = m.ReadU32(c.SP + 880);
-        c.S0 = (uint)(c.T1 + 40);
+        c.S0 = c.T1 + 40;
         c.T0 = m.ReadU32(c.S0 + 968);
         if ((int)c.T0 > 0)
         {
@@ -542,7 +542,7 @@ public static partial class GranTurismo2
             c.LO = (uint)b;
             c.HI = (uint)(b >> 32);
             c.A1 = 2149318656u;
-            c.A1 = (uint)(c.A1 + 12538);
+            c.A1 = c.A1 + 12538;
             c.A0 = c.S7;
             c.V0 = (uint)((int)c.T0 >> 31);
             c.T1 = c.HI;
@@ -599,7 +599,7 @@ public static partial class GranTurismo2
             Dispatcher.Call(c, m, 0x8001FC64);
         }
         c.T1 = m.ReadU32(c.SP + 832);
-        c.T1 = (uint)(c.T1 + 1);
+        c.T1 = c.T1 + 1;
         m.WriteU32(c.SP + 832, c.T1);
         Irq.Poll(c, m);
         Dispatcher.Call(c, m, 0x8001B9FC);
@@ -614,31 +614,31 @@ public static partial class GranTurismo2
         if ((int)c.V0 > 0)
         {
             c.A2 = c.V0;
-            c.A0 = (uint)(c.SP + 552);
+            c.A0 = c.SP + 552;
             c.A1 = 2147614720u;
-            c.A1 = (uint)(c.A1 + 15632);
+            c.A1 = c.A1 + 15632;
             c.RA = 2147600592;
             Dispatcher.Call(c, m, 0x8008CF34);
         }
         else
         {
             c.A2 = c.V0;
-            c.A0 = (uint)(c.SP + 552);
+            c.A0 = c.SP + 552;
             c.A1 = 2147614720u;
-            c.A1 = (uint)(c.A1 + 15624);
+            c.A1 = c.A1 + 15624;
             c.RA = 2147600568;
             Dispatcher.Call(c, m, 0x8008CF34);
         }
         c.A0 = c.S5;
         c.A2 = (uint)(short)m.ReadU16(c.S2);
         c.A3 = (uint)(short)m.ReadU16(c.S2 + 6);
-        c.A1 = (uint)(c.SP + 552);
+        c.A1 = c.SP + 552;
         m.WriteU32(c.SP + 16, c.S6);
         m.WriteU32(c.SP + 20, c.S4);
         c.RA = 2147601668;
         Dispatcher.Call(c, m, 0x8001FC64);
         c.T1 = m.ReadU32(c.SP + 832);
-        c.T1 = (uint)(c.T1 + 1);
+        c.T1 = c.T1 + 1;
         m.WriteU32(c.SP + 832, c.T1);
         Irq.Poll(c, m);
         Dispatcher.Call(c, m, 0x8001B9FC);

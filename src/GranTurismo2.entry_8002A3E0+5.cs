@@ -264,7 +264,7 @@ L_Build:
         // Below 0x50 the second phase is negative, so that quad is skipped. 0x50..0x60 maps to
         // 0..16, and anything higher is held at 16, the start of the flat range. The signed
         // compare is what lets negative values through unchanged.
-        c.V1 = (uint)(c.V0 - 0x0050u);
+        c.V1 = c.V0 - 0x0050u;
         c.V0 = ((int)c.V1 < 0x0011) ? 1u : 0u;
         if (c.V0 != 0x0000u)
         {
@@ -353,7 +353,7 @@ L_Build:
             // table at 0x8002F218. A mode of 0 or above 11 fails this unsigned compare and falls
             // through to the 0x8002AA2C stepping below, with its 0x13C limit.
             c.V0 = m.ReadU8(c.V0 + 0x000Au);
-            c.V1 = (uint)(c.V0 - 0x0001u);
+            c.V1 = c.V0 - 0x0001u;
             c.V0 = (c.V1 < 0x000Bu) ? 1u : 0u;
             if (c.V0 == 0x0000u)
             {
@@ -654,7 +654,7 @@ L_8002A94C:
                     m.WriteU16(c.S0, (ushort)c.V0);
                     goto L_Check4;
 L_Call4:
-                    c.A0 = (uint)(c.S0 + 0x0002u);
+                    c.A0 = c.S0 + 0x0002u;
                     c.RA = 0x8002A9C4u;
                     Dispatcher.Call(c, m, 0x8002A3A4u);
 L_Advance4:
@@ -673,7 +673,7 @@ L_Advance4:
                         c.S1 = 0x0000u;
                     }
 L_Check4:
-                    c.A0 = (uint)(c.S0 + 0x0002u);
+                    c.A0 = c.S0 + 0x0002u;
                     c.RA = 0x8002A9ECu;
                     Dispatcher.Call(c, m, 0x8002A3ACu);
                     if ((int)c.S1 <= 0x0000)
@@ -740,7 +740,7 @@ L_8002AA2C:
                     m.WriteU16(c.S0, (ushort)c.V0);
                     goto L_Check5;
                 }
-                c.A0 = (uint)(c.S0 + 0x0002u);
+                c.A0 = c.S0 + 0x0002u;
                 c.RA = 0x8002AA80u;
                 Dispatcher.Call(c, m, 0x8002A3A4u);
 L_Advance5:
@@ -759,7 +759,7 @@ L_Advance5:
                     c.S1 = 0x0000u;
                 }
 L_Check5:
-                c.A0 = (uint)(c.S0 + 0x0002u);
+                c.A0 = c.S0 + 0x0002u;
                 c.RA = 0x8002AAA8u;
                 Dispatcher.Call(c, m, 0x8002A3ACu);
                 if ((int)c.S1 <= 0x0000)

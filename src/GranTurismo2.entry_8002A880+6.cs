@@ -43,11 +43,11 @@ namespace Recompiled
 
             // Reload RA and S0-S3 from the 40-byte frame and pop it; these offsets must match the
             // slots where they were saved.
-            c.RA = m.ReadU32((uint)(c.SP + 32));
-            c.S3 = m.ReadU32((uint)(c.SP + 28));
-            c.S2 = m.ReadU32((uint)(c.SP + 24));
-            c.S1 = m.ReadU32((uint)(c.SP + 20));
-            c.S0 = m.ReadU32((uint)(c.SP + 16));
+            c.RA = m.ReadU32(c.SP + 32);
+            c.S3 = m.ReadU32(c.SP + 28);
+            c.S2 = m.ReadU32(c.SP + 24);
+            c.S1 = m.ReadU32(c.SP + 20);
+            c.S0 = m.ReadU32(c.SP + 16);
             c.SP = c.SP + 40;
         }
 
@@ -113,11 +113,11 @@ namespace Recompiled
                 c.V0 = 0u; // v0 = 0
             }
 
-            c.RA = m.ReadU32((uint)(c.SP + 32));
-            c.S3 = m.ReadU32((uint)(c.SP + 28));
-            c.S2 = m.ReadU32((uint)(c.SP + 24));
-            c.S1 = m.ReadU32((uint)(c.SP + 20));
-            c.S0 = m.ReadU32((uint)(c.SP + 16));
+            c.RA = m.ReadU32(c.SP + 32);
+            c.S3 = m.ReadU32(c.SP + 28);
+            c.S2 = m.ReadU32(c.SP + 24);
+            c.S1 = m.ReadU32(c.SP + 20);
+            c.S0 = m.ReadU32(c.SP + 16);
             c.SP = c.SP + 40;
         }
 
@@ -220,11 +220,11 @@ namespace Recompiled
                 m.WriteU16(c.S0, (ushort)(c.V1));
             }
 
-            c.RA = m.ReadU32((uint)(c.SP + 32));
-            c.S3 = m.ReadU32((uint)(c.SP + 28));
-            c.S2 = m.ReadU32((uint)(c.SP + 24));
-            c.S1 = m.ReadU32((uint)(c.SP + 20));
-            c.S0 = m.ReadU32((uint)(c.SP + 16));
+            c.RA = m.ReadU32(c.SP + 32);
+            c.S3 = m.ReadU32(c.SP + 28);
+            c.S2 = m.ReadU32(c.SP + 24);
+            c.S1 = m.ReadU32(c.SP + 20);
+            c.S0 = m.ReadU32(c.SP + 16);
             c.SP = c.SP + 40;
         }
 

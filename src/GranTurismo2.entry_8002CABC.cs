@@ -11,25 +11,25 @@ public static partial class GranTurismo2
   [MethodImpl(MethodImplOptions.NoInlining)]
   public static void entry_8002CABC(CpuContext c, IMemory m)
   {
-    c.S4 = ((uint)(c.S6 + 50));
+    c.S4 = (c.S6 + 50);
     c.FP = ((uint)6);
-    c.A0 = ((uint)(c.SP + 32));
+    c.A0 = (c.SP + 32);
     c.A1 = (2149318656);
-    c.A1 = ((uint)(c.A1 + 27748));
-    c.A2 = ((uint)(c.S5 + 4));
-    c.A3 = ((uint)(c.S6 + 38));
+    c.A1 = (c.A1 + 27748);
+    c.A2 = (c.S5 + 4);
+    c.A3 = (c.S6 + 38);
     m.WriteU32(c.SP + 16, 0U);
     c.RA = (2147666656);
     Dispatcher.Call(c, m, 0x8006AC90);
     c.A2 = (2147680256);
-    c.A1 = ((uint)(c.A2 - 1824));
-    c.V1 = ((uint)(c.S5 + 2));
+    c.A1 = (c.A2 - 1824);
+    c.V1 = (c.S5 + 2);
     c.A0 = (m.ReadU32(c.SP + 192));
     // V0 here is the result of the call at 27, so these stores must come after it.
-    c.V0 = ((uint)(c.V0 + 5));
+    c.V0 = (c.V0 + 5);
     m.WriteU16(c.A2 - 1824, (ushort)(((ushort)c.V1)));
     m.WriteU16(c.A1 + 4, (ushort)(((ushort)c.V0)));
-    c.V0 = ((uint)(c.S6 + 33));
+    c.V0 = (c.S6 + 33);
     m.WriteU16(c.A1 + 2, (ushort)(((ushort)c.V0)));
     c.RA = (2147666696);
     Dispatcher.Call(c, m, 0x8006B77C);
@@ -42,14 +42,14 @@ public static partial class GranTurismo2
       c.T0 = (m.ReadU32(c.SP + 140));
       if (c.T0 == 0)
       {
-        c.V1 = ((uint)(c.FP - 1));
+        c.V1 = (c.FP - 1);
       }
       else
       {
         // With the word at SP+140 set, the list starts one row earlier, so rows S3-6..S3-1 are
         // shown instead of S3-5..S3-1.
-        c.V1 = ((uint)(c.FP - 1));
-        c.V0 = ((uint)(c.S3 - 1));
+        c.V1 = (c.FP - 1);
+        c.V0 = (c.S3 - 1);
         c.V0 = ((uint)(c.V0 - c.V1));
         goto L0;
       }
@@ -58,14 +58,14 @@ public static partial class GranTurismo2
 
     L0:
       c.S2 = (c.V0);
-      c.S1 = ((uint)(c.SP + 64));
+      c.S1 = (c.SP + 64);
       c.FP = ((uint)2);
       // S0 = S2 * 20 + 8, e.g. S2 = 3 gives 68. That is offset 8 in the 20-byte entry of index S2,
       // and it advances by 20 on each pass.
       c.V0 = ((uint)(c.S2 << ((int)(c.FP & 31))));
       c.V0 = ((uint)(c.V0 + c.S2));
       c.V0 = ((uint)(c.V0 << ((int)(c.FP & 31))));
-      c.S0 = ((uint)(c.V0 + 8));
+      c.S0 = (c.V0 + 8);
       while (true)
       {
         c.V0 = ((uint)(((int)c.S2 < (int)c.S3) ? 1 : 0));
@@ -84,9 +84,9 @@ public static partial class GranTurismo2
           c.A0 = (c.S1);
           c.RA = (2147666944);
           Dispatcher.Call(c, m, 0x80068734);
-          c.A0 = ((uint)(c.SP + 32));
+          c.A0 = (c.SP + 32);
           c.A1 = (c.S1);
-          c.A2 = ((uint)(c.S5 + 70));
+          c.A2 = (c.S5 + 70);
           c.A3 = (c.S4);
           c.T0 = 7;
           // The fifth to eighth arguments go on the stack at SP+16 to SP+28.
@@ -97,33 +97,33 @@ public static partial class GranTurismo2
           m.WriteU32(c.SP + 28, c.FP);
           c.RA = (2147666988);
           Dispatcher.Call(c, m, 0x8006B3F4);
-          c.S4 = ((uint)(c.S4 + 9));
+          c.S4 = (c.S4 + 9);
         }
 
-        c.S0 = ((uint)(c.S0 + 20));
-        c.S2 = ((uint)(c.S2 + 1));
+        c.S0 = (c.S0 + 20);
+        c.S2 = (c.S2 + 1);
         Irq.Poll(c, m);
       }
     }
     else
     {
       c.T0 = (m.ReadU32(c.SP + 196));
-      c.A0 = ((uint)(c.T0 + 44));
+      c.A0 = (c.T0 + 44);
       c.RA = (2147667016);
       Dispatcher.Call(c, m, 0x8003D1E4);
       c.A0 = (m.ReadU32(c.SP + 136));
       // The result of the call at 109 is turned into a zero-based index.
-      c.A1 = ((uint)(c.V0 - 1));
+      c.A1 = (c.V0 - 1);
       c.RA = (2147667028);
       Dispatcher.Call(c, m, 0x8005E378);
-      c.S0 = ((uint)(c.SP + 64));
+      c.S0 = (c.SP + 64);
       c.A0 = (c.S0);
       c.A1 = (c.V0);
       c.RA = (2147667044);
       Dispatcher.Call(c, m, 0x80068734);
-      c.A0 = ((uint)(c.SP + 32));
+      c.A0 = (c.SP + 32);
       c.A1 = (c.S0);
-      c.S3 = ((uint)(c.S5 + 70));
+      c.S3 = (c.S5 + 70);
       c.A2 = (c.S3);
       c.A3 = (c.S4);
       c.S2 = 7;
@@ -135,11 +135,11 @@ public static partial class GranTurismo2
       m.WriteU32(c.SP + 28, c.S0);
       c.RA = (2147667096);
       Dispatcher.Call(c, m, 0x8006B3F4);
-      c.A0 = ((uint)(c.SP + 32));
+      c.A0 = (c.SP + 32);
       c.A1 = (2147680256);
-      c.A1 = ((uint)(c.A1 - 3464));
+      c.A1 = (c.A1 - 3464);
       // The next label's x is S5 + 70 less the value the previous call returned.
-      c.V0 = ((uint)(c.V0 - 70));
+      c.V0 = (c.V0 - 70);
       c.A2 = ((uint)(c.S5 - c.V0));
       c.A3 = (c.S4);
       m.WriteU32(c.SP + 16, c.S2);
@@ -148,15 +148,15 @@ public static partial class GranTurismo2
       m.WriteU32(c.SP + 28, c.S0);
       c.RA = (2147667140);
       Dispatcher.Call(c, m, 0x8006B3F4);
-      c.A0 = ((uint)(c.SP + 32));
+      c.A0 = (c.SP + 32);
       c.A1 = (2147680256);
-      c.A1 = ((uint)(c.A1 - 3460));
+      c.A1 = (c.A1 - 3460);
       c.A2 = (c.S3);
       c.A3 = (c.S4);
       m.WriteU32(c.SP + 16, 0U);
       c.RA = (2147667168);
       Dispatcher.Call(c, m, 0x8006AC90);
-      c.S4 = ((uint)(c.S4 + 9));
+      c.S4 = (c.S4 + 9);
     }
 
     c.T0 = (m.ReadU32(c.SP + 140));
@@ -191,7 +191,7 @@ public static partial class GranTurismo2
       c.LO = ((uint)b_1);
       c.HI = ((uint)(b_1 >> 32));
       c.T0 = (m.ReadU32(c.SP + 196));
-      c.S0 = ((uint)(c.SP + 64));
+      c.S0 = (c.SP + 64);
       c.A1 = (m.ReadU32(c.T0 + 1964));
       c.A0 = (c.S0);
       c.V1 = ((uint)(c.A2 >> 1));
@@ -206,9 +206,9 @@ public static partial class GranTurismo2
       c.A1 = ((uint)(c.A2 + c.A1));
       c.RA = (2147667308);
       Dispatcher.Call(c, m, 0x80068734);
-      c.A0 = ((uint)(c.SP + 32));
+      c.A0 = (c.SP + 32);
       c.A1 = (c.S0);
-      c.A2 = ((uint)(c.S5 + 70));
+      c.A2 = (c.S5 + 70);
       c.A3 = (c.S4);
       c.V0 = 7;
       m.WriteU32(c.SP + 16, c.V0);
@@ -231,7 +231,7 @@ public static partial class GranTurismo2
     else
     {
       c.V0 = (2147680256);
-      c.V0 = ((uint)(c.V0 - 3400));
+      c.V0 = (c.V0 - 3400);
       c.V1 = ((uint)(c.S7 << 2));
       c.V1 = ((uint)(c.V1 + c.V0));
       c.V0 = (m.ReadU32(c.V1));
@@ -249,17 +249,17 @@ public static partial class GranTurismo2
       }
       else
       {
-        c.A0 = ((uint)(c.SP + 32));
+        c.A0 = (c.SP + 32);
         c.A1 = (2149318656);
-        c.A1 = ((uint)(c.A1 + 27728));
-        c.A2 = ((uint)(c.S5 + 4));
-        c.A3 = ((uint)(c.S6 + 8));
+        c.A1 = (c.A1 + 27728);
+        c.A2 = (c.S5 + 4);
+        c.A3 = (c.S6 + 8);
         m.WriteU32(c.SP + 16, 0U);
         c.RA = (2147667424);
         Dispatcher.Call(c, m, 0x8006AC90);
-        c.A0 = ((uint)(c.SP + 32));
+        c.A0 = (c.SP + 32);
         c.A1 = (2148073472);
-        c.A1 = ((uint)(c.A1 + 12592));
+        c.A1 = (c.A1 + 12592);
         c.RA = (2147667440);
         Dispatcher.Call(c, m, 0x8007DA80);
         c.T0 = (m.ReadU32(c.SP + 196));
@@ -273,11 +273,11 @@ public static partial class GranTurismo2
         c.V0 = ((uint)(((int)c.T0 < (int)c.A2) ? 1 : 0));
         if (c.V0 == 0)
         {
-          c.S1 = ((uint)(c.SP + 64));
+          c.S1 = (c.SP + 64);
         }
         else
         {
-          c.S1 = ((uint)(c.SP + 64));
+          c.S1 = (c.SP + 64);
           c.A2 = (c.T0);
         }
 
@@ -286,11 +286,11 @@ public static partial class GranTurismo2
         // the two-number path at L7.
         if (c.S7 == c.V0)
         {
-          c.S5 = ((uint)(c.S5 + 12));
+          c.S5 = (c.S5 + 12);
         }
         else
         {
-          c.S5 = ((uint)(c.S5 + 12));
+          c.S5 = (c.S5 + 12);
           c.V0 = ((uint)(((int)c.S7 < 7) ? 1 : 0));
           if (c.V0 == 0)
           {
@@ -324,18 +324,18 @@ public static partial class GranTurismo2
         c.V0 = ((uint)(((int)c.A2 < 1000) ? 1 : 0));
         if (c.V0 != 0)
         {
-          c.S3 = ((uint)(c.SP + 128));
+          c.S3 = (c.SP + 128);
         }
         else
         {
-          c.S3 = ((uint)(c.SP + 128));
+          c.S3 = (c.SP + 128);
           // Capped at 999 so that the digit string stays within three characters.
           c.A2 = ((uint)(999));
         }
 
         c.A0 = (c.S3);
         c.A1 = (2147680256);
-        c.A1 = ((uint)(c.A1 - 3456));
+        c.A1 = (c.A1 - 3456);
         c.RA = (2147667576);
         Dispatcher.Call(c, m, 0x8008CF34);
         c.A0 = (c.S3);
@@ -354,9 +354,9 @@ public static partial class GranTurismo2
           {
             c.V0 = ((uint)(c.A0 + c.S2));
             c.V0 = ((uint)m.ReadU8(c.V0));
-            c.S2 = ((uint)(c.S2 + 1));
+            c.S2 = (c.S2 + 1);
             // Subtracting 48 turns the characters '0'..'9' into digit codes 0..9.
-            c.V0 = ((uint)(c.V0 - 48));
+            c.V0 = (c.V0 - 48);
             m.WriteU8(c.S1, (byte)(((byte)c.V0)));
             c.V0 = ((uint)(((int)c.S2 < (int)c.S0) ? 1 : 0));
             if (c.V0 == 0)
@@ -364,11 +364,11 @@ public static partial class GranTurismo2
               break;
             }
 
-            c.S1 = ((uint)(c.S1 + 1));
+            c.S1 = (c.S1 + 1);
             Irq.Poll(c, m);
           }
 
-          c.S1 = ((uint)(c.S1 + 1));
+          c.S1 = (c.S1 + 1);
         }
 
         c.V0 = ((uint)(4));
@@ -395,11 +395,11 @@ public static partial class GranTurismo2
         if (c.S0 != 0)
         {
           m.WriteU8(c.S1, (byte)(((byte)c.S0)));
-          c.S1 = ((uint)(c.S1 + 1));
+          c.S1 = (c.S1 + 1);
         }
         else
         {
-          c.S5 = ((uint)(c.S5 + 8));
+          c.S5 = (c.S5 + 8);
         }
 
         c.V0 = ((uint)(1717960704));
@@ -414,7 +414,7 @@ public static partial class GranTurismo2
         // The units digit is the value minus ten times its tens digit: 37 - 30 = 7.
         c.V0 = ((uint)(c.A2 - c.V0));
         m.WriteU8(c.S1, (byte)(((byte)c.V0)));
-        c.S1 = ((uint)(c.S1 + 1));
+        c.S1 = (c.S1 + 1);
         // Digit code 11 separates the two numbers. The second number gets no x shift when its tens
         // digit is zero.
         c.V0 = 11;
@@ -426,13 +426,13 @@ public static partial class GranTurismo2
         c.S0 = ((uint)(c.V1 - c.V0));
         if (c.S0 == 0)
         {
-          c.S1 = ((uint)(c.S1 + 1));
+          c.S1 = (c.S1 + 1);
         }
         else
         {
-          c.S1 = ((uint)(c.S1 + 1));
+          c.S1 = (c.S1 + 1);
           m.WriteU8(c.S1, (byte)(((byte)c.S0)));
-          c.S1 = ((uint)(c.S1 + 1));
+          c.S1 = (c.S1 + 1);
         }
 
         c.V0 = ((uint)(c.S0 << 2));
@@ -441,7 +441,7 @@ public static partial class GranTurismo2
         c.V0 = ((uint)(c.V0 << 1));
         c.V0 = ((uint)(c.T0 - c.V0));
         m.WriteU8(c.S1, (byte)(((byte)c.V0)));
-        c.S1 = ((uint)(c.S1 + 1));
+        c.S1 = (c.S1 + 1);
 
       L9:
         c.V0 = ((uint)(uint.MaxValue));
@@ -449,15 +449,15 @@ public static partial class GranTurismo2
         c.S0 = ((uint)((sbyte)m.ReadU8(c.SP + 64)));
         if ((int)c.S0 < 0)
         {
-          c.S1 = ((uint)(c.SP + 65));
+          c.S1 = (c.SP + 65);
         }
         else
         {
-          c.S1 = ((uint)(c.SP + 65));
+          c.S1 = (c.SP + 65);
           c.V0 = (2147680256);
-          c.S2 = ((uint)(c.V0 - 2292));
-          c.S4 = ((uint)(c.S2 + 2));
-          c.S3 = ((uint)(c.S2 - 4));
+          c.S2 = (c.V0 - 2292);
+          c.S4 = (c.S2 + 2);
+          c.S3 = (c.S2 - 4);
           while (true)
           {
             c.A1 = ((uint)(2621440));
@@ -482,7 +482,7 @@ public static partial class GranTurismo2
             c.V1 = ((uint)(c.S5 - c.V1));
             c.V0 = ((uint)(c.V0 << 16));
             c.V0 = ((uint)((int)c.V0 >> 17));
-            c.V0 = ((uint)(c.V0 - 19));
+            c.V0 = (c.V0 - 19);
             c.V0 = ((uint)(c.S6 - c.V0));
             c.V0 = ((uint)(c.V0 << 16));
             // x goes in the low halfword and y in the high halfword of the first word of the
@@ -492,7 +492,7 @@ public static partial class GranTurismo2
             c.V0 = (m.ReadU32(c.A0));
             m.WriteU32(c.A2 + 4, c.V0);
             c.V0 = (m.ReadU32(c.A0 + 4));
-            c.S5 = ((uint)(c.S5 + 8));
+            c.S5 = (c.S5 + 8);
             m.WriteU32(c.A2 + 8, c.V0);
             c.S0 = ((uint)((sbyte)m.ReadU8(c.S1)));
             if ((int)c.S0 < 0)
@@ -500,11 +500,11 @@ public static partial class GranTurismo2
               break;
             }
 
-            c.S1 = ((uint)(c.S1 + 1));
+            c.S1 = (c.S1 + 1);
             Irq.Poll(c, m);
           }
 
-          c.S1 = ((uint)(c.S1 + 1));
+          c.S1 = (c.S1 + 1);
         }
 
         c.V0 = (2147680256);
@@ -527,6 +527,6 @@ public static partial class GranTurismo2
     c.S2 = (m.ReadU32(c.SP + 160));
     c.S1 = (m.ReadU32(c.SP + 156));
     c.S0 = (m.ReadU32(c.SP + 152));
-    c.SP = ((uint)(c.SP + 192));
+    c.SP = (c.SP + 192);
   }
 }

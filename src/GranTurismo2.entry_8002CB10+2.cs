@@ -17,7 +17,7 @@ namespace Recompiled
         public static void entry_8002CB10(CpuContext c, IMemory m)
         {
             c.V0 = 0x801D0000u;
-            c.V1 = m.ReadU8((uint)(c.V0 - 26462u));
+            c.V1 = m.ReadU8(c.V0 - 26462u);
             // The byte is 0..255, so the signed compare acts unsigned. Values 2 and 3 pick S6 +
             // 20, and all others pick S6 + 38.
             c.V0 = ((int)c.V1 < 4 ? 1u : 0u);
@@ -35,30 +35,30 @@ namespace Recompiled
             c.A1 += 27748;
             c.A2 = c.S5 + 4u;
             c.A3 = c.S4;
-            m.WriteU32((uint)(c.SP + 16u), 0u);
+            m.WriteU32(c.SP + 16u, 0u);
             c.RA = 0x8002CB54u;
             Dispatcher.Call(c, m, 0x8006AC90u);
             c.A2 = 0x80030000u;
-            c.A1 = (uint)(c.A2 - 1824u);
+            c.A1 = c.A2 - 1824u;
             c.V1 = c.S5 + 2u;
-            c.A0 = m.ReadU32((uint)(c.SP + 192u));
+            c.A0 = m.ReadU32(c.SP + 192u);
             // V0 here is what 0x8006AC90 returned. Three halfwords at 0x80030000 - 1824 get S5 +
             // 2, S4 - 5 at +2 and this value + 5 at +4.
-            c.V0 = (uint)(c.V0 + 5u);
-            m.WriteU16((uint)(c.A2 - 1824u), (ushort)c.V1);
-            m.WriteU16((uint)(c.A1 + 4u), (ushort)c.V0);
-            c.V0 = (uint)(c.S4 - 5u);
-            m.WriteU16((uint)(c.A1 + 2u), (ushort)c.V0);
+            c.V0 = c.V0 + 5u;
+            m.WriteU16(c.A2 - 1824u, (ushort)c.V1);
+            m.WriteU16(c.A1 + 4u, (ushort)c.V0);
+            c.V0 = c.S4 - 5u;
+            m.WriteU16(c.A1 + 2u, (ushort)c.V0);
             c.RA = 0x8002CB7Cu;
             Dispatcher.Call(c, m, 0x8006B77Cu);
             c.S4 = c.S4 + 12u;
             c.V0 = 0x800B0000u;
-            c.T0 = m.ReadU32((uint)(c.SP + 136u));
-            c.V0 = m.ReadU8((uint)(c.V0 - 27364u));
-            c.S3 = (uint)(short)(m.ReadU16((uint)(c.T0 + 4u)));
+            c.T0 = m.ReadU32(c.SP + 136u);
+            c.V0 = m.ReadU8(c.V0 - 27364u);
+            c.S3 = (uint)(short)(m.ReadU16(c.T0 + 4u));
             if (c.V0 == 0u)
             {
-                c.T0 = m.ReadU32((uint)(c.SP + 140u));
+                c.T0 = m.ReadU32(c.SP + 140u);
                 // Start row: with S3 = 5 and FP = 3 this is 3, drawing rows 3 and 4. A nonzero
                 // word at SP+140 starts one row earlier, drawing FP rows instead of FP - 1.
                 c.V1 = c.FP - 1u;
@@ -93,7 +93,7 @@ namespace Recompiled
                     // in step with S2.
                     if ((int)c.S2 >= 0)
                     {
-                        c.T0 = m.ReadU32((uint)(c.SP + 136u));
+                        c.T0 = m.ReadU32(c.SP + 136u);
                         c.V0 = (uint)(c.T0 + c.S0);
                         c.A1 = m.ReadU32(c.V0);
                         c.A0 = c.S1;
@@ -106,11 +106,11 @@ namespace Recompiled
                         c.T0 = 7u;
                         // Stack slots SP+16 to SP+28 are the fifth to eighth arguments under the
                         // MIPS o32 convention, so they must be written before the call.
-                        m.WriteU32((uint)(c.SP + 16u), c.T0);
+                        m.WriteU32(c.SP + 16u, c.T0);
                         c.T0 = 5u;
-                        m.WriteU32((uint)(c.SP + 20u), c.T0);
-                        m.WriteU32((uint)(c.SP + 24u), 0u);
-                        m.WriteU32((uint)(c.SP + 28u), c.FP);
+                        m.WriteU32(c.SP + 20u, c.T0);
+                        m.WriteU32(c.SP + 24u, 0u);
+                        m.WriteU32(c.SP + 28u, c.FP);
                         c.RA = 0x8002CC2Cu;
                         Dispatcher.Call(c, m, 0x8006B3F4u);
                         c.S4 = c.S4 + 9u;
@@ -122,12 +122,12 @@ namespace Recompiled
             }
             else
             {
-                c.T0 = m.ReadU32((uint)(c.SP + 196u));
+                c.T0 = m.ReadU32(c.SP + 196u);
                 c.A0 = c.T0 + 44u;
                 c.RA = 0x8002CC48u;
                 Dispatcher.Call(c, m, 0x8003D1E4u);
-                c.A0 = m.ReadU32((uint)(c.SP + 136u));
-                c.A1 = (uint)(c.V0 - 1u);
+                c.A0 = m.ReadU32(c.SP + 136u);
+                c.A1 = c.V0 - 1u;
                 c.RA = 0x8002CC54u;
                 Dispatcher.Call(c, m, 0x8005E378u);
                 c.S0 = c.SP + 64u;
@@ -145,10 +145,10 @@ namespace Recompiled
                 c.S2 = 7u;
                 c.S1 = 5u;
                 c.S0 = 2u;
-                m.WriteU32((uint)(c.SP + 16u), c.S2);
-                m.WriteU32((uint)(c.SP + 20u), c.S1);
-                m.WriteU32((uint)(c.SP + 24u), 0u);
-                m.WriteU32((uint)(c.SP + 28u), c.S0);
+                m.WriteU32(c.SP + 16u, c.S2);
+                m.WriteU32(c.SP + 20u, c.S1);
+                m.WriteU32(c.SP + 24u, 0u);
+                m.WriteU32(c.SP + 28u, c.S0);
                 c.RA = 0x8002CC98u;
                 Dispatcher.Call(c, m, 0x8006B3F4u);
                 c.A0 = c.SP + 32u;
@@ -156,13 +156,13 @@ namespace Recompiled
                 c.A1 -= 3464;
                 // V0 is what the first 0x8006B3F4 call returned. This text goes at (S5 + 70) - V0,
                 // left of the first.
-                c.V0 = (uint)(c.V0 - 70u);
+                c.V0 = c.V0 - 70u;
                 c.A2 = (uint)(c.S5 - c.V0);
                 c.A3 = c.S4;
-                m.WriteU32((uint)(c.SP + 16u), c.S2);
-                m.WriteU32((uint)(c.SP + 20u), c.S1);
-                m.WriteU32((uint)(c.SP + 24u), 0u);
-                m.WriteU32((uint)(c.SP + 28u), c.S0);
+                m.WriteU32(c.SP + 16u, c.S2);
+                m.WriteU32(c.SP + 20u, c.S1);
+                m.WriteU32(c.SP + 24u, 0u);
+                m.WriteU32(c.SP + 28u, c.S0);
                 c.RA = 0x8002CCC4u;
                 Dispatcher.Call(c, m, 0x8006B3F4u);
                 c.A0 = c.SP + 32u;
@@ -170,12 +170,12 @@ namespace Recompiled
                 c.A1 -= 3460;
                 c.A2 = c.S3;
                 c.A3 = c.S4;
-                m.WriteU32((uint)(c.SP + 16u), 0u);
+                m.WriteU32(c.SP + 16u, 0u);
                 c.RA = 0x8002CCE0u;
                 Dispatcher.Call(c, m, 0x8006AC90u);
                 c.S4 = c.S4 + 9u;
             }
-            c.T0 = m.ReadU32((uint)(c.SP + 140u));
+            c.T0 = m.ReadU32(c.SP + 140u);
             if (c.T0 != 0u)
             {
                 c.V0 = (c.S7 < 12u ? 1u : 0u);
@@ -184,13 +184,13 @@ namespace Recompiled
             {
                 c.V0 = (c.S7 < 12u ? 1u : 0u);
                 c.V0 = 0x80040000u;
-                c.V1 = m.ReadU32((uint)(c.V0 + 28516u));
+                c.V1 = m.ReadU32(c.V0 + 28516u);
                 c.V0 = 0xAAAA0000u;
                 c.V0 = (uint)(c.V0 | 0xAAABu);
                 ulong product1 = (ulong)c.V1 * c.V0; c.LO = (uint)product1; c.HI = (uint)(product1 >> 32);
                 c.A0 = 0x91A20000u;
                 c.V0 = 0x80030000u;
-                c.V1 = m.ReadU8((uint)(c.V0 - 1948u));
+                c.V1 = m.ReadU8(c.V0 - 1948u);
                 c.A0 = (uint)(c.A0 | 0xB3C5u);
                 c.V1 = (uint)(c.V1 & 0xFu);
                 // Shift-and-subtract builds n*1000 from the low nibble n (0..15): ((n*32 - n)*4 +
@@ -202,9 +202,9 @@ namespace Recompiled
                 c.V0 = (uint)(c.V0 + c.V1);
                 c.V0 = c.V0 << 3;
                 long product2 = (long)(int)c.V0 * (int)c.A0; c.LO = (uint)product2; c.HI = (uint)(product2 >> 32);
-                c.T0 = m.ReadU32((uint)(c.SP + 196u));
+                c.T0 = m.ReadU32(c.SP + 196u);
                 c.S0 = c.SP + 64u;
-                c.A1 = m.ReadU32((uint)(c.T0 + 1964u));
+                c.A1 = m.ReadU32(c.T0 + 1964u);
                 c.A0 = c.S0;
                 c.V1 = c.A2 >> 1;
                 c.A2 = (uint)(c.V1 - c.A1);
@@ -221,12 +221,12 @@ namespace Recompiled
                 c.A2 = c.S5 + 70u;
                 c.A3 = c.S4;
                 c.V0 = 7u;
-                m.WriteU32((uint)(c.SP + 16u), c.V0);
+                m.WriteU32(c.SP + 16u, c.V0);
                 c.V0 = 5u;
-                m.WriteU32((uint)(c.SP + 20u), c.V0);
+                m.WriteU32(c.SP + 20u, c.V0);
                 c.V0 = 2u;
-                m.WriteU32((uint)(c.SP + 24u), 0u);
-                m.WriteU32((uint)(c.SP + 28u), c.V0);
+                m.WriteU32(c.SP + 24u, 0u);
+                m.WriteU32(c.SP + 28u, c.V0);
                 c.RA = 0x8002CD9Cu;
                 Dispatcher.Call(c, m, 0x8006B3F4u);
                 // V0 was overwritten by the arithmetic and calls above, so the table bound test is
@@ -256,7 +256,7 @@ namespace Recompiled
                     c.A1 += 27728;
                     c.A2 = c.S5 + 4u;
                     c.A3 = c.S6 + 8u;
-                    m.WriteU32((uint)(c.SP + 16u), 0u);
+                    m.WriteU32(c.SP + 16u, 0u);
                     c.RA = 0x8002CDE0u;
                     Dispatcher.Call(c, m, 0x8006AC90u);
                     c.A0 = c.SP + 32u;
@@ -264,15 +264,15 @@ namespace Recompiled
                     c.A1 += 12592;
                     c.RA = 0x8002CDF0u;
                     Dispatcher.Call(c, m, 0x8007DA80u);
-                    c.T0 = m.ReadU32((uint)(c.SP + 196u));
-                    c.A2 = (uint)(short)(m.ReadU16((uint)(c.T0 + 1588u)));
+                    c.T0 = m.ReadU32(c.SP + 196u);
+                    c.A2 = (uint)(short)(m.ReadU16(c.T0 + 1588u));
                     if ((int)c.A2 <= 0)
                     {
                         // The upper bound is at least 1, and A2 ends as the smaller of this bound
                         // and the word at SP+144.
                         c.A2 = 1u;
                     }
-                    c.T0 = m.ReadU32((uint)(c.SP + 144u));
+                    c.T0 = m.ReadU32(c.SP + 144u);
                     c.V0 = ((int)c.T0 < (int)c.A2 ? 1u : 0u);
                     c.S1 = c.SP + 64u;
                     if (c.V0 != 0u)
@@ -312,7 +312,7 @@ namespace Recompiled
                                 c.S2 = c.S2 + 1u;
                                 // Subtracting 48 turns each character into a glyph index. This
                                 // assumes the formatted text holds only the characters '0' to '9'.
-                                c.V0 = (uint)(c.V0 - 48u);
+                                c.V0 = c.V0 - 48u;
                                 m.WriteU8(c.S1, (byte)c.V0);
                                 c.V0 = ((int)c.S2 < (int)c.S0 ? 1u : 0u);
                                 if (c.V0 == 0u)
@@ -353,7 +353,7 @@ namespace Recompiled
                             c.S5 = c.S5 + 8u;
                         }
                         c.V0 = 0x66660000u;
-                        c.T0 = m.ReadU32((uint)(c.SP + 144u));
+                        c.T0 = m.ReadU32(c.SP + 144u);
                         c.V0 = (uint)(c.V0 | 0x6667u);
                         long product4 = (long)(int)c.T0 * (int)c.V0; c.LO = (uint)product4; c.HI = (uint)(product4 >> 32);
                         c.V0 = c.S0 << 2;
@@ -369,7 +369,7 @@ namespace Recompiled
                         m.WriteU8(c.S1, (byte)c.V0);
                         c.T0 = c.HI;
                         c.V1 = (uint)((int)c.T0 >> 2);
-                        c.T0 = m.ReadU32((uint)(c.SP + 144u));
+                        c.T0 = m.ReadU32(c.SP + 144u);
                         c.V0 = (uint)((int)c.T0 >> 31);
                         c.S0 = (uint)(c.V1 - c.V0);
                         c.S1 = c.S1 + 1u;
@@ -380,7 +380,7 @@ namespace Recompiled
                         }
                         c.V0 = c.S0 << 2;
                         c.V0 = (uint)(c.V0 + c.S0);
-                        c.T0 = m.ReadU32((uint)(c.SP + 144u));
+                        c.T0 = m.ReadU32(c.SP + 144u);
                         c.V0 = c.V0 << 1;
                         c.V0 = (uint)(c.T0 - c.V0);
                         m.WriteU8(c.S1, (byte)c.V0);
@@ -390,18 +390,18 @@ namespace Recompiled
                     // buffer starting with it draws no glyphs.
                     c.V0 = 0xFFFFFFFFu;
                     m.WriteU8(c.S1, (byte)c.V0);
-                    c.S0 = (uint)(sbyte)(m.ReadU8((uint)(c.SP + 64u)));
+                    c.S0 = (uint)(sbyte)(m.ReadU8(c.SP + 64u));
                     c.S1 = c.SP + 65u;
                     if ((int)c.S0 >= 0)
                     {
                         c.V0 = 0x80030000u;
-                        c.S2 = (uint)(c.V0 - 2292u);
+                        c.S2 = c.V0 - 2292u;
                         c.S4 = c.S2 + 2u;
                         c.S3 = c.S2 - 4u;
                         while (true)
                         {
                             c.A1 = 0x280000u;
-                            c.A0 = m.ReadU32((uint)(c.SP + 192u));
+                            c.A0 = m.ReadU32(c.SP + 192u);
                             c.A1 |= 0x4078u;
                             c.RA = 0x8002CFA0u;
                             Dispatcher.Call(c, m, 0x80081478u);
@@ -425,17 +425,17 @@ namespace Recompiled
                             c.V1 = (uint)(c.S5 - c.V1);
                             c.V0 = c.V0 << 16;
                             c.V0 = (uint)((int)c.V0 >> 17);
-                            c.V0 = (uint)(c.V0 - 19u);
+                            c.V0 = c.V0 - 19u;
                             c.V0 = (uint)(c.S6 - c.V0);
                             // Y goes in the high halfword and x in the low one of the first word.
                             c.V0 = c.V0 << 16;
                             c.V1 = (uint)(c.V1 + c.V0);
                             m.WriteU32(c.A2, c.V1);
                             c.V0 = m.ReadU32(c.A0);
-                            m.WriteU32((uint)(c.A2 + 4u), c.V0);
-                            c.V0 = m.ReadU32((uint)(c.A0 + 4u));
+                            m.WriteU32(c.A2 + 4u, c.V0);
+                            c.V0 = m.ReadU32(c.A0 + 4u);
                             c.S5 = c.S5 + 8u;
-                            m.WriteU32((uint)(c.A2 + 8u), c.V0);
+                            m.WriteU32(c.A2 + 8u, c.V0);
                             c.S0 = (uint)(sbyte)(m.ReadU8(c.S1));
                             if ((int)c.S0 < 0)
                             {
@@ -447,8 +447,8 @@ namespace Recompiled
                         c.S1 = c.S1 + 1u;
                     }
                     c.V0 = 0x80030000u;
-                    c.A1 = m.ReadU16((uint)(c.V0 - 2288u));
-                    c.A0 = m.ReadU32((uint)(c.SP + 192u));
+                    c.A1 = m.ReadU16(c.V0 - 2288u);
+                    c.A0 = m.ReadU32(c.SP + 192u);
                     c.RA = 0x8002D028u;
                     Dispatcher.Call(c, m, 0x8007DA44u);
                 }
@@ -461,16 +461,16 @@ namespace Recompiled
                     return;
                 }
             }
-            c.RA = m.ReadU32((uint)(c.SP + 188u));
-            c.FP = m.ReadU32((uint)(c.SP + 184u));
-            c.S7 = m.ReadU32((uint)(c.SP + 180u));
-            c.S6 = m.ReadU32((uint)(c.SP + 176u));
-            c.S5 = m.ReadU32((uint)(c.SP + 172u));
-            c.S4 = m.ReadU32((uint)(c.SP + 168u));
-            c.S3 = m.ReadU32((uint)(c.SP + 164u));
-            c.S2 = m.ReadU32((uint)(c.SP + 160u));
-            c.S1 = m.ReadU32((uint)(c.SP + 156u));
-            c.S0 = m.ReadU32((uint)(c.SP + 152u));
+            c.RA = m.ReadU32(c.SP + 188u);
+            c.FP = m.ReadU32(c.SP + 184u);
+            c.S7 = m.ReadU32(c.SP + 180u);
+            c.S6 = m.ReadU32(c.SP + 176u);
+            c.S5 = m.ReadU32(c.SP + 172u);
+            c.S4 = m.ReadU32(c.SP + 168u);
+            c.S3 = m.ReadU32(c.SP + 164u);
+            c.S2 = m.ReadU32(c.SP + 160u);
+            c.S1 = m.ReadU32(c.SP + 156u);
+            c.S0 = m.ReadU32(c.SP + 152u);
             c.SP = c.SP + 192u;
         }
 
@@ -487,7 +487,7 @@ namespace Recompiled
             c.A1 += 27728;
             c.A2 = c.S5 + 4u;
             c.A3 = c.S6 + 8u;
-            m.WriteU32((uint)(c.SP + 16u), 0u);
+            m.WriteU32(c.SP + 16u, 0u);
             c.RA = 0x8002CDE0u;
             Dispatcher.Call(c, m, 0x8006AC90u);
             c.A0 = c.SP + 32u;
@@ -495,13 +495,13 @@ namespace Recompiled
             c.A1 += 12592;
             c.RA = 0x8002CDF0u;
             Dispatcher.Call(c, m, 0x8007DA80u);
-            c.T0 = m.ReadU32((uint)(c.SP + 196u));
-            c.A2 = (uint)(short)(m.ReadU16((uint)(c.T0 + 1588u)));
+            c.T0 = m.ReadU32(c.SP + 196u);
+            c.A2 = (uint)(short)(m.ReadU16(c.T0 + 1588u));
             if ((int)c.A2 <= 0)
             {
                 c.A2 = 1u;
             }
-            c.T0 = m.ReadU32((uint)(c.SP + 144u));
+            c.T0 = m.ReadU32(c.SP + 144u);
             c.V0 = ((int)c.T0 < (int)c.A2 ? 1u : 0u);
             c.S1 = c.SP + 64u;
             if (c.V0 != 0u)
@@ -535,7 +535,7 @@ namespace Recompiled
                         c.V0 = (uint)(c.A0 + c.S2);
                         c.V0 = m.ReadU8(c.V0);
                         c.S2 = c.S2 + 1u;
-                        c.V0 = (uint)(c.V0 - 48u);
+                        c.V0 = c.V0 - 48u;
                         m.WriteU8(c.S1, (byte)c.V0);
                         c.V0 = ((int)c.S2 < (int)c.S0 ? 1u : 0u);
                         if (c.V0 == 0u)
@@ -571,7 +571,7 @@ namespace Recompiled
                     c.S5 = c.S5 + 8u;
                 }
                 c.V0 = 0x66660000u;
-                c.T0 = m.ReadU32((uint)(c.SP + 144u));
+                c.T0 = m.ReadU32(c.SP + 144u);
                 c.V0 = (uint)(c.V0 | 0x6667u);
                 long product2 = (long)(int)c.T0 * (int)c.V0; c.LO = (uint)product2; c.HI = (uint)(product2 >> 32);
                 c.V0 = c.S0 << 2;
@@ -584,7 +584,7 @@ namespace Recompiled
                 m.WriteU8(c.S1, (byte)c.V0);
                 c.T0 = c.HI;
                 c.V1 = (uint)((int)c.T0 >> 2);
-                c.T0 = m.ReadU32((uint)(c.SP + 144u));
+                c.T0 = m.ReadU32(c.SP + 144u);
                 c.V0 = (uint)((int)c.T0 >> 31);
                 c.S0 = (uint)(c.V1 - c.V0);
                 c.S1 = c.S1 + 1u;
@@ -595,7 +595,7 @@ namespace Recompiled
                 }
                 c.V0 = c.S0 << 2;
                 c.V0 = (uint)(c.V0 + c.S0);
-                c.T0 = m.ReadU32((uint)(c.SP + 144u));
+                c.T0 = m.ReadU32(c.SP + 144u);
                 c.V0 = c.V0 << 1;
                 c.V0 = (uint)(c.T0 - c.V0);
                 m.WriteU8(c.S1, (byte)c.V0);
@@ -603,18 +603,18 @@ namespace Recompiled
             }
             c.V0 = 0xFFFFFFFFu;
             m.WriteU8(c.S1, (byte)c.V0);
-            c.S0 = (uint)(sbyte)(m.ReadU8((uint)(c.SP + 64u)));
+            c.S0 = (uint)(sbyte)(m.ReadU8(c.SP + 64u));
             c.S1 = c.SP + 65u;
             if ((int)c.S0 >= 0)
             {
                 c.V0 = 0x80030000u;
-                c.S2 = (uint)(c.V0 - 2292u);
+                c.S2 = c.V0 - 2292u;
                 c.S4 = c.S2 + 2u;
                 c.S3 = c.S2 - 4u;
                 while (true)
                 {
                     c.A1 = 0x280000u;
-                    c.A0 = m.ReadU32((uint)(c.SP + 192u));
+                    c.A0 = m.ReadU32(c.SP + 192u);
                     c.A1 |= 0x4078u;
                     c.RA = 0x8002CFA0u;
                     Dispatcher.Call(c, m, 0x80081478u);
@@ -632,16 +632,16 @@ namespace Recompiled
                     c.V1 = (uint)(c.S5 - c.V1);
                     c.V0 = c.V0 << 16;
                     c.V0 = (uint)((int)c.V0 >> 17);
-                    c.V0 = (uint)(c.V0 - 19u);
+                    c.V0 = c.V0 - 19u;
                     c.V0 = (uint)(c.S6 - c.V0);
                     c.V0 = c.V0 << 16;
                     c.V1 = (uint)(c.V1 + c.V0);
                     m.WriteU32(c.A2, c.V1);
                     c.V0 = m.ReadU32(c.A0);
-                    m.WriteU32((uint)(c.A2 + 4u), c.V0);
-                    c.V0 = m.ReadU32((uint)(c.A0 + 4u));
+                    m.WriteU32(c.A2 + 4u, c.V0);
+                    c.V0 = m.ReadU32(c.A0 + 4u);
                     c.S5 = c.S5 + 8u;
-                    m.WriteU32((uint)(c.A2 + 8u), c.V0);
+                    m.WriteU32(c.A2 + 8u, c.V0);
                     c.S0 = (uint)(sbyte)(m.ReadU8(c.S1));
                     if ((int)c.S0 < 0)
                     {
@@ -653,20 +653,20 @@ namespace Recompiled
                 c.S1 = c.S1 + 1u;
             }
             c.V0 = 0x80030000u;
-            c.A1 = m.ReadU16((uint)(c.V0 - 2288u));
-            c.A0 = m.ReadU32((uint)(c.SP + 192u));
+            c.A1 = m.ReadU16(c.V0 - 2288u);
+            c.A0 = m.ReadU32(c.SP + 192u);
             c.RA = 0x8002D028u;
             Dispatcher.Call(c, m, 0x8007DA44u);
-            c.RA = m.ReadU32((uint)(c.SP + 188u));
-            c.FP = m.ReadU32((uint)(c.SP + 184u));
-            c.S7 = m.ReadU32((uint)(c.SP + 180u));
-            c.S6 = m.ReadU32((uint)(c.SP + 176u));
-            c.S5 = m.ReadU32((uint)(c.SP + 172u));
-            c.S4 = m.ReadU32((uint)(c.SP + 168u));
-            c.S3 = m.ReadU32((uint)(c.SP + 164u));
-            c.S2 = m.ReadU32((uint)(c.SP + 160u));
-            c.S1 = m.ReadU32((uint)(c.SP + 156u));
-            c.S0 = m.ReadU32((uint)(c.SP + 152u));
+            c.RA = m.ReadU32(c.SP + 188u);
+            c.FP = m.ReadU32(c.SP + 184u);
+            c.S7 = m.ReadU32(c.SP + 180u);
+            c.S6 = m.ReadU32(c.SP + 176u);
+            c.S5 = m.ReadU32(c.SP + 172u);
+            c.S4 = m.ReadU32(c.SP + 168u);
+            c.S3 = m.ReadU32(c.SP + 164u);
+            c.S2 = m.ReadU32(c.SP + 160u);
+            c.S1 = m.ReadU32(c.SP + 156u);
+            c.S0 = m.ReadU32(c.SP + 152u);
             c.SP = c.SP + 192u;
         }
 
@@ -680,15 +680,15 @@ namespace Recompiled
         public static void entry_8002D058(CpuContext c, IMemory m)
         {
             c.SP = c.SP - 72u;
-            m.WriteU32((uint)(c.SP + 52u), c.S1);
+            m.WriteU32(c.SP + 52u, c.S1);
             c.S1 = c.A0;
-            m.WriteU32((uint)(c.SP + 48u), c.S0);
+            m.WriteU32(c.SP + 48u, c.S0);
             c.S0 = c.A1;
-            m.WriteU32((uint)(c.SP + 56u), c.S2);
+            m.WriteU32(c.SP + 56u, c.S2);
             c.S2 = c.A2;
-            m.WriteU32((uint)(c.SP + 60u), c.S3);
+            m.WriteU32(c.SP + 60u, c.S3);
             c.S3 = c.A3;
-            m.WriteU32((uint)(c.SP + 64u), c.RA);
+            m.WriteU32(c.SP + 64u, c.RA);
             c.A1 = m.ReadU32(c.S0);
             c.A0 = c.SP + 32u;
             c.RA = 0x8002D08Cu;
@@ -698,15 +698,15 @@ namespace Recompiled
             c.A2 = c.S2 + 3u;
             c.A3 = c.S3;
             c.V0 = 7u;
-            m.WriteU32((uint)(c.SP + 16u), c.V0);
+            m.WriteU32(c.SP + 16u, c.V0);
             c.V0 = 5u;
-            m.WriteU32((uint)(c.SP + 20u), c.V0);
+            m.WriteU32(c.SP + 20u, c.V0);
             c.V0 = 2u;
-            m.WriteU32((uint)(c.SP + 24u), 0u);
-            m.WriteU32((uint)(c.SP + 28u), c.V0);
+            m.WriteU32(c.SP + 24u, 0u);
+            m.WriteU32(c.SP + 28u, c.V0);
             c.RA = 0x8002D0BCu;
             Dispatcher.Call(c, m, 0x8006B3F4u);
-            c.A1 = (uint)(m.ReadU16((uint)(c.S0 + 16u)));
+            c.A1 = (uint)(m.ReadU16(c.S0 + 16u));
             c.A0 = c.SP + 32u;
             c.RA = 0x8002D0C8u;
             // The halfword at record+16 is passed with the same SP+32 buffer, after the first draw
@@ -728,18 +728,18 @@ namespace Recompiled
                 c.A2 = c.S2;
                 c.A3 = c.S3 + 9u;
                 c.V0 = 3u;
-                m.WriteU32((uint)(c.SP + 20u), c.V0);
+                m.WriteU32(c.SP + 20u, c.V0);
                 c.V0 = 0xFFFFFFFFu;
-                m.WriteU32((uint)(c.SP + 16u), 0u);
-                m.WriteU32((uint)(c.SP + 24u), c.V0);
+                m.WriteU32(c.SP + 16u, 0u);
+                m.WriteU32(c.SP + 24u, c.V0);
                 c.RA = 0x8002D110u;
                 Dispatcher.Call(c, m, 0x8006B184u);
             }
-            c.RA = m.ReadU32((uint)(c.SP + 64u));
-            c.S3 = m.ReadU32((uint)(c.SP + 60u));
-            c.S2 = m.ReadU32((uint)(c.SP + 56u));
-            c.S1 = m.ReadU32((uint)(c.SP + 52u));
-            c.S0 = m.ReadU32((uint)(c.SP + 48u));
+            c.RA = m.ReadU32(c.SP + 64u);
+            c.S3 = m.ReadU32(c.SP + 60u);
+            c.S2 = m.ReadU32(c.SP + 56u);
+            c.S1 = m.ReadU32(c.SP + 52u);
+            c.S0 = m.ReadU32(c.SP + 48u);
             c.SP = c.SP + 72u;
         }
     }

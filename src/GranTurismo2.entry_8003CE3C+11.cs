@@ -23,26 +23,26 @@ namespace Recompiled {
             m.WriteU32(c.SP + 44, c.S3);
             // Three words at SP+16 hold fields 0x65C, 0x664 and 0x660 in that order, not address
             // order, each ×16 (100 becomes 1600). A2 passes this block.
-            c.V0 = m.ReadU32((uint)(c.S1 + 0x65C));
-            c.S3 = m.ReadU32((uint)(c.S1 + 0x604));
+            c.V0 = m.ReadU32(c.S1 + 0x65C);
+            c.S3 = m.ReadU32(c.S1 + 0x604);
             c.V0 = c.V0 << 4;
             m.WriteU32(c.SP + 16, c.V0);
-            c.V0 = m.ReadU32((uint)(c.S1 + 0x664));
+            c.V0 = m.ReadU32(c.S1 + 0x664);
             c.S0 = c.S0 - 0x6B00;
             c.V0 = c.V0 << 4;
             m.WriteU32(c.SP + 20, c.V0);
-            c.V0 = m.ReadU32((uint)(c.S1 + 0x660));
+            c.V0 = m.ReadU32(c.S1 + 0x660);
             c.A0 = c.S0;
             c.V0 = c.V0 << 4;
             m.WriteU32(c.SP + 24, c.V0);
-            c.A1 = m.ReadU32((uint)(c.S1 + 0x600));
+            c.A1 = m.ReadU32(c.S1 + 0x600);
             c.A2 = c.SP + 16;
             c.RA = 0x8003CE9C;
             Dispatcher.Call(c, m, 2147650668u);
             // The previous +0x604 stays in S3 and reaches the final call together with the new
             // value.
-            m.WriteU32((uint)(c.S1 + 0x604), c.V0);
-            c.V0 = m.ReadU16((uint)(c.S0 + 0x20));
+            m.WriteU32(c.S1 + 0x604, c.V0);
+            c.V0 = m.ReadU16(c.S0 + 0x20);
             // A nonzero halfword at 0x800A9520 skips every later step, leaving only +0x604
             // updated. entry_8003D168 tests the same halfword.
             if (c.V0 != 0) {
@@ -60,23 +60,23 @@ namespace Recompiled {
                 if (c.V0 != c.V1) {
                     c.A0 = c.S1;
                     c.A1 = 0u;
-                    c.V0 = m.ReadU8((uint)(c.S1 + 0x78D));
+                    c.V0 = m.ReadU8(c.S1 + 0x78D);
                     c.A2 = c.A1;
                     c.V0 = c.V0 & 254u;
-                    m.WriteU8((uint)(c.S1 + 0x78D), (byte)c.V0);
+                    m.WriteU8(c.S1 + 0x78D, (byte)c.V0);
                     callUpdate = true;
                 } else {
                     c.A0 = c.S1;
                     // Each call gets the same word in A0 and A1, and the two results are summed in
                     // S0.
-                    c.A0 = m.ReadU32((uint)(c.S1 + 0x6A4));
-                    c.V0 = m.ReadU8((uint)(c.S1 + 0x78D));
+                    c.A0 = m.ReadU32(c.S1 + 0x6A4);
+                    c.V0 = m.ReadU8(c.S1 + 0x78D);
                     c.A1 = c.A0;
                     c.V0 = c.V0 | c.V1;
-                    m.WriteU8((uint)(c.S1 + 0x78D), (byte)c.V0);
+                    m.WriteU8(c.S1 + 0x78D, (byte)c.V0);
                     c.RA = 0x8003CEE0;
                     Dispatcher.Call(c, m, 2147965940u);
-                    c.A0 = m.ReadU32((uint)(c.S1 + 0x6A8));
+                    c.A0 = m.ReadU32(c.S1 + 0x6A8);
                     c.S0 = c.V0;
                     c.A1 = c.A0;
                     c.RA = 0x8003CEF0;
@@ -98,14 +98,14 @@ namespace Recompiled {
                         }
                     } else {
                         c.V0 = ((int)c.S0 < (int)2845) ? 1u : 0u;
-                        c.V0 = m.ReadU8((uint)(c.S1 + 0x63D));
+                        c.V0 = m.ReadU8(c.S1 + 0x63D);
                         c.A0 = c.S1;
                         callUpdate = false;
                         if (c.V0 == 0) {
-                            c.V1 = (uint)(sbyte)m.ReadU8((uint)(c.S1 + 0x45D));
+                            c.V1 = (uint)(sbyte)m.ReadU8(c.S1 + 0x45D);
                             c.V0 = 2u;
                             if (c.V1 != c.V0) {
-                                c.V0 = m.ReadU8((uint)(c.S1 + 0x78E));
+                                c.V0 = m.ReadU8(c.S1 + 0x78E);
                                 c.A1 = 1u;
                                 if (c.V0 == 0) {
                                     c.A2 = 0u;
@@ -122,18 +122,18 @@ namespace Recompiled {
                     // through A0.
                     c.A0 = c.S1;
                 }
-                c.A1 = m.ReadU32((uint)(c.A0 + 0x604));
+                c.A1 = m.ReadU32(c.A0 + 0x604);
                 c.A2 = c.S3;
                 c.RA = 0x8003CF78;
                 // Reached on every path past the halfword check, with the new +0x604 in A1 and the
                 // old one in A2.
                 Dispatcher.Call(c, m, 2147708068u);
             }
-            c.RA = m.ReadU32((uint)(c.SP + 48));
-            c.S3 = m.ReadU32((uint)(c.SP + 44));
-            c.S2 = m.ReadU32((uint)(c.SP + 40));
-            c.S1 = m.ReadU32((uint)(c.SP + 36));
-            c.S0 = m.ReadU32((uint)(c.SP + 32));
+            c.RA = m.ReadU32(c.SP + 48);
+            c.S3 = m.ReadU32(c.SP + 44);
+            c.S2 = m.ReadU32(c.SP + 40);
+            c.S1 = m.ReadU32(c.SP + 36);
+            c.S0 = m.ReadU32(c.SP + 32);
             c.SP = c.SP + 56u;
         }
 
@@ -166,7 +166,7 @@ namespace Recompiled {
                     break;
                 }
                 c.V0 = c.S2 + c.S0;
-                c.A1 = (uint)(sbyte)m.ReadU8((uint)(c.V0 + 0x0));
+                c.A1 = (uint)(sbyte)m.ReadU8(c.V0 + 0x0);
                 c.S2 = c.S2 + 1u;
                 // index * 3 * 15 * 64 = index * 2880, so index 2 reaches A0 + 5804. A count of 0
                 // or less skips the loop, and a negative index gives a negative offset.
@@ -198,12 +198,12 @@ namespace Recompiled {
                 // W (word at 0x800B4A58) is reread every pass. Rows run for i = 0..W inclusive,
                 // each with 24 bytes of words, 6 bytes of the signed byte table and one byte in
                 // each of the two count arrays.
-                c.V0 = m.ReadU32((uint)(c.T1 + 0x24));
+                c.V0 = m.ReadU32(c.T1 + 0x24);
                 c.V0 = c.V0 + 1u;
                 c.V0 = ((int)c.S2 < (int)c.V0) ? 1u : 0u;
                 if (c.V0 == 0) break;
-                c.V1 = (uint)(sbyte)m.ReadU8((uint)(c.S4 + 0x0));
-                c.V0 = (uint)(sbyte)m.ReadU8((uint)(c.S3 + 0x0));
+                c.V1 = (uint)(sbyte)m.ReadU8(c.S4 + 0x0);
+                c.V0 = (uint)(sbyte)m.ReadU8(c.S3 + 0x0);
                 if (c.V1 == c.V0) {
                     c.S0 = c.V1;
                 } else {
@@ -217,7 +217,7 @@ namespace Recompiled {
                     // byte. For example, current 1 and target 4 make passes j = 1, 2, 3. A target
                     // at or below the current value makes no passes.
                     while (true) {
-                        c.V0 = (uint)(sbyte)m.ReadU8((uint)(c.S7 + 0x0));
+                        c.V0 = (uint)(sbyte)m.ReadU8(c.S7 + 0x0);
                         c.V0 = ((int)c.S0 < (int)c.V0) ? 1u : 0u;
                         if (c.V0 == 0) {
                             c.V0 = c.S0 + c.S6;
@@ -227,27 +227,27 @@ namespace Recompiled {
                         c.T1 = 2149384192u;
                         c.T1 = c.T1 - 31248u;
                         c.V0 = c.V0 + c.T1;
-                        c.A0 = (uint)(sbyte)m.ReadU8((uint)(c.V0 + 0x0));
+                        c.A0 = (uint)(sbyte)m.ReadU8(c.V0 + 0x0);
                         // Entry j = 0 makes no call. Other entries pass the table byte and the
                         // row's word j minus its word 0 (A3 points at word 0).
                         if (c.S0 == 0) {
                             c.V0 = c.S1 + c.T0;
                         } else {
                             c.V0 = c.S1 + c.T0;
-                            c.V0 = m.ReadU32((uint)(c.V0 + 0x0));
-                            c.A1 = m.ReadU32((uint)(c.S5 + 0x0));
+                            c.V0 = m.ReadU32(c.V0 + 0x0);
+                            c.A1 = m.ReadU32(c.S5 + 0x0);
                             // A2, A3 and T0 are caller-saved and carry the row pointers. They are
                             // parked in the outgoing-argument area across the call and restored
                             // after it.
-                            m.WriteU32((uint)(c.SP + 0x10), c.A2);
-                            m.WriteU32((uint)(c.SP + 0x14), c.A3);
-                            m.WriteU32((uint)(c.SP + 0x18), c.T0);
+                            m.WriteU32(c.SP + 0x10, c.A2);
+                            m.WriteU32(c.SP + 0x14, c.A3);
+                            m.WriteU32(c.SP + 0x18, c.T0);
                             c.A1 = c.V0 - c.A1;
                             c.RA = 0x8003D0C8;
                             Dispatcher.Call(c, m, 2147571140u);
-                            c.T0 = m.ReadU32((uint)(c.SP + 0x18));
-                            c.A3 = m.ReadU32((uint)(c.SP + 0x14));
-                            c.A2 = m.ReadU32((uint)(c.SP + 0x10));
+                            c.T0 = m.ReadU32(c.SP + 0x18);
+                            c.A3 = m.ReadU32(c.SP + 0x14);
+                            c.A2 = m.ReadU32(c.SP + 0x10);
                         }
                         c.S1 = c.S1 + 4u;
                         c.S0 = c.S0 + 1u;
@@ -255,8 +255,8 @@ namespace Recompiled {
                     }
                     // Copied even when no pass ran, so a lowered target is recorded without calls.
                     // Later runs only walk entries above this value.
-                    c.V0 = m.ReadU8((uint)(c.S3 + 0x0));
-                    m.WriteU8((uint)(c.S4 + 0x0), (byte)c.V0);
+                    c.V0 = m.ReadU8(c.S3 + 0x0);
+                    m.WriteU8(c.S4 + 0x0, (byte)c.V0);
                 }
                 c.S4 = c.S4 + 1u;
                 c.S3 = c.S3 + 1u;
@@ -266,16 +266,16 @@ namespace Recompiled {
                 c.S2 = c.S2 + 1u;
                 Irq.Poll(c, m);
             }
-            c.RA = m.ReadU32((uint)(c.SP + 68));
-            c.FP = m.ReadU32((uint)(c.SP + 64));
-            c.S7 = m.ReadU32((uint)(c.SP + 60));
-            c.S6 = m.ReadU32((uint)(c.SP + 56));
-            c.S5 = m.ReadU32((uint)(c.SP + 52));
-            c.S4 = m.ReadU32((uint)(c.SP + 48));
-            c.S3 = m.ReadU32((uint)(c.SP + 44));
-            c.S2 = m.ReadU32((uint)(c.SP + 40));
-            c.S1 = m.ReadU32((uint)(c.SP + 36));
-            c.S0 = m.ReadU32((uint)(c.SP + 32));
+            c.RA = m.ReadU32(c.SP + 68);
+            c.FP = m.ReadU32(c.SP + 64);
+            c.S7 = m.ReadU32(c.SP + 60);
+            c.S6 = m.ReadU32(c.SP + 56);
+            c.S5 = m.ReadU32(c.SP + 52);
+            c.S4 = m.ReadU32(c.SP + 48);
+            c.S3 = m.ReadU32(c.SP + 44);
+            c.S2 = m.ReadU32(c.SP + 40);
+            c.S1 = m.ReadU32(c.SP + 36);
+            c.S0 = m.ReadU32(c.SP + 32);
             c.SP = c.SP + 72u;
         }
 
@@ -286,14 +286,14 @@ namespace Recompiled {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void entry_8003D138(CpuContext c, IMemory m) {
             c.V0 = 2147745792u;
-            c.V0 = m.ReadU8((uint)(c.V0 + 0x6F69));
+            c.V0 = m.ReadU8(c.V0 + 0x6F69);
             if (c.V0 == 0) {
                 c.V1 = 0u;
             } else {
                 c.V1 = 0u;
                 c.V0 = 21561344u;
                 c.V1 = 2147745792u;
-                c.V1 = m.ReadU32((uint)(c.V1 + 0x6F64));
+                c.V1 = m.ReadU32(c.V1 + 0x6F64);
                 c.V0 = c.V0 | 38656u;
                 c.V1 = (uint)(c.V0 < c.V1 ? 1u : 0u);
             }
@@ -310,7 +310,7 @@ namespace Recompiled {
         public static void entry_8003D168(CpuContext c, IMemory m) {
             c.V0 = 2148204544u;
             c.A2 = c.V0 - 0x6B00u;
-            c.V0 = m.ReadU16((uint)(c.A2 + 32));
+            c.V0 = m.ReadU16(c.A2 + 32);
             if (c.V0 != 0) {
                 c.V0 = 2149384192u;
                 return;
@@ -319,13 +319,13 @@ namespace Recompiled {
             c.V0 = c.V0 - 26400u;
             c.V1 = 49020u;
             c.A1 = c.V0 + c.V1;
-            c.V1 = m.ReadU8((uint)(c.A1 + 0xA));
+            c.V1 = m.ReadU8(c.A1 + 0xA);
             c.V0 = 6u;
             if (c.V1 != c.V0) {
                 c.A0 = 0u;
             } else {
                 c.A0 = 0u;
-                c.V0 = (uint)(short)m.ReadU16((uint)(c.A2 + 1980));
+                c.V0 = (uint)(short)m.ReadU16(c.A2 + 1980);
                 // Unsigned V0 < 1 holds only for exactly 0. Negative halfwords sign-extend to
                 // large unsigned values and do not match.
                 c.A0 = (uint)(c.V0 < 1u ? 1u : 0u);
@@ -335,18 +335,18 @@ namespace Recompiled {
                 return;
             }
             c.A0 = 2147745792u;
-            c.V1 = m.ReadU8((uint)(c.A1 + 0x8));
+            c.V1 = m.ReadU8(c.A1 + 0x8);
             c.V0 = 1u;
             if (c.V1 != c.V0) {
                 c.A2 = c.A0 + 0x6F64u;
-                c.V0 = m.ReadU32((uint)(c.A0 + 0x6F64));
+                c.V0 = m.ReadU32(c.A0 + 0x6F64);
                 c.V0 = c.V0 + 100u;
             } else {
                 c.A2 = c.A0 + 0x6F64u;
-                c.V0 = m.ReadU32((uint)(c.A0 + 0x6F64));
+                c.V0 = m.ReadU32(c.A0 + 0x6F64);
                 c.V0 = c.V0 + 50u;
             }
-            m.WriteU32((uint)(c.A2 + 0x0), c.V0);
+            m.WriteU32(c.A2 + 0x0, c.V0);
         }
 
         /// <summary>
@@ -356,7 +356,7 @@ namespace Recompiled {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void entry_8003D1E4(CpuContext c, IMemory m) {
-            c.A0 = (uint)(short)m.ReadU16((uint)(c.A0 + 0x608));
+            c.A0 = (uint)(short)m.ReadU16(c.A0 + 0x608);
             if ((int)c.A0 <= 0) {
                 c.V0 = 2149384192u;
                 c.A0 = 1u;
@@ -365,13 +365,13 @@ namespace Recompiled {
                 c.V0 = c.V0 - 26400u;
                 c.V1 = 49020u;
                 c.V0 = c.V0 + c.V1;
-                c.V1 = m.ReadU8((uint)(c.V0 + 0xA));
+                c.V1 = m.ReadU8(c.V0 + 0xA);
                 c.V0 = 3u;
                 if (c.V1 != c.V0) {
                     c.V0 = 2149384192u;
                 } else {
                     c.V0 = 2149384192u;
-                    c.V1 = m.ReadU8((uint)(c.V0 - 0x675E));
+                    c.V1 = m.ReadU8(c.V0 - 0x675E);
                     c.V0 = 5u;
                     if (c.V1 == c.V0) {
                         c.A0 = 1u;
@@ -389,9 +389,9 @@ namespace Recompiled {
         public static void entry_8003D22C(CpuContext c, IMemory m) {
             c.V0 = 359989248u;
             c.V0 = c.V0 | 10751u;
-            m.WriteU8((uint)(c.A0 + 0x751), (byte)0);
-            m.WriteU8((uint)(c.A0 + 0x756), (byte)0);
-            m.WriteU32((uint)(c.A0 + 0x75C), c.V0);
+            m.WriteU8(c.A0 + 0x751, (byte)0);
+            m.WriteU8(c.A0 + 0x756, (byte)0);
+            m.WriteU32(c.A0 + 0x75C, c.V0);
         }
 
         /// <summary>
@@ -407,24 +407,24 @@ namespace Recompiled {
             c.A1 = 6u;
             c.V0 = 2u;
             m.WriteU32(c.SP + 28, c.RA);
-            m.WriteU8((uint)(c.A0 + 0x751), (byte)c.V0);
+            m.WriteU8(c.A0 + 0x751, (byte)c.V0);
             c.RA = 0x8003D264;
             Dispatcher.Call(c, m, 2147707264u);
             c.V0 = 1u;
-            m.WriteU8((uint)(c.S0 + 0x6FC), (byte)c.V0);
+            m.WriteU8(c.S0 + 0x6FC, (byte)c.V0);
             c.V0 = 2149384192u;
-            c.A1 = m.ReadU8((uint)(c.V0 - 0x675E));
-            c.V0 = m.ReadU16((uint)(c.S0 + 0x6F8));
-            c.A0 = m.ReadU8((uint)(c.S0 + 1116));
-            c.A2 = m.ReadU8((uint)(c.S0 + 0x756));
+            c.A1 = m.ReadU8(c.V0 - 0x675E);
+            c.V0 = m.ReadU16(c.S0 + 0x6F8);
+            c.A0 = m.ReadU8(c.S0 + 1116);
+            c.A2 = m.ReadU8(c.S0 + 0x756);
             // The fifth argument goes at the caller's SP+16, since the first four travel in A0 to
             // A3.
-            m.WriteU32((uint)(c.SP + 16), c.V0);
-            c.A3 = m.ReadU32((uint)(c.S0 + 0x75C));
+            m.WriteU32(c.SP + 16, c.V0);
+            c.A3 = m.ReadU32(c.S0 + 0x75C);
             c.RA = 0x8003D290;
             Dispatcher.Call(c, m, 2147571436u);
-            c.RA = m.ReadU32((uint)(c.SP + 28));
-            c.S0 = m.ReadU32((uint)(c.SP + 24));
+            c.RA = m.ReadU32(c.SP + 28);
+            c.S0 = m.ReadU32(c.SP + 24);
             c.SP = c.SP + 32u;
         }
 
@@ -435,9 +435,9 @@ namespace Recompiled {
             c.S0 = c.A0;
             c.V0 = 1u;
             m.WriteU32(c.SP + 28, c.RA);
-            m.WriteU8((uint)(c.A0 + 0x751), (byte)c.V0);
+            m.WriteU8(c.A0 + 0x751, (byte)c.V0);
             c.V0 = 2149384192u;
-            c.V1 = m.ReadU8((uint)(c.V0 - 0x675E));
+            c.V1 = m.ReadU8(c.V0 - 0x675E);
             c.V0 = 5u;
             if (c.V1 != c.V0) {
                 c.A0 = c.S0;
@@ -446,18 +446,18 @@ namespace Recompiled {
             c.RA = 0x8003D2D8;
             Dispatcher.Call(c, m, 2147707264u);
             c.V0 = 1u;
-            m.WriteU8((uint)(c.S0 + 0x6FC), (byte)c.V0);
+            m.WriteU8(c.S0 + 0x6FC, (byte)c.V0);
             c.V0 = 2149384192u;
-            c.A1 = m.ReadU8((uint)(c.V0 - 0x675E));
-            c.V0 = m.ReadU16((uint)(c.S0 + 0x6F8));
-            c.A0 = m.ReadU8((uint)(c.S0 + 1116));
-            c.A2 = m.ReadU8((uint)(c.S0 + 0x756));
-            m.WriteU32((uint)(c.SP + 16), c.V0);
-            c.A3 = m.ReadU32((uint)(c.S0 + 0x75C));
+            c.A1 = m.ReadU8(c.V0 - 0x675E);
+            c.V0 = m.ReadU16(c.S0 + 0x6F8);
+            c.A0 = m.ReadU8(c.S0 + 1116);
+            c.A2 = m.ReadU8(c.S0 + 0x756);
+            m.WriteU32(c.SP + 16, c.V0);
+            c.A3 = m.ReadU32(c.S0 + 0x75C);
             c.RA = 0x8003D304;
             Dispatcher.Call(c, m, 2147571436u);
-            c.RA = m.ReadU32((uint)(c.SP + 28));
-            c.S0 = m.ReadU32((uint)(c.SP + 24));
+            c.RA = m.ReadU32(c.SP + 28);
+            c.S0 = m.ReadU32(c.SP + 24);
             c.SP = c.SP + 32u;
         }
 
@@ -473,22 +473,22 @@ namespace Recompiled {
             c.A0 = c.A1;
             c.T1 = c.A2;
             c.V0 = 2149384192u;
-            c.V0 = m.ReadU8((uint)(c.V0 - 0x675E));
+            c.V0 = m.ReadU8(c.V0 - 0x675E);
             // The fifth argument sits at the caller's SP+16, which is SP+40 after this 24-byte
             // frame.
-            c.A2 = m.ReadU32((uint)(c.SP + 40));
+            c.A2 = m.ReadU32(c.SP + 40);
             c.V1 = 3u;
             bool handled = false;
             if (c.V0 != c.V1) {
-                m.WriteU32((uint)(c.SP + 16), c.RA);
+                m.WriteU32(c.SP + 16, c.RA);
                 c.V0 = 2148204544u;
             } else {
-                m.WriteU32((uint)(c.SP + 16), c.RA);
+                m.WriteU32(c.SP + 16, c.RA);
                 c.V0 = 2148204544u;
                 c.V0 = c.V0 - 27392u;
                 c.V1 = 46388u;
                 c.V0 = c.V0 + c.V1;
-                c.V0 = m.ReadU32((uint)(c.V0 + 36));
+                c.V0 = m.ReadU32(c.V0 + 36);
                 c.V0 = c.V0 - 1u;
                 if (c.A3 != c.V0) {
                     c.V0 = 2148204544u;
@@ -496,8 +496,8 @@ namespace Recompiled {
                     c.V0 = 2148204544u;
                     c.A0 = c.T0;
                     c.V0 = 1u;
-                    m.WriteU8((uint)(c.A0 + 0x756), (byte)c.V0);
-                    m.WriteU32((uint)(c.A0 + 0x75C), c.A2);
+                    m.WriteU8(c.A0 + 0x756, (byte)c.V0);
+                    m.WriteU32(c.A0 + 0x75C, c.A2);
                     c.RA = 0x8003D374;
                     Dispatcher.Call(c, m, 2147734176u);
                     handled = true;
@@ -507,7 +507,7 @@ namespace Recompiled {
                 c.V0 = c.V0 - 27392u;
                 c.V1 = 46388u;
                 c.V0 = c.V0 + c.V1;
-                c.V0 = m.ReadU32((uint)(c.V0 + 36));
+                c.V0 = m.ReadU32(c.V0 + 36);
                 c.V1 = c.T1 - 1u;
                 c.V0 = c.V0 + 1u;
                 // 32-bit signed multiply with only the low word kept: index = (third argument - 1)
@@ -518,11 +518,11 @@ namespace Recompiled {
                 c.HI = (uint)(product >> 32);
                 c.T2 = c.LO;
                 c.A1 = c.T2 + c.A3;
-                c.A3 = m.ReadU8((uint)(c.T0 + 0x6FA));
+                c.A3 = m.ReadU8(c.T0 + 0x6FA);
                 c.RA = 0x8003D3B0;
                 Dispatcher.Call(c, m, 2147570960u);
             }
-            c.RA = m.ReadU32((uint)(c.SP + 16));
+            c.RA = m.ReadU32(c.SP + 16);
             c.SP = c.SP + 24u;
         }
 
@@ -537,8 +537,8 @@ namespace Recompiled {
             c.T1 = c.A3;
             c.V0 = 2149384192u;
             c.A3 = c.V0 - 26464u;
-            m.WriteU32((uint)(c.SP + 16), c.RA);
-            c.V1 = m.ReadU8((uint)(c.A3 + 0x2));
+            m.WriteU32(c.SP + 16, c.RA);
+            c.V1 = m.ReadU8(c.A3 + 0x2);
             c.V0 = 5u;
             bool handled = false;
             if (c.V1 != c.V0) {
@@ -546,15 +546,15 @@ namespace Recompiled {
                 c.V0 = 2148204544u;
             } else {
                 c.A0 = c.A1;
-                c.V0 = m.ReadU8((uint)(c.A3 + 0x1));
+                c.V0 = m.ReadU8(c.A3 + 0x1);
                 if (c.V0 != c.A2) {
                     c.V0 = 2148204544u;
                 } else {
                     c.V0 = 2148204544u;
                     c.A0 = c.T0;
                     c.V0 = 1u;
-                    m.WriteU8((uint)(c.A0 + 0x756), (byte)c.V0);
-                    m.WriteU32((uint)(c.A0 + 0x75C), c.T1);
+                    m.WriteU8(c.A0 + 0x756, (byte)c.V0);
+                    m.WriteU32(c.A0 + 0x75C, c.T1);
                     c.RA = 0x8003D40C;
                     Dispatcher.Call(c, m, 2147734176u);
                     handled = true;
@@ -564,21 +564,21 @@ namespace Recompiled {
                 c.V0 = c.V0 - 27392u;
                 c.V1 = 46388u;
                 c.V0 = c.V0 + c.V1;
-                c.V0 = m.ReadU32((uint)(c.V0 + 36));
+                c.V0 = m.ReadU32(c.V0 + 36);
                 c.V0 = c.V0 + 1u;
                 // Low word only: index = third argument * (W + 1) - 1. For example, W = 3 and
                 // third = 2 give 7.
                 long product = (long)(int)c.A2 * (long)(int)c.V0;
                 c.LO = (uint)product;
                 c.HI = (uint)(product >> 32);
-                c.A3 = m.ReadU8((uint)(c.T0 + 0x6FA));
+                c.A3 = m.ReadU8(c.T0 + 0x6FA);
                 c.A2 = c.T1;
                 c.T2 = c.LO;
                 c.A1 = c.T2 - 1u;
                 c.RA = 0x8003D448;
                 Dispatcher.Call(c, m, 2147570960u);
             }
-            c.RA = m.ReadU32((uint)(c.SP + 16));
+            c.RA = m.ReadU32(c.SP + 16);
             c.SP = c.SP + 24u;
         }
 
@@ -593,7 +593,7 @@ namespace Recompiled {
             while (true) {
                 c.V0 = ((int)c.V1 < 4) ? 1u : 0u;
                 if (c.V0 == 0) break;
-                c.V0 = m.ReadU8((uint)(c.A0 + 0x474));
+                c.V0 = m.ReadU8(c.A0 + 0x474);
                 c.V0 = (uint)(c.V0 < 2u ? 1u : 0u);
                 if (c.V0 == 0) {
                     c.A1 = c.A1 + 1u;
@@ -636,9 +636,9 @@ namespace Recompiled {
             // The max out-pointer goes to the caller's home slot for A2 (72 + 8) because A2 is
             // reused for the vector pointer.
             m.WriteU32(c.SP + 80, c.A2);
-            c.V0 = m.ReadU32((uint)(c.V0 + 0x10));
+            c.V0 = m.ReadU32(c.V0 + 0x10);
             c.S4 = 2147483648u;
-            c.S3 = m.ReadU32((uint)(c.V0 + 0x0));
+            c.S3 = m.ReadU32(c.V0 + 0x0);
             c.S4 = c.S4 | 1u;
             if ((int)c.S3 >= 0) {
                 c.V1 = c.S3;
@@ -663,22 +663,22 @@ namespace Recompiled {
                 c.A0 = c.S7 - 27392u;
                 // Signed 16-bit offsets, stepping 104 bytes per pass. The +0x664 sum fills the
                 // second slot and the +0x660 sum the third, the same order entry_8003CE3C builds.
-                c.V1 = (uint)(short)m.ReadU16((uint)(c.S0 + 0x484));
-                c.V0 = m.ReadU32((uint)(c.S2 + 0x65C));
+                c.V1 = (uint)(short)m.ReadU16(c.S0 + 0x484);
+                c.V0 = m.ReadU32(c.S2 + 0x65C);
                 c.V0 = c.V0 + c.V1;
                 c.V0 = c.V0 << 4;
-                m.WriteU32((uint)(c.SP + 16), c.V0);
-                c.V1 = (uint)(short)m.ReadU16((uint)(c.S0 + 0x488));
-                c.V0 = m.ReadU32((uint)(c.S2 + 0x664));
+                m.WriteU32(c.SP + 16, c.V0);
+                c.V1 = (uint)(short)m.ReadU16(c.S0 + 0x488);
+                c.V0 = m.ReadU32(c.S2 + 0x664);
                 c.V0 = c.V0 + c.V1;
                 c.V0 = c.V0 << 4;
-                m.WriteU32((uint)(c.SP + 20), c.V0);
-                c.V1 = (uint)(short)m.ReadU16((uint)(c.S0 + 0x486));
-                c.V0 = m.ReadU32((uint)(c.S2 + 0x660));
+                m.WriteU32(c.SP + 20, c.V0);
+                c.V1 = (uint)(short)m.ReadU16(c.S0 + 0x486);
+                c.V0 = m.ReadU32(c.S2 + 0x660);
                 c.V0 = c.V0 + c.V1;
                 c.V0 = c.V0 << 4;
-                m.WriteU32((uint)(c.SP + 24), c.V0);
-                c.A1 = m.ReadU32((uint)(c.S2 + 0x600));
+                m.WriteU32(c.SP + 24, c.V0);
+                c.A1 = m.ReadU32(c.S2 + 0x600);
                 c.A2 = c.SP + 16u;
                 c.RA = 0x8003D57C;
                 Dispatcher.Call(c, m, 2147650668u);
@@ -706,19 +706,19 @@ namespace Recompiled {
                 c.S1 = c.S1 + 1u;
                 Irq.Poll(c, m);
             }
-            m.WriteU32((uint)(c.FP + 0x0), c.S5);
-            c.A3 = m.ReadU32((uint)(c.SP + 80));
-            m.WriteU32((uint)(c.A3 + 0x0), c.S4);
-            c.RA = m.ReadU32((uint)(c.SP + 68));
-            c.FP = m.ReadU32((uint)(c.SP + 64));
-            c.S7 = m.ReadU32((uint)(c.SP + 60));
-            c.S6 = m.ReadU32((uint)(c.SP + 56));
-            c.S5 = m.ReadU32((uint)(c.SP + 52));
-            c.S4 = m.ReadU32((uint)(c.SP + 48));
-            c.S3 = m.ReadU32((uint)(c.SP + 44));
-            c.S2 = m.ReadU32((uint)(c.SP + 40));
-            c.S1 = m.ReadU32((uint)(c.SP + 36));
-            c.S0 = m.ReadU32((uint)(c.SP + 32));
+            m.WriteU32(c.FP + 0x0, c.S5);
+            c.A3 = m.ReadU32(c.SP + 80);
+            m.WriteU32(c.A3 + 0x0, c.S4);
+            c.RA = m.ReadU32(c.SP + 68);
+            c.FP = m.ReadU32(c.SP + 64);
+            c.S7 = m.ReadU32(c.SP + 60);
+            c.S6 = m.ReadU32(c.SP + 56);
+            c.S5 = m.ReadU32(c.SP + 52);
+            c.S4 = m.ReadU32(c.SP + 48);
+            c.S3 = m.ReadU32(c.SP + 44);
+            c.S2 = m.ReadU32(c.SP + 40);
+            c.S1 = m.ReadU32(c.SP + 36);
+            c.S0 = m.ReadU32(c.SP + 32);
             c.SP = c.SP + 72u;
         }
     }

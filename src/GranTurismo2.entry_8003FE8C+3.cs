@@ -21,19 +21,19 @@ public static partial class GranTurismo2
         c.T9 = 0;
         c.V0 = 2149384192;
 
-        m.WriteU32((uint)(c.SP + 4), c.S1);
+        m.WriteU32(c.SP + 4, c.S1);
 
         c.S1 = c.V0 - 30912;
-        m.WriteU32((uint)(c.SP + 12), c.S3);
+        m.WriteU32(c.SP + 12, c.S3);
 
         c.S3 = 15;
         c.V0 = 2149384192;
-        m.WriteU32((uint)(c.SP + 16), c.S4);
+        m.WriteU32(c.SP + 16, c.S4);
 
         c.S4 = c.V0 - 31216;
-        m.WriteU32((uint)(c.SP + 8), c.S2);
+        m.WriteU32(c.SP + 8, c.S2);
 
-        m.WriteU32((uint)(c.SP + 0), c.S0);
+        m.WriteU32(c.SP + 0, c.S0);
         while (true)
         {
             c.V0 = (uint)((int)c.T9 < 2 ? 1 : 0);
@@ -78,7 +78,7 @@ public static partial class GranTurismo2
                         c.V0 = c.V0 + c.T4;
                         c.V0 = c.V0 + c.S1;
                         // Flag byte for buffer T9 in the record at S1 + 400*row + 80*slot + 20*k.
-                        m.WriteU8((uint)(c.V0 + 0), (byte)c.S3);
+                        m.WriteU8(c.V0 + 0, (byte)c.S3);
 
                         c.A0 = c.A0 + 1;
                         c.V0 = (uint)((int)c.A0 < 4 ? 1 : 0);
@@ -116,23 +116,23 @@ public static partial class GranTurismo2
                         c.A1 = c.A1 + 1;
                         c.V0 = c.V0 + c.T4;
                         c.V0 = c.V0 + c.S1;
-                        m.WriteU32((uint)(c.V0 + 4), 0);
-                        m.WriteU32((uint)(c.V0 + 12), 0);
+                        m.WriteU32(c.V0 + 4, 0);
+                        m.WriteU32(c.V0 + 12, 0);
                         c.V0 = (uint)((int)c.A1 < 4 ? 1 : 0);
                         // T2, T0 and V1 do not move inside this loop, so all four passes store the
                         // same values to the same places.
-                        m.WriteU16((uint)(c.T2 + 0), (ushort)c.T7);
-                        m.WriteU8((uint)(c.T0 + 0), (byte)c.T1);
+                        m.WriteU16(c.T2 + 0, (ushort)c.T7);
+                        m.WriteU8(c.T0 + 0, (byte)c.T1);
                         if (c.V0 == 0)
                         {
                             break;
                         }
 
-                        m.WriteU8((uint)(c.V1 + 0), (byte)c.T1);
+                        m.WriteU8(c.V1 + 0, (byte)c.T1);
                         Irq.Poll(c, m);
                     }
 
-                    m.WriteU8((uint)(c.V1 + 0), (byte)c.T1);
+                    m.WriteU8(c.V1 + 0, (byte)c.T1);
                     c.A3 = c.A3 + 80;
                     c.A2 = c.A2 + 1;
                     Irq.Poll(c, m);
@@ -150,11 +150,11 @@ public static partial class GranTurismo2
         }
 
         c.V1 = 2149384192;
-        c.S4 = m.ReadU32((uint)(c.SP + 16));
-        c.S3 = m.ReadU32((uint)(c.SP + 12));
-        c.S2 = m.ReadU32((uint)(c.SP + 8));
-        c.S1 = m.ReadU32((uint)(c.SP + 4));
-        c.S0 = m.ReadU32((uint)(c.SP + 0));
+        c.S4 = m.ReadU32(c.SP + 16);
+        c.S3 = m.ReadU32(c.SP + 12);
+        c.S2 = m.ReadU32(c.SP + 8);
+        c.S1 = m.ReadU32(c.SP + 4);
+        c.S0 = m.ReadU32(c.SP + 0);
         c.V0 = 1;
         m.WriteU32((uint)(c.V1 - 31224 + 0), c.V0);
         c.SP = c.SP + 24;
@@ -213,7 +213,7 @@ public static partial class GranTurismo2
                     c.V0 = c.V1 + c.T2;
                     c.V0 = c.V0 + c.T1;
                     c.V0 = c.V0 + c.T6;
-                    m.WriteU8((uint)(c.V0 + 0), (byte)c.T5);
+                    m.WriteU8(c.V0 + 0, (byte)c.T5);
 
                     c.A2 = c.A2 + 1;
                     c.V0 = (uint)((int)c.A2 < 4 ? 1 : 0);
@@ -265,7 +265,7 @@ public static partial class GranTurismo2
                         c.V0 = c.V1 + c.T2;
                         c.V0 = c.V0 + c.T0;
                         c.V0 = c.V0 + c.T6;
-                        m.WriteU8((uint)(c.V0 + 0), (byte)c.T5);
+                        m.WriteU8(c.V0 + 0, (byte)c.T5);
 
                         c.A3 = c.A3 + 1;
                         c.V0 = (uint)((int)c.A3 < 4 ? 1 : 0);
@@ -301,29 +301,29 @@ public static partial class GranTurismo2
     public static void entry_800400CC(CpuContext c, IMemory m)
     {
         c.SP -= 80;
-        m.WriteU32((uint)(c.SP + 44), c.S1);
+        m.WriteU32(c.SP + 44, c.S1);
 
         c.S1 = 0;
-        m.WriteU32((uint)(c.SP + 72), c.FP);
+        m.WriteU32(c.SP + 72, c.FP);
 
         c.FP = 4;
-        m.WriteU32((uint)(c.SP + 64), c.S6);
+        m.WriteU32(c.SP + 64, c.S6);
 
         c.S6 = c.SP + 16;
-        m.WriteU32((uint)(c.SP + 60), c.S5);
+        m.WriteU32(c.SP + 60, c.S5);
 
         c.S5 = 4294901760;
-        m.WriteU32((uint)(c.SP + 56), c.S4);
+        m.WriteU32(c.SP + 56, c.S4);
 
         c.S4 = 65535;
-        m.WriteU32((uint)(c.SP + 52), c.S3);
+        m.WriteU32(c.SP + 52, c.S3);
 
         c.S3 = c.S1;
-        m.WriteU32((uint)(c.SP + 48), c.S2);
+        m.WriteU32(c.SP + 48, c.S2);
 
         // A0 and A1 are kept in the caller's argument slots above this 80-byte frame and reloaded
         // later, because every S register is reused as scratch.
-        m.WriteU32((uint)(c.SP + 80), c.A0);
+        m.WriteU32(c.SP + 80, c.A0);
         c.S2 = c.A0;
         c.A0 = 2149384192;
         // The flag is flipped to 1 - flag, so a value of 0 or 1 alternates on every call. It picks
@@ -331,12 +331,12 @@ public static partial class GranTurismo2
         // so the next call here writes buffer 0.
         c.V1 = m.ReadU32((uint)(c.A0 - 31224 + 0));
         c.V0 = 1;
-        m.WriteU32((uint)(c.SP + 68), c.S7);
+        m.WriteU32(c.SP + 68, c.S7);
 
-        m.WriteU32((uint)(c.SP + 40), c.S0);
+        m.WriteU32(c.SP + 40, c.S0);
 
-        m.WriteU32((uint)(c.SP + 84), c.A1);
-        m.WriteU32((uint)(c.SP + 28), c.S6);
+        m.WriteU32(c.SP + 84, c.A1);
+        m.WriteU32(c.SP + 28, c.S6);
         c.V0 = c.V0 - c.V1;
         m.WriteU32((uint)(c.A0 - 31224 + 0), c.V0);
 
@@ -345,7 +345,7 @@ public static partial class GranTurismo2
         {
             // The count is reloaded each pass because S7 is overwritten as scratch inside the
             // loop.
-            c.S7 = m.ReadU32((uint)(c.SP + 84));
+            c.S7 = m.ReadU32(c.SP + 84);
 
             c.V0 = (uint)((int)c.S1 < (int)c.S7 ? 1 : 0);
             if (c.V0 == 0)
@@ -357,7 +357,7 @@ public static partial class GranTurismo2
             c.V1 = 2149384192;
 
             c.T4 = c.S2 + 44;
-            c.V0 = (uint)m.ReadU8((uint)(c.T4 + 1118));
+            c.V0 = (uint)m.ReadU8(c.T4 + 1118);
 
             // T6 is the buffer index just written. Each 20-byte record keeps its flag byte at
             // offset T6 and its two result words at T6*4+4 and T6*4+12, the same layout
@@ -365,7 +365,7 @@ public static partial class GranTurismo2
             c.T6 = m.ReadU32((uint)(c.V1 - 31224 + 0));
             if (c.V0 == 0)
             {
-                c.V0 = (uint)m.ReadU8((uint)(c.T4 + 1929));
+                c.V0 = (uint)m.ReadU8(c.T4 + 1929);
                 if (c.V0 == c.FP)
                 {
                     c.T5 = 0;
@@ -381,23 +381,23 @@ public static partial class GranTurismo2
                     c.S7 = c.S7 + 14672;
                     // The viewer's row offset (400 per viewer) is kept on the stack because S6 is
                     // reused inside.
-                    m.WriteU32((uint)(c.SP + 24), c.S3);
+                    m.WriteU32(c.SP + 24, c.S3);
 
                     // The value at T4+1608 is masked to 12 bits and doubled to index halfword
                     // entries. S0 and T9 are signed entries from two tables and act as the factors
                     // in both products below.
-                    c.V0 = (uint)m.ReadU16((uint)(c.T4 + 1608));
-                    c.T8 = m.ReadU32((uint)(c.SP + 80));
+                    c.V0 = (uint)m.ReadU16(c.T4 + 1608);
+                    c.T8 = m.ReadU32(c.SP + 80);
                     c.V0 = c.V0 & 4095;
                     c.V0 = c.V0 << 1;
                     c.V1 = c.V0 + c.S6;
                     c.V0 = c.V0 + c.S7;
-                    c.S0 = (uint)(short)m.ReadU16((uint)(c.V1 + 0));
-                    c.T9 = (uint)(short)m.ReadU16((uint)(c.V0 + 0));
+                    c.S0 = (uint)(short)m.ReadU16(c.V1 + 0);
+                    c.T9 = (uint)(short)m.ReadU16(c.V0 + 0);
                     while (true)
                     {
                         // S6 is scratch below, so the car count comes back from SP+84.
-                        c.S6 = m.ReadU32((uint)(c.SP + 84));
+                        c.S6 = m.ReadU32(c.SP + 84);
 
                         c.V0 = (uint)((int)c.T5 < (int)c.S6 ? 1 : 0);
                         if (c.V0 == 0)
@@ -414,10 +414,10 @@ public static partial class GranTurismo2
                         else
                         {
                             c.T3 = c.T8 + 44;
-                            c.V0 = (uint)m.ReadU8((uint)(c.T3 + 1118));
+                            c.V0 = (uint)m.ReadU8(c.T3 + 1118);
                             if (c.V0 == 0)
                             {
-                                c.V0 = (uint)m.ReadU8((uint)(c.T3 + 1929));
+                                c.V0 = (uint)m.ReadU8(c.T3 + 1929);
                                 if (c.V0 == c.FP)
                                 {
                                     c.A0 = 0;
@@ -432,11 +432,11 @@ public static partial class GranTurismo2
                                     {
                                         // Copies the viewer's three words at T4+1628..1636 to
                                         // SP+0..8.
-                                        c.V0 = m.ReadU32((uint)(c.V1 + 1628));
+                                        c.V0 = m.ReadU32(c.V1 + 1628);
 
                                         c.V1 = c.V1 + 4;
                                         c.A0 = c.A0 + 1;
-                                        m.WriteU32((uint)(c.A1 + 0), c.V0);
+                                        m.WriteU32(c.A1 + 0, c.V0);
 
                                         c.V0 = (uint)((int)c.A0 < 3 ? 1 : 0);
                                         if (c.V0 == 0)
@@ -449,8 +449,8 @@ public static partial class GranTurismo2
                                     }
 
                                     c.A1 = c.A1 + 4;
-                                    c.A0 = m.ReadU32((uint)(c.T3 + 1636));
-                                    c.V0 = m.ReadU32((uint)(c.SP + 8));
+                                    c.A0 = m.ReadU32(c.T3 + 1636);
+                                    c.V0 = m.ReadU32(c.SP + 8);
                                     c.V1 = 4294959104;
 
                                     c.A0 = c.A0 - c.V0;
@@ -473,7 +473,7 @@ public static partial class GranTurismo2
                                         c.S7 = 2149384192;
                                     
                                         c.S7 = c.S7 - 30912;
-                                        c.S6 = m.ReadU32((uint)(c.SP + 24));
+                                        c.S6 = m.ReadU32(c.SP + 24);
                                     
                                         c.V0 = c.T7 + c.S7;
                                         c.T1 = c.S6 + c.V0;
@@ -487,13 +487,13 @@ public static partial class GranTurismo2
                                             }
 
                                             c.A0 = 0;
-                                            c.A3 = m.ReadU32((uint)(c.SP + 28));
+                                            c.A3 = m.ReadU32(c.SP + 28);
 
                                             c.A2 = c.SP;
                                             c.A1 = c.T2 << 3;
                                             while (true)
                                             {
-                                                c.V1 = m.ReadU32((uint)(c.A2 + 0));
+                                                c.V1 = m.ReadU32(c.A2 + 0);
 
                                                 c.A2 = c.A2 + 4;
                                                 // The byte at T3+1715 picks a 32-byte group of four
@@ -501,16 +501,16 @@ public static partial class GranTurismo2
                                                 // two words, minus the viewer's first two, go to
                                                 // SP+16 and SP+20; A3 starts at the SP+16 address
                                                 // saved at SP+28.
-                                                c.V0 = (uint)m.ReadU8((uint)(c.T3 + 1715));
+                                                c.V0 = (uint)m.ReadU8(c.T3 + 1715);
                                                 c.A0 = c.A0 + 1;
                                                 c.V0 = c.V0 << 5;
                                                 c.V0 = c.A1 + c.V0;
                                                 
                                                 c.V0 = c.T3 + c.V0;
-                                                c.V0 = m.ReadU32((uint)(c.V0 + 1716));
+                                                c.V0 = m.ReadU32(c.V0 + 1716);
                                                 c.A1 = c.A1 + 4;
                                                 c.V0 = c.V0 - c.V1;
-                                                m.WriteU32((uint)(c.A3 + 0), c.V0);
+                                                m.WriteU32(c.A3 + 0, c.V0);
 
                                                 c.V0 = (uint)((int)c.A0 < 2 ? 1 : 0);
                                                 if (c.V0 == 0)
@@ -522,7 +522,7 @@ public static partial class GranTurismo2
                                             }
 
                                             c.A3 = c.A3 + 4;
-                                            c.A1 = m.ReadU32((uint)(c.SP + 20));
+                                            c.A1 = m.ReadU32(c.SP + 20);
                                             // Same sign test with S5 = -65536 and S4 = 65535: an
                                             // offset passes only when -65536 < v <= 65535. Both
                                             // SP+20 and SP+16 must pass, otherwise the slot's flag
@@ -539,7 +539,7 @@ public static partial class GranTurismo2
                                             else
                                             {
                                                 c.V1 = c.T1 + c.T6;
-                                                c.A0 = m.ReadU32((uint)(c.SP + 16));
+                                                c.A0 = m.ReadU32(c.SP + 16);
 
                                                 c.V1 = c.S5 - c.A0;
                                                 c.V0 = c.S4 - c.A0;
@@ -552,7 +552,7 @@ public static partial class GranTurismo2
                                             if (!inRange)
                                             {
                                                 c.V0 = 15;
-                                                m.WriteU8((uint)(c.V1 + 0), (byte)c.V0);
+                                                m.WriteU8(c.V1 + 0, (byte)c.V0);
                                             }
                                             else
                                             {
@@ -574,8 +574,8 @@ public static partial class GranTurismo2
                                                 c.S7 = c.HI;
                                                 c.S6 = c.LO;
 
-                                                m.WriteU32((uint)(c.SP + 32), c.S6);
-                                                m.WriteU32((uint)(c.SP + 36), c.S7);
+                                                m.WriteU32(c.SP + 32, c.S6);
+                                                m.WriteU32(c.SP + 36, c.S7);
 
                                                 c.A2 = c.V0 + c.S6;
 
@@ -608,8 +608,8 @@ public static partial class GranTurismo2
                                                 c.A2 = c.A2 | c.V0;
                                                 c.A3 = (uint)((int)c.A3 >> 12);
                                                 
-                                                m.WriteU32((uint)(c.T0 + 4), c.A2);
-                                                c.V1 = m.ReadU32((uint)(c.SP + 16));
+                                                m.WriteU32(c.T0 + 4, c.A2);
+                                                c.V1 = m.ReadU32(c.SP + 16);
 
                                                 c.V0 = 0 - c.S0;
                                                 // Second result is T9*[SP+20] - S0*[SP+16], scaled
@@ -622,7 +622,7 @@ public static partial class GranTurismo2
                                                 c.A1 = c.HI;
                                                 c.A0 = c.LO;
                                             
-                                                c.V0 = m.ReadU32((uint)(c.SP + 20));
+                                                c.V0 = m.ReadU32(c.SP + 20);
 
                                                 long depthCrossProduct = (long)(int)c.T9 * (int)c.V0;
                                                 c.LO = (uint)depthCrossProduct;
@@ -631,8 +631,8 @@ public static partial class GranTurismo2
                                                 c.S7 = c.HI;
                                                 c.S6 = c.LO;
                                                 
-                                                m.WriteU32((uint)(c.SP + 32), c.S6);
-                                                m.WriteU32((uint)(c.SP + 36), c.S7);
+                                                m.WriteU32(c.SP + 32, c.S6);
+                                                m.WriteU32(c.SP + 36, c.S7);
 
                                                 c.A0 = c.A0 + c.S6;
                                                 c.V0 = (uint)(c.A0 < c.S6 ? 1 : 0);
@@ -651,10 +651,10 @@ public static partial class GranTurismo2
                                                 c.A0 = c.A0 | c.V0;
                                                 
                                                 c.A1 = (uint)((int)c.A1 >> 12);
-                                                m.WriteU32((uint)(c.T0 + 12), c.A0);
+                                                m.WriteU32(c.T0 + 12, c.A0);
 
-                                                c.V1 = m.ReadU32((uint)(c.T4 + 0));
-                                                c.V0 = (uint)m.ReadU16((uint)(c.T4 + 8));
+                                                c.V1 = m.ReadU32(c.T4 + 0);
+                                                c.V0 = (uint)m.ReadU16(c.T4 + 8);
 
                                                 // Flag bits: 8 when the second result exceeds the
                                                 // word at T4+0, and 4 when it is below minus the
@@ -672,7 +672,7 @@ public static partial class GranTurismo2
                                                 // Adding the sign bit before the arithmetic shift
                                                 // halves toward zero, so -7 becomes -3, not -4.
                                                 c.V1 = c.V1 + c.V0;
-                                                c.V0 = m.ReadU32((uint)(c.T4 + 4));
+                                                c.V0 = m.ReadU32(c.T4 + 4);
                                                 c.V0 = 0 - c.V0;
 
                                                 c.A0 = (uint)((int)c.A0 < (int)c.V0 ? 1 : 0);
@@ -710,7 +710,7 @@ public static partial class GranTurismo2
                                                     c.A1 = c.A1 | 1;
                                                 }
 
-                                                m.WriteU8((uint)(c.V0 + 0), (byte)c.A1);
+                                                m.WriteU8(c.V0 + 0, (byte)c.A1);
                                             }
                                             c.T1 = c.T1 + 20;
                                             c.T2 = c.T2 + 1;
@@ -740,23 +740,23 @@ public static partial class GranTurismo2
             Irq.Poll(c, m);
         }
 
-        c.FP = m.ReadU32((uint)(c.SP + 72));
+        c.FP = m.ReadU32(c.SP + 72);
 
-        c.S7 = m.ReadU32((uint)(c.SP + 68));
+        c.S7 = m.ReadU32(c.SP + 68);
 
-        c.S6 = m.ReadU32((uint)(c.SP + 64));
+        c.S6 = m.ReadU32(c.SP + 64);
 
-        c.S5 = m.ReadU32((uint)(c.SP + 60));
+        c.S5 = m.ReadU32(c.SP + 60);
 
-        c.S4 = m.ReadU32((uint)(c.SP + 56));
+        c.S4 = m.ReadU32(c.SP + 56);
 
-        c.S3 = m.ReadU32((uint)(c.SP + 52));
+        c.S3 = m.ReadU32(c.SP + 52);
 
-        c.S2 = m.ReadU32((uint)(c.SP + 48));
+        c.S2 = m.ReadU32(c.SP + 48);
 
-        c.S1 = m.ReadU32((uint)(c.SP + 44));
+        c.S1 = m.ReadU32(c.SP + 44);
 
-        c.S0 = m.ReadU32((uint)(c.SP + 40));
+        c.S0 = m.ReadU32(c.SP + 40);
 
         c.SP = c.SP + 80;
     }

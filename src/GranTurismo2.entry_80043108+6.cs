@@ -64,7 +64,7 @@ public static partial class GranTurismo2
         // Refreshes offset 40 of the four 104-byte wheel records (1160, 1264, 1368, 1472). Four
         // calls pair 1644 with 12 and 14, and 1652 with 24 and 26, giving r1..r4. The stored
         // values are r1−r3, r1+r3, −r4−r2 and r4−r2, each truncated to 16 bits.
-        c.SP = (uint)(c.SP - 40u);
+        c.SP = c.SP - 40u;
         m.WriteU32(c.SP + 20u, c.S1);
         c.S1 = c.A0;
         m.WriteU32(c.SP + 32u, c.RA);
@@ -106,7 +106,7 @@ public static partial class GranTurismo2
         c.S2 = m.ReadU32(c.SP + 24u);
         c.S1 = m.ReadU32(c.SP + 20u);
         c.S0 = m.ReadU32(c.SP + 16u);
-        c.SP = (uint)(c.SP + 40u);
+        c.SP = c.SP + 40u;
         return;
     }
 
@@ -117,7 +117,7 @@ public static partial class GranTurismo2
         // 1648/1650 with 24/26. Wheels 0 and 1 take the 12-side results minus or plus the 24-side
         // ones. Wheels 2 and 3 take the 26-side results, negated or kept, minus the 14-side ones.
         // Stores truncate to 16 bits.
-        c.SP = (uint)(c.SP - 56u);
+        c.SP = c.SP - 56u;
         m.WriteU32(c.SP + 16u, c.S0);
         c.S0 = c.A0;
         m.WriteU32(c.SP + 48u, c.RA);
@@ -196,7 +196,7 @@ public static partial class GranTurismo2
         c.S2 = m.ReadU32(c.SP + 24u);
         c.S1 = m.ReadU32(c.SP + 20u);
         c.S0 = m.ReadU32(c.SP + 16u);
-        c.SP = (uint)(c.SP + 56u);
+        c.SP = c.SP + 56u;
         return;
     }
 
@@ -204,7 +204,7 @@ public static partial class GranTurismo2
     public static void entry_8004335C(RecompOne.Runtime.Context.CpuContext c, RecompOne.Runtime.Memory.IMemory m)
     {
         // Recomputes offset 40, then 36 and 38, for one record base; both callees get the same A0.
-        c.SP = (uint)(c.SP - 24u);
+        c.SP = c.SP - 24u;
         m.WriteU32(c.SP + 16u, c.S0);
         m.WriteU32(c.SP + 20u, c.RA);
         c.S0 = c.A0;
@@ -215,7 +215,7 @@ public static partial class GranTurismo2
         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 2147758652u);
         c.RA = m.ReadU32(c.SP + 20u);
         c.S0 = m.ReadU32(c.SP + 16u);
-        c.SP = (uint)(c.SP + 24u);
+        c.SP = c.SP + 24u;
         return;
     }
 
@@ -225,7 +225,7 @@ public static partial class GranTurismo2
         // Builds the per-wheel table for A1 cars starting at A0. It first refreshes every car's
         // wheel offsets, then writes one 24-byte entry per wheel (96 per car) into the fixed table
         // that 800434DC and 80043578 read.
-        c.SP = (uint)(c.SP - 56u);
+        c.SP = c.SP - 56u;
         m.WriteU32(c.SP + 20u, c.S1);
         c.S1 = c.A0;
         m.WriteU32(c.SP + 48u, c.FP);
@@ -330,7 +330,7 @@ public static partial class GranTurismo2
         c.S2 = m.ReadU32(c.SP + 24u);
         c.S1 = m.ReadU32(c.SP + 20u);
         c.S0 = m.ReadU32(c.SP + 16u);
-        c.SP = (uint)(c.SP + 56u);
+        c.SP = c.SP + 56u;
         return;
     }
 
@@ -340,7 +340,7 @@ public static partial class GranTurismo2
         // For A1 cars, passes each wheel's table entry, offset by 4, to one routine with a fixed
         // first argument; A0 is not read. 80043578 later reads entry bytes 4 to 6 and the word at
         // +24.
-        c.SP = (uint)(c.SP - 48u);
+        c.SP = c.SP - 48u;
         m.WriteU32(c.SP + 40u, c.S6);
         c.S6 = c.A1;
         m.WriteU32(c.SP + 28u, c.S3);
@@ -386,7 +386,7 @@ public static partial class GranTurismo2
         c.S2 = m.ReadU32(c.SP + 24u);
         c.S1 = m.ReadU32(c.SP + 20u);
         c.S0 = m.ReadU32(c.SP + 16u);
-        c.SP = (uint)(c.SP + 48u);
+        c.SP = c.SP + 48u;
         return;
     }
 
@@ -397,7 +397,7 @@ public static partial class GranTurismo2
         // and A1 the car count. For each of the four wheels it reads the matching 24-byte entry
         // that 80043388 wrote, derives a grip value into wheel+66, then runs the counter test at
         // 1787 that can fire a recovery.
-        c.SP = (uint)(c.SP - 80u);
+        c.SP = c.SP - 80u;
         c.A3 = 528482304u;
         m.WriteU32(c.SP + 76u, c.RA);
         m.WriteU32(c.SP + 72u, c.FP);
@@ -674,7 +674,7 @@ public static partial class GranTurismo2
         c.S2 = m.ReadU32(c.SP + 48u);
         c.S1 = m.ReadU32(c.SP + 44u);
         c.S0 = m.ReadU32(c.SP + 40u);
-        c.SP = (uint)(c.SP + 80u);
+        c.SP = c.SP + 80u;
         return;
     }
 }

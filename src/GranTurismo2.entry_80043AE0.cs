@@ -20,11 +20,11 @@ public static partial class GranTurismo2
     {
         // The frame is 0x88 bytes. RA, FP and S0..S7 are saved here and restored at the end. A0
         // and A1 are spilled to SP+0x88 and SP+0x8C for reuse in every pass.
-        c.SP = (uint)(c.SP - 0x88u);
+        c.SP = c.SP - 0x88u;
         m.WriteU32(c.SP + 0x80u, c.FP);
         c.FP = 0u;
         c.T4 = 0x1F800000u;
-        c.T5 = (uint)(c.SP + 0x18u);
+        c.T5 = c.SP + 0x18u;
         m.WriteU32(c.SP + 0x7Cu, c.S7);
         c.S7 = c.FP;
         c.T2 = c.T4;
@@ -50,10 +50,10 @@ public static partial class GranTurismo2
             c.V0 = (uint)((int)c.FP < (int)c.T5 ? 1 : 0);
             if (c.V0 == 0u)
             {
-                c.S0 = (uint)(c.T1 + 0x2Cu);
+                c.S0 = c.T1 + 0x2Cu;
                 break;
             }
-            c.S0 = (uint)(c.T1 + 0x2Cu);
+            c.S0 = c.T1 + 0x2Cu;
             // A value of 7 in this byte skips the car in every pass, and its slot is still
             // advanced.
             c.V1 = (uint)(m.ReadU8(c.S0 + 0x786u));
@@ -121,11 +121,11 @@ public static partial class GranTurismo2
                     // Wheel records start at +0x460 and are 0x68 bytes long. The loop runs exactly
                     // four times.
                     c.V0 = (uint)(c.S0 + c.S1);
-                    c.S1 = (uint)(c.S1 + 0x68u);
+                    c.S1 = c.S1 + 0x68u;
                     c.A0 = (uint)((short)(m.ReadU16(c.V0 + 0x28u)));
                     c.V1 = m.ReadU32(c.V0 + 0x0u);
                     c.V0 = (uint)((short)(m.ReadU16(c.V0 + 0x42u)));
-                    c.S4 = (uint)(c.S4 + 0x1u);
+                    c.S4 = c.S4 + 0x1u;
                     // T registers are not kept across the call, so T1..T4 are parked on the stack
                     // and reloaded afterward. The S registers used after the call rely on the
                     // callee preserving them.
@@ -140,14 +140,14 @@ public static partial class GranTurismo2
                     Dispatcher.Call(c, m, 0x8007596Cu);
                     c.A0 = m.ReadU32(c.S3 + 0x0u);
                     c.T4 = m.ReadU32(c.SP + 0x5Cu);
-                    c.S3 = (uint)(c.S3 + 0x4u);
+                    c.S3 = c.S3 + 0x4u;
                     c.V1 = (uint)(c.S2 + c.T4);
                     c.V0 = (uint)(c.V0 + c.A0);
                     m.WriteU32(c.V1 + 0x8u, c.V0);
                     c.T1 = m.ReadU32(c.SP + 0x50u);
                     c.T2 = m.ReadU32(c.SP + 0x54u);
                     c.T3 = m.ReadU32(c.SP + 0x58u);
-                    c.S2 = (uint)(c.S2 + 0x4u);
+                    c.S2 = c.S2 + 0x4u;
                     Irq.Poll(c, m);
                 }
                 c.T0 = 0x0u;
@@ -183,18 +183,18 @@ public static partial class GranTurismo2
                         c.T0 = (uint)(c.T0 | c.A3);
                     }
                     c.A3 = (uint)(c.A3 << 1);
-                    c.A2 = (uint)(c.A2 + 0x4u);
-                    c.A1 = (uint)(c.A1 + 0x1u);
+                    c.A2 = c.A2 + 0x4u;
+                    c.A1 = c.A1 + 0x1u;
                     Irq.Poll(c, m);
                 }
                 m.WriteU8(c.S0 + 0x719u, (byte)(c.T0));
             }
             // Car records are 0xB40 bytes apart, and per-car slots at 0x1F800000 are 0x34 bytes
             // apart. Both must advance together with the index in FP.
-            c.S7 = (uint)(c.S7 + 0x34u);
-            c.T2 = (uint)(c.T2 + 0x34u);
-            c.T1 = (uint)(c.T1 + 0xB40u);
-            c.FP = (uint)(c.FP + 0x1u);
+            c.S7 = c.S7 + 0x34u;
+            c.T2 = c.T2 + 0x34u;
+            c.T1 = c.T1 + 0xB40u;
+            c.FP = c.FP + 0x1u;
             Irq.Poll(c, m);
         }
         c.FP = 0x0u;
@@ -207,10 +207,10 @@ public static partial class GranTurismo2
             c.V0 = (uint)((int)c.FP < (int)c.T5 ? 1 : 0);
             if (c.V0 == 0u)
             {
-                c.S3 = (uint)(c.S4 + 0x2Cu);
+                c.S3 = c.S4 + 0x2Cu;
                 break;
             }
-            c.S3 = (uint)(c.S4 + 0x2Cu);
+            c.S3 = c.S4 + 0x2Cu;
             c.V1 = (uint)(m.ReadU8(c.S3 + 0x786u));
             c.V0 = 0x7u;
             if (c.V1 == c.V0)
@@ -239,24 +239,24 @@ public static partial class GranTurismo2
                     c.A3 = (uint)(c.A3 << 2);
                     c.A3 = (uint)(c.A3 + c.V0);
                     c.A3 = (uint)(c.A3 << 2);
-                    c.A3 = (uint)(c.A3 + 0x12Cu);
+                    c.A3 = c.A3 + 0x12Cu;
                     c.A3 = (uint)(c.S6 + c.A3);
                     c.V0 = (uint)(c.S2 + c.S7);
-                    c.S2 = (uint)(c.S2 + 0x4u);
+                    c.S2 = c.S2 + 0x4u;
                     c.A2 = m.ReadU32(c.V0 + 0x8u);
-                    c.S1 = (uint)(c.S1 + 0x68u);
+                    c.S1 = c.S1 + 0x68u;
                     // The wheel index is the fifth argument, passed at SP+0x10.
                     m.WriteU32(c.SP + 0x10u, c.S0);
-                    c.S0 = (uint)(c.S0 + 0x1u);
+                    c.S0 = c.S0 + 0x1u;
                     c.RA = 0x80043D24u;
                     Dispatcher.Call(c, m, 0x800438F0u);
                     c.V0 = (uint)((int)c.S0 < 4 ? 1 : 0);
                     Irq.Poll(c, m);
                 }
             }
-            c.S5 = (uint)(c.S5 + 0x34u);
-            c.S4 = (uint)(c.S4 + 0xB40u);
-            c.FP = (uint)(c.FP + 0x1u);
+            c.S5 = c.S5 + 0x34u;
+            c.S4 = c.S4 + 0xB40u;
+            c.FP = c.FP + 0x1u;
             Irq.Poll(c, m);
         }
         c.FP = 0x0u;
@@ -270,10 +270,10 @@ public static partial class GranTurismo2
             c.V0 = (uint)((int)c.FP < (int)c.T5 ? 1 : 0);
             if (c.V0 == 0u)
             {
-                c.S1 = (uint)(c.S4 + 0x2Cu);
+                c.S1 = c.S4 + 0x2Cu;
                 break;
             }
-            c.S1 = (uint)(c.S4 + 0x2Cu);
+            c.S1 = c.S4 + 0x2Cu;
             c.V1 = (uint)(m.ReadU8(c.S1 + 0x786u));
             c.V0 = 0x7u;
             if (c.V1 == c.V0)
@@ -288,11 +288,11 @@ public static partial class GranTurismo2
                 c.V1 = (uint)(c.V1 - c.V0);
                 if ((int)c.V1 < 0)
                 {
-                    c.A0 = (uint)(c.S4 + 0x158u);
+                    c.A0 = c.S4 + 0x158u;
                 }
                 else
                 {
-                    c.A0 = (uint)(c.S4 + 0x158u);
+                    c.A0 = c.S4 + 0x158u;
                     // Only the low 32 bits of the square are used before the shift, so a
                     // difference with magnitude above 46340 wraps. For example, a difference of
                     // 0x2000 gives 0x4000000 >> 12 = 0x4000.
@@ -324,11 +324,11 @@ public static partial class GranTurismo2
                 c.V1 = (uint)(c.V1 - c.V0);
                 if ((int)c.V1 < 0)
                 {
-                    c.A0 = (uint)(c.S0 + 0x160u);
+                    c.A0 = c.S0 + 0x160u;
                 }
                 else
                 {
-                    c.A0 = (uint)(c.S0 + 0x160u);
+                    c.A0 = c.S0 + 0x160u;
                     long secondSquare = (long)(int)c.V1 * (long)(int)c.V1;
                     c.LO = (uint)secondSquare;
                     c.HI = (uint)(secondSquare >> 32);
@@ -423,19 +423,19 @@ public static partial class GranTurismo2
                     }
                     c.V0 = (uint)(c.A3 + c.S7);
                     c.V1 = m.ReadU32(c.A2 + 0x4ACu);
-                    c.A2 = (uint)(c.A2 + 0x68u);
-                    c.A3 = (uint)(c.A3 + 0x4u);
-                    c.T0 = (uint)(c.T0 + 0x1u);
+                    c.A2 = c.A2 + 0x68u;
+                    c.A3 = c.A3 + 0x4u;
+                    c.T0 = c.T0 + 0x1u;
                     // With a 0x34 slot stride, the fourth copied word (slot+0x34) shares its
                     // address with the next slot's first word.
                     m.WriteU32(c.V0 + 0x28u, c.V1);
                     Irq.Poll(c, m);
                 }
             }
-            c.S6 = (uint)(c.S6 + 0x34u);
-            c.S5 = (uint)(c.S5 + 0x34u);
-            c.S4 = (uint)(c.S4 + 0xB40u);
-            c.FP = (uint)(c.FP + 0x1u);
+            c.S6 = c.S6 + 0x34u;
+            c.S5 = c.S5 + 0x34u;
+            c.S4 = c.S4 + 0xB40u;
+            c.FP = c.FP + 0x1u;
             Irq.Poll(c, m);
         }
         c.FP = 0x0u;
@@ -456,7 +456,7 @@ public static partial class GranTurismo2
             }
             c.V0 = 0x7u;
             c.T5 = m.ReadU32(c.SP + 0x4Cu);
-            c.S1 = (uint)(c.T5 + 0x2Cu);
+            c.S1 = c.T5 + 0x2Cu;
             c.V1 = (uint)(m.ReadU8(c.S1 + 0x786u));
             if (c.V1 == c.V0)
             {
@@ -472,7 +472,7 @@ public static partial class GranTurismo2
                 if (c.V0 == 0u)
                 {
                     c.A0 = (uint)(m.ReadU16(c.S1 + 0x78Eu));
-                    c.A1 = (uint)(c.SP + 0x28u);
+                    c.A1 = c.SP + 0x28u;
                     c.RA = 0x80043F7Cu;
                     Dispatcher.Call(c, m, 0x800357C8u);
                     c.A0 = c.S1;
@@ -517,10 +517,10 @@ public static partial class GranTurismo2
                             c.A1 = c.V0;
                             if (c.A1 == 0u)
                             {
-                                c.A0 = (uint)(c.S1 + 0x668u);
+                                c.A0 = c.S1 + 0x668u;
                                 goto applyAttitude;
                             }
-                            c.A0 = (uint)(c.S1 + 0x668u);
+                            c.A0 = c.S1 + 0x668u;
                             c.A0 = 0x1F800000u;
                             // The step is w * 341 >> 16, where w is the shared word at 0x1F800000.
                             // For example, w = 4096 gives 1396736 >> 16 = 21.
@@ -563,22 +563,22 @@ public static partial class GranTurismo2
                             }
                         }
                       afterAdjust:
-                        c.A0 = (uint)(c.S1 + 0x668u);
+                        c.A0 = c.S1 + 0x668u;
                       applyAttitude:
                         c.A3 = (uint)((short)(m.ReadU16(c.S1 + 0x644u)));
                         c.V0 = (uint)((short)(m.ReadU16(c.S1 + 0x646u)));
-                        c.A1 = (uint)(c.S1 + 0x670u);
+                        c.A1 = c.S1 + 0x670u;
                         // The fifth and sixth arguments go on the stack at SP+0x10 and SP+0x14.
                         m.WriteU32(c.SP + 0x10u, c.V0);
                         c.V0 = (uint)((short)(m.ReadU16(c.S1 + 0x648u)));
-                        c.A2 = (uint)(c.S1 + 0x678u);
+                        c.A2 = c.S1 + 0x678u;
                         m.WriteU32(c.SP + 0x14u, c.V0);
                         c.RA = 0x80044068u;
                         Dispatcher.Call(c, m, 0x80044EA4u);
                         // The slot pointer is advanced here because the jump to nextCar bypasses
                         // the advance on the normal path. Each car therefore moves it exactly
                         // once.
-                        c.S4 = (uint)(c.S4 + 0x34u);
+                        c.S4 = c.S4 + 0x34u;
                         goto nextCar;
                     }
                 }
@@ -837,9 +837,9 @@ public static partial class GranTurismo2
                     m.WriteU8(c.S1 + 0x6B1u, (byte)(0));
                 }
               afterFlag:
-                c.A0 = (uint)(c.S1 + 0x668u);
-                c.A1 = (uint)(c.S1 + 0x670u);
-                c.A2 = (uint)(c.S1 + 0x678u);
+                c.A0 = c.S1 + 0x668u;
+                c.A1 = c.S1 + 0x670u;
+                c.A2 = c.S1 + 0x678u;
                 c.S3 = 0x0u;
                 c.A3 = (uint)((short)(m.ReadU16(c.S1 + 0x644u)));
                 c.V0 = (uint)((short)(m.ReadU16(c.S1 + 0x646u)));
@@ -871,19 +871,19 @@ public static partial class GranTurismo2
                 {
                     c.A1 = c.S5;
                     c.A0 = (uint)((short)(m.ReadU16(c.S2 + 0x678u)));
-                    c.S2 = (uint)(c.S2 + 0x2u);
+                    c.S2 = c.S2 + 0x2u;
                     c.RA = 0x80044370u;
                     Dispatcher.Call(c, m, 0x8007596Cu);
                     c.V1 = m.ReadU32(c.S0 + 0x628u);
-                    c.S3 = (uint)(c.S3 + 0x1u);
+                    c.S3 = c.S3 + 0x1u;
                     c.V1 = (uint)(c.V1 + c.V0);
                     m.WriteU32(c.S0 + 0x628u, c.V1);
                     c.V0 = (uint)((int)c.S3 < 3 ? 1 : 0);
                     if (c.V0 == 0u) break;
-                    c.S0 = (uint)(c.S0 + 0x4u);
+                    c.S0 = c.S0 + 0x4u;
                     Irq.Poll(c, m);
                 }
-                c.S0 = (uint)(c.S0 + 0x4u);
+                c.S0 = c.S0 + 0x4u;
                 c.S5 = 0x0u;
                 c.S0 = c.S1;
                 c.S3 = c.S1;
@@ -926,19 +926,19 @@ public static partial class GranTurismo2
                 {
                     c.A1 = c.S2;
                     c.A0 = (uint)((short)(m.ReadU16(c.S3 + 0x678u)));
-                    c.S3 = (uint)(c.S3 + 0x2u);
+                    c.S3 = c.S3 + 0x2u;
                     c.RA = 0x8004441Cu;
                     Dispatcher.Call(c, m, 0x8007596Cu);
                     c.V1 = m.ReadU32(c.S0 + 0x628u);
-                    c.S5 = (uint)(c.S5 + 0x1u);
+                    c.S5 = c.S5 + 0x1u;
                     c.V1 = (uint)(c.V1 + c.V0);
                     m.WriteU32(c.S0 + 0x628u, c.V1);
                     c.V0 = (uint)((int)c.S5 < 3 ? 1 : 0);
                     if (c.V0 == 0u) break;
-                    c.S0 = (uint)(c.S0 + 0x4u);
+                    c.S0 = c.S0 + 0x4u;
                     Irq.Poll(c, m);
                 }
-                c.S0 = (uint)(c.S0 + 0x4u);
+                c.S0 = c.S0 + 0x4u;
                 c.V0 = m.ReadU32(c.S1 + 0x630u);
                 // The sign bit of the XOR is set when the final +0x630 and the post-subtraction
                 // value differ in sign, and then the word is zeroed. Zero counts as non-negative.
@@ -950,14 +950,14 @@ public static partial class GranTurismo2
                     m.WriteU32(c.S1 + 0x630u, (uint)(0));
                 }
             }
-            c.S4 = (uint)(c.S4 + 0x34u);
+            c.S4 = c.S4 + 0x34u;
           nextCar:
             c.T5 = m.ReadU32(c.SP + 0x4Cu);
-            c.FP = (uint)(c.FP + 0x1u);
-            c.T5 = (uint)(c.T5 + 0xB40u);
+            c.FP = c.FP + 0x1u;
+            c.T5 = c.T5 + 0xB40u;
             Irq.Poll(c, m);
         }
-        c.T5 = (uint)(c.SP + 0x18u);
+        c.T5 = c.SP + 0x18u;
         m.WriteU32(c.SP + 0x3Cu, c.T5);
         c.T5 = 0x1F800000u;
         m.WriteU32(c.SP + 0x44u, c.T5);
@@ -978,7 +978,7 @@ public static partial class GranTurismo2
             }
             c.V0 = 0x7u;
             c.T5 = m.ReadU32(c.SP + 0x48u);
-            c.S5 = (uint)(c.T5 + 0x2Cu);
+            c.S5 = c.T5 + 0x2Cu;
             c.V1 = (uint)(m.ReadU8(c.S5 + 0x786u));
             if (c.V1 == c.V0)
             {
@@ -1022,8 +1022,8 @@ public static partial class GranTurismo2
                         }
                         c.A1 = c.S7;
                         c.V0 = (uint)(c.S5 + c.S0);
-                        c.S0 = (uint)(c.S0 + 0x68u);
-                        c.S3 = (uint)(c.S3 + 0x1u);
+                        c.S0 = c.S0 + 0x68u;
+                        c.S3 = c.S3 + 0x1u;
                         c.A0 = (uint)((short)(m.ReadU16(c.V0 + 0x28u)));
                         c.V1 = m.ReadU32(c.V0 + 0x0u);
                         c.V0 = (uint)((short)(m.ReadU16(c.V0 + 0x42u)));
@@ -1033,10 +1033,10 @@ public static partial class GranTurismo2
                         c.RA = 0x80044544u;
                         Dispatcher.Call(c, m, 0x8007596Cu);
                         c.A0 = m.ReadU32(c.S2 + 0x0u);
-                        c.S2 = (uint)(c.S2 + 0x4u);
+                        c.S2 = c.S2 + 0x4u;
                         c.T5 = 0x1F800000u;
                         c.V1 = (uint)(c.S1 + c.T5);
-                        c.S1 = (uint)(c.S1 + 0x4u);
+                        c.S1 = c.S1 + 0x4u;
                         c.V0 = (uint)(c.V0 + c.A0);
                         m.WriteU32(c.V1 + 0x8u, c.V0);
                         Irq.Poll(c, m);
@@ -1074,8 +1074,8 @@ public static partial class GranTurismo2
                             c.A2 = (uint)(c.A2 | c.T0);
                         }
                         c.T0 = (uint)(c.T0 << 1);
-                        c.A3 = (uint)(c.A3 + 0x4u);
-                        c.A1 = (uint)(c.A1 + 0x1u);
+                        c.A3 = c.A3 + 0x4u;
+                        c.A1 = c.A1 + 0x1u;
                         Irq.Poll(c, m);
                     }
                     c.V0 = (uint)(c.A2 & 0xFu);
@@ -1122,9 +1122,9 @@ public static partial class GranTurismo2
                             {
                                 m.WriteU16(c.A0 + 0x0u, (ushort)(0));
                             }
-                            c.A0 = (uint)(c.A0 + 0x2u);
-                            c.A2 = (uint)(c.A2 + 0x4u);
-                            c.A1 = (uint)(c.A1 + 0x1u);
+                            c.A0 = c.A0 + 0x2u;
+                            c.A2 = c.A2 + 0x4u;
+                            c.A1 = c.A1 + 0x1u;
                             Irq.Poll(c, m);
                         }
                         c.A2 = (uint)((short)(m.ReadU16(c.SP + 0x18u)));
@@ -1305,10 +1305,10 @@ public static partial class GranTurismo2
                         long weighted = (long)(int)c.V1 * (long)(int)c.S0;
                         c.LO = (uint)weighted;
                         c.HI = (uint)(weighted >> 32);
-                        c.S2 = (uint)(c.S2 + 0x4u);
-                        c.S3 = (uint)(c.S3 + 0x1u);
+                        c.S2 = c.S2 + 0x4u;
+                        c.S3 = c.S3 + 0x1u;
                         c.S4 = (uint)(c.S4 + c.V0);
-                        c.S1 = (uint)(c.S1 + 0x2u);
+                        c.S1 = c.S1 + 0x2u;
                         c.T5 = c.LO;
                         c.V0 = (uint)((int)c.T5 >> 12);
                         c.S6 = (uint)(c.S6 + c.V0);
@@ -1340,14 +1340,14 @@ public static partial class GranTurismo2
                 }
             }
             c.T5 = m.ReadU32(c.SP + 0x40u);
-            c.T5 = (uint)(c.T5 + 0x34u);
+            c.T5 = c.T5 + 0x34u;
             m.WriteU32(c.SP + 0x40u, c.T5);
             c.T5 = m.ReadU32(c.SP + 0x44u);
-            c.T5 = (uint)(c.T5 + 0x34u);
+            c.T5 = c.T5 + 0x34u;
             m.WriteU32(c.SP + 0x44u, c.T5);
             c.T5 = m.ReadU32(c.SP + 0x48u);
-            c.FP = (uint)(c.FP + 0x1u);
-            c.T5 = (uint)(c.T5 + 0xB40u);
+            c.FP = c.FP + 0x1u;
+            c.T5 = c.T5 + 0xB40u;
             Irq.Poll(c, m);
         }
         c.RA = m.ReadU32(c.SP + 0x84u);
@@ -1360,6 +1360,6 @@ public static partial class GranTurismo2
         c.S2 = m.ReadU32(c.SP + 0x68u);
         c.S1 = m.ReadU32(c.SP + 0x64u);
         c.S0 = m.ReadU32(c.SP + 0x60u);
-        c.SP = (uint)(c.SP + 0x88u);
+        c.SP = c.SP + 0x88u;
     }
 }

@@ -102,7 +102,7 @@ public static partial class GranTurismo2
             Dispatcher.Call(c, m, 0x80075A94u);
             c.S0 = c.V0; ;
             c.T1 = 0x801D0000u; ;
-            c.T1 = (uint)(c.T1 + 0x585Cu); ;
+            c.T1 = c.T1 + 0x585Cu; ;
             c.V0 = (uint)(m.ReadU8(((c.T1 + 0xAu)))); ;
             c.T2 = m.ReadU32(((c.SP + 0x24u))); ;
             c.S2 = m.ReadU32(((c.S1 + 0x634u))); ;
@@ -298,7 +298,7 @@ public static partial class GranTurismo2
         {
             m.WriteU32(((c.SP + 0x28u)), 0u); ;
             c.V0 = 0x80040000u; ;
-            c.V0 = (uint)(c.V0 + 0x6D3Cu); ;
+            c.V0 = c.V0 + 0x6D3Cu; ;
             c.V1 = (uint)(c.V1 << 2); ;
             c.V1 = (uint)(c.V1 + c.V0); ;
             c.V0 = m.ReadU32(((c.V1 + 0x0u))); ;
@@ -450,7 +450,7 @@ public static partial class GranTurismo2
                 }
                 // The offset is 104 * (2 * side + 1), built from shifts and adds. Plus 0x476 this
                 // gives 0x4DE for side 0 and 0x5AE for side 1.
-                c.A0 = (uint)(c.S4 + 1u); ;
+                c.A0 = c.S4 + 1u; ;
                 c.V0 = (uint)(c.A0 << 1); ;
                 c.V0 = (uint)(c.V0 + c.A0); ;
                 c.V0 = (uint)(c.V0 << 2); ;
@@ -502,15 +502,15 @@ public static partial class GranTurismo2
                     {
                         if (c.S7 != 0)
                         {
-                            c.V1 = (uint)(c.S4 + 1u); ;
+                            c.V1 = c.S4 + 1u; ;
                             goto L_StoreSegment;
                         }
-                        c.V1 = (uint)(c.S4 + 1u); ;
+                        c.V1 = c.S4 + 1u; ;
                     }
                     m.WriteU32(((c.S2 + 0x634u)), 0u); ;
                     c.S0 = 0u; ;
                 }
-                c.V1 = (uint)(c.S4 + 1u); ;
+                c.V1 = c.S4 + 1u; ;
             L_StoreSegment: ;
                 // Stores S0 in the same halfword that was averaged above, so the next step
                 // averages against it.
@@ -522,9 +522,9 @@ public static partial class GranTurismo2
                 c.V0 = (uint)(c.S1 + c.V0); ;
                 m.WriteU16(((c.V0 + 0x476u)), (ushort)(c.S0)); ;
             }
-            c.FP = (uint)(c.FP + 4u); ;
-            c.S2 = (uint)(c.S2 + 4u); ;
-            c.S3 = (uint)(c.S3 + 1u); ;
+            c.FP = c.FP + 4u; ;
+            c.S2 = c.S2 + 4u; ;
+            c.S3 = c.S3 + 1u; ;
             // Interrupts are polled once per side.
             Irq.Poll(c, m);
         }
@@ -564,7 +564,7 @@ public static partial class GranTurismo2
             c.V0 = (uint)(m.ReadU8(((c.S5 + 0x0u)))); ;
             // The unsigned subtraction wraps layouts 0 to 3 to large values, so only layouts 4 and
             // 5 set the byte at S1+0x63C to 1.
-            c.V0 = (uint)(c.V0 - 4u); ;
+            c.V0 = c.V0 - 4u; ;
             c.V0 = (c.V0 < 2) ? 1u : 0u; ;
             if (c.V0 == 0)
             {
@@ -579,15 +579,15 @@ public static partial class GranTurismo2
     L_Next: ;
         // Records are 144 bytes apart. The slot at SP+0x34 advances by 2880, which is 20 records,
         // and SP+0x20 counts the steps taken.
-        c.S6 = (uint)(c.S6 + 144u); ;
+        c.S6 = c.S6 + 144u; ;
         c.T2 = m.ReadU32(((c.SP + 0x30u))); ;
         c.T1 = m.ReadU32(((c.SP + 0x34u))); ;
-        c.T2 = (uint)(c.T2 + 144u); ;
+        c.T2 = c.T2 + 144u; ;
         m.WriteU32(((c.SP + 0x30u)), c.T2); ;
         c.T2 = m.ReadU32(((c.SP + 0x20u))); ;
-        c.T1 = (uint)(c.T1 + 2880u); ;
+        c.T1 = c.T1 + 2880u; ;
         m.WriteU32(((c.SP + 0x34u)), c.T1); ;
-        c.T2 = (uint)(c.T2 + 1u); ;
+        c.T2 = c.T2 + 1u; ;
         m.WriteU32(((c.SP + 0x20u)), c.T2); ;
         Irq.Poll(c, m);
         // Control passes on to the next step. Nothing is returned through this method.

@@ -23,18 +23,18 @@ public static partial class GranTurismo2
         c.A1 = (uint)(c.A1 << 2);
         c.A1 = unchecked(c.A1 + 5280u);
         c.A1 = unchecked(c.S3 + c.A1);
-        m.WriteU32(unchecked((uint)(c.S2 + 108)), c.A1);
+        m.WriteU32(unchecked(c.S2 + 108), c.A1);
         c.A0 = unchecked(19u);
         c.A2 = unchecked(c.S2);
         c.RA = unchecked(2147873780u);
         Dispatcher.Call(c, m, 2147967744u);
         // RA is reloaded after the call because the call overwrote it. Releasing all 56 bytes
         // returns straight to the owner of the frame.
-        c.RA = m.ReadU32(unchecked((uint)(c.SP + 48)));
-        c.S3 = m.ReadU32(unchecked((uint)(c.SP + 44)));
-        c.S2 = m.ReadU32(unchecked((uint)(c.SP + 40)));
-        c.S1 = m.ReadU32(unchecked((uint)(c.SP + 36)));
-        c.S0 = m.ReadU32(unchecked((uint)(c.SP + 32)));
+        c.RA = m.ReadU32(unchecked(c.SP + 48));
+        c.S3 = m.ReadU32(unchecked(c.SP + 44));
+        c.S2 = m.ReadU32(unchecked(c.SP + 40));
+        c.S1 = m.ReadU32(unchecked(c.SP + 36));
+        c.S0 = m.ReadU32(unchecked(c.SP + 32));
         c.SP = unchecked(c.SP + 56u);
     }
     /// <summary>
@@ -49,16 +49,16 @@ public static partial class GranTurismo2
         c.A1 = (uint)(c.A1 << 2);
         c.A1 = unchecked(c.A1 + 5328u);
         c.A1 = unchecked(c.S3 + c.A1);
-        m.WriteU32(unchecked((uint)(c.S2 + 104)), c.A1);
+        m.WriteU32(unchecked(c.S2 + 104), c.A1);
         c.A0 = unchecked(20u);
         c.A2 = unchecked(c.S2);
         c.RA = unchecked(2147873780u);
         Dispatcher.Call(c, m, 2147967744u);
-        c.RA = m.ReadU32(unchecked((uint)(c.SP + 48)));
-        c.S3 = m.ReadU32(unchecked((uint)(c.SP + 44)));
-        c.S2 = m.ReadU32(unchecked((uint)(c.SP + 40)));
-        c.S1 = m.ReadU32(unchecked((uint)(c.SP + 36)));
-        c.S0 = m.ReadU32(unchecked((uint)(c.SP + 32)));
+        c.RA = m.ReadU32(unchecked(c.SP + 48));
+        c.S3 = m.ReadU32(unchecked(c.SP + 44));
+        c.S2 = m.ReadU32(unchecked(c.SP + 40));
+        c.S1 = m.ReadU32(unchecked(c.SP + 36));
+        c.S0 = m.ReadU32(unchecked(c.SP + 32));
         c.SP = unchecked(c.SP + 56u);
     }
     /// <summary>
@@ -73,16 +73,16 @@ public static partial class GranTurismo2
         c.A1 = (uint)(c.A1 << 2);
         c.A1 = unchecked(c.A1 + 5392u);
         c.A1 = unchecked(c.S3 + c.A1);
-        m.WriteU32(unchecked((uint)(c.S2 + 60)), c.A1);
+        m.WriteU32(unchecked(c.S2 + 60), c.A1);
         c.A0 = unchecked(4u);
         c.A2 = unchecked(c.S2);
         c.RA = unchecked(2147873780u);
         Dispatcher.Call(c, m, 2147967744u);
-        c.RA = m.ReadU32(unchecked((uint)(c.SP + 48)));
-        c.S3 = m.ReadU32(unchecked((uint)(c.SP + 44)));
-        c.S2 = m.ReadU32(unchecked((uint)(c.SP + 40)));
-        c.S1 = m.ReadU32(unchecked((uint)(c.SP + 36)));
-        c.S0 = m.ReadU32(unchecked((uint)(c.SP + 32)));
+        c.RA = m.ReadU32(unchecked(c.SP + 48));
+        c.S3 = m.ReadU32(unchecked(c.SP + 44));
+        c.S2 = m.ReadU32(unchecked(c.SP + 40));
+        c.S1 = m.ReadU32(unchecked(c.SP + 36));
+        c.S0 = m.ReadU32(unchecked(c.SP + 32));
         c.SP = unchecked(c.SP + 56u);
     }
     /// <summary>
@@ -98,16 +98,16 @@ public static partial class GranTurismo2
         c.A1 = (uint)(c.A1 << 2);
         c.A1 = unchecked(c.A1 + 5456u);
         c.A1 = unchecked(c.S3 + c.A1);
-        m.WriteU32(unchecked((uint)(c.S2 + 64)), c.A1);
+        m.WriteU32(unchecked(c.S2 + 64), c.A1);
         c.A0 = unchecked(5u);
         c.A2 = unchecked(c.S2);
         c.RA = unchecked(2147873780u);
         Dispatcher.Call(c, m, 2147967744u);
-        c.RA = m.ReadU32(unchecked((uint)(c.SP + 48)));
-        c.S3 = m.ReadU32(unchecked((uint)(c.SP + 44)));
-        c.S2 = m.ReadU32(unchecked((uint)(c.SP + 40)));
-        c.S1 = m.ReadU32(unchecked((uint)(c.SP + 36)));
-        c.S0 = m.ReadU32(unchecked((uint)(c.SP + 32)));
+        c.RA = m.ReadU32(unchecked(c.SP + 48));
+        c.S3 = m.ReadU32(unchecked(c.SP + 44));
+        c.S2 = m.ReadU32(unchecked(c.SP + 40));
+        c.S1 = m.ReadU32(unchecked(c.SP + 36));
+        c.S0 = m.ReadU32(unchecked(c.SP + 32));
         c.SP = unchecked(c.SP + 56u);
     }
     /// <summary>
@@ -120,16 +120,16 @@ public static partial class GranTurismo2
         c.A1 = (uint)(c.S1 << 4);
         c.A1 = unchecked(c.A1 + 5616u);
         c.A1 = unchecked(c.S3 + c.A1);
-        m.WriteU32(unchecked((uint)(c.S2 + 112)), c.A1);
+        m.WriteU32(unchecked(c.S2 + 112), c.A1);
         c.A0 = unchecked(27u);
         c.A2 = unchecked(c.S2);
         c.RA = unchecked(2147873780u);
         Dispatcher.Call(c, m, 2147967744u);
-        c.RA = m.ReadU32(unchecked((uint)(c.SP + 48)));
-        c.S3 = m.ReadU32(unchecked((uint)(c.SP + 44)));
-        c.S2 = m.ReadU32(unchecked((uint)(c.SP + 40)));
-        c.S1 = m.ReadU32(unchecked((uint)(c.SP + 36)));
-        c.S0 = m.ReadU32(unchecked((uint)(c.SP + 32)));
+        c.RA = m.ReadU32(unchecked(c.SP + 48));
+        c.S3 = m.ReadU32(unchecked(c.SP + 44));
+        c.S2 = m.ReadU32(unchecked(c.SP + 40));
+        c.S1 = m.ReadU32(unchecked(c.SP + 36));
+        c.S0 = m.ReadU32(unchecked(c.SP + 32));
         c.SP = unchecked(c.SP + 56u);
     }
     /// <summary>
@@ -142,16 +142,16 @@ public static partial class GranTurismo2
         c.A1 = (uint)(c.S1 << 4);
         c.A1 = unchecked(c.A1 + 5656u);
         c.A1 = unchecked(c.S3 + c.A1);
-        m.WriteU32(unchecked((uint)(c.S2 + 116)), c.A1);
+        m.WriteU32(unchecked(c.S2 + 116), c.A1);
         c.A0 = unchecked(28u);
         c.A2 = unchecked(c.S2);
         c.RA = unchecked(2147873780u);
         Dispatcher.Call(c, m, 2147967744u);
-        c.RA = m.ReadU32(unchecked((uint)(c.SP + 48)));
-        c.S3 = m.ReadU32(unchecked((uint)(c.SP + 44)));
-        c.S2 = m.ReadU32(unchecked((uint)(c.SP + 40)));
-        c.S1 = m.ReadU32(unchecked((uint)(c.SP + 36)));
-        c.S0 = m.ReadU32(unchecked((uint)(c.SP + 32)));
+        c.RA = m.ReadU32(unchecked(c.SP + 48));
+        c.S3 = m.ReadU32(unchecked(c.SP + 44));
+        c.S2 = m.ReadU32(unchecked(c.SP + 40));
+        c.S1 = m.ReadU32(unchecked(c.SP + 36));
+        c.S0 = m.ReadU32(unchecked(c.SP + 32));
         c.SP = unchecked(c.SP + 56u);
     }
     /// <summary>
@@ -164,16 +164,16 @@ public static partial class GranTurismo2
         c.A1 = (uint)(c.S1 << 5);
         c.A1 = unchecked(c.A1 + 5696u);
         c.A1 = unchecked(c.S3 + c.A1);
-        m.WriteU32(unchecked((uint)(c.S2 + 36)), c.A1);
+        m.WriteU32(unchecked(c.S2 + 36), c.A1);
         c.A0 = unchecked(21u);
         c.A2 = unchecked(c.S2);
         c.RA = unchecked(2147873780u);
         Dispatcher.Call(c, m, 2147967744u);
-        c.RA = m.ReadU32(unchecked((uint)(c.SP + 48)));
-        c.S3 = m.ReadU32(unchecked((uint)(c.SP + 44)));
-        c.S2 = m.ReadU32(unchecked((uint)(c.SP + 40)));
-        c.S1 = m.ReadU32(unchecked((uint)(c.SP + 36)));
-        c.S0 = m.ReadU32(unchecked((uint)(c.SP + 32)));
+        c.RA = m.ReadU32(unchecked(c.SP + 48));
+        c.S3 = m.ReadU32(unchecked(c.SP + 44));
+        c.S2 = m.ReadU32(unchecked(c.SP + 40));
+        c.S1 = m.ReadU32(unchecked(c.SP + 36));
+        c.S0 = m.ReadU32(unchecked(c.SP + 32));
         c.SP = unchecked(c.SP + 56u);
     }
 
@@ -187,19 +187,19 @@ public static partial class GranTurismo2
     public static void gt2_main_shared_gt_race_func6(CpuContext c, IMemory m)
     {
         c.SP = unchecked(c.SP - 32u);
-        m.WriteU32(unchecked((uint)(c.SP + 16)), c.S0);
+        m.WriteU32(unchecked(c.SP + 16), c.S0);
         c.S0 = c.A0;
-        m.WriteU32(unchecked((uint)(c.SP + 20)), c.S1);
+        m.WriteU32(unchecked(c.SP + 20), c.S1);
         c.S1 = c.A1;
         c.A0 = c.S1;
-        m.WriteU32(unchecked((uint)(c.SP + 24)), c.RA);
+        m.WriteU32(unchecked(c.SP + 24), c.RA);
         c.A1 = c.S0;
         // The record fields are written after this call, so they always end up as computed below,
         // whatever the call leaves in them.
         c.RA = unchecked(2147873844u);
         Dispatcher.Call(c, m, 2147967936u);
         // Entry size 76, built as ((v*5)*4 - v)*4. Index 2 gives A0 + 2440 + 152 = A0 + 2592.
-        c.V1 = unchecked((uint)(short)m.ReadU16(unchecked((uint)(c.S0 + 6064))));
+        c.V1 = unchecked((uint)(short)m.ReadU16(unchecked(c.S0 + 6064)));
         c.V0 = unchecked(c.V1 << 2);
         c.V0 = unchecked(c.V0 + c.V1);
         c.V0 = unchecked(c.V0 << 2);
@@ -207,151 +207,151 @@ public static partial class GranTurismo2
         c.V0 = unchecked(c.V0 << 2);
         c.V0 = unchecked(c.V0 + 2440u);
         c.V0 = unchecked(c.S0 + c.V0);
-        m.WriteU32(unchecked((uint)(c.S1 + 32)), c.V0);
-        c.V1 = unchecked((uint)(short)m.ReadU16(unchecked((uint)(c.S0 + 6066))));
+        m.WriteU32(unchecked(c.S1 + 32), c.V0);
+        c.V1 = unchecked((uint)(short)m.ReadU16(unchecked(c.S0 + 6066)));
         c.V0 = unchecked(c.V1 << 1);
         c.V0 = unchecked(c.V0 + c.V1);
         c.V0 = unchecked(c.V0 << 2);
         c.V0 = unchecked(c.V0 + 2760u);
         c.V0 = unchecked(c.S0 + c.V0);
-        m.WriteU32(unchecked((uint)(c.S1 + 4)), c.V0);
-        c.V0 = unchecked((uint)(short)m.ReadU16(unchecked((uint)(c.S0 + 6068))));
+        m.WriteU32(unchecked(c.S1 + 4), c.V0);
+        c.V0 = unchecked((uint)(short)m.ReadU16(unchecked(c.S0 + 6068)));
         c.V0 = unchecked(c.V0 << 4);
         c.V0 = unchecked(c.V0 + 2792u);
         c.V0 = unchecked(c.S0 + c.V0);
-        m.WriteU32(unchecked((uint)(c.S1 + 8)), c.V0);
+        m.WriteU32(unchecked(c.S1 + 8), c.V0);
         // Entry size 36, built as (v*8 + v)*4. Index 1 gives A0 + 4668.
-        c.V1 = unchecked((uint)(short)m.ReadU16(unchecked((uint)(c.S0 + 6076))));
+        c.V1 = unchecked((uint)(short)m.ReadU16(unchecked(c.S0 + 6076)));
         c.V0 = unchecked(c.V1 << 3);
         c.V0 = unchecked(c.V0 + c.V1);
         c.V0 = unchecked(c.V0 << 2);
         c.V0 = unchecked(c.V0 + 4632u);
         c.V0 = unchecked(c.S0 + c.V0);
-        m.WriteU32(unchecked((uint)(c.S1 + 28)), c.V0);
-        c.V0 = unchecked((uint)(short)m.ReadU16(unchecked((uint)(c.S0 + 6078))));
+        m.WriteU32(unchecked(c.S1 + 28), c.V0);
+        c.V0 = unchecked((uint)(short)m.ReadU16(unchecked(c.S0 + 6078)));
         c.V0 = unchecked(c.V0 << 4);
         c.V0 = unchecked(c.V0 + 4792u);
         c.V0 = unchecked(c.S0 + c.V0);
-        m.WriteU32(unchecked((uint)(c.S1 + 96)), c.V0);
-        c.V1 = unchecked((uint)(short)m.ReadU16(unchecked((uint)(c.S0 + 6080))));
+        m.WriteU32(unchecked(c.S1 + 96), c.V0);
+        c.V1 = unchecked((uint)(short)m.ReadU16(unchecked(c.S0 + 6080)));
         c.V0 = unchecked(c.V1 << 1);
         c.V0 = unchecked(c.V0 + c.V1);
         c.V0 = unchecked(c.V0 << 2);
         c.V0 = unchecked(c.V0 + 4872u);
         c.V0 = unchecked(c.S0 + c.V0);
-        m.WriteU32(unchecked((uint)(c.S1 + 92)), c.V0);
-        c.V1 = unchecked((uint)(short)m.ReadU16(unchecked((uint)(c.S0 + 6082))));
+        m.WriteU32(unchecked(c.S1 + 92), c.V0);
+        c.V1 = unchecked((uint)(short)m.ReadU16(unchecked(c.S0 + 6082)));
         c.V0 = unchecked(c.V1 << 1);
         c.V0 = unchecked(c.V0 + c.V1);
         c.V0 = unchecked(c.V0 << 2);
         c.V0 = unchecked(c.V0 + 4936u);
         c.V0 = unchecked(c.S0 + c.V0);
-        m.WriteU32(unchecked((uint)(c.S1 + 100)), c.V0);
-        c.V1 = unchecked((uint)(short)m.ReadU16(unchecked((uint)(c.S0 + 6084))));
+        m.WriteU32(unchecked(c.S1 + 100), c.V0);
+        c.V1 = unchecked((uint)(short)m.ReadU16(unchecked(c.S0 + 6084)));
         c.V0 = unchecked(c.V1 << 1);
         c.V0 = unchecked(c.V0 + c.V1);
         c.V0 = unchecked(c.V0 << 2);
         c.V0 = unchecked(c.V0 + 4968u);
         c.V0 = unchecked(c.S0 + c.V0);
-        m.WriteU32(unchecked((uint)(c.S1 + 80)), c.V0);
-        c.V1 = unchecked((uint)(short)m.ReadU16(unchecked((uint)(c.S0 + 6086))));
+        m.WriteU32(unchecked(c.S1 + 80), c.V0);
+        c.V1 = unchecked((uint)(short)m.ReadU16(unchecked(c.S0 + 6086)));
         c.V0 = unchecked(c.V1 << 1);
         c.V0 = unchecked(c.V0 + c.V1);
         c.V0 = unchecked(c.V0 << 2);
         c.V0 = unchecked(c.V0 + 5000u);
         c.V0 = unchecked(c.S0 + c.V0);
-        m.WriteU32(unchecked((uint)(c.S1 + 68)), c.V0);
-        c.V1 = unchecked((uint)(short)m.ReadU16(unchecked((uint)(c.S0 + 6088))));
+        m.WriteU32(unchecked(c.S1 + 68), c.V0);
+        c.V1 = unchecked((uint)(short)m.ReadU16(unchecked(c.S0 + 6088)));
         c.V0 = unchecked(c.V1 << 1);
         c.V0 = unchecked(c.V0 + c.V1);
         c.V0 = unchecked(c.V0 << 2);
         c.V0 = unchecked(c.V0 + 5032u);
         c.V0 = unchecked(c.S0 + c.V0);
-        m.WriteU32(unchecked((uint)(c.S1 + 72)), c.V0);
-        c.V1 = unchecked((uint)(short)m.ReadU16(unchecked((uint)(c.S0 + 6090))));
+        m.WriteU32(unchecked(c.S1 + 72), c.V0);
+        c.V1 = unchecked((uint)(short)m.ReadU16(unchecked(c.S0 + 6090)));
         c.V0 = unchecked(c.V1 << 1);
         c.V0 = unchecked(c.V0 + c.V1);
         c.V0 = unchecked(c.V0 << 2);
         c.V0 = unchecked(c.V0 + 5064u);
         c.V0 = unchecked(c.S0 + c.V0);
-        m.WriteU32(unchecked((uint)(c.S1 + 84)), c.V0);
-        c.V1 = unchecked((uint)(short)m.ReadU16(unchecked((uint)(c.S0 + 6092))));
+        m.WriteU32(unchecked(c.S1 + 84), c.V0);
+        c.V1 = unchecked((uint)(short)m.ReadU16(unchecked(c.S0 + 6092)));
         c.V0 = unchecked(c.V1 << 1);
         c.V0 = unchecked(c.V0 + c.V1);
         c.V0 = unchecked(c.V0 << 2);
         c.V0 = unchecked(c.V0 + 5128u);
         c.V0 = unchecked(c.S0 + c.V0);
-        m.WriteU32(unchecked((uint)(c.S1 + 76)), c.V0);
-        c.V1 = unchecked((uint)(short)m.ReadU16(unchecked((uint)(c.S0 + 6094))));
+        m.WriteU32(unchecked(c.S1 + 76), c.V0);
+        c.V1 = unchecked((uint)(short)m.ReadU16(unchecked(c.S0 + 6094)));
         c.V0 = unchecked(c.V1 << 2);
         c.V0 = unchecked(c.V0 + c.V1);
         c.V0 = unchecked(c.V0 << 2);
         c.V0 = unchecked(c.V0 + 5160u);
         c.V0 = unchecked(c.S0 + c.V0);
-        m.WriteU32(unchecked((uint)(c.S1 + 88)), c.V0);
+        m.WriteU32(unchecked(c.S1 + 88), c.V0);
         // This uses the same formula as entry_8005F324. A change to a base or entry size here must
         // be matched in the entry_ method that rebuilds the same field.
-        c.V1 = unchecked((uint)(short)m.ReadU16(unchecked((uint)(c.S0 + 6096))));
+        c.V1 = unchecked((uint)(short)m.ReadU16(unchecked(c.S0 + 6096)));
         c.V0 = unchecked(c.V1 << 1);
         c.V0 = unchecked(c.V0 + c.V1);
         c.V0 = unchecked(c.V0 << 2);
         c.V0 = unchecked(c.V0 + 5280u);
         c.V0 = unchecked(c.S0 + c.V0);
-        m.WriteU32(unchecked((uint)(c.S1 + 108)), c.V0);
-        c.V1 = unchecked((uint)(short)m.ReadU16(unchecked((uint)(c.S0 + 6098))));
+        m.WriteU32(unchecked(c.S1 + 108), c.V0);
+        c.V1 = unchecked((uint)(short)m.ReadU16(unchecked(c.S0 + 6098)));
         c.V0 = unchecked(c.V1 << 1);
         c.V0 = unchecked(c.V0 + c.V1);
         c.V0 = unchecked(c.V0 << 2);
         c.V0 = unchecked(c.V0 + 5328u);
         c.V0 = unchecked(c.S0 + c.V0);
-        m.WriteU32(unchecked((uint)(c.S1 + 104)), c.V0);
-        c.V1 = unchecked((uint)(short)m.ReadU16(unchecked((uint)(c.S0 + 6100))));
+        m.WriteU32(unchecked(c.S1 + 104), c.V0);
+        c.V1 = unchecked((uint)(short)m.ReadU16(unchecked(c.S0 + 6100)));
         c.V0 = unchecked(c.V1 << 1);
         c.V0 = unchecked(c.V0 + c.V1);
         c.V0 = unchecked(c.V0 << 2);
         c.V0 = unchecked(c.V0 + 5392u);
         c.V0 = unchecked(c.S0 + c.V0);
-        m.WriteU32(unchecked((uint)(c.S1 + 60)), c.V0);
+        m.WriteU32(unchecked(c.S1 + 60), c.V0);
         // Entry size 28, built as (v*8 - v)*4.
-        c.V1 = unchecked((uint)(short)m.ReadU16(unchecked((uint)(c.S0 + 6102))));
+        c.V1 = unchecked((uint)(short)m.ReadU16(unchecked(c.S0 + 6102)));
         c.V0 = unchecked(c.V1 << 3);
         c.V0 = unchecked(c.V0 - c.V1);
         c.V0 = unchecked(c.V0 << 2);
         c.V0 = unchecked(c.V0 + 5456u);
         c.V0 = unchecked(c.S0 + c.V0);
-        m.WriteU32(unchecked((uint)(c.S1 + 64)), c.V0);
-        c.V0 = unchecked((uint)(short)m.ReadU16(unchecked((uint)(c.S0 + 6104))));
+        m.WriteU32(unchecked(c.S1 + 64), c.V0);
+        c.V0 = unchecked((uint)(short)m.ReadU16(unchecked(c.S0 + 6104)));
         c.V0 = unchecked(c.V0 << 4);
         c.V0 = unchecked(c.V0 + 5616u);
         c.V0 = unchecked(c.S0 + c.V0);
-        m.WriteU32(unchecked((uint)(c.S1 + 112)), c.V0);
-        c.V0 = unchecked((uint)(short)m.ReadU16(unchecked((uint)(c.S0 + 6106))));
+        m.WriteU32(unchecked(c.S1 + 112), c.V0);
+        c.V0 = unchecked((uint)(short)m.ReadU16(unchecked(c.S0 + 6106)));
         c.V0 = unchecked(c.V0 << 4);
         c.V0 = unchecked(c.V0 + 5656u);
         c.V0 = unchecked(c.S0 + c.V0);
-        m.WriteU32(unchecked((uint)(c.S1 + 116)), c.V0);
-        c.V0 = unchecked((uint)(short)m.ReadU16(unchecked((uint)(c.S0 + 6108))));
+        m.WriteU32(unchecked(c.S1 + 116), c.V0);
+        c.V0 = unchecked((uint)(short)m.ReadU16(unchecked(c.S0 + 6108)));
         c.V0 = unchecked(c.V0 << 5);
         c.V0 = unchecked(c.V0 + 5696u);
         c.V0 = unchecked(c.S0 + c.V0);
-        m.WriteU32(unchecked((uint)(c.S1 + 36)), c.V0);
+        m.WriteU32(unchecked(c.S1 + 36), c.V0);
         // Entry size 24, built as (v*3)*8.
-        c.V1 = unchecked((uint)(short)m.ReadU16(unchecked((uint)(c.S0 + 6110))));
+        c.V1 = unchecked((uint)(short)m.ReadU16(unchecked(c.S0 + 6110)));
         c.V0 = unchecked(c.V1 << 1);
         c.V0 = unchecked(c.V0 + c.V1);
         c.V0 = unchecked(c.V0 << 3);
         c.V0 = unchecked(c.V0 + 5912u);
         c.V0 = unchecked(c.S0 + c.V0);
-        m.WriteU32(unchecked((uint)(c.S1 + 12)), c.V0);
-        c.V1 = unchecked((uint)(short)m.ReadU16(unchecked((uint)(c.S0 + 6112))));
+        m.WriteU32(unchecked(c.S1 + 12), c.V0);
+        c.V1 = unchecked((uint)(short)m.ReadU16(unchecked(c.S0 + 6112)));
         c.V0 = unchecked(c.V1 << 2);
         c.V0 = unchecked(c.V0 + c.V1);
         c.V0 = unchecked(c.V0 << 2);
         c.V0 = unchecked(c.V0 + 5940u);
         c.V0 = unchecked(c.S0 + c.V0);
-        m.WriteU32(unchecked((uint)(c.S1 + 16)), c.V0);
+        m.WriteU32(unchecked(c.S1 + 16), c.V0);
         // Entry size 76, the same pattern as the index at 6064.
-        c.V1 = unchecked((uint)(short)m.ReadU16(unchecked((uint)(c.S0 + 6114))));
+        c.V1 = unchecked((uint)(short)m.ReadU16(unchecked(c.S0 + 6114)));
         c.V0 = unchecked(c.V1 << 2);
         c.V0 = unchecked(c.V0 + c.V1);
         c.V0 = unchecked(c.V0 << 2);
@@ -359,42 +359,42 @@ public static partial class GranTurismo2
         c.V0 = unchecked(c.V0 << 2);
         c.V0 = unchecked(c.V0 + 5964u);
         c.V0 = unchecked(c.S0 + c.V0);
-        m.WriteU32(unchecked((uint)(c.S1 + 20)), c.V0);
-        c.V0 = unchecked((uint)(short)m.ReadU16(unchecked((uint)(c.S0 + 6116))));
+        m.WriteU32(unchecked(c.S1 + 20), c.V0);
+        c.V0 = unchecked((uint)(short)m.ReadU16(unchecked(c.S0 + 6116)));
         c.V0 = unchecked(c.V0 << 4);
         c.V0 = unchecked(c.V0 + 6044u);
         c.V0 = unchecked(c.S0 + c.V0);
-        m.WriteU32(unchecked((uint)(c.S1 + 24)), c.V0);
+        m.WriteU32(unchecked(c.S1 + 24), c.V0);
         // One index selects three tables, with entry sizes 4, 64 and 8. V1 is kept across all
         // three writes.
-        c.V1 = unchecked((uint)(short)m.ReadU16(unchecked((uint)(c.S0 + 6070))));
+        c.V1 = unchecked((uint)(short)m.ReadU16(unchecked(c.S0 + 6070)));
         c.V0 = unchecked(c.V1 << 2);
         c.V0 = unchecked(c.V0 + 3032u);
         c.V0 = unchecked(c.S0 + c.V0);
-        m.WriteU32(unchecked((uint)(c.S1 + 40)), c.V0);
+        m.WriteU32(unchecked(c.S1 + 40), c.V0);
         c.V0 = unchecked(c.V1 << 6);
         c.V0 = unchecked(c.V0 + 3072u);
         c.V0 = unchecked(c.S0 + c.V0);
-        m.WriteU32(unchecked((uint)(c.S1 + 44)), c.V0);
+        m.WriteU32(unchecked(c.S1 + 44), c.V0);
         c.V0 = unchecked(c.V1 << 3);
         c.V0 = unchecked(c.V0 + 3712u);
         c.V0 = unchecked(c.S0 + c.V0);
-        m.WriteU32(unchecked((uint)(c.S1 + 48)), c.V0);
+        m.WriteU32(unchecked(c.S1 + 48), c.V0);
         // This index selects two tables, with entry sizes 4 and 64.
-        c.V1 = unchecked((uint)(short)m.ReadU16(unchecked((uint)(c.S0 + 6072))));
+        c.V1 = unchecked((uint)(short)m.ReadU16(unchecked(c.S0 + 6072)));
         c.V0 = unchecked(c.V1 << 2);
         c.V0 = unchecked(c.V0 + 3952u);
         c.V0 = unchecked(c.S0 + c.V0);
-        m.WriteU32(unchecked((uint)(c.S1 + 52)), c.V0);
+        m.WriteU32(unchecked(c.S1 + 52), c.V0);
         c.V0 = unchecked(c.V1 << 6);
         c.V0 = unchecked(c.V0 + 3992u);
         // S0 is spent on the last address. It is restored from the frame right after, so callers
         // still get their S0 back.
         c.S0 = unchecked(c.S0 + c.V0);
-        m.WriteU32(unchecked((uint)(c.S1 + 56)), c.S0);
-        c.RA = m.ReadU32(unchecked((uint)(c.SP + 24)));
-        c.S1 = m.ReadU32(unchecked((uint)(c.SP + 20)));
-        c.S0 = m.ReadU32(unchecked((uint)(c.SP + 16)));
+        m.WriteU32(unchecked(c.S1 + 56), c.S0);
+        c.RA = m.ReadU32(unchecked(c.SP + 24));
+        c.S1 = m.ReadU32(unchecked(c.SP + 20));
+        c.S0 = m.ReadU32(unchecked(c.SP + 16));
         c.SP = unchecked(c.SP + 32u);
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -416,7 +416,7 @@ public static partial class GranTurismo2
         // iterations.
         while (true)
         {
-            c.V0 = m.ReadU32(unchecked((uint)(c.A0 + 5112)));
+            c.V0 = m.ReadU32(unchecked(c.A0 + 5112));
             if (unchecked((int)c.V0 >= 0))
             {
                 c.A1 = unchecked(1u);
@@ -444,7 +444,7 @@ public static partial class GranTurismo2
         c.A0 = unchecked(c.A0 + 4u);
         while (true)
         {
-            c.V0 = m.ReadU32(unchecked((uint)(c.A0 + 5260)));
+            c.V0 = m.ReadU32(unchecked(c.A0 + 5260));
             if (unchecked((int)c.V0 >= 0))
             {
                 c.A1 = unchecked(1u);
@@ -464,7 +464,7 @@ public static partial class GranTurismo2
     {
         // XOR followed by "< 1" is an equality test. V0 is 1 only when the signed index at 6064
         // equals 3.
-        c.V0 = unchecked((uint)(short)m.ReadU16(unchecked((uint)(c.A0 + 6064))));
+        c.V0 = unchecked((uint)(short)m.ReadU16(unchecked(c.A0 + 6064)));
         c.V0 = unchecked(c.V0 ^ 3u);
         c.V0 = unchecked((c.V0 < 1u) ? 1u : 0u);
     }
@@ -473,7 +473,7 @@ public static partial class GranTurismo2
     public static void gt2_main_race_setter5(CpuContext c, IMemory m)
     {
         // The compare is signed, so an index of 0 or below gives 0.
-        c.V0 = unchecked((uint)(short)m.ReadU16(unchecked((uint)(c.A0 + 6068))));
+        c.V0 = unchecked((uint)(short)m.ReadU16(unchecked(c.A0 + 6068)));
         c.V0 = unchecked((0 < (int)c.V0) ? 1u : 0u);
     }
 
@@ -481,7 +481,7 @@ public static partial class GranTurismo2
     public static void gt2_main_race_setter0(CpuContext c, IMemory m)
     {
         // V0 is 1 only when the index at 6076 equals 3.
-        c.V0 = unchecked((uint)(short)m.ReadU16(unchecked((uint)(c.A0 + 6076))));
+        c.V0 = unchecked((uint)(short)m.ReadU16(unchecked(c.A0 + 6076)));
         c.V0 = unchecked(c.V0 ^ 3u);
         c.V0 = unchecked((c.V0 < 1u) ? 1u : 0u);
     }
@@ -493,12 +493,12 @@ public static partial class GranTurismo2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void gt2_main_race_switch_func11(CpuContext c, IMemory m)
     {
-        c.V1 = unchecked((uint)(short)m.ReadU16(unchecked((uint)(c.A0 + 6076))));
+        c.V1 = unchecked((uint)(short)m.ReadU16(unchecked(c.A0 + 6076)));
         c.V0 = unchecked(c.V1 << 3);
         c.V0 = unchecked(c.V0 + c.V1);
         c.V0 = unchecked(c.V0 << 2);
         c.A0 = unchecked(c.A0 + c.V0);
-        c.V0 = unchecked(m.ReadU8(unchecked((uint)(c.A0 + 4641))));
+        c.V0 = unchecked(m.ReadU8(unchecked(c.A0 + 4641)));
     }
 
     /// <summary>
@@ -514,7 +514,7 @@ public static partial class GranTurismo2
         c.A0 = unchecked(c.A0 + 4u);
         while (true)
         {
-            c.V0 = m.ReadU32(unchecked((uint)(c.A0 + 5596)));
+            c.V0 = m.ReadU32(unchecked(c.A0 + 5596));
             // The early exit skips the final +4, so A0 differs between the two exits.
             if (unchecked((int)c.V0 < 0))
             {
@@ -541,10 +541,10 @@ public static partial class GranTurismo2
     public static void gt2_main_shared_race_func00(CpuContext c, IMemory m)
     {
         c.SP = unchecked(c.SP - 88u);
-        m.WriteU32(unchecked((uint)(c.SP + 80)), c.S0);
+        m.WriteU32(unchecked(c.SP + 80), c.S0);
         c.S0 = c.A0;
         c.A1 = unchecked(10u);
-        m.WriteU32(unchecked((uint)(c.SP + 84)), c.RA);
+        m.WriteU32(unchecked(c.SP + 84), c.RA);
         // SP+16..79 is a scratch area inside the 88-byte frame, below the saved S0 at SP+80. Each
         // call reuses it.
         c.A2 = unchecked(c.SP + 16u);
@@ -578,15 +578,15 @@ public static partial class GranTurismo2
                 c.V0 = unchecked((uint)(0 < (int)c.V0 ? 1u : 0u));
             }
         }
-        c.RA = m.ReadU32(unchecked((uint)(c.SP + 84)));
-        c.S0 = m.ReadU32(unchecked((uint)(c.SP + 80)));
+        c.RA = m.ReadU32(unchecked(c.SP + 84));
+        c.S0 = m.ReadU32(unchecked(c.SP + 80));
         c.SP = unchecked(c.SP + 88u);
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void gt2_main_race_setter1(CpuContext c, IMemory m)
     {
         // V0 is 1 only when the index at 6108 equals 5.
-        c.V0 = unchecked((uint)(short)m.ReadU16(unchecked((uint)(c.A0 + 6108))));
+        c.V0 = unchecked((uint)(short)m.ReadU16(unchecked(c.A0 + 6108)));
         c.V0 = unchecked(c.V0 ^ 5u);
         c.V0 = unchecked((c.V0 < 1u) ? 1u : 0u);
     }
@@ -595,7 +595,7 @@ public static partial class GranTurismo2
     public static void gt2_main_race_setter2(CpuContext c, IMemory m)
     {
         // V0 is 1 only when the index at 6104 equals 1.
-        c.V0 = unchecked((uint)(short)m.ReadU16(unchecked((uint)(c.A0 + 6104))));
+        c.V0 = unchecked((uint)(short)m.ReadU16(unchecked(c.A0 + 6104)));
         c.V0 = unchecked(c.V0 ^ 1u);
         c.V0 = unchecked((c.V0 < 1u) ? 1u : 0u);
     }
@@ -604,7 +604,7 @@ public static partial class GranTurismo2
     public static void gt2_main_race_setter3(CpuContext c, IMemory m)
     {
         // V0 is 1 only when the index at 6106 equals 1.
-        c.V0 = unchecked((uint)(short)m.ReadU16(unchecked((uint)(c.A0 + 6106))));
+        c.V0 = unchecked((uint)(short)m.ReadU16(unchecked(c.A0 + 6106)));
         c.V0 = unchecked(c.V0 ^ 1u);
         c.V0 = unchecked((c.V0 < 1u) ? 1u : 0u);
     }
@@ -616,14 +616,14 @@ public static partial class GranTurismo2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void gt2_main_race_setter4_null(CpuContext c, IMemory m)
     {
-        c.V1 = unchecked((uint)(short)m.ReadU16(unchecked((uint)(c.A0 + 6064))));
+        c.V1 = unchecked((uint)(short)m.ReadU16(unchecked(c.A0 + 6064)));
         c.V0 = unchecked(c.V1 << 2);
         c.V0 = unchecked(c.V0 + c.V1);
         c.V0 = unchecked(c.V0 << 2);
         c.V0 = unchecked(c.V0 - c.V1);
         c.V0 = unchecked(c.V0 << 2);
         c.A0 = unchecked(c.A0 + c.V0);
-        c.V0 = unchecked(m.ReadU8(unchecked((uint)(c.A0 + 2515))));
+        c.V0 = unchecked(m.ReadU8(unchecked(c.A0 + 2515)));
         c.V0 = unchecked((c.V0 < 1u) ? 1u : 0u);
     }
 
@@ -636,14 +636,14 @@ public static partial class GranTurismo2
     public static void gt2_main_shared_gt_race_func4(CpuContext c, IMemory m)
     {
         c.SP = unchecked(c.SP - 232u);
-        m.WriteU32(unchecked((uint)(c.SP + 216)), c.S0);
+        m.WriteU32(unchecked(c.SP + 216), c.S0);
         c.S0 = c.A1;
-        m.WriteU32(unchecked((uint)(c.SP + 220)), c.S1);
+        m.WriteU32(unchecked(c.SP + 220), c.S1);
         // The low bits of 528482304 are zero, so the OR adds 448: S1 = 528482784. S1 survives the
         // calls and is restored before returning.
         c.S1 = unchecked(528482304u);
         c.S1 = unchecked(c.S1 | 448u);
-        m.WriteU32(unchecked((uint)(c.SP + 224)), c.RA);
+        m.WriteU32(unchecked(c.SP + 224), c.RA);
         // SP+16..215 is a local buffer inside the 232-byte frame. The first call gets it with the
         // incoming A0, and the second call gets it as A0.
         c.A1 = unchecked(c.SP + 16u);
@@ -659,17 +659,17 @@ public static partial class GranTurismo2
         c.RA = unchecked(2147875224u);
         Dispatcher.Call(c, m, 2147965232u);
         c.V0 = unchecked(m.ReadU16(unchecked(c.S1)));
-        m.WriteU16(unchecked((uint)(c.S0 + 2)), unchecked((ushort)(c.V0)));
-        c.V0 = unchecked(m.ReadU16(unchecked((uint)(c.S1 + 4))));
+        m.WriteU16(unchecked(c.S0 + 2), unchecked((ushort)(c.V0)));
+        c.V0 = unchecked(m.ReadU16(unchecked(c.S1 + 4)));
         c.V1 = unchecked(528482304u);
-        m.WriteU16(unchecked((uint)(c.S0 + 4)), unchecked((ushort)(c.V0)));
-        c.V0 = unchecked(m.ReadU16(unchecked((uint)(c.V1 + 90))));
+        m.WriteU16(unchecked(c.S0 + 4), unchecked((ushort)(c.V0)));
+        c.V0 = unchecked(m.ReadU16(unchecked(c.V1 + 90)));
         m.WriteU16(unchecked(c.S0), unchecked((ushort)(c.V0)));
-        c.V0 = unchecked(m.ReadU8(unchecked((uint)(c.V1 + 138))));
-        m.WriteU8(unchecked((uint)(c.S0 + 6)), unchecked((byte)(c.V0)));
-        c.RA = m.ReadU32(unchecked((uint)(c.SP + 224)));
-        c.S1 = m.ReadU32(unchecked((uint)(c.SP + 220)));
-        c.S0 = m.ReadU32(unchecked((uint)(c.SP + 216)));
+        c.V0 = unchecked(m.ReadU8(unchecked(c.V1 + 138)));
+        m.WriteU8(unchecked(c.S0 + 6), unchecked((byte)(c.V0)));
+        c.RA = m.ReadU32(unchecked(c.SP + 224));
+        c.S1 = m.ReadU32(unchecked(c.SP + 220));
+        c.S0 = m.ReadU32(unchecked(c.SP + 216));
         c.SP = unchecked(c.SP + 232u);
     }
 }

@@ -16,7 +16,7 @@ namespace Recompiled
                 c.S0 = c.T7;
                 DecodeSymbol_800843D8(c, m, 0x80084424);
 
-                c.S4 = (uint)m.ReadU16((uint)(c.S0 + 4));
+                c.S4 = (uint)m.ReadU16(c.S0 + 4);
                 c.V0 = c.T8 << ((int)c.S1 & 0x1F);
                 // A field of 16 is a literal byte and 15 ends the block. Any other value is a
                 // length with that many extra bits.
@@ -47,7 +47,7 @@ namespace Recompiled
                 c.S0 = c.T6;
                 DecodeSymbol_800843D8(c, m, 0x80084600);
 
-                c.S0 = (uint)m.ReadU16((uint)(c.S0 + 4));
+                c.S0 = (uint)m.ReadU16(c.S0 + 4);
                 c.V0 = c.T8 << ((int)c.S1 & 0x1F);
                 c.V0 = c.V0 - 1;
                 c.T4 = c.A3 & c.V0;
@@ -87,18 +87,18 @@ namespace Recompiled
 
             // Writing the state back lets the next call resume at the same bit and output
             // position.
-            m.WriteU32((uint)(c.A0 + 36), c.T1);
-            m.WriteU32((uint)(c.A0 + 40), c.T3);
-            m.WriteU32((uint)(c.A0 + 12), c.T0);
-            m.WriteU32((uint)(c.A0 + 16), c.T2);
-            m.WriteU32((uint)(c.A0 + 20), c.A3);
-            m.WriteU32((uint)(c.A0 + 24), c.A2);
-            c.RA = m.ReadU32((uint)(c.SP + 36));
-            c.S4 = m.ReadU32((uint)(c.SP + 32));
-            c.S3 = m.ReadU32((uint)(c.SP + 28));
-            c.S2 = m.ReadU32((uint)(c.SP + 24));
-            c.S1 = m.ReadU32((uint)(c.SP + 20));
-            c.S0 = m.ReadU32((uint)(c.SP + 16));
+            m.WriteU32(c.A0 + 36, c.T1);
+            m.WriteU32(c.A0 + 40, c.T3);
+            m.WriteU32(c.A0 + 12, c.T0);
+            m.WriteU32(c.A0 + 16, c.T2);
+            m.WriteU32(c.A0 + 20, c.A3);
+            m.WriteU32(c.A0 + 24, c.A2);
+            c.RA = m.ReadU32(c.SP + 36);
+            c.S4 = m.ReadU32(c.SP + 32);
+            c.S3 = m.ReadU32(c.SP + 28);
+            c.S2 = m.ReadU32(c.SP + 24);
+            c.S1 = m.ReadU32(c.SP + 20);
+            c.S0 = m.ReadU32(c.SP + 16);
             c.SP = c.SP + 40;
         }
 
@@ -110,8 +110,8 @@ namespace Recompiled
                 // extra field at 7.
                 c.V0 = c.V0 << 3;
                 c.S0 = c.S0 + c.V0;
-                c.A1 = (uint)m.ReadU8((uint)(c.S0 + 6));
-                c.S1 = (uint)m.ReadU8((uint)(c.S0 + 7));
+                c.A1 = (uint)m.ReadU8(c.S0 + 6);
+                c.S1 = (uint)m.ReadU8(c.S0 + 7);
                 c.A2 = c.A2 - c.A1;
                 c.A3 = c.A3 >> ((int)c.A1 & 0x1F);
                 TopUpBits_800843D8(c, m, returnAddress);
@@ -145,14 +145,14 @@ namespace Recompiled
             c.A2 = c.A2 + 16;
             if (c.T0 == c.T2)
             {
-                c.V0 = m.ReadU32((uint)(c.A0 + 4));
-                m.WriteU32((uint)(c.A0 + 12), c.T2);
-                m.WriteU32((uint)(c.A0 + 16), c.T2);
-                m.WriteU32((uint)(c.A0 + 20), c.A3);
-                m.WriteU32((uint)(c.A0 + 24), c.A2);
-                m.WriteU32((uint)(c.A0 + 36), c.T1);
-                m.WriteU32((uint)(c.A0 + 40), c.T3);
-                m.WriteU32((uint)(c.A0 + 72), c.T4);
+                c.V0 = m.ReadU32(c.A0 + 4);
+                m.WriteU32(c.A0 + 12, c.T2);
+                m.WriteU32(c.A0 + 16, c.T2);
+                m.WriteU32(c.A0 + 20, c.A3);
+                m.WriteU32(c.A0 + 24, c.A2);
+                m.WriteU32(c.A0 + 36, c.T1);
+                m.WriteU32(c.A0 + 40, c.T3);
+                m.WriteU32(c.A0 + 72, c.T4);
                 c.RA = returnAddress;
                 Dispatcher.Call(c, m, c.V0);
                 // The callback returns the context in V0. Every cached register is reloaded,
@@ -168,14 +168,14 @@ namespace Recompiled
 
         private static void FlushOutput_800843D8(CpuContext c, IMemory m, uint returnAddress)
         {
-            c.V0 = m.ReadU32((uint)(c.A0 + 28));
-            m.WriteU32((uint)(c.A0 + 12), c.T0);
-            m.WriteU32((uint)(c.A0 + 16), c.T2);
-            m.WriteU32((uint)(c.A0 + 20), c.A3);
-            m.WriteU32((uint)(c.A0 + 24), c.A2);
-            m.WriteU32((uint)(c.A0 + 36), c.T3);
-            m.WriteU32((uint)(c.A0 + 40), c.T3);
-            m.WriteU32((uint)(c.A0 + 72), c.T4);
+            c.V0 = m.ReadU32(c.A0 + 28);
+            m.WriteU32(c.A0 + 12, c.T0);
+            m.WriteU32(c.A0 + 16, c.T2);
+            m.WriteU32(c.A0 + 20, c.A3);
+            m.WriteU32(c.A0 + 24, c.A2);
+            m.WriteU32(c.A0 + 36, c.T3);
+            m.WriteU32(c.A0 + 40, c.T3);
+            m.WriteU32(c.A0 + 72, c.T4);
             c.RA = returnAddress;
             Dispatcher.Call(c, m, c.V0);
             ReloadState_800843D8(c, m);
@@ -188,17 +188,17 @@ namespace Recompiled
             c.S3 = 15;
             c.S2 = 16;
             c.T9 = 17;
-            c.T0 = m.ReadU32((uint)(c.A0 + 12));
-            c.T2 = m.ReadU32((uint)(c.A0 + 16));
-            c.A3 = m.ReadU32((uint)(c.A0 + 20));
-            c.A2 = m.ReadU32((uint)(c.A0 + 24));
-            c.T1 = m.ReadU32((uint)(c.A0 + 36));
-            c.T3 = m.ReadU32((uint)(c.A0 + 40));
-            c.T4 = m.ReadU32((uint)(c.A0 + 72));
-            c.T7 = m.ReadU32((uint)(c.A0 + 56));
-            c.T6 = m.ReadU32((uint)(c.A0 + 60));
-            c.V1 = m.ReadU32((uint)(c.A0 + 64));
-            c.T5 = m.ReadU32((uint)(c.A0 + 68));
+            c.T0 = m.ReadU32(c.A0 + 12);
+            c.T2 = m.ReadU32(c.A0 + 16);
+            c.A3 = m.ReadU32(c.A0 + 20);
+            c.A2 = m.ReadU32(c.A0 + 24);
+            c.T1 = m.ReadU32(c.A0 + 36);
+            c.T3 = m.ReadU32(c.A0 + 40);
+            c.T4 = m.ReadU32(c.A0 + 72);
+            c.T7 = m.ReadU32(c.A0 + 56);
+            c.T6 = m.ReadU32(c.A0 + 60);
+            c.V1 = m.ReadU32(c.A0 + 64);
+            c.T5 = m.ReadU32(c.A0 + 68);
         }
     }
 }

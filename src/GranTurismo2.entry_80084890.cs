@@ -33,27 +33,27 @@ else {
     }
     else {
         c.S1 = c.S1 + 16u;
-        c.V0 = m.ReadU32(((uint)(c.S0 + 4u)));
+        c.V0 = m.ReadU32((c.S0 + 4u));
         c.A0 = c.S0;
         // S4 equals S5 on this path, so storing S5 at offset 12 saves the same pointer S4 holds.
-        m.WriteU32(((uint)(c.A0 + 12u)), c.S5);
-        m.WriteU32(((uint)(c.A0 + 16u)), c.S5);
-        m.WriteU32(((uint)(c.A0 + 20u)), c.S3);
-        m.WriteU32(((uint)(c.A0 + 24u)), c.S1);
-        m.WriteU32(((uint)(c.A0 + 36u)), c.S7);
-        m.WriteU32(((uint)(c.A0 + 40u)), c.FP);
-        m.WriteU32(((uint)(c.A0 + 72u)), c.S6);
+        m.WriteU32((c.A0 + 12u), c.S5);
+        m.WriteU32((c.A0 + 16u), c.S5);
+        m.WriteU32((c.A0 + 20u), c.S3);
+        m.WriteU32((c.A0 + 24u), c.S1);
+        m.WriteU32((c.A0 + 36u), c.S7);
+        m.WriteU32((c.A0 + 40u), c.FP);
+        m.WriteU32((c.A0 + 72u), c.S6);
         c.RA = 2148026576u;
         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, c.V0);
         // The callback returns the state pointer in V0, and S0 is replaced by it. Every value is
         // therefore read back through the new pointer, not kept from before the call.
         c.S0 = c.V0;
-        c.S4 = m.ReadU32(((uint)(c.S0 + 12u)));
-        c.S5 = m.ReadU32(((uint)(c.S0 + 16u)));
-        c.S3 = m.ReadU32(((uint)(c.S0 + 20u)));
-        c.S1 = m.ReadU32(((uint)(c.S0 + 24u)));
-        c.S7 = m.ReadU32(((uint)(c.S0 + 36u)));
-        c.FP = m.ReadU32(((uint)(c.S0 + 40u)));
+        c.S4 = m.ReadU32((c.S0 + 12u));
+        c.S5 = m.ReadU32((c.S0 + 16u));
+        c.S3 = m.ReadU32((c.S0 + 20u));
+        c.S1 = m.ReadU32((c.S0 + 24u));
+        c.S7 = m.ReadU32((c.S0 + 36u));
+        c.FP = m.ReadU32((c.S0 + 40u));
     }
     // The new 16 bits go just above the bits still held, at bit S1 after the +16. For example,
     // with S1 = 3 an 8-bit read gives -5, +16 gives 11, and the halfword is shifted left by 11. If
@@ -78,24 +78,24 @@ else {
     }
     else {
         c.S1 = c.S1 + 16u;
-        c.V0 = m.ReadU32(((uint)(c.S0 + 4u)));
+        c.V0 = m.ReadU32((c.S0 + 4u));
         c.A0 = c.S0;
-        m.WriteU32(((uint)(c.A0 + 12u)), c.S5);
-        m.WriteU32(((uint)(c.A0 + 16u)), c.S5);
-        m.WriteU32(((uint)(c.A0 + 20u)), c.S3);
-        m.WriteU32(((uint)(c.A0 + 24u)), c.S1);
-        m.WriteU32(((uint)(c.A0 + 36u)), c.S7);
-        m.WriteU32(((uint)(c.A0 + 40u)), c.FP);
-        m.WriteU32(((uint)(c.A0 + 72u)), c.S6);
+        m.WriteU32((c.A0 + 12u), c.S5);
+        m.WriteU32((c.A0 + 16u), c.S5);
+        m.WriteU32((c.A0 + 20u), c.S3);
+        m.WriteU32((c.A0 + 24u), c.S1);
+        m.WriteU32((c.A0 + 36u), c.S7);
+        m.WriteU32((c.A0 + 40u), c.FP);
+        m.WriteU32((c.A0 + 72u), c.S6);
         c.RA = 2148026684u;
         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, c.V0);
         c.S0 = c.V0;
-        c.S4 = m.ReadU32(((uint)(c.S0 + 12u)));
-        c.S5 = m.ReadU32(((uint)(c.S0 + 16u)));
-        c.S3 = m.ReadU32(((uint)(c.S0 + 20u)));
-        c.S1 = m.ReadU32(((uint)(c.S0 + 24u)));
-        c.S7 = m.ReadU32(((uint)(c.S0 + 36u)));
-        c.FP = m.ReadU32(((uint)(c.S0 + 40u)));
+        c.S4 = m.ReadU32((c.S0 + 12u));
+        c.S5 = m.ReadU32((c.S0 + 16u));
+        c.S3 = m.ReadU32((c.S0 + 20u));
+        c.S1 = m.ReadU32((c.S0 + 24u));
+        c.S7 = m.ReadU32((c.S0 + 36u));
+        c.FP = m.ReadU32((c.S0 + 40u));
     }
     c.V0 = (uint)(m.ReadU16((c.S4)));
     c.S4 = c.S4 + 2u;
@@ -114,24 +114,24 @@ else {
     }
     else {
         c.S1 = c.S1 + 16u;
-        c.V0 = m.ReadU32(((uint)(c.S0 + 4u)));
+        c.V0 = m.ReadU32((c.S0 + 4u));
         c.A0 = c.S0;
-        m.WriteU32(((uint)(c.A0 + 12u)), c.S5);
-        m.WriteU32(((uint)(c.A0 + 16u)), c.S5);
-        m.WriteU32(((uint)(c.A0 + 20u)), c.S3);
-        m.WriteU32(((uint)(c.A0 + 24u)), c.S1);
-        m.WriteU32(((uint)(c.A0 + 36u)), c.S7);
-        m.WriteU32(((uint)(c.A0 + 40u)), c.FP);
-        m.WriteU32(((uint)(c.A0 + 72u)), c.S6);
+        m.WriteU32((c.A0 + 12u), c.S5);
+        m.WriteU32((c.A0 + 16u), c.S5);
+        m.WriteU32((c.A0 + 20u), c.S3);
+        m.WriteU32((c.A0 + 24u), c.S1);
+        m.WriteU32((c.A0 + 36u), c.S7);
+        m.WriteU32((c.A0 + 40u), c.FP);
+        m.WriteU32((c.A0 + 72u), c.S6);
         c.RA = 2148026792u;
         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, c.V0);
         c.S0 = c.V0;
-        c.S4 = m.ReadU32(((uint)(c.S0 + 12u)));
-        c.S5 = m.ReadU32(((uint)(c.S0 + 16u)));
-        c.S3 = m.ReadU32(((uint)(c.S0 + 20u)));
-        c.S1 = m.ReadU32(((uint)(c.S0 + 24u)));
-        c.S7 = m.ReadU32(((uint)(c.S0 + 36u)));
-        c.FP = m.ReadU32(((uint)(c.S0 + 40u)));
+        c.S4 = m.ReadU32((c.S0 + 12u));
+        c.S5 = m.ReadU32((c.S0 + 16u));
+        c.S3 = m.ReadU32((c.S0 + 20u));
+        c.S1 = m.ReadU32((c.S0 + 24u));
+        c.S7 = m.ReadU32((c.S0 + 36u));
+        c.FP = m.ReadU32((c.S0 + 40u));
     }
     c.V0 = (uint)(m.ReadU16((c.S4)));
     c.S4 = c.S4 + 2u;
@@ -150,27 +150,27 @@ else {
     }
     else {
         c.S1 = c.S1 + 16u;
-        c.V0 = m.ReadU32(((uint)(c.S0 + 4u)));
+        c.V0 = m.ReadU32((c.S0 + 4u));
         c.A0 = c.S0;
-        m.WriteU32(((uint)(c.A0 + 12u)), c.S5);
-        m.WriteU32(((uint)(c.A0 + 16u)), c.S5);
-        m.WriteU32(((uint)(c.A0 + 20u)), c.S3);
-        m.WriteU32(((uint)(c.A0 + 24u)), c.S1);
-        m.WriteU32(((uint)(c.A0 + 36u)), c.S7);
-        m.WriteU32(((uint)(c.A0 + 40u)), c.FP);
-        m.WriteU32(((uint)(c.A0 + 72u)), c.S6);
+        m.WriteU32((c.A0 + 12u), c.S5);
+        m.WriteU32((c.A0 + 16u), c.S5);
+        m.WriteU32((c.A0 + 20u), c.S3);
+        m.WriteU32((c.A0 + 24u), c.S1);
+        m.WriteU32((c.A0 + 36u), c.S7);
+        m.WriteU32((c.A0 + 40u), c.FP);
+        m.WriteU32((c.A0 + 72u), c.S6);
         c.RA = 2148026900u;
         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, c.V0);
         c.S0 = c.V0;
-        c.S4 = m.ReadU32(((uint)(c.S0 + 12u)));
-        c.S5 = m.ReadU32(((uint)(c.S0 + 16u)));
-        c.S3 = m.ReadU32(((uint)(c.S0 + 20u)));
-        c.S1 = m.ReadU32(((uint)(c.S0 + 24u)));
-        c.S7 = m.ReadU32(((uint)(c.S0 + 36u)));
-        c.FP = m.ReadU32(((uint)(c.S0 + 40u)));
+        c.S4 = m.ReadU32((c.S0 + 12u));
+        c.S5 = m.ReadU32((c.S0 + 16u));
+        c.S3 = m.ReadU32((c.S0 + 20u));
+        c.S1 = m.ReadU32((c.S0 + 24u));
+        c.S7 = m.ReadU32((c.S0 + 36u));
+        c.FP = m.ReadU32((c.S0 + 40u));
         // Unlike the three reads above, S6 is reloaded here because it is stored to SP+2576
         // straight after, before any new read replaces it.
-        c.S6 = m.ReadU32(((uint)(c.S0 + 72u)));
+        c.S6 = m.ReadU32((c.S0 + 72u));
     }
     c.V0 = (uint)(m.ReadU16((c.S4)));
     c.S4 = c.S4 + 2u;
@@ -179,7 +179,7 @@ else {
 }
 // The fourth header byte is kept because its bit with value 8 decides below whether a
 // zero-terminated byte run follows.
-m.WriteU32(((uint)(c.SP + 2576u)), c.S6);
+m.WriteU32((c.SP + 2576u), c.S6);
 // S2 counts from 5 down to -1, so this loop discards six more bytes, making ten header bytes in
 // all.
 c.S2 = 5u;
@@ -196,24 +196,24 @@ while (true) {
         }
         else {
             c.S1 = c.S1 + 16u;
-            c.V0 = m.ReadU32(((uint)(c.S0 + 4u)));
+            c.V0 = m.ReadU32((c.S0 + 4u));
             c.A0 = c.S0;
-            m.WriteU32(((uint)(c.A0 + 12u)), c.S5);
-            m.WriteU32(((uint)(c.A0 + 16u)), c.S5);
-            m.WriteU32(((uint)(c.A0 + 20u)), c.S3);
-            m.WriteU32(((uint)(c.A0 + 24u)), c.S1);
-            m.WriteU32(((uint)(c.A0 + 36u)), c.S7);
-            m.WriteU32(((uint)(c.A0 + 40u)), c.FP);
-            m.WriteU32(((uint)(c.A0 + 72u)), c.S6);
+            m.WriteU32((c.A0 + 12u), c.S5);
+            m.WriteU32((c.A0 + 16u), c.S5);
+            m.WriteU32((c.A0 + 20u), c.S3);
+            m.WriteU32((c.A0 + 24u), c.S1);
+            m.WriteU32((c.A0 + 36u), c.S7);
+            m.WriteU32((c.A0 + 40u), c.FP);
+            m.WriteU32((c.A0 + 72u), c.S6);
             c.RA = 2148027020u;
             RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, c.V0);
             c.S0 = c.V0;
-            c.S4 = m.ReadU32(((uint)(c.S0 + 12u)));
-            c.S5 = m.ReadU32(((uint)(c.S0 + 16u)));
-            c.S3 = m.ReadU32(((uint)(c.S0 + 20u)));
-            c.S1 = m.ReadU32(((uint)(c.S0 + 24u)));
-            c.S7 = m.ReadU32(((uint)(c.S0 + 36u)));
-            c.FP = m.ReadU32(((uint)(c.S0 + 40u)));
+            c.S4 = m.ReadU32((c.S0 + 12u));
+            c.S5 = m.ReadU32((c.S0 + 16u));
+            c.S3 = m.ReadU32((c.S0 + 20u));
+            c.S1 = m.ReadU32((c.S0 + 24u));
+            c.S7 = m.ReadU32((c.S0 + 36u));
+            c.FP = m.ReadU32((c.S0 + 40u));
         }
         c.V0 = (uint)(m.ReadU16((c.S4)));
         c.S4 = c.S4 + 2u;
@@ -229,7 +229,7 @@ while (true) {
     RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
 }
 c.S6 = (c.S3 & 255u);
-c.T1 = m.ReadU32(((uint)(c.SP + 2576u)));
+c.T1 = m.ReadU32((c.SP + 2576u));
 // With bit 8 set, bytes are consumed up to and including the first zero byte. S6 holds the byte
 // taken before each read, so the zero byte itself is consumed before the loop stops.
 c.V0 = (c.T1 & 8u);
@@ -246,25 +246,25 @@ if (c.V0 != 0) {
             }
             else {
                 c.S1 = c.S1 + 16u;
-                c.V0 = m.ReadU32(((uint)(c.S0 + 4u)));
+                c.V0 = m.ReadU32((c.S0 + 4u));
                 c.A0 = c.S0;
-                m.WriteU32(((uint)(c.A0 + 12u)), c.S5);
-                m.WriteU32(((uint)(c.A0 + 16u)), c.S5);
-                m.WriteU32(((uint)(c.A0 + 20u)), c.S3);
-                m.WriteU32(((uint)(c.A0 + 24u)), c.S1);
-                m.WriteU32(((uint)(c.A0 + 36u)), c.S7);
-                m.WriteU32(((uint)(c.A0 + 40u)), c.FP);
-                m.WriteU32(((uint)(c.A0 + 72u)), c.S6);
+                m.WriteU32((c.A0 + 12u), c.S5);
+                m.WriteU32((c.A0 + 16u), c.S5);
+                m.WriteU32((c.A0 + 20u), c.S3);
+                m.WriteU32((c.A0 + 24u), c.S1);
+                m.WriteU32((c.A0 + 36u), c.S7);
+                m.WriteU32((c.A0 + 40u), c.FP);
+                m.WriteU32((c.A0 + 72u), c.S6);
                 c.RA = 2148027160u;
                 RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, c.V0);
                 c.S0 = c.V0;
-                c.S4 = m.ReadU32(((uint)(c.S0 + 12u)));
-                c.S5 = m.ReadU32(((uint)(c.S0 + 16u)));
-                c.S3 = m.ReadU32(((uint)(c.S0 + 20u)));
-                c.S1 = m.ReadU32(((uint)(c.S0 + 24u)));
-                c.S7 = m.ReadU32(((uint)(c.S0 + 36u)));
-                c.FP = m.ReadU32(((uint)(c.S0 + 40u)));
-                c.S6 = m.ReadU32(((uint)(c.S0 + 72u)));
+                c.S4 = m.ReadU32((c.S0 + 12u));
+                c.S5 = m.ReadU32((c.S0 + 16u));
+                c.S3 = m.ReadU32((c.S0 + 20u));
+                c.S1 = m.ReadU32((c.S0 + 24u));
+                c.S7 = m.ReadU32((c.S0 + 36u));
+                c.FP = m.ReadU32((c.S0 + 40u));
+                c.S6 = m.ReadU32((c.S0 + 72u));
             }
             c.V0 = (uint)(m.ReadU16((c.S4)));
             c.S4 = c.S4 + 2u;
@@ -282,7 +282,7 @@ if (c.V0 != 0) {
 // SP+2604 holds the address of the code-length array at SP+40, which the dynamic path fills. The
 // fixed path uses its own arrays starting at SP+1304.
 c.T0 = c.SP + 40u;
-m.WriteU32(((uint)(c.SP + 2604u)), c.T0);
+m.WriteU32((c.SP + 2604u), c.T0);
 // Each pass handles one block. One bit is saved at SP+2584 and ends the outer loop after this
 // block when non-zero. Two more bits then give the block type in S2.
 c.S6 = (c.S3 & 1u);
@@ -298,32 +298,32 @@ while (true) {
         }
         else {
             c.S1 = c.S1 + 16u;
-            c.V0 = m.ReadU32(((uint)(c.S0 + 4u)));
+            c.V0 = m.ReadU32((c.S0 + 4u));
             c.A0 = c.S0;
-            m.WriteU32(((uint)(c.A0 + 12u)), c.S5);
-            m.WriteU32(((uint)(c.A0 + 16u)), c.S5);
-            m.WriteU32(((uint)(c.A0 + 20u)), c.S3);
-            m.WriteU32(((uint)(c.A0 + 24u)), c.S1);
-            m.WriteU32(((uint)(c.A0 + 36u)), c.S7);
-            m.WriteU32(((uint)(c.A0 + 40u)), c.FP);
-            m.WriteU32(((uint)(c.A0 + 72u)), c.S6);
+            m.WriteU32((c.A0 + 12u), c.S5);
+            m.WriteU32((c.A0 + 16u), c.S5);
+            m.WriteU32((c.A0 + 20u), c.S3);
+            m.WriteU32((c.A0 + 24u), c.S1);
+            m.WriteU32((c.A0 + 36u), c.S7);
+            m.WriteU32((c.A0 + 40u), c.FP);
+            m.WriteU32((c.A0 + 72u), c.S6);
             c.RA = 2148027288u;
             RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, c.V0);
             c.S0 = c.V0;
-            c.S4 = m.ReadU32(((uint)(c.S0 + 12u)));
-            c.S5 = m.ReadU32(((uint)(c.S0 + 16u)));
-            c.S3 = m.ReadU32(((uint)(c.S0 + 20u)));
-            c.S1 = m.ReadU32(((uint)(c.S0 + 24u)));
-            c.S7 = m.ReadU32(((uint)(c.S0 + 36u)));
-            c.FP = m.ReadU32(((uint)(c.S0 + 40u)));
-            c.S6 = m.ReadU32(((uint)(c.S0 + 72u)));
+            c.S4 = m.ReadU32((c.S0 + 12u));
+            c.S5 = m.ReadU32((c.S0 + 16u));
+            c.S3 = m.ReadU32((c.S0 + 20u));
+            c.S1 = m.ReadU32((c.S0 + 24u));
+            c.S7 = m.ReadU32((c.S0 + 36u));
+            c.FP = m.ReadU32((c.S0 + 40u));
+            c.S6 = m.ReadU32((c.S0 + 72u));
         }
         c.V0 = (uint)(m.ReadU16((c.S4)));
         c.S4 = c.S4 + 2u;
         c.V0 = c.V0 << ((int)(((int)(c.S1 & 31))));
         c.S3 = c.S3 | c.V0;
     }
-    m.WriteU32(((uint)(c.SP + 2584u)), c.S6);
+    m.WriteU32((c.SP + 2584u), c.S6);
     c.S6 = (c.S3 & 3u);
     c.S1 = c.S1 - 2u;
     if ((int)(c.S1) >= 0) {
@@ -336,25 +336,25 @@ while (true) {
         }
         else {
             c.S1 = c.S1 + 16u;
-            c.V0 = m.ReadU32(((uint)(c.S0 + 4u)));
+            c.V0 = m.ReadU32((c.S0 + 4u));
             c.A0 = c.S0;
-            m.WriteU32(((uint)(c.A0 + 12u)), c.S5);
-            m.WriteU32(((uint)(c.A0 + 16u)), c.S5);
-            m.WriteU32(((uint)(c.A0 + 20u)), c.S3);
-            m.WriteU32(((uint)(c.A0 + 24u)), c.S1);
-            m.WriteU32(((uint)(c.A0 + 36u)), c.S7);
-            m.WriteU32(((uint)(c.A0 + 40u)), c.FP);
-            m.WriteU32(((uint)(c.A0 + 72u)), c.S6);
+            m.WriteU32((c.A0 + 12u), c.S5);
+            m.WriteU32((c.A0 + 16u), c.S5);
+            m.WriteU32((c.A0 + 20u), c.S3);
+            m.WriteU32((c.A0 + 24u), c.S1);
+            m.WriteU32((c.A0 + 36u), c.S7);
+            m.WriteU32((c.A0 + 40u), c.FP);
+            m.WriteU32((c.A0 + 72u), c.S6);
             c.RA = 2148027404u;
             RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, c.V0);
             c.S0 = c.V0;
-            c.S4 = m.ReadU32(((uint)(c.S0 + 12u)));
-            c.S5 = m.ReadU32(((uint)(c.S0 + 16u)));
-            c.S3 = m.ReadU32(((uint)(c.S0 + 20u)));
-            c.S1 = m.ReadU32(((uint)(c.S0 + 24u)));
-            c.S7 = m.ReadU32(((uint)(c.S0 + 36u)));
-            c.FP = m.ReadU32(((uint)(c.S0 + 40u)));
-            c.S6 = m.ReadU32(((uint)(c.S0 + 72u)));
+            c.S4 = m.ReadU32((c.S0 + 12u));
+            c.S5 = m.ReadU32((c.S0 + 16u));
+            c.S3 = m.ReadU32((c.S0 + 20u));
+            c.S1 = m.ReadU32((c.S0 + 24u));
+            c.S7 = m.ReadU32((c.S0 + 36u));
+            c.FP = m.ReadU32((c.S0 + 40u));
+            c.S6 = m.ReadU32((c.S0 + 72u));
         }
         c.V0 = (uint)(m.ReadU16((c.S4)));
         c.S4 = c.S4 + 2u;
@@ -370,23 +370,23 @@ while (true) {
     else {
         c.S2 = c.S6;
         c.A0 = c.S0;
-        m.WriteU32(((uint)(c.A0 + 12u)), c.S4);
-        m.WriteU32(((uint)(c.A0 + 16u)), c.S5);
-        m.WriteU32(((uint)(c.A0 + 20u)), c.S3);
-        m.WriteU32(((uint)(c.A0 + 24u)), c.S1);
-        m.WriteU32(((uint)(c.A0 + 36u)), c.S7);
-        m.WriteU32(((uint)(c.A0 + 40u)), c.FP);
-        m.WriteU32(((uint)(c.A0 + 72u)), c.S6);
+        m.WriteU32((c.A0 + 12u), c.S4);
+        m.WriteU32((c.A0 + 16u), c.S5);
+        m.WriteU32((c.A0 + 20u), c.S3);
+        m.WriteU32((c.A0 + 24u), c.S1);
+        m.WriteU32((c.A0 + 36u), c.S7);
+        m.WriteU32((c.A0 + 40u), c.FP);
+        m.WriteU32((c.A0 + 72u), c.S6);
         c.RA = 2148027504u;
         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, c.V0);
         c.S0 = c.V0;
-        c.S4 = m.ReadU32(((uint)(c.S0 + 12u)));
-        c.S5 = m.ReadU32(((uint)(c.S0 + 16u)));
-        c.S3 = m.ReadU32(((uint)(c.S0 + 20u)));
-        c.S1 = m.ReadU32(((uint)(c.S0 + 24u)));
-        c.S7 = m.ReadU32(((uint)(c.S0 + 36u)));
-        c.FP = m.ReadU32(((uint)(c.S0 + 40u)));
-        c.S6 = m.ReadU32(((uint)(c.S0 + 72u)));
+        c.S4 = m.ReadU32((c.S0 + 12u));
+        c.S5 = m.ReadU32((c.S0 + 16u));
+        c.S3 = m.ReadU32((c.S0 + 20u));
+        c.S1 = m.ReadU32((c.S0 + 24u));
+        c.S7 = m.ReadU32((c.S0 + 36u));
+        c.FP = m.ReadU32((c.S0 + 40u));
+        c.S6 = m.ReadU32((c.S0 + 72u));
     }
     // Type 2 reads its code lengths from the stream, type 0 copies bytes as they stand, and type 1
     // uses fixed lengths. Type 3 reaches L5 without producing output.
@@ -404,25 +404,25 @@ while (true) {
             }
             else {
                 c.S1 = c.S1 + 16u;
-                c.V0 = m.ReadU32(((uint)(c.S0 + 4u)));
+                c.V0 = m.ReadU32((c.S0 + 4u));
                 c.A0 = c.S0;
-                m.WriteU32(((uint)(c.A0 + 12u)), c.S5);
-                m.WriteU32(((uint)(c.A0 + 16u)), c.S5);
-                m.WriteU32(((uint)(c.A0 + 20u)), c.S3);
-                m.WriteU32(((uint)(c.A0 + 24u)), c.S1);
-                m.WriteU32(((uint)(c.A0 + 36u)), c.S7);
-                m.WriteU32(((uint)(c.A0 + 40u)), c.FP);
-                m.WriteU32(((uint)(c.A0 + 72u)), c.S6);
+                m.WriteU32((c.A0 + 12u), c.S5);
+                m.WriteU32((c.A0 + 16u), c.S5);
+                m.WriteU32((c.A0 + 20u), c.S3);
+                m.WriteU32((c.A0 + 24u), c.S1);
+                m.WriteU32((c.A0 + 36u), c.S7);
+                m.WriteU32((c.A0 + 40u), c.FP);
+                m.WriteU32((c.A0 + 72u), c.S6);
                 c.RA = 2148027612u;
                 RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, c.V0);
                 c.S0 = c.V0;
-                c.S4 = m.ReadU32(((uint)(c.S0 + 12u)));
-                c.S5 = m.ReadU32(((uint)(c.S0 + 16u)));
-                c.S3 = m.ReadU32(((uint)(c.S0 + 20u)));
-                c.S1 = m.ReadU32(((uint)(c.S0 + 24u)));
-                c.S7 = m.ReadU32(((uint)(c.S0 + 36u)));
-                c.FP = m.ReadU32(((uint)(c.S0 + 40u)));
-                c.S6 = m.ReadU32(((uint)(c.S0 + 72u)));
+                c.S4 = m.ReadU32((c.S0 + 12u));
+                c.S5 = m.ReadU32((c.S0 + 16u));
+                c.S3 = m.ReadU32((c.S0 + 20u));
+                c.S1 = m.ReadU32((c.S0 + 24u));
+                c.S7 = m.ReadU32((c.S0 + 36u));
+                c.FP = m.ReadU32((c.S0 + 40u));
+                c.S6 = m.ReadU32((c.S0 + 72u));
             }
             c.V0 = (uint)(m.ReadU16((c.S4)));
             c.S4 = c.S4 + 2u;
@@ -431,7 +431,7 @@ while (true) {
         }
         // Five bits plus 257 give the first count, kept at SP+2600. For example, 29 gives 286.
         c.S6 = c.S6 + 257u;
-        m.WriteU32(((uint)(c.SP + 2600u)), c.S6);
+        m.WriteU32((c.SP + 2600u), c.S6);
         c.S6 = (c.S3 & 31u);
         c.S1 = c.S1 - 5u;
         if ((int)(c.S1) >= 0) {
@@ -444,25 +444,25 @@ while (true) {
             }
             else {
                 c.S1 = c.S1 + 16u;
-                c.V0 = m.ReadU32(((uint)(c.S0 + 4u)));
+                c.V0 = m.ReadU32((c.S0 + 4u));
                 c.A0 = c.S0;
-                m.WriteU32(((uint)(c.A0 + 12u)), c.S5);
-                m.WriteU32(((uint)(c.A0 + 16u)), c.S5);
-                m.WriteU32(((uint)(c.A0 + 20u)), c.S3);
-                m.WriteU32(((uint)(c.A0 + 24u)), c.S1);
-                m.WriteU32(((uint)(c.A0 + 36u)), c.S7);
-                m.WriteU32(((uint)(c.A0 + 40u)), c.FP);
-                m.WriteU32(((uint)(c.A0 + 72u)), c.S6);
+                m.WriteU32((c.A0 + 12u), c.S5);
+                m.WriteU32((c.A0 + 16u), c.S5);
+                m.WriteU32((c.A0 + 20u), c.S3);
+                m.WriteU32((c.A0 + 24u), c.S1);
+                m.WriteU32((c.A0 + 36u), c.S7);
+                m.WriteU32((c.A0 + 40u), c.FP);
+                m.WriteU32((c.A0 + 72u), c.S6);
                 c.RA = 2148027732u;
                 RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, c.V0);
                 c.S0 = c.V0;
-                c.S4 = m.ReadU32(((uint)(c.S0 + 12u)));
-                c.S5 = m.ReadU32(((uint)(c.S0 + 16u)));
-                c.S3 = m.ReadU32(((uint)(c.S0 + 20u)));
-                c.S1 = m.ReadU32(((uint)(c.S0 + 24u)));
-                c.S7 = m.ReadU32(((uint)(c.S0 + 36u)));
-                c.FP = m.ReadU32(((uint)(c.S0 + 40u)));
-                c.S6 = m.ReadU32(((uint)(c.S0 + 72u)));
+                c.S4 = m.ReadU32((c.S0 + 12u));
+                c.S5 = m.ReadU32((c.S0 + 16u));
+                c.S3 = m.ReadU32((c.S0 + 20u));
+                c.S1 = m.ReadU32((c.S0 + 24u));
+                c.S7 = m.ReadU32((c.S0 + 36u));
+                c.FP = m.ReadU32((c.S0 + 40u));
+                c.S6 = m.ReadU32((c.S0 + 72u));
             }
             c.V0 = (uint)(m.ReadU16((c.S4)));
             c.S4 = c.S4 + 2u;
@@ -471,7 +471,7 @@ while (true) {
         }
         // Five bits plus 1 give the second count, kept at SP+2596, in the range 1..32.
         c.S6 = c.S6 + 1u;
-        m.WriteU32(((uint)(c.SP + 2596u)), c.S6);
+        m.WriteU32((c.SP + 2596u), c.S6);
         c.S6 = (c.S3 & 15u);
         c.S1 = c.S1 - 4u;
         if ((int)(c.S1) >= 0) {
@@ -484,25 +484,25 @@ while (true) {
             }
             else {
                 c.S1 = c.S1 + 16u;
-                c.V0 = m.ReadU32(((uint)(c.S0 + 4u)));
+                c.V0 = m.ReadU32((c.S0 + 4u));
                 c.A0 = c.S0;
-                m.WriteU32(((uint)(c.A0 + 12u)), c.S5);
-                m.WriteU32(((uint)(c.A0 + 16u)), c.S5);
-                m.WriteU32(((uint)(c.A0 + 20u)), c.S3);
-                m.WriteU32(((uint)(c.A0 + 24u)), c.S1);
-                m.WriteU32(((uint)(c.A0 + 36u)), c.S7);
-                m.WriteU32(((uint)(c.A0 + 40u)), c.FP);
-                m.WriteU32(((uint)(c.A0 + 72u)), c.S6);
+                m.WriteU32((c.A0 + 12u), c.S5);
+                m.WriteU32((c.A0 + 16u), c.S5);
+                m.WriteU32((c.A0 + 20u), c.S3);
+                m.WriteU32((c.A0 + 24u), c.S1);
+                m.WriteU32((c.A0 + 36u), c.S7);
+                m.WriteU32((c.A0 + 40u), c.FP);
+                m.WriteU32((c.A0 + 72u), c.S6);
                 c.RA = 2148027852u;
                 RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, c.V0);
                 c.S0 = c.V0;
-                c.S4 = m.ReadU32(((uint)(c.S0 + 12u)));
-                c.S5 = m.ReadU32(((uint)(c.S0 + 16u)));
-                c.S3 = m.ReadU32(((uint)(c.S0 + 20u)));
-                c.S1 = m.ReadU32(((uint)(c.S0 + 24u)));
-                c.S7 = m.ReadU32(((uint)(c.S0 + 36u)));
-                c.FP = m.ReadU32(((uint)(c.S0 + 40u)));
-                c.S6 = m.ReadU32(((uint)(c.S0 + 72u)));
+                c.S4 = m.ReadU32((c.S0 + 12u));
+                c.S5 = m.ReadU32((c.S0 + 16u));
+                c.S3 = m.ReadU32((c.S0 + 20u));
+                c.S1 = m.ReadU32((c.S0 + 24u));
+                c.S7 = m.ReadU32((c.S0 + 36u));
+                c.FP = m.ReadU32((c.S0 + 40u));
+                c.S6 = m.ReadU32((c.S0 + 72u));
             }
             c.V0 = (uint)(m.ReadU16((c.S4)));
             c.S4 = c.S4 + 2u;
@@ -513,13 +513,13 @@ while (true) {
         // least 4, so the branch to L1 is never taken.
         c.S2 = 0u;
         // S0+52 is set from S0+44 before every table build, on both the dynamic and fixed paths.
-        c.V0 = m.ReadU32(((uint)(c.S0 + 44u)));
+        c.V0 = m.ReadU32((c.S0 + 44u));
         c.A1 = c.S6 + 4u;
         if ((int)(c.A1) <= 0) {
-            m.WriteU32(((uint)(c.S0 + 52u)), c.V0);
+            m.WriteU32((c.S0 + 52u), c.V0);
             goto L1;
         }
-        m.WriteU32(((uint)(c.S0 + 52u)), c.V0);
+        m.WriteU32((c.S0 + 52u), c.V0);
         while (true) {
             c.S6 = (c.S3 & 7u);
             c.S1 = c.S1 - 3u;
@@ -530,7 +530,7 @@ while (true) {
             c.V0 = c.S2 + c.T1;
             c.S3 = c.S3 >> 3;
             c.V0 = (uint)(m.ReadU8((c.V0)));
-            c.T0 = m.ReadU32(((uint)(c.SP + 2604u)));
+            c.T0 = m.ReadU32((c.SP + 2604u));
             c.V0 = c.V0 << 2;
             if ((int)(c.S1) >= 0) {
                 c.V1 = c.T0 + c.V0;
@@ -542,31 +542,31 @@ while (true) {
                 }
                 else {
                     c.S1 = c.S1 + 16u;
-                    c.V0 = m.ReadU32(((uint)(c.S0 + 4u)));
+                    c.V0 = m.ReadU32((c.S0 + 4u));
                     c.A0 = c.S0;
-                    m.WriteU32(((uint)(c.A0 + 12u)), c.S5);
-                    m.WriteU32(((uint)(c.A0 + 16u)), c.S5);
-                    m.WriteU32(((uint)(c.A0 + 20u)), c.S3);
-                    m.WriteU32(((uint)(c.A0 + 24u)), c.S1);
-                    m.WriteU32(((uint)(c.A0 + 36u)), c.S7);
-                    m.WriteU32(((uint)(c.A0 + 40u)), c.FP);
-                    m.WriteU32(((uint)(c.A0 + 72u)), c.S6);
+                    m.WriteU32((c.A0 + 12u), c.S5);
+                    m.WriteU32((c.A0 + 16u), c.S5);
+                    m.WriteU32((c.A0 + 20u), c.S3);
+                    m.WriteU32((c.A0 + 24u), c.S1);
+                    m.WriteU32((c.A0 + 36u), c.S7);
+                    m.WriteU32((c.A0 + 40u), c.FP);
+                    m.WriteU32((c.A0 + 72u), c.S6);
                     // V1 and A1 must survive the callback, so they are parked at SP+2608 and
                     // SP+2612 and read back afterwards.
-                    m.WriteU32(((uint)(c.SP + 2608u)), c.V1);
-                    m.WriteU32(((uint)(c.SP + 2612u)), c.A1);
+                    m.WriteU32((c.SP + 2608u), c.V1);
+                    m.WriteU32((c.SP + 2612u), c.A1);
                     c.RA = 2148028020u;
                     RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, c.V0);
                     c.S0 = c.V0;
-                    c.S4 = m.ReadU32(((uint)(c.S0 + 12u)));
-                    c.S5 = m.ReadU32(((uint)(c.S0 + 16u)));
-                    c.S3 = m.ReadU32(((uint)(c.S0 + 20u)));
-                    c.S1 = m.ReadU32(((uint)(c.S0 + 24u)));
-                    c.S7 = m.ReadU32(((uint)(c.S0 + 36u)));
-                    c.FP = m.ReadU32(((uint)(c.S0 + 40u)));
-                    c.S6 = m.ReadU32(((uint)(c.S0 + 72u)));
-                    c.A1 = m.ReadU32(((uint)(c.SP + 2612u)));
-                    c.V1 = m.ReadU32(((uint)(c.SP + 2608u)));
+                    c.S4 = m.ReadU32((c.S0 + 12u));
+                    c.S5 = m.ReadU32((c.S0 + 16u));
+                    c.S3 = m.ReadU32((c.S0 + 20u));
+                    c.S1 = m.ReadU32((c.S0 + 24u));
+                    c.S7 = m.ReadU32((c.S0 + 36u));
+                    c.FP = m.ReadU32((c.S0 + 40u));
+                    c.S6 = m.ReadU32((c.S0 + 72u));
+                    c.A1 = m.ReadU32((c.SP + 2612u));
+                    c.V1 = m.ReadU32((c.SP + 2608u));
                 }
                 c.V0 = (uint)(m.ReadU16((c.S4)));
                 c.S4 = c.S4 + 2u;
@@ -593,7 +593,7 @@ while (true) {
         c.V0 = c.S2 + c.T1;
         c.S2 = c.S2 + 1u;
         c.V0 = (uint)(m.ReadU8((c.V0)));
-        c.T0 = m.ReadU32(((uint)(c.SP + 2604u)));
+        c.T0 = m.ReadU32((c.SP + 2604u));
         c.V0 = c.V0 << 2;
         c.V0 = c.T0 + c.V0;
         m.WriteU32((c.V0), 0u);
@@ -613,14 +613,14 @@ while (true) {
         c.A2 = 19u;
         c.A3 = c.A2;
         c.V0 = c.S0 + 56u;
-        m.WriteU32(((uint)(c.SP + 24u)), c.V0);
+        m.WriteU32((c.SP + 24u), c.V0);
         c.V0 = c.S0 + 64u;
-        m.WriteU32(((uint)(c.SP + 28u)), c.V0);
+        m.WriteU32((c.SP + 28u), c.V0);
         c.V0 = 7u;
-        m.WriteU32(((uint)(c.SP + 16u)), 0u);
-        m.WriteU32(((uint)(c.SP + 20u)), 0u);
+        m.WriteU32((c.SP + 16u), 0u);
+        m.WriteU32((c.SP + 20u), 0u);
         // SP+32 gets 7 here. The dynamic tables below get 9 and 6, and the fixed ones 7 and 5.
-        m.WriteU32(((uint)(c.SP + 32u)), c.V0);
+        m.WriteU32((c.SP + 32u), c.V0);
         c.RA = 2148028196u;
         // After this call, S0+56 is read as the address of a table of 8-byte entries, and S0+64 as
         // the number of index bits.
@@ -631,56 +631,56 @@ while (true) {
         }
         else {
             c.A0 = c.S0;
-            m.WriteU32(((uint)(c.A0 + 12u)), c.S4);
-            m.WriteU32(((uint)(c.A0 + 16u)), c.S5);
-            m.WriteU32(((uint)(c.A0 + 20u)), c.S3);
-            m.WriteU32(((uint)(c.A0 + 24u)), c.S1);
-            m.WriteU32(((uint)(c.A0 + 36u)), c.S7);
-            m.WriteU32(((uint)(c.A0 + 40u)), c.FP);
-            m.WriteU32(((uint)(c.A0 + 72u)), c.S6);
+            m.WriteU32((c.A0 + 12u), c.S4);
+            m.WriteU32((c.A0 + 16u), c.S5);
+            m.WriteU32((c.A0 + 20u), c.S3);
+            m.WriteU32((c.A0 + 24u), c.S1);
+            m.WriteU32((c.A0 + 36u), c.S7);
+            m.WriteU32((c.A0 + 40u), c.FP);
+            m.WriteU32((c.A0 + 72u), c.S6);
             c.RA = 2148028244u;
             RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, c.V0);
             c.S0 = c.V0;
-            c.S4 = m.ReadU32(((uint)(c.S0 + 12u)));
-            c.S5 = m.ReadU32(((uint)(c.S0 + 16u)));
-            c.S3 = m.ReadU32(((uint)(c.S0 + 20u)));
-            c.S1 = m.ReadU32(((uint)(c.S0 + 24u)));
-            c.S7 = m.ReadU32(((uint)(c.S0 + 36u)));
-            c.FP = m.ReadU32(((uint)(c.S0 + 40u)));
-            c.S6 = m.ReadU32(((uint)(c.S0 + 72u)));
+            c.S4 = m.ReadU32((c.S0 + 12u));
+            c.S5 = m.ReadU32((c.S0 + 16u));
+            c.S3 = m.ReadU32((c.S0 + 20u));
+            c.S1 = m.ReadU32((c.S0 + 24u));
+            c.S7 = m.ReadU32((c.S0 + 36u));
+            c.FP = m.ReadU32((c.S0 + 40u));
+            c.S6 = m.ReadU32((c.S0 + 72u));
         }
         c.A3 = 0u;
-        c.T1 = m.ReadU32(((uint)(c.SP + 2600u)));
-        c.T0 = m.ReadU32(((uint)(c.SP + 2596u)));
+        c.T1 = m.ReadU32((c.SP + 2600u));
+        c.T0 = m.ReadU32((c.SP + 2596u));
         c.V0 = 1u;
         // Both counts are decoded as one run of lengths into SP+40 onward, so a repeat may carry
         // from the first part into the second. The total goes to SP+2592; for example, 286 + 30 =
         // 316.
         c.T1 = c.T1 + c.T0;
-        m.WriteU32(((uint)(c.SP + 2592u)), c.T1);
-        c.V1 = m.ReadU32(((uint)(c.S0 + 64u)));
-        c.T0 = m.ReadU32(((uint)(c.SP + 2592u)));
+        m.WriteU32((c.SP + 2592u), c.T1);
+        c.V1 = m.ReadU32((c.S0 + 64u));
+        c.T0 = m.ReadU32((c.SP + 2592u));
         // This builds a mask with the low S0+64 bits set; 7 gives 127. The masked bits pick an
         // entry. The byte at entry+6 is how many bits to drop, and the halfword at entry+4 is the
         // decoded value.
         c.V0 = c.V0 << ((int)(((int)(c.V1 & 31))));
         c.V0 = c.V0 - 1u;
-        m.WriteU32(((uint)(c.SP + 2588u)), c.V0);
-        c.T1 = m.ReadU32(((uint)(c.S0 + 56u)));
+        m.WriteU32((c.SP + 2588u), c.V0);
+        c.T1 = m.ReadU32((c.S0 + 56u));
         c.S2 = c.A3;
         if ((int)(c.T0) <= 0) {
-            m.WriteU32(((uint)(c.SP + 2580u)), c.T1);
+            m.WriteU32((c.SP + 2580u), c.T1);
         }
         else {
-            m.WriteU32(((uint)(c.SP + 2580u)), c.T1);
-            c.A1 = m.ReadU32(((uint)(c.SP + 2604u)));
+            m.WriteU32((c.SP + 2580u), c.T1);
+            c.A1 = m.ReadU32((c.SP + 2604u));
             while (true) {
-                c.T1 = m.ReadU32(((uint)(c.SP + 2588u)));
-                c.T0 = m.ReadU32(((uint)(c.SP + 2580u)));
+                c.T1 = m.ReadU32((c.SP + 2588u));
+                c.T0 = m.ReadU32((c.SP + 2580u));
                 c.V0 = c.S3 & c.T1;
                 c.V0 = c.V0 << 3;
                 c.A2 = c.T0 + c.V0;
-                c.V1 = (uint)(m.ReadU8(((uint)(c.A2 + 6u))));
+                c.V1 = (uint)(m.ReadU8((c.A2 + 6u)));
                 // The entry's bit count is taken off S1 in one step, so it must be 16 or less for
                 // the single refill to cover it.
                 c.S1 = c.S1 - c.V1;
@@ -694,40 +694,40 @@ while (true) {
                     }
                     else {
                         c.S1 = c.S1 + 16u;
-                        c.V0 = m.ReadU32(((uint)(c.S0 + 4u)));
+                        c.V0 = m.ReadU32((c.S0 + 4u));
                         c.A0 = c.S0;
-                        m.WriteU32(((uint)(c.A0 + 12u)), c.S5);
-                        m.WriteU32(((uint)(c.A0 + 16u)), c.S5);
-                        m.WriteU32(((uint)(c.A0 + 20u)), c.S3);
-                        m.WriteU32(((uint)(c.A0 + 24u)), c.S1);
-                        m.WriteU32(((uint)(c.A0 + 36u)), c.S7);
-                        m.WriteU32(((uint)(c.A0 + 40u)), c.FP);
-                        m.WriteU32(((uint)(c.A0 + 72u)), c.S6);
+                        m.WriteU32((c.A0 + 12u), c.S5);
+                        m.WriteU32((c.A0 + 16u), c.S5);
+                        m.WriteU32((c.A0 + 20u), c.S3);
+                        m.WriteU32((c.A0 + 24u), c.S1);
+                        m.WriteU32((c.A0 + 36u), c.S7);
+                        m.WriteU32((c.A0 + 40u), c.FP);
+                        m.WriteU32((c.A0 + 72u), c.S6);
                         // A1, A2 and A3 must survive the callback, so they are parked at
                         // SP+2612..2620 and reloaded afterwards.
-                        m.WriteU32(((uint)(c.SP + 2612u)), c.A1);
-                        m.WriteU32(((uint)(c.SP + 2616u)), c.A2);
-                        m.WriteU32(((uint)(c.SP + 2620u)), c.A3);
+                        m.WriteU32((c.SP + 2612u), c.A1);
+                        m.WriteU32((c.SP + 2616u), c.A2);
+                        m.WriteU32((c.SP + 2620u), c.A3);
                         c.RA = 2148028440u;
                         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, c.V0);
                         c.S0 = c.V0;
-                        c.S4 = m.ReadU32(((uint)(c.S0 + 12u)));
-                        c.S5 = m.ReadU32(((uint)(c.S0 + 16u)));
-                        c.S3 = m.ReadU32(((uint)(c.S0 + 20u)));
-                        c.S1 = m.ReadU32(((uint)(c.S0 + 24u)));
-                        c.S7 = m.ReadU32(((uint)(c.S0 + 36u)));
-                        c.FP = m.ReadU32(((uint)(c.S0 + 40u)));
-                        c.S6 = m.ReadU32(((uint)(c.S0 + 72u)));
-                        c.A3 = m.ReadU32(((uint)(c.SP + 2620u)));
-                        c.A2 = m.ReadU32(((uint)(c.SP + 2616u)));
-                        c.A1 = m.ReadU32(((uint)(c.SP + 2612u)));
+                        c.S4 = m.ReadU32((c.S0 + 12u));
+                        c.S5 = m.ReadU32((c.S0 + 16u));
+                        c.S3 = m.ReadU32((c.S0 + 20u));
+                        c.S1 = m.ReadU32((c.S0 + 24u));
+                        c.S7 = m.ReadU32((c.S0 + 36u));
+                        c.FP = m.ReadU32((c.S0 + 40u));
+                        c.S6 = m.ReadU32((c.S0 + 72u));
+                        c.A3 = m.ReadU32((c.SP + 2620u));
+                        c.A2 = m.ReadU32((c.SP + 2616u));
+                        c.A1 = m.ReadU32((c.SP + 2612u));
                     }
                     c.V0 = (uint)(m.ReadU16((c.S4)));
                     c.S4 = c.S4 + 2u;
                     c.V0 = c.V0 << ((int)(((int)(c.S1 & 31))));
                     c.S3 = c.S3 | c.V0;
                 }
-                c.V1 = (uint)(m.ReadU16(((uint)(c.A2 + 4u))));
+                c.V1 = (uint)(m.ReadU16((c.A2 + 4u)));
                 // A value below 16 is a length. It is stored at A1 and remembered in A3 for a
                 // later repeat. A1 always equals SP+40 plus 4 × S2.
                 c.V0 = (uint)((int)(c.V1) < 16 ? 1 : 0);
@@ -761,29 +761,29 @@ while (true) {
                         }
                         else {
                             c.S1 = c.S1 + c.V0;
-                            c.V0 = m.ReadU32(((uint)(c.S0 + 4u)));
+                            c.V0 = m.ReadU32((c.S0 + 4u));
                             c.A0 = c.S0;
-                            m.WriteU32(((uint)(c.A0 + 12u)), c.S5);
-                            m.WriteU32(((uint)(c.A0 + 16u)), c.S5);
-                            m.WriteU32(((uint)(c.A0 + 20u)), c.S3);
-                            m.WriteU32(((uint)(c.A0 + 24u)), c.S1);
-                            m.WriteU32(((uint)(c.A0 + 36u)), c.S7);
-                            m.WriteU32(((uint)(c.A0 + 40u)), c.FP);
-                            m.WriteU32(((uint)(c.A0 + 72u)), c.S6);
-                            m.WriteU32(((uint)(c.SP + 2612u)), c.A1);
-                            m.WriteU32(((uint)(c.SP + 2620u)), c.A3);
+                            m.WriteU32((c.A0 + 12u), c.S5);
+                            m.WriteU32((c.A0 + 16u), c.S5);
+                            m.WriteU32((c.A0 + 20u), c.S3);
+                            m.WriteU32((c.A0 + 24u), c.S1);
+                            m.WriteU32((c.A0 + 36u), c.S7);
+                            m.WriteU32((c.A0 + 40u), c.FP);
+                            m.WriteU32((c.A0 + 72u), c.S6);
+                            m.WriteU32((c.SP + 2612u), c.A1);
+                            m.WriteU32((c.SP + 2620u), c.A3);
                             c.RA = 2148028616u;
                             RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, c.V0);
                             c.S0 = c.V0;
-                            c.S4 = m.ReadU32(((uint)(c.S0 + 12u)));
-                            c.S5 = m.ReadU32(((uint)(c.S0 + 16u)));
-                            c.S3 = m.ReadU32(((uint)(c.S0 + 20u)));
-                            c.S1 = m.ReadU32(((uint)(c.S0 + 24u)));
-                            c.S7 = m.ReadU32(((uint)(c.S0 + 36u)));
-                            c.FP = m.ReadU32(((uint)(c.S0 + 40u)));
-                            c.S6 = m.ReadU32(((uint)(c.S0 + 72u)));
-                            c.A3 = m.ReadU32(((uint)(c.SP + 2620u)));
-                            c.A1 = m.ReadU32(((uint)(c.SP + 2612u)));
+                            c.S4 = m.ReadU32((c.S0 + 12u));
+                            c.S5 = m.ReadU32((c.S0 + 16u));
+                            c.S3 = m.ReadU32((c.S0 + 20u));
+                            c.S1 = m.ReadU32((c.S0 + 24u));
+                            c.S7 = m.ReadU32((c.S0 + 36u));
+                            c.FP = m.ReadU32((c.S0 + 40u));
+                            c.S6 = m.ReadU32((c.S0 + 72u));
+                            c.A3 = m.ReadU32((c.SP + 2620u));
+                            c.A1 = m.ReadU32((c.SP + 2612u));
                         }
                         c.V0 = (uint)(m.ReadU16((c.S4)));
                         c.S4 = c.S4 + 2u;
@@ -800,7 +800,7 @@ while (true) {
                     }
                     c.V0 = c.S2 << 2;
                     c.A0 = c.T1;
-                    c.T0 = m.ReadU32(((uint)(c.SP + 2604u)));
+                    c.T0 = m.ReadU32((c.SP + 2604u));
                     c.V0 = c.V0 + c.T0;
                     while (true) {
                         m.WriteU32((c.V0), c.A3);
@@ -838,27 +838,27 @@ while (true) {
                         }
                         else {
                             c.S1 = c.S1 + 16u;
-                            c.V0 = m.ReadU32(((uint)(c.S0 + 4u)));
+                            c.V0 = m.ReadU32((c.S0 + 4u));
                             c.A0 = c.S0;
-                            m.WriteU32(((uint)(c.A0 + 12u)), c.S5);
-                            m.WriteU32(((uint)(c.A0 + 16u)), c.S5);
-                            m.WriteU32(((uint)(c.A0 + 20u)), c.S3);
-                            m.WriteU32(((uint)(c.A0 + 24u)), c.S1);
-                            m.WriteU32(((uint)(c.A0 + 36u)), c.S7);
-                            m.WriteU32(((uint)(c.A0 + 40u)), c.FP);
-                            m.WriteU32(((uint)(c.A0 + 72u)), c.S6);
-                            m.WriteU32(((uint)(c.SP + 2612u)), c.A1);
+                            m.WriteU32((c.A0 + 12u), c.S5);
+                            m.WriteU32((c.A0 + 16u), c.S5);
+                            m.WriteU32((c.A0 + 20u), c.S3);
+                            m.WriteU32((c.A0 + 24u), c.S1);
+                            m.WriteU32((c.A0 + 36u), c.S7);
+                            m.WriteU32((c.A0 + 40u), c.FP);
+                            m.WriteU32((c.A0 + 72u), c.S6);
+                            m.WriteU32((c.SP + 2612u), c.A1);
                             c.RA = 2148028816u;
                             RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, c.V0);
                             c.S0 = c.V0;
-                            c.S4 = m.ReadU32(((uint)(c.S0 + 12u)));
-                            c.S5 = m.ReadU32(((uint)(c.S0 + 16u)));
-                            c.S3 = m.ReadU32(((uint)(c.S0 + 20u)));
-                            c.S1 = m.ReadU32(((uint)(c.S0 + 24u)));
-                            c.S7 = m.ReadU32(((uint)(c.S0 + 36u)));
-                            c.FP = m.ReadU32(((uint)(c.S0 + 40u)));
-                            c.S6 = m.ReadU32(((uint)(c.S0 + 72u)));
-                            c.A1 = m.ReadU32(((uint)(c.SP + 2612u)));
+                            c.S4 = m.ReadU32((c.S0 + 12u));
+                            c.S5 = m.ReadU32((c.S0 + 16u));
+                            c.S3 = m.ReadU32((c.S0 + 20u));
+                            c.S1 = m.ReadU32((c.S0 + 24u));
+                            c.S7 = m.ReadU32((c.S0 + 36u));
+                            c.FP = m.ReadU32((c.S0 + 40u));
+                            c.S6 = m.ReadU32((c.S0 + 72u));
+                            c.A1 = m.ReadU32((c.SP + 2612u));
                         }
                         c.V0 = (uint)(m.ReadU16((c.S4)));
                         c.S4 = c.S4 + 2u;
@@ -873,7 +873,7 @@ while (true) {
                     }
                     c.V0 = c.S2 << 2;
                     c.A0 = c.T1;
-                    c.T0 = m.ReadU32(((uint)(c.SP + 2604u)));
+                    c.T0 = m.ReadU32((c.SP + 2604u));
                     c.V0 = c.V0 + c.T0;
                     while (true) {
                         m.WriteU32((c.V0), 0u);
@@ -903,27 +903,27 @@ while (true) {
                     }
                     else {
                         c.S1 = c.S1 + 16u;
-                        c.V0 = m.ReadU32(((uint)(c.S0 + 4u)));
+                        c.V0 = m.ReadU32((c.S0 + 4u));
                         c.A0 = c.S0;
-                        m.WriteU32(((uint)(c.A0 + 12u)), c.S5);
-                        m.WriteU32(((uint)(c.A0 + 16u)), c.S5);
-                        m.WriteU32(((uint)(c.A0 + 20u)), c.S3);
-                        m.WriteU32(((uint)(c.A0 + 24u)), c.S1);
-                        m.WriteU32(((uint)(c.A0 + 36u)), c.S7);
-                        m.WriteU32(((uint)(c.A0 + 40u)), c.FP);
-                        m.WriteU32(((uint)(c.A0 + 72u)), c.S6);
-                        m.WriteU32(((uint)(c.SP + 2612u)), c.A1);
+                        m.WriteU32((c.A0 + 12u), c.S5);
+                        m.WriteU32((c.A0 + 16u), c.S5);
+                        m.WriteU32((c.A0 + 20u), c.S3);
+                        m.WriteU32((c.A0 + 24u), c.S1);
+                        m.WriteU32((c.A0 + 36u), c.S7);
+                        m.WriteU32((c.A0 + 40u), c.FP);
+                        m.WriteU32((c.A0 + 72u), c.S6);
+                        m.WriteU32((c.SP + 2612u), c.A1);
                         c.RA = 2148028996u;
                         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, c.V0);
                         c.S0 = c.V0;
-                        c.S4 = m.ReadU32(((uint)(c.S0 + 12u)));
-                        c.S5 = m.ReadU32(((uint)(c.S0 + 16u)));
-                        c.S3 = m.ReadU32(((uint)(c.S0 + 20u)));
-                        c.S1 = m.ReadU32(((uint)(c.S0 + 24u)));
-                        c.S7 = m.ReadU32(((uint)(c.S0 + 36u)));
-                        c.FP = m.ReadU32(((uint)(c.S0 + 40u)));
-                        c.S6 = m.ReadU32(((uint)(c.S0 + 72u)));
-                        c.A1 = m.ReadU32(((uint)(c.SP + 2612u)));
+                        c.S4 = m.ReadU32((c.S0 + 12u));
+                        c.S5 = m.ReadU32((c.S0 + 16u));
+                        c.S3 = m.ReadU32((c.S0 + 20u));
+                        c.S1 = m.ReadU32((c.S0 + 24u));
+                        c.S7 = m.ReadU32((c.S0 + 36u));
+                        c.FP = m.ReadU32((c.S0 + 40u));
+                        c.S6 = m.ReadU32((c.S0 + 72u));
+                        c.A1 = m.ReadU32((c.SP + 2612u));
                     }
                     c.V0 = (uint)(m.ReadU16((c.S4)));
                     c.S4 = c.S4 + 2u;
@@ -938,7 +938,7 @@ while (true) {
                 else {
                     c.V0 = c.S2 << 2;
                     c.A0 = c.T1;
-                    c.T0 = m.ReadU32(((uint)(c.SP + 2604u)));
+                    c.T0 = m.ReadU32((c.SP + 2604u));
                     c.V0 = c.V0 + c.T0;
                     while (true) {
                         m.WriteU32((c.V0), 0u);
@@ -957,7 +957,7 @@ while (true) {
                 c.A3 = 0u;
                 L4: ;
                 // Decoding stops once S2 reaches the combined count at SP+2592.
-                c.T1 = m.ReadU32(((uint)(c.SP + 2592u)));
+                c.T1 = m.ReadU32((c.SP + 2592u));
                 c.V0 = (uint)((int)(c.S2) < (int)(c.T1) ? 1 : 0);
                 if (c.V0 == 0) {
                     break;
@@ -971,44 +971,44 @@ while (true) {
         }
         else {
             c.A0 = c.S0;
-            m.WriteU32(((uint)(c.A0 + 12u)), c.S4);
-            m.WriteU32(((uint)(c.A0 + 16u)), c.S5);
-            m.WriteU32(((uint)(c.A0 + 20u)), c.S3);
-            m.WriteU32(((uint)(c.A0 + 24u)), c.S1);
-            m.WriteU32(((uint)(c.A0 + 36u)), c.S7);
-            m.WriteU32(((uint)(c.A0 + 40u)), c.FP);
-            m.WriteU32(((uint)(c.A0 + 72u)), c.S6);
+            m.WriteU32((c.A0 + 12u), c.S4);
+            m.WriteU32((c.A0 + 16u), c.S5);
+            m.WriteU32((c.A0 + 20u), c.S3);
+            m.WriteU32((c.A0 + 24u), c.S1);
+            m.WriteU32((c.A0 + 36u), c.S7);
+            m.WriteU32((c.A0 + 40u), c.FP);
+            m.WriteU32((c.A0 + 72u), c.S6);
             c.RA = 2148029176u;
             RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, c.V0);
             c.S0 = c.V0;
-            c.S4 = m.ReadU32(((uint)(c.S0 + 12u)));
-            c.S5 = m.ReadU32(((uint)(c.S0 + 16u)));
-            c.S3 = m.ReadU32(((uint)(c.S0 + 20u)));
-            c.S1 = m.ReadU32(((uint)(c.S0 + 24u)));
-            c.S7 = m.ReadU32(((uint)(c.S0 + 36u)));
-            c.FP = m.ReadU32(((uint)(c.S0 + 40u)));
-            c.S6 = m.ReadU32(((uint)(c.S0 + 72u)));
+            c.S4 = m.ReadU32((c.S0 + 12u));
+            c.S5 = m.ReadU32((c.S0 + 16u));
+            c.S3 = m.ReadU32((c.S0 + 20u));
+            c.S1 = m.ReadU32((c.S0 + 24u));
+            c.S7 = m.ReadU32((c.S0 + 36u));
+            c.FP = m.ReadU32((c.S0 + 40u));
+            c.S6 = m.ReadU32((c.S0 + 72u));
         }
         c.A0 = c.S0;
         // The first dynamic table takes its count from SP+2600, starts at SP+40, and passes 257 in
         // A3.
         c.A1 = c.SP + 40u;
-        c.A2 = m.ReadU32(((uint)(c.SP + 2600u)));
-        c.V0 = m.ReadU32(((uint)(c.S0 + 44u)));
+        c.A2 = m.ReadU32((c.SP + 2600u));
+        c.V0 = m.ReadU32((c.S0 + 44u));
         c.A3 = 257u;
-        m.WriteU32(((uint)(c.S0 + 52u)), c.V0);
+        m.WriteU32((c.S0 + 52u), c.V0);
         c.V0 = 2148139008u;
         c.V0 = c.V0 + 28608u;
-        m.WriteU32(((uint)(c.SP + 16u)), c.V0);
+        m.WriteU32((c.SP + 16u), c.V0);
         c.V0 = 2148139008u;
         c.V0 = c.V0 + 28672u;
-        m.WriteU32(((uint)(c.SP + 20u)), c.V0);
+        m.WriteU32((c.SP + 20u), c.V0);
         c.V0 = c.S0 + 56u;
-        m.WriteU32(((uint)(c.SP + 24u)), c.V0);
+        m.WriteU32((c.SP + 24u), c.V0);
         c.V0 = c.S0 + 64u;
-        m.WriteU32(((uint)(c.SP + 28u)), c.V0);
+        m.WriteU32((c.SP + 28u), c.V0);
         c.V0 = 9u;
-        m.WriteU32(((uint)(c.SP + 32u)), c.V0);
+        m.WriteU32((c.SP + 32u), c.V0);
         c.RA = 2148029284u;
         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, InflateTableBuilder);
         c.V0 = m.ReadU32((c.S0));
@@ -1017,41 +1017,41 @@ while (true) {
         }
         else {
             c.A0 = c.S0;
-            m.WriteU32(((uint)(c.A0 + 12u)), c.S4);
-            m.WriteU32(((uint)(c.A0 + 16u)), c.S5);
-            m.WriteU32(((uint)(c.A0 + 20u)), c.S3);
-            m.WriteU32(((uint)(c.A0 + 24u)), c.S1);
-            m.WriteU32(((uint)(c.A0 + 36u)), c.S7);
-            m.WriteU32(((uint)(c.A0 + 40u)), c.FP);
-            m.WriteU32(((uint)(c.A0 + 72u)), c.S6);
+            m.WriteU32((c.A0 + 12u), c.S4);
+            m.WriteU32((c.A0 + 16u), c.S5);
+            m.WriteU32((c.A0 + 20u), c.S3);
+            m.WriteU32((c.A0 + 24u), c.S1);
+            m.WriteU32((c.A0 + 36u), c.S7);
+            m.WriteU32((c.A0 + 40u), c.FP);
+            m.WriteU32((c.A0 + 72u), c.S6);
             c.RA = 2148029332u;
             RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, c.V0);
             c.S0 = c.V0;
-            c.S4 = m.ReadU32(((uint)(c.S0 + 12u)));
-            c.S5 = m.ReadU32(((uint)(c.S0 + 16u)));
-            c.S3 = m.ReadU32(((uint)(c.S0 + 20u)));
-            c.S1 = m.ReadU32(((uint)(c.S0 + 24u)));
-            c.S7 = m.ReadU32(((uint)(c.S0 + 36u)));
-            c.FP = m.ReadU32(((uint)(c.S0 + 40u)));
-            c.S6 = m.ReadU32(((uint)(c.S0 + 72u)));
+            c.S4 = m.ReadU32((c.S0 + 12u));
+            c.S5 = m.ReadU32((c.S0 + 16u));
+            c.S3 = m.ReadU32((c.S0 + 20u));
+            c.S1 = m.ReadU32((c.S0 + 24u));
+            c.S7 = m.ReadU32((c.S0 + 36u));
+            c.FP = m.ReadU32((c.S0 + 40u));
+            c.S6 = m.ReadU32((c.S0 + 72u));
         }
         c.A0 = c.S0;
         c.A3 = 0u;
         c.V0 = 2148139008u;
         c.V0 = c.V0 + 28736u;
-        m.WriteU32(((uint)(c.SP + 16u)), c.V0);
+        m.WriteU32((c.SP + 16u), c.V0);
         c.V0 = 2148139008u;
-        c.T0 = m.ReadU32(((uint)(c.SP + 2600u)));
-        c.T1 = m.ReadU32(((uint)(c.SP + 2604u)));
-        c.A2 = m.ReadU32(((uint)(c.SP + 2596u)));
+        c.T0 = m.ReadU32((c.SP + 2600u));
+        c.T1 = m.ReadU32((c.SP + 2604u));
+        c.A2 = m.ReadU32((c.SP + 2596u));
         c.V0 = c.V0 + 28796u;
-        m.WriteU32(((uint)(c.SP + 20u)), c.V0);
+        m.WriteU32((c.SP + 20u), c.V0);
         c.V0 = c.S0 + 60u;
-        m.WriteU32(((uint)(c.SP + 24u)), c.V0);
+        m.WriteU32((c.SP + 24u), c.V0);
         c.V0 = c.S0 + 68u;
-        m.WriteU32(((uint)(c.SP + 28u)), c.V0);
+        m.WriteU32((c.SP + 28u), c.V0);
         c.V0 = 6u;
-        m.WriteU32(((uint)(c.SP + 32u)), c.V0);
+        m.WriteU32((c.SP + 32u), c.V0);
         // The second table's lengths begin right after the first count of lengths, at SP+40 + 4 ×
         // count. With 286 lengths that is SP+1184.
         c.A1 = c.T0 << 2;
@@ -1078,24 +1078,24 @@ while (true) {
                 }
                 else {
                     c.S1 = c.S1 + 16u;
-                    c.V0 = m.ReadU32(((uint)(c.S0 + 4u)));
+                    c.V0 = m.ReadU32((c.S0 + 4u));
                     c.A0 = c.S0;
-                    m.WriteU32(((uint)(c.A0 + 12u)), c.S5);
-                    m.WriteU32(((uint)(c.A0 + 16u)), c.S5);
-                    m.WriteU32(((uint)(c.A0 + 20u)), c.S3);
-                    m.WriteU32(((uint)(c.A0 + 24u)), c.S1);
-                    m.WriteU32(((uint)(c.A0 + 36u)), c.S7);
-                    m.WriteU32(((uint)(c.A0 + 40u)), c.FP);
-                    m.WriteU32(((uint)(c.A0 + 72u)), c.S6);
+                    m.WriteU32((c.A0 + 12u), c.S5);
+                    m.WriteU32((c.A0 + 16u), c.S5);
+                    m.WriteU32((c.A0 + 20u), c.S3);
+                    m.WriteU32((c.A0 + 24u), c.S1);
+                    m.WriteU32((c.A0 + 36u), c.S7);
+                    m.WriteU32((c.A0 + 40u), c.FP);
+                    m.WriteU32((c.A0 + 72u), c.S6);
                     c.RA = 2148029516u;
                     RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, c.V0);
                     c.S0 = c.V0;
-                    c.S4 = m.ReadU32(((uint)(c.S0 + 12u)));
-                    c.S5 = m.ReadU32(((uint)(c.S0 + 16u)));
-                    c.S3 = m.ReadU32(((uint)(c.S0 + 20u)));
-                    c.S1 = m.ReadU32(((uint)(c.S0 + 24u)));
-                    c.S7 = m.ReadU32(((uint)(c.S0 + 36u)));
-                    c.FP = m.ReadU32(((uint)(c.S0 + 40u)));
+                    c.S4 = m.ReadU32((c.S0 + 12u));
+                    c.S5 = m.ReadU32((c.S0 + 16u));
+                    c.S3 = m.ReadU32((c.S0 + 20u));
+                    c.S1 = m.ReadU32((c.S0 + 24u));
+                    c.S7 = m.ReadU32((c.S0 + 36u));
+                    c.FP = m.ReadU32((c.S0 + 40u));
                 }
                 c.V0 = (uint)(m.ReadU16((c.S4)));
                 c.S4 = c.S4 + 2u;
@@ -1114,25 +1114,25 @@ while (true) {
                 }
                 else {
                     c.S1 = c.S1 + 16u;
-                    c.V0 = m.ReadU32(((uint)(c.S0 + 4u)));
+                    c.V0 = m.ReadU32((c.S0 + 4u));
                     c.A0 = c.S0;
-                    m.WriteU32(((uint)(c.A0 + 12u)), c.S5);
-                    m.WriteU32(((uint)(c.A0 + 16u)), c.S5);
-                    m.WriteU32(((uint)(c.A0 + 20u)), c.S3);
-                    m.WriteU32(((uint)(c.A0 + 24u)), c.S1);
-                    m.WriteU32(((uint)(c.A0 + 36u)), c.S7);
-                    m.WriteU32(((uint)(c.A0 + 40u)), c.FP);
-                    m.WriteU32(((uint)(c.A0 + 72u)), c.S6);
+                    m.WriteU32((c.A0 + 12u), c.S5);
+                    m.WriteU32((c.A0 + 16u), c.S5);
+                    m.WriteU32((c.A0 + 20u), c.S3);
+                    m.WriteU32((c.A0 + 24u), c.S1);
+                    m.WriteU32((c.A0 + 36u), c.S7);
+                    m.WriteU32((c.A0 + 40u), c.FP);
+                    m.WriteU32((c.A0 + 72u), c.S6);
                     c.RA = 2148029624u;
                     RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, c.V0);
                     c.S0 = c.V0;
-                    c.S4 = m.ReadU32(((uint)(c.S0 + 12u)));
-                    c.S5 = m.ReadU32(((uint)(c.S0 + 16u)));
-                    c.S3 = m.ReadU32(((uint)(c.S0 + 20u)));
-                    c.S1 = m.ReadU32(((uint)(c.S0 + 24u)));
-                    c.S7 = m.ReadU32(((uint)(c.S0 + 36u)));
-                    c.FP = m.ReadU32(((uint)(c.S0 + 40u)));
-                    c.S6 = m.ReadU32(((uint)(c.S0 + 72u)));
+                    c.S4 = m.ReadU32((c.S0 + 12u));
+                    c.S5 = m.ReadU32((c.S0 + 16u));
+                    c.S3 = m.ReadU32((c.S0 + 20u));
+                    c.S1 = m.ReadU32((c.S0 + 24u));
+                    c.S7 = m.ReadU32((c.S0 + 36u));
+                    c.FP = m.ReadU32((c.S0 + 40u));
+                    c.S6 = m.ReadU32((c.S0 + 72u));
                 }
                 c.V0 = (uint)(m.ReadU16((c.S4)));
                 c.S4 = c.S4 + 2u;
@@ -1140,7 +1140,7 @@ while (true) {
                 c.S3 = c.S3 | c.V0;
             }
             // The first 16-bit value is the byte count to copy, kept at SP+2592.
-            m.WriteU32(((uint)(c.SP + 2592u)), c.S6);
+            m.WriteU32((c.SP + 2592u), c.S6);
             // The next 16 bits are consumed so the copy starts after them.
             c.S6 = (c.S3 & 65535u);
             c.S1 = c.S1 - 16u;
@@ -1154,25 +1154,25 @@ while (true) {
                 }
                 else {
                     c.S1 = c.S1 + 16u;
-                    c.V0 = m.ReadU32(((uint)(c.S0 + 4u)));
+                    c.V0 = m.ReadU32((c.S0 + 4u));
                     c.A0 = c.S0;
-                    m.WriteU32(((uint)(c.A0 + 12u)), c.S5);
-                    m.WriteU32(((uint)(c.A0 + 16u)), c.S5);
-                    m.WriteU32(((uint)(c.A0 + 20u)), c.S3);
-                    m.WriteU32(((uint)(c.A0 + 24u)), c.S1);
-                    m.WriteU32(((uint)(c.A0 + 36u)), c.S7);
-                    m.WriteU32(((uint)(c.A0 + 40u)), c.FP);
-                    m.WriteU32(((uint)(c.A0 + 72u)), c.S6);
+                    m.WriteU32((c.A0 + 12u), c.S5);
+                    m.WriteU32((c.A0 + 16u), c.S5);
+                    m.WriteU32((c.A0 + 20u), c.S3);
+                    m.WriteU32((c.A0 + 24u), c.S1);
+                    m.WriteU32((c.A0 + 36u), c.S7);
+                    m.WriteU32((c.A0 + 40u), c.FP);
+                    m.WriteU32((c.A0 + 72u), c.S6);
                     c.RA = 2148029740u;
                     RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, c.V0);
                     c.S0 = c.V0;
-                    c.S4 = m.ReadU32(((uint)(c.S0 + 12u)));
-                    c.S5 = m.ReadU32(((uint)(c.S0 + 16u)));
-                    c.S3 = m.ReadU32(((uint)(c.S0 + 20u)));
-                    c.S1 = m.ReadU32(((uint)(c.S0 + 24u)));
-                    c.S7 = m.ReadU32(((uint)(c.S0 + 36u)));
-                    c.FP = m.ReadU32(((uint)(c.S0 + 40u)));
-                    c.S6 = m.ReadU32(((uint)(c.S0 + 72u)));
+                    c.S4 = m.ReadU32((c.S0 + 12u));
+                    c.S5 = m.ReadU32((c.S0 + 16u));
+                    c.S3 = m.ReadU32((c.S0 + 20u));
+                    c.S1 = m.ReadU32((c.S0 + 24u));
+                    c.S7 = m.ReadU32((c.S0 + 36u));
+                    c.FP = m.ReadU32((c.S0 + 40u));
+                    c.S6 = m.ReadU32((c.S0 + 72u));
                 }
                 c.V0 = (uint)(m.ReadU16((c.S4)));
                 c.S4 = c.S4 + 2u;
@@ -1181,14 +1181,14 @@ while (true) {
             }
             // A count of 0 goes straight to L5 with nothing copied. Otherwise T0 counts down to
             // -1, so 3 copies exactly 3 bytes as T0 goes 2, 1, 0, -1.
-            c.T0 = m.ReadU32(((uint)(c.SP + 2592u)));
+            c.T0 = m.ReadU32((c.SP + 2592u));
             c.T1 = 4294967295u;
             c.T0 = c.T0 - 1u;
             if (c.T0 == c.T1) {
-                m.WriteU32(((uint)(c.SP + 2592u)), c.T0);
+                m.WriteU32((c.SP + 2592u), c.T0);
                 goto L5;
             }
-            m.WriteU32(((uint)(c.SP + 2592u)), c.T0);
+            m.WriteU32((c.SP + 2592u), c.T0);
             // S2 holds -1 as the end marker the countdown is compared with.
             c.S2 = c.T1;
             while (true) {
@@ -1199,23 +1199,23 @@ while (true) {
                 }
                 else {
                     c.A0 = c.S0;
-                    c.V0 = m.ReadU32(((uint)(c.S0 + 28u)));
-                    m.WriteU32(((uint)(c.A0 + 12u)), c.S4);
-                    m.WriteU32(((uint)(c.A0 + 16u)), c.S5);
-                    m.WriteU32(((uint)(c.A0 + 20u)), c.S3);
-                    m.WriteU32(((uint)(c.A0 + 24u)), c.S1);
-                    m.WriteU32(((uint)(c.A0 + 36u)), c.FP);
-                    m.WriteU32(((uint)(c.A0 + 40u)), c.FP);
-                    m.WriteU32(((uint)(c.A0 + 72u)), c.S6);
+                    c.V0 = m.ReadU32((c.S0 + 28u));
+                    m.WriteU32((c.A0 + 12u), c.S4);
+                    m.WriteU32((c.A0 + 16u), c.S5);
+                    m.WriteU32((c.A0 + 20u), c.S3);
+                    m.WriteU32((c.A0 + 24u), c.S1);
+                    m.WriteU32((c.A0 + 36u), c.FP);
+                    m.WriteU32((c.A0 + 40u), c.FP);
+                    m.WriteU32((c.A0 + 72u), c.S6);
                     c.RA = 2148029856u;
                     RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, c.V0);
                     c.S0 = c.V0;
-                    c.S4 = m.ReadU32(((uint)(c.S0 + 12u)));
-                    c.S5 = m.ReadU32(((uint)(c.S0 + 16u)));
-                    c.S3 = m.ReadU32(((uint)(c.S0 + 20u)));
-                    c.S1 = m.ReadU32(((uint)(c.S0 + 24u)));
-                    c.S7 = m.ReadU32(((uint)(c.S0 + 36u)));
-                    c.FP = m.ReadU32(((uint)(c.S0 + 40u)));
+                    c.S4 = m.ReadU32((c.S0 + 12u));
+                    c.S5 = m.ReadU32((c.S0 + 16u));
+                    c.S3 = m.ReadU32((c.S0 + 20u));
+                    c.S1 = m.ReadU32((c.S0 + 24u));
+                    c.S7 = m.ReadU32((c.S0 + 36u));
+                    c.FP = m.ReadU32((c.S0 + 40u));
                 }
                 // Each byte goes through the bit reader rather than a block copy, because the
                 // stored data may start partway into a fetched halfword.
@@ -1231,25 +1231,25 @@ while (true) {
                     }
                     else {
                         c.S1 = c.S1 + 16u;
-                        c.V0 = m.ReadU32(((uint)(c.S0 + 4u)));
+                        c.V0 = m.ReadU32((c.S0 + 4u));
                         c.A0 = c.S0;
-                        m.WriteU32(((uint)(c.A0 + 12u)), c.S5);
-                        m.WriteU32(((uint)(c.A0 + 16u)), c.S5);
-                        m.WriteU32(((uint)(c.A0 + 20u)), c.S3);
-                        m.WriteU32(((uint)(c.A0 + 24u)), c.S1);
-                        m.WriteU32(((uint)(c.A0 + 36u)), c.S7);
-                        m.WriteU32(((uint)(c.A0 + 40u)), c.FP);
-                        m.WriteU32(((uint)(c.A0 + 72u)), c.S6);
+                        m.WriteU32((c.A0 + 12u), c.S5);
+                        m.WriteU32((c.A0 + 16u), c.S5);
+                        m.WriteU32((c.A0 + 20u), c.S3);
+                        m.WriteU32((c.A0 + 24u), c.S1);
+                        m.WriteU32((c.A0 + 36u), c.S7);
+                        m.WriteU32((c.A0 + 40u), c.FP);
+                        m.WriteU32((c.A0 + 72u), c.S6);
                         c.RA = 2148029948u;
                         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, c.V0);
                         c.S0 = c.V0;
-                        c.S4 = m.ReadU32(((uint)(c.S0 + 12u)));
-                        c.S5 = m.ReadU32(((uint)(c.S0 + 16u)));
-                        c.S3 = m.ReadU32(((uint)(c.S0 + 20u)));
-                        c.S1 = m.ReadU32(((uint)(c.S0 + 24u)));
-                        c.S7 = m.ReadU32(((uint)(c.S0 + 36u)));
-                        c.FP = m.ReadU32(((uint)(c.S0 + 40u)));
-                        c.S6 = m.ReadU32(((uint)(c.S0 + 72u)));
+                        c.S4 = m.ReadU32((c.S0 + 12u));
+                        c.S5 = m.ReadU32((c.S0 + 16u));
+                        c.S3 = m.ReadU32((c.S0 + 20u));
+                        c.S1 = m.ReadU32((c.S0 + 24u));
+                        c.S7 = m.ReadU32((c.S0 + 36u));
+                        c.FP = m.ReadU32((c.S0 + 40u));
+                        c.S6 = m.ReadU32((c.S0 + 72u));
                     }
                     c.V0 = (uint)(m.ReadU16((c.S4)));
                     c.S4 = c.S4 + 2u;
@@ -1257,16 +1257,16 @@ while (true) {
                     c.S3 = c.S3 | c.V0;
                 }
                 m.WriteU8((c.S7), (byte)(c.S6));
-                c.T0 = m.ReadU32(((uint)(c.SP + 2592u)));
+                c.T0 = m.ReadU32((c.SP + 2592u));
                 c.S7 = c.S7 + 1u;
                 c.T0 = c.T0 - 1u;
                 if (c.T0 == c.S2) {
                     break;
                 }
-                m.WriteU32(((uint)(c.SP + 2592u)), c.T0);
+                m.WriteU32((c.SP + 2592u), c.T0);
                 RecompOne.Runtime.Interrupts.Irq.Poll(c, m);
             }
-            m.WriteU32(((uint)(c.SP + 2592u)), c.T0);
+            m.WriteU32((c.SP + 2592u), c.T0);
             // The stored path goes straight to L5 and skips the data-decoding call that ends the
             // other block types.
             goto L5;
@@ -1281,9 +1281,9 @@ while (true) {
         // at SP+1304 + 4k, so slot 144 is at SP+1880.
         c.A0 = 8u;
         c.S2 = 143u;
-        c.V0 = m.ReadU32(((uint)(c.S0 + 44u)));
+        c.V0 = m.ReadU32((c.S0 + 44u));
         c.V1 = c.SP + 1876u;
-        m.WriteU32(((uint)(c.S0 + 52u)), c.V0);
+        m.WriteU32((c.S0 + 52u), c.V0);
         while (true) {
             m.WriteU32((c.V1), c.A0);
             c.S2 = c.S2 - 1u;
@@ -1374,16 +1374,16 @@ while (true) {
         c.A3 = 257u;
         c.V0 = 2148139008u;
         c.V0 = c.V0 + 28608u;
-        m.WriteU32(((uint)(c.SP + 16u)), c.V0);
+        m.WriteU32((c.SP + 16u), c.V0);
         c.V0 = 2148139008u;
         c.V0 = c.V0 + 28672u;
-        m.WriteU32(((uint)(c.SP + 20u)), c.V0);
+        m.WriteU32((c.SP + 20u), c.V0);
         c.V0 = c.S0 + 56u;
-        m.WriteU32(((uint)(c.SP + 24u)), c.V0);
+        m.WriteU32((c.SP + 24u), c.V0);
         c.V0 = c.S0 + 64u;
-        m.WriteU32(((uint)(c.SP + 28u)), c.V0);
+        m.WriteU32((c.SP + 28u), c.V0);
         c.V0 = 7u;
-        m.WriteU32(((uint)(c.SP + 32u)), c.V0);
+        m.WriteU32((c.SP + 32u), c.V0);
         c.RA = 2148030284u;
         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, InflateTableBuilder);
         // The second fixed build is only set up here. The call after this if/else runs it, shared
@@ -1394,16 +1394,16 @@ while (true) {
         c.A3 = 0u;
         c.V0 = 2148139008u;
         c.V0 = c.V0 + 28736u;
-        m.WriteU32(((uint)(c.SP + 16u)), c.V0);
+        m.WriteU32((c.SP + 16u), c.V0);
         c.V0 = 2148139008u;
         c.V0 = c.V0 + 28796u;
-        m.WriteU32(((uint)(c.SP + 20u)), c.V0);
+        m.WriteU32((c.SP + 20u), c.V0);
         c.V0 = c.S0 + 60u;
-        m.WriteU32(((uint)(c.SP + 24u)), c.V0);
+        m.WriteU32((c.SP + 24u), c.V0);
         c.V0 = c.S0 + 68u;
-        m.WriteU32(((uint)(c.SP + 28u)), c.V0);
+        m.WriteU32((c.SP + 28u), c.V0);
         c.V0 = 5u;
-        m.WriteU32(((uint)(c.SP + 32u)), c.V0);
+        m.WriteU32((c.SP + 32u), c.V0);
     }
     c.RA = 2148030356u;
     RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, InflateTableBuilder);
@@ -1413,43 +1413,43 @@ while (true) {
     }
     else {
         c.A0 = c.S0;
-        m.WriteU32(((uint)(c.A0 + 12u)), c.S4);
-        m.WriteU32(((uint)(c.A0 + 16u)), c.S5);
-        m.WriteU32(((uint)(c.A0 + 20u)), c.S3);
-        m.WriteU32(((uint)(c.A0 + 24u)), c.S1);
-        m.WriteU32(((uint)(c.A0 + 36u)), c.S7);
-        m.WriteU32(((uint)(c.A0 + 40u)), c.FP);
-        m.WriteU32(((uint)(c.A0 + 72u)), c.S6);
+        m.WriteU32((c.A0 + 12u), c.S4);
+        m.WriteU32((c.A0 + 16u), c.S5);
+        m.WriteU32((c.A0 + 20u), c.S3);
+        m.WriteU32((c.A0 + 24u), c.S1);
+        m.WriteU32((c.A0 + 36u), c.S7);
+        m.WriteU32((c.A0 + 40u), c.FP);
+        m.WriteU32((c.A0 + 72u), c.S6);
         c.RA = 2148030404u;
         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, c.V0);
         c.S0 = c.V0;
-        c.S4 = m.ReadU32(((uint)(c.S0 + 12u)));
-        c.S5 = m.ReadU32(((uint)(c.S0 + 16u)));
-        c.S3 = m.ReadU32(((uint)(c.S0 + 20u)));
-        c.S1 = m.ReadU32(((uint)(c.S0 + 24u)));
-        c.S7 = m.ReadU32(((uint)(c.S0 + 36u)));
-        c.FP = m.ReadU32(((uint)(c.S0 + 40u)));
+        c.S4 = m.ReadU32((c.S0 + 12u));
+        c.S5 = m.ReadU32((c.S0 + 16u));
+        c.S3 = m.ReadU32((c.S0 + 20u));
+        c.S1 = m.ReadU32((c.S0 + 24u));
+        c.S7 = m.ReadU32((c.S0 + 36u));
+        c.FP = m.ReadU32((c.S0 + 40u));
     }
     // The state is written to S0 before this call and read back after it, because the call works
     // on those fields and may change them.
     c.A0 = c.S0;
-    m.WriteU32(((uint)(c.S0 + 36u)), c.S7);
-    m.WriteU32(((uint)(c.S0 + 40u)), c.FP);
-    m.WriteU32(((uint)(c.S0 + 12u)), c.S4);
-    m.WriteU32(((uint)(c.S0 + 16u)), c.S5);
-    m.WriteU32(((uint)(c.S0 + 20u)), c.S3);
-    m.WriteU32(((uint)(c.S0 + 24u)), c.S1);
+    m.WriteU32((c.S0 + 36u), c.S7);
+    m.WriteU32((c.S0 + 40u), c.FP);
+    m.WriteU32((c.S0 + 12u), c.S4);
+    m.WriteU32((c.S0 + 16u), c.S5);
+    m.WriteU32((c.S0 + 20u), c.S3);
+    m.WriteU32((c.S0 + 24u), c.S1);
     c.RA = 2148030464u;
     RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, InflateCodeDecoder);
-    c.S7 = m.ReadU32(((uint)(c.S0 + 36u)));
-    c.FP = m.ReadU32(((uint)(c.S0 + 40u)));
-    c.S4 = m.ReadU32(((uint)(c.S0 + 12u)));
-    c.S5 = m.ReadU32(((uint)(c.S0 + 16u)));
-    c.S3 = m.ReadU32(((uint)(c.S0 + 20u)));
-    c.S1 = m.ReadU32(((uint)(c.S0 + 24u)));
+    c.S7 = m.ReadU32((c.S0 + 36u));
+    c.FP = m.ReadU32((c.S0 + 40u));
+    c.S4 = m.ReadU32((c.S0 + 12u));
+    c.S5 = m.ReadU32((c.S0 + 16u));
+    c.S3 = m.ReadU32((c.S0 + 20u));
+    c.S1 = m.ReadU32((c.S0 + 24u));
     // Every block type meets here. The loop ends after the block whose first bit was non-zero.
     L5: ;
-    c.T1 = m.ReadU32(((uint)(c.SP + 2584u)));
+    c.T1 = m.ReadU32((c.SP + 2584u));
     if (c.T1 != 0) {
         break;
     }
@@ -1459,16 +1459,16 @@ while (true) {
 c.S6 = (c.S3 & 1u);
 // Reloads the values kept in the frame and releases 2664 bytes. These offsets must match those
 // used when the frame was reserved.
-c.RA = m.ReadU32(((uint)(c.SP + 2660u)));
-c.FP = m.ReadU32(((uint)(c.SP + 2656u)));
-c.S7 = m.ReadU32(((uint)(c.SP + 2652u)));
-c.S6 = m.ReadU32(((uint)(c.SP + 2648u)));
-c.S5 = m.ReadU32(((uint)(c.SP + 2644u)));
-c.S4 = m.ReadU32(((uint)(c.SP + 2640u)));
-c.S3 = m.ReadU32(((uint)(c.SP + 2636u)));
-c.S2 = m.ReadU32(((uint)(c.SP + 2632u)));
-c.S1 = m.ReadU32(((uint)(c.SP + 2628u)));
-c.S0 = m.ReadU32(((uint)(c.SP + 2624u)));
+c.RA = m.ReadU32((c.SP + 2660u));
+c.FP = m.ReadU32((c.SP + 2656u));
+c.S7 = m.ReadU32((c.SP + 2652u));
+c.S6 = m.ReadU32((c.SP + 2648u));
+c.S5 = m.ReadU32((c.SP + 2644u));
+c.S4 = m.ReadU32((c.SP + 2640u));
+c.S3 = m.ReadU32((c.SP + 2636u));
+c.S2 = m.ReadU32((c.SP + 2632u));
+c.S1 = m.ReadU32((c.SP + 2628u));
+c.S0 = m.ReadU32((c.SP + 2624u));
 c.SP = c.SP + 2664u;
     }
 }

@@ -45,15 +45,15 @@ public static partial class GranTurismo2
                 // input pointer the callback leaves at +12. S5 is written to +12 because S4 equals
                 // S5 on this path.
                 c.S1 += 16;
-                c.V0 = m.ReadU32((uint)(c.S0 + 4));
+                c.V0 = m.ReadU32(c.S0 + 4);
                 c.A0 = c.S0;
-                m.WriteU32((uint)(c.A0 + 12), c.S5);
-                m.WriteU32((uint)(c.A0 + 16), c.S5);
-                m.WriteU32((uint)(c.A0 + 20), c.S3);
-                m.WriteU32((uint)(c.A0 + 24), c.S1);
-                m.WriteU32((uint)(c.A0 + 36), c.S7);
-                m.WriteU32((uint)(c.A0 + 40), c.FP);
-                m.WriteU32((uint)(c.A0 + 72), c.S6);
+                m.WriteU32(c.A0 + 12, c.S5);
+                m.WriteU32(c.A0 + 16, c.S5);
+                m.WriteU32(c.A0 + 20, c.S3);
+                m.WriteU32(c.A0 + 24, c.S1);
+                m.WriteU32(c.A0 + 36, c.S7);
+                m.WriteU32(c.A0 + 40, c.FP);
+                m.WriteU32(c.A0 + 72, c.S6);
                 // RA is set to the return address the called code expects; every Dispatcher.Call
                 // here does the same.
                 c.RA = 0x80084a14;
@@ -62,13 +62,13 @@ public static partial class GranTurismo2
                 // is reloaded from that record, since the callback may replace the input pointer,
                 // the input end and the bit state.
                 c.S0 = c.V0;
-                c.S4 = m.ReadU32((uint)(c.S0 + 12));
-                c.S5 = m.ReadU32((uint)(c.S0 + 16));
-                c.S3 = m.ReadU32((uint)(c.S0 + 20));
-                c.S1 = m.ReadU32((uint)(c.S0 + 24));
-                c.S7 = m.ReadU32((uint)(c.S0 + 36));
-                c.FP = m.ReadU32((uint)(c.S0 + 40));
-                c.S6 = m.ReadU32((uint)(c.S0 + 72));
+                c.S4 = m.ReadU32(c.S0 + 12);
+                c.S5 = m.ReadU32(c.S0 + 16);
+                c.S3 = m.ReadU32(c.S0 + 20);
+                c.S1 = m.ReadU32(c.S0 + 24);
+                c.S7 = m.ReadU32(c.S0 + 36);
+                c.FP = m.ReadU32(c.S0 + 40);
+                c.S6 = m.ReadU32(c.S0 + 72);
             }
             c.V0 = m.ReadU16(c.S4);
             c.S4 += 2;
@@ -76,7 +76,7 @@ public static partial class GranTurismo2
             c.S3 |= c.V0;
         }
         // The first header byte is kept at SP+2576. Only its bit 3 is tested below.
-        m.WriteU32((uint)(c.SP + 2576), c.S6);
+        m.WriteU32(c.SP + 2576, c.S6);
         // S2 counts down from 5 to -1, so six more bytes are consumed and discarded.
         c.S2 = 5;
         c.S6 = c.S3 & 255;
@@ -97,24 +97,24 @@ public static partial class GranTurismo2
                 else
                 {
                     c.S1 += 16;
-                    c.V0 = m.ReadU32((uint)(c.S0 + 4));
+                    c.V0 = m.ReadU32(c.S0 + 4);
                     c.A0 = c.S0;
-                    m.WriteU32((uint)(c.A0 + 12), c.S5);
-                    m.WriteU32((uint)(c.A0 + 16), c.S5);
-                    m.WriteU32((uint)(c.A0 + 20), c.S3);
-                    m.WriteU32((uint)(c.A0 + 24), c.S1);
-                    m.WriteU32((uint)(c.A0 + 36), c.S7);
-                    m.WriteU32((uint)(c.A0 + 40), c.FP);
-                    m.WriteU32((uint)(c.A0 + 72), c.S6);
+                    m.WriteU32(c.A0 + 12, c.S5);
+                    m.WriteU32(c.A0 + 16, c.S5);
+                    m.WriteU32(c.A0 + 20, c.S3);
+                    m.WriteU32(c.A0 + 24, c.S1);
+                    m.WriteU32(c.A0 + 36, c.S7);
+                    m.WriteU32(c.A0 + 40, c.FP);
+                    m.WriteU32(c.A0 + 72, c.S6);
                     c.RA = 0x80084a8c;
                     Dispatcher.Call(c, m, c.V0);
                     c.S0 = c.V0;
-                    c.S4 = m.ReadU32((uint)(c.S0 + 12));
-                    c.S5 = m.ReadU32((uint)(c.S0 + 16));
-                    c.S3 = m.ReadU32((uint)(c.S0 + 20));
-                    c.S1 = m.ReadU32((uint)(c.S0 + 24));
-                    c.S7 = m.ReadU32((uint)(c.S0 + 36));
-                    c.FP = m.ReadU32((uint)(c.S0 + 40));
+                    c.S4 = m.ReadU32(c.S0 + 12);
+                    c.S5 = m.ReadU32(c.S0 + 16);
+                    c.S3 = m.ReadU32(c.S0 + 20);
+                    c.S1 = m.ReadU32(c.S0 + 24);
+                    c.S7 = m.ReadU32(c.S0 + 36);
+                    c.FP = m.ReadU32(c.S0 + 40);
                 }
                 c.V0 = m.ReadU16(c.S4);
                 c.S4 += 2;
@@ -133,7 +133,7 @@ public static partial class GranTurismo2
             Irq.Poll(c, m);
         }
         c.S6 = c.S3 & 255;
-        c.T1 = m.ReadU32((uint)(c.SP + 2576));
+        c.T1 = m.ReadU32(c.SP + 2576);
         // When bit 3 of the first byte is set, bytes are consumed up to the first zero byte. S6
         // always holds the byte about to be consumed, so the zero itself is consumed before the
         // loop exits.
@@ -157,25 +157,25 @@ public static partial class GranTurismo2
                     else
                     {
                         c.S1 += 16;
-                        c.V0 = m.ReadU32((uint)(c.S0 + 4));
+                        c.V0 = m.ReadU32(c.S0 + 4);
                         c.A0 = c.S0;
-                        m.WriteU32((uint)(c.A0 + 12), c.S5);
-                        m.WriteU32((uint)(c.A0 + 16), c.S5);
-                        m.WriteU32((uint)(c.A0 + 20), c.S3);
-                        m.WriteU32((uint)(c.A0 + 24), c.S1);
-                        m.WriteU32((uint)(c.A0 + 36), c.S7);
-                        m.WriteU32((uint)(c.A0 + 40), c.FP);
-                        m.WriteU32((uint)(c.A0 + 72), c.S6);
+                        m.WriteU32(c.A0 + 12, c.S5);
+                        m.WriteU32(c.A0 + 16, c.S5);
+                        m.WriteU32(c.A0 + 20, c.S3);
+                        m.WriteU32(c.A0 + 24, c.S1);
+                        m.WriteU32(c.A0 + 36, c.S7);
+                        m.WriteU32(c.A0 + 40, c.FP);
+                        m.WriteU32(c.A0 + 72, c.S6);
                         c.RA = 0x80084b18;
                         Dispatcher.Call(c, m, c.V0);
                         c.S0 = c.V0;
-                        c.S4 = m.ReadU32((uint)(c.S0 + 12));
-                        c.S5 = m.ReadU32((uint)(c.S0 + 16));
-                        c.S3 = m.ReadU32((uint)(c.S0 + 20));
-                        c.S1 = m.ReadU32((uint)(c.S0 + 24));
-                        c.S7 = m.ReadU32((uint)(c.S0 + 36));
-                        c.FP = m.ReadU32((uint)(c.S0 + 40));
-                        c.S6 = m.ReadU32((uint)(c.S0 + 72));
+                        c.S4 = m.ReadU32(c.S0 + 12);
+                        c.S5 = m.ReadU32(c.S0 + 16);
+                        c.S3 = m.ReadU32(c.S0 + 20);
+                        c.S1 = m.ReadU32(c.S0 + 24);
+                        c.S7 = m.ReadU32(c.S0 + 36);
+                        c.FP = m.ReadU32(c.S0 + 40);
+                        c.S6 = m.ReadU32(c.S0 + 72);
                     }
                     c.V0 = m.ReadU16(c.S4);
                     c.S4 += 2;
@@ -193,8 +193,8 @@ public static partial class GranTurismo2
         }
         // SP+2604 holds the address of the length array at SP+40. The custom-table code reloads it
         // from this slot rather than keeping it in a register.
-        c.T0 = (uint)(c.SP + 40);
-        m.WriteU32((uint)(c.SP + 2604), c.T0);
+        c.T0 = c.SP + 40;
+        m.WriteU32(c.SP + 2604, c.T0);
         c.S6 = c.S3 & 1;
         // Each pass handles one block. It reads a 1-bit final flag, saved at SP+2584 and tested at
         // L5, then a 2-bit block type kept in S2.
@@ -215,32 +215,32 @@ public static partial class GranTurismo2
                 else
                 {
                     c.S1 += 16;
-                    c.V0 = m.ReadU32((uint)(c.S0 + 4));
+                    c.V0 = m.ReadU32(c.S0 + 4);
                     c.A0 = c.S0;
-                    m.WriteU32((uint)(c.A0 + 12), c.S5);
-                    m.WriteU32((uint)(c.A0 + 16), c.S5);
-                    m.WriteU32((uint)(c.A0 + 20), c.S3);
-                    m.WriteU32((uint)(c.A0 + 24), c.S1);
-                    m.WriteU32((uint)(c.A0 + 36), c.S7);
-                    m.WriteU32((uint)(c.A0 + 40), c.FP);
-                    m.WriteU32((uint)(c.A0 + 72), c.S6);
+                    m.WriteU32(c.A0 + 12, c.S5);
+                    m.WriteU32(c.A0 + 16, c.S5);
+                    m.WriteU32(c.A0 + 20, c.S3);
+                    m.WriteU32(c.A0 + 24, c.S1);
+                    m.WriteU32(c.A0 + 36, c.S7);
+                    m.WriteU32(c.A0 + 40, c.FP);
+                    m.WriteU32(c.A0 + 72, c.S6);
                     c.RA = 0x80084b98;
                     Dispatcher.Call(c, m, c.V0);
                     c.S0 = c.V0;
-                    c.S4 = m.ReadU32((uint)(c.S0 + 12));
-                    c.S5 = m.ReadU32((uint)(c.S0 + 16));
-                    c.S3 = m.ReadU32((uint)(c.S0 + 20));
-                    c.S1 = m.ReadU32((uint)(c.S0 + 24));
-                    c.S7 = m.ReadU32((uint)(c.S0 + 36));
-                    c.FP = m.ReadU32((uint)(c.S0 + 40));
-                    c.S6 = m.ReadU32((uint)(c.S0 + 72));
+                    c.S4 = m.ReadU32(c.S0 + 12);
+                    c.S5 = m.ReadU32(c.S0 + 16);
+                    c.S3 = m.ReadU32(c.S0 + 20);
+                    c.S1 = m.ReadU32(c.S0 + 24);
+                    c.S7 = m.ReadU32(c.S0 + 36);
+                    c.FP = m.ReadU32(c.S0 + 40);
+                    c.S6 = m.ReadU32(c.S0 + 72);
                 }
                 c.V0 = m.ReadU16(c.S4);
                 c.S4 += 2;
                 c.V0 <<= (int)(c.S1 & 31);
                 c.S3 |= c.V0;
             }
-            m.WriteU32((uint)(c.SP + 2584), c.S6);
+            m.WriteU32(c.SP + 2584, c.S6);
             c.S6 = c.S3 & 3;
             c.S1 = (uint)((int)c.S1 - 2);
             if ((int)c.S1 >= 0)
@@ -257,25 +257,25 @@ public static partial class GranTurismo2
                 else
                 {
                     c.S1 += 16;
-                    c.V0 = m.ReadU32((uint)(c.S0 + 4));
+                    c.V0 = m.ReadU32(c.S0 + 4);
                     c.A0 = c.S0;
-                    m.WriteU32((uint)(c.A0 + 12), c.S5);
-                    m.WriteU32((uint)(c.A0 + 16), c.S5);
-                    m.WriteU32((uint)(c.A0 + 20), c.S3);
-                    m.WriteU32((uint)(c.A0 + 24), c.S1);
-                    m.WriteU32((uint)(c.A0 + 36), c.S7);
-                    m.WriteU32((uint)(c.A0 + 40), c.FP);
-                    m.WriteU32((uint)(c.A0 + 72), c.S6);
+                    m.WriteU32(c.A0 + 12, c.S5);
+                    m.WriteU32(c.A0 + 16, c.S5);
+                    m.WriteU32(c.A0 + 20, c.S3);
+                    m.WriteU32(c.A0 + 24, c.S1);
+                    m.WriteU32(c.A0 + 36, c.S7);
+                    m.WriteU32(c.A0 + 40, c.FP);
+                    m.WriteU32(c.A0 + 72, c.S6);
                     c.RA = 0x80084c0c;
                     Dispatcher.Call(c, m, c.V0);
                     c.S0 = c.V0;
-                    c.S4 = m.ReadU32((uint)(c.S0 + 12));
-                    c.S5 = m.ReadU32((uint)(c.S0 + 16));
-                    c.S3 = m.ReadU32((uint)(c.S0 + 20));
-                    c.S1 = m.ReadU32((uint)(c.S0 + 24));
-                    c.S7 = m.ReadU32((uint)(c.S0 + 36));
-                    c.FP = m.ReadU32((uint)(c.S0 + 40));
-                    c.S6 = m.ReadU32((uint)(c.S0 + 72));
+                    c.S4 = m.ReadU32(c.S0 + 12);
+                    c.S5 = m.ReadU32(c.S0 + 16);
+                    c.S3 = m.ReadU32(c.S0 + 20);
+                    c.S1 = m.ReadU32(c.S0 + 24);
+                    c.S7 = m.ReadU32(c.S0 + 36);
+                    c.FP = m.ReadU32(c.S0 + 40);
+                    c.S6 = m.ReadU32(c.S0 + 72);
                 }
                 c.V0 = m.ReadU16(c.S4);
                 c.S4 += 2;
@@ -295,23 +295,23 @@ public static partial class GranTurismo2
             {
                 c.S2 = c.S6;
                 c.A0 = c.S0;
-                m.WriteU32((uint)(c.A0 + 12), c.S4);
-                m.WriteU32((uint)(c.A0 + 16), c.S5);
-                m.WriteU32((uint)(c.A0 + 20), c.S3);
-                m.WriteU32((uint)(c.A0 + 24), c.S1);
-                m.WriteU32((uint)(c.A0 + 36), c.S7);
-                m.WriteU32((uint)(c.A0 + 40), c.FP);
-                m.WriteU32((uint)(c.A0 + 72), c.S6);
+                m.WriteU32(c.A0 + 12, c.S4);
+                m.WriteU32(c.A0 + 16, c.S5);
+                m.WriteU32(c.A0 + 20, c.S3);
+                m.WriteU32(c.A0 + 24, c.S1);
+                m.WriteU32(c.A0 + 36, c.S7);
+                m.WriteU32(c.A0 + 40, c.FP);
+                m.WriteU32(c.A0 + 72, c.S6);
                 c.RA = 0x80084c70;
                 Dispatcher.Call(c, m, c.V0);
                 c.S0 = c.V0;
-                c.S4 = m.ReadU32((uint)(c.S0 + 12));
-                c.S5 = m.ReadU32((uint)(c.S0 + 16));
-                c.S3 = m.ReadU32((uint)(c.S0 + 20));
-                c.S1 = m.ReadU32((uint)(c.S0 + 24));
-                c.S7 = m.ReadU32((uint)(c.S0 + 36));
-                c.FP = m.ReadU32((uint)(c.S0 + 40));
-                c.S6 = m.ReadU32((uint)(c.S0 + 72));
+                c.S4 = m.ReadU32(c.S0 + 12);
+                c.S5 = m.ReadU32(c.S0 + 16);
+                c.S3 = m.ReadU32(c.S0 + 20);
+                c.S1 = m.ReadU32(c.S0 + 24);
+                c.S7 = m.ReadU32(c.S0 + 36);
+                c.FP = m.ReadU32(c.S0 + 40);
+                c.S6 = m.ReadU32(c.S0 + 72);
             }
             c.V0 = 2;
             // Type 2 uses custom tables. It reads 5 bits + 257 as the literal/length count
@@ -335,25 +335,25 @@ public static partial class GranTurismo2
                     else
                     {
                         c.S1 += 16;
-                        c.V0 = m.ReadU32((uint)(c.S0 + 4));
+                        c.V0 = m.ReadU32(c.S0 + 4);
                         c.A0 = c.S0;
-                        m.WriteU32((uint)(c.A0 + 12), c.S5);
-                        m.WriteU32((uint)(c.A0 + 16), c.S5);
-                        m.WriteU32((uint)(c.A0 + 20), c.S3);
-                        m.WriteU32((uint)(c.A0 + 24), c.S1);
-                        m.WriteU32((uint)(c.A0 + 36), c.S7);
-                        m.WriteU32((uint)(c.A0 + 40), c.FP);
-                        m.WriteU32((uint)(c.A0 + 72), c.S6);
+                        m.WriteU32(c.A0 + 12, c.S5);
+                        m.WriteU32(c.A0 + 16, c.S5);
+                        m.WriteU32(c.A0 + 20, c.S3);
+                        m.WriteU32(c.A0 + 24, c.S1);
+                        m.WriteU32(c.A0 + 36, c.S7);
+                        m.WriteU32(c.A0 + 40, c.FP);
+                        m.WriteU32(c.A0 + 72, c.S6);
                         c.RA = 0x80084cdc;
                         Dispatcher.Call(c, m, c.V0);
                         c.S0 = c.V0;
-                        c.S4 = m.ReadU32((uint)(c.S0 + 12));
-                        c.S5 = m.ReadU32((uint)(c.S0 + 16));
-                        c.S3 = m.ReadU32((uint)(c.S0 + 20));
-                        c.S1 = m.ReadU32((uint)(c.S0 + 24));
-                        c.S7 = m.ReadU32((uint)(c.S0 + 36));
-                        c.FP = m.ReadU32((uint)(c.S0 + 40));
-                        c.S6 = m.ReadU32((uint)(c.S0 + 72));
+                        c.S4 = m.ReadU32(c.S0 + 12);
+                        c.S5 = m.ReadU32(c.S0 + 16);
+                        c.S3 = m.ReadU32(c.S0 + 20);
+                        c.S1 = m.ReadU32(c.S0 + 24);
+                        c.S7 = m.ReadU32(c.S0 + 36);
+                        c.FP = m.ReadU32(c.S0 + 40);
+                        c.S6 = m.ReadU32(c.S0 + 72);
                     }
                     c.V0 = m.ReadU16(c.S4);
                     c.S4 += 2;
@@ -361,7 +361,7 @@ public static partial class GranTurismo2
                     c.S3 |= c.V0;
                 }
                 c.S6 = c.S6 + 257;
-                m.WriteU32((uint)(c.SP + 2600), c.S6);
+                m.WriteU32(c.SP + 2600, c.S6);
                 c.S6 = c.S3 & 31;
                 c.S1 = (uint)((int)c.S1 - 5);
                 if ((int)c.S1 >= 0)
@@ -378,25 +378,25 @@ public static partial class GranTurismo2
                     else
                     {
                         c.S1 += 16;
-                        c.V0 = m.ReadU32((uint)(c.S0 + 4));
+                        c.V0 = m.ReadU32(c.S0 + 4);
                         c.A0 = c.S0;
-                        m.WriteU32((uint)(c.A0 + 12), c.S5);
-                        m.WriteU32((uint)(c.A0 + 16), c.S5);
-                        m.WriteU32((uint)(c.A0 + 20), c.S3);
-                        m.WriteU32((uint)(c.A0 + 24), c.S1);
-                        m.WriteU32((uint)(c.A0 + 36), c.S7);
-                        m.WriteU32((uint)(c.A0 + 40), c.FP);
-                        m.WriteU32((uint)(c.A0 + 72), c.S6);
+                        m.WriteU32(c.A0 + 12, c.S5);
+                        m.WriteU32(c.A0 + 16, c.S5);
+                        m.WriteU32(c.A0 + 20, c.S3);
+                        m.WriteU32(c.A0 + 24, c.S1);
+                        m.WriteU32(c.A0 + 36, c.S7);
+                        m.WriteU32(c.A0 + 40, c.FP);
+                        m.WriteU32(c.A0 + 72, c.S6);
                         c.RA = 0x80084d54;
                         Dispatcher.Call(c, m, c.V0);
                         c.S0 = c.V0;
-                        c.S4 = m.ReadU32((uint)(c.S0 + 12));
-                        c.S5 = m.ReadU32((uint)(c.S0 + 16));
-                        c.S3 = m.ReadU32((uint)(c.S0 + 20));
-                        c.S1 = m.ReadU32((uint)(c.S0 + 24));
-                        c.S7 = m.ReadU32((uint)(c.S0 + 36));
-                        c.FP = m.ReadU32((uint)(c.S0 + 40));
-                        c.S6 = m.ReadU32((uint)(c.S0 + 72));
+                        c.S4 = m.ReadU32(c.S0 + 12);
+                        c.S5 = m.ReadU32(c.S0 + 16);
+                        c.S3 = m.ReadU32(c.S0 + 20);
+                        c.S1 = m.ReadU32(c.S0 + 24);
+                        c.S7 = m.ReadU32(c.S0 + 36);
+                        c.FP = m.ReadU32(c.S0 + 40);
+                        c.S6 = m.ReadU32(c.S0 + 72);
                     }
                     c.V0 = m.ReadU16(c.S4);
                     c.S4 += 2;
@@ -404,7 +404,7 @@ public static partial class GranTurismo2
                     c.S3 |= c.V0;
                 }
                 c.S6 = c.S6 + 1;
-                m.WriteU32((uint)(c.SP + 2596), c.S6);
+                m.WriteU32(c.SP + 2596, c.S6);
                 c.S6 = c.S3 & 15;
                 c.S1 = (uint)((int)c.S1 - 4);
                 if ((int)c.S1 >= 0)
@@ -421,25 +421,25 @@ public static partial class GranTurismo2
                     else
                     {
                         c.S1 += 16;
-                        c.V0 = m.ReadU32((uint)(c.S0 + 4));
+                        c.V0 = m.ReadU32(c.S0 + 4);
                         c.A0 = c.S0;
-                        m.WriteU32((uint)(c.A0 + 12), c.S5);
-                        m.WriteU32((uint)(c.A0 + 16), c.S5);
-                        m.WriteU32((uint)(c.A0 + 20), c.S3);
-                        m.WriteU32((uint)(c.A0 + 24), c.S1);
-                        m.WriteU32((uint)(c.A0 + 36), c.S7);
-                        m.WriteU32((uint)(c.A0 + 40), c.FP);
-                        m.WriteU32((uint)(c.A0 + 72), c.S6);
+                        m.WriteU32(c.A0 + 12, c.S5);
+                        m.WriteU32(c.A0 + 16, c.S5);
+                        m.WriteU32(c.A0 + 20, c.S3);
+                        m.WriteU32(c.A0 + 24, c.S1);
+                        m.WriteU32(c.A0 + 36, c.S7);
+                        m.WriteU32(c.A0 + 40, c.FP);
+                        m.WriteU32(c.A0 + 72, c.S6);
                         c.RA = 0x80084dcc;
                         Dispatcher.Call(c, m, c.V0);
                         c.S0 = c.V0;
-                        c.S4 = m.ReadU32((uint)(c.S0 + 12));
-                        c.S5 = m.ReadU32((uint)(c.S0 + 16));
-                        c.S3 = m.ReadU32((uint)(c.S0 + 20));
-                        c.S1 = m.ReadU32((uint)(c.S0 + 24));
-                        c.S7 = m.ReadU32((uint)(c.S0 + 36));
-                        c.FP = m.ReadU32((uint)(c.S0 + 40));
-                        c.S6 = m.ReadU32((uint)(c.S0 + 72));
+                        c.S4 = m.ReadU32(c.S0 + 12);
+                        c.S5 = m.ReadU32(c.S0 + 16);
+                        c.S3 = m.ReadU32(c.S0 + 20);
+                        c.S1 = m.ReadU32(c.S0 + 24);
+                        c.S7 = m.ReadU32(c.S0 + 36);
+                        c.FP = m.ReadU32(c.S0 + 40);
+                        c.S6 = m.ReadU32(c.S0 + 72);
                     }
                     c.V0 = m.ReadU16(c.S4);
                     c.S4 += 2;
@@ -449,14 +449,14 @@ public static partial class GranTurismo2
                 // The word at +52 is reset to the value at +44 before each round of table
                 // building.
                 c.S2 = 0;
-                c.V0 = m.ReadU32((uint)(c.S0 + 44));
+                c.V0 = m.ReadU32(c.S0 + 44);
                 c.A1 = c.S6 + 4;
                 if ((int)c.A1 <= 0)
                 {
-                    m.WriteU32((uint)(c.S0 + 52), c.V0);
+                    m.WriteU32(c.S0 + 52, c.V0);
                     goto L1;
                 }
-                m.WriteU32((uint)(c.S0 + 52), c.V0);
+                m.WriteU32(c.S0 + 52, c.V0);
                 // Each 3-bit length is stored at array slot table[S2], where table is the byte
                 // table at 2148139008 + 28856. V1 is computed before S2 is incremented. The store
                 // happens on the next pass or after the loop, so every value read is written
@@ -470,7 +470,7 @@ public static partial class GranTurismo2
                     c.V0 = c.S2 + c.T1;
                     c.S3 >>= 3;
                     c.V0 = m.ReadU8(c.V0);
-                    c.T0 = m.ReadU32((uint)(c.SP + 2604));
+                    c.T0 = m.ReadU32(c.SP + 2604);
                     c.V0 <<= 2;
                     if ((int)c.S1 >= 0)
                     {
@@ -486,31 +486,31 @@ public static partial class GranTurismo2
                         else
                         {
                             c.S1 += 16;
-                            c.V0 = m.ReadU32((uint)(c.S0 + 4));
+                            c.V0 = m.ReadU32(c.S0 + 4);
                             c.A0 = c.S0;
-                            m.WriteU32((uint)(c.A0 + 12), c.S5);
-                            m.WriteU32((uint)(c.A0 + 16), c.S5);
-                            m.WriteU32((uint)(c.A0 + 20), c.S3);
-                            m.WriteU32((uint)(c.A0 + 24), c.S1);
-                            m.WriteU32((uint)(c.A0 + 36), c.S7);
-                            m.WriteU32((uint)(c.A0 + 40), c.FP);
-                            m.WriteU32((uint)(c.A0 + 72), c.S6);
+                            m.WriteU32(c.A0 + 12, c.S5);
+                            m.WriteU32(c.A0 + 16, c.S5);
+                            m.WriteU32(c.A0 + 20, c.S3);
+                            m.WriteU32(c.A0 + 24, c.S1);
+                            m.WriteU32(c.A0 + 36, c.S7);
+                            m.WriteU32(c.A0 + 40, c.FP);
+                            m.WriteU32(c.A0 + 72, c.S6);
                             // V1 and A1 are spilled to SP+2608 and SP+2612 across the refill call,
                             // because the called code may overwrite them.
-                            m.WriteU32((uint)(c.SP + 2608), c.V1);
-                            m.WriteU32((uint)(c.SP + 2612), c.A1);
+                            m.WriteU32(c.SP + 2608, c.V1);
+                            m.WriteU32(c.SP + 2612, c.A1);
                             c.RA = 0x80084e74;
                             Dispatcher.Call(c, m, c.V0);
                             c.S0 = c.V0;
-                            c.S4 = m.ReadU32((uint)(c.S0 + 12));
-                            c.S5 = m.ReadU32((uint)(c.S0 + 16));
-                            c.S3 = m.ReadU32((uint)(c.S0 + 20));
-                            c.S1 = m.ReadU32((uint)(c.S0 + 24));
-                            c.S7 = m.ReadU32((uint)(c.S0 + 36));
-                            c.FP = m.ReadU32((uint)(c.S0 + 40));
-                            c.S6 = m.ReadU32((uint)(c.S0 + 72));
-                            c.A1 = m.ReadU32((uint)(c.SP + 2612));
-                            c.V1 = m.ReadU32((uint)(c.SP + 2608));
+                            c.S4 = m.ReadU32(c.S0 + 12);
+                            c.S5 = m.ReadU32(c.S0 + 16);
+                            c.S3 = m.ReadU32(c.S0 + 20);
+                            c.S1 = m.ReadU32(c.S0 + 24);
+                            c.S7 = m.ReadU32(c.S0 + 36);
+                            c.FP = m.ReadU32(c.S0 + 40);
+                            c.S6 = m.ReadU32(c.S0 + 72);
+                            c.A1 = m.ReadU32(c.SP + 2612);
+                            c.V1 = m.ReadU32(c.SP + 2608);
                         }
                         c.V0 = m.ReadU16(c.S4);
                         c.S4 += 2;
@@ -535,7 +535,7 @@ L0:
                 c.V0 = c.S2 + c.T1;
                 c.S2 += 1;
                 c.V0 = m.ReadU8(c.V0);
-                c.T0 = m.ReadU32((uint)(c.SP + 2604));
+                c.T0 = m.ReadU32(c.SP + 2604);
                 c.V0 <<= 2;
                 c.V0 = c.T0 + c.V0;
                 m.WriteU32(c.V0, 0);
@@ -555,17 +555,17 @@ L2:
                 // and 7 is passed at SP+32.
                 c.T1 = 2148139008;
                 c.A0 = c.S0;
-                c.A1 = (uint)(c.SP + 40);
+                c.A1 = c.SP + 40;
                 c.A2 = 19;
                 c.A3 = c.A2;
-                c.V0 = (uint)(c.S0 + 56);
-                m.WriteU32((uint)(c.SP + 24), c.V0);
-                c.V0 = (uint)(c.S0 + 64);
-                m.WriteU32((uint)(c.SP + 28), c.V0);
+                c.V0 = c.S0 + 56;
+                m.WriteU32(c.SP + 24, c.V0);
+                c.V0 = c.S0 + 64;
+                m.WriteU32(c.SP + 28, c.V0);
                 c.V0 = 7;
-                m.WriteU32((uint)(c.SP + 16), 0);
-                m.WriteU32((uint)(c.SP + 20), 0);
-                m.WriteU32((uint)(c.SP + 32), c.V0);
+                m.WriteU32(c.SP + 16, 0);
+                m.WriteU32(c.SP + 20, 0);
+                m.WriteU32(c.SP + 32, c.V0);
                 c.RA = 0x80084f24;
                 Dispatcher.Call(c, m, InflateTableBuilder);
                 c.V0 = m.ReadU32(c.S0);
@@ -576,60 +576,60 @@ L2:
                 else
                 {
                     c.A0 = c.S0;
-                    m.WriteU32((uint)(c.A0 + 12), c.S4);
-                    m.WriteU32((uint)(c.A0 + 16), c.S5);
-                    m.WriteU32((uint)(c.A0 + 20), c.S3);
-                    m.WriteU32((uint)(c.A0 + 24), c.S1);
-                    m.WriteU32((uint)(c.A0 + 36), c.S7);
-                    m.WriteU32((uint)(c.A0 + 40), c.FP);
-                    m.WriteU32((uint)(c.A0 + 72), c.S6);
+                    m.WriteU32(c.A0 + 12, c.S4);
+                    m.WriteU32(c.A0 + 16, c.S5);
+                    m.WriteU32(c.A0 + 20, c.S3);
+                    m.WriteU32(c.A0 + 24, c.S1);
+                    m.WriteU32(c.A0 + 36, c.S7);
+                    m.WriteU32(c.A0 + 40, c.FP);
+                    m.WriteU32(c.A0 + 72, c.S6);
                     c.RA = 0x80084f54;
                     Dispatcher.Call(c, m, c.V0);
                     c.S0 = c.V0;
-                    c.S4 = m.ReadU32((uint)(c.S0 + 12));
-                    c.S5 = m.ReadU32((uint)(c.S0 + 16));
-                    c.S3 = m.ReadU32((uint)(c.S0 + 20));
-                    c.S1 = m.ReadU32((uint)(c.S0 + 24));
-                    c.S7 = m.ReadU32((uint)(c.S0 + 36));
-                    c.FP = m.ReadU32((uint)(c.S0 + 40));
-                    c.S6 = m.ReadU32((uint)(c.S0 + 72));
+                    c.S4 = m.ReadU32(c.S0 + 12);
+                    c.S5 = m.ReadU32(c.S0 + 16);
+                    c.S3 = m.ReadU32(c.S0 + 20);
+                    c.S1 = m.ReadU32(c.S0 + 24);
+                    c.S7 = m.ReadU32(c.S0 + 36);
+                    c.FP = m.ReadU32(c.S0 + 40);
+                    c.S6 = m.ReadU32(c.S0 + 72);
                 }
                 // SP+2592 is set to the literal/length count plus the distance count, the number
                 // of lengths to decode. SP+2588 is set to (1 << bits at +64) - 1, the lookup mask;
                 // 7 bits gives a mask of 127. A3 holds the last length for symbol 16 and starts at
                 // 0.
                 c.A3 = 0;
-                c.T1 = m.ReadU32((uint)(c.SP + 2600));
-                c.T0 = m.ReadU32((uint)(c.SP + 2596));
+                c.T1 = m.ReadU32(c.SP + 2600);
+                c.T0 = m.ReadU32(c.SP + 2596);
                 c.V0 = 1;
                 c.T1 = c.T1 + c.T0;
-                m.WriteU32((uint)(c.SP + 2592), c.T1);
-                c.V1 = m.ReadU32((uint)(c.S0 + 64));
-                c.T0 = m.ReadU32((uint)(c.SP + 2592));
+                m.WriteU32(c.SP + 2592, c.T1);
+                c.V1 = m.ReadU32(c.S0 + 64);
+                c.T0 = m.ReadU32(c.SP + 2592);
                 c.V0 <<= (int)(c.V1 & 31);
                 c.V0 -= 1;
-                m.WriteU32((uint)(c.SP + 2588), c.V0);
-                c.T1 = m.ReadU32((uint)(c.S0 + 56));
+                m.WriteU32(c.SP + 2588, c.V0);
+                c.T1 = m.ReadU32(c.S0 + 56);
                 c.S2 = c.A3;
                 if ((int)c.T0 <= 0)
                 {
-                    m.WriteU32((uint)(c.SP + 2580), c.T1);
+                    m.WriteU32(c.SP + 2580, c.T1);
                 }
                 else
                 {
-                    m.WriteU32((uint)(c.SP + 2580), c.T1);
-                    c.A1 = m.ReadU32((uint)(c.SP + 2604));
+                    m.WriteU32(c.SP + 2580, c.T1);
+                    c.A1 = m.ReadU32(c.SP + 2604);
                     // Each table entry is 8 bytes. The byte at +6 is the number of bits to
                     // consume, and the halfword at +4 is the decoded symbol. The entry is chosen
                     // from the low bits before those bits are consumed.
                     while (true)
                     {
-                        c.T1 = m.ReadU32((uint)(c.SP + 2588));
-                        c.T0 = m.ReadU32((uint)(c.SP + 2580));
+                        c.T1 = m.ReadU32(c.SP + 2588);
+                        c.T0 = m.ReadU32(c.SP + 2580);
                         c.V0 = c.S3 & c.T1;
                         c.V0 <<= 3;
                         c.A2 = c.T0 + c.V0;
-                        c.V1 = m.ReadU8((uint)(c.A2 + 6));
+                        c.V1 = m.ReadU8(c.A2 + 6);
                         c.S1 -= c.V1;
                         if ((int)c.S1 >= 0)
                         {
@@ -645,31 +645,31 @@ L2:
                             else
                             {
                                 c.S1 += 16;
-                                c.V0 = m.ReadU32((uint)(c.S0 + 4));
+                                c.V0 = m.ReadU32(c.S0 + 4);
                                 c.A0 = c.S0;
-                                m.WriteU32((uint)(c.A0 + 12), c.S5);
-                                m.WriteU32((uint)(c.A0 + 16), c.S5);
-                                m.WriteU32((uint)(c.A0 + 20), c.S3);
-                                m.WriteU32((uint)(c.A0 + 24), c.S1);
-                                m.WriteU32((uint)(c.A0 + 36), c.S7);
-                                m.WriteU32((uint)(c.A0 + 40), c.FP);
-                                m.WriteU32((uint)(c.A0 + 72), c.S6);
-                                m.WriteU32((uint)(c.SP + 2612), c.A1);
-                                m.WriteU32((uint)(c.SP + 2616), c.A2);
-                                m.WriteU32((uint)(c.SP + 2620), c.A3);
+                                m.WriteU32(c.A0 + 12, c.S5);
+                                m.WriteU32(c.A0 + 16, c.S5);
+                                m.WriteU32(c.A0 + 20, c.S3);
+                                m.WriteU32(c.A0 + 24, c.S1);
+                                m.WriteU32(c.A0 + 36, c.S7);
+                                m.WriteU32(c.A0 + 40, c.FP);
+                                m.WriteU32(c.A0 + 72, c.S6);
+                                m.WriteU32(c.SP + 2612, c.A1);
+                                m.WriteU32(c.SP + 2616, c.A2);
+                                m.WriteU32(c.SP + 2620, c.A3);
                                 c.RA = 0x80085018;
                                 Dispatcher.Call(c, m, c.V0);
                                 c.S0 = c.V0;
-                                c.S4 = m.ReadU32((uint)(c.S0 + 12));
-                                c.S5 = m.ReadU32((uint)(c.S0 + 16));
-                                c.S3 = m.ReadU32((uint)(c.S0 + 20));
-                                c.S1 = m.ReadU32((uint)(c.S0 + 24));
-                                c.S7 = m.ReadU32((uint)(c.S0 + 36));
-                                c.FP = m.ReadU32((uint)(c.S0 + 40));
-                                c.S6 = m.ReadU32((uint)(c.S0 + 72));
-                                c.A3 = m.ReadU32((uint)(c.SP + 2620));
-                                c.A2 = m.ReadU32((uint)(c.SP + 2616));
-                                c.A1 = m.ReadU32((uint)(c.SP + 2612));
+                                c.S4 = m.ReadU32(c.S0 + 12);
+                                c.S5 = m.ReadU32(c.S0 + 16);
+                                c.S3 = m.ReadU32(c.S0 + 20);
+                                c.S1 = m.ReadU32(c.S0 + 24);
+                                c.S7 = m.ReadU32(c.S0 + 36);
+                                c.FP = m.ReadU32(c.S0 + 40);
+                                c.S6 = m.ReadU32(c.S0 + 72);
+                                c.A3 = m.ReadU32(c.SP + 2620);
+                                c.A2 = m.ReadU32(c.SP + 2616);
+                                c.A1 = m.ReadU32(c.SP + 2612);
                             }
                             c.V0 = m.ReadU16(c.S4);
                             c.S4 += 2;
@@ -678,7 +678,7 @@ L2:
                         }
                         // Symbols 0..15 are lengths in their own right. Each is stored and also
                         // kept in A3 as the last length.
-                        c.V1 = m.ReadU16((uint)(c.A2 + 4));
+                        c.V1 = m.ReadU16(c.A2 + 4);
                         c.V0 = c.V1 < 16 ? 1u : 0u;
                         if (c.V0 == 0)
                         {
@@ -719,29 +719,29 @@ L2:
                                 else
                                 {
                                     c.S1 += c.V0;
-                                    c.V0 = m.ReadU32((uint)(c.S0 + 4));
+                                    c.V0 = m.ReadU32(c.S0 + 4);
                                     c.A0 = c.S0;
-                                    m.WriteU32((uint)(c.A0 + 12), c.S5);
-                                    m.WriteU32((uint)(c.A0 + 16), c.S5);
-                                    m.WriteU32((uint)(c.A0 + 20), c.S3);
-                                    m.WriteU32((uint)(c.A0 + 24), c.S1);
-                                    m.WriteU32((uint)(c.A0 + 36), c.S7);
-                                    m.WriteU32((uint)(c.A0 + 40), c.FP);
-                                    m.WriteU32((uint)(c.A0 + 72), c.S6);
-                                    m.WriteU32((uint)(c.SP + 2612), c.A1);
-                                    m.WriteU32((uint)(c.SP + 2620), c.A3);
+                                    m.WriteU32(c.A0 + 12, c.S5);
+                                    m.WriteU32(c.A0 + 16, c.S5);
+                                    m.WriteU32(c.A0 + 20, c.S3);
+                                    m.WriteU32(c.A0 + 24, c.S1);
+                                    m.WriteU32(c.A0 + 36, c.S7);
+                                    m.WriteU32(c.A0 + 40, c.FP);
+                                    m.WriteU32(c.A0 + 72, c.S6);
+                                    m.WriteU32(c.SP + 2612, c.A1);
+                                    m.WriteU32(c.SP + 2620, c.A3);
                                     c.RA = 0x800850c8;
                                     Dispatcher.Call(c, m, c.V0);
                                     c.S0 = c.V0;
-                                    c.S4 = m.ReadU32((uint)(c.S0 + 12));
-                                    c.S5 = m.ReadU32((uint)(c.S0 + 16));
-                                    c.S3 = m.ReadU32((uint)(c.S0 + 20));
-                                    c.S1 = m.ReadU32((uint)(c.S0 + 24));
-                                    c.S7 = m.ReadU32((uint)(c.S0 + 36));
-                                    c.FP = m.ReadU32((uint)(c.S0 + 40));
-                                    c.S6 = m.ReadU32((uint)(c.S0 + 72));
-                                    c.A3 = m.ReadU32((uint)(c.SP + 2620));
-                                    c.A1 = m.ReadU32((uint)(c.SP + 2612));
+                                    c.S4 = m.ReadU32(c.S0 + 12);
+                                    c.S5 = m.ReadU32(c.S0 + 16);
+                                    c.S3 = m.ReadU32(c.S0 + 20);
+                                    c.S1 = m.ReadU32(c.S0 + 24);
+                                    c.S7 = m.ReadU32(c.S0 + 36);
+                                    c.FP = m.ReadU32(c.S0 + 40);
+                                    c.S6 = m.ReadU32(c.S0 + 72);
+                                    c.A3 = m.ReadU32(c.SP + 2620);
+                                    c.A1 = m.ReadU32(c.SP + 2612);
                                 }
                                 c.V0 = m.ReadU16(c.S4);
                                 c.S4 += 2;
@@ -757,7 +757,7 @@ L2:
                             }
                             c.V0 = c.S2 << 2;
                             c.A0 = c.T1;
-                            c.T0 = m.ReadU32((uint)(c.SP + 2604));
+                            c.T0 = m.ReadU32(c.SP + 2604);
                             c.V0 += c.T0;
                             while (true)
                             {
@@ -802,27 +802,27 @@ L2:
                                 else
                                 {
                                     c.S1 += 16;
-                                    c.V0 = m.ReadU32((uint)(c.S0 + 4));
+                                    c.V0 = m.ReadU32(c.S0 + 4);
                                     c.A0 = c.S0;
-                                    m.WriteU32((uint)(c.A0 + 12), c.S5);
-                                    m.WriteU32((uint)(c.A0 + 16), c.S5);
-                                    m.WriteU32((uint)(c.A0 + 20), c.S3);
-                                    m.WriteU32((uint)(c.A0 + 24), c.S1);
-                                    m.WriteU32((uint)(c.A0 + 36), c.S7);
-                                    m.WriteU32((uint)(c.A0 + 40), c.FP);
-                                    m.WriteU32((uint)(c.A0 + 72), c.S6);
-                                    m.WriteU32((uint)(c.SP + 2612), c.A1);
+                                    m.WriteU32(c.A0 + 12, c.S5);
+                                    m.WriteU32(c.A0 + 16, c.S5);
+                                    m.WriteU32(c.A0 + 20, c.S3);
+                                    m.WriteU32(c.A0 + 24, c.S1);
+                                    m.WriteU32(c.A0 + 36, c.S7);
+                                    m.WriteU32(c.A0 + 40, c.FP);
+                                    m.WriteU32(c.A0 + 72, c.S6);
+                                    m.WriteU32(c.SP + 2612, c.A1);
                                     c.RA = 0x80085190;
                                     Dispatcher.Call(c, m, c.V0);
                                     c.S0 = c.V0;
-                                    c.S4 = m.ReadU32((uint)(c.S0 + 12));
-                                    c.S5 = m.ReadU32((uint)(c.S0 + 16));
-                                    c.S3 = m.ReadU32((uint)(c.S0 + 20));
-                                    c.S1 = m.ReadU32((uint)(c.S0 + 24));
-                                    c.S7 = m.ReadU32((uint)(c.S0 + 36));
-                                    c.FP = m.ReadU32((uint)(c.S0 + 40));
-                                    c.S6 = m.ReadU32((uint)(c.S0 + 72));
-                                    c.A1 = m.ReadU32((uint)(c.SP + 2612));
+                                    c.S4 = m.ReadU32(c.S0 + 12);
+                                    c.S5 = m.ReadU32(c.S0 + 16);
+                                    c.S3 = m.ReadU32(c.S0 + 20);
+                                    c.S1 = m.ReadU32(c.S0 + 24);
+                                    c.S7 = m.ReadU32(c.S0 + 36);
+                                    c.FP = m.ReadU32(c.S0 + 40);
+                                    c.S6 = m.ReadU32(c.S0 + 72);
+                                    c.A1 = m.ReadU32(c.SP + 2612);
                                 }
                                 c.V0 = m.ReadU16(c.S4);
                                 c.S4 += 2;
@@ -838,7 +838,7 @@ L2:
                             }
                             c.V0 = c.S2 << 2;
                             c.A0 = c.T1;
-                            c.T0 = m.ReadU32((uint)(c.SP + 2604));
+                            c.T0 = m.ReadU32(c.SP + 2604);
                             c.V0 += c.T0;
                             while (true)
                             {
@@ -874,27 +874,27 @@ L2:
                             else
                             {
                                 c.S1 += 16;
-                                c.V0 = m.ReadU32((uint)(c.S0 + 4));
+                                c.V0 = m.ReadU32(c.S0 + 4);
                                 c.A0 = c.S0;
-                                m.WriteU32((uint)(c.A0 + 12), c.S5);
-                                m.WriteU32((uint)(c.A0 + 16), c.S5);
-                                m.WriteU32((uint)(c.A0 + 20), c.S3);
-                                m.WriteU32((uint)(c.A0 + 24), c.S1);
-                                m.WriteU32((uint)(c.A0 + 36), c.S7);
-                                m.WriteU32((uint)(c.A0 + 40), c.FP);
-                                m.WriteU32((uint)(c.A0 + 72), c.S6);
-                                m.WriteU32((uint)(c.SP + 2612), c.A1);
+                                m.WriteU32(c.A0 + 12, c.S5);
+                                m.WriteU32(c.A0 + 16, c.S5);
+                                m.WriteU32(c.A0 + 20, c.S3);
+                                m.WriteU32(c.A0 + 24, c.S1);
+                                m.WriteU32(c.A0 + 36, c.S7);
+                                m.WriteU32(c.A0 + 40, c.FP);
+                                m.WriteU32(c.A0 + 72, c.S6);
+                                m.WriteU32(c.SP + 2612, c.A1);
                                 c.RA = 0x80085244;
                                 Dispatcher.Call(c, m, c.V0);
                                 c.S0 = c.V0;
-                                c.S4 = m.ReadU32((uint)(c.S0 + 12));
-                                c.S5 = m.ReadU32((uint)(c.S0 + 16));
-                                c.S3 = m.ReadU32((uint)(c.S0 + 20));
-                                c.S1 = m.ReadU32((uint)(c.S0 + 24));
-                                c.S7 = m.ReadU32((uint)(c.S0 + 36));
-                                c.FP = m.ReadU32((uint)(c.S0 + 40));
-                                c.S6 = m.ReadU32((uint)(c.S0 + 72));
-                                c.A1 = m.ReadU32((uint)(c.SP + 2612));
+                                c.S4 = m.ReadU32(c.S0 + 12);
+                                c.S5 = m.ReadU32(c.S0 + 16);
+                                c.S3 = m.ReadU32(c.S0 + 20);
+                                c.S1 = m.ReadU32(c.S0 + 24);
+                                c.S7 = m.ReadU32(c.S0 + 36);
+                                c.FP = m.ReadU32(c.S0 + 40);
+                                c.S6 = m.ReadU32(c.S0 + 72);
+                                c.A1 = m.ReadU32(c.SP + 2612);
                             }
                             c.V0 = m.ReadU16(c.S4);
                             c.S4 += 2;
@@ -911,7 +911,7 @@ L2:
                         {
                             c.V0 = c.S2 << 2;
                             c.A0 = c.T1;
-                            c.T0 = m.ReadU32((uint)(c.SP + 2604));
+                            c.T0 = m.ReadU32(c.SP + 2604);
                             c.V0 += c.T0;
                             while (true)
                             {
@@ -933,7 +933,7 @@ L3:
 // Loops until S2 reaches the combined count at SP+2592. S2 and A1 both advance by one slot per
 // length written.
 L4:
-                        c.T1 = m.ReadU32((uint)(c.SP + 2592));
+                        c.T1 = m.ReadU32(c.SP + 2592);
                         c.V0 = (int)c.S2 < (int)c.T1 ? 1u : 0u;
                         if (c.V0 == 0)
                         {
@@ -950,46 +950,46 @@ L4:
                 else
                 {
                     c.A0 = c.S0;
-                    m.WriteU32((uint)(c.A0 + 12), c.S4);
-                    m.WriteU32((uint)(c.A0 + 16), c.S5);
-                    m.WriteU32((uint)(c.A0 + 20), c.S3);
-                    m.WriteU32((uint)(c.A0 + 24), c.S1);
-                    m.WriteU32((uint)(c.A0 + 36), c.S7);
-                    m.WriteU32((uint)(c.A0 + 40), c.FP);
-                    m.WriteU32((uint)(c.A0 + 72), c.S6);
+                    m.WriteU32(c.A0 + 12, c.S4);
+                    m.WriteU32(c.A0 + 16, c.S5);
+                    m.WriteU32(c.A0 + 20, c.S3);
+                    m.WriteU32(c.A0 + 24, c.S1);
+                    m.WriteU32(c.A0 + 36, c.S7);
+                    m.WriteU32(c.A0 + 40, c.FP);
+                    m.WriteU32(c.A0 + 72, c.S6);
                     c.RA = 0x800852f8;
                     Dispatcher.Call(c, m, c.V0);
                     c.S0 = c.V0;
-                    c.S4 = m.ReadU32((uint)(c.S0 + 12));
-                    c.S5 = m.ReadU32((uint)(c.S0 + 16));
-                    c.S3 = m.ReadU32((uint)(c.S0 + 20));
-                    c.S1 = m.ReadU32((uint)(c.S0 + 24));
-                    c.S7 = m.ReadU32((uint)(c.S0 + 36));
-                    c.FP = m.ReadU32((uint)(c.S0 + 40));
-                    c.S6 = m.ReadU32((uint)(c.S0 + 72));
+                    c.S4 = m.ReadU32(c.S0 + 12);
+                    c.S5 = m.ReadU32(c.S0 + 16);
+                    c.S3 = m.ReadU32(c.S0 + 20);
+                    c.S1 = m.ReadU32(c.S0 + 24);
+                    c.S7 = m.ReadU32(c.S0 + 36);
+                    c.FP = m.ReadU32(c.S0 + 40);
+                    c.S6 = m.ReadU32(c.S0 + 72);
                 }
                 // Builds the literal/length table from the first SP+2600 lengths, with A3 = 257,
                 // the tables at 2148139008 + 28608 and + 28672, and 9 lookup bits. It writes
                 // through S0+56 and S0+64, replacing the code-length table, which is only safe
                 // because every length has already been decoded.
                 c.A0 = c.S0;
-                c.A1 = (uint)(c.SP + 40);
-                c.A2 = m.ReadU32((uint)(c.SP + 2600));
-                c.V0 = m.ReadU32((uint)(c.S0 + 44));
+                c.A1 = c.SP + 40;
+                c.A2 = m.ReadU32(c.SP + 2600);
+                c.V0 = m.ReadU32(c.S0 + 44);
                 c.A3 = 257;
-                m.WriteU32((uint)(c.S0 + 52), c.V0);
+                m.WriteU32(c.S0 + 52, c.V0);
                 c.V0 = 2148139008;
                 c.V0 += 28608;
-                m.WriteU32((uint)(c.SP + 16), c.V0);
+                m.WriteU32(c.SP + 16, c.V0);
                 c.V0 = 2148139008;
                 c.V0 += 28672;
-                m.WriteU32((uint)(c.SP + 20), c.V0);
-                c.V0 = (uint)(c.S0 + 56);
-                m.WriteU32((uint)(c.SP + 24), c.V0);
-                c.V0 = (uint)(c.S0 + 64);
-                m.WriteU32((uint)(c.SP + 28), c.V0);
+                m.WriteU32(c.SP + 20, c.V0);
+                c.V0 = c.S0 + 56;
+                m.WriteU32(c.SP + 24, c.V0);
+                c.V0 = c.S0 + 64;
+                m.WriteU32(c.SP + 28, c.V0);
                 c.V0 = 9;
-                m.WriteU32((uint)(c.SP + 32), c.V0);
+                m.WriteU32(c.SP + 32, c.V0);
                 c.RA = 0x80085364;
                 Dispatcher.Call(c, m, InflateTableBuilder);
                 c.V0 = m.ReadU32(c.S0);
@@ -1000,23 +1000,23 @@ L4:
                 else
                 {
                     c.A0 = c.S0;
-                    m.WriteU32((uint)(c.A0 + 12), c.S4);
-                    m.WriteU32((uint)(c.A0 + 16), c.S5);
-                    m.WriteU32((uint)(c.A0 + 20), c.S3);
-                    m.WriteU32((uint)(c.A0 + 24), c.S1);
-                    m.WriteU32((uint)(c.A0 + 36), c.S7);
-                    m.WriteU32((uint)(c.A0 + 40), c.FP);
-                    m.WriteU32((uint)(c.A0 + 72), c.S6);
+                    m.WriteU32(c.A0 + 12, c.S4);
+                    m.WriteU32(c.A0 + 16, c.S5);
+                    m.WriteU32(c.A0 + 20, c.S3);
+                    m.WriteU32(c.A0 + 24, c.S1);
+                    m.WriteU32(c.A0 + 36, c.S7);
+                    m.WriteU32(c.A0 + 40, c.FP);
+                    m.WriteU32(c.A0 + 72, c.S6);
                     c.RA = 0x80085394;
                     Dispatcher.Call(c, m, c.V0);
                     c.S0 = c.V0;
-                    c.S4 = m.ReadU32((uint)(c.S0 + 12));
-                    c.S5 = m.ReadU32((uint)(c.S0 + 16));
-                    c.S3 = m.ReadU32((uint)(c.S0 + 20));
-                    c.S1 = m.ReadU32((uint)(c.S0 + 24));
-                    c.S7 = m.ReadU32((uint)(c.S0 + 36));
-                    c.FP = m.ReadU32((uint)(c.S0 + 40));
-                    c.S6 = m.ReadU32((uint)(c.S0 + 72));
+                    c.S4 = m.ReadU32(c.S0 + 12);
+                    c.S5 = m.ReadU32(c.S0 + 16);
+                    c.S3 = m.ReadU32(c.S0 + 20);
+                    c.S1 = m.ReadU32(c.S0 + 24);
+                    c.S7 = m.ReadU32(c.S0 + 36);
+                    c.FP = m.ReadU32(c.S0 + 40);
+                    c.S6 = m.ReadU32(c.S0 + 72);
                 }
                 // Distance lengths follow the literal/length ones in the same array, so A1 = SP+40
                 // + count * 4. A3 = 0, the tables are at + 28736 and + 28796, output goes through
@@ -1026,19 +1026,19 @@ L4:
                 c.A3 = 0;
                 c.V0 = 2148139008;
                 c.V0 += 28736;
-                m.WriteU32((uint)(c.SP + 16), c.V0);
+                m.WriteU32(c.SP + 16, c.V0);
                 c.V0 = 2148139008;
-                c.T0 = m.ReadU32((uint)(c.SP + 2600));
-                c.T1 = m.ReadU32((uint)(c.SP + 2604));
-                c.A2 = m.ReadU32((uint)(c.SP + 2596));
+                c.T0 = m.ReadU32(c.SP + 2600);
+                c.T1 = m.ReadU32(c.SP + 2604);
+                c.A2 = m.ReadU32(c.SP + 2596);
                 c.V0 += 28796;
-                m.WriteU32((uint)(c.SP + 20), c.V0);
-                c.V0 = (uint)(c.S0 + 60);
-                m.WriteU32((uint)(c.SP + 24), c.V0);
-                c.V0 = (uint)(c.S0 + 68);
-                m.WriteU32((uint)(c.SP + 28), c.V0);
+                m.WriteU32(c.SP + 20, c.V0);
+                c.V0 = c.S0 + 60;
+                m.WriteU32(c.SP + 24, c.V0);
+                c.V0 = c.S0 + 68;
+                m.WriteU32(c.SP + 28, c.V0);
                 c.V0 = 6;
-                m.WriteU32((uint)(c.SP + 32), c.V0);
+                m.WriteU32(c.SP + 32, c.V0);
                 c.A1 = c.T0 << 2;
                 c.A1 = c.T1 + c.A1;
             }
@@ -1070,24 +1070,24 @@ L4:
                         else
                         {
                             c.S1 += 16;
-                            c.V0 = m.ReadU32((uint)(c.S0 + 4));
+                            c.V0 = m.ReadU32(c.S0 + 4);
                             c.A0 = c.S0;
-                            m.WriteU32((uint)(c.A0 + 12), c.S5);
-                            m.WriteU32((uint)(c.A0 + 16), c.S5);
-                            m.WriteU32((uint)(c.A0 + 20), c.S3);
-                            m.WriteU32((uint)(c.A0 + 24), c.S1);
-                            m.WriteU32((uint)(c.A0 + 36), c.S7);
-                            m.WriteU32((uint)(c.A0 + 40), c.FP);
-                            m.WriteU32((uint)(c.A0 + 72), c.S6);
+                            m.WriteU32(c.A0 + 12, c.S5);
+                            m.WriteU32(c.A0 + 16, c.S5);
+                            m.WriteU32(c.A0 + 20, c.S3);
+                            m.WriteU32(c.A0 + 24, c.S1);
+                            m.WriteU32(c.A0 + 36, c.S7);
+                            m.WriteU32(c.A0 + 40, c.FP);
+                            m.WriteU32(c.A0 + 72, c.S6);
                             c.RA = 0x8008544c;
                             Dispatcher.Call(c, m, c.V0);
                             c.S0 = c.V0;
-                            c.S4 = m.ReadU32((uint)(c.S0 + 12));
-                            c.S5 = m.ReadU32((uint)(c.S0 + 16));
-                            c.S3 = m.ReadU32((uint)(c.S0 + 20));
-                            c.S1 = m.ReadU32((uint)(c.S0 + 24));
-                            c.S7 = m.ReadU32((uint)(c.S0 + 36));
-                            c.FP = m.ReadU32((uint)(c.S0 + 40));
+                            c.S4 = m.ReadU32(c.S0 + 12);
+                            c.S5 = m.ReadU32(c.S0 + 16);
+                            c.S3 = m.ReadU32(c.S0 + 20);
+                            c.S1 = m.ReadU32(c.S0 + 24);
+                            c.S7 = m.ReadU32(c.S0 + 36);
+                            c.FP = m.ReadU32(c.S0 + 40);
                         }
                         c.V0 = m.ReadU16(c.S4);
                         c.S4 += 2;
@@ -1112,32 +1112,32 @@ L4:
                         else
                         {
                             c.S1 += 16;
-                            c.V0 = m.ReadU32((uint)(c.S0 + 4));
+                            c.V0 = m.ReadU32(c.S0 + 4);
                             c.A0 = c.S0;
-                            m.WriteU32((uint)(c.A0 + 12), c.S5);
-                            m.WriteU32((uint)(c.A0 + 16), c.S5);
-                            m.WriteU32((uint)(c.A0 + 20), c.S3);
-                            m.WriteU32((uint)(c.A0 + 24), c.S1);
-                            m.WriteU32((uint)(c.A0 + 36), c.S7);
-                            m.WriteU32((uint)(c.A0 + 40), c.FP);
-                            m.WriteU32((uint)(c.A0 + 72), c.S6);
+                            m.WriteU32(c.A0 + 12, c.S5);
+                            m.WriteU32(c.A0 + 16, c.S5);
+                            m.WriteU32(c.A0 + 20, c.S3);
+                            m.WriteU32(c.A0 + 24, c.S1);
+                            m.WriteU32(c.A0 + 36, c.S7);
+                            m.WriteU32(c.A0 + 40, c.FP);
+                            m.WriteU32(c.A0 + 72, c.S6);
                             c.RA = 0x800854b8;
                             Dispatcher.Call(c, m, c.V0);
                             c.S0 = c.V0;
-                            c.S4 = m.ReadU32((uint)(c.S0 + 12));
-                            c.S5 = m.ReadU32((uint)(c.S0 + 16));
-                            c.S3 = m.ReadU32((uint)(c.S0 + 20));
-                            c.S1 = m.ReadU32((uint)(c.S0 + 24));
-                            c.S7 = m.ReadU32((uint)(c.S0 + 36));
-                            c.FP = m.ReadU32((uint)(c.S0 + 40));
-                            c.S6 = m.ReadU32((uint)(c.S0 + 72));
+                            c.S4 = m.ReadU32(c.S0 + 12);
+                            c.S5 = m.ReadU32(c.S0 + 16);
+                            c.S3 = m.ReadU32(c.S0 + 20);
+                            c.S1 = m.ReadU32(c.S0 + 24);
+                            c.S7 = m.ReadU32(c.S0 + 36);
+                            c.FP = m.ReadU32(c.S0 + 40);
+                            c.S6 = m.ReadU32(c.S0 + 72);
                         }
                         c.V0 = m.ReadU16(c.S4);
                         c.S4 += 2;
                         c.V0 <<= (int)(c.S1 & 31);
                         c.S3 |= c.V0;
                     }
-                    m.WriteU32((uint)(c.SP + 2592), c.S6);
+                    m.WriteU32(c.SP + 2592, c.S6);
                     c.S6 = c.S3 & 65535;
                     c.S1 = (uint)((int)c.S1 - 16);
                     if ((int)c.S1 >= 0)
@@ -1154,32 +1154,32 @@ L4:
                         else
                         {
                             c.S1 += 16;
-                            c.V0 = m.ReadU32((uint)(c.S0 + 4));
+                            c.V0 = m.ReadU32(c.S0 + 4);
                             c.A0 = c.S0;
-                            m.WriteU32((uint)(c.A0 + 12), c.S5);
-                            m.WriteU32((uint)(c.A0 + 16), c.S5);
-                            m.WriteU32((uint)(c.A0 + 20), c.S3);
-                            m.WriteU32((uint)(c.A0 + 24), c.S1);
-                            m.WriteU32((uint)(c.A0 + 36), c.S7);
-                            m.WriteU32((uint)(c.A0 + 40), c.FP);
-                            m.WriteU32((uint)(c.A0 + 72), c.S6);
+                            m.WriteU32(c.A0 + 12, c.S5);
+                            m.WriteU32(c.A0 + 16, c.S5);
+                            m.WriteU32(c.A0 + 20, c.S3);
+                            m.WriteU32(c.A0 + 24, c.S1);
+                            m.WriteU32(c.A0 + 36, c.S7);
+                            m.WriteU32(c.A0 + 40, c.FP);
+                            m.WriteU32(c.A0 + 72, c.S6);
                             c.RA = 0x8008552c;
                             Dispatcher.Call(c, m, c.V0);
                             c.S0 = c.V0;
-                            c.S4 = m.ReadU32((uint)(c.S0 + 12));
-                            c.S5 = m.ReadU32((uint)(c.S0 + 16));
-                            c.S3 = m.ReadU32((uint)(c.S0 + 20));
-                            c.S1 = m.ReadU32((uint)(c.S0 + 24));
-                            c.S7 = m.ReadU32((uint)(c.S0 + 36));
-                            c.FP = m.ReadU32((uint)(c.S0 + 40));
-                            c.S6 = m.ReadU32((uint)(c.S0 + 72));
+                            c.S4 = m.ReadU32(c.S0 + 12);
+                            c.S5 = m.ReadU32(c.S0 + 16);
+                            c.S3 = m.ReadU32(c.S0 + 20);
+                            c.S1 = m.ReadU32(c.S0 + 24);
+                            c.S7 = m.ReadU32(c.S0 + 36);
+                            c.FP = m.ReadU32(c.S0 + 40);
+                            c.S6 = m.ReadU32(c.S0 + 72);
                         }
                         c.V0 = m.ReadU16(c.S4);
                         c.S4 += 2;
                         c.V0 <<= (int)(c.S1 & 31);
                         c.S3 |= c.V0;
                     }
-                    c.T0 = m.ReadU32((uint)(c.SP + 2592));
+                    c.T0 = m.ReadU32(c.SP + 2592);
                     c.T1 = uint.MaxValue;
                     c.T0 -= 1;
                     // A count of 0 copies nothing. Otherwise T0 runs from count - 1 down to -1
@@ -1188,10 +1188,10 @@ L4:
                     // aligned.
                     if (c.T0 == c.T1)
                     {
-                        m.WriteU32((uint)(c.SP + 2592), c.T0);
+                        m.WriteU32(c.SP + 2592, c.T0);
                         goto L5;
                     }
-                    m.WriteU32((uint)(c.SP + 2592), c.T0);
+                    m.WriteU32(c.SP + 2592, c.T0);
                     c.S2 = c.T1;
                     while (true)
                     {
@@ -1205,23 +1205,23 @@ L4:
                         else
                         {
                             c.A0 = c.S0;
-                            c.V0 = m.ReadU32((uint)(c.S0 + 28));
-                            m.WriteU32((uint)(c.A0 + 12), c.S4);
-                            m.WriteU32((uint)(c.A0 + 16), c.S5);
-                            m.WriteU32((uint)(c.A0 + 20), c.S3);
-                            m.WriteU32((uint)(c.A0 + 24), c.S1);
-                            m.WriteU32((uint)(c.A0 + 36), c.FP);
-                            m.WriteU32((uint)(c.A0 + 40), c.FP);
-                            m.WriteU32((uint)(c.A0 + 72), c.S6);
+                            c.V0 = m.ReadU32(c.S0 + 28);
+                            m.WriteU32(c.A0 + 12, c.S4);
+                            m.WriteU32(c.A0 + 16, c.S5);
+                            m.WriteU32(c.A0 + 20, c.S3);
+                            m.WriteU32(c.A0 + 24, c.S1);
+                            m.WriteU32(c.A0 + 36, c.FP);
+                            m.WriteU32(c.A0 + 40, c.FP);
+                            m.WriteU32(c.A0 + 72, c.S6);
                             c.RA = 0x800855a0;
                             Dispatcher.Call(c, m, c.V0);
                             c.S0 = c.V0;
-                            c.S4 = m.ReadU32((uint)(c.S0 + 12));
-                            c.S5 = m.ReadU32((uint)(c.S0 + 16));
-                            c.S3 = m.ReadU32((uint)(c.S0 + 20));
-                            c.S1 = m.ReadU32((uint)(c.S0 + 24));
-                            c.S7 = m.ReadU32((uint)(c.S0 + 36));
-                            c.FP = m.ReadU32((uint)(c.S0 + 40));
+                            c.S4 = m.ReadU32(c.S0 + 12);
+                            c.S5 = m.ReadU32(c.S0 + 16);
+                            c.S3 = m.ReadU32(c.S0 + 20);
+                            c.S1 = m.ReadU32(c.S0 + 24);
+                            c.S7 = m.ReadU32(c.S0 + 36);
+                            c.FP = m.ReadU32(c.S0 + 40);
                         }
                         c.S6 = c.S3 & 255;
                         c.S1 = (uint)((int)c.S1 - 8);
@@ -1239,25 +1239,25 @@ L4:
                             else
                             {
                                 c.S1 += 16;
-                                c.V0 = m.ReadU32((uint)(c.S0 + 4));
+                                c.V0 = m.ReadU32(c.S0 + 4);
                                 c.A0 = c.S0;
-                                m.WriteU32((uint)(c.A0 + 12), c.S5);
-                                m.WriteU32((uint)(c.A0 + 16), c.S5);
-                                m.WriteU32((uint)(c.A0 + 20), c.S3);
-                                m.WriteU32((uint)(c.A0 + 24), c.S1);
-                                m.WriteU32((uint)(c.A0 + 36), c.S7);
-                                m.WriteU32((uint)(c.A0 + 40), c.FP);
-                                m.WriteU32((uint)(c.A0 + 72), c.S6);
+                                m.WriteU32(c.A0 + 12, c.S5);
+                                m.WriteU32(c.A0 + 16, c.S5);
+                                m.WriteU32(c.A0 + 20, c.S3);
+                                m.WriteU32(c.A0 + 24, c.S1);
+                                m.WriteU32(c.A0 + 36, c.S7);
+                                m.WriteU32(c.A0 + 40, c.FP);
+                                m.WriteU32(c.A0 + 72, c.S6);
                                 c.RA = 0x800855fc;
                                 Dispatcher.Call(c, m, c.V0);
                                 c.S0 = c.V0;
-                                c.S4 = m.ReadU32((uint)(c.S0 + 12));
-                                c.S5 = m.ReadU32((uint)(c.S0 + 16));
-                                c.S3 = m.ReadU32((uint)(c.S0 + 20));
-                                c.S1 = m.ReadU32((uint)(c.S0 + 24));
-                                c.S7 = m.ReadU32((uint)(c.S0 + 36));
-                                c.FP = m.ReadU32((uint)(c.S0 + 40));
-                                c.S6 = m.ReadU32((uint)(c.S0 + 72));
+                                c.S4 = m.ReadU32(c.S0 + 12);
+                                c.S5 = m.ReadU32(c.S0 + 16);
+                                c.S3 = m.ReadU32(c.S0 + 20);
+                                c.S1 = m.ReadU32(c.S0 + 24);
+                                c.S7 = m.ReadU32(c.S0 + 36);
+                                c.FP = m.ReadU32(c.S0 + 40);
+                                c.S6 = m.ReadU32(c.S0 + 72);
                             }
                             c.V0 = m.ReadU16(c.S4);
                             c.S4 += 2;
@@ -1265,17 +1265,17 @@ L4:
                             c.S3 |= c.V0;
                         }
                         m.WriteU8(c.S7, (byte)c.S6);
-                        c.T0 = m.ReadU32((uint)(c.SP + 2592));
+                        c.T0 = m.ReadU32(c.SP + 2592);
                         c.S7 += 1;
                         c.T0 = c.T0 - 1;
                         if (c.T0 == c.S2)
                         {
                             break;
                         }
-                        m.WriteU32((uint)(c.SP + 2592), c.T0);
+                        m.WriteU32(c.SP + 2592, c.T0);
                         Irq.Poll(c, m);
                     }
-                    m.WriteU32((uint)(c.SP + 2592), c.T0);
+                    m.WriteU32(c.SP + 2592, c.T0);
                     goto L5;
                 }
                 // Type 3 goes straight to the final-flag check without consuming more bits. Type 1
@@ -1290,9 +1290,9 @@ L4:
                 // SP+1876 = SP+1304 + 143 * 4.
                 c.A0 = 8;
                 c.S2 = 143;
-                c.V0 = m.ReadU32((uint)(c.S0 + 44));
-                c.V1 = (uint)(c.SP + 1876);
-                m.WriteU32((uint)(c.S0 + 52), c.V0);
+                c.V0 = m.ReadU32(c.S0 + 44);
+                c.V1 = c.SP + 1876;
+                m.WriteU32(c.S0 + 52, c.V0);
                 while (true)
                 {
                     m.WriteU32(c.V1, c.A0);
@@ -1307,7 +1307,7 @@ L4:
                 c.V1 = c.V1 - 4;
                 c.S2 = 144;
                 c.A0 = 9;
-                c.V1 = (uint)(c.SP + 1880);
+                c.V1 = c.SP + 1880;
                 while (true)
                 {
                     m.WriteU32(c.V1, c.A0);
@@ -1330,7 +1330,7 @@ L4:
                 {
                     c.V0 = c.S2 << 2;
                     c.A0 = 7;
-                    c.V1 = (uint)(c.SP + 1304);
+                    c.V1 = c.SP + 1304;
                     c.V1 = c.V0 + c.V1;
                     while (true)
                     {
@@ -1349,11 +1349,11 @@ L4:
                 c.V0 = c.S2 < 288 ? 1u : 0u;
                 if (c.V0 == 0)
                 {
-                    c.V1 = (uint)(c.SP + 1304);
+                    c.V1 = c.SP + 1304;
                 }
                 else
                 {
-                    c.V1 = (uint)(c.SP + 1304);
+                    c.V1 = c.SP + 1304;
                     c.A0 = 8;
                     c.V0 = c.S2 << 2;
                     c.V1 = c.V0 + c.V1;
@@ -1376,7 +1376,7 @@ L4:
                 // 2456.
                 c.V1 = 5;
                 c.S2 = 29;
-                c.V0 = (uint)(c.SP + 2572);
+                c.V0 = c.SP + 2572;
                 while (true)
                 {
                     m.WriteU32(c.V0, c.V1);
@@ -1392,41 +1392,41 @@ L4:
                 // The fixed literal/length build takes 288 lengths, A3 = 257, and the same tables
                 // and outputs as the custom path, but 7 lookup bits instead of 9.
                 c.A0 = c.S0;
-                c.A1 = (uint)(c.SP + 1304);
+                c.A1 = c.SP + 1304;
                 c.A2 = 288;
                 c.A3 = 257;
                 c.V0 = 2148139008;
                 c.V0 += 28608;
-                m.WriteU32((uint)(c.SP + 16), c.V0);
+                m.WriteU32(c.SP + 16, c.V0);
                 c.V0 = 2148139008;
                 c.V0 += 28672;
-                m.WriteU32((uint)(c.SP + 20), c.V0);
-                c.V0 = (uint)(c.S0 + 56);
-                m.WriteU32((uint)(c.SP + 24), c.V0);
-                c.V0 = (uint)(c.S0 + 64);
-                m.WriteU32((uint)(c.SP + 28), c.V0);
+                m.WriteU32(c.SP + 20, c.V0);
+                c.V0 = c.S0 + 56;
+                m.WriteU32(c.SP + 24, c.V0);
+                c.V0 = c.S0 + 64;
+                m.WriteU32(c.SP + 28, c.V0);
                 c.V0 = 7;
-                m.WriteU32((uint)(c.SP + 32), c.V0);
+                m.WriteU32(c.SP + 32, c.V0);
                 c.RA = 0x8008574c;
                 Dispatcher.Call(c, m, InflateTableBuilder);
                 // The fixed distance build takes 30 lengths, A3 = 0 and 5 lookup bits, and runs
                 // through the shared call below. No +0 hook runs between the two fixed builds.
                 c.A0 = c.S0;
-                c.A1 = (uint)(c.SP + 2456);
+                c.A1 = c.SP + 2456;
                 c.A2 = 30;
                 c.A3 = 0;
                 c.V0 = 2148139008;
                 c.V0 += 28736;
-                m.WriteU32((uint)(c.SP + 16), c.V0);
+                m.WriteU32(c.SP + 16, c.V0);
                 c.V0 = 2148139008;
                 c.V0 += 28796;
-                m.WriteU32((uint)(c.SP + 20), c.V0);
-                c.V0 = (uint)(c.S0 + 60);
-                m.WriteU32((uint)(c.SP + 24), c.V0);
-                c.V0 = (uint)(c.S0 + 68);
-                m.WriteU32((uint)(c.SP + 28), c.V0);
+                m.WriteU32(c.SP + 20, c.V0);
+                c.V0 = c.S0 + 60;
+                m.WriteU32(c.SP + 24, c.V0);
+                c.V0 = c.S0 + 68;
+                m.WriteU32(c.SP + 28, c.V0);
                 c.V0 = 5;
-                m.WriteU32((uint)(c.SP + 32), c.V0);
+                m.WriteU32(c.SP + 32, c.V0);
             }
             c.RA = 0x80085794;
             Dispatcher.Call(c, m, InflateTableBuilder);
@@ -1438,44 +1438,44 @@ L4:
             else
             {
                 c.A0 = c.S0;
-                m.WriteU32((uint)(c.A0 + 12), c.S4);
-                m.WriteU32((uint)(c.A0 + 16), c.S5);
-                m.WriteU32((uint)(c.A0 + 20), c.S3);
-                m.WriteU32((uint)(c.A0 + 24), c.S1);
-                m.WriteU32((uint)(c.A0 + 36), c.S7);
-                m.WriteU32((uint)(c.A0 + 40), c.FP);
-                m.WriteU32((uint)(c.A0 + 72), c.S6);
+                m.WriteU32(c.A0 + 12, c.S4);
+                m.WriteU32(c.A0 + 16, c.S5);
+                m.WriteU32(c.A0 + 20, c.S3);
+                m.WriteU32(c.A0 + 24, c.S1);
+                m.WriteU32(c.A0 + 36, c.S7);
+                m.WriteU32(c.A0 + 40, c.FP);
+                m.WriteU32(c.A0 + 72, c.S6);
                 c.RA = 0x800857c4;
                 Dispatcher.Call(c, m, c.V0);
                 c.S0 = c.V0;
-                c.S4 = m.ReadU32((uint)(c.S0 + 12));
-                c.S5 = m.ReadU32((uint)(c.S0 + 16));
-                c.S3 = m.ReadU32((uint)(c.S0 + 20));
-                c.S1 = m.ReadU32((uint)(c.S0 + 24));
-                c.S7 = m.ReadU32((uint)(c.S0 + 36));
-                c.FP = m.ReadU32((uint)(c.S0 + 40));
+                c.S4 = m.ReadU32(c.S0 + 12);
+                c.S5 = m.ReadU32(c.S0 + 16);
+                c.S3 = m.ReadU32(c.S0 + 20);
+                c.S1 = m.ReadU32(c.S0 + 24);
+                c.S7 = m.ReadU32(c.S0 + 36);
+                c.FP = m.ReadU32(c.S0 + 40);
             }
             // Cached state is written back and the routine at 2148025188 is called with A0 = S0.
             // Its return value is not used. State is reloaded from the same S0, so anything that
             // routine advances is seen only through the record.
             c.A0 = c.S0;
-            m.WriteU32((uint)(c.S0 + 36), c.S7);
-            m.WriteU32((uint)(c.S0 + 40), c.FP);
-            m.WriteU32((uint)(c.S0 + 12), c.S4);
-            m.WriteU32((uint)(c.S0 + 16), c.S5);
-            m.WriteU32((uint)(c.S0 + 20), c.S3);
-            m.WriteU32((uint)(c.S0 + 24), c.S1);
+            m.WriteU32(c.S0 + 36, c.S7);
+            m.WriteU32(c.S0 + 40, c.FP);
+            m.WriteU32(c.S0 + 12, c.S4);
+            m.WriteU32(c.S0 + 16, c.S5);
+            m.WriteU32(c.S0 + 20, c.S3);
+            m.WriteU32(c.S0 + 24, c.S1);
             c.RA = 0x80085800;
             Dispatcher.Call(c, m, InflateCodeDecoder);
-            c.S7 = m.ReadU32((uint)(c.S0 + 36));
-            c.FP = m.ReadU32((uint)(c.S0 + 40));
-            c.S4 = m.ReadU32((uint)(c.S0 + 12));
-            c.S5 = m.ReadU32((uint)(c.S0 + 16));
-            c.S3 = m.ReadU32((uint)(c.S0 + 20));
-            c.S1 = m.ReadU32((uint)(c.S0 + 24));
+            c.S7 = m.ReadU32(c.S0 + 36);
+            c.FP = m.ReadU32(c.S0 + 40);
+            c.S4 = m.ReadU32(c.S0 + 12);
+            c.S5 = m.ReadU32(c.S0 + 16);
+            c.S3 = m.ReadU32(c.S0 + 20);
+            c.S1 = m.ReadU32(c.S0 + 24);
 // A block with the final flag set ends decoding. Otherwise the next block header is read.
 L5:
-            c.T1 = m.ReadU32((uint)(c.SP + 2584));
+            c.T1 = m.ReadU32(c.SP + 2584);
             if (c.T1 != 0)
             {
                 break;
@@ -1486,16 +1486,16 @@ L5:
         // Restores RA and the callee-saved registers from SP+2624..2660, then releases the
         // 2664-byte frame.
         c.S6 = c.S3 & 1;
-        c.RA = m.ReadU32((uint)(c.SP + 2660));
-        c.FP = m.ReadU32((uint)(c.SP + 2656));
-        c.S7 = m.ReadU32((uint)(c.SP + 2652));
-        c.S6 = m.ReadU32((uint)(c.SP + 2648));
-        c.S5 = m.ReadU32((uint)(c.SP + 2644));
-        c.S4 = m.ReadU32((uint)(c.SP + 2640));
-        c.S3 = m.ReadU32((uint)(c.SP + 2636));
-        c.S2 = m.ReadU32((uint)(c.SP + 2632));
-        c.S1 = m.ReadU32((uint)(c.SP + 2628));
-        c.S0 = m.ReadU32((uint)(c.SP + 2624));
+        c.RA = m.ReadU32(c.SP + 2660);
+        c.FP = m.ReadU32(c.SP + 2656);
+        c.S7 = m.ReadU32(c.SP + 2652);
+        c.S6 = m.ReadU32(c.SP + 2648);
+        c.S5 = m.ReadU32(c.SP + 2644);
+        c.S4 = m.ReadU32(c.SP + 2640);
+        c.S3 = m.ReadU32(c.SP + 2636);
+        c.S2 = m.ReadU32(c.SP + 2632);
+        c.S1 = m.ReadU32(c.SP + 2628);
+        c.S0 = m.ReadU32(c.SP + 2624);
         c.SP += 2664;
     }
 }

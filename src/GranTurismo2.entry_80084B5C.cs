@@ -31,7 +31,7 @@ public static partial class GranTurismo2
             c.S3 = (uint)(c.S3 >> 1);
             if ((int)(c.S1) < 0)
             {
-                c.S1 = (uint)(c.S1 + 16);
+                c.S1 = c.S1 + 16;
                 // Input is used up when the read pointer S4 reaches the end S5, which is why S5
                 // can be stored at both +12 and +16. The state is spilled to the struct at S0: +20
                 // bit buffer, +24 bit count, +36/+40 output pointer and end, +72 S6. The function
@@ -39,7 +39,7 @@ public static partial class GranTurismo2
                 // is reloaded from it.
                 if (c.S4 == c.S5)
                 {
-                    c.V0 = m.ReadU32((uint)(c.S0 + 4));
+                    c.V0 = m.ReadU32(c.S0 + 4);
                     c.A0 = c.S0;
                     m.WriteU32((uint)((c.A0 + 12)), c.S5);
                     m.WriteU32((uint)((c.A0 + 16)), c.S5);
@@ -53,33 +53,33 @@ public static partial class GranTurismo2
                     c.RA = 0x80084B98;
                     Dispatcher.Call(c, m, c.V0);
                     c.S0 = c.V0;
-                    c.S4 = m.ReadU32((uint)(c.S0 + 12));
-                    c.S5 = m.ReadU32((uint)(c.S0 + 16));
-                    c.S3 = m.ReadU32((uint)(c.S0 + 20));
-                    c.S1 = m.ReadU32((uint)(c.S0 + 24));
-                    c.S7 = m.ReadU32((uint)(c.S0 + 36));
-                    c.FP = m.ReadU32((uint)(c.S0 + 40));
-                    c.S6 = m.ReadU32((uint)(c.S0 + 72));
+                    c.S4 = m.ReadU32(c.S0 + 12);
+                    c.S5 = m.ReadU32(c.S0 + 16);
+                    c.S3 = m.ReadU32(c.S0 + 20);
+                    c.S1 = m.ReadU32(c.S0 + 24);
+                    c.S7 = m.ReadU32(c.S0 + 36);
+                    c.FP = m.ReadU32(c.S0 + 40);
+                    c.S6 = m.ReadU32(c.S0 + 72);
                 }
                 c.V0 = (uint)m.ReadU16(c.S4);
-                c.S4 = (uint)(c.S4 + 2);
+                c.S4 = c.S4 + 2;
                 c.V0 = (uint)(c.V0 << ((int)(c.S1) & 31));
                 c.S3 = (uint)(c.S3 | c.V0);
             }
             // The final-block flag is parked in the frame because S6 is reused for every field
             // below. It is tested only after the whole block has been decoded.
-            m.WriteU32((uint)(c.SP + 2584), c.S6);
+            m.WriteU32(c.SP + 2584, c.S6);
 
             // block type
             c.S6 = (uint)(c.S3 & 3);
-            c.S1 = (uint)(c.S1 - 2);
+            c.S1 = c.S1 - 2;
             c.S3 = (uint)(c.S3 >> 2);
             if ((int)(c.S1) < 0)
             {
-                c.S1 = (uint)(c.S1 + 16);
+                c.S1 = c.S1 + 16;
                 if (c.S4 == c.S5)
                 {
-                    c.V0 = m.ReadU32((uint)(c.S0 + 4));
+                    c.V0 = m.ReadU32(c.S0 + 4);
                     c.A0 = c.S0;
                     m.WriteU32((uint)((c.A0 + 12)), c.S5);
                     m.WriteU32((uint)((c.A0 + 16)), c.S5);
@@ -91,16 +91,16 @@ public static partial class GranTurismo2
                     c.RA = 0x80084C0C;
                     Dispatcher.Call(c, m, c.V0);
                     c.S0 = c.V0;
-                    c.S4 = m.ReadU32((uint)(c.S0 + 12));
-                    c.S5 = m.ReadU32((uint)(c.S0 + 16));
-                    c.S3 = m.ReadU32((uint)(c.S0 + 20));
-                    c.S1 = m.ReadU32((uint)(c.S0 + 24));
-                    c.S7 = m.ReadU32((uint)(c.S0 + 36));
-                    c.FP = m.ReadU32((uint)(c.S0 + 40));
-                    c.S6 = m.ReadU32((uint)(c.S0 + 72));
+                    c.S4 = m.ReadU32(c.S0 + 12);
+                    c.S5 = m.ReadU32(c.S0 + 16);
+                    c.S3 = m.ReadU32(c.S0 + 20);
+                    c.S1 = m.ReadU32(c.S0 + 24);
+                    c.S7 = m.ReadU32(c.S0 + 36);
+                    c.FP = m.ReadU32(c.S0 + 40);
+                    c.S6 = m.ReadU32(c.S0 + 72);
                 }
                 c.V0 = (uint)m.ReadU16(c.S4);
-                c.S4 = (uint)(c.S4 + 2);
+                c.S4 = c.S4 + 2;
                 c.V0 = (uint)(c.V0 << ((int)(c.S1) & 31));
                 c.S3 = (uint)(c.S3 | c.V0);
             }
@@ -122,13 +122,13 @@ public static partial class GranTurismo2
                 c.RA = 0x80084C70;
                 Dispatcher.Call(c, m, c.V0);
                 c.S0 = c.V0;
-                c.S4 = m.ReadU32((uint)(c.S0 + 12));
-                c.S5 = m.ReadU32((uint)(c.S0 + 16));
-                c.S3 = m.ReadU32((uint)(c.S0 + 20));
-                c.S1 = m.ReadU32((uint)(c.S0 + 24));
-                c.S7 = m.ReadU32((uint)(c.S0 + 36));
-                c.FP = m.ReadU32((uint)(c.S0 + 40));
-                c.S6 = m.ReadU32((uint)(c.S0 + 72));
+                c.S4 = m.ReadU32(c.S0 + 12);
+                c.S5 = m.ReadU32(c.S0 + 16);
+                c.S3 = m.ReadU32(c.S0 + 20);
+                c.S1 = m.ReadU32(c.S0 + 24);
+                c.S7 = m.ReadU32(c.S0 + 36);
+                c.FP = m.ReadU32(c.S0 + 40);
+                c.S6 = m.ReadU32(c.S0 + 72);
             }
 
             bool decodeBlock = false;
@@ -137,14 +137,14 @@ public static partial class GranTurismo2
             {
                 // literal/length code count
                 c.S6 = (uint)(c.S3 & 31);
-                c.S1 = (uint)(c.S1 - 5);
+                c.S1 = c.S1 - 5;
                 c.S3 = (uint)(c.S3 >> 5);
                 if ((int)(c.S1) < 0)
                 {
-                    c.S1 = (uint)(c.S1 + 16);
+                    c.S1 = c.S1 + 16;
                     if (c.S4 == c.S5)
                     {
-                        c.V0 = m.ReadU32((uint)(c.S0 + 4));
+                        c.V0 = m.ReadU32(c.S0 + 4);
                         c.A0 = c.S0;
                         m.WriteU32((uint)((c.A0 + 12)), c.S5);
                         m.WriteU32((uint)((c.A0 + 16)), c.S5);
@@ -156,33 +156,33 @@ public static partial class GranTurismo2
                         c.RA = 0x80084CDC;
                         Dispatcher.Call(c, m, c.V0);
                         c.S0 = c.V0;
-                        c.S4 = m.ReadU32((uint)(c.S0 + 12));
-                        c.S5 = m.ReadU32((uint)(c.S0 + 16));
-                        c.S3 = m.ReadU32((uint)(c.S0 + 20));
-                        c.S1 = m.ReadU32((uint)(c.S0 + 24));
-                        c.S7 = m.ReadU32((uint)(c.S0 + 36));
-                        c.FP = m.ReadU32((uint)(c.S0 + 40));
-                        c.S6 = m.ReadU32((uint)(c.S0 + 72));
+                        c.S4 = m.ReadU32(c.S0 + 12);
+                        c.S5 = m.ReadU32(c.S0 + 16);
+                        c.S3 = m.ReadU32(c.S0 + 20);
+                        c.S1 = m.ReadU32(c.S0 + 24);
+                        c.S7 = m.ReadU32(c.S0 + 36);
+                        c.FP = m.ReadU32(c.S0 + 40);
+                        c.S6 = m.ReadU32(c.S0 + 72);
                     }
                     c.V0 = (uint)m.ReadU16(c.S4);
-                    c.S4 = (uint)(c.S4 + 2);
+                    c.S4 = c.S4 + 2;
                     c.V0 = (uint)(c.V0 << ((int)(c.S1) & 31));
                     c.S3 = (uint)(c.S3 | c.V0);
                 }
                 // The 5-bit field 0 to 31 gives 257 to 288 literal/length lengths.
-                c.S6 = (uint)(c.S6 + 257);
-                m.WriteU32((uint)(c.SP + 2600), c.S6);
+                c.S6 = c.S6 + 257;
+                m.WriteU32(c.SP + 2600, c.S6);
 
                 // distance code count
                 c.S6 = (uint)(c.S3 & 31);
-                c.S1 = (uint)(c.S1 - 5);
+                c.S1 = c.S1 - 5;
                 c.S3 = (uint)(c.S3 >> 5);
                 if ((int)(c.S1) < 0)
                 {
-                    c.S1 = (uint)(c.S1 + 16);
+                    c.S1 = c.S1 + 16;
                     if (c.S4 == c.S5)
                     {
-                        c.V0 = m.ReadU32((uint)(c.S0 + 4));
+                        c.V0 = m.ReadU32(c.S0 + 4);
                         c.A0 = c.S0;
                         m.WriteU32((uint)((c.A0 + 12)), c.S5);
                         m.WriteU32((uint)((c.A0 + 16)), c.S5);
@@ -194,33 +194,33 @@ public static partial class GranTurismo2
                         c.RA = 0x80084D54;
                         Dispatcher.Call(c, m, c.V0);
                         c.S0 = c.V0;
-                        c.S4 = m.ReadU32((uint)(c.S0 + 12));
-                        c.S5 = m.ReadU32((uint)(c.S0 + 16));
-                        c.S3 = m.ReadU32((uint)(c.S0 + 20));
-                        c.S1 = m.ReadU32((uint)(c.S0 + 24));
-                        c.S7 = m.ReadU32((uint)(c.S0 + 36));
-                        c.FP = m.ReadU32((uint)(c.S0 + 40));
-                        c.S6 = m.ReadU32((uint)(c.S0 + 72));
+                        c.S4 = m.ReadU32(c.S0 + 12);
+                        c.S5 = m.ReadU32(c.S0 + 16);
+                        c.S3 = m.ReadU32(c.S0 + 20);
+                        c.S1 = m.ReadU32(c.S0 + 24);
+                        c.S7 = m.ReadU32(c.S0 + 36);
+                        c.FP = m.ReadU32(c.S0 + 40);
+                        c.S6 = m.ReadU32(c.S0 + 72);
                     }
                     c.V0 = (uint)m.ReadU16(c.S4);
-                    c.S4 = (uint)(c.S4 + 2);
+                    c.S4 = c.S4 + 2;
                     c.V0 = (uint)(c.V0 << ((int)(c.S1) & 31));
                     c.S3 = (uint)(c.S3 | c.V0);
                 }
                 // The 5-bit field 0 to 31 gives 1 to 32 distance lengths.
-                c.S6 = (uint)(c.S6 + 1);
-                m.WriteU32((uint)(c.SP + 2596), c.S6);
+                c.S6 = c.S6 + 1;
+                m.WriteU32(c.SP + 2596, c.S6);
 
                 // code length code count
                 c.S6 = (uint)(c.S3 & 15);
-                c.S1 = (uint)(c.S1 - 4);
+                c.S1 = c.S1 - 4;
                 c.S3 = (uint)(c.S3 >> 4);
                 if ((int)(c.S1) < 0)
                 {
-                    c.S1 = (uint)(c.S1 + 16);
+                    c.S1 = c.S1 + 16;
                     if (c.S4 == c.S5)
                     {
-                        c.V0 = m.ReadU32((uint)(c.S0 + 4));
+                        c.V0 = m.ReadU32(c.S0 + 4);
                         c.A0 = c.S0;
                         m.WriteU32((uint)((c.A0 + 12)), c.S5);
                         m.WriteU32((uint)((c.A0 + 16)), c.S5);
@@ -232,25 +232,25 @@ public static partial class GranTurismo2
                         c.RA = 0x80084DCC;
                         Dispatcher.Call(c, m, c.V0);
                         c.S0 = c.V0;
-                        c.S4 = m.ReadU32((uint)(c.S0 + 12));
-                        c.S5 = m.ReadU32((uint)(c.S0 + 16));
-                        c.S3 = m.ReadU32((uint)(c.S0 + 20));
-                        c.S1 = m.ReadU32((uint)(c.S0 + 24));
-                        c.S7 = m.ReadU32((uint)(c.S0 + 36));
-                        c.FP = m.ReadU32((uint)(c.S0 + 40));
-                        c.S6 = m.ReadU32((uint)(c.S0 + 72));
+                        c.S4 = m.ReadU32(c.S0 + 12);
+                        c.S5 = m.ReadU32(c.S0 + 16);
+                        c.S3 = m.ReadU32(c.S0 + 20);
+                        c.S1 = m.ReadU32(c.S0 + 24);
+                        c.S7 = m.ReadU32(c.S0 + 36);
+                        c.FP = m.ReadU32(c.S0 + 40);
+                        c.S6 = m.ReadU32(c.S0 + 72);
                     }
                     c.V0 = (uint)m.ReadU16(c.S4);
-                    c.S4 = (uint)(c.S4 + 2);
+                    c.S4 = c.S4 + 2;
                     c.V0 = (uint)(c.V0 << ((int)(c.S1) & 31));
                     c.S3 = (uint)(c.S3 | c.V0);
                 }
                 c.S2 = 0;
-                c.V0 = m.ReadU32((uint)(c.S0 + 44));
+                c.V0 = m.ReadU32(c.S0 + 44);
                 // The 4-bit field plus 4 gives 4 to 19 code length code lengths to read.
-                c.A1 = (uint)(c.S6 + 4);
+                c.A1 = c.S6 + 4;
                 // The word at +52 is reset from +44 before the first table of the block is built.
-                m.WriteU32((uint)(c.S0 + 52), c.V0);
+                m.WriteU32(c.S0 + 52, c.V0);
 
                 // code length code lengths, in permuted order
                 if ((int)(c.A1) > 0)
@@ -261,21 +261,21 @@ public static partial class GranTurismo2
                         // maps read position S2 to the slot it fills. That slot times 4 indexes
                         // the array whose address is in SP+2604.
                         c.S6 = (uint)(c.S3 & 7);
-                        c.S1 = (uint)(c.S1 - 3);
+                        c.S1 = c.S1 - 3;
                         c.T1 = 2148139008u;
-                        c.T1 = (uint)(c.T1 + 28856u);
+                        c.T1 = c.T1 + 28856u;
                         c.V0 = (uint)(c.S2 + c.T1);
                         c.S3 = (uint)(c.S3 >> 3);
                         c.V0 = (uint)m.ReadU8(c.V0);
-                        c.T0 = m.ReadU32((uint)(c.SP + 2604));
+                        c.T0 = m.ReadU32(c.SP + 2604);
                         c.V0 = (uint)(c.V0 << 2);
                         c.V1 = (uint)(c.T0 + c.V0);
                         if ((int)(c.S1) < 0)
                         {
-                            c.S1 = (uint)(c.S1 + 16);
+                            c.S1 = c.S1 + 16;
                             if (c.S4 == c.S5)
                             {
-                                c.V0 = m.ReadU32((uint)(c.S0 + 4));
+                                c.V0 = m.ReadU32(c.S0 + 4);
                                 c.A0 = c.S0;
                                 m.WriteU32((uint)((c.A0 + 12)), c.S5);
                                 m.WriteU32((uint)((c.A0 + 16)), c.S5);
@@ -287,27 +287,27 @@ public static partial class GranTurismo2
                                 // V1 (the target slot) and A1 (the loop bound) exist only in
                                 // registers, so they are kept in the frame across the refill
                                 // callback.
-                                m.WriteU32((uint)(c.SP + 2608), c.V1);
-                                m.WriteU32((uint)(c.SP + 2612), c.A1);
+                                m.WriteU32(c.SP + 2608, c.V1);
+                                m.WriteU32(c.SP + 2612, c.A1);
                                 c.RA = 0x80084E74;
                                 Dispatcher.Call(c, m, c.V0);
                                 c.S0 = c.V0;
-                                c.S4 = m.ReadU32((uint)(c.S0 + 12));
-                                c.S5 = m.ReadU32((uint)(c.S0 + 16));
-                                c.S3 = m.ReadU32((uint)(c.S0 + 20));
-                                c.S1 = m.ReadU32((uint)(c.S0 + 24));
-                                c.S7 = m.ReadU32((uint)(c.S0 + 36));
-                                c.FP = m.ReadU32((uint)(c.S0 + 40));
-                                c.S6 = m.ReadU32((uint)(c.S0 + 72));
-                                c.A1 = m.ReadU32((uint)(c.SP + 2612));
-                                c.V1 = m.ReadU32((uint)(c.SP + 2608));
+                                c.S4 = m.ReadU32(c.S0 + 12);
+                                c.S5 = m.ReadU32(c.S0 + 16);
+                                c.S3 = m.ReadU32(c.S0 + 20);
+                                c.S1 = m.ReadU32(c.S0 + 24);
+                                c.S7 = m.ReadU32(c.S0 + 36);
+                                c.FP = m.ReadU32(c.S0 + 40);
+                                c.S6 = m.ReadU32(c.S0 + 72);
+                                c.A1 = m.ReadU32(c.SP + 2612);
+                                c.V1 = m.ReadU32(c.SP + 2608);
                             }
                             c.V0 = (uint)m.ReadU16(c.S4);
-                            c.S4 = (uint)(c.S4 + 2);
+                            c.S4 = c.S4 + 2;
                             c.V0 = (uint)(c.V0 << ((int)(c.S1) & 31));
                             c.S3 = (uint)(c.S3 | c.V0);
                         }
-                        c.S2 = (uint)(c.S2 + 1);
+                        c.S2 = c.S2 + 1;
                         c.V0 = (uint)((int)(c.S2) < (int)(c.A1) ? 1 : 0);
                         if ((c.V0 == 0)) break;
                         // The store for this entry comes after the refill. On the last entry the
@@ -327,11 +327,11 @@ public static partial class GranTurismo2
                 {
                     c.T1 = 2148139008u;
                     Irq.Poll(c, m);
-                    c.T1 = (uint)(c.T1 + 28856u);
+                    c.T1 = c.T1 + 28856u;
                     c.V0 = (uint)(c.S2 + c.T1);
-                    c.S2 = (uint)(c.S2 + 1);
+                    c.S2 = c.S2 + 1;
                     c.V0 = (uint)m.ReadU8(c.V0);
-                    c.T0 = m.ReadU32((uint)(c.SP + 2604));
+                    c.T0 = m.ReadU32(c.SP + 2604);
                     c.V0 = (uint)(c.V0 << 2);
                     c.V0 = (uint)(c.T0 + c.V0);
                     m.WriteU32(c.V0, 0);
@@ -339,16 +339,16 @@ public static partial class GranTurismo2
                 }
                 c.T1 = 2148139008u;
                 c.A0 = c.S0;
-                c.A1 = (uint)(c.SP + 40);
+                c.A1 = c.SP + 40;
                 // A2 and A3 are both 19 for the code length table. The zero words at SP+16 and
                 // SP+20 stand where the literal/length and distance builds pass table addresses.
                 // SP+32 carries a width argument of 7, and the loop below reads the built table
                 // from S0+56 and its width from S0+64.
                 c.A2 = 19;
                 c.A3 = c.A2;
-                c.V0 = (uint)(c.S0 + 56);
+                c.V0 = c.S0 + 56;
                 m.WriteU32((uint)((c.SP + 24)), c.V0);
-                c.V0 = (uint)(c.S0 + 64);
+                c.V0 = c.S0 + 64;
                 m.WriteU32((uint)((c.SP + 28)), c.V0);
                 c.V0 = 7;
                 m.WriteU32((uint)((c.SP + 16)), 0);
@@ -370,13 +370,13 @@ public static partial class GranTurismo2
                     c.RA = 0x80084F54;
                     Dispatcher.Call(c, m, c.V0);
                     c.S0 = c.V0;
-                    c.S4 = m.ReadU32((uint)(c.S0 + 12));
-                    c.S5 = m.ReadU32((uint)(c.S0 + 16));
-                    c.S3 = m.ReadU32((uint)(c.S0 + 20));
-                    c.S1 = m.ReadU32((uint)(c.S0 + 24));
-                    c.S7 = m.ReadU32((uint)(c.S0 + 36));
-                    c.FP = m.ReadU32((uint)(c.S0 + 40));
-                    c.S6 = m.ReadU32((uint)(c.S0 + 72));
+                    c.S4 = m.ReadU32(c.S0 + 12);
+                    c.S5 = m.ReadU32(c.S0 + 16);
+                    c.S3 = m.ReadU32(c.S0 + 20);
+                    c.S1 = m.ReadU32(c.S0 + 24);
+                    c.S7 = m.ReadU32(c.S0 + 36);
+                    c.FP = m.ReadU32(c.S0 + 40);
+                    c.S6 = m.ReadU32(c.S0 + 72);
                 }
 
                 // literal/length and distance code lengths
@@ -384,28 +384,28 @@ public static partial class GranTurismo2
                 // Literal/length and distance lengths are read as one run of both counts added
                 // together, so a repeat code may cross from one set into the other. Example: 257 +
                 // 1 gives 258 entries.
-                c.T1 = m.ReadU32((uint)(c.SP + 2600));
-                c.T0 = m.ReadU32((uint)(c.SP + 2596));
+                c.T1 = m.ReadU32(c.SP + 2600);
+                c.T0 = m.ReadU32(c.SP + 2596);
                 c.V0 = 1;
                 c.T1 = (uint)(c.T1 + c.T0);
-                m.WriteU32((uint)(c.SP + 2592), c.T1);
-                c.V1 = m.ReadU32((uint)(c.S0 + 64));
-                c.T0 = m.ReadU32((uint)(c.SP + 2592));
+                m.WriteU32(c.SP + 2592, c.T1);
+                c.V1 = m.ReadU32(c.S0 + 64);
+                c.T0 = m.ReadU32(c.SP + 2592);
                 // The lookup mask comes from the table width at S0+64. Example: width 7 gives mask
                 // 127.
                 c.V0 = (uint)(c.V0 << ((int)(c.V1) & 31));
-                c.V0 = (uint)(c.V0 - 1);
-                m.WriteU32((uint)(c.SP + 2588), c.V0);
-                c.T1 = m.ReadU32((uint)(c.S0 + 56));
+                c.V0 = c.V0 - 1;
+                m.WriteU32(c.SP + 2588, c.V0);
+                c.T1 = m.ReadU32(c.S0 + 56);
                 c.S2 = c.A3;
-                m.WriteU32((uint)(c.SP + 2580), c.T1);
+                m.WriteU32(c.SP + 2580, c.T1);
                 if ((int)(c.T0) > 0)
                 {
-                    c.A1 = m.ReadU32((uint)(c.SP + 2604));
+                    c.A1 = m.ReadU32(c.SP + 2604);
                     while (true)
                     {
-                        c.T1 = m.ReadU32((uint)(c.SP + 2588));
-                        c.T0 = m.ReadU32((uint)(c.SP + 2580));
+                        c.T1 = m.ReadU32(c.SP + 2588);
+                        c.T0 = m.ReadU32(c.SP + 2580);
                         // Each table entry is 8 bytes: the byte at +6 is how many bits the code
                         // uses, and the halfword at +4 is the decoded symbol. Example: low bits
                         // 0x35 under mask 127 select the entry at base + 0x1A8. The bits are
@@ -419,10 +419,10 @@ public static partial class GranTurismo2
                         c.S3 = (uint)(c.S3 >> ((int)(c.V1) & 31));
                         if ((int)(c.S1) < 0)
                         {
-                            c.S1 = (uint)(c.S1 + 16);
+                            c.S1 = c.S1 + 16;
                             if (c.S4 == c.S5)
                             {
-                                c.V0 = m.ReadU32((uint)(c.S0 + 4));
+                                c.V0 = m.ReadU32(c.S0 + 4);
                                 c.A0 = c.S0;
                                 m.WriteU32((uint)((c.A0 + 12)), c.S5);
                                 m.WriteU32((uint)((c.A0 + 16)), c.S5);
@@ -433,25 +433,25 @@ public static partial class GranTurismo2
                                 m.WriteU32((uint)((c.A0 + 72)), c.S6);
                                 // A1, A2 and A3 (the previous length) are kept in the frame across
                                 // the callback. A2 is still needed afterwards to read the symbol.
-                                m.WriteU32((uint)(c.SP + 2612), c.A1);
-                                m.WriteU32((uint)(c.SP + 2616), c.A2);
-                                m.WriteU32((uint)(c.SP + 2620), c.A3);
+                                m.WriteU32(c.SP + 2612, c.A1);
+                                m.WriteU32(c.SP + 2616, c.A2);
+                                m.WriteU32(c.SP + 2620, c.A3);
                                 c.RA = 0x80085018;
                                 Dispatcher.Call(c, m, c.V0);
                                 c.S0 = c.V0;
-                                c.S4 = m.ReadU32((uint)(c.S0 + 12));
-                                c.S5 = m.ReadU32((uint)(c.S0 + 16));
-                                c.S3 = m.ReadU32((uint)(c.S0 + 20));
-                                c.S1 = m.ReadU32((uint)(c.S0 + 24));
-                                c.S7 = m.ReadU32((uint)(c.S0 + 36));
-                                c.FP = m.ReadU32((uint)(c.S0 + 40));
-                                c.S6 = m.ReadU32((uint)(c.S0 + 72));
-                                c.A3 = m.ReadU32((uint)(c.SP + 2620));
-                                c.A2 = m.ReadU32((uint)(c.SP + 2616));
-                                c.A1 = m.ReadU32((uint)(c.SP + 2612));
+                                c.S4 = m.ReadU32(c.S0 + 12);
+                                c.S5 = m.ReadU32(c.S0 + 16);
+                                c.S3 = m.ReadU32(c.S0 + 20);
+                                c.S1 = m.ReadU32(c.S0 + 24);
+                                c.S7 = m.ReadU32(c.S0 + 36);
+                                c.FP = m.ReadU32(c.S0 + 40);
+                                c.S6 = m.ReadU32(c.S0 + 72);
+                                c.A3 = m.ReadU32(c.SP + 2620);
+                                c.A2 = m.ReadU32(c.SP + 2616);
+                                c.A1 = m.ReadU32(c.SP + 2612);
                             }
                             c.V0 = (uint)m.ReadU16(c.S4);
-                            c.S4 = (uint)(c.S4 + 2);
+                            c.S4 = c.S4 + 2;
                             c.V0 = (uint)(c.V0 << ((int)(c.S1) & 31));
                             c.S3 = (uint)(c.S3 | c.V0);
                         }
@@ -464,8 +464,8 @@ public static partial class GranTurismo2
                             c.A3 = c.V1;
                             m.WriteU32(c.A1, c.V1);
                             // A1 advances in step with S2, and the repeat loops advance it too.
-                            c.A1 = (uint)(c.A1 + 4);
-                            c.S2 = (uint)(c.S2 + 1);
+                            c.A1 = c.A1 + 4;
+                            c.S2 = c.S2 + 1;
                         }
                         else
                         {
@@ -476,7 +476,7 @@ public static partial class GranTurismo2
                             if (c.V1 == c.V0)
                             {
                                 // repeat previous length 3-6 times
-                                c.S1 = (uint)(c.S1 - 2);
+                                c.S1 = c.S1 - 2;
                                 c.S3 = (uint)(c.S3 >> 2);
                                 if ((int)(c.S1) < 0)
                                 {
@@ -485,7 +485,7 @@ public static partial class GranTurismo2
                                     c.S1 = (uint)(c.S1 + c.V0);
                                     if (c.S4 == c.S5)
                                     {
-                                        c.V0 = m.ReadU32((uint)(c.S0 + 4));
+                                        c.V0 = m.ReadU32(c.S0 + 4);
                                         c.A0 = c.S0;
                                         m.WriteU32((uint)((c.A0 + 12)), c.S5);
                                         m.WriteU32((uint)((c.A0 + 16)), c.S5);
@@ -494,23 +494,23 @@ public static partial class GranTurismo2
                                         m.WriteU32((uint)((c.A0 + 36)), c.S7);
                                         m.WriteU32((uint)((c.A0 + 40)), c.FP);
                                         m.WriteU32((uint)((c.A0 + 72)), c.S6);
-                                        m.WriteU32((uint)(c.SP + 2612), c.A1);
-                                        m.WriteU32((uint)(c.SP + 2620), c.A3);
+                                        m.WriteU32(c.SP + 2612, c.A1);
+                                        m.WriteU32(c.SP + 2620, c.A3);
                                         c.RA = 0x800850C8;
                                         Dispatcher.Call(c, m, c.V0);
                                         c.S0 = c.V0;
-                                        c.S4 = m.ReadU32((uint)(c.S0 + 12));
-                                        c.S5 = m.ReadU32((uint)(c.S0 + 16));
-                                        c.S3 = m.ReadU32((uint)(c.S0 + 20));
-                                        c.S1 = m.ReadU32((uint)(c.S0 + 24));
-                                        c.S7 = m.ReadU32((uint)(c.S0 + 36));
-                                        c.FP = m.ReadU32((uint)(c.S0 + 40));
-                                        c.S6 = m.ReadU32((uint)(c.S0 + 72));
-                                        c.A3 = m.ReadU32((uint)(c.SP + 2620));
-                                        c.A1 = m.ReadU32((uint)(c.SP + 2612));
+                                        c.S4 = m.ReadU32(c.S0 + 12);
+                                        c.S5 = m.ReadU32(c.S0 + 16);
+                                        c.S3 = m.ReadU32(c.S0 + 20);
+                                        c.S1 = m.ReadU32(c.S0 + 24);
+                                        c.S7 = m.ReadU32(c.S0 + 36);
+                                        c.FP = m.ReadU32(c.S0 + 40);
+                                        c.S6 = m.ReadU32(c.S0 + 72);
+                                        c.A3 = m.ReadU32(c.SP + 2620);
+                                        c.A1 = m.ReadU32(c.SP + 2612);
                                     }
                                     c.V0 = (uint)m.ReadU16(c.S4);
-                                    c.S4 = (uint)(c.S4 + 2);
+                                    c.S4 = c.S4 + 2;
                                     c.V0 = (uint)(c.V0 << ((int)(c.S1) & 31));
                                     c.S3 = (uint)(c.S3 | c.V0);
                                 }
@@ -518,27 +518,27 @@ public static partial class GranTurismo2
                                 // therefore writes bits + 3 entries and leaves S2 bits + 3 higher.
                                 // Example: bits 2 writes 5 copies of A3. V1 is at most 5, so this
                                 // guard always passes.
-                                c.V1 = (uint)(c.S6 + 2);
+                                c.V1 = c.S6 + 2;
                                 c.T1 = uint.MaxValue;
                                 c.V0 = (uint)(c.S2 << 2);
                                 if (c.V1 != c.T1)
                                 {
                                     c.A0 = c.T1;
-                                    c.T0 = m.ReadU32((uint)(c.SP + 2604));
+                                    c.T0 = m.ReadU32(c.SP + 2604);
                                     // Stores go to the array whose address is at SP+2604, indexed
                                     // by S2, not through A1.
                                     c.V0 = (uint)(c.V0 + c.T0);
                                     while (true)
                                     {
                                         m.WriteU32(c.V0, c.A3);
-                                        c.V0 = (uint)(c.V0 + 4);
-                                        c.A1 = (uint)(c.A1 + 4);
-                                        c.V1 = (uint)(c.V1 - 1);
+                                        c.V0 = c.V0 + 4;
+                                        c.A1 = c.A1 + 4;
+                                        c.V1 = c.V1 - 1;
                                         if ((c.V1 == c.A0)) break;
-                                        c.S2 = (uint)(c.S2 + 1);
+                                        c.S2 = c.S2 + 1;
                                         Irq.Poll(c, m);
                                     }
-                                    c.S2 = (uint)(c.S2 + 1);
+                                    c.S2 = c.S2 + 1;
                                 }
                             }
                             else
@@ -549,14 +549,14 @@ public static partial class GranTurismo2
                                 {
                                     // repeat zero 3-10 times
                                     c.S6 = (uint)(c.S3 & 7);
-                                    c.S1 = (uint)(c.S1 - 3);
+                                    c.S1 = c.S1 - 3;
                                     c.S3 = (uint)(c.S3 >> 3);
                                     if ((int)(c.S1) < 0)
                                     {
-                                        c.S1 = (uint)(c.S1 + 16);
+                                        c.S1 = c.S1 + 16;
                                         if (c.S4 == c.S5)
                                         {
-                                            c.V0 = m.ReadU32((uint)(c.S0 + 4));
+                                            c.V0 = m.ReadU32(c.S0 + 4);
                                             c.A0 = c.S0;
                                             m.WriteU32((uint)((c.A0 + 12)), c.S5);
                                             m.WriteU32((uint)((c.A0 + 16)), c.S5);
@@ -565,58 +565,58 @@ public static partial class GranTurismo2
                                             m.WriteU32((uint)((c.A0 + 36)), c.S7);
                                             m.WriteU32((uint)((c.A0 + 40)), c.FP);
                                             m.WriteU32((uint)((c.A0 + 72)), c.S6);
-                                            m.WriteU32((uint)(c.SP + 2612), c.A1);
+                                            m.WriteU32(c.SP + 2612, c.A1);
                                             c.RA = 0x80085190;
                                             Dispatcher.Call(c, m, c.V0);
                                             c.S0 = c.V0;
-                                            c.S4 = m.ReadU32((uint)(c.S0 + 12));
-                                            c.S5 = m.ReadU32((uint)(c.S0 + 16));
-                                            c.S3 = m.ReadU32((uint)(c.S0 + 20));
-                                            c.S1 = m.ReadU32((uint)(c.S0 + 24));
-                                            c.S7 = m.ReadU32((uint)(c.S0 + 36));
-                                            c.FP = m.ReadU32((uint)(c.S0 + 40));
-                                            c.S6 = m.ReadU32((uint)(c.S0 + 72));
-                                            c.A1 = m.ReadU32((uint)(c.SP + 2612));
+                                            c.S4 = m.ReadU32(c.S0 + 12);
+                                            c.S5 = m.ReadU32(c.S0 + 16);
+                                            c.S3 = m.ReadU32(c.S0 + 20);
+                                            c.S1 = m.ReadU32(c.S0 + 24);
+                                            c.S7 = m.ReadU32(c.S0 + 36);
+                                            c.FP = m.ReadU32(c.S0 + 40);
+                                            c.S6 = m.ReadU32(c.S0 + 72);
+                                            c.A1 = m.ReadU32(c.SP + 2612);
                                         }
                                         c.V0 = (uint)m.ReadU16(c.S4);
-                                        c.S4 = (uint)(c.S4 + 2);
+                                        c.S4 = c.S4 + 2;
                                         c.V0 = (uint)(c.V0 << ((int)(c.S1) & 31));
                                         c.S3 = (uint)(c.S3 | c.V0);
                                     }
                                     // 3 bits plus 3 gives 3 to 10 zeros. Example: 7 writes 10
                                     // zeros.
-                                    c.V1 = (uint)(c.S6 + 2);
+                                    c.V1 = c.S6 + 2;
                                     c.T1 = uint.MaxValue;
                                     c.V0 = (uint)(c.S2 << 2);
                                     if (c.V1 != c.T1)
                                     {
                                         c.A0 = c.T1;
-                                        c.T0 = m.ReadU32((uint)(c.SP + 2604));
+                                        c.T0 = m.ReadU32(c.SP + 2604);
                                         c.V0 = (uint)(c.V0 + c.T0);
                                         while (true)
                                         {
                                             m.WriteU32(c.V0, 0);
-                                            c.V0 = (uint)(c.V0 + 4);
-                                            c.A1 = (uint)(c.A1 + 4);
-                                            c.V1 = (uint)(c.V1 - 1);
+                                            c.V0 = c.V0 + 4;
+                                            c.A1 = c.A1 + 4;
+                                            c.V1 = c.V1 - 1;
                                             if ((c.V1 == c.A0)) break;
-                                            c.S2 = (uint)(c.S2 + 1);
+                                            c.S2 = c.S2 + 1;
                                             Irq.Poll(c, m);
                                         }
-                                        c.S2 = (uint)(c.S2 + 1);
+                                        c.S2 = c.S2 + 1;
                                     }
                                 }
                                 else
                                 {
                                     // repeat zero 11-138 times
-                                    c.S1 = (uint)(c.S1 - 7);
+                                    c.S1 = c.S1 - 7;
                                     c.S3 = (uint)(c.S3 >> 7);
                                     if ((int)(c.S1) < 0)
                                     {
-                                        c.S1 = (uint)(c.S1 + 16);
+                                        c.S1 = c.S1 + 16;
                                         if (c.S4 == c.S5)
                                         {
-                                            c.V0 = m.ReadU32((uint)(c.S0 + 4));
+                                            c.V0 = m.ReadU32(c.S0 + 4);
                                             c.A0 = c.S0;
                                             m.WriteU32((uint)((c.A0 + 12)), c.S5);
                                             m.WriteU32((uint)((c.A0 + 16)), c.S5);
@@ -625,45 +625,45 @@ public static partial class GranTurismo2
                                             m.WriteU32((uint)((c.A0 + 36)), c.S7);
                                             m.WriteU32((uint)((c.A0 + 40)), c.FP);
                                             m.WriteU32((uint)((c.A0 + 72)), c.S6);
-                                            m.WriteU32((uint)(c.SP + 2612), c.A1);
+                                            m.WriteU32(c.SP + 2612, c.A1);
                                             c.RA = 0x80085244;
                                             Dispatcher.Call(c, m, c.V0);
                                             c.S0 = c.V0;
-                                            c.S4 = m.ReadU32((uint)(c.S0 + 12));
-                                            c.S5 = m.ReadU32((uint)(c.S0 + 16));
-                                            c.S3 = m.ReadU32((uint)(c.S0 + 20));
-                                            c.S1 = m.ReadU32((uint)(c.S0 + 24));
-                                            c.S7 = m.ReadU32((uint)(c.S0 + 36));
-                                            c.FP = m.ReadU32((uint)(c.S0 + 40));
-                                            c.S6 = m.ReadU32((uint)(c.S0 + 72));
-                                            c.A1 = m.ReadU32((uint)(c.SP + 2612));
+                                            c.S4 = m.ReadU32(c.S0 + 12);
+                                            c.S5 = m.ReadU32(c.S0 + 16);
+                                            c.S3 = m.ReadU32(c.S0 + 20);
+                                            c.S1 = m.ReadU32(c.S0 + 24);
+                                            c.S7 = m.ReadU32(c.S0 + 36);
+                                            c.FP = m.ReadU32(c.S0 + 40);
+                                            c.S6 = m.ReadU32(c.S0 + 72);
+                                            c.A1 = m.ReadU32(c.SP + 2612);
                                         }
                                         c.V0 = (uint)m.ReadU16(c.S4);
-                                        c.S4 = (uint)(c.S4 + 2);
+                                        c.S4 = c.S4 + 2;
                                         c.V0 = (uint)(c.V0 << ((int)(c.S1) & 31));
                                         c.S3 = (uint)(c.S3 | c.V0);
                                     }
                                     // The 7 bits taken into S6 before the symbol test, plus 11,
                                     // give 11 to 138 zeros. Example: 127 writes 138 zeros.
-                                    c.V1 = (uint)(c.S6 + 10);
+                                    c.V1 = c.S6 + 10;
                                     c.T1 = uint.MaxValue;
                                     c.V0 = (uint)(c.S2 << 2);
                                     if (c.V1 != c.T1)
                                     {
                                         c.A0 = c.T1;
-                                        c.T0 = m.ReadU32((uint)(c.SP + 2604));
+                                        c.T0 = m.ReadU32(c.SP + 2604);
                                         c.V0 = (uint)(c.V0 + c.T0);
                                         while (true)
                                         {
                                             m.WriteU32(c.V0, 0);
-                                            c.V0 = (uint)(c.V0 + 4);
-                                            c.A1 = (uint)(c.A1 + 4);
-                                            c.V1 = (uint)(c.V1 - 1);
+                                            c.V0 = c.V0 + 4;
+                                            c.A1 = c.A1 + 4;
+                                            c.V1 = c.V1 - 1;
                                             if ((c.V1 == c.A0)) break;
-                                            c.S2 = (uint)(c.S2 + 1);
+                                            c.S2 = c.S2 + 1;
                                             Irq.Poll(c, m);
                                         }
-                                        c.S2 = (uint)(c.S2 + 1);
+                                        c.S2 = c.S2 + 1;
                                     }
                                 }
                                 // After a zero run the previous length is 0, so a following code
@@ -671,7 +671,7 @@ public static partial class GranTurismo2
                                 c.A3 = 0;
                             }
                         }
-                        c.T1 = m.ReadU32((uint)(c.SP + 2592));
+                        c.T1 = m.ReadU32(c.SP + 2592);
                         // The loop ends once S2 is no longer below the combined count kept at
                         // SP+2592.
                         c.V0 = (uint)((int)(c.S2) < (int)(c.T1) ? 1 : 0);
@@ -693,33 +693,33 @@ public static partial class GranTurismo2
                     c.RA = 0x800852F8;
                     Dispatcher.Call(c, m, c.V0);
                     c.S0 = c.V0;
-                    c.S4 = m.ReadU32((uint)(c.S0 + 12));
-                    c.S5 = m.ReadU32((uint)(c.S0 + 16));
-                    c.S3 = m.ReadU32((uint)(c.S0 + 20));
-                    c.S1 = m.ReadU32((uint)(c.S0 + 24));
-                    c.S7 = m.ReadU32((uint)(c.S0 + 36));
-                    c.FP = m.ReadU32((uint)(c.S0 + 40));
-                    c.S6 = m.ReadU32((uint)(c.S0 + 72));
+                    c.S4 = m.ReadU32(c.S0 + 12);
+                    c.S5 = m.ReadU32(c.S0 + 16);
+                    c.S3 = m.ReadU32(c.S0 + 20);
+                    c.S1 = m.ReadU32(c.S0 + 24);
+                    c.S7 = m.ReadU32(c.S0 + 36);
+                    c.FP = m.ReadU32(c.S0 + 40);
+                    c.S6 = m.ReadU32(c.S0 + 72);
                 }
 
                 // literal/length tree
                 c.A0 = c.S0;
-                c.A1 = (uint)(c.SP + 40);
-                c.A2 = m.ReadU32((uint)(c.SP + 2600));
-                c.V0 = m.ReadU32((uint)(c.S0 + 44));
+                c.A1 = c.SP + 40;
+                c.A2 = m.ReadU32(c.SP + 2600);
+                c.V0 = m.ReadU32(c.S0 + 44);
                 c.A3 = (uint)(257);
                 // +52 is reset again before the literal/length build. The distance build that
                 // follows is not preceded by a reset.
                 m.WriteU32((uint)((c.S0 + 52)), c.V0);
                 c.V0 = 2148139008u;
-                c.V0 = (uint)(c.V0 + 28608u);
+                c.V0 = c.V0 + 28608u;
                 m.WriteU32((uint)((c.SP + 16)), c.V0);
                 c.V0 = 2148139008u;
-                c.V0 = (uint)(c.V0 + 28672u);
+                c.V0 = c.V0 + 28672u;
                 m.WriteU32((uint)((c.SP + 20)), c.V0);
-                c.V0 = (uint)(c.S0 + 56);
+                c.V0 = c.S0 + 56;
                 m.WriteU32((uint)((c.SP + 24)), c.V0);
-                c.V0 = (uint)(c.S0 + 64);
+                c.V0 = c.S0 + 64;
                 m.WriteU32((uint)((c.SP + 28)), c.V0);
                 c.V0 = 9;
                 m.WriteU32((uint)((c.SP + 32)), c.V0);
@@ -739,30 +739,30 @@ public static partial class GranTurismo2
                     c.RA = 0x80085394;
                     Dispatcher.Call(c, m, c.V0);
                     c.S0 = c.V0;
-                    c.S4 = m.ReadU32((uint)(c.S0 + 12));
-                    c.S5 = m.ReadU32((uint)(c.S0 + 16));
-                    c.S3 = m.ReadU32((uint)(c.S0 + 20));
-                    c.S1 = m.ReadU32((uint)(c.S0 + 24));
-                    c.S7 = m.ReadU32((uint)(c.S0 + 36));
-                    c.FP = m.ReadU32((uint)(c.S0 + 40));
-                    c.S6 = m.ReadU32((uint)(c.S0 + 72));
+                    c.S4 = m.ReadU32(c.S0 + 12);
+                    c.S5 = m.ReadU32(c.S0 + 16);
+                    c.S3 = m.ReadU32(c.S0 + 20);
+                    c.S1 = m.ReadU32(c.S0 + 24);
+                    c.S7 = m.ReadU32(c.S0 + 36);
+                    c.FP = m.ReadU32(c.S0 + 40);
+                    c.S6 = m.ReadU32(c.S0 + 72);
                 }
 
                 // distance tree arguments
                 c.A0 = c.S0;
                 c.A3 = 0;
                 c.V0 = 2148139008u;
-                c.V0 = (uint)(c.V0 + 28736u);
+                c.V0 = c.V0 + 28736u;
                 m.WriteU32((uint)((c.SP + 16)), c.V0);
                 c.V0 = 2148139008u;
-                c.T0 = m.ReadU32((uint)(c.SP + 2600));
-                c.T1 = m.ReadU32((uint)(c.SP + 2604));
-                c.A2 = m.ReadU32((uint)(c.SP + 2596));
-                c.V0 = (uint)(c.V0 + 28796u);
+                c.T0 = m.ReadU32(c.SP + 2600);
+                c.T1 = m.ReadU32(c.SP + 2604);
+                c.A2 = m.ReadU32(c.SP + 2596);
+                c.V0 = c.V0 + 28796u;
                 m.WriteU32((uint)((c.SP + 20)), c.V0);
-                c.V0 = (uint)(c.S0 + 60);
+                c.V0 = c.S0 + 60;
                 m.WriteU32((uint)((c.SP + 24)), c.V0);
-                c.V0 = (uint)(c.S0 + 68);
+                c.V0 = c.S0 + 68;
                 m.WriteU32((uint)((c.SP + 28)), c.V0);
                 c.V0 = 6;
                 m.WriteU32((uint)((c.SP + 32)), c.V0);
@@ -782,10 +782,10 @@ public static partial class GranTurismo2
                 c.S3 = (uint)(c.S3 >> ((int)(c.V0) & 31));
                 if ((int)(c.S1) < 0)
                 {
-                    c.S1 = (uint)(c.S1 + 16);
+                    c.S1 = c.S1 + 16;
                     if (c.S4 == c.S5)
                     {
-                        c.V0 = m.ReadU32((uint)(c.S0 + 4));
+                        c.V0 = m.ReadU32(c.S0 + 4);
                         c.A0 = c.S0;
                         m.WriteU32((uint)((c.A0 + 12)), c.S5);
                         m.WriteU32((uint)((c.A0 + 16)), c.S5);
@@ -797,15 +797,15 @@ public static partial class GranTurismo2
                         c.RA = 0x8008544C;
                         Dispatcher.Call(c, m, c.V0);
                         c.S0 = c.V0;
-                        c.S4 = m.ReadU32((uint)(c.S0 + 12));
-                        c.S5 = m.ReadU32((uint)(c.S0 + 16));
-                        c.S3 = m.ReadU32((uint)(c.S0 + 20));
-                        c.S1 = m.ReadU32((uint)(c.S0 + 24));
-                        c.S7 = m.ReadU32((uint)(c.S0 + 36));
-                        c.FP = m.ReadU32((uint)(c.S0 + 40));
+                        c.S4 = m.ReadU32(c.S0 + 12);
+                        c.S5 = m.ReadU32(c.S0 + 16);
+                        c.S3 = m.ReadU32(c.S0 + 20);
+                        c.S1 = m.ReadU32(c.S0 + 24);
+                        c.S7 = m.ReadU32(c.S0 + 36);
+                        c.FP = m.ReadU32(c.S0 + 40);
                     }
                     c.V0 = (uint)m.ReadU16(c.S4);
-                    c.S4 = (uint)(c.S4 + 2);
+                    c.S4 = c.S4 + 2;
                     c.V0 = (uint)(c.V0 << ((int)(c.S1) & 31));
                     c.S3 = (uint)(c.S3 | c.V0);
                 }
@@ -814,14 +814,14 @@ public static partial class GranTurismo2
                 c.S6 = (uint)(c.S3 & 65535);
                 // S1 is at most 15 here, so taking 16 bits always drives it negative, and every
                 // 16-bit field forces a refill.
-                c.S1 = (uint)(c.S1 - 16);
+                c.S1 = c.S1 - 16;
                 c.S3 = (uint)(c.S3 >> 16);
                 if ((int)(c.S1) < 0)
                 {
-                    c.S1 = (uint)(c.S1 + 16);
+                    c.S1 = c.S1 + 16;
                     if (c.S4 == c.S5)
                     {
-                        c.V0 = m.ReadU32((uint)(c.S0 + 4));
+                        c.V0 = m.ReadU32(c.S0 + 4);
                         c.A0 = c.S0;
                         m.WriteU32((uint)((c.A0 + 12)), c.S5);
                         m.WriteU32((uint)((c.A0 + 16)), c.S5);
@@ -833,31 +833,31 @@ public static partial class GranTurismo2
                         c.RA = 0x800854B8;
                         Dispatcher.Call(c, m, c.V0);
                         c.S0 = c.V0;
-                        c.S4 = m.ReadU32((uint)(c.S0 + 12));
-                        c.S5 = m.ReadU32((uint)(c.S0 + 16));
-                        c.S3 = m.ReadU32((uint)(c.S0 + 20));
-                        c.S1 = m.ReadU32((uint)(c.S0 + 24));
-                        c.S7 = m.ReadU32((uint)(c.S0 + 36));
-                        c.FP = m.ReadU32((uint)(c.S0 + 40));
-                        c.S6 = m.ReadU32((uint)(c.S0 + 72));
+                        c.S4 = m.ReadU32(c.S0 + 12);
+                        c.S5 = m.ReadU32(c.S0 + 16);
+                        c.S3 = m.ReadU32(c.S0 + 20);
+                        c.S1 = m.ReadU32(c.S0 + 24);
+                        c.S7 = m.ReadU32(c.S0 + 36);
+                        c.FP = m.ReadU32(c.S0 + 40);
+                        c.S6 = m.ReadU32(c.S0 + 72);
                     }
                     c.V0 = (uint)m.ReadU16(c.S4);
-                    c.S4 = (uint)(c.S4 + 2);
+                    c.S4 = c.S4 + 2;
                     c.V0 = (uint)(c.V0 << ((int)(c.S1) & 31));
                     c.S3 = (uint)(c.S3 | c.V0);
                 }
-                m.WriteU32((uint)(c.SP + 2592), c.S6);
+                m.WriteU32(c.SP + 2592, c.S6);
 
                 // one's complement of the length
                 c.S6 = (uint)(c.S3 & 65535);
-                c.S1 = (uint)(c.S1 - 16);
+                c.S1 = c.S1 - 16;
                 c.S3 = (uint)(c.S3 >> 16);
                 if ((int)(c.S1) < 0)
                 {
-                    c.S1 = (uint)(c.S1 + 16);
+                    c.S1 = c.S1 + 16;
                     if (c.S4 == c.S5)
                     {
-                        c.V0 = m.ReadU32((uint)(c.S0 + 4));
+                        c.V0 = m.ReadU32(c.S0 + 4);
                         c.A0 = c.S0;
                         m.WriteU32((uint)((c.A0 + 12)), c.S5);
                         m.WriteU32((uint)((c.A0 + 16)), c.S5);
@@ -869,29 +869,29 @@ public static partial class GranTurismo2
                         c.RA = 0x8008552C;
                         Dispatcher.Call(c, m, c.V0);
                         c.S0 = c.V0;
-                        c.S4 = m.ReadU32((uint)(c.S0 + 12));
-                        c.S5 = m.ReadU32((uint)(c.S0 + 16));
-                        c.S3 = m.ReadU32((uint)(c.S0 + 20));
-                        c.S1 = m.ReadU32((uint)(c.S0 + 24));
-                        c.S7 = m.ReadU32((uint)(c.S0 + 36));
-                        c.FP = m.ReadU32((uint)(c.S0 + 40));
-                        c.S6 = m.ReadU32((uint)(c.S0 + 72));
+                        c.S4 = m.ReadU32(c.S0 + 12);
+                        c.S5 = m.ReadU32(c.S0 + 16);
+                        c.S3 = m.ReadU32(c.S0 + 20);
+                        c.S1 = m.ReadU32(c.S0 + 24);
+                        c.S7 = m.ReadU32(c.S0 + 36);
+                        c.FP = m.ReadU32(c.S0 + 40);
+                        c.S6 = m.ReadU32(c.S0 + 72);
                     }
                     c.V0 = (uint)m.ReadU16(c.S4);
-                    c.S4 = (uint)(c.S4 + 2);
+                    c.S4 = c.S4 + 2;
                     c.V0 = (uint)(c.V0 << ((int)(c.S1) & 31));
                     c.S3 = (uint)(c.S3 | c.V0);
                 }
 
                 // copy the raw bytes
-                c.T0 = m.ReadU32((uint)(c.SP + 2592));
+                c.T0 = m.ReadU32(c.SP + 2592);
                 // The count is kept as length - 1, with MaxValue as the stop value, so a length of
                 // 0 skips the copy. Example: length 3 copies 3 bytes as the count goes 2, 1, 0,
                 // MaxValue. It lives in the frame at SP+2592 because the callbacks can change
                 // registers.
                 c.T1 = uint.MaxValue;
-                c.T0 = (uint)(c.T0 - 1);
-                m.WriteU32((uint)(c.SP + 2592), c.T0);
+                c.T0 = c.T0 - 1;
+                m.WriteU32(c.SP + 2592, c.T0);
                 if (c.T0 != c.T1)
                 {
                     c.S2 = c.T1;
@@ -904,7 +904,7 @@ public static partial class GranTurismo2
                         // pointer and end. S6 is not reloaded because the next byte replaces it.
                         if (c.S7 == c.FP)
                         {
-                            c.V0 = m.ReadU32((uint)(c.S0 + 28));
+                            c.V0 = m.ReadU32(c.S0 + 28);
                             m.WriteU32((uint)((c.A0 + 12)), c.S4);
                             m.WriteU32((uint)((c.A0 + 16)), c.S5);
                             m.WriteU32((uint)((c.A0 + 20)), c.S3);
@@ -915,24 +915,24 @@ public static partial class GranTurismo2
                             c.RA = 0x800855A0;
                             Dispatcher.Call(c, m, c.V0);
                             c.S0 = c.V0;
-                            c.S4 = m.ReadU32((uint)(c.S0 + 12));
-                            c.S5 = m.ReadU32((uint)(c.S0 + 16));
-                            c.S3 = m.ReadU32((uint)(c.S0 + 20));
-                            c.S1 = m.ReadU32((uint)(c.S0 + 24));
-                            c.S7 = m.ReadU32((uint)(c.S0 + 36));
-                            c.FP = m.ReadU32((uint)(c.S0 + 40));
+                            c.S4 = m.ReadU32(c.S0 + 12);
+                            c.S5 = m.ReadU32(c.S0 + 16);
+                            c.S3 = m.ReadU32(c.S0 + 20);
+                            c.S1 = m.ReadU32(c.S0 + 24);
+                            c.S7 = m.ReadU32(c.S0 + 36);
+                            c.FP = m.ReadU32(c.S0 + 40);
                         }
                         // After the alignment the buffer holds whole bytes in stream order, so
                         // each raw byte is simply the low 8 bits.
                         c.S6 = (uint)(c.S3 & 255);
-                        c.S1 = (uint)(c.S1 - 8);
+                        c.S1 = c.S1 - 8;
                         c.S3 = (uint)(c.S3 >> 8);
                         if ((int)(c.S1) < 0)
                         {
-                            c.S1 = (uint)(c.S1 + 16);
+                            c.S1 = c.S1 + 16;
                             if (c.S4 == c.S5)
                             {
-                                c.V0 = m.ReadU32((uint)(c.S0 + 4));
+                                c.V0 = m.ReadU32(c.S0 + 4);
                                 c.A0 = c.S0;
                                 m.WriteU32((uint)((c.A0 + 12)), c.S5);
                                 m.WriteU32((uint)((c.A0 + 16)), c.S5);
@@ -944,28 +944,28 @@ public static partial class GranTurismo2
                                 c.RA = 0x800855FC;
                                 Dispatcher.Call(c, m, c.V0);
                                 c.S0 = c.V0;
-                                c.S4 = m.ReadU32((uint)(c.S0 + 12));
-                                c.S5 = m.ReadU32((uint)(c.S0 + 16));
-                                c.S3 = m.ReadU32((uint)(c.S0 + 20));
-                                c.S1 = m.ReadU32((uint)(c.S0 + 24));
-                                c.S7 = m.ReadU32((uint)(c.S0 + 36));
-                                c.FP = m.ReadU32((uint)(c.S0 + 40));
-                                c.S6 = m.ReadU32((uint)(c.S0 + 72));
+                                c.S4 = m.ReadU32(c.S0 + 12);
+                                c.S5 = m.ReadU32(c.S0 + 16);
+                                c.S3 = m.ReadU32(c.S0 + 20);
+                                c.S1 = m.ReadU32(c.S0 + 24);
+                                c.S7 = m.ReadU32(c.S0 + 36);
+                                c.FP = m.ReadU32(c.S0 + 40);
+                                c.S6 = m.ReadU32(c.S0 + 72);
                             }
                             c.V0 = (uint)m.ReadU16(c.S4);
-                            c.S4 = (uint)(c.S4 + 2);
+                            c.S4 = c.S4 + 2;
                             c.V0 = (uint)(c.V0 << ((int)(c.S1) & 31));
                             c.S3 = (uint)(c.S3 | c.V0);
                         }
                         m.WriteU8(c.S7, (byte)c.S6);
-                        c.T0 = m.ReadU32((uint)(c.SP + 2592));
-                        c.S7 = (uint)(c.S7 + 1);
-                        c.T0 = (uint)(c.T0 - 1);
+                        c.T0 = m.ReadU32(c.SP + 2592);
+                        c.S7 = c.S7 + 1;
+                        c.T0 = c.T0 - 1;
                         if ((c.T0 == c.S2)) break;
-                        m.WriteU32((uint)(c.SP + 2592), c.T0);
+                        m.WriteU32(c.SP + 2592, c.T0);
                         Irq.Poll(c, m);
                     }
-                    m.WriteU32((uint)(c.SP + 2592), c.T0);
+                    m.WriteU32(c.SP + 2592, c.T0);
                 }
             }
             else
@@ -976,27 +976,27 @@ public static partial class GranTurismo2
                 {
                     // fixed code lengths
                     c.S2 = 143;
-                    c.V0 = m.ReadU32((uint)(c.S0 + 44));
-                    c.V1 = (uint)(c.SP + 1876);
-                    m.WriteU32((uint)(c.S0 + 52), c.V0);
+                    c.V0 = m.ReadU32(c.S0 + 44);
+                    c.V1 = c.SP + 1876;
+                    m.WriteU32(c.S0 + 52, c.V0);
                     while (true)
                     {
                         m.WriteU32(c.V1, c.A0);
-                        c.S2 = (uint)(c.S2 - 1);
+                        c.S2 = c.S2 - 1;
                         if ((int)(c.S2) < 0) break;
-                        c.V1 = (uint)(c.V1 - 4);
+                        c.V1 = c.V1 - 4;
                         Irq.Poll(c, m);
                     }
                     c.S2 = 144;
                     c.A0 = 9;
-                    c.V1 = (uint)(c.SP + 1880);
+                    c.V1 = c.SP + 1880;
                     while (true)
                     {
                         m.WriteU32(c.V1, c.A0);
-                        c.S2 = (uint)(c.S2 + 1);
+                        c.S2 = c.S2 + 1;
                         c.V0 = (uint)((int)(c.S2) < 256 ? 1 : 0);
                         if ((c.V0 == 0)) break;
-                        c.V1 = (uint)(c.V1 + 4);
+                        c.V1 = c.V1 + 4;
                         Irq.Poll(c, m);
                     }
                     // S2 is 256 after the loop above, so this and the next range check always
@@ -1006,62 +1006,62 @@ public static partial class GranTurismo2
                     {
                         c.V0 = (uint)(c.S2 << 2);
                         c.A0 = 7;
-                        c.V1 = (uint)(c.SP + 1304);
+                        c.V1 = c.SP + 1304;
                         c.V1 = (uint)(c.V0 + c.V1);
                         while (true)
                         {
                             m.WriteU32(c.V1, c.A0);
-                            c.S2 = (uint)(c.S2 + 1);
+                            c.S2 = c.S2 + 1;
                             c.V0 = (uint)((int)(c.S2) < 280 ? 1 : 0);
                             if ((c.V0 == 0)) break;
-                            c.V1 = (uint)(c.V1 + 4);
+                            c.V1 = c.V1 + 4;
                             Irq.Poll(c, m);
                         }
                     }
                     c.V0 = (uint)((int)(c.S2) < 288 ? 1 : 0);
                     if (c.V0 != 0)
                     {
-                        c.V1 = (uint)(c.SP + 1304);
+                        c.V1 = c.SP + 1304;
                         c.A0 = 8;
                         c.V0 = (uint)(c.S2 << 2);
                         c.V1 = (uint)(c.V0 + c.V1);
                         while (true)
                         {
                             m.WriteU32(c.V1, c.A0);
-                            c.S2 = (uint)(c.S2 + 1);
+                            c.S2 = c.S2 + 1;
                             c.V0 = (uint)((int)(c.S2) < 288 ? 1 : 0);
                             if ((c.V0 == 0)) break;
-                            c.V1 = (uint)(c.V1 + 4);
+                            c.V1 = c.V1 + 4;
                             Irq.Poll(c, m);
                         }
                     }
                     // The 30 distance lengths of 5 are written downward from SP+2572 to SP+2456.
                     c.V1 = 5;
                     c.S2 = 29;
-                    c.V0 = (uint)(c.SP + 2572);
+                    c.V0 = c.SP + 2572;
                     while (true)
                     {
                         m.WriteU32(c.V0, c.V1);
-                        c.S2 = (uint)(c.S2 - 1);
+                        c.S2 = c.S2 - 1;
                         if ((int)(c.S2) < 0) break;
-                        c.V0 = (uint)(c.V0 - 4);
+                        c.V0 = c.V0 - 4;
                         Irq.Poll(c, m);
                     }
 
                     // fixed literal/length tree
                     c.A0 = c.S0;
-                    c.A1 = (uint)(c.SP + 1304);
+                    c.A1 = c.SP + 1304;
                     c.A2 = 288;
                     c.A3 = (uint)(257);
                     c.V0 = 2148139008u;
-                    c.V0 = (uint)(c.V0 + 28608u);
+                    c.V0 = c.V0 + 28608u;
                     m.WriteU32((uint)((c.SP + 16)), c.V0);
                     c.V0 = 2148139008u;
-                    c.V0 = (uint)(c.V0 + 28672u);
+                    c.V0 = c.V0 + 28672u;
                     m.WriteU32((uint)((c.SP + 20)), c.V0);
-                    c.V0 = (uint)(c.S0 + 56);
+                    c.V0 = c.S0 + 56;
                     m.WriteU32((uint)((c.SP + 24)), c.V0);
-                    c.V0 = (uint)(c.S0 + 64);
+                    c.V0 = c.S0 + 64;
                     m.WriteU32((uint)((c.SP + 28)), c.V0);
                     c.V0 = 7;
                     m.WriteU32((uint)((c.SP + 32)), c.V0);
@@ -1070,18 +1070,18 @@ public static partial class GranTurismo2
 
                     // fixed distance tree arguments
                     c.A0 = c.S0;
-                    c.A1 = (uint)(c.SP + 2456);
+                    c.A1 = c.SP + 2456;
                     c.A2 = 30;
                     c.A3 = 0;
                     c.V0 = 2148139008u;
-                    c.V0 = (uint)(c.V0 + 28736u);
+                    c.V0 = c.V0 + 28736u;
                     m.WriteU32((uint)((c.SP + 16)), c.V0);
                     c.V0 = 2148139008u;
-                    c.V0 = (uint)(c.V0 + 28796u);
+                    c.V0 = c.V0 + 28796u;
                     m.WriteU32((uint)((c.SP + 20)), c.V0);
-                    c.V0 = (uint)(c.S0 + 60);
+                    c.V0 = c.S0 + 60;
                     m.WriteU32((uint)((c.SP + 24)), c.V0);
-                    c.V0 = (uint)(c.S0 + 68);
+                    c.V0 = c.S0 + 68;
                     m.WriteU32((uint)((c.SP + 28)), c.V0);
                     c.V0 = 5;
                     m.WriteU32((uint)((c.SP + 32)), c.V0);
@@ -1110,12 +1110,12 @@ public static partial class GranTurismo2
                     c.RA = 0x800857C4;
                     Dispatcher.Call(c, m, c.V0);
                     c.S0 = c.V0;
-                    c.S4 = m.ReadU32((uint)(c.S0 + 12));
-                    c.S5 = m.ReadU32((uint)(c.S0 + 16));
-                    c.S3 = m.ReadU32((uint)(c.S0 + 20));
-                    c.S1 = m.ReadU32((uint)(c.S0 + 24));
-                    c.S7 = m.ReadU32((uint)(c.S0 + 36));
-                    c.FP = m.ReadU32((uint)(c.S0 + 40));
+                    c.S4 = m.ReadU32(c.S0 + 12);
+                    c.S5 = m.ReadU32(c.S0 + 16);
+                    c.S3 = m.ReadU32(c.S0 + 20);
+                    c.S1 = m.ReadU32(c.S0 + 24);
+                    c.S7 = m.ReadU32(c.S0 + 36);
+                    c.FP = m.ReadU32(c.S0 + 40);
                 }
 
                 // decode the block's codes
@@ -1131,33 +1131,33 @@ public static partial class GranTurismo2
                 m.WriteU32((uint)((c.S0 + 24)), c.S1);
                 c.RA = 0x80085800;
                 Dispatcher.Call(c, m, InflateCodeDecoder);
-                c.S7 = m.ReadU32((uint)(c.S0 + 36));
-                c.FP = m.ReadU32((uint)(c.S0 + 40));
-                c.S4 = m.ReadU32((uint)(c.S0 + 12));
-                c.S5 = m.ReadU32((uint)(c.S0 + 16));
-                c.S3 = m.ReadU32((uint)(c.S0 + 20));
-                c.S1 = m.ReadU32((uint)(c.S0 + 24));
+                c.S7 = m.ReadU32(c.S0 + 36);
+                c.FP = m.ReadU32(c.S0 + 40);
+                c.S4 = m.ReadU32(c.S0 + 12);
+                c.S5 = m.ReadU32(c.S0 + 16);
+                c.S3 = m.ReadU32(c.S0 + 20);
+                c.S1 = m.ReadU32(c.S0 + 24);
             }
 
             // Leave after the block whose flag was saved at SP+2584. Otherwise take the next
             // block's final bit from the low bit of S3, before the top of the loop consumes it.
-            c.T1 = m.ReadU32((uint)(c.SP + 2584));
+            c.T1 = m.ReadU32(c.SP + 2584);
             if (c.T1 != 0) break;
             c.S6 = (uint)(c.S3 & 1);
             Irq.Poll(c, m);
         }
 
         // Restores the saved registers from the top of the 2664-byte frame and releases it.
-        c.RA = m.ReadU32((uint)(c.SP + 2660));
-        c.FP = m.ReadU32((uint)(c.SP + 2656));
-        c.S7 = m.ReadU32((uint)(c.SP + 2652));
-        c.S6 = m.ReadU32((uint)(c.SP + 2648));
-        c.S5 = m.ReadU32((uint)(c.SP + 2644));
-        c.S4 = m.ReadU32((uint)(c.SP + 2640));
-        c.S3 = m.ReadU32((uint)(c.SP + 2636));
-        c.S2 = m.ReadU32((uint)(c.SP + 2632));
-        c.S1 = m.ReadU32((uint)(c.SP + 2628));
-        c.S0 = m.ReadU32((uint)(c.SP + 2624));
-        c.SP = (uint)(c.SP + 2664);
+        c.RA = m.ReadU32(c.SP + 2660);
+        c.FP = m.ReadU32(c.SP + 2656);
+        c.S7 = m.ReadU32(c.SP + 2652);
+        c.S6 = m.ReadU32(c.SP + 2648);
+        c.S5 = m.ReadU32(c.SP + 2644);
+        c.S4 = m.ReadU32(c.SP + 2640);
+        c.S3 = m.ReadU32(c.SP + 2636);
+        c.S2 = m.ReadU32(c.SP + 2632);
+        c.S1 = m.ReadU32(c.SP + 2628);
+        c.S0 = m.ReadU32(c.SP + 2624);
+        c.SP = c.SP + 2664;
     }
 }

@@ -51,7 +51,7 @@ namespace Recompiled
             void ReadHalf()
             {
                 c.V0 = (uint)m.ReadU16(c.S4);
-                c.S4 = (uint)(c.S4 + 2u);
+                c.S4 = c.S4 + 2u;
                 // S1 holds the number of valid bits minus 16, so the new halfword lands just above
                 // the bits still buffered and at least 16 bits are available afterwards.
                 c.V0 = (uint)(c.V0 << (int)(c.S1 & 31));
@@ -74,16 +74,16 @@ namespace Recompiled
             }
 
             ReadHalf();
-            c.S6 = (uint)(c.S6 + 1u);
+            c.S6 = c.S6 + 1u;
             m.WriteU32(c.SP + 0xA24u, c.S6);
             c.S6 = (uint)(c.S3 & 15u);
-            c.S1 = (uint)(c.S1 - 4u);
+            c.S1 = c.S1 - 4u;
             c.S3 = (uint)(c.S3 >> 4);
             // Bits are taken by subtracting from S1 first; only a negative S1 means fewer than 16
             // remain, which adds 16 back and pulls in one more halfword.
             if ((int)c.S1 < 0)
             {
-                c.S1 = (uint)(c.S1 + 16u);
+                c.S1 = c.S1 + 16u;
                 // Input is refilled only when the read position has reached the end marker in S5.
                 if (c.S4 == c.S5)
                 {
@@ -97,16 +97,16 @@ namespace Recompiled
             c.S2 = 0u;
             c.V0 = m.ReadU32(c.S0 + 0x2Cu);
             // A 4-bit field plus 4, so between 4 and 19 three-bit lengths are read.
-            c.A1 = (uint)(c.S6 + 4u);
+            c.A1 = c.S6 + 4u;
             m.WriteU32(c.S0 + 0x34u, c.V0);
             if ((int)c.A1 > 0)
             {
                 while (true)
                 {
                     c.S6 = (uint)(c.S3 & 7u);
-                    c.S1 = (uint)(c.S1 - 3u);
+                    c.S1 = c.S1 - 3u;
                     c.T1 = 0x800A0000u;
-                    c.T1 = (uint)(c.T1 + 0x70B8u);
+                    c.T1 = c.T1 + 0x70B8u;
                     // Lengths are stored in the order given by the byte table, each byte scaled by
                     // 4 to a word slot.
                     c.V0 = c.S2 + c.T1;
@@ -117,7 +117,7 @@ namespace Recompiled
                     c.V1 = (uint)(c.T0 + c.V0);
                     if ((int)c.S1 < 0)
                     {
-                        c.S1 = (uint)(c.S1 + 16u);
+                        c.S1 = c.S1 + 16u;
                         if (c.S4 == c.S5)
                         {
                             BeginRefill();
@@ -133,7 +133,7 @@ namespace Recompiled
                         }
                         ReadHalf();
                     }
-                    c.S2 = (uint)(c.S2 + 1u);
+                    c.S2 = c.S2 + 1u;
                     c.V0 = ((int)c.S2 < (int)c.A1) ? 1u : 0u;
                     if (c.V0 == 0u)
                     {
@@ -154,9 +154,9 @@ namespace Recompiled
             {
                 c.T1 = 0x800A0000u;
                 Irq.Poll(c, m);
-                c.T1 = (uint)(c.T1 + 0x70B8u);
+                c.T1 = c.T1 + 0x70B8u;
                 c.V0 = c.S2 + c.T1;
-                c.S2 = (uint)(c.S2 + 1u);
+                c.S2 = c.S2 + 1u;
                 c.V0 = m.ReadU8(c.V0);
                 c.T0 = m.ReadU32(c.SP + 0xA2Cu);
                 c.V0 = (uint)(c.V0 << 2);
@@ -166,12 +166,12 @@ namespace Recompiled
             }
             c.T1 = 0x800A0000u;
             c.A0 = c.S0;
-            c.A1 = (uint)(c.SP + 0x28u);
+            c.A1 = c.SP + 0x28u;
             c.A2 = 19u;
             c.A3 = c.A2;
-            c.V0 = (uint)(c.S0 + 0x38u);
+            c.V0 = c.S0 + 0x38u;
             m.WriteU32(c.SP + 0x18u, c.V0);
-            c.V0 = (uint)(c.S0 + 0x40u);
+            c.V0 = c.S0 + 0x40u;
             m.WriteU32(c.SP + 0x1Cu, c.V0);
             c.V0 = 7u;
             // The first build passes zero for both extra tables.
@@ -195,7 +195,7 @@ namespace Recompiled
             // Mask for indexing the first table; for example a width of 7 gives 127, and each
             // masked index selects an 8-byte entry.
             c.V0 = (uint)(c.V0 << (int)(c.V1 & 31));
-            c.V0 = (uint)(c.V0 - 1u);
+            c.V0 = c.V0 - 1u;
             m.WriteU32(c.SP + 0xA1Cu, c.V0);
             c.T1 = m.ReadU32(c.S0 + 0x38u);
             c.S2 = c.A3;
@@ -217,7 +217,7 @@ namespace Recompiled
                     c.S3 = (uint)(c.S3 >> (int)(c.V1 & 31));
                     if ((int)c.S1 < 0)
                     {
-                        c.S1 = (uint)(c.S1 + 16u);
+                        c.S1 = c.S1 + 16u;
                         if (c.S4 == c.S5)
                         {
                             BeginRefill();
@@ -243,8 +243,8 @@ namespace Recompiled
                         // A1 always equals the lengths base plus 4 * S2; the run loops below also
                         // advance A1 by 4 per entry to keep that true.
                         m.WriteU32(c.A1, c.V1);
-                        c.A1 = (uint)(c.A1 + 4u);
-                        c.S2 = (uint)(c.S2 + 1u);
+                        c.A1 = c.A1 + 4u;
+                        c.S2 = c.S2 + 1u;
                     }
                     else
                     {
@@ -252,7 +252,7 @@ namespace Recompiled
                         c.S6 = (uint)(c.S3 & 3u);
                         if (c.V1 == c.V0)
                         {
-                            c.S1 = (uint)(c.S1 - 2u);
+                            c.S1 = c.S1 - 2u;
                             c.S3 = (uint)(c.S3 >> 2);
                             if ((int)c.S1 < 0)
                             {
@@ -272,7 +272,7 @@ namespace Recompiled
                             }
                             // The loop runs until V1 passes zero, writing S6 + 3 copies; for
                             // example S6 = 3 writes 6 entries.
-                            c.V1 = (uint)(c.S6 + 2u);
+                            c.V1 = c.S6 + 2u;
                             c.T1 = uint.MaxValue;
                             c.V0 = (uint)(c.S2 << 2);
                             if (c.V1 != c.T1)
@@ -283,17 +283,17 @@ namespace Recompiled
                                 while (true)
                                 {
                                     m.WriteU32(c.V0, c.A3);
-                                    c.V0 = (uint)(c.V0 + 4u);
-                                    c.A1 = (uint)(c.A1 + 4u);
-                                    c.V1 = (uint)(c.V1 - 1u);
+                                    c.V0 = c.V0 + 4u;
+                                    c.A1 = c.A1 + 4u;
+                                    c.V1 = c.V1 - 1u;
                                     if (c.V1 == c.A0)
                                     {
                                         break;
                                     }
-                                    c.S2 = (uint)(c.S2 + 1u);
+                                    c.S2 = c.S2 + 1u;
                                     Irq.Poll(c, m);
                                 }
-                                c.S2 = (uint)(c.S2 + 1u);
+                                c.S2 = c.S2 + 1u;
                             }
                         }
                         else
@@ -303,11 +303,11 @@ namespace Recompiled
                             if (c.V1 == c.V0)
                             {
                                 c.S6 = (uint)(c.S3 & 7u);
-                                c.S1 = (uint)(c.S1 - 3u);
+                                c.S1 = c.S1 - 3u;
                                 c.S3 = (uint)(c.S3 >> 3);
                                 if ((int)c.S1 < 0)
                                 {
-                                    c.S1 = (uint)(c.S1 + 16u);
+                                    c.S1 = c.S1 + 16u;
                                     if (c.S4 == c.S5)
                                     {
                                         BeginRefill();
@@ -320,15 +320,15 @@ namespace Recompiled
                                     ReadHalf();
                                 }
                                 // Code 17 writes S6 + 3 zeros, from 3 to 10.
-                                c.V1 = (uint)(c.S6 + 2u);
+                                c.V1 = c.S6 + 2u;
                             }
                             else
                             {
-                                c.S1 = (uint)(c.S1 - 7u);
+                                c.S1 = c.S1 - 7u;
                                 c.S3 = (uint)(c.S3 >> 7);
                                 if ((int)c.S1 < 0)
                                 {
-                                    c.S1 = (uint)(c.S1 + 16u);
+                                    c.S1 = c.S1 + 16u;
                                     if (c.S4 == c.S5)
                                     {
                                         BeginRefill();
@@ -341,7 +341,7 @@ namespace Recompiled
                                     ReadHalf();
                                 }
                                 // Other codes write S6 + 11 zeros, from 11 to 138.
-                                c.V1 = (uint)(c.S6 + 10u);
+                                c.V1 = c.S6 + 10u;
                             }
                             c.T1 = uint.MaxValue;
                             c.V0 = (uint)(c.S2 << 2);
@@ -353,17 +353,17 @@ namespace Recompiled
                                 while (true)
                                 {
                                     m.WriteU32(c.V0, 0u);
-                                    c.V0 = (uint)(c.V0 + 4u);
-                                    c.A1 = (uint)(c.A1 + 4u);
-                                    c.V1 = (uint)(c.V1 - 1u);
+                                    c.V0 = c.V0 + 4u;
+                                    c.A1 = c.A1 + 4u;
+                                    c.V1 = c.V1 - 1u;
                                     if (c.V1 == c.A0)
                                     {
                                         break;
                                     }
-                                    c.S2 = (uint)(c.S2 + 1u);
+                                    c.S2 = c.S2 + 1u;
                                     Irq.Poll(c, m);
                                 }
-                                c.S2 = (uint)(c.S2 + 1u);
+                                c.S2 = c.S2 + 1u;
                             }
                             // After a zero run the previous length is zero, so a following code 16
                             // repeats zeros.
@@ -382,20 +382,20 @@ namespace Recompiled
             Flush(0x800852F8u, true);
 
             c.A0 = c.S0;
-            c.A1 = (uint)(c.SP + 0x28u);
+            c.A1 = c.SP + 0x28u;
             c.A2 = m.ReadU32(c.SP + 0xA28u);
             c.V0 = m.ReadU32(c.S0 + 0x2Cu);
             c.A3 = 257u;
             m.WriteU32(c.S0 + 0x34u, c.V0);
             c.V0 = 0x800A0000u;
-            c.V0 = (uint)(c.V0 + 0x6FC0u);
+            c.V0 = c.V0 + 0x6FC0u;
             m.WriteU32(c.SP + 0x10u, c.V0);
             c.V0 = 0x800A0000u;
-            c.V0 = (uint)(c.V0 + 0x7000u);
+            c.V0 = c.V0 + 0x7000u;
             m.WriteU32(c.SP + 0x14u, c.V0);
-            c.V0 = (uint)(c.S0 + 0x38u);
+            c.V0 = c.S0 + 0x38u;
             m.WriteU32(c.SP + 0x18u, c.V0);
-            c.V0 = (uint)(c.S0 + 0x40u);
+            c.V0 = c.S0 + 0x40u;
             m.WriteU32(c.SP + 0x1Cu, c.V0);
             c.V0 = 9u;
             m.WriteU32(c.SP + 0x20u, c.V0);
@@ -406,17 +406,17 @@ namespace Recompiled
             c.A0 = c.S0;
             c.A3 = 0u;
             c.V0 = 0x800A0000u;
-            c.V0 = (uint)(c.V0 + 0x7040u);
+            c.V0 = c.V0 + 0x7040u;
             m.WriteU32(c.SP + 0x10u, c.V0);
             c.V0 = 0x800A0000u;
             c.T0 = m.ReadU32(c.SP + 0xA28u);
             c.T1 = m.ReadU32(c.SP + 0xA2Cu);
             c.A2 = m.ReadU32(c.SP + 0xA24u);
-            c.V0 = (uint)(c.V0 + 0x707Cu);
+            c.V0 = c.V0 + 0x707Cu;
             m.WriteU32(c.SP + 0x14u, c.V0);
-            c.V0 = (uint)(c.S0 + 0x3Cu);
+            c.V0 = c.S0 + 0x3Cu;
             m.WriteU32(c.SP + 0x18u, c.V0);
-            c.V0 = (uint)(c.S0 + 0x44u);
+            c.V0 = c.S0 + 0x44u;
             m.WriteU32(c.SP + 0x1Cu, c.V0);
             c.V0 = 6u;
             m.WriteU32(c.SP + 0x20u, c.V0);
@@ -467,7 +467,7 @@ namespace Recompiled
             c.S2 = m.ReadU32(c.SP + 0xA48u);
             c.S1 = m.ReadU32(c.SP + 0xA44u);
             c.S0 = m.ReadU32(c.SP + 0xA40u);
-            c.SP = (uint)(c.SP + 0xA68u);
+            c.SP = c.SP + 0xA68u;
         }
     }
 }

@@ -17,10 +17,10 @@ public static partial class GranTurismo2
     public static void entry_80084E9C(CpuContext c, IMemory m)
     {
         c.V0 = (uint)m.ReadU16(c.S4);
-        c.S4 = (uint)(c.S4 + 2);
+        c.S4 = c.S4 + 2;
         c.V0 = (uint)(c.V0 << (int)(c.S1 & 31));
         c.S3 = (uint)(c.S3 | c.V0);
-        c.S2 = (uint)(c.S2 + 1);
+        c.S2 = c.S2 + 1;
         // While S2 is below A1, more lengths remain to be read. The method returns right after
         // this dispatch, so nothing below runs on that path.
         c.V0 = (int)c.S2 < (int)c.A1 ? 1u : 0u;
@@ -40,9 +40,9 @@ public static partial class GranTurismo2
         {
             c.T1 = 2148139008;
             Irq.Poll(c, m);
-            c.T1 = (uint)(c.T1 + 28856);
+            c.T1 = c.T1 + 28856;
             c.V0 = (uint)(c.S2 + c.T1);
-            c.S2 = (uint)(c.S2 + 1);
+            c.S2 = c.S2 + 1;
             c.V0 = (uint)m.ReadU8(c.V0);
             c.T0 = m.ReadU32(c.SP + 2604);
             c.V0 = (uint)(c.V0 << 2);
@@ -54,12 +54,12 @@ public static partial class GranTurismo2
         c.A0 = c.S0;
         // Builds the first table from 19 lengths. Stack slots 24 and 28 tell the builder where to
         // put the table pointer (S0+56) and its index width (S0+64); 7 goes in slot 32.
-        c.A1 = (uint)(c.SP + 40);
+        c.A1 = c.SP + 40;
         c.A2 = 19;
         c.A3 = c.A2;
-        c.V0 = (uint)(c.S0 + 56);
+        c.V0 = c.S0 + 56;
         m.WriteU32(c.SP + 24, c.V0);
-        c.V0 = (uint)(c.S0 + 64);
+        c.V0 = c.S0 + 64;
         m.WriteU32(c.SP + 28, c.V0);
         c.V0 = 7;
         m.WriteU32(c.SP + 16, 0);
@@ -109,7 +109,7 @@ public static partial class GranTurismo2
         // Mask = (1 << width) - 1, using the width the builder wrote to S0+64; a width of 7 gives
         // 127.
         c.V0 = (uint)(c.V0 << (int)(c.V1 & 31));
-        c.V0 = (uint)(c.V0 - 1);
+        c.V0 = c.V0 - 1;
         m.WriteU32(c.SP + 2588, c.V0);
         c.T1 = m.ReadU32(c.S0 + 56);
         // S2 restarts at 0 to index the combined length array.
@@ -149,11 +149,11 @@ public static partial class GranTurismo2
                     // the halfword at S4 is read directly.
                     if (c.S4 != c.S5)
                     {
-                        c.S1 = (uint)(c.S1 + 16);
+                        c.S1 = c.S1 + 16;
                     }
                     else
                     {
-                        c.S1 = (uint)(c.S1 + 16);
+                        c.S1 = c.S1 + 16;
                         // The callback at S0+4 gets the bit state through the S0 fields (12
                         // pointer, 16 end, 20 buffer, 24 count). It returns a state pointer in V0,
                         // and every register is reloaded from it. A1–A3 are parked on the stack
@@ -185,7 +185,7 @@ public static partial class GranTurismo2
                         c.A1 = m.ReadU32(c.SP + 2612);
                     }
                     c.V0 = (uint)m.ReadU16(c.S4);
-                    c.S4 = (uint)(c.S4 + 2);
+                    c.S4 = c.S4 + 2;
                     c.V0 = (uint)(c.V0 << (int)(c.S1 & 31));
                     c.S3 = (uint)(c.S3 | c.V0);
                 }
@@ -198,8 +198,8 @@ public static partial class GranTurismo2
                     c.V0 = 16;
                     c.A3 = c.V1;
                     m.WriteU32(c.A1, c.V1);
-                    c.A1 = (uint)(c.A1 + 4);
-                    c.S2 = (uint)(c.S2 + 1);
+                    c.A1 = c.A1 + 4;
+                    c.S2 = c.S2 + 1;
                 }
                 else
                 {
@@ -209,7 +209,7 @@ public static partial class GranTurismo2
                     c.S6 = c.S3 & 3;
                     if (c.V1 == c.V0)
                     {
-                        c.S1 = (uint)(c.S1 - 2);
+                        c.S1 = c.S1 - 2;
                         if ((int)c.S1 >= 0)
                         {
                             c.S3 = (uint)(c.S3 >> 2);
@@ -249,14 +249,14 @@ public static partial class GranTurismo2
                                 c.A1 = m.ReadU32(c.SP + 2612);
                             }
                             c.V0 = (uint)m.ReadU16(c.S4);
-                            c.S4 = (uint)(c.S4 + 2);
+                            c.S4 = c.S4 + 2;
                             c.V0 = (uint)(c.V0 << (int)(c.S1 & 31));
                             c.S3 = (uint)(c.S3 | c.V0);
                         }
                         // Repeats the previous length S6+3 times. The loop stores while counting
                         // V1 down from S6+2 through 0, so count bits of 1 give 4 copies. S2 ends
                         // one past the last slot written.
-                        c.V1 = (uint)(c.S6 + 2);
+                        c.V1 = c.S6 + 2;
                         c.T1 = 4294967295u;
                         if (c.V1 == c.T1)
                         {
@@ -272,17 +272,17 @@ public static partial class GranTurismo2
                             {
                                 // A3 holds the last plain length read, or 0 after a zero run.
                                 m.WriteU32(c.V0, c.A3);
-                                c.V0 = (uint)(c.V0 + 4);
-                                c.A1 = (uint)(c.A1 + 4);
-                                c.V1 = (uint)(c.V1 - 1);
+                                c.V0 = c.V0 + 4;
+                                c.A1 = c.A1 + 4;
+                                c.V1 = c.V1 - 1;
                                 if (c.V1 == c.A0)
                                 {
                                     break;
                                 }
-                                c.S2 = (uint)(c.S2 + 1);
+                                c.S2 = c.S2 + 1;
                                 Irq.Poll(c, m);
                             }
-                            c.S2 = (uint)(c.S2 + 1);
+                            c.S2 = c.S2 + 1;
                         }
                     }
                     else
@@ -294,7 +294,7 @@ public static partial class GranTurismo2
                         {
                             c.S6 = c.S3 & 127;
                             c.S6 = c.S3 & 7;
-                            c.S1 = (uint)(c.S1 - 3);
+                            c.S1 = c.S1 - 3;
                             if ((int)c.S1 >= 0)
                             {
                                 c.S3 = (uint)(c.S3 >> 3);
@@ -304,11 +304,11 @@ public static partial class GranTurismo2
                                 c.S3 = (uint)(c.S3 >> 3);
                                 if (c.S4 != c.S5)
                                 {
-                                    c.S1 = (uint)(c.S1 + 16);
+                                    c.S1 = c.S1 + 16;
                                 }
                                 else
                                 {
-                                    c.S1 = (uint)(c.S1 + 16);
+                                    c.S1 = c.S1 + 16;
                                     c.V0 = m.ReadU32(c.S0 + 4);
                                     c.A0 = c.S0;
                                     m.WriteU32(c.A0 + 12, c.S5);
@@ -332,11 +332,11 @@ public static partial class GranTurismo2
                                     c.A1 = m.ReadU32(c.SP + 2612);
                                 }
                                 c.V0 = (uint)m.ReadU16(c.S4);
-                                c.S4 = (uint)(c.S4 + 2);
+                                c.S4 = c.S4 + 2;
                                 c.V0 = (uint)(c.V0 << (int)(c.S1 & 31));
                                 c.S3 = (uint)(c.S3 | c.V0);
                             }
-                            c.V1 = (uint)(c.S6 + 2);
+                            c.V1 = c.S6 + 2;
                             c.T1 = 4294967295u;
                             if (c.V1 == c.T1)
                             {
@@ -351,23 +351,23 @@ public static partial class GranTurismo2
                                 while (true)
                                 {
                                     m.WriteU32(c.V0, 0);
-                                    c.V0 = (uint)(c.V0 + 4);
-                                    c.A1 = (uint)(c.A1 + 4);
-                                    c.V1 = (uint)(c.V1 - 1);
+                                    c.V0 = c.V0 + 4;
+                                    c.A1 = c.A1 + 4;
+                                    c.V1 = c.V1 - 1;
                                     if (c.V1 == c.A0)
                                     {
                                         break;
                                     }
-                                    c.S2 = (uint)(c.S2 + 1);
+                                    c.S2 = c.S2 + 1;
                                     Irq.Poll(c, m);
                                 }
-                                c.S2 = (uint)(c.S2 + 1);
+                                c.S2 = c.S2 + 1;
                             }
                         }
                         else
                         {
                             c.S6 = c.S3 & 127;
-                            c.S1 = (uint)(c.S1 - 7);
+                            c.S1 = c.S1 - 7;
                             if ((int)c.S1 >= 0)
                             {
                                 c.S3 = (uint)(c.S3 >> 7);
@@ -377,11 +377,11 @@ public static partial class GranTurismo2
                                 c.S3 = (uint)(c.S3 >> 7);
                                 if (c.S4 != c.S5)
                                 {
-                                    c.S1 = (uint)(c.S1 + 16);
+                                    c.S1 = c.S1 + 16;
                                 }
                                 else
                                 {
-                                    c.S1 = (uint)(c.S1 + 16);
+                                    c.S1 = c.S1 + 16;
                                     c.V0 = m.ReadU32(c.S0 + 4);
                                     c.A0 = c.S0;
                                     m.WriteU32(c.A0 + 12, c.S5);
@@ -405,11 +405,11 @@ public static partial class GranTurismo2
                                     c.A1 = m.ReadU32(c.SP + 2612);
                                 }
                                 c.V0 = (uint)m.ReadU16(c.S4);
-                                c.S4 = (uint)(c.S4 + 2);
+                                c.S4 = c.S4 + 2;
                                 c.V0 = (uint)(c.V0 << (int)(c.S1 & 31));
                                 c.S3 = (uint)(c.S3 | c.V0);
                             }
-                            c.V1 = (uint)(c.S6 + 10);
+                            c.V1 = c.S6 + 10;
                             c.T1 = 4294967295u;
                             if (c.V1 == c.T1)
                             {
@@ -424,17 +424,17 @@ public static partial class GranTurismo2
                                 while (true)
                                 {
                                     m.WriteU32(c.V0, 0);
-                                    c.V0 = (uint)(c.V0 + 4);
-                                    c.A1 = (uint)(c.A1 + 4);
-                                    c.V1 = (uint)(c.V1 - 1);
+                                    c.V0 = c.V0 + 4;
+                                    c.A1 = c.A1 + 4;
+                                    c.V1 = c.V1 - 1;
                                     if (c.V1 == c.A0)
                                     {
                                         break;
                                     }
-                                    c.S2 = (uint)(c.S2 + 1);
+                                    c.S2 = c.S2 + 1;
                                     Irq.Poll(c, m);
                                 }
-                                c.S2 = (uint)(c.S2 + 1);
+                                c.S2 = c.S2 + 1;
                             }
                         }
                         // After a zero run the remembered length becomes 0, so a following 16
@@ -481,20 +481,20 @@ public static partial class GranTurismo2
         // tables passed on the stack. Results go to S0+56 and S0+64, overwriting the first table,
         // with 9 in slot 32. S0+44 is copied to S0+52 first.
         c.A0 = c.S0;
-        c.A1 = (uint)(c.SP + 40);
+        c.A1 = c.SP + 40;
         c.A2 = m.ReadU32(c.SP + 2600);
         c.V0 = m.ReadU32(c.S0 + 44);
         c.A3 = 257;
         m.WriteU32(c.S0 + 52, c.V0);
         c.V0 = 2148139008;
-        c.V0 = (uint)(c.V0 + 28608);
+        c.V0 = c.V0 + 28608;
         m.WriteU32(c.SP + 16, c.V0);
         c.V0 = 2148139008;
-        c.V0 = (uint)(c.V0 + 28672);
+        c.V0 = c.V0 + 28672;
         m.WriteU32(c.SP + 20, c.V0);
-        c.V0 = (uint)(c.S0 + 56);
+        c.V0 = c.S0 + 56;
         m.WriteU32(c.SP + 24, c.V0);
-        c.V0 = (uint)(c.S0 + 64);
+        c.V0 = c.S0 + 64;
         m.WriteU32(c.SP + 28, c.V0);
         c.V0 = 9;
         m.WriteU32(c.SP + 32, c.V0);
@@ -531,17 +531,17 @@ public static partial class GranTurismo2
         c.A0 = c.S0;
         c.A3 = 0;
         c.V0 = 2148139008;
-        c.V0 = (uint)(c.V0 + 28736);
+        c.V0 = c.V0 + 28736;
         m.WriteU32(c.SP + 16, c.V0);
         c.V0 = 2148139008;
         c.T0 = m.ReadU32(c.SP + 2600);
         c.T1 = m.ReadU32(c.SP + 2604);
         c.A2 = m.ReadU32(c.SP + 2596);
-        c.V0 = (uint)(c.V0 + 28796);
+        c.V0 = c.V0 + 28796;
         m.WriteU32(c.SP + 20, c.V0);
-        c.V0 = (uint)(c.S0 + 60);
+        c.V0 = c.S0 + 60;
         m.WriteU32(c.SP + 24, c.V0);
-        c.V0 = (uint)(c.S0 + 68);
+        c.V0 = c.S0 + 68;
         m.WriteU32(c.SP + 28, c.V0);
         c.V0 = 6;
         m.WriteU32(c.SP + 32, c.V0);
@@ -614,6 +614,6 @@ public static partial class GranTurismo2
         c.S2 = m.ReadU32(c.SP + 2632);
         c.S1 = m.ReadU32(c.SP + 2628);
         c.S0 = m.ReadU32(c.SP + 2624);
-        c.SP = (uint)(c.SP + 2664);
+        c.SP = c.SP + 2664;
     }
 }

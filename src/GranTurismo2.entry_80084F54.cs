@@ -470,7 +470,7 @@ public static partial class GranTurismo2
         c.S2 = m.ReadU32(c.SP + 0XA48);
         c.S1 = m.ReadU32(c.SP + 0XA44);
         c.S0 = m.ReadU32(c.SP + 0XA40);
-        c.SP = (uint)(c.SP + 0XA68U);
+        c.SP = c.SP + 0XA68U;
     }
 
 }

@@ -19,23 +19,23 @@ public static partial class GranTurismo2
             c.A0 = c.S0;
             // The handler is reached through the word at S0 and may return a different block, so
             // live values travel in the block at offsets 12 to 72 rather than in registers.
-            m.WriteU32((uint)(c.A0 + 12), c.S4);
-            m.WriteU32((uint)(c.A0 + 16), c.S5);
-            m.WriteU32((uint)(c.A0 + 20), c.S3);
-            m.WriteU32((uint)(c.A0 + 24), c.S1);
-            m.WriteU32((uint)(c.A0 + 36), c.S7);
-            m.WriteU32((uint)(c.A0 + 40), c.FP);
-            m.WriteU32((uint)(c.A0 + 72), c.S6);
+            m.WriteU32(c.A0 + 12, c.S4);
+            m.WriteU32(c.A0 + 16, c.S5);
+            m.WriteU32(c.A0 + 20, c.S3);
+            m.WriteU32(c.A0 + 24, c.S1);
+            m.WriteU32(c.A0 + 36, c.S7);
+            m.WriteU32(c.A0 + 40, c.FP);
+            m.WriteU32(c.A0 + 72, c.S6);
             c.RA = 0x80085394;
             Dispatcher.Call(c, m, c.V0);
             c.S0 = c.V0;
-            c.S4 = m.ReadU32((uint)(c.S0 + 12));
-            c.S5 = m.ReadU32((uint)(c.S0 + 16));
-            c.S3 = m.ReadU32((uint)(c.S0 + 20));
-            c.S1 = m.ReadU32((uint)(c.S0 + 24));
-            c.S7 = m.ReadU32((uint)(c.S0 + 36));
-            c.FP = m.ReadU32((uint)(c.S0 + 40));
-            c.S6 = m.ReadU32((uint)(c.S0 + 72));
+            c.S4 = m.ReadU32(c.S0 + 12);
+            c.S5 = m.ReadU32(c.S0 + 16);
+            c.S3 = m.ReadU32(c.S0 + 20);
+            c.S1 = m.ReadU32(c.S0 + 24);
+            c.S7 = m.ReadU32(c.S0 + 36);
+            c.FP = m.ReadU32(c.S0 + 40);
+            c.S6 = m.ReadU32(c.S0 + 72);
         }
         c.A0 = c.S0;
         c.A3 = (uint)(0);
@@ -66,42 +66,42 @@ public static partial class GranTurismo2
         if (c.V0 != 0)
         {
             c.A0 = c.S0;
-            m.WriteU32((uint)(c.A0 + 12), c.S4);
-            m.WriteU32((uint)(c.A0 + 16), c.S5);
-            m.WriteU32((uint)(c.A0 + 20), c.S3);
-            m.WriteU32((uint)(c.A0 + 24), c.S1);
-            m.WriteU32((uint)(c.A0 + 36), c.S7);
-            m.WriteU32((uint)(c.A0 + 40), c.FP);
-            m.WriteU32((uint)(c.A0 + 72), c.S6);
+            m.WriteU32(c.A0 + 12, c.S4);
+            m.WriteU32(c.A0 + 16, c.S5);
+            m.WriteU32(c.A0 + 20, c.S3);
+            m.WriteU32(c.A0 + 24, c.S1);
+            m.WriteU32(c.A0 + 36, c.S7);
+            m.WriteU32(c.A0 + 40, c.FP);
+            m.WriteU32(c.A0 + 72, c.S6);
             c.RA = 0x800857C4;
             Dispatcher.Call(c, m, c.V0);
             // S6 is not read back after this call because it is recomputed from S3 before its next
             // use.
             c.S0 = c.V0;
-            c.S4 = m.ReadU32((uint)(c.S0 + 12));
-            c.S5 = m.ReadU32((uint)(c.S0 + 16));
-            c.S3 = m.ReadU32((uint)(c.S0 + 20));
-            c.S1 = m.ReadU32((uint)(c.S0 + 24));
-            c.S7 = m.ReadU32((uint)(c.S0 + 36));
-            c.FP = m.ReadU32((uint)(c.S0 + 40));
+            c.S4 = m.ReadU32(c.S0 + 12);
+            c.S5 = m.ReadU32(c.S0 + 16);
+            c.S3 = m.ReadU32(c.S0 + 20);
+            c.S1 = m.ReadU32(c.S0 + 24);
+            c.S7 = m.ReadU32(c.S0 + 36);
+            c.FP = m.ReadU32(c.S0 + 40);
         }
         c.A0 = c.S0;
         // Unlike the indirect call, this one keeps S0 as the block. Any values it changes at
         // offsets 12 to 40 come back through the reloads below.
-        m.WriteU32((uint)(c.S0 + 36), c.S7);
-        m.WriteU32((uint)(c.S0 + 40), c.FP);
-        m.WriteU32((uint)(c.S0 + 12), c.S4);
-        m.WriteU32((uint)(c.S0 + 16), c.S5);
-        m.WriteU32((uint)(c.S0 + 20), c.S3);
-        m.WriteU32((uint)(c.S0 + 24), c.S1);
+        m.WriteU32(c.S0 + 36, c.S7);
+        m.WriteU32(c.S0 + 40, c.FP);
+        m.WriteU32(c.S0 + 12, c.S4);
+        m.WriteU32(c.S0 + 16, c.S5);
+        m.WriteU32(c.S0 + 20, c.S3);
+        m.WriteU32(c.S0 + 24, c.S1);
         c.RA = 0x80085800;
         Dispatcher.Call(c, m, 0x80084364);
-        c.S7 = m.ReadU32((uint)(c.S0 + 36));
-        c.FP = m.ReadU32((uint)(c.S0 + 40));
-        c.S4 = m.ReadU32((uint)(c.S0 + 12));
-        c.S5 = m.ReadU32((uint)(c.S0 + 16));
-        c.S3 = m.ReadU32((uint)(c.S0 + 20));
-        c.S1 = m.ReadU32((uint)(c.S0 + 24));
+        c.S7 = m.ReadU32(c.S0 + 36);
+        c.FP = m.ReadU32(c.S0 + 40);
+        c.S4 = m.ReadU32(c.S0 + 12);
+        c.S5 = m.ReadU32(c.S0 + 16);
+        c.S3 = m.ReadU32(c.S0 + 20);
+        c.S1 = m.ReadU32(c.S0 + 24);
         c.T1 = m.ReadU32((uint)((c.SP) + 2584));
         // A zero word at SP+2584 keeps the loop running. Interrupts are polled once per pass, then
         // control jumps to 0x80084B5C without setting RA, so it does not return here.
@@ -134,13 +134,13 @@ public static partial class GranTurismo2
         // the block the callee returned, so S0 switches to it and the saved values are read back
         // from that block.
         c.S0 = c.V0;
-        c.S4 = m.ReadU32((uint)(c.S0 + 12));
-        c.S5 = m.ReadU32((uint)(c.S0 + 16));
-        c.S3 = m.ReadU32((uint)(c.S0 + 20));
-        c.S1 = m.ReadU32((uint)(c.S0 + 24));
-        c.S7 = m.ReadU32((uint)(c.S0 + 36));
-        c.FP = m.ReadU32((uint)(c.S0 + 40));
-        c.S6 = m.ReadU32((uint)(c.S0 + 72));
+        c.S4 = m.ReadU32(c.S0 + 12);
+        c.S5 = m.ReadU32(c.S0 + 16);
+        c.S3 = m.ReadU32(c.S0 + 20);
+        c.S1 = m.ReadU32(c.S0 + 24);
+        c.S7 = m.ReadU32(c.S0 + 36);
+        c.FP = m.ReadU32(c.S0 + 40);
+        c.S6 = m.ReadU32(c.S0 + 72);
         c.A0 = c.S0;
         c.A3 = (uint)(0);
         c.V0 = 2148139008;// lui $v0, 32778
@@ -166,38 +166,38 @@ public static partial class GranTurismo2
         if (c.V0 != 0)
         {
             c.A0 = c.S0;
-            m.WriteU32((uint)(c.A0 + 12), c.S4);
-            m.WriteU32((uint)(c.A0 + 16), c.S5);
-            m.WriteU32((uint)(c.A0 + 20), c.S3);
-            m.WriteU32((uint)(c.A0 + 24), c.S1);
-            m.WriteU32((uint)(c.A0 + 36), c.S7);
-            m.WriteU32((uint)(c.A0 + 40), c.FP);
-            m.WriteU32((uint)(c.A0 + 72), c.S6);
+            m.WriteU32(c.A0 + 12, c.S4);
+            m.WriteU32(c.A0 + 16, c.S5);
+            m.WriteU32(c.A0 + 20, c.S3);
+            m.WriteU32(c.A0 + 24, c.S1);
+            m.WriteU32(c.A0 + 36, c.S7);
+            m.WriteU32(c.A0 + 40, c.FP);
+            m.WriteU32(c.A0 + 72, c.S6);
             c.RA = 0x800857C4;
             Dispatcher.Call(c, m, c.V0);
             c.S0 = c.V0;
-            c.S4 = m.ReadU32((uint)(c.S0 + 12));
-            c.S5 = m.ReadU32((uint)(c.S0 + 16));
-            c.S3 = m.ReadU32((uint)(c.S0 + 20));
-            c.S1 = m.ReadU32((uint)(c.S0 + 24));
-            c.S7 = m.ReadU32((uint)(c.S0 + 36));
-            c.FP = m.ReadU32((uint)(c.S0 + 40));
+            c.S4 = m.ReadU32(c.S0 + 12);
+            c.S5 = m.ReadU32(c.S0 + 16);
+            c.S3 = m.ReadU32(c.S0 + 20);
+            c.S1 = m.ReadU32(c.S0 + 24);
+            c.S7 = m.ReadU32(c.S0 + 36);
+            c.FP = m.ReadU32(c.S0 + 40);
         }
         c.A0 = c.S0;
-        m.WriteU32((uint)(c.S0 + 36), c.S7);
-        m.WriteU32((uint)(c.S0 + 40), c.FP);
-        m.WriteU32((uint)(c.S0 + 12), c.S4);
-        m.WriteU32((uint)(c.S0 + 16), c.S5);
-        m.WriteU32((uint)(c.S0 + 20), c.S3);
-        m.WriteU32((uint)(c.S0 + 24), c.S1);
+        m.WriteU32(c.S0 + 36, c.S7);
+        m.WriteU32(c.S0 + 40, c.FP);
+        m.WriteU32(c.S0 + 12, c.S4);
+        m.WriteU32(c.S0 + 16, c.S5);
+        m.WriteU32(c.S0 + 20, c.S3);
+        m.WriteU32(c.S0 + 24, c.S1);
         c.RA = 0x80085800;
         Dispatcher.Call(c, m, 0x80084364);
-        c.S7 = m.ReadU32((uint)(c.S0 + 36));
-        c.FP = m.ReadU32((uint)(c.S0 + 40));
-        c.S4 = m.ReadU32((uint)(c.S0 + 12));
-        c.S5 = m.ReadU32((uint)(c.S0 + 16));
-        c.S3 = m.ReadU32((uint)(c.S0 + 20));
-        c.S1 = m.ReadU32((uint)(c.S0 + 24));
+        c.S7 = m.ReadU32(c.S0 + 36);
+        c.FP = m.ReadU32(c.S0 + 40);
+        c.S4 = m.ReadU32(c.S0 + 12);
+        c.S5 = m.ReadU32(c.S0 + 16);
+        c.S3 = m.ReadU32(c.S0 + 20);
+        c.S1 = m.ReadU32(c.S0 + 24);
         c.T1 = m.ReadU32((uint)((c.SP) + 2584));
         // Same exit rule as in entry_80085364: zero continues the loop at 0x80084B5C, and anything
         // else restores the frame.
@@ -251,38 +251,38 @@ public static partial class GranTurismo2
         if (c.V0 != 0)
         {
             c.A0 = c.S0;
-            m.WriteU32((uint)(c.A0 + 12), c.S4);
-            m.WriteU32((uint)(c.A0 + 16), c.S5);
-            m.WriteU32((uint)(c.A0 + 20), c.S3);
-            m.WriteU32((uint)(c.A0 + 24), c.S1);
-            m.WriteU32((uint)(c.A0 + 36), c.S7);
-            m.WriteU32((uint)(c.A0 + 40), c.FP);
-            m.WriteU32((uint)(c.A0 + 72), c.S6);
+            m.WriteU32(c.A0 + 12, c.S4);
+            m.WriteU32(c.A0 + 16, c.S5);
+            m.WriteU32(c.A0 + 20, c.S3);
+            m.WriteU32(c.A0 + 24, c.S1);
+            m.WriteU32(c.A0 + 36, c.S7);
+            m.WriteU32(c.A0 + 40, c.FP);
+            m.WriteU32(c.A0 + 72, c.S6);
             c.RA = 0x800857C4;
             Dispatcher.Call(c, m, c.V0);
             c.S0 = c.V0;
-            c.S4 = m.ReadU32((uint)(c.S0 + 12));
-            c.S5 = m.ReadU32((uint)(c.S0 + 16));
-            c.S3 = m.ReadU32((uint)(c.S0 + 20));
-            c.S1 = m.ReadU32((uint)(c.S0 + 24));
-            c.S7 = m.ReadU32((uint)(c.S0 + 36));
-            c.FP = m.ReadU32((uint)(c.S0 + 40));
+            c.S4 = m.ReadU32(c.S0 + 12);
+            c.S5 = m.ReadU32(c.S0 + 16);
+            c.S3 = m.ReadU32(c.S0 + 20);
+            c.S1 = m.ReadU32(c.S0 + 24);
+            c.S7 = m.ReadU32(c.S0 + 36);
+            c.FP = m.ReadU32(c.S0 + 40);
         }
         c.A0 = c.S0;
-        m.WriteU32((uint)(c.S0 + 36), c.S7);
-        m.WriteU32((uint)(c.S0 + 40), c.FP);
-        m.WriteU32((uint)(c.S0 + 12), c.S4);
-        m.WriteU32((uint)(c.S0 + 16), c.S5);
-        m.WriteU32((uint)(c.S0 + 20), c.S3);
-        m.WriteU32((uint)(c.S0 + 24), c.S1);
+        m.WriteU32(c.S0 + 36, c.S7);
+        m.WriteU32(c.S0 + 40, c.FP);
+        m.WriteU32(c.S0 + 12, c.S4);
+        m.WriteU32(c.S0 + 16, c.S5);
+        m.WriteU32(c.S0 + 20, c.S3);
+        m.WriteU32(c.S0 + 24, c.S1);
         c.RA = 0x80085800;
         Dispatcher.Call(c, m, 0x80084364);
-        c.S7 = m.ReadU32((uint)(c.S0 + 36));
-        c.FP = m.ReadU32((uint)(c.S0 + 40));
-        c.S4 = m.ReadU32((uint)(c.S0 + 12));
-        c.S5 = m.ReadU32((uint)(c.S0 + 16));
-        c.S3 = m.ReadU32((uint)(c.S0 + 20));
-        c.S1 = m.ReadU32((uint)(c.S0 + 24));
+        c.S7 = m.ReadU32(c.S0 + 36);
+        c.FP = m.ReadU32(c.S0 + 40);
+        c.S4 = m.ReadU32(c.S0 + 12);
+        c.S5 = m.ReadU32(c.S0 + 16);
+        c.S3 = m.ReadU32(c.S0 + 20);
+        c.S1 = m.ReadU32(c.S0 + 24);
         c.T1 = m.ReadU32((uint)((c.SP) + 2584));
         // Same exit rule as in entry_80085364: zero continues the loop at 0x80084B5C, and anything
         // else restores the frame.

@@ -24,7 +24,7 @@ namespace Recompiled
         {
             // 72-byte frame: SP+0..15 is the callee argument area, SP+16..27 is a three-word
             // buffer passed to calls, and SP+32..67 holds S0..S7 and RA.
-            c.SP = (uint)(c.SP - 72);
+            c.SP = c.SP - 72;
             // S2 and S7 are saved just before they are overwritten with A0 and A1; moving a save
             // after its overwrite would lose the caller's value.
             m.WriteU32(c.SP + 40, c.S2);
@@ -42,7 +42,7 @@ namespace Recompiled
             m.WriteU32(c.SP + 36, c.S1);
             m.WriteU32(c.SP + 32, c.S0);
             c.V0 = m.ReadU8(c.S2 + 268);
-            c.A1 = (uint)(c.A1 - 27392);
+            c.A1 = c.A1 - 27392;
             // Multiplies the byte at A0+268 by 2880 as 3, then 45, then 2880 (x3, x15, <<6). For
             // example, byte 2 gives 5760.
             c.V1 = (uint)(c.V0 << 1);
@@ -53,7 +53,7 @@ namespace Recompiled
             c.A1 = (uint)(c.A1 + c.V0);
             // S0 is a saved register under the MIPS convention, so this entry pointer is still
             // valid after the call below.
-            c.S0 = (uint)(c.A1 + 392);
+            c.S0 = c.A1 + 392;
             // RA is loaded with the emulated return address before every Dispatcher.Call, since
             // the callee may save or use RA.
             c.RA = 2147550236u;
@@ -79,17 +79,17 @@ namespace Recompiled
                 else
                 {
                     c.S1 = (uint)(c.A0 + c.V0);
-                    c.S3 = (uint)(c.S3 + 2048);
+                    c.S3 = c.S3 + 2048;
                     c.S1 = (uint)(0 - c.S1);
                 }
                 // The +32 is applied after any negation, so it is never itself negated.
                 c.V0 = m.ReadU8(c.S2 + 259);
                 if (c.V0 == 0)
-                    c.S0 = (uint)(c.S2 + 164);
+                    c.S0 = c.S2 + 164;
                 else
                 {
-                    c.S0 = (uint)(c.S2 + 164);
-                    c.S1 = (uint)(c.S1 + 32);
+                    c.S0 = c.S2 + 164;
+                    c.S1 = c.S1 + 32;
                 }
                 c.A0 = c.S0;
                 c.RA = 2147550412;
@@ -97,7 +97,7 @@ namespace Recompiled
                 c.A0 = c.S0;
                 // The three words are written right before each call because earlier calls may
                 // have changed the buffer.
-                c.A1 = (uint)(c.SP + 16);
+                c.A1 = c.SP + 16;
                 m.WriteU32(c.SP + 16, c.S6);
                 m.WriteU32(c.SP + 20, c.S5);
                 m.WriteU32(c.SP + 24, c.S4);
@@ -138,8 +138,8 @@ namespace Recompiled
                 // This depends on V1 still holding (S7-1)*4 from the branch above.
                 c.V1 = (uint)(c.V1 + c.V0);
                 c.S4 = m.ReadU32(c.V1);
-                c.A0 = (uint)(c.S2 + 164);
-                c.A1 = (uint)(c.SP + 16);
+                c.A0 = c.S2 + 164;
+                c.A1 = c.SP + 16;
                 m.WriteU32(c.SP + 16, c.S6);
                 m.WriteU32(c.SP + 20, c.S5);
                 m.WriteU32(c.SP + 24, c.S4);
@@ -149,9 +149,9 @@ namespace Recompiled
             else
             {
                 m.WriteU8(c.S2 + 267, 0);
-                c.S0 = (uint)(c.S2 + 164);
+                c.S0 = c.S2 + 164;
                 c.A0 = c.S0;
-                c.A1 = (uint)(c.SP + 16);
+                c.A1 = c.SP + 16;
                 c.V0 = 52428u;
                 m.WriteU32(c.SP + 16, 0);
                 m.WriteU32(c.SP + 20, c.V0);
@@ -186,7 +186,7 @@ namespace Recompiled
             c.S2 = m.ReadU32(c.SP + 40);
             c.S1 = m.ReadU32(c.SP + 36);
             c.S0 = m.ReadU32(c.SP + 32);
-            c.SP = (uint)(c.SP + 72);
+            c.SP = c.SP + 72;
         }
 
         /// <summary>
@@ -212,7 +212,7 @@ namespace Recompiled
             c.S2 = m.ReadU32(c.SP + 40);
             c.S1 = m.ReadU32(c.SP + 36);
             c.S0 = m.ReadU32(c.SP + 32);
-            c.SP = (uint)(c.SP + 72);
+            c.SP = c.SP + 72;
         }
 
         /// <summary>
@@ -232,7 +232,7 @@ namespace Recompiled
             c.S2 = m.ReadU32(c.SP + 40);
             c.S1 = m.ReadU32(c.SP + 36);
             c.S0 = m.ReadU32(c.SP + 32);
-            c.SP = (uint)(c.SP + 72);
+            c.SP = c.SP + 72;
         }
 
         /// <summary>
@@ -256,22 +256,22 @@ namespace Recompiled
             else
             {
                 c.S1 = (uint)(c.A0 + c.V0);
-                c.S3 = (uint)(c.S3 + 2048);
+                c.S3 = c.S3 + 2048;
                 c.S1 = (uint)(0 - c.S1);
             }
             c.V0 = m.ReadU8(c.S2 + 259);
             if (c.V0 == 0)
-                c.S0 = (uint)(c.S2 + 164);
+                c.S0 = c.S2 + 164;
             else
             {
-                c.S0 = (uint)(c.S2 + 164);
-                c.S1 = (uint)(c.S1 + 32);
+                c.S0 = c.S2 + 164;
+                c.S1 = c.S1 + 32;
             }
             c.A0 = c.S0;
             c.RA = 2147550412;
             Dispatcher.Call(c, m, 2147987296);
             c.A0 = c.S0;
-            c.A1 = (uint)(c.SP + 16);
+            c.A1 = c.SP + 16;
             m.WriteU32(c.SP + 16, c.S6);
             m.WriteU32(c.SP + 20, c.S5);
             m.WriteU32(c.SP + 24, c.S4);
@@ -306,8 +306,8 @@ namespace Recompiled
             }
             c.V1 = (uint)(c.V1 + c.V0);
             c.S4 = m.ReadU32(c.V1);
-            c.A0 = (uint)(c.S2 + 164);
-            c.A1 = (uint)(c.SP + 16);
+            c.A0 = c.S2 + 164;
+            c.A1 = c.SP + 16;
             m.WriteU32(c.SP + 16, c.S6);
             m.WriteU32(c.SP + 20, c.S5);
             m.WriteU32(c.SP + 24, c.S4);
@@ -322,7 +322,7 @@ namespace Recompiled
             c.S2 = m.ReadU32(c.SP + 40);
             c.S1 = m.ReadU32(c.SP + 36);
             c.S0 = m.ReadU32(c.SP + 32);
-            c.SP = (uint)(c.SP + 72);
+            c.SP = c.SP + 72;
         }
 
         /// <summary>
@@ -333,17 +333,17 @@ namespace Recompiled
         {
             c.V0 = m.ReadU8(c.S2 + 259);
             if (c.V0 == 0)
-                c.S0 = (uint)(c.S2 + 164);
+                c.S0 = c.S2 + 164;
             else
             {
-                c.S0 = (uint)(c.S2 + 164);
-                c.S1 = (uint)(c.S1 + 32);
+                c.S0 = c.S2 + 164;
+                c.S1 = c.S1 + 32;
             }
             c.A0 = c.S0;
             c.RA = 2147550412;
             Dispatcher.Call(c, m, 2147987296);
             c.A0 = c.S0;
-            c.A1 = (uint)(c.SP + 16);
+            c.A1 = c.SP + 16;
             m.WriteU32(c.SP + 16, c.S6);
             m.WriteU32(c.SP + 20, c.S5);
             m.WriteU32(c.SP + 24, c.S4);
@@ -378,8 +378,8 @@ namespace Recompiled
             }
             c.V1 = (uint)(c.V1 + c.V0);
             c.S4 = m.ReadU32(c.V1);
-            c.A0 = (uint)(c.S2 + 164);
-            c.A1 = (uint)(c.SP + 16);
+            c.A0 = c.S2 + 164;
+            c.A1 = c.SP + 16;
             m.WriteU32(c.SP + 16, c.S6);
             m.WriteU32(c.SP + 20, c.S5);
             m.WriteU32(c.SP + 24, c.S4);
@@ -394,7 +394,7 @@ namespace Recompiled
             c.S2 = m.ReadU32(c.SP + 40);
             c.S1 = m.ReadU32(c.SP + 36);
             c.S0 = m.ReadU32(c.SP + 32);
-            c.SP = (uint)(c.SP + 72);
+            c.SP = c.SP + 72;
         }
 
         /// <summary>
@@ -407,7 +407,7 @@ namespace Recompiled
             c.RA = 2147550412;
             Dispatcher.Call(c, m, 2147987296);
             c.A0 = c.S0;
-            c.A1 = (uint)(c.SP + 16);
+            c.A1 = c.SP + 16;
             m.WriteU32(c.SP + 16, c.S6);
             m.WriteU32(c.SP + 20, c.S5);
             m.WriteU32(c.SP + 24, c.S4);
@@ -442,8 +442,8 @@ namespace Recompiled
             }
             c.V1 = (uint)(c.V1 + c.V0);
             c.S4 = m.ReadU32(c.V1);
-            c.A0 = (uint)(c.S2 + 164);
-            c.A1 = (uint)(c.SP + 16);
+            c.A0 = c.S2 + 164;
+            c.A1 = c.SP + 16;
             m.WriteU32(c.SP + 16, c.S6);
             m.WriteU32(c.SP + 20, c.S5);
             m.WriteU32(c.SP + 24, c.S4);
@@ -458,7 +458,7 @@ namespace Recompiled
             c.S2 = m.ReadU32(c.SP + 40);
             c.S1 = m.ReadU32(c.SP + 36);
             c.S0 = m.ReadU32(c.SP + 32);
-            c.SP = (uint)(c.SP + 72);
+            c.SP = c.SP + 72;
         }
 
         /// <summary>
@@ -476,8 +476,8 @@ namespace Recompiled
             c.V0 = (uint)(KART_RAM - 3224);
             c.V1 = (uint)(c.V1 + c.V0);
             c.S4 = m.ReadU32(c.V1);
-            c.A0 = (uint)(c.S2 + 164);
-            c.A1 = (uint)(c.SP + 16);
+            c.A0 = c.S2 + 164;
+            c.A1 = c.SP + 16;
             m.WriteU32(c.SP + 16, c.S6);
             m.WriteU32(c.SP + 20, c.S5);
             m.WriteU32(c.SP + 24, c.S4);
@@ -492,7 +492,7 @@ namespace Recompiled
             c.S2 = m.ReadU32(c.SP + 40);
             c.S1 = m.ReadU32(c.SP + 36);
             c.S0 = m.ReadU32(c.SP + 32);
-            c.SP = (uint)(c.SP + 72);
+            c.SP = c.SP + 72;
         }
 
         /// <summary>
@@ -503,8 +503,8 @@ namespace Recompiled
         {
             c.V1 = (uint)(c.V1 + c.V0);
             c.S4 = m.ReadU32(c.V1);
-            c.A0 = (uint)(c.S2 + 164);
-            c.A1 = (uint)(c.SP + 16);
+            c.A0 = c.S2 + 164;
+            c.A1 = c.SP + 16;
             m.WriteU32(c.SP + 16, c.S6);
             m.WriteU32(c.SP + 20, c.S5);
             m.WriteU32(c.SP + 24, c.S4);
@@ -519,7 +519,7 @@ namespace Recompiled
             c.S2 = m.ReadU32(c.SP + 40);
             c.S1 = m.ReadU32(c.SP + 36);
             c.S0 = m.ReadU32(c.SP + 32);
-            c.SP = (uint)(c.SP + 72);
+            c.SP = c.SP + 72;
         }
 
         /// <summary>
@@ -537,7 +537,7 @@ namespace Recompiled
             c.S2 = m.ReadU32(c.SP + 40);
             c.S1 = m.ReadU32(c.SP + 36);
             c.S0 = m.ReadU32(c.SP + 32);
-            c.SP = (uint)(c.SP + 72);
+            c.SP = c.SP + 72;
         }
 
         /// <summary>
@@ -547,7 +547,7 @@ namespace Recompiled
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_80010598(CpuContext c, IMemory m)
         {
-            c.SP = (uint)(c.SP - 24);
+            c.SP = c.SP - 24;
             m.WriteU32(c.SP + 16, c.S0);
             c.S0 = c.A0;
             // The difference wraps mod 2^32 and is then read as signed, so endpoints more than the
@@ -572,7 +572,7 @@ namespace Recompiled
             c.V0 = (uint)(c.V0 + c.S0);
             c.RA = m.ReadU32(c.SP + 20);
             c.S0 = m.ReadU32(c.SP + 16);
-            c.SP = (uint)(c.SP + 24);
+            c.SP = c.SP + 24;
         }
 
         /// <summary>

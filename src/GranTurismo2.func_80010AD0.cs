@@ -16,7 +16,7 @@ public static partial class GranTurismo2
     {
         // Scales the slot index at S2+268 by 2880 through shifts: 3i, then 45i, then 2880i, so
         // index 2 lands at 5760. This is the index before mode 2 may rewrite it.
-        c.V0 = (uint)m.ReadU8((uint)(c.S2 + 268));
+        c.V0 = (uint)m.ReadU8(c.S2 + 268);
         c.V1 = c.V0 << 1;
         c.V1 = c.V1 + c.V0;
         c.V0 = c.V1 << 4;
@@ -30,27 +30,27 @@ public static partial class GranTurismo2
         c.V1 = 9;
         if (c.V0 != 0)
         {
-            c.V0 = (uint)m.ReadU8((uint)(c.S2 + 262));
+            c.V0 = (uint)m.ReadU8(c.S2 + 262);
             c.V0 = c.V0 + 1;
-            m.WriteU8((uint)(c.S2 + 262), (byte)c.V0);
+            m.WriteU8(c.S2 + 262, (byte)c.V0);
             c.V0 = c.V0 & 255;
             if (c.V0 == c.V1)
-                m.WriteU8((uint)(c.S2 + 262), (byte)0);
+                m.WriteU8(c.S2 + 262, (byte)0);
         }
         c.V0 = c.S0 & 512;
         c.V1 = 3;
         if (c.V0 != 0)
         {
-            c.V0 = (uint)m.ReadU8((uint)(c.S2 + 263));
+            c.V0 = (uint)m.ReadU8(c.S2 + 263);
             c.V0 = c.V0 + 1;
-            m.WriteU8((uint)(c.S2 + 263), (byte)c.V0);
+            m.WriteU8(c.S2 + 263, (byte)c.V0);
             c.V0 = c.V0 & 255;
             if (c.V0 == c.V1)
-                m.WriteU8((uint)(c.S2 + 263), (byte)0);
+                m.WriteU8(c.S2 + 263, (byte)0);
         }
         // Mode byte: 1 runs the fallback handler, 0 the lookup, 2 decides from S1, S3 and S2+259,
         // and 3..255 do neither.
-        c.V1 = (uint)m.ReadU8((uint)(c.S2 + 261));
+        c.V1 = (uint)m.ReadU8(c.S2 + 261);
         c.A0 = 1;
         c.V0 = (uint)(((int)c.V1 < 2) ? 1 : 0);
         bool lookup = false;
@@ -69,7 +69,7 @@ public static partial class GranTurismo2
                 {
                     if (c.S1 != 0)
                     {
-                        m.WriteU8((uint)(c.S2 + 261), (byte)0);
+                        m.WriteU8(c.S2 + 261, (byte)0);
                         c.A1 = 2148204544;
                         lookup = true;
                     }
@@ -79,16 +79,16 @@ public static partial class GranTurismo2
                     }
                     else
                     {
-                        c.V0 = (uint)m.ReadU8((uint)(c.S2 + 259));
+                        c.V0 = (uint)m.ReadU8(c.S2 + 259);
                         c.A1 = 2148204544;
                         if (c.V0 == 0)
                         {
                             c.V0 = 2148204544;
                             c.V0 = (uint)(sbyte)m.ReadU8(c.V0 - 25084);
                             if (c.V0 == c.A0)
-                                m.WriteU8((uint)(c.S2 + 268), (byte)0);
+                                m.WriteU8(c.S2 + 268, (byte)0);
                             else
-                                m.WriteU8((uint)(c.S2 + 268), (byte)c.A0);
+                                m.WriteU8(c.S2 + 268, (byte)c.A0);
                         }
                         lookup = true;
                     }
@@ -100,7 +100,7 @@ public static partial class GranTurismo2
             c.A1 = c.A1 - 27392;
             c.V0 = 46388;
             c.S3 = c.A1 + c.V0;
-            c.V0 = (uint)m.ReadU8((uint)(c.S2 + 268));
+            c.V0 = (uint)m.ReadU8(c.S2 + 268);
             c.A0 = m.ReadU32(c.S3 + 28);
             c.V1 = c.V0 << 1;
             c.V1 = c.V1 + c.V0;
@@ -163,7 +163,7 @@ public static partial class GranTurismo2
                 // and 4 to 15 have none.
                 c.V0 = (uint)m.ReadU16(c.S1);
                 c.V1 = c.V0 & 15;
-                m.WriteU16((uint)(c.S2 + 256), (ushort)c.V0);
+                m.WriteU16(c.S2 + 256, (ushort)c.V0);
                 c.V0 = 1;
                 if (c.V1 == c.V0)
                 {

@@ -14,7 +14,7 @@ public static partial class GranTurismo2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_80010AFC(CpuContext c, IMemory m)
     {
-        c.V0 = (uint)m.ReadU8((uint)(c.S2 + 268));
+        c.V0 = (uint)m.ReadU8(c.S2 + 268);
         c.V1 = c.V0 << 1;
         c.V1 = c.V1 + c.V0;
         c.V0 = c.V1 << 4;
@@ -29,28 +29,28 @@ public static partial class GranTurismo2
         c.V1 = 9;
         if (c.V0 != 0)
         {
-            c.V0 = (uint)m.ReadU8((uint)(c.S2 + 262));
+            c.V0 = (uint)m.ReadU8(c.S2 + 262);
             c.V0 = c.V0 + 1;
-            m.WriteU8((uint)(c.S2 + 262), (byte)c.V0);
+            m.WriteU8(c.S2 + 262, (byte)c.V0);
             // Masking to a byte matches what was stored, so a counter at 255 rolls to 0 without
             // reaching the wrap test.
             c.V0 = c.V0 & 255;
             if (c.V0 == c.V1)
-                m.WriteU8((uint)(c.S2 + 262), (byte)0);
+                m.WriteU8(c.S2 + 262, (byte)0);
         }
         // Bit 512 cycles the counter at S2+263 through 0, 1, 2.
         c.V0 = c.S0 & 512;
         c.V1 = 3;
         if (c.V0 != 0)
         {
-            c.V0 = (uint)m.ReadU8((uint)(c.S2 + 263));
+            c.V0 = (uint)m.ReadU8(c.S2 + 263);
             c.V0 = c.V0 + 1;
-            m.WriteU8((uint)(c.S2 + 263), (byte)c.V0);
+            m.WriteU8(c.S2 + 263, (byte)c.V0);
             c.V0 = c.V0 & 255;
             if (c.V0 == c.V1)
-                m.WriteU8((uint)(c.S2 + 263), (byte)0);
+                m.WriteU8(c.S2 + 263, (byte)0);
         }
-        c.V1 = (uint)m.ReadU8((uint)(c.S2 + 261));
+        c.V1 = (uint)m.ReadU8(c.S2 + 261);
         c.A0 = 1;
         c.V0 = (uint)(((int)c.V1 < 2) ? 1 : 0);
         bool lookup = false;
@@ -70,7 +70,7 @@ public static partial class GranTurismo2
                     if (c.S1 != 0)
                     {
                         // A nonzero S1 returns mode 2 to 0 before the lookup.
-                        m.WriteU8((uint)(c.S2 + 261), (byte)0);
+                        m.WriteU8(c.S2 + 261, (byte)0);
                         c.A1 = 2148204544;
                         lookup = true;
                     }
@@ -80,7 +80,7 @@ public static partial class GranTurismo2
                     }
                     else
                     {
-                        c.V0 = (uint)m.ReadU8((uint)(c.S2 + 259));
+                        c.V0 = (uint)m.ReadU8(c.S2 + 259);
                         c.A1 = 2148204544;
                         if (c.V0 == 0)
                         {
@@ -89,9 +89,9 @@ public static partial class GranTurismo2
                             // value, 0xFF included, selects slot 1.
                             c.V0 = (uint)(sbyte)m.ReadU8(c.V0 - 25084);
                             if (c.V0 == c.A0)
-                                m.WriteU8((uint)(c.S2 + 268), (byte)0);
+                                m.WriteU8(c.S2 + 268, (byte)0);
                             else
-                                m.WriteU8((uint)(c.S2 + 268), (byte)c.A0);
+                                m.WriteU8(c.S2 + 268, (byte)c.A0);
                         }
                         lookup = true;
                     }
@@ -104,7 +104,7 @@ public static partial class GranTurismo2
             c.V0 = 46388;
             c.S3 = c.A1 + c.V0;
             // Read again after the mode 2 branch so that a slot chosen there is used this frame.
-            c.V0 = (uint)m.ReadU8((uint)(c.S2 + 268));
+            c.V0 = (uint)m.ReadU8(c.S2 + 268);
             c.A0 = m.ReadU32(c.S3 + 28);
             c.V1 = c.V0 << 1;
             c.V1 = c.V1 + c.V0;
@@ -166,7 +166,7 @@ public static partial class GranTurismo2
                 c.V1 = c.V0 & 15;
                 // The whole halfword is kept at S2+256, even though only its low 4 bits choose the
                 // handler.
-                m.WriteU16((uint)(c.S2 + 256), (ushort)c.V0);
+                m.WriteU16(c.S2 + 256, (ushort)c.V0);
                 c.V0 = 1;
                 if (c.V1 == c.V0)
                 {

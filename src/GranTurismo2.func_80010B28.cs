@@ -19,36 +19,36 @@ public static partial class GranTurismo2
         c.V0 = c.S0 & 256;
         if (c.V0 != 0)
         {
-            c.V0 = (uint)m.ReadU8((uint)(c.S2 + 259));
+            c.V0 = (uint)m.ReadU8(c.S2 + 259);
             c.V0 = (uint)(((c.V0 < 1)? 1: 0));
-            m.WriteU8((uint)(c.S2 + 259), (byte)c.V0);
+            m.WriteU8(c.S2 + 259, (byte)c.V0);
         }
         // Bit 1024 cycles S2+262 through 0..8, and bit 512 below cycles S2+263 through 0..2.
         c.V0 = c.S0 & 1024;
         c.V1 = 9;
         if (c.V0 != 0)
         {
-            c.V0 = (uint)m.ReadU8((uint)(c.S2 + 262));
+            c.V0 = (uint)m.ReadU8(c.S2 + 262);
             c.V0 = c.V0 + 1;
-            m.WriteU8((uint)(c.S2 + 262), (byte)c.V0);
+            m.WriteU8(c.S2 + 262, (byte)c.V0);
             c.V0 = c.V0 & 255;
             if (c.V0 == c.V1)
-                m.WriteU8((uint)(c.S2 + 262), (byte)0);
+                m.WriteU8(c.S2 + 262, (byte)0);
         }
         c.V0 = c.S0 & 512;
         c.V1 = 3;
         if (c.V0 != 0)
         {
-            c.V0 = (uint)m.ReadU8((uint)(c.S2 + 263));
+            c.V0 = (uint)m.ReadU8(c.S2 + 263);
             c.V0 = c.V0 + 1;
-            m.WriteU8((uint)(c.S2 + 263), (byte)c.V0);
+            m.WriteU8(c.S2 + 263, (byte)c.V0);
             c.V0 = c.V0 & 255;
             if (c.V0 == c.V1)
-                m.WriteU8((uint)(c.S2 + 263), (byte)0);
+                m.WriteU8(c.S2 + 263, (byte)0);
         }
         // Mode byte at S2+261: 1 runs the fallback and 0 the lookup. 2 picks by S1, then S3, then
         // S2+259. 3..255 do nothing here.
-        c.V1 = (uint)m.ReadU8((uint)(c.S2 + 261));
+        c.V1 = (uint)m.ReadU8(c.S2 + 261);
         c.A0 = 1;
         c.V0 = (uint)(((int)c.V1 < 2) ? 1 : 0);
         bool lookup = false;
@@ -67,7 +67,7 @@ public static partial class GranTurismo2
                 {
                     if (c.S1 != 0)
                     {
-                        m.WriteU8((uint)(c.S2 + 261), (byte)0);
+                        m.WriteU8(c.S2 + 261, (byte)0);
                         c.A1 = 2148204544;
                         lookup = true;
                     }
@@ -77,7 +77,7 @@ public static partial class GranTurismo2
                     }
                     else
                     {
-                        c.V0 = (uint)m.ReadU8((uint)(c.S2 + 259));
+                        c.V0 = (uint)m.ReadU8(c.S2 + 259);
                         c.A1 = 2148204544;
                         // With S2+259 nonzero, the slot index is left as it was.
                         if (c.V0 == 0)
@@ -85,9 +85,9 @@ public static partial class GranTurismo2
                             c.V0 = 2148204544;
                             c.V0 = (uint)(sbyte)m.ReadU8(c.V0 - 25084);
                             if (c.V0 == c.A0)
-                                m.WriteU8((uint)(c.S2 + 268), (byte)0);
+                                m.WriteU8(c.S2 + 268, (byte)0);
                             else
-                                m.WriteU8((uint)(c.S2 + 268), (byte)c.A0);
+                                m.WriteU8(c.S2 + 268, (byte)c.A0);
                         }
                         lookup = true;
                     }
@@ -99,7 +99,7 @@ public static partial class GranTurismo2
             c.A1 = c.A1 - 27392;
             c.V0 = 46388;
             c.S3 = c.A1 + c.V0;
-            c.V0 = (uint)m.ReadU8((uint)(c.S2 + 268));
+            c.V0 = (uint)m.ReadU8(c.S2 + 268);
             c.A0 = m.ReadU32(c.S3 + 28);
             c.V1 = c.V0 << 1;
             c.V1 = c.V1 + c.V0;
@@ -163,7 +163,7 @@ public static partial class GranTurismo2
                 // Low 4 bits: 0 goes to 0x800111A8, 1 to 0x800112C4, 2 to 0x80011378 and 3 to
                 // 0x80011568; the others are unhandled.
                 c.V1 = c.V0 & 15;
-                m.WriteU16((uint)(c.S2 + 256), (ushort)c.V0);
+                m.WriteU16(c.S2 + 256, (ushort)c.V0);
                 c.V0 = 1;
                 if (c.V1 == c.V0)
                 {

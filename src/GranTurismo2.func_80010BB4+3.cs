@@ -226,11 +226,11 @@ namespace Recompiled {
             c.RA = 2147552772;
             Call(c, m, 2147555076u);
         L7:
-            c.RA = m.ReadU32((uint)(c.SP + 32));
-            c.S3 = m.ReadU32((uint)(c.SP + 28));
-            c.S2 = m.ReadU32((uint)(c.SP + 24));
-            c.S1 = m.ReadU32((uint)(c.SP + 20));
-            c.S0 = m.ReadU32((uint)(c.SP + 16));
+            c.RA = m.ReadU32(c.SP + 32);
+            c.S3 = m.ReadU32(c.SP + 28);
+            c.S2 = m.ReadU32(c.SP + 24);
+            c.S1 = m.ReadU32(c.SP + 20);
+            c.S0 = m.ReadU32(c.SP + 16);
             c.SP = c.SP + 40;
             return;
         }
@@ -422,11 +422,11 @@ namespace Recompiled {
             c.RA = 2147552772;
             Call(c, m, 2147555076u);
         L7:
-            c.RA = m.ReadU32((uint)(c.SP + 32));
-            c.S3 = m.ReadU32((uint)(c.SP + 28));
-            c.S2 = m.ReadU32((uint)(c.SP + 24));
-            c.S1 = m.ReadU32((uint)(c.SP + 20));
-            c.S0 = m.ReadU32((uint)(c.SP + 16));
+            c.RA = m.ReadU32(c.SP + 32);
+            c.S3 = m.ReadU32(c.SP + 28);
+            c.S2 = m.ReadU32(c.SP + 24);
+            c.S1 = m.ReadU32(c.SP + 20);
+            c.S0 = m.ReadU32(c.SP + 16);
             c.SP = c.SP + 40;
             return;
         }
@@ -616,11 +616,11 @@ namespace Recompiled {
             c.RA = 2147552772;
             Call(c, m, 2147555076u);
         L7:
-            c.RA = m.ReadU32((uint)(c.SP + 32));
-            c.S3 = m.ReadU32((uint)(c.SP + 28));
-            c.S2 = m.ReadU32((uint)(c.SP + 24));
-            c.S1 = m.ReadU32((uint)(c.SP + 20));
-            c.S0 = m.ReadU32((uint)(c.SP + 16));
+            c.RA = m.ReadU32(c.SP + 32);
+            c.S3 = m.ReadU32(c.SP + 28);
+            c.S2 = m.ReadU32(c.SP + 24);
+            c.S1 = m.ReadU32(c.SP + 20);
+            c.S0 = m.ReadU32(c.SP + 16);
             c.SP = c.SP + 40;
             return;
         }
@@ -799,11 +799,11 @@ namespace Recompiled {
             c.RA = 2147552772;
             Call(c, m, 2147555076u);
         L6:
-            c.RA = m.ReadU32((uint)(c.SP + 32));
-            c.S3 = m.ReadU32((uint)(c.SP + 28));
-            c.S2 = m.ReadU32((uint)(c.SP + 24));
-            c.S1 = m.ReadU32((uint)(c.SP + 20));
-            c.S0 = m.ReadU32((uint)(c.SP + 16));
+            c.RA = m.ReadU32(c.SP + 32);
+            c.S3 = m.ReadU32(c.SP + 28);
+            c.S2 = m.ReadU32(c.SP + 24);
+            c.S1 = m.ReadU32(c.SP + 20);
+            c.S0 = m.ReadU32(c.SP + 16);
             c.SP = c.SP + 40;
             return;
         }

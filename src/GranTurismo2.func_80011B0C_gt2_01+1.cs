@@ -17,19 +17,19 @@ namespace Recompiled {
     // Comparisons are signed, and at least one entry is tried. When the count limit ends the loop,
     // S0 has already moved past the last subtracted entry, and T0 still holds that entry's word.
     while (true) {
-        c.T0 = m.ReadU32((uint)(c.A0 + 4));
+        c.T0 = m.ReadU32(c.A0 + 4);
         c.V0 = (uint)(((int)c.V1 < (int)c.T0) ? 1 : 0);
         if (c.V0 != 0) {
             break;
         }
         c.V1 = (uint)(c.V1 - c.T0);
-        c.S0 = (uint)(c.S0 + 1);
+        c.S0 = c.S0 + 1;
         c.V0 = (uint)(((int)c.S0 < (int)c.A1) ? 1 : 0);
         if (c.V0 == 0) {
-            c.A0 = (uint)(c.A0 + 56);
+            c.A0 = c.A0 + 56;
             break;
         }
-        c.A0 = (uint)(c.A0 + 56);
+        c.A0 = c.A0 + 56;
         // Polls interrupts on each back-edge so a long walk does not hold off pending interrupts.
         Irq.Poll(c, m);
     }
@@ -80,8 +80,8 @@ namespace Recompiled {
     c.T8 = c.LO;
     // Every spill below rewrites the stack slot at SP+16..23. The code that follows reads T8/T9,
     // not this slot.
-    m.WriteU32((uint)(c.SP + 16), c.T8);
-    m.WriteU32((uint)(c.SP + 20), c.T9);
+    m.WriteU32(c.SP + 16, c.T8);
+    m.WriteU32(c.SP + 20, c.T9);
     c.T4 = c.T8 >> 24;
     c.V0 = c.T9 << 8;
     c.T4 = c.T4 | c.V0;
@@ -94,12 +94,12 @@ namespace Recompiled {
     c.T0 = (uint)(c.S0 << 3);
     c.T0 = (uint)(c.T0 - c.S0);
     c.T0 = (uint)(c.T0 << 3);
-    c.T0 = (uint)(c.T0 + 4);
+    c.T0 = c.T0 + 4;
     c.T0 = (uint)(c.S1 + c.T0);
     c.T9 = c.HI;
     c.T8 = c.LO;
-    m.WriteU32((uint)(c.SP + 16), c.T8);
-    m.WriteU32((uint)(c.SP + 20), c.T9);
+    m.WriteU32(c.SP + 16, c.T8);
+    m.WriteU32(c.SP + 20, c.T9);
     c.T6 = c.T8 >> 24;
     c.V0 = c.T9 << 8;
     c.T6 = c.T6 | c.V0;
@@ -107,27 +107,27 @@ namespace Recompiled {
     // Each output is a*t³ + b*t² + c*t, with a, b, c at T0+20/24/28 (then +32/36/40 and
     // +44/48/52). Each product is shifted right 24, and the terms are summed as a 64-bit value in
     // A1:A0.
-    c.V0 = m.ReadU32((uint)(c.T0 + 20));
+    c.V0 = m.ReadU32(c.T0 + 20);
     long prod2 = (long)(int)c.V0 * (long)(int)c.T6;
     c.LO = (uint)prod2;
     c.HI = (uint)(prod2 >> 32);
     c.A1 = c.HI;
     c.A0 = c.LO;
-    c.V0 = m.ReadU32((uint)(c.T0 + 24));
+    c.V0 = m.ReadU32(c.T0 + 24);
     long prod3 = (long)(int)c.V0 * (long)(int)c.T4;
     c.LO = (uint)prod3;
     c.HI = (uint)(prod3 >> 32);
     c.T9 = c.HI;
     c.T8 = c.LO;
-    m.WriteU32((uint)(c.SP + 16), c.T8);
-    m.WriteU32((uint)(c.SP + 20), c.T9);
-    c.V0 = m.ReadU32((uint)(c.T0 + 28));
+    m.WriteU32(c.SP + 16, c.T8);
+    m.WriteU32(c.SP + 20, c.T9);
+    c.V0 = m.ReadU32(c.T0 + 28);
     long prod4 = (long)(int)c.V0 * (long)(int)c.T1;
     c.LO = (uint)prod4;
     c.HI = (uint)(prod4 >> 32);
     // A2 is the scale word at T0+16, read again for each output. A3 = 0 treats it as a
     // non-negative 64-bit multiplier.
-    c.A2 = m.ReadU32((uint)(c.T0 + 16));
+    c.A2 = m.ReadU32(c.T0 + 16);
     c.A3 = 0;
     c.A0 = c.A0 >> 24;
     c.V0 = c.A1 << 8;
@@ -178,32 +178,32 @@ namespace Recompiled {
     c.V1 = (uint)upper1b;
     // The scaled sum, shifted right 24, is added to the base word at T0+4 (then +8, +12) and
     // stored at S2 (then S2+4, S2+8). The addition wraps modulo 2³².
-    c.A0 = m.ReadU32((uint)(c.T0 + 4));
+    c.A0 = m.ReadU32(c.T0 + 4);
     c.V0 = (uint)(c.V0 >> 24);
     c.A1 = (uint)(c.V1 << 8);
     c.V0 = (uint)(c.V0 | c.A1);
     c.V1 = (uint)((int)c.V1 >> 24);
     c.A0 = (uint)(c.A0 + c.V0);
     m.WriteU32(c.S2, c.A0);
-    c.V0 = m.ReadU32((uint)(c.T0 + 32));
+    c.V0 = m.ReadU32(c.T0 + 32);
     long prod8 = (long)(int)c.V0 * (long)(int)c.T6;
     c.LO = (uint)prod8;
     c.HI = (uint)(prod8 >> 32);
     c.A1 = c.HI;
     c.A0 = c.LO;
-    c.V0 = m.ReadU32((uint)(c.T0 + 36));
+    c.V0 = m.ReadU32(c.T0 + 36);
     long prod9 = (long)(int)c.V0 * (long)(int)c.T4;
     c.LO = (uint)prod9;
     c.HI = (uint)(prod9 >> 32);
     c.T9 = c.HI;
     c.T8 = c.LO;
-    m.WriteU32((uint)(c.SP + 16), c.T8);
-    m.WriteU32((uint)(c.SP + 20), c.T9);
-    c.V0 = m.ReadU32((uint)(c.T0 + 40));
+    m.WriteU32(c.SP + 16, c.T8);
+    m.WriteU32(c.SP + 20, c.T9);
+    c.V0 = m.ReadU32(c.T0 + 40);
     long prod10 = (long)(int)c.V0 * (long)(int)c.T1;
     c.LO = (uint)prod10;
     c.HI = (uint)(prod10 >> 32);
-    c.A2 = m.ReadU32((uint)(c.T0 + 16));
+    c.A2 = m.ReadU32(c.T0 + 16);
     c.A3 = 0;
     c.A0 = c.A0 >> 24;
     c.V0 = c.A1 << 8;
@@ -247,32 +247,32 @@ namespace Recompiled {
     c.A0 = (uint)mtc2_128_lo2;
     uint upper2b = (uint)((uint)upper2 + (uint)mtc2_128_lo2);
     c.V1 = (uint)upper2b;
-    c.A0 = m.ReadU32((uint)(c.T0 + 8));
+    c.A0 = m.ReadU32(c.T0 + 8);
     c.V0 = (uint)(c.V0 >> 24);
     c.A1 = (uint)(c.V1 << 8);
     c.V0 = (uint)(c.V0 | c.A1);
     c.V1 = (uint)((int)c.V1 >> 24);
     c.A0 = (uint)(c.A0 + c.V0);
-    m.WriteU32((uint)(c.S2 + 4), c.A0);
-    c.V0 = m.ReadU32((uint)(c.T0 + 44));
+    m.WriteU32(c.S2 + 4, c.A0);
+    c.V0 = m.ReadU32(c.T0 + 44);
     long prod14 = (long)(int)c.V0 * (long)(int)c.T6;
     c.LO = (uint)prod14;
     c.HI = (uint)(prod14 >> 32);
     c.A1 = c.HI;
     c.A0 = c.LO;
-    c.V0 = m.ReadU32((uint)(c.T0 + 48));
+    c.V0 = m.ReadU32(c.T0 + 48);
     long prod15 = (long)(int)c.V0 * (long)(int)c.T4;
     c.LO = (uint)prod15;
     c.HI = (uint)(prod15 >> 32);
     c.T9 = c.HI;
     c.T8 = c.LO;
-    m.WriteU32((uint)(c.SP + 16), c.T8);
-    m.WriteU32((uint)(c.SP + 20), c.T9);
-    c.V0 = m.ReadU32((uint)(c.T0 + 52));
+    m.WriteU32(c.SP + 16, c.T8);
+    m.WriteU32(c.SP + 20, c.T9);
+    c.V0 = m.ReadU32(c.T0 + 52);
     long prod16 = (long)(int)c.V0 * (long)(int)c.T1;
     c.LO = (uint)prod16;
     c.HI = (uint)(prod16 >> 32);
-    c.A2 = m.ReadU32((uint)(c.T0 + 16));
+    c.A2 = m.ReadU32(c.T0 + 16);
     c.A3 = 0;
     c.A0 = c.A0 >> 24;
     c.V0 = c.A1 << 8;
@@ -317,22 +317,22 @@ namespace Recompiled {
     c.A0 = (uint)mtc2_128_lo3;
     uint upper3b = (uint)((uint)upper3 + (uint)mtc2_128_lo3);
     c.V1 = (uint)upper3b;
-    c.A0 = m.ReadU32((uint)(c.T0 + 12));
+    c.A0 = m.ReadU32(c.T0 + 12);
     c.V0 = (uint)(c.V0 >> 24);
     c.A1 = (uint)(c.V1 << 8);
     c.V0 = (uint)(c.V0 | c.A1);
     c.V1 = (uint)((int)c.V1 >> 24);
     c.A0 = (uint)(c.A0 + c.V0);
-    m.WriteU32((uint)(c.S2 + 8), c.A0);
+    m.WriteU32(c.S2 + 8, c.A0);
     // Restores RA and S0–S4 from SP+24..44 and drops the 48-byte frame, so SP must point at the
     // frame these slots were saved in.
-    c.RA = m.ReadU32((uint)(c.SP + 44));
-    c.S4 = m.ReadU32((uint)(c.SP + 40));
-    c.S3 = m.ReadU32((uint)(c.SP + 36));
-    c.S2 = m.ReadU32((uint)(c.SP + 32));
-    c.S1 = m.ReadU32((uint)(c.SP + 28));
-    c.S0 = m.ReadU32((uint)(c.SP + 24));
-    c.SP = (uint)(c.SP + 48);
+    c.RA = m.ReadU32(c.SP + 44);
+    c.S4 = m.ReadU32(c.SP + 40);
+    c.S3 = m.ReadU32(c.SP + 36);
+    c.S2 = m.ReadU32(c.SP + 32);
+    c.S1 = m.ReadU32(c.SP + 28);
+    c.S0 = m.ReadU32(c.SP + 24);
+    c.SP = c.SP + 48;
     return;
 }
 
@@ -379,8 +379,8 @@ namespace Recompiled {
     c.HI = (uint)(prod_t1_sq >> 32);
     c.T9 = c.HI;
     c.T8 = c.LO;
-    m.WriteU32((uint)(c.SP + 16), c.T8);
-    m.WriteU32((uint)(c.SP + 20), c.T9);
+    m.WriteU32(c.SP + 16, c.T8);
+    m.WriteU32(c.SP + 20, c.T9);
     c.T4 = c.T8 >> 24;
     c.V0 = c.T9 << 8;
     c.T4 = c.T4 | c.V0;
@@ -391,35 +391,35 @@ namespace Recompiled {
     c.T0 = (uint)(c.S0 << 3);
     c.T0 = (uint)(c.T0 - c.S0);
     c.T0 = (uint)(c.T0 << 3);
-    c.T0 = (uint)(c.T0 + 4);
+    c.T0 = c.T0 + 4;
     c.T0 = (uint)(c.S1 + c.T0);
     c.T9 = c.HI;
     c.T8 = c.LO;
-    m.WriteU32((uint)(c.SP + 16), c.T8);
-    m.WriteU32((uint)(c.SP + 20), c.T9);
+    m.WriteU32(c.SP + 16, c.T8);
+    m.WriteU32(c.SP + 20, c.T9);
     c.T6 = c.T8 >> 24;
     c.V0 = c.T9 << 8;
     c.T6 = c.T6 | c.V0;
     c.T7 = (uint)((int)c.T9 >> 24);
-    c.V0 = m.ReadU32((uint)(c.T0 + 20));
+    c.V0 = m.ReadU32(c.T0 + 20);
     long prod2 = (long)(int)c.V0 * (long)(int)c.T6;
     c.LO = (uint)prod2;
     c.HI = (uint)(prod2 >> 32);
     c.A1 = c.HI;
     c.A0 = c.LO;
-    c.V0 = m.ReadU32((uint)(c.T0 + 24));
+    c.V0 = m.ReadU32(c.T0 + 24);
     long prod3 = (long)(int)c.V0 * (long)(int)c.T4;
     c.LO = (uint)prod3;
     c.HI = (uint)(prod3 >> 32);
     c.T9 = c.HI;
     c.T8 = c.LO;
-    m.WriteU32((uint)(c.SP + 16), c.T8);
-    m.WriteU32((uint)(c.SP + 20), c.T9);
-    c.V0 = m.ReadU32((uint)(c.T0 + 28));
+    m.WriteU32(c.SP + 16, c.T8);
+    m.WriteU32(c.SP + 20, c.T9);
+    c.V0 = m.ReadU32(c.T0 + 28);
     long prod4 = (long)(int)c.V0 * (long)(int)c.T1;
     c.LO = (uint)prod4;
     c.HI = (uint)(prod4 >> 32);
-    c.A2 = m.ReadU32((uint)(c.T0 + 16));
+    c.A2 = m.ReadU32(c.T0 + 16);
     c.A3 = 0;
     c.A0 = c.A0 >> 24;
     c.V0 = c.A1 << 8;
@@ -463,32 +463,32 @@ namespace Recompiled {
     c.A0 = (uint)mtc2_128_lo;
     uint upper1b = (uint)((uint)upper1 + (uint)mtc2_128_lo);
     c.V1 = (uint)upper1b;
-    c.A0 = m.ReadU32((uint)(c.T0 + 4));
+    c.A0 = m.ReadU32(c.T0 + 4);
     c.V0 = (uint)(c.V0 >> 24);
     c.A1 = (uint)(c.V1 << 8);
     c.V0 = (uint)(c.V0 | c.A1);
     c.V1 = (uint)((int)c.V1 >> 24);
     c.A0 = (uint)(c.A0 + c.V0);
     m.WriteU32(c.S2, c.A0);
-    c.V0 = m.ReadU32((uint)(c.T0 + 32));
+    c.V0 = m.ReadU32(c.T0 + 32);
     long prod8 = (long)(int)c.V0 * (long)(int)c.T6;
     c.LO = (uint)prod8;
     c.HI = (uint)(prod8 >> 32);
     c.A1 = c.HI;
     c.A0 = c.LO;
-    c.V0 = m.ReadU32((uint)(c.T0 + 36));
+    c.V0 = m.ReadU32(c.T0 + 36);
     long prod9 = (long)(int)c.V0 * (long)(int)c.T4;
     c.LO = (uint)prod9;
     c.HI = (uint)(prod9 >> 32);
     c.T9 = c.HI;
     c.T8 = c.LO;
-    m.WriteU32((uint)(c.SP + 16), c.T8);
-    m.WriteU32((uint)(c.SP + 20), c.T9);
-    c.V0 = m.ReadU32((uint)(c.T0 + 40));
+    m.WriteU32(c.SP + 16, c.T8);
+    m.WriteU32(c.SP + 20, c.T9);
+    c.V0 = m.ReadU32(c.T0 + 40);
     long prod10 = (long)(int)c.V0 * (long)(int)c.T1;
     c.LO = (uint)prod10;
     c.HI = (uint)(prod10 >> 32);
-    c.A2 = m.ReadU32((uint)(c.T0 + 16));
+    c.A2 = m.ReadU32(c.T0 + 16);
     c.A3 = 0;
     c.A0 = c.A0 >> 24;
     c.V0 = c.A1 << 8;
@@ -532,32 +532,32 @@ namespace Recompiled {
     c.A0 = (uint)mtc2_128_lo2;
     uint upper2b = (uint)((uint)upper2 + (uint)mtc2_128_lo2);
     c.V1 = (uint)upper2b;
-    c.A0 = m.ReadU32((uint)(c.T0 + 8));
+    c.A0 = m.ReadU32(c.T0 + 8);
     c.V0 = (uint)(c.V0 >> 24);
     c.A1 = (uint)(c.V1 << 8);
     c.V0 = (uint)(c.V0 | c.A1);
     c.V1 = (uint)((int)c.V1 >> 24);
     c.A0 = (uint)(c.A0 + c.V0);
-    m.WriteU32((uint)(c.S2 + 4), c.A0);
-    c.V0 = m.ReadU32((uint)(c.T0 + 44));
+    m.WriteU32(c.S2 + 4, c.A0);
+    c.V0 = m.ReadU32(c.T0 + 44);
     long prod14 = (long)(int)c.V0 * (long)(int)c.T6;
     c.LO = (uint)prod14;
     c.HI = (uint)(prod14 >> 32);
     c.A1 = c.HI;
     c.A0 = c.LO;
-    c.V0 = m.ReadU32((uint)(c.T0 + 48));
+    c.V0 = m.ReadU32(c.T0 + 48);
     long prod15 = (long)(int)c.V0 * (long)(int)c.T4;
     c.LO = (uint)prod15;
     c.HI = (uint)(prod15 >> 32);
     c.T9 = c.HI;
     c.T8 = c.LO;
-    m.WriteU32((uint)(c.SP + 16), c.T8);
-    m.WriteU32((uint)(c.SP + 20), c.T9);
-    c.V0 = m.ReadU32((uint)(c.T0 + 52));
+    m.WriteU32(c.SP + 16, c.T8);
+    m.WriteU32(c.SP + 20, c.T9);
+    c.V0 = m.ReadU32(c.T0 + 52);
     long prod16 = (long)(int)c.V0 * (long)(int)c.T1;
     c.LO = (uint)prod16;
     c.HI = (uint)(prod16 >> 32);
-    c.A2 = m.ReadU32((uint)(c.T0 + 16));
+    c.A2 = m.ReadU32(c.T0 + 16);
     c.A3 = 0;
     c.A0 = c.A0 >> 24;
     c.V0 = c.A1 << 8;
@@ -601,20 +601,20 @@ namespace Recompiled {
     c.A0 = (uint)mtc2_128_lo3;
     uint upper3b = (uint)((uint)upper3 + (uint)mtc2_128_lo3);
     c.V1 = (uint)upper3b;
-    c.A0 = m.ReadU32((uint)(c.T0 + 12));
+    c.A0 = m.ReadU32(c.T0 + 12);
     c.V0 = (uint)(c.V0 >> 24);
     c.A1 = (uint)(c.V1 << 8);
     c.V0 = (uint)(c.V0 | c.A1);
     c.V1 = (uint)((int)c.V1 >> 24);
     c.A0 = (uint)(c.A0 + c.V0);
-    m.WriteU32((uint)(c.S2 + 8), c.A0);
-    c.RA = m.ReadU32((uint)(c.SP + 44));
-    c.S4 = m.ReadU32((uint)(c.SP + 40));
-    c.S3 = m.ReadU32((uint)(c.SP + 36));
-    c.S2 = m.ReadU32((uint)(c.SP + 32));
-    c.S1 = m.ReadU32((uint)(c.SP + 28));
-    c.S0 = m.ReadU32((uint)(c.SP + 24));
-    c.SP = (uint)(c.SP + 48);
+    m.WriteU32(c.S2 + 8, c.A0);
+    c.RA = m.ReadU32(c.SP + 44);
+    c.S4 = m.ReadU32(c.SP + 40);
+    c.S3 = m.ReadU32(c.SP + 36);
+    c.S2 = m.ReadU32(c.SP + 32);
+    c.S1 = m.ReadU32(c.SP + 28);
+    c.S0 = m.ReadU32(c.SP + 24);
+    c.SP = c.SP + 48;
     return;
 }
     }

@@ -30,10 +30,10 @@ namespace Recompiled
             m.WriteU32(c.SP + 24, c.S2);
             // The signed halfwords at record +4 and +6 are each multiplied by the scale, and only
             // the low 32 bits of each product are kept.
-            c.V0 = (uint)(short)m.ReadU16((uint)(c.S0 + 4));
+            c.V0 = (uint)(short)m.ReadU16(c.S0 + 4);
             { long _r64 = (long)(int)c.V0 * (long)(int)c.A2; c.LO = (uint)_r64; c.HI = (uint)(_r64 >> 32); }
             c.S3 = c.LO;
-            c.V1 = (uint)(short)m.ReadU16((uint)(c.S0 + 6));
+            c.V1 = (uint)(short)m.ReadU16(c.S0 + 6);
             { long _r64 = (long)(int)c.V1 * (long)(int)c.A2; c.LO = (uint)_r64; c.HI = (uint)(_r64 >> 32); }
             c.A1 = m.ReadU32(c.SP + 56);
             c.S2 = c.A3;
@@ -56,42 +56,42 @@ namespace Recompiled
             c.A0 = (uint)((int)c.S4 >> 8);
             // Offsets +4, +12, +20 and +28 hold (cx-w, cy-h), (cx+w, cy-h), (cx-w, cy+h) and
             // (cx+w, cy+h), each coordinate truncated to 16 bits.
-            m.WriteU16((uint)(c.V0 + 20), (ushort)c.V1);
-            m.WriteU16((uint)(c.V0 + 4), (ushort)c.V1);
+            m.WriteU16(c.V0 + 20, (ushort)c.V1);
+            m.WriteU16(c.V0 + 4, (ushort)c.V1);
             c.V1 = c.S2 - c.A0;
             c.S2 = c.S2 + c.A0;
-            m.WriteU16((uint)(c.V0 + 28), (ushort)c.S1);
-            m.WriteU16((uint)(c.V0 + 12), (ushort)c.S1);
-            m.WriteU16((uint)(c.V0 + 14), (ushort)c.V1);
-            m.WriteU16((uint)(c.V0 + 6), (ushort)c.V1);
-            m.WriteU16((uint)(c.V0 + 30), (ushort)c.S2);
-            m.WriteU16((uint)(c.V0 + 22), (ushort)c.S2);
+            m.WriteU16(c.V0 + 28, (ushort)c.S1);
+            m.WriteU16(c.V0 + 12, (ushort)c.S1);
+            m.WriteU16(c.V0 + 14, (ushort)c.V1);
+            m.WriteU16(c.V0 + 6, (ushort)c.V1);
+            m.WriteU16(c.V0 + 30, (ushort)c.S2);
+            m.WriteU16(c.V0 + 22, (ushort)c.S2);
             // The pairs at +8, +16, +24 and +32 take record bytes 0 and 1 as the near edge and
             // edge + size - 1 as the far edge, inclusive and wrapping at 256. Byte 0 = 32 with
             // byte 4 = 16 gives 47.
             c.V1 = (uint)m.ReadU8(c.S0);
-            m.WriteU8((uint)(c.V0 + 24), (byte)(c.V1));
-            m.WriteU8((uint)(c.V0 + 8), (byte)(c.V1));
+            m.WriteU8(c.V0 + 24, (byte)(c.V1));
+            m.WriteU8(c.V0 + 8, (byte)(c.V1));
             c.V1 = (uint)m.ReadU8(c.S0);
-            c.A0 = (uint)m.ReadU8((uint)(c.S0 + 4));
+            c.A0 = (uint)m.ReadU8(c.S0 + 4);
             c.V1 = c.V1 + c.A0;
             c.V1 = c.V1 - 1;
-            m.WriteU8((uint)(c.V0 + 32), (byte)(c.V1));
-            m.WriteU8((uint)(c.V0 + 16), (byte)(c.V1));
-            c.V1 = (uint)m.ReadU8((uint)(c.S0 + 1));
-            m.WriteU8((uint)(c.V0 + 17), (byte)(c.V1));
-            m.WriteU8((uint)(c.V0 + 9), (byte)(c.V1));
-            c.V1 = (uint)m.ReadU8((uint)(c.S0 + 1));
-            c.A0 = (uint)m.ReadU8((uint)(c.S0 + 6));
+            m.WriteU8(c.V0 + 32, (byte)(c.V1));
+            m.WriteU8(c.V0 + 16, (byte)(c.V1));
+            c.V1 = (uint)m.ReadU8(c.S0 + 1);
+            m.WriteU8(c.V0 + 17, (byte)(c.V1));
+            m.WriteU8(c.V0 + 9, (byte)(c.V1));
+            c.V1 = (uint)m.ReadU8(c.S0 + 1);
+            c.A0 = (uint)m.ReadU8(c.S0 + 6);
             c.V1 = c.V1 + c.A0;
             c.V1 = c.V1 - 1;
-            m.WriteU8((uint)(c.V0 + 33), (byte)(c.V1));
-            m.WriteU8((uint)(c.V0 + 25), (byte)(c.V1));
+            m.WriteU8(c.V0 + 33, (byte)(c.V1));
+            m.WriteU8(c.V0 + 25, (byte)(c.V1));
             // The halfwords at record +2 and +8 are copied unchanged into +10 and +18.
-            c.V1 = (uint)m.ReadU16((uint)(c.S0 + 2));
-            m.WriteU16((uint)(c.V0 + 10), (ushort)c.V1);
-            c.V1 = (uint)m.ReadU16((uint)(c.S0 + 8));
-            m.WriteU16((uint)(c.V0 + 18), (ushort)c.V1);
+            c.V1 = (uint)m.ReadU16(c.S0 + 2);
+            m.WriteU16(c.V0 + 10, (ushort)c.V1);
+            c.V1 = (uint)m.ReadU16(c.S0 + 8);
+            m.WriteU16(c.V0 + 18, (ushort)c.V1);
             c.RA = m.ReadU32(c.SP + 36);
             c.S4 = m.ReadU32(c.SP + 32);
             c.S3 = m.ReadU32(c.SP + 28);
@@ -118,7 +118,7 @@ namespace Recompiled
             m.WriteU32(c.SP + 32, c.S4);
             m.WriteU32(c.SP + 28, c.S3);
             m.WriteU32(c.SP + 24, c.S2);
-            c.V0 = (uint)(short)m.ReadU16((uint)(c.S0 + 4));
+            c.V0 = (uint)(short)m.ReadU16(c.S0 + 4);
             { long _r64 = (long)(int)c.V0 * (long)(int)c.A2; c.LO = (uint)_r64; c.HI = (uint)(_r64 >> 32); }
             c.V0 = m.ReadU32(c.SP + 64);
             c.A1 = c.V0 << 8;
@@ -126,7 +126,7 @@ namespace Recompiled
             c.V0 = c.V0 << 16;
             c.A1 = c.A1 | c.V0;
             c.S5 = c.LO;
-            c.V0 = (uint)(short)m.ReadU16((uint)(c.S0 + 6));
+            c.V0 = (uint)(short)m.ReadU16(c.S0 + 6);
             { long _r64 = (long)(int)c.V0 * (long)(int)c.A2; c.LO = (uint)_r64; c.HI = (uint)(_r64 >> 32); }
             c.S2 = c.A3;
             c.V1 = 33554432;
@@ -141,41 +141,41 @@ namespace Recompiled
             c.V1 = c.S1 - c.A0;
             c.S1 = c.S1 + c.A0;
             c.A0 = (uint)((int)c.S4 >> 8);
-            m.WriteU16((uint)(c.V0 + 20), (ushort)c.V1);
-            m.WriteU16((uint)(c.V0 + 4), (ushort)c.V1);
+            m.WriteU16(c.V0 + 20, (ushort)c.V1);
+            m.WriteU16(c.V0 + 4, (ushort)c.V1);
             c.V1 = c.S2 - c.A0;
             c.S2 = c.S2 + c.A0;
-            m.WriteU16((uint)(c.V0 + 28), (ushort)c.S1);
-            m.WriteU16((uint)(c.V0 + 12), (ushort)c.S1);
-            m.WriteU16((uint)(c.V0 + 14), (ushort)c.V1);
-            m.WriteU16((uint)(c.V0 + 6), (ushort)c.V1);
-            m.WriteU16((uint)(c.V0 + 30), (ushort)c.S2);
-            m.WriteU16((uint)(c.V0 + 22), (ushort)c.S2);
+            m.WriteU16(c.V0 + 28, (ushort)c.S1);
+            m.WriteU16(c.V0 + 12, (ushort)c.S1);
+            m.WriteU16(c.V0 + 14, (ushort)c.V1);
+            m.WriteU16(c.V0 + 6, (ushort)c.V1);
+            m.WriteU16(c.V0 + 30, (ushort)c.S2);
+            m.WriteU16(c.V0 + 22, (ushort)c.S2);
             c.V1 = (uint)m.ReadU8(c.S0);
-            m.WriteU8((uint)(c.V0 + 24), (byte)(c.V1));
-            m.WriteU8((uint)(c.V0 + 8), (byte)(c.V1));
+            m.WriteU8(c.V0 + 24, (byte)(c.V1));
+            m.WriteU8(c.V0 + 8, (byte)(c.V1));
             c.V1 = (uint)m.ReadU8(c.S0);
-            c.A0 = (uint)m.ReadU8((uint)(c.S0 + 4));
+            c.A0 = (uint)m.ReadU8(c.S0 + 4);
             c.V1 = c.V1 + c.A0;
             c.V1 = c.V1 - 1;
-            m.WriteU8((uint)(c.V0 + 32), (byte)(c.V1));
-            m.WriteU8((uint)(c.V0 + 16), (byte)(c.V1));
-            c.V1 = (uint)m.ReadU8((uint)(c.S0 + 1));
-            m.WriteU8((uint)(c.V0 + 17), (byte)(c.V1));
-            m.WriteU8((uint)(c.V0 + 9), (byte)(c.V1));
-            c.V1 = (uint)m.ReadU8((uint)(c.S0 + 1));
-            c.A0 = (uint)m.ReadU8((uint)(c.S0 + 6));
+            m.WriteU8(c.V0 + 32, (byte)(c.V1));
+            m.WriteU8(c.V0 + 16, (byte)(c.V1));
+            c.V1 = (uint)m.ReadU8(c.S0 + 1);
+            m.WriteU8(c.V0 + 17, (byte)(c.V1));
+            m.WriteU8(c.V0 + 9, (byte)(c.V1));
+            c.V1 = (uint)m.ReadU8(c.S0 + 1);
+            c.A0 = (uint)m.ReadU8(c.S0 + 6);
             c.V1 = c.V1 + c.A0;
             c.V1 = c.V1 - 1;
-            m.WriteU8((uint)(c.V0 + 33), (byte)(c.V1));
-            m.WriteU8((uint)(c.V0 + 25), (byte)(c.V1));
-            c.V1 = (uint)m.ReadU16((uint)(c.S0 + 2));
-            m.WriteU16((uint)(c.V0 + 10), (ushort)c.V1);
-            c.V1 = (uint)m.ReadU16((uint)(c.S0 + 8));
+            m.WriteU8(c.V0 + 33, (byte)(c.V1));
+            m.WriteU8(c.V0 + 25, (byte)(c.V1));
+            c.V1 = (uint)m.ReadU16(c.S0 + 2);
+            m.WriteU16(c.V0 + 10, (ushort)c.V1);
+            c.V1 = (uint)m.ReadU16(c.S0 + 8);
             // The seventh argument is ORed into the halfword from record +8, and only its low 16
             // bits reach +18.
             c.V1 = c.V1 | c.S3;
-            m.WriteU16((uint)(c.V0 + 18), (ushort)c.V1);
+            m.WriteU16(c.V0 + 18, (ushort)c.V1);
             c.RA = m.ReadU32(c.SP + 40);
             c.S5 = m.ReadU32(c.SP + 36);
             c.S4 = m.ReadU32(c.SP + 32);
@@ -194,21 +194,21 @@ namespace Recompiled
             // 0xFFFF (-1), the stopped state, so nothing is drawn until func_80011F18 or
             // func_80011F20 starts it.
             c.V0 = (uint)m.ReadU16(c.A1);
-            m.WriteU16((uint)(c.A0 + 6), (ushort)c.V0);
-            c.V0 = (uint)m.ReadU16((uint)(c.A1 + 2));
-            m.WriteU16((uint)(c.A0 + 8), (ushort)c.V0);
+            m.WriteU16(c.A0 + 6, (ushort)c.V0);
+            c.V0 = (uint)m.ReadU16(c.A1 + 2);
+            m.WriteU16(c.A0 + 8, (ushort)c.V0);
             c.V0 = m.ReadU32(c.A1 + 4);
             m.WriteU32(c.A0 + 16, c.V0);
             c.V0 = m.ReadU32(c.A1 + 8);
             m.WriteU32(c.A0 + 20, c.V0);
             c.V0 = m.ReadU32(c.A1 + 12);
             m.WriteU32(c.A0 + 24, c.V0);
-            c.V0 = (uint)m.ReadU16((uint)(c.A1 + 18));
-            m.WriteU16((uint)(c.A0 + 12), (ushort)c.V0);
-            c.V1 = (uint)m.ReadU16((uint)(c.A1 + 16));
+            c.V0 = (uint)m.ReadU16(c.A1 + 18);
+            m.WriteU16(c.A0 + 12, (ushort)c.V0);
+            c.V1 = (uint)m.ReadU16(c.A1 + 16);
             c.V0 = 4294967295;
             m.WriteU16(c.A0, (ushort)c.V0);
-            m.WriteU16((uint)(c.A0 + 10), (ushort)c.V1);
+            m.WriteU16(c.A0 + 10, (ushort)c.V1);
             return;
         }
 
@@ -224,7 +224,7 @@ namespace Recompiled
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_80011F20(CpuContext c, IMemory m)
         {
-            c.V0 = (uint)m.ReadU16((uint)(c.A0 + 10));
+            c.V0 = (uint)m.ReadU16(c.A0 + 10);
             // This stores ~limit, which is -(limit+1). A limit of 10 gives -11, which
             // func_80011F34 steps up to -1 in 10 calls.
             c.V0 = ~(0u | c.V0);
@@ -259,12 +259,12 @@ namespace Recompiled
             c.V0 = c.V1 + 1;
             m.WriteU16(c.A0, (ushort)c.V0);
             c.V0 = c.V0 << 16;
-            c.V1 = (uint)(short)m.ReadU16((uint)(c.A0 + 10));
+            c.V1 = (uint)(short)m.ReadU16(c.A0 + 10);
             c.V0 = (uint)((int)c.V0 >> 16);
             // The new value is compared as a signed 16-bit number. Once it reaches the limit, the
             // limit itself is stored, so the counter stays there.
             c.V0 = (uint)((int)c.V0 < (int)c.V1 ? 1 : 0);
-            c.V1 = (uint)m.ReadU16((uint)(c.A0 + 10));
+            c.V1 = (uint)m.ReadU16(c.A0 + 10);
             if (c.V0 == 0)
             {
                 m.WriteU16(c.A0, (ushort)c.V1);
@@ -292,14 +292,14 @@ namespace Recompiled
             // A3 (y) is parked in the caller's argument slot at SP+76, because A3 is reused for
             // the width and y is needed again after the call.
             m.WriteU32(c.SP + 76, c.A3);
-            c.A3 = (uint)(short)m.ReadU16((uint)(c.T4 + 6));
-            c.T6 = (uint)(short)m.ReadU16((uint)(c.T4 + 8));
+            c.A3 = (uint)(short)m.ReadU16(c.T4 + 6);
+            c.T6 = (uint)(short)m.ReadU16(c.T4 + 8);
             c.V0 = 4294967295;
             // The height is spilled to the frame because T registers are not kept across
             // Dispatcher.Call.
             m.WriteU32(c.SP + 16, c.T6);
             c.V1 = (uint)(short)m.ReadU16(c.T4);
-            c.T2 = (uint)(short)m.ReadU16((uint)(c.T4 + 10));
+            c.T2 = (uint)(short)m.ReadU16(c.T4 + 10);
             // A counter of -1 is the stopped state and skips all drawing. The halfword is
             // sign-extended, so 0xFFFF matches 0xFFFFFFFF.
             if (c.V1 == c.V0)
@@ -322,7 +322,7 @@ namespace Recompiled
                     c.V0 = c.T2 + 1;
                     c.T3 = c.V0 + c.V1;
                 }
-                c.V0 = (uint)m.ReadU16((uint)(c.T4 + 12));
+                c.V0 = (uint)m.ReadU16(c.T4 + 12);
                 c.V0 = c.V0 & 1;
                 // Flag bit 0 at +12 picks the anchor: when it is clear the base span is
                 // x..x+width, and when it is set the span is x-width..x.
@@ -357,8 +357,8 @@ namespace Recompiled
                 c.A3 = c.LO;
                 // Bytes +16..+18 and +20..+22 each move toward +24..+26 by (end-start)*T3/limit,
                 // truncated toward zero. Start 0, end 200 and T3 of 5 out of 10 give 100.
-                c.S2 = (uint)m.ReadU8((uint)(c.T4 + 16));
-                c.A1 = (uint)m.ReadU8((uint)(c.T4 + 24));
+                c.S2 = (uint)m.ReadU8(c.T4 + 16);
+                c.A1 = (uint)m.ReadU8(c.T4 + 24);
                 c.V0 = c.A1 - c.S2;
                 { long _r64 = (long)(int)c.V0 * (long)(int)c.T3; c.LO = (uint)_r64; c.HI = (uint)(_r64 >> 32); }
                 c.V1 = c.LO;
@@ -374,8 +374,8 @@ namespace Recompiled
                     }
                 }
                 c.T1 = c.LO;
-                c.S6 = (uint)m.ReadU8((uint)(c.T4 + 17));
-                c.A0 = (uint)m.ReadU8((uint)(c.T4 + 25));
+                c.S6 = (uint)m.ReadU8(c.T4 + 17);
+                c.A0 = (uint)m.ReadU8(c.T4 + 25);
                 c.V0 = c.A0 - c.S6;
                 { long _r64 = (long)(int)c.V0 * (long)(int)c.T3; c.LO = (uint)_r64; c.HI = (uint)(_r64 >> 32); }
                 c.V1 = c.LO;
@@ -391,8 +391,8 @@ namespace Recompiled
                     }
                 }
                 c.T0 = c.LO;
-                c.S5 = (uint)m.ReadU8((uint)(c.T4 + 18));
-                c.V1 = (uint)m.ReadU8((uint)(c.T4 + 26));
+                c.S5 = (uint)m.ReadU8(c.T4 + 18);
+                c.V1 = (uint)m.ReadU8(c.T4 + 26);
                 c.V0 = c.V1 - c.S5;
                 { long _r64 = (long)(int)c.V0 * (long)(int)c.T3; c.LO = (uint)_r64; c.HI = (uint)(_r64 >> 32); }
                 c.S0 = c.LO;
@@ -408,7 +408,7 @@ namespace Recompiled
                     }
                 }
                 c.A2 = c.LO;
-                c.S1 = (uint)m.ReadU8((uint)(c.T4 + 20));
+                c.S1 = (uint)m.ReadU8(c.T4 + 20);
                 c.A1 = c.A1 - c.S1;
                 { long _r64 = (long)(int)c.A1 * (long)(int)c.T3; c.LO = (uint)_r64; c.HI = (uint)(_r64 >> 32); }
                 c.S0 = c.LO;
@@ -424,7 +424,7 @@ namespace Recompiled
                     }
                 }
                 c.A1 = c.LO;
-                c.S4 = (uint)m.ReadU8((uint)(c.T4 + 21));
+                c.S4 = (uint)m.ReadU8(c.T4 + 21);
                 c.A0 = c.A0 - c.S4;
                 { long _r64 = (long)(int)c.A0 * (long)(int)c.T3; c.LO = (uint)_r64; c.HI = (uint)(_r64 >> 32); }
                 c.S0 = c.LO;
@@ -440,7 +440,7 @@ namespace Recompiled
                     }
                 }
                 c.A0 = c.LO;
-                c.S3 = (uint)m.ReadU8((uint)(c.T4 + 22));
+                c.S3 = (uint)m.ReadU8(c.T4 + 22);
                 c.V1 = c.V1 - c.S3;
                 { long _r64 = (long)(int)c.V1 * (long)(int)c.T3; c.LO = (uint)_r64; c.HI = (uint)(_r64 >> 32); }
                 c.V1 = c.LO;
@@ -460,7 +460,7 @@ namespace Recompiled
                 c.FP = c.FP + c.A3;
                 c.S2 = c.S2 + c.T1;
                 c.S6 = c.S6 + c.T0;
-                c.S0 = (uint)m.ReadU8((uint)(c.T4 + 19));
+                c.S0 = (uint)m.ReadU8(c.T4 + 19);
                 c.S5 = c.S5 + c.A2;
                 c.S1 = c.S1 + c.A1;
                 c.S4 = c.S4 + c.A0;
@@ -483,25 +483,25 @@ namespace Recompiled
                 c.S1 = c.S1 | c.S3;
                 // The first colour goes to the left vertices (+0, +16) and the second to the right
                 // ones (+8, +24), giving a horizontal blend.
-                m.WriteU32((uint)(c.V0 + 16), c.S0);
+                m.WriteU32(c.V0 + 16, c.S0);
                 m.WriteU32(c.V0, c.S0);
-                m.WriteU32((uint)(c.V0 + 24), c.S1);
-                m.WriteU32((uint)(c.V0 + 8), c.S1);
-                m.WriteU16((uint)(c.V0 + 20), (ushort)c.S7);
-                m.WriteU16((uint)(c.V0 + 4), (ushort)c.S7);
-                m.WriteU16((uint)(c.V0 + 28), (ushort)c.FP);
-                m.WriteU16((uint)(c.V0 + 12), (ushort)c.FP);
+                m.WriteU32(c.V0 + 24, c.S1);
+                m.WriteU32(c.V0 + 8, c.S1);
+                m.WriteU16(c.V0 + 20, (ushort)c.S7);
+                m.WriteU16(c.V0 + 4, (ushort)c.S7);
+                m.WriteU16(c.V0 + 28, (ushort)c.FP);
+                m.WriteU16(c.V0 + 12, (ushort)c.FP);
                 // y is read back from SP+76 because A3 now holds the width step. The bottom edge
                 // is y plus the spilled height.
-                c.T6 = (uint)m.ReadU16((uint)(c.SP + 76));
-                m.WriteU16((uint)(c.V0 + 14), (ushort)c.T6);
-                c.T7 = (uint)m.ReadU16((uint)(c.SP + 76));
-                m.WriteU16((uint)(c.V0 + 6), (ushort)c.T7);
+                c.T6 = (uint)m.ReadU16(c.SP + 76);
+                m.WriteU16(c.V0 + 14, (ushort)c.T6);
+                c.T7 = (uint)m.ReadU16(c.SP + 76);
+                m.WriteU16(c.V0 + 6, (ushort)c.T7);
                 c.T6 = m.ReadU32(c.SP + 76);
                 c.T7 = m.ReadU32(c.SP + 16);
                 c.V1 = c.T6 + c.T7;
-                m.WriteU16((uint)(c.V0 + 30), (ushort)c.V1);
-                m.WriteU16((uint)(c.V0 + 22), (ushort)c.V1);
+                m.WriteU16(c.V0 + 30, (ushort)c.V1);
+                m.WriteU16(c.V0 + 22, (ushort)c.V1);
             }
             c.RA = m.ReadU32(c.SP + 60);
             c.FP = m.ReadU32(c.SP + 56);
@@ -530,23 +530,23 @@ namespace Recompiled
             {
                 c.V0 = 1;
                 c.V0 = (uint)(short)m.ReadU16(c.A1);
-                m.WriteU16((uint)(c.A0 + 6), (ushort)c.V0);
-                c.V0 = (uint)(short)m.ReadU16((uint)(c.A1 + 2));
-                m.WriteU16((uint)(c.A0 + 8), (ushort)c.V0);
+                m.WriteU16(c.A0 + 6, (ushort)c.V0);
+                c.V0 = (uint)(short)m.ReadU16(c.A1 + 2);
+                m.WriteU16(c.A0 + 8, (ushort)c.V0);
                 c.V0 = m.ReadU32(c.A1 + 28);
                 m.WriteU32(c.A0 + 16, c.V0);
-                c.V0 = (uint)(sbyte)m.ReadU8((uint)(c.A1 + 4));
-                m.WriteU8((uint)(c.A0 + 10), (byte)(c.V0));
-                c.V0 = (uint)(sbyte)m.ReadU8((uint)(c.A1 + 5));
-                m.WriteU8((uint)(c.A0 + 11), (byte)(c.V0));
-                c.V0 = (uint)(sbyte)m.ReadU8((uint)(c.A1 + 6));
-                m.WriteU8((uint)(c.A0 + 12), (byte)(c.V0));
-                c.V0 = (uint)(short)m.ReadU16((uint)(c.A1 + 8));
-                m.WriteU16((uint)(c.A0 + 32), (ushort)c.V0);
-                c.V0 = (uint)(short)m.ReadU16((uint)(c.A1 + 10));
-                m.WriteU16((uint)(c.A0 + 34), (ushort)c.V0);
-                c.V0 = (uint)(short)m.ReadU16((uint)(c.A1 + 12));
-                m.WriteU16((uint)(c.A0 + 36), (ushort)c.V0);
+                c.V0 = (uint)(sbyte)m.ReadU8(c.A1 + 4);
+                m.WriteU8(c.A0 + 10, (byte)(c.V0));
+                c.V0 = (uint)(sbyte)m.ReadU8(c.A1 + 5);
+                m.WriteU8(c.A0 + 11, (byte)(c.V0));
+                c.V0 = (uint)(sbyte)m.ReadU8(c.A1 + 6);
+                m.WriteU8(c.A0 + 12, (byte)(c.V0));
+                c.V0 = (uint)(short)m.ReadU16(c.A1 + 8);
+                m.WriteU16(c.A0 + 32, (ushort)c.V0);
+                c.V0 = (uint)(short)m.ReadU16(c.A1 + 10);
+                m.WriteU16(c.A0 + 34, (ushort)c.V0);
+                c.V0 = (uint)(short)m.ReadU16(c.A1 + 12);
+                m.WriteU16(c.A0 + 36, (ushort)c.V0);
                 c.V0 = m.ReadU32(c.A1 + 16);
                 m.WriteU32(c.A0 + 20, c.V0);
                 c.V0 = m.ReadU32(c.A1 + 20);
@@ -560,11 +560,11 @@ namespace Recompiled
             // signed(byte +1) + 75, which is 95.
             c.V0 = 20;
             c.V1 = 4294967295;
-            m.WriteU8((uint)(c.A0 + 1), (byte)(c.V0));
+            m.WriteU8(c.A0 + 1, (byte)(c.V0));
             c.V0 = (uint)((int)((uint)(c.V0 << 24)) >> 24);
             c.V0 = c.V0 + 75;
-            m.WriteU16((uint)(c.A0 + 48), (ushort)c.V1);
-            m.WriteU16((uint)(c.A0 + 66), (ushort)c.V0);
+            m.WriteU16(c.A0 + 48, (ushort)c.V1);
+            m.WriteU16(c.A0 + 66, (ushort)c.V0);
             return;
         }
 
@@ -579,12 +579,12 @@ namespace Recompiled
             Dispatcher.Call(c, m, 0x80012368);
             // Byte +1 is read after the call returns, so it uses whatever the call leaves there.
             // The counter restarts at 0 with a limit of signed(byte +1) + 75, so -10 gives 65.
-            c.V0 = (uint)m.ReadU8((uint)(c.S0 + 1));
-            m.WriteU16((uint)(c.S0 + 48), (ushort)0);
+            c.V0 = (uint)m.ReadU8(c.S0 + 1);
+            m.WriteU16(c.S0 + 48, (ushort)0);
             c.V0 = c.V0 << 24;
             c.V0 = (uint)((int)c.V0 >> 24);
             c.V0 = c.V0 + 75;
-            m.WriteU16((uint)(c.S0 + 66), (ushort)c.V0);
+            m.WriteU16(c.S0 + 66, (ushort)c.V0);
             c.RA = m.ReadU32(c.SP + 20);
             c.S0 = m.ReadU32(c.SP + 16);
             c.SP += 24;
@@ -595,14 +595,14 @@ namespace Recompiled
         public static void func_800122E0(CpuContext c, IMemory m)
         {
             c.V0 = 4294967295;
-            m.WriteU16((uint)(c.A0 + 48), (ushort)c.V0);
+            m.WriteU16(c.A0 + 48, (ushort)c.V0);
             return;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_800122EC(CpuContext c, IMemory m)
         {
-            c.V0 = (uint)(short)m.ReadU16((uint)(c.A0 + 48));
+            c.V0 = (uint)(short)m.ReadU16(c.A0 + 48);
             // A positive counter jumps to -16, from which func_80012308 counts it up to -1 in 15
             // calls and stops. Zero and negative counters are left alone.
             if ((int)c.V0 <= 0)
@@ -611,15 +611,15 @@ namespace Recompiled
                 return;
             }
             c.V0 = 4294967280;
-            m.WriteU16((uint)(c.A0 + 48), (ushort)c.V0);
+            m.WriteU16(c.A0 + 48, (ushort)c.V0);
             return;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_80012308(CpuContext c, IMemory m)
         {
-            c.V0 = (uint)(short)m.ReadU16((uint)(c.A0 + 48));
-            c.V1 = (uint)m.ReadU16((uint)(c.A0 + 48));
+            c.V0 = (uint)(short)m.ReadU16(c.A0 + 48);
+            c.V1 = (uint)m.ReadU16(c.A0 + 48);
             // These are the same counter rules as func_80011F34, applied to +48 with the limit at
             // +66, except that passing the limit wraps instead of clamping.
             if ((int)c.V0 >= 0)
@@ -635,13 +635,13 @@ namespace Recompiled
                     return;
                 }
                 c.V0 = c.V1 + 1;
-                m.WriteU16((uint)(c.A0 + 48), (ushort)c.V0);
+                m.WriteU16(c.A0 + 48, (ushort)c.V0);
                 return;
             }
             c.V0 = c.V1 + 1;
-            m.WriteU16((uint)(c.A0 + 48), (ushort)c.V0);
+            m.WriteU16(c.A0 + 48, (ushort)c.V0);
             c.V0 = c.V0 << 16;
-            c.V1 = (uint)(short)m.ReadU16((uint)(c.A0 + 66));
+            c.V1 = (uint)(short)m.ReadU16(c.A0 + 66);
             c.V0 = (uint)((int)c.V0 >> 16);
             c.V1 = (uint)((int)c.V1 < (int)c.V0 ? 1 : 0);
             // Once the new value passes the limit, the counter restarts at signed(byte +1) + 15.
@@ -649,11 +649,11 @@ namespace Recompiled
             // of 35..95.
             if (c.V1 != 0)
             {
-                c.V0 = (uint)m.ReadU8((uint)(c.A0 + 1));
+                c.V0 = (uint)m.ReadU8(c.A0 + 1);
                 c.V0 = c.V0 << 24;
                 c.V0 = (uint)((int)c.V0 >> 24);
                 c.V0 = c.V0 + 15;
-                m.WriteU16((uint)(c.A0 + 48), (ushort)c.V0);
+                m.WriteU16(c.A0 + 48, (ushort)c.V0);
             }
             return;
         }

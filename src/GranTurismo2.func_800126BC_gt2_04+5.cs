@@ -30,7 +30,7 @@ public static partial class GranTurismo2
         c.V0 = unchecked(c.V0 << 2);
         c.V0 = (uint)(c.V0 + c.S2);
         c.V0 = unchecked(c.V0 << 4);
-        c.V0 = (uint)(c.V0 + 92u);
+        c.V0 = c.V0 + 92u;
         m.WriteU32(c.SP + 20u, c.S1);
         c.S1 = (uint)(c.A0 + c.V0);
         if ((int)c.S0 < 0)
@@ -46,28 +46,28 @@ public static partial class GranTurismo2
             c.RA = 0x80012710;
             Dispatcher.Call(c, m, 0x8008CE30);
             c.V0 = 1u;
-            m.WriteU8((uint)(c.S1 + 140), (byte)c.V0);
-            m.WriteU8((uint)(c.S1 + 141), (byte)c.S0);
+            m.WriteU8(c.S1 + 140, (byte)c.V0);
+            m.WriteU8(c.S1 + 141, (byte)c.S0);
         }
         // In this 40-byte frame the caller's stack arguments start at SP+56, which is the caller's
         // SP+16. The 5th argument goes to byte 143, the 6th to word 0, the 7th to word 4, and the
         // 8th feeds the block at record+8.
         c.V0 = m.ReadU32(c.SP + 60u);
-        m.WriteU8((uint)(c.S1 + 142), (byte)c.S3);
+        m.WriteU8(c.S1 + 142, (byte)c.S3);
         m.WriteU32(c.S1 + 0u, c.V0);
         c.A0 = c.V0;
         c.V0 = m.ReadU32(c.SP + 56u);
-        m.WriteU8((uint)(c.S1 + 143), (byte)c.V0);
+        m.WriteU8(c.S1 + 143, (byte)c.V0);
         c.V0 = m.ReadU32(c.SP + 64u);
         m.WriteU32(c.S1 + 4u, c.V0);
         c.RA = 0x80012744;
         // Word 0 is handed to 0x80060AE8, and its result goes with record+144 to 0x8008CEDC.
         Dispatcher.Call(c, m, 0x80060AE8);
-        c.A0 = (uint)(c.S1 + 144);
+        c.A0 = c.S1 + 144;
         c.A1 = c.V0;
         c.RA = 0x80012750;
         Dispatcher.Call(c, m, 0x8008CEDC);
-        c.S0 = (uint)(c.S1 + 8);
+        c.S0 = c.S1 + 8;
         c.A0 = m.ReadU32(c.SP + 68u);
         c.A1 = c.S0;
         c.RA = 0x80012760;
@@ -119,7 +119,7 @@ public static partial class GranTurismo2
         c.V0 = unchecked(c.V0 << 2);
         c.V0 = (uint)(c.V0 + c.A1);
         c.V0 = unchecked(c.V0 << 4);
-        c.V0 = (uint)(c.V0 + 92u);
+        c.V0 = c.V0 + 92u;
         m.WriteU32(c.SP + 20u, c.S1);
         c.S1 = (uint)(c.S2 + c.V0);
         c.V1 = 2149384192u;
@@ -145,19 +145,19 @@ public static partial class GranTurismo2
             c.RA = 0x80012830;
             Dispatcher.Call(c, m, 0x8008CE30);
             c.V0 = 1u;
-            m.WriteU8((uint)(c.S1 + 140), (byte)c.V0);
-            m.WriteU8((uint)(c.S1 + 141), (byte)c.S3);
+            m.WriteU8(c.S1 + 140, (byte)c.V0);
+            m.WriteU8(c.S1 + 141, (byte)c.S3);
         }
-        m.WriteU8((uint)(c.S1 + 142), (byte)c.S5);
+        m.WriteU8(c.S1 + 142, (byte)c.S5);
         c.V0 = m.ReadU32(c.SP + 64u);
-        c.A0 = (uint)(c.S1 + 8);
-        m.WriteU8((uint)(c.S1 + 143), (byte)c.V0);
+        c.A0 = c.S1 + 8;
+        m.WriteU8(c.S1 + 143, (byte)c.V0);
         // The source's word at +140 becomes word 0, and the source's word 4 becomes word 4.
         c.V0 = m.ReadU32(c.S0 + 140u);
-        c.V1 = (uint)(c.S0 + 8);
+        c.V1 = c.S0 + 8;
         m.WriteU32(c.S1 + 0u, c.V0);
         c.V0 = m.ReadU32(c.S0 + 4u);
-        c.A1 = (uint)(c.S0 + 136);
+        c.A1 = c.S0 + 136;
         m.WriteU32(c.S1 + 4u, c.V0);
         // Copies source bytes 8..135 in 16-byte blocks. The loop breaks before advancing the
         // destination, which is why the extra +16 follows.
@@ -171,26 +171,26 @@ public static partial class GranTurismo2
             m.WriteU32(c.A0 + 4u, c.T1);
             m.WriteU32(c.A0 + 8u, c.T2);
             m.WriteU32(c.A0 + 12u, c.T3);
-            c.V1 = (uint)(c.V1 + 16u);
+            c.V1 = c.V1 + 16u;
             if (c.V1 == c.A1) break;
-            c.A0 = (uint)(c.A0 + 16u);
+            c.A0 = c.A0 + 16u;
             Irq.Poll(c, m);
         }
         // The final word, from source +136, lands at record+136. That makes 132 bytes in all,
         // ending at +139, so bytes 140-143 set above stay intact.
-        c.A0 = (uint)(c.A0 + 16u);
-        c.S0 = (uint)(c.S1 + 8);
+        c.A0 = c.A0 + 16u;
+        c.S0 = c.S1 + 8;
         c.T0 = m.ReadU32(c.V1 + 0u);
         m.WriteU32(c.A0 + 0u, c.T0);
-        c.V0 = (uint)m.ReadU8((uint)(c.S0 + 122));
+        c.V0 = (uint)m.ReadU8(c.S0 + 122);
         // Sets bit 0x40 of record byte 130 after the copy, so this bit is set whatever the source
         // held.
         c.V0 = c.V0 | 64u;
-        m.WriteU8((uint)(c.S0 + 122), (byte)c.V0);
+        m.WriteU8(c.S0 + 122, (byte)c.V0);
         c.A0 = m.ReadU32(c.S1 + 0u);
         c.RA = 0x800128BC;
         Dispatcher.Call(c, m, 0x80060AE8);
-        c.A0 = (uint)(c.S1 + 144);
+        c.A0 = c.S1 + 144;
         c.A1 = c.V0;
         c.RA = 0x800128C8;
         Dispatcher.Call(c, m, 0x8008CEDC);
@@ -198,10 +198,10 @@ public static partial class GranTurismo2
         c.A0 = c.S0;
         // These halfwords live at fixed offsets from A0, not inside the record, so every call
         // overwrites the previous values.
-        m.WriteU16((uint)(c.S2 + 1410), (ushort)c.V0);
+        m.WriteU16(c.S2 + 1410, (ushort)c.V0);
         c.V0 = m.ReadU32(c.SP + 76u);
         c.A1 = c.S4;
-        m.WriteU16((uint)(c.S2 + 1412), (ushort)c.V0);
+        m.WriteU16(c.S2 + 1412, (ushort)c.V0);
         c.RA = 0x800128E4;
         Dispatcher.Call(c, m, 0x800771AC);
         c.V0 = c.S1;
@@ -242,12 +242,12 @@ public static partial class GranTurismo2
         m.WriteU32(c.SP + 32u, c.S0);
         // The byte is sign-extended, so values 128-255 are negative and fall into the "< 5"
         // branch, where only 0 acts.
-        c.V1 = (uint)(sbyte)m.ReadU8((uint)(c.S5 + 2));
+        c.V1 = (uint)(sbyte)m.ReadU8(c.S5 + 2);
         c.V0 = 4u;
         if (c.V1 == c.V0)
         {
             c.S7 = c.S1;
-            c.S2 = (uint)(short)m.ReadU16((uint)(c.S5 + 6));
+            c.S2 = (uint)(short)m.ReadU16(c.S5 + 6);
             if ((int)c.S2 < 0)
             {
                 c.A0 = c.S2;
@@ -262,16 +262,16 @@ public static partial class GranTurismo2
                 c.S0 = unchecked(c.S0 << 2);
                 c.S0 = (uint)(c.S0 + c.S2);
                 c.S0 = unchecked(c.S0 << 3);
-                c.S0 = (uint)(c.S0 + 15476u);
-                c.A1 = (uint)(short)m.ReadU16((uint)(c.S5 + 8));
-                c.A2 = m.ReadU32((uint)(c.S5 + 716));
+                c.S0 = c.S0 + 15476u;
+                c.A1 = (uint)(short)m.ReadU16(c.S5 + 8);
+                c.A2 = m.ReadU32(c.S5 + 716);
                 c.S0 = (uint)(c.S0 + c.A3);
                 c.RA = 0x80012AEC;
                 Dispatcher.Call(c, m, 0x80011BE8);
                 c.A0 = c.S1;
                 c.A1 = 0u;
-                c.V1 = (uint)(short)m.ReadU16((uint)(c.S5 + 8));
-                c.V0 = (uint)(sbyte)m.ReadU8((uint)(c.S5 + 24));
+                c.V1 = (uint)(short)m.ReadU16(c.S5 + 8);
+                c.V0 = (uint)(sbyte)m.ReadU8(c.S5 + 24);
                 // A2 = -1 leaves record 0 without the reset in func_800127AC, whereas mode 6
                 // passes 0.
                 c.A2 = 0xFFFFFFFF;
@@ -284,10 +284,10 @@ public static partial class GranTurismo2
                 c.V0 = unchecked(c.V0 << 3);
                 c.V0 = (uint)(c.V0 + c.V1);
                 c.V0 = unchecked(c.V0 << 2);
-                c.V0 = (uint)(c.V0 + 4u);
+                c.V0 = c.V0 + 4u;
                 c.S0 = (uint)(c.S0 + c.V0);
                 m.WriteU32(c.SP + 20u, c.S0);
-                c.V0 = (uint)(short)m.ReadU16((uint)(c.S5 + 8));
+                c.V0 = (uint)(short)m.ReadU16(c.S5 + 8);
                 c.A3 = 3u;
                 m.WriteU32(c.SP + 28u, c.V0);
                 c.RA = 0x80012B38;
@@ -313,7 +313,7 @@ public static partial class GranTurismo2
                         // as per-slot arrays.
                         c.V0 = (uint)((int)c.S3 < 2 ? 1 : 0);
                         if (c.V0 == 0u) break;
-                        c.S2 = (uint)(short)m.ReadU16((uint)(c.S4 + 160));
+                        c.S2 = (uint)(short)m.ReadU16(c.S4 + 160);
                         // A negative index skips only this slot; the loop still advances.
                         if ((int)c.S2 < 0)
                         {
@@ -327,10 +327,10 @@ public static partial class GranTurismo2
                             c.S0 = unchecked(c.S0 << 2);
                             c.S0 = (uint)(c.S0 + c.A0);
                             c.S0 = unchecked(c.S0 << 3);
-                            c.S0 = (uint)(c.S0 + 15476u);
+                            c.S0 = c.S0 + 15476u;
                             c.S0 = (uint)(c.S0 + c.FP);
-                            c.S1 = (uint)(short)m.ReadU16((uint)(c.S4 + 164));
-                            c.A2 = m.ReadU32((uint)(c.S5 + 716));
+                            c.S1 = (uint)(short)m.ReadU16(c.S4 + 164);
+                            c.A2 = m.ReadU32(c.S5 + 716);
                             c.A1 = c.S1;
                             c.RA = 0x800129E0;
                             Dispatcher.Call(c, m, 0x80011BE8);
@@ -339,15 +339,15 @@ public static partial class GranTurismo2
                             c.A2 = c.S3;
                             // Because A2 = S3 is never negative, each slot's record is reset, with
                             // byte 141 = slot and byte 142 = slot + 3.
-                            c.A3 = (uint)(c.S3 + 3);
+                            c.A3 = c.S3 + 3;
                             c.V0 = unchecked(c.S1 << 2);
                             c.V0 = (uint)(c.V0 + c.S1);
                             c.V0 = unchecked(c.V0 << 3);
                             c.V0 = (uint)(c.V0 + c.S1);
                             c.V0 = unchecked(c.V0 << 2);
-                            c.V0 = (uint)(c.V0 + 4u);
+                            c.V0 = c.V0 + 4u;
                             c.V1 = (uint)(c.S5 + c.S3);
-                            c.V1 = (uint)(sbyte)m.ReadU8((uint)(c.V1 + 182));
+                            c.V1 = (uint)(sbyte)m.ReadU8(c.V1 + 182);
                             c.S0 = (uint)(c.S0 + c.V0);
                             m.WriteU32(c.SP + 20u, c.S0);
                             m.WriteU32(c.SP + 24u, c.S6);
@@ -356,8 +356,8 @@ public static partial class GranTurismo2
                             c.RA = 0x80012A28;
                             Dispatcher.Call(c, m, 0x800127AC);
                         }
-                        c.S4 = (uint)(c.S4 + 2);
-                        c.S3 = (uint)(c.S3 + 1);
+                        c.S4 = c.S4 + 2;
+                        c.S3 = c.S3 + 1;
                         Irq.Poll(c, m);
                     }
                 }
@@ -367,7 +367,7 @@ public static partial class GranTurismo2
                 c.V0 = 6u;
                 if (c.V1 == c.V0)
                 {
-                    c.S2 = (uint)(short)m.ReadU16((uint)(c.S5 + 6));
+                    c.S2 = (uint)(short)m.ReadU16(c.S5 + 6);
                     if ((int)c.S2 < 0)
                     {
                         c.A0 = c.S2;
@@ -382,10 +382,10 @@ public static partial class GranTurismo2
                         c.S0 = unchecked(c.S0 << 2);
                         c.S0 = (uint)(c.S0 + c.S2);
                         c.S0 = unchecked(c.S0 << 3);
-                        c.S0 = (uint)(c.S0 + 15476u);
+                        c.S0 = c.S0 + 15476u;
                         c.S0 = (uint)(c.S0 + c.V0);
-                        c.S1 = (uint)(short)m.ReadU16((uint)(c.S5 + 8));
-                        c.A2 = m.ReadU32((uint)(c.S5 + 716));
+                        c.S1 = (uint)(short)m.ReadU16(c.S5 + 8);
+                        c.A2 = m.ReadU32(c.S5 + 716);
                         c.A1 = c.S1;
                         c.RA = 0x80012A78;
                         Dispatcher.Call(c, m, 0x80011BE8);
@@ -398,13 +398,13 @@ public static partial class GranTurismo2
                         c.V0 = unchecked(c.V0 << 3);
                         c.V0 = (uint)(c.V0 + c.S1);
                         c.V0 = unchecked(c.V0 << 2);
-                        c.V0 = (uint)(c.V0 + 4u);
-                        c.V1 = (uint)(sbyte)m.ReadU8((uint)(c.S5 + 24));
+                        c.V0 = c.V0 + 4u;
+                        c.V1 = (uint)(sbyte)m.ReadU8(c.S5 + 24);
                         c.S0 = (uint)(c.S0 + c.V0);
                         m.WriteU32(c.SP + 20u, c.S0);
                         m.WriteU32(c.SP + 24u, c.S2);
                         m.WriteU32(c.SP + 16u, c.V1);
-                        c.V0 = (uint)(short)m.ReadU16((uint)(c.S5 + 8));
+                        c.V0 = (uint)(short)m.ReadU16(c.S5 + 8);
                         c.A3 = 3u;
                         m.WriteU32(c.SP + 28u, c.V0);
                         c.RA = 0x80012B38;
@@ -453,24 +453,24 @@ public static partial class GranTurismo2
         c.S0 = unchecked(c.S0 << 2);
         c.S0 = (uint)(c.S0 + c.A2);
         c.S0 = unchecked(c.S0 << 3);
-        c.S0 = (uint)(c.S0 + 15476u);
+        c.S0 = c.S0 + 15476u;
         c.S0 = (uint)(c.S0 + c.V1);
         c.V0 = unchecked(c.A1 << 2);
         c.V0 = (uint)(c.V0 + c.A1);
         c.V0 = unchecked(c.V0 << 3);
         c.V0 = (uint)(c.V0 + c.A1);
         c.V0 = unchecked(c.V0 << 2);
-        c.V0 = (uint)(c.V0 + 4u);
+        c.V0 = c.V0 + 4u;
         m.WriteU32(c.SP + 24u, c.RA);
         c.S0 = (uint)(c.S0 + c.V0);
         c.RA = 0x80012BD4;
         Dispatcher.Call(c, m, 0x80010000);
-        c.A1 = m.ReadU32((uint)(c.S0 + 0));
+        c.A1 = m.ReadU32(c.S0 + 0);
         c.A0 = c.S1;
         c.RA = 0x80012BE0;
         Dispatcher.Call(c, m, 0x80010024);
         c.A0 = c.S1;
-        c.A1 = (uint)(c.S0 + 8);
+        c.A1 = c.S0 + 8;
         c.RA = 0x80012BEC;
         Dispatcher.Call(c, m, 0x80011858);
         c.RA = m.ReadU32(c.SP + 24u);
@@ -500,30 +500,30 @@ public static partial class GranTurismo2
         m.WriteU32(c.SP + 16u, c.S0);
         c.S0 = (uint)(c.V0 & c.V1);
         c.V0 = c.S0;
-        c.V1 = (uint)(c.S0 + 720);
+        c.V1 = c.S0 + 720;
         m.WriteU32(c.SP + 20u, c.RA);
         // Copies 720 bytes in 16-byte blocks and then one trailing word, 724 bytes in all. This
         // keeps the word at +716 read by func_8001290C inside the copy.
         while (true)
         {
-            c.A3 = m.ReadU32((uint)(c.V0 + 0));
-            c.T0 = m.ReadU32((uint)(c.V0 + 4));
-            c.T1 = m.ReadU32((uint)(c.V0 + 8));
-            c.T2 = m.ReadU32((uint)(c.V0 + 12));
+            c.A3 = m.ReadU32(c.V0 + 0);
+            c.T0 = m.ReadU32(c.V0 + 4);
+            c.T1 = m.ReadU32(c.V0 + 8);
+            c.T2 = m.ReadU32(c.V0 + 12);
             m.WriteU32(c.A0 + 0u, c.A3);
             m.WriteU32(c.A0 + 4u, c.T0);
             m.WriteU32(c.A0 + 8u, c.T1);
             m.WriteU32(c.A0 + 12u, c.T2);
-            c.V0 = (uint)(c.V0 + 16u);
+            c.V0 = c.V0 + 16u;
             if (c.V0 == c.V1) break;
-            c.A0 = (uint)(c.A0 + 16u);
+            c.A0 = c.A0 + 16u;
             Irq.Poll(c, m);
         }
-        c.A0 = (uint)(c.A0 + 16u);
-        c.A3 = m.ReadU32((uint)(c.V0 + 0));
+        c.A0 = c.A0 + 16u;
+        c.A3 = m.ReadU32(c.V0 + 0);
         m.WriteU32(c.A0 + 0u, c.A3);
         // A zero word skips the rebuild, but the copy has already been made.
-        c.V0 = m.ReadU32((uint)(c.S0 + 712));
+        c.V0 = m.ReadU32(c.S0 + 712);
         if (c.V0 == 0u)
         {
             c.A0 = 2148204544u;
@@ -544,15 +544,15 @@ public static partial class GranTurismo2
             // A0 is the copy, so func_8001290C reads the mode, indices and +716 from it. The mode
             // test that follows reads the live block instead.
             Dispatcher.Call(c, m, 0x8001290C);
-            c.V0 = (uint)m.ReadU8((uint)(c.S0 + 2));
+            c.V0 = (uint)m.ReadU8(c.S0 + 2);
             c.V1 = 6u;
             c.V0 = c.V0 << 24;
             c.V0 = (uint)((int)c.V0 >> 24);
             if (c.V0 == c.V1)
             {
                 c.A0 = 0u;
-                c.A0 = (uint)(short)m.ReadU16((uint)(c.S0 + 6));
-                c.A1 = (uint)(short)m.ReadU16((uint)(c.S0 + 8));
+                c.A0 = (uint)(short)m.ReadU16(c.S0 + 6);
+                c.A1 = (uint)(short)m.ReadU16(c.S0 + 8);
                 c.RA = 0x80012CC8;
                 Dispatcher.Call(c, m, 0x80012B68);
             }
@@ -580,7 +580,7 @@ public static partial class GranTurismo2
         c.A1 = c.A0;
         m.WriteU32(c.SP + 40u, c.S2);
         c.S2 = 0u;
-        c.A0 = (uint)(c.SP + 16);
+        c.A0 = c.SP + 16;
         m.WriteU32(c.SP + 44u, c.RA);
         m.WriteU32(c.SP + 36u, c.S1);
         m.WriteU32(c.SP + 32u, c.S0);
@@ -588,14 +588,14 @@ public static partial class GranTurismo2
         Dispatcher.Call(c, m, 0x8008CEDC);
         c.S0 = c.S2;
         c.V0 = 2147614720u;
-        c.S1 = (uint)(c.V0 + 17432);
+        c.S1 = c.V0 + 17432;
         // Zeroes the fourth byte of the local copy, so a compare that stops at a zero byte sees at
         // most three characters.
-        m.WriteU8((uint)(c.SP + 19), (byte)0);
+        m.WriteU8(c.SP + 19, (byte)0);
         while (true)
         {
             c.A0 = m.ReadU32(c.S1 + 0u);
-            c.A1 = (uint)(c.SP + 16);
+            c.A1 = c.SP + 16;
             c.RA = 0x80010040;
             Dispatcher.Call(c, m, 0x8008CF00);
             // The loop never exits early, so with duplicates the last match wins. No match returns
@@ -604,13 +604,13 @@ public static partial class GranTurismo2
             {
                 c.S2 = c.S0;
             }
-            c.S0 = (uint)(c.S0 + 1);
+            c.S0 = c.S0 + 1;
             c.V0 = (uint)((int)c.S0 < 6 ? 1 : 0);
             if (c.V0 == 0u) break;
-            c.S1 = (uint)(c.S1 + 4);
+            c.S1 = c.S1 + 4;
             Irq.Poll(c, m);
         }
-        c.S1 = (uint)(c.S1 + 4);
+        c.S1 = c.S1 + 4;
         c.V0 = c.S2;
         c.RA = m.ReadU32(c.SP + 44u);
         c.S2 = m.ReadU32(c.SP + 40u);

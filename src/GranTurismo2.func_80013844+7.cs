@@ -244,7 +244,7 @@ public static partial class GranTurismo2
         c.A2 = c.A1;
         c.A0 = 2148728832U;
 
-        c.A0 = (uint)(c.A0 - 26544u);
+        c.A0 = c.A0 - 26544u;
         m.WriteU32(c.SP + 16u, c.RA);
         c.A1 = c.V0;
 
@@ -260,7 +260,7 @@ public static partial class GranTurismo2
         c.A1 = c.A0;
         c.A0 = 2148728832U;
         m.WriteU32(c.SP + 16u, c.RA);
-        c.A0 = (uint)(c.A0 - 26544u);
+        c.A0 = c.A0 - 26544u;
 
         c.RA = 2147564352u;
         Dispatcher.Call(c, m, 2147582044u);
@@ -276,7 +276,7 @@ public static partial class GranTurismo2
         // callee sees it in the same place; A1-A3 pass through unchanged.
         c.V0 = m.ReadU32(c.SP + 48u);
 
-        c.A0 = (uint)(c.A0 - 26544u);
+        c.A0 = c.A0 - 26544u;
         m.WriteU32(c.SP + 24u, c.RA);
         m.WriteU32(c.SP + 16u, c.V0);
 

@@ -535,7 +535,7 @@ namespace Recompiled
                         // round toward zero, like a signed division by 8.
                         if ((int)c.A0 < 0)
                         {
-                            c.A0 = (uint)(c.A0 + 7u);
+                            c.A0 = c.A0 + 7u;
                         }
 
                         c.V0 = (uint)(c.FP - c.A3);
@@ -547,7 +547,7 @@ namespace Recompiled
                         c.T1 = (uint)(c.T1 + c.V0);
                         if ((int)c.V1 < 0)
                         {
-                            c.V1 = (uint)(c.V1 + 7u);
+                            c.V1 = c.V1 + 7u;
                         }
 
                         c.V0 = (uint)(c.FP - c.T0);
@@ -559,7 +559,7 @@ namespace Recompiled
                         c.A3 = (uint)(c.A3 + c.V0);
                         if ((int)c.A1 < 0)
                         {
-                            c.A1 = (uint)(c.A1 + 7u);
+                            c.A1 = c.A1 + 7u;
                         }
 
                         c.V0 = (uint)((int)c.A1 >> 3);

@@ -15,7 +15,7 @@ namespace Recompiled
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_8001A9EC(CpuContext c, IMemory m)
         {
-            c.SP = (uint)(c.SP - 48);
+            c.SP = c.SP - 48;
             m.WriteU32(c.SP + 28, c.S3);
             c.S3 = c.A0;
             m.WriteU32(c.SP + 32, c.S4);
@@ -37,7 +37,7 @@ namespace Recompiled
             // An empty string returns 0 without any glyph lookup.
             if (c.V0 != 0)
             {
-                c.S1 = (uint)(c.S1 + 1);
+                c.S1 = c.S1 + 1;
                 c.S5 = 0x20;
                 while (true)
                 {
@@ -45,7 +45,7 @@ namespace Recompiled
                     // The unsigned subtraction makes bytes below '0' wrap to large values, so only
                     // '0'..'9' pass the < 10 test. Digits and spaces take the fixed width from
                     // font byte +8 instead of a per-glyph lookup.
-                    c.V0 = (uint)(c.A0 - 48);
+                    c.V0 = c.A0 - 48;
                     c.V0 = c.V0 < 10 ? 1u : 0u;
                     if (c.V0 != 0)
                     {
@@ -78,7 +78,7 @@ namespace Recompiled
                     // 8+1+8+1 = 18.
                     c.V0 = (uint)(sbyte)m.ReadU8(c.S3 + 10);
                     c.V1 = (uint)(sbyte)m.ReadU8(c.S1);
-                    c.S1 = (uint)(c.S1 + 1);
+                    c.S1 = c.S1 + 1;
                     if (c.V1 == 0)
                     {
                         break;
@@ -90,7 +90,7 @@ namespace Recompiled
             }
             else
             {
-                c.S1 = (uint)(c.S1 + 1);
+                c.S1 = c.S1 + 1;
             }
             c.V0 = c.S0;
             c.RA = m.ReadU32(c.SP + 40);
@@ -100,7 +100,7 @@ namespace Recompiled
             c.S2 = m.ReadU32(c.SP + 24);
             c.S1 = m.ReadU32(c.SP + 20);
             c.S0 = m.ReadU32(c.SP + 16);
-            c.SP = (uint)(c.SP + 48);
+            c.SP = c.SP + 48;
             return;
         }
 
@@ -111,7 +111,7 @@ namespace Recompiled
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_8001AAB4(CpuContext c, IMemory m)
         {
-            c.SP = (uint)(c.SP - 48);
+            c.SP = c.SP - 48;
             m.WriteU32(c.SP + 28, c.S3);
             m.WriteU32(c.SP + 32, c.S4);
             c.S4 = c.A1;
@@ -141,10 +141,10 @@ namespace Recompiled
                 c.V1 = 80;
                 c.V0 = 12;
             }
-            c.S1 = (uint)(c.S3 + 4);
+            c.S1 = c.S3 + 4;
             c.A0 = c.S1;
             c.A1 = 0x80050000;
-            c.A1 = (uint)(c.A1 - 2352);
+            c.A1 = c.A1 - 2352;
             m.WriteU8(c.S3 + 139, (byte)c.V1);
             m.WriteU8(c.S3 + 138, (byte)c.V0);
             // This store has to come before the first layer init, because that call receives this
@@ -152,14 +152,14 @@ namespace Recompiled
             m.WriteU32(c.A1 + 16, c.S5);
             c.RA = 0x8001AB4C;
             Dispatcher.Call(c, m, 0x80019FE4);
-            c.S0 = (uint)(c.S3 + 48);
+            c.S0 = c.S3 + 48;
             c.A0 = c.S0;
             c.V0 = m.ReadU32(c.S4);
             c.A1 = 0;
             m.WriteU32(c.S1 + 32, c.V0);
             c.RA = 0x8001AB64;
             Dispatcher.Call(c, m, 0x80019FE4);
-            c.S1 = (uint)(c.S3 + 92);
+            c.S1 = c.S3 + 92;
             c.A0 = c.S1;
             m.WriteU32(c.S0 + 28, c.S5);
             c.V0 = (uint)(sbyte)m.ReadU8(c.S4 + 16);
@@ -194,7 +194,7 @@ namespace Recompiled
             c.S2 = m.ReadU32(c.SP + 24);
             c.S1 = m.ReadU32(c.SP + 20);
             c.S0 = m.ReadU32(c.SP + 16);
-            c.SP = (uint)(c.SP + 48);
+            c.SP = c.SP + 48;
             return;
         }
 
@@ -206,19 +206,19 @@ namespace Recompiled
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_8001ABF4(CpuContext c, IMemory m)
         {
-            c.SP = (uint)(c.SP - 24);
+            c.SP = c.SP - 24;
             m.WriteU32(c.SP + 16, c.S0);
             c.S0 = c.A0;
-            c.A0 = (uint)(c.S0 + 4);
+            c.A0 = c.S0 + 4;
             m.WriteU32(c.SP + 20, c.RA);
             c.A1 = 0x3C;
             c.RA = 0x8001AC10;
             Dispatcher.Call(c, m, 0x8001A0F4);
-            c.A0 = (uint)(c.S0 + 48);
+            c.A0 = c.S0 + 48;
             c.A1 = uint.MaxValue;
             c.RA = 0x8001AC1C;
             Dispatcher.Call(c, m, 0x8001A0F4);
-            c.A0 = (uint)(c.S0 + 92);
+            c.A0 = c.S0 + 92;
             c.A1 = uint.MaxValue;
             c.RA = 0x8001AC28;
             Dispatcher.Call(c, m, 0x8001A0F4);
@@ -226,7 +226,7 @@ namespace Recompiled
             m.WriteU16(c.S0 + 142, 0);
             c.RA = m.ReadU32(c.SP + 20);
             c.S0 = m.ReadU32(c.SP + 16);
-            c.SP = (uint)(c.SP + 24);
+            c.SP = c.SP + 24;
             return;
         }
 
@@ -252,15 +252,15 @@ namespace Recompiled
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_8001AC5C(CpuContext c, IMemory m)
         {
-            c.SP = (uint)(c.SP - 24);
+            c.SP = c.SP - 24;
             c.V0 = 0xFFFFFFEF;
             m.WriteU32(c.SP + 16, c.RA);
             m.WriteU16(c.A0 + 140, (ushort)c.V0);
-            c.A0 = (uint)(c.A0 + 4);
+            c.A0 = c.A0 + 4;
             c.RA = 0x8001AC74;
             Dispatcher.Call(c, m, 0x8001A18C);
             c.RA = m.ReadU32(c.SP + 16);
-            c.SP = (uint)(c.SP + 24);
+            c.SP = c.SP + 24;
             return;
         }
 
@@ -270,7 +270,7 @@ namespace Recompiled
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_8001AC84(CpuContext c, IMemory m)
         {
-            c.SP = (uint)(c.SP - 32);
+            c.SP = c.SP - 32;
             m.WriteU32(c.SP + 16, c.S0);
             c.S0 = c.A0;
             m.WriteU32(c.SP + 20, c.S1);
@@ -290,14 +290,14 @@ namespace Recompiled
                 c.V0 = (uint)((int)c.V0 < -1 ? 1 : 0);
                 if (c.V0 != 0)
                 {
-                    c.V0 = (uint)(c.V1 + 1);
+                    c.V0 = c.V1 + 1;
                     m.WriteU16(c.S0 + 140, (ushort)c.V0);
                 }
                 else
                 {
-                    c.V0 = (uint)(c.V1 + 1);
+                    c.V0 = c.V1 + 1;
                 }
-                c.A0 = (uint)(c.S0 + 4);
+                c.A0 = c.S0 + 4;
                 c.RA = 0x8001ACC0;
                 Dispatcher.Call(c, m, 0x8001A1C4);
                 c.V0 = 0xFFFFFFFE;
@@ -307,7 +307,7 @@ namespace Recompiled
                 // A non-negative phase counts up and wraps back to 12 when it reaches 72, so it
                 // cycles through 12..71 every 60 calls. The wrap also clears bit 0x80 of the flags
                 // at +144.
-                c.V0 = (uint)(c.V1 + 1);
+                c.V0 = c.V1 + 1;
                 m.WriteU16(c.S0 + 140, (ushort)c.V0);
                 c.V0 = c.V0 << 16;
                 c.V0 = (uint)((int)c.V0 >> 16);
@@ -330,12 +330,12 @@ namespace Recompiled
                 c.V1 = m.ReadU16(c.S0 + 142);
                 if ((int)c.V0 > 0)
                 {
-                    c.V0 = (uint)(c.V1 - 1);
+                    c.V0 = c.V1 - 1;
                     m.WriteU16(c.S0 + 142, (ushort)c.V0);
                 }
                 else
                 {
-                    c.V0 = (uint)(c.V1 - 1);
+                    c.V0 = c.V1 - 1;
                 }
                 // A zero A1 skips all input handling, but the layers are still updated. Bit 4 of
                 // the input word at +4 forces selection 0 and bit 8 forces 1; if both are set, bit
@@ -402,13 +402,13 @@ namespace Recompiled
                         c.S1 = uint.MaxValue;
                     }
                 }
-                c.A0 = (uint)(c.S0 + 4);
+                c.A0 = c.S0 + 4;
                 c.RA = 0x8001AD9C;
                 Dispatcher.Call(c, m, 0x8001A1C4);
-                c.A0 = (uint)(c.S0 + 48);
+                c.A0 = c.S0 + 48;
                 c.RA = 0x8001ADA4;
                 Dispatcher.Call(c, m, 0x8001A1C4);
-                c.A0 = (uint)(c.S0 + 92);
+                c.A0 = c.S0 + 92;
                 c.RA = 0x8001ADAC;
                 Dispatcher.Call(c, m, 0x8001A1C4);
                 c.V0 = c.S1;
@@ -416,7 +416,7 @@ namespace Recompiled
             c.RA = m.ReadU32(c.SP + 24);
             c.S1 = m.ReadU32(c.SP + 20);
             c.S0 = m.ReadU32(c.SP + 16);
-            c.SP = (uint)(c.SP + 32);
+            c.SP = c.SP + 32;
             return;
         }
 

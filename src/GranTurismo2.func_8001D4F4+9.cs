@@ -604,21 +604,21 @@ public static partial class GranTurismo2 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_8001DB20(CpuContext c, IMemory m) {
         /* lui   $v0, 0x800b         */ c.V0 = 0x800B0000;
-        /* lw    $v0, 0x8d68($v0)    */ c.V0 = m.ReadU32((uint)(c.V0 - 0x00007298));
-        /* addiu $sp, $sp, 0xffe8    */ c.SP = (uint)(c.SP - 0x00000018);
-        /* sw    $ra, 0x10($sp)      */ m.WriteU32((uint)(c.SP + 0x00000010), c.RA);
-        /* lw    $v1, 0x1c4($v0)     */ c.V1 = m.ReadU32((uint)(c.V0 + 0x000001C4));
+        /* lw    $v0, 0x8d68($v0)    */ c.V0 = m.ReadU32(c.V0 - 0x00007298);
+        /* addiu $sp, $sp, 0xffe8    */ c.SP = c.SP - 0x00000018;
+        /* sw    $ra, 0x10($sp)      */ m.WriteU32(c.SP + 0x00000010, c.RA);
+        /* lw    $v1, 0x1c4($v0)     */ c.V1 = m.ReadU32(c.V0 + 0x000001C4);
         /* addiu $v0, $zero, 0x14    */ c.V0 = (uint)(0 + 0x00000014);
-        /* sw    $a0, 0x18($v1)      */ m.WriteU32((uint)(c.V1 + 0x00000018), c.A0);
+        /* sw    $a0, 0x18($v1)      */ m.WriteU32(c.V1 + 0x00000018, c.A0);
         /* addiu $a0, $zero, 0x7     */ c.A0 = (uint)(0 + 0x00000007);
-        /* sw    $v0, 0x14($v1)      */ m.WriteU32((uint)(c.V1 + 0x00000014), c.V0);
+        /* sw    $v0, 0x14($v1)      */ m.WriteU32(c.V1 + 0x00000014, c.V0);
         /* jal   0x80012414          */ c.RA = 0x8001DB48;
         // Arms a countdown in the record found at +0x1C4 of the structure whose address is stored
         // at 0x800A8D68. A0 goes to +0x18 and 20 goes to +0x14, then 0x80012414 is called with 7.
         // The value at +0x18 decides what func_8001DB58 does when the count runs out.
         Dispatcher.Call(c, m, 0x80012414);
-        /* lw    $ra, 0x10($sp)      */ c.RA = m.ReadU32((uint)(c.SP + 0x00000010));
-        /* addiu $sp, $sp, 0x18      */ c.SP = (uint)(c.SP + 0x00000018);
+        /* lw    $ra, 0x10($sp)      */ c.RA = m.ReadU32(c.SP + 0x00000010);
+        /* addiu $sp, $sp, 0x18      */ c.SP = c.SP + 0x00000018;
         return;
     }
 
@@ -626,23 +626,23 @@ public static partial class GranTurismo2 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_8001DB58(CpuContext c, IMemory m) {
         /* lui   $v0, 0x800b         */ c.V0 = 0x800B0000;
-        /* lw    $a0, 0x8d68($v0)    */ c.A0 = m.ReadU32((uint)(c.V0 - 0x00007298));
-        /* addiu $sp, $sp, 0xffe8    */ c.SP = (uint)(c.SP - 0x00000018);
-        /* sw    $ra, 0x10($sp)      */ m.WriteU32((uint)(c.SP + 0x00000010), c.RA);
-        /* lw    $v1, 0x1c4($a0)     */ c.V1 = m.ReadU32((uint)(c.A0 + 0x000001C4));
-        /* lw    $v0, 0x14($v1)      */ c.V0 = m.ReadU32((uint)(c.V1 + 0x00000014));
+        /* lw    $a0, 0x8d68($v0)    */ c.A0 = m.ReadU32(c.V0 - 0x00007298);
+        /* addiu $sp, $sp, 0xffe8    */ c.SP = c.SP - 0x00000018;
+        /* sw    $ra, 0x10($sp)      */ m.WriteU32(c.SP + 0x00000010, c.RA);
+        /* lw    $v1, 0x1c4($a0)     */ c.V1 = m.ReadU32(c.A0 + 0x000001C4);
+        /* lw    $v0, 0x14($v1)      */ c.V0 = m.ReadU32(c.V1 + 0x00000014);
         // Counts +0x14 down by one per call and returns 0 until it reaches zero. A count at or
         // below zero is left unchanged and also returns 0. After 20 is set, the 20th call fires.
         if ((int)c.V0 <= 0) {
             /* addu  $a1, $zero, $zero   */ c.A1 = 0x00000000;
         } else {
             /* addu  $a1, $zero, $zero   */ c.A1 = 0x00000000;
-            /* addiu $v0, $v0, 0xffff    */ c.V0 = (uint)(c.V0 - 0x00000001);
+            /* addiu $v0, $v0, 0xffff    */ c.V0 = c.V0 - 0x00000001;
             if (c.V0 != 0x00000000) {
-                /* sw    $v0, 0x14($v1)      */ m.WriteU32((uint)(c.V1 + 0x00000014), c.V0);
+                /* sw    $v0, 0x14($v1)      */ m.WriteU32(c.V1 + 0x00000014, c.V0);
             } else {
-                /* sw    $v0, 0x14($v1)      */ m.WriteU32((uint)(c.V1 + 0x00000014), c.V0);
-                /* lw    $v1, 0x18($v1)      */ c.V1 = m.ReadU32((uint)(c.V1 + 0x00000018));
+                /* sw    $v0, 0x14($v1)      */ m.WriteU32(c.V1 + 0x00000014, c.V0);
+                /* lw    $v1, 0x18($v1)      */ c.V1 = m.ReadU32(c.V1 + 0x00000018);
                 /* addiu $v0, $zero, 0x1     */ c.V0 = (uint)(0 + 0x00000001);
                 // On firing, a stored +0x18 of exactly 1 returns 4 with no call. Any other value
                 // calls 0x800122A0 with the structure pointer from 0x800A8D68 and 0x8004C548, then
@@ -652,16 +652,16 @@ public static partial class GranTurismo2 {
                 } else {
                     /* addiu $a1, $zero, 0x4     */ c.A1 = (uint)(0 + 0x00000004);
                     /* lui   $a1, 0x8005         */ c.A1 = 0x80050000;
-                    /* addiu $a1, $a1, 0xc548    */ c.A1 = (uint)(c.A1 - 0x00003AB8);
+                    /* addiu $a1, $a1, 0xc548    */ c.A1 = c.A1 - 0x00003AB8;
                     /* jal   0x800122a0          */ c.RA = 0x8001DBA8;
                     Dispatcher.Call(c, m, 0x800122A0);
                     /* addiu $a1, $zero, 0x1     */ c.A1 = (uint)(0 + 0x00000001);
                 }
             }
         }
-        /* lw    $ra, 0x10($sp)      */ c.RA = m.ReadU32((uint)(c.SP + 0x00000010));
+        /* lw    $ra, 0x10($sp)      */ c.RA = m.ReadU32(c.SP + 0x00000010);
         /* addu  $v0, $zero, $a1     */ c.V0 = (uint)(0 + c.A1);
-        /* addiu $sp, $sp, 0x18      */ c.SP = (uint)(c.SP + 0x00000018);
+        /* addiu $sp, $sp, 0x18      */ c.SP = c.SP + 0x00000018;
     }
 
     // func_8001DBBC
@@ -673,18 +673,18 @@ public static partial class GranTurismo2 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_8001DBC4(CpuContext c, IMemory m) {
         /* lui   $v0, 0x800b         */ c.V0 = 0x800B0000;
-        /* lw    $v0, 0x8d68($v0)    */ c.V0 = m.ReadU32((uint)(c.V0 - 0x00007298));
-        /* addiu $sp, $sp, 0xffe8    */ c.SP = (uint)(c.SP - 0x00000018);
-        /* sw    $ra, 0x10($sp)      */ m.WriteU32((uint)(c.SP + 0x00000010), c.RA);
-        /* lw    $v1, 0x1c4($v0)     */ c.V1 = m.ReadU32((uint)(c.V0 + 0x000001C4));
+        /* lw    $v0, 0x8d68($v0)    */ c.V0 = m.ReadU32(c.V0 - 0x00007298);
+        /* addiu $sp, $sp, 0xffe8    */ c.SP = c.SP - 0x00000018;
+        /* sw    $ra, 0x10($sp)      */ m.WriteU32(c.SP + 0x00000010, c.RA);
+        /* lw    $v1, 0x1c4($v0)     */ c.V1 = m.ReadU32(c.V0 + 0x000001C4);
         /* addiu $v0, $zero, 0x14    */ c.V0 = 20 + 0;
-        /* sw    $v0, 0x14($v1)      */ m.WriteU32((uint)(c.V1 + 0x00000014), c.V0);
+        /* sw    $v0, 0x14($v1)      */ m.WriteU32(c.V1 + 0x00000014, c.V0);
         /* jal   0x80012434          */ c.RA = 0x8001DBE4;
         // Sets the same count at +0x14 to 20 and leaves +0x18 untouched. 0x80012434 gets A0 as
         // passed in.
         Dispatcher.Call(c, m, 0x80012434);
-        /* lw    $ra, 0x10($sp)      */ c.RA = m.ReadU32((uint)(c.SP + 0x00000010));
-        /* addiu $sp, $sp, 0x18      */ c.SP = (uint)(c.SP + 0x00000018);
+        /* lw    $ra, 0x10($sp)      */ c.RA = m.ReadU32(c.SP + 0x00000010);
+        /* addiu $sp, $sp, 0x18      */ c.SP = c.SP + 0x00000018;
         return;
     }
 
@@ -692,9 +692,9 @@ public static partial class GranTurismo2 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_8001DBF4(CpuContext c, IMemory m) {
         /* lui   $v0, 0x800b         */ c.V0 = 0x800B0000;
-        /* lw    $v0, 0x8d68($v0)    */ c.V0 = m.ReadU32((uint)(c.V0 - 0x00007298));
-        /* lw    $a0, 0x1c4($v0)     */ c.A0 = m.ReadU32((uint)(c.V0 + 0x000001C4));
-        /* lw    $v1, 0x14($a0)      */ c.V1 = m.ReadU32((uint)(c.A0 + 0x00000014));
+        /* lw    $v0, 0x8d68($v0)    */ c.V0 = m.ReadU32(c.V0 - 0x00007298);
+        /* lw    $a0, 0x1c4($v0)     */ c.A0 = m.ReadU32(c.V0 + 0x000001C4);
+        /* lw    $v1, 0x14($a0)      */ c.V1 = m.ReadU32(c.A0 + 0x00000014);
         // Counts the same +0x14 down and returns 4 on the call that reaches zero, otherwise 0. The
         // unsigned compare and shift turn the zero test into 0 or 4. A count at or below zero is
         // not written.
@@ -702,8 +702,8 @@ public static partial class GranTurismo2 {
             /* addu  $v0, $zero, $zero   */ c.V0 = 0x00000000;
         } else {
             /* addu  $v0, $zero, $zero   */ c.V0 = 0x00000000;
-            /* addiu $v0, $v1, 0xffff    */ c.V0 = (uint)(c.V1 - 0x00000001);
-            /* sw    $v0, 0x14($a0)      */ m.WriteU32((uint)(c.A0 + 0x00000014), c.V0);
+            /* addiu $v0, $v1, 0xffff    */ c.V0 = c.V1 - 0x00000001;
+            /* sw    $v0, 0x14($a0)      */ m.WriteU32(c.A0 + 0x00000014, c.V0);
             /* sltiu $v0, $v0, 0x1       */ c.V0 = (uint)((c.V0 < 0x00000001u) ? 1 : 0);
             /* sll   $v0, $v0, 2         */ c.V0 = (uint)(c.V0 << 2);
         }

@@ -73,11 +73,11 @@ public static partial class GranTurismo2
                 c.V0 = (uint) ((int) c.V1 < 4 ? 1 : 0);
                 if (c.V0 != 0u)
                 {
-                    c.A1 = (uint)(c.SP + 48u);
+                    c.A1 = c.SP + 48u;
                     goto L_80020EB8;
                 }
-                c.A1 = (uint)(c.SP + 48u);
-                c.S0 = (uint)(c.SP + 32u);
+                c.A1 = c.SP + 48u;
+                c.S0 = c.SP + 32u;
                 c.A1 = c.S0;
                 c.RA = 2147618404u;
                 Dispatcher.Call(c, m, 2147576472u);
@@ -107,7 +107,7 @@ public static partial class GranTurismo2
                 m.WriteU32(c.SP + 24u, 0u);
                 goto L_80020F88;
             }
-            c.A1 = (uint)(c.SP + 48u);
+            c.A1 = c.SP + 48u;
             L_80020EB8:
             c.S1 = c.S5 << 2;
             c.A3 = 2147811328u;
@@ -127,7 +127,7 @@ public static partial class GranTurismo2
             c.V1 = c.V1 + c.V0;
             c.S4 = m.ReadU32(c.A3);
             c.S2 = m.ReadU32(c.V1);
-            c.A2 = (uint)(c.SP + 52u);
+            c.A2 = c.SP + 52u;
             c.RA = 2147618560u;
             Dispatcher.Call(c, m, 2147879916u);
             c.S0 = c.S5 << 1;

@@ -23,7 +23,7 @@ public static partial class GranTurismo2 {
             c.V0 = (uint)(2147614720L);
             // The table starts at 0x8001C424 with 4-byte entries. For example, index 3 reads the
             // word at 0x8001C430.
-            c.V0 = (uint)(c.V0 + 29732U);
+            c.V0 = c.V0 + 29732U;
             c.V1 = (uint)(c.V1 << 2);
             c.V1 = (uint)((long)c.V1 + c.V0);
             c.V0 = m.ReadU32(c.V1);
@@ -120,10 +120,10 @@ public static partial class GranTurismo2 {
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_800229FC(CpuContext c, IMemory m) {
-        c.SP = (uint)(c.SP - 224);
+        c.SP = c.SP - 224;
         m.WriteU32(c.SP + 184, c.S0);
         c.S0 = (uint)((long)c.A0);
-        c.A0 = (uint)(c.SP + 24);
+        c.A0 = c.SP + 24;
         m.WriteU32(c.SP + 220, c.RA);
         m.WriteU32(c.SP + 216, c.FP);
         m.WriteU32(c.SP + 212, c.S7);
@@ -137,8 +137,8 @@ public static partial class GranTurismo2 {
         // because calls may overwrite T0.
         m.WriteU32(c.SP + 228, c.A1);
         c.V0 = m.ReadU32(c.S0 + 20);
-        c.T0 = (uint)(c.V0 + 512);
-        c.T0 = (uint)(c.T0 + 148);
+        c.T0 = c.V0 + 512;
+        c.T0 = c.T0 + 148;
         m.WriteU32(c.SP + 176, c.T0);
         c.S1 = m.ReadU32(c.V0 + 452);
         c.S6 = m.ReadU32(c.S0 + 4);
@@ -165,7 +165,7 @@ public static partial class GranTurismo2 {
         } else {
             c.A0 = (uint)((long)c.S1);
             c.A1 = (uint)(2148728832L);
-            c.A1 = (uint)(c.A1 - 26592);
+            c.A1 = c.A1 - 26592;
             c.RA = (uint)(2147625616L);
             Dispatcher.Call(c, m, (uint)(2147998336L));
             c.S4 = (uint)(4288610304L);
@@ -173,10 +173,10 @@ public static partial class GranTurismo2 {
             // is ORed in: 0x200000 here, or 0x400000 below.
             c.S4 = (uint)(c.S4 | 65535);
             c.V0 = (uint)(2147811328L);
-            c.S5 = (uint)(c.V0 + 8596);
+            c.S5 = c.V0 + 8596;
             c.A0 = (uint)((long)c.S5);
             c.A1 = (uint)(2147811328L);
-            c.A1 = (uint)(c.A1 + 8600);
+            c.A1 = c.A1 + 8600;
             c.A2 = (uint)((long)c.S2);
             c.A3 = (uint)(128);
             c.V0 = m.ReadU32(c.S1 + 12);
@@ -187,10 +187,10 @@ public static partial class GranTurismo2 {
             m.WriteU32(c.S1 + 12, (uint)((long)c.V0));
             c.RA = (uint)(2147625680L);
             Dispatcher.Call(c, m, (uint)(2147923272L));
-            c.A0 = (uint)(c.SP + 160);
-            c.A1 = (uint)(c.SP + 164);
-            c.A2 = (uint)(c.SP + 168);
-            c.A3 = (uint)(c.SP + 172);
+            c.A0 = c.SP + 160;
+            c.A1 = c.SP + 164;
+            c.A2 = c.SP + 168;
+            c.A3 = c.SP + 172;
             c.RA = (uint)(2147625700L);
             // This calls func_800228D8. The four results land in SP+160..172.
             Dispatcher.Call(c, m, (uint)(2147625176L));
@@ -202,10 +202,10 @@ public static partial class GranTurismo2 {
             // This calls func_800229CC with the two table addresses from func_800228D8 and a
             // record index from field +16. S0 then holds the 32-byte record.
             Dispatcher.Call(c, m, (uint)(2147625420L));
-            c.A0 = (uint)(c.SP + 24);
+            c.A0 = c.SP + 24;
             c.A1 = (uint)(2147614720L);
-            c.A1 = (uint)(c.A1 + 29752);
-            c.A2 = (uint)(c.S3 + 1);
+            c.A1 = c.A1 + 29752;
+            c.A2 = c.S3 + 1;
             c.S0 = (uint)((long)c.V0);
             c.RA = (uint)(2147625744L);
             Dispatcher.Call(c, m, (uint)(2148060980L));
@@ -215,15 +215,15 @@ public static partial class GranTurismo2 {
             // Bit 4 of record word +12 adds the extra piece and switches the S1+12 field from
             // 0x200000 to 0x400000.
             if (c.V0 == 0U) {
-                c.A0 = (uint)(c.SP + 24);
+                c.A0 = c.SP + 24;
             } else {
-                c.A0 = (uint)(c.SP + 24);
-                c.A1 = (uint)(c.SP + 152);
+                c.A0 = c.SP + 24;
+                c.A1 = c.SP + 152;
                 c.RA = (uint)(2147625776L);
                 Dispatcher.Call(c, m, (uint)(2148061216L));
                 c.A0 = (uint)((long)c.S5);
                 c.A1 = (uint)(2147811328L);
-                c.A1 = (uint)(c.A1 + 8604);
+                c.A1 = c.A1 + 8604;
                 c.A2 = (uint)((long)c.S2);
                 c.A3 = (uint)(128);
                 c.RA = (uint)(2147625800L);
@@ -235,12 +235,12 @@ public static partial class GranTurismo2 {
                 m.WriteU32(c.S1 + 12, (uint)((long)c.V0));
             }
             c.A1 = m.ReadU32(c.S0 + 4);
-            c.A0 = (uint)(c.SP + 24);
+            c.A0 = c.SP + 24;
             c.RA = (uint)(2147625832L);
             Dispatcher.Call(c, m, (uint)(2148061216L));
-            c.A1 = (uint)(c.SP + 24);
+            c.A1 = c.SP + 24;
             c.A2 = (uint)((long)c.S7);
-            c.A3 = (uint)(c.FP + 12);
+            c.A3 = c.FP + 12;
             // S2 is replicated into the low three bytes and 0x02 goes in the top byte. For
             // example, S2 = 0x80 gives 0x02808080.
             c.V0 = (uint)(c.S2 << 8);
@@ -264,7 +264,7 @@ public static partial class GranTurismo2 {
                 c.A1 = (uint)((long)c.S6);
                 c.A2 = (uint)((long)c.S7);
                 c.A0 = m.ReadU32(c.SP + 176);
-                c.A3 = (uint)(c.FP + 130);
+                c.A3 = c.FP + 130;
                 m.WriteU32(c.SP + 16, (uint)((long)c.S2));
                 c.RA = (uint)(2147625924L);
                 Dispatcher.Call(c, m, (uint)(2147581708L));
@@ -280,12 +280,12 @@ public static partial class GranTurismo2 {
         c.S2 = m.ReadU32(c.SP + 192);
         c.S1 = m.ReadU32(c.SP + 188);
         c.S0 = m.ReadU32(c.SP + 184);
-        c.SP = (uint)(c.SP + 224);
+        c.SP = c.SP + 224;
         return;
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_80022BF4(CpuContext c, IMemory m) {
-        c.SP = (uint)(c.SP - 24);
+        c.SP = c.SP - 24;
         m.WriteU32(c.SP + 16, c.S0);
         m.WriteU32(c.SP + 20, c.RA);
         // A1 is kept in S0 because the first call may overwrite A1, and it is needed for the last
@@ -294,45 +294,45 @@ public static partial class GranTurismo2 {
         c.RA = (uint)(2147625992L);
         Dispatcher.Call(c, m, (uint)(2147880628L));
         c.A0 = (uint)(2148466688L);
-        c.A0 = (uint)(c.A0 + 14608);
+        c.A0 = c.A0 + 14608;
         c.A1 = (uint)(2149384192L);
-        c.A1 = (uint)(c.A1 - 26400);
+        c.A1 = c.A1 - 26400;
         // This is (V0*8 + V0)*4 = V0*36, giving a stride of 36 bytes from offset 536. For example,
         // V0 = 2 gives 608 past 0x801C98E0.
         c.V1 = (uint)(c.V0 << 3);
         c.V1 = (uint)(c.V1 + c.V0);
         c.V1 = (uint)(c.V1 << 2);
-        c.V1 = (uint)(c.V1 + 536);
+        c.V1 = c.V1 + 536;
         c.A1 = (uint)((long)c.V1 + c.A1);
         c.RA = (uint)(2147626032L);
         Dispatcher.Call(c, m, (uint)(2147579412L));
         c.A0 = (uint)(2148466688L);
-        c.A0 = (uint)(c.A0 + 14600);
+        c.A0 = c.A0 + 14600;
         c.A1 = (uint)((long)c.S0);
         c.RA = (uint)(2147626048L);
         Dispatcher.Call(c, m, (uint)(2147578848L));
         c.RA = m.ReadU32(c.SP + 20);
         c.S0 = m.ReadU32(c.SP + 16);
-        c.SP = (uint)(c.SP + 24);
+        c.SP = c.SP + 24;
         return;
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_80022C50(CpuContext c, IMemory m) {
-        c.SP = (uint)(c.SP - 56);
+        c.SP = c.SP - 56;
         m.WriteU32(c.SP + 40, c.S2);
         c.S2 = (uint)((long)c.A0);
         m.WriteU32(c.SP + 44, c.S3);
         c.S3 = (uint)(1);
-        c.A0 = (uint)(c.SP + 24);
-        c.A1 = (uint)(c.SP + 28);
-        c.A2 = (uint)(c.SP + 16);
+        c.A0 = c.SP + 24;
+        c.A1 = c.SP + 28;
+        c.A2 = c.SP + 16;
         m.WriteU32(c.SP + 48, c.S4);
-        c.S4 = (uint)(c.S2 + 660);
+        c.S4 = c.S2 + 660;
         m.WriteU32(c.SP + 52, c.RA);
         m.WriteU32(c.SP + 36, c.S1);
         m.WriteU32(c.SP + 32, c.S0);
         c.S0 = m.ReadU32(c.S2 + 456);
-        c.A3 = (uint)(c.SP + 20);
+        c.A3 = c.SP + 20;
         c.RA = (uint)(2147626128L);
         // This calls func_800228D8. Its four outputs go to SP+24, SP+28, SP+16 and SP+20.
         Dispatcher.Call(c, m, (uint)(2147625176L));
@@ -365,15 +365,15 @@ public static partial class GranTurismo2 {
                 c.S3 = (uint)(2);
             }
         }
-        c.S1 = (uint)(c.S1 + 14552);
+        c.S1 = c.S1 + 14552;
         c.A0 = (uint)((long)c.S1);
         c.A1 = (uint)((long)c.S3);
-        c.A2 = (uint)(c.SP + 16);
+        c.A2 = c.SP + 16;
         c.S0 = (uint)(2147811328L);
-        c.S0 = (uint)(c.S0 + 356);
+        c.S0 = c.S0 + 356;
         c.V0 = (uint)(2147614720L);
         c.V1 = m.ReadU32(c.SP + 16);
-        c.V0 = (uint)(c.V0 + 10748);
+        c.V0 = c.V0 + 10748;
         m.WriteU32(c.S0 + 8, (uint)((long)c.V0));
         m.WriteU32(c.S0 + 12, (uint)((long)c.S2));
         // SP+20 is overwritten with the SP+16 value only after the count has been decided.
@@ -396,7 +396,7 @@ public static partial class GranTurismo2 {
         c.RA = (uint)(2147626288L);
         Dispatcher.Call(c, m, (uint)(2147581024L));
         c.A0 = (uint)(2148466688L);
-        c.A0 = (uint)(c.A0 + 14608);
+        c.A0 = c.A0 + 14608;
         c.V0 = (uint)(2147811328L);
         // S0 holds 0xFFFFFFFF. The 16-bit stores keep 0xFFFF at offsets 396, 424 and 452, which
         // are 28 bytes apart.
@@ -409,19 +409,19 @@ public static partial class GranTurismo2 {
         c.RA = (uint)(2147626328L);
         Dispatcher.Call(c, m, (uint)(2147579400L));
         c.A0 = (uint)(2148466688L);
-        c.A0 = (uint)(c.A0 + 14600);
+        c.A0 = c.A0 + 14600;
         c.RA = (uint)(2147626340L);
         Dispatcher.Call(c, m, (uint)(2147578836L));
         c.A0 = (uint)(2148466688L);
-        c.A0 = (uint)(c.A0 + 14616);
+        c.A0 = c.A0 + 14616;
         c.A1 = (uint)(2147811328L);
-        c.A1 = (uint)(c.A1 + 456);
+        c.A1 = c.A1 + 456;
         c.RA = (uint)(2147626360L);
         Dispatcher.Call(c, m, (uint)(2147557052L));
         c.A0 = (uint)(2148466688L);
-        c.A0 = (uint)(c.A0 + 14648);
+        c.A0 = c.A0 + 14648;
         c.A1 = (uint)(2147811328L);
-        c.A1 = (uint)(c.A1 + 476);
+        c.A1 = c.A1 + 476;
         c.RA = (uint)(2147626380L);
         Dispatcher.Call(c, m, (uint)(2147557052L));
         c.RA = m.ReadU32(c.SP + 52);
@@ -434,7 +434,7 @@ public static partial class GranTurismo2 {
         // Callee-saved registers keep it across the calls above.
         m.WriteU16(c.V0 + 14708, (ushort)((long)c.S0));
         c.S0 = m.ReadU32(c.SP + 32);
-        c.SP = (uint)(c.SP + 56);
+        c.SP = c.SP + 56;
         return;
     }
 }

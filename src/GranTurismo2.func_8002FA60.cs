@@ -16,13 +16,13 @@ public static partial class GranTurismo2
     {
         // A0 is overwritten at the 1552 read, so the base is kept in A3.
         c.A3 = c.A0;
-        c.V0 = (uint)(short)(ushort)m.ReadU16((uint)(c.A3 + 1546));
+        c.V0 = (uint)(short)(ushort)m.ReadU16(c.A3 + 1546);
         if (c.V0 == 0)
         {
             return;
         }
-        c.V0 = (uint)m.ReadU8((uint)(c.A3 + 1560));
-        c.V1 = m.ReadU32((uint)(c.A3 + 1700));
+        c.V0 = (uint)m.ReadU8(c.A3 + 1560);
+        c.V1 = m.ReadU32(c.A3 + 1700);
         // When 1560 is clear the word is negated, so the skip means above 1138 instead of below
         // -1138.
         if (c.V0 != 0)
@@ -57,7 +57,7 @@ public static partial class GranTurismo2
                 var mult_tmp1 = ((long)(int)c.V1 * (long)(int)c.V0);
                 c.LO = (uint)mult_tmp1;
                 c.HI = (uint)(mult_tmp1 >> 32);
-                c.A0 = (uint)(short)(ushort)m.ReadU16((uint)(c.A3 + 1552));
+                c.A0 = (uint)(short)(ushort)m.ReadU16(c.A3 + 1552);
                 c.V1 = (uint)((int)c.V1 >> 31);
                 c.T0 = c.HI;
                 c.V0 = (uint)((int)c.T0 >> 13);
@@ -69,20 +69,20 @@ public static partial class GranTurismo2
                 {
                     c.V1 = 4096;
                 }
-                m.WriteU16((uint)(c.A3 + 1552), (ushort)c.V1);
+                m.WriteU16(c.A3 + 1552, (ushort)c.V1);
             }
         }
-        c.V0 = (uint)(short)(ushort)m.ReadU16((uint)(c.A1 + 6));
+        c.V0 = (uint)(short)(ushort)m.ReadU16(c.A1 + 6);
         if (c.V0 != 0)
         {
             return;
         }
-        c.V0 = (uint)(sbyte)m.ReadU8((uint)(c.A1 + 9));
+        c.V0 = (uint)(sbyte)m.ReadU8(c.A1 + 9);
         if (c.V0 != 0)
         {
             return;
         }
-        c.V0 = m.ReadU32((uint)(c.A3 + 1700));
+        c.V0 = m.ReadU32(c.A3 + 1700);
         c.V0 = ((int)c.V0 < (int)-1138) ? 1u : 0u;
         if (c.V0 == 0)
         {

@@ -99,7 +99,7 @@ namespace Recompiled
             // toward zero, like a signed divide by 4096.
             if ((c.A2 & 0x80000000u) != 0)
             {
-                c.A2 = (uint)(c.A2 + 4095u);
+                c.A2 = c.A2 + 4095u;
             }
             c.A0 = (uint)(int)(m.ReadU8(c.S3 + 6)); /* lbu $a0, 6($s3) */
             c.A0 = c.A0 << 12; /* sll $a0, $a0, 12 */
@@ -123,7 +123,7 @@ namespace Recompiled
             else
             {
                 c.S0 = (uint)(c.V0 - c.A0);
-                c.V1 = (uint)(c.V1 + 4095u);
+                c.V1 = c.V1 + 4095u;
             }
             c.S1 = (uint)((int)(c.V1) >> 12); /* sra $s1, $v1, 12 */
             c.A0 = c.S4;
@@ -145,9 +145,9 @@ namespace Recompiled
             // byte 5 scaled; the result from byte 6; byte 7 scaled; the caller's A3; and
             // 0x80046BC4. The second call repeats this for bytes 8-11, using +28..+36 and an
             // address 12 higher.
-            c.A0 = (uint)(c.S6 + 16);
-            c.A1 = (uint)(c.S6 + 20);
-            c.A2 = (uint)(c.S6 + 24);
+            c.A0 = c.S6 + 16;
+            c.A1 = c.S6 + 20;
+            c.A2 = c.S6 + 24;
             // Both call results are passed on as signed 16-bit values.
             c.S0 = c.S0 << 16; /* sll $s0, $s0, 16 */
             c.A3 = (uint)((int)(c.S0) >> 16); /* sra $a3, $s0, 16 */
@@ -183,7 +183,7 @@ namespace Recompiled
             else
             {
                 c.A1 = (uint)(c.V0 - c.A0);
-                c.A2 = (uint)(c.A2 + 4095u);
+                c.A2 = c.A2 + 4095u;
             }
             c.A0 = (uint)(int)(m.ReadU8(c.S3 + 10)); /* lbu $a0, 10($s3) */
             c.A0 = c.A0 << 12; /* sll $a0, $a0, 12 */
@@ -207,7 +207,7 @@ namespace Recompiled
             else
             {
                 c.S0 = (uint)(c.V0 - c.A0);
-                c.V1 = (uint)(c.V1 + 4095u);
+                c.V1 = c.V1 + 4095u;
             }
             c.S1 = (uint)((int)(c.V1) >> 12); /* sra $s1, $v1, 12 */
             c.A0 = c.S4;
@@ -221,9 +221,9 @@ namespace Recompiled
             c.S0 = c.V0; /* move $s0 <- $v0 */
             c.RA = 0x80031250u;
             Dispatcher.Call(c, m, 0x80075A5Cu); /* jal 0x80075a5c */
-            c.A0 = (uint)(c.S6 + 28);
-            c.A1 = (uint)(c.S6 + 32);
-            c.A2 = (uint)(c.S6 + 36);
+            c.A0 = c.S6 + 28;
+            c.A1 = c.S6 + 32;
+            c.A2 = c.S6 + 36;
             c.S0 = c.S0 << 16; /* sll $s0, $s0, 16 */
             c.A3 = (uint)((int)(c.S0) >> 16); /* sra $a3, $s0, 16 */
             c.V0 = c.V0 << 16; /* sll $v0, $v0, 16 */
@@ -249,7 +249,7 @@ namespace Recompiled
             c.V0 = c.V0 << 3; /* sll $v0, $v0, 3 */
             if ((c.V0 & 0x80000000u) != 0)
             {
-                c.V0 = (uint)(c.V0 + 4095u);
+                c.V0 = c.V0 + 4095u;
             }
             c.V0 = (uint)((int)(c.V0) >> 12); /* sra $v0, $v0, 12 */
             m.WriteU32(c.S6 + 40, c.V0);
@@ -268,7 +268,7 @@ namespace Recompiled
             c.V0 = c.V0 << 4; /* sll $v0, $v0, 4 */
             if ((c.V0 & 0x80000000u) != 0)
             {
-                c.V0 = (uint)(c.V0 + 4095u);
+                c.V0 = c.V0 + 4095u;
             }
             c.V0 = (uint)((int)(c.V0) >> 12); /* sra $v0, $v0, 12 */
             m.WriteU32(c.S6 + 44, c.V0);
@@ -291,7 +291,7 @@ namespace Recompiled
             c.V0 = c.V0 << 2; /* sll $v0, $v0, 2 */
             if ((c.V0 & 0x80000000u) != 0)
             {
-                c.V0 = (uint)(c.V0 + 16383u);
+                c.V0 = c.V0 + 16383u;
             }
             c.V0 = (uint)((int)(c.V0) >> 14); /* sra $v0, $v0, 14 */
             m.WriteU16(c.S6 + 50, (ushort)(c.V0 & 0xFFFF));
@@ -436,14 +436,14 @@ namespace Recompiled
             c.A2 = 404u; /* addiu $a2, $zero, 404 */
             // Header at +124: +128 points to +136 and +132 to +200; +64 and +68 point to +72 and
             // +84.
-            c.V1 = (uint)(c.A1 + 124);
-            c.V0 = (uint)(c.A1 + 136);
+            c.V1 = c.A1 + 124;
+            c.V0 = c.A1 + 136;
             m.WriteU32(c.V1 + 4, c.V0);
-            c.V0 = (uint)(c.A1 + 200);
+            c.V0 = c.A1 + 200;
             m.WriteU32(c.V1 + 8, c.V0);
-            c.V0 = (uint)(c.A1 + 72);
+            c.V0 = c.A1 + 72;
             m.WriteU32(c.A1 + 64, c.V0);
-            c.V0 = (uint)(c.A1 + 84);
+            c.V0 = c.A1 + 84;
             m.WriteU32(c.A1 + 68, c.V0);
             // Two records of 216 bytes each, at +404 and +620.
             while (true)
@@ -459,25 +459,25 @@ namespace Recompiled
                 c.A3 = c.A3 + 1u; /* addiu $a3, $a3, 1 */
                 // +4 and +8 point to arrays at +12 and +28, the layout func_800316F4 fills. +148
                 // and +152 point to +156 and +172, repeating that layout at record offset +144.
-                c.V1 = (uint)(c.V0 + 12);
+                c.V1 = c.V0 + 12;
                 m.WriteU32(c.V0 + 4, c.V1);
-                c.V1 = (uint)(c.V0 + 28);
+                c.V1 = c.V0 + 28;
                 m.WriteU32(c.V0 + 8, c.V1);
-                c.V1 = (uint)(c.V0 + 56);
-                c.A0 = (uint)(c.V0 + 80);
+                c.V1 = c.V0 + 56;
+                c.A0 = c.V0 + 80;
                 // +48/+52 to +56/+80 and +112/+116 to +56/+120 match the pointers func_800314DC
                 // sets, with +56 shared by both.
                 m.WriteU32(c.V0 + 48, c.V1);
                 m.WriteU32(c.V0 + 112, c.V1);
-                c.V1 = (uint)(c.V0 + 120);
+                c.V1 = c.V0 + 120;
                 m.WriteU32(c.V0 + 116, c.V1);
-                c.V1 = (uint)(c.V0 + 156);
+                c.V1 = c.V0 + 156;
                 m.WriteU32(c.V0 + 148, c.V1);
-                c.V1 = (uint)(c.V0 + 172);
+                c.V1 = c.V0 + 172;
                 m.WriteU32(c.V0 + 152, c.V1);
-                c.V1 = (uint)(c.V0 + 200);
+                c.V1 = c.V0 + 200;
                 m.WriteU32(c.V0 + 192, c.V1);
-                c.V1 = (uint)(c.V0 + 208);
+                c.V1 = c.V0 + 208;
                 m.WriteU32(c.V0 + 52, c.A0);
                 m.WriteU32(c.V0 + 196, c.V1);
                 Irq.Poll(c, m);
@@ -615,7 +615,7 @@ namespace Recompiled
                     {ulong m_ = (ulong)((long)(int)c.V0 * (long)(int)c.A2); c.LO = (uint)m_; c.HI = (uint)(m_ >> 32);} /* mult $v0, $a2 */
                     // The second run goes forward from slot A3-1: entry j goes to slot A3-1+j.
                     // With A3 of 0 its first entry lands one slot before the arrays.
-                    c.V1 = (uint)(c.T1 - 1u); /* addiu $v1, $t1, -1 */
+                    c.V1 = c.T1 - 1u; /* addiu $v1, $t1, -1 */
                     c.T0 = (uint)(c.A3 + c.V1);
                     c.V1 = c.T0 << 1; /* sll $v1, $t0, 1 */
                     c.A0 = (uint)(c.T3 + c.V1);
@@ -670,10 +670,10 @@ namespace Recompiled
             // and +112/+116 pair +56 with +120.
             c.V1 = (uint)(c.A3 + c.T7);
             c.V1 = c.V1 - 1u; /* addiu $v1, $v1, -1 */
-            c.A0 = (uint)(c.T3 + 56);
-            c.V0 = (uint)(c.T3 + 80);
+            c.A0 = c.T3 + 56;
+            c.V0 = c.T3 + 80;
             m.WriteU32(c.T3 + 52, c.V0);
-            c.V0 = (uint)(c.T3 + 120);
+            c.V0 = c.T3 + 120;
             m.WriteU16(c.T3 + 44, (ushort)(c.V1 & 0xFFFF));
             m.WriteU32(c.T3 + 48, c.A0);
             m.WriteU16(c.T3 + 108, (ushort)(c.V1 & 0xFFFF));
@@ -736,17 +736,17 @@ namespace Recompiled
                     {
                         break;
                     }
-                    c.V1 = (uint)(c.V1 + 2); /* addiu $v1, $v1, 2 */
+                    c.V1 = c.V1 + 2; /* addiu $v1, $v1, 2 */
                     Irq.Poll(c, m);
                     continue;
                 }
-                c.V1 = (uint)(c.V1 + 2);
+                c.V1 = c.V1 + 2;
             }
             c.V0 = c.A2 & 255u; /* andi $v0, $a2, 0xff */
             m.WriteU16(c.A3, (ushort)(c.V0 & 0xFFFF));
-            c.V0 = (uint)(c.A3 + 12);
+            c.V0 = c.A3 + 12;
             m.WriteU32(c.A3 + 4, c.V0);
-            c.V0 = (uint)(c.A3 + 28);
+            c.V0 = c.A3 + 28;
             m.WriteU32(c.A3 + 8, c.V0);
             c.SP += 8;
             return;

@@ -30,9 +30,9 @@ namespace Recompiled
             c.FP = c.A3; // move $fp, $a3
             // Under the MIPS convention the fifth argument of 0x80076070 sits at SP+16, here
             // output+6. A2 and A3 carry output+3 and output+4.
-            c.V0 = (uint)(c.S4 + 6u); // addiu $v0, $s4, 6
-            c.A2 = (uint)(c.S4 + 3u); // addiu $a2, $s4, 3
-            c.A3 = (uint)(c.S4 + 4u); // addiu $a3, $s4, 4
+            c.V0 = c.S4 + 6u; // addiu $v0, $s4, 6
+            c.A2 = c.S4 + 3u; // addiu $a2, $s4, 3
+            c.A3 = c.S4 + 4u; // addiu $a3, $s4, 4
             m.WriteU32(c.SP + 84u, c.RA); // sw $ra, 0x54($sp)
             m.WriteU32(c.SP + 76u, c.S7); // sw $s7, 0x4C($sp)
             m.WriteU32(c.SP + 60u, c.S3); // sw $s3, 0x3C($sp)
@@ -47,7 +47,7 @@ namespace Recompiled
             c.V0 = 0x80040000u; // lui $v0, 0x8004
             // A3 points at an 8-entry table of signed bytes at 0x80046DCC, used to turn a raw
             // selector into its index.
-            c.A3 = (uint)(c.V0 + 28108u); // addiu $a3, $v0, 0x6DCC
+            c.A3 = c.V0 + 28108u; // addiu $a3, $v0, 0x6DCC
             // Runs for slots 0 and 1. Each signed byte at spec+0x184+i is searched for in the
             // table. A match stores the table index (0 to 7) at output+0xA+i; otherwise the raw
             // byte is stored unchanged. With duplicate table entries, the first match wins.
@@ -65,7 +65,7 @@ namespace Recompiled
                 {
                     c.V0 = (uint)unchecked((sbyte)m.ReadU8(c.V0)); // lb $v0, 0x0($v0)
                     if (c.V0 == c.A2) { matched = true; break; } // beq $v0, $a2
-                    c.V1 = (uint)(c.V1 + 1); // addiu $v1, $v1, 0x1
+                    c.V1 = c.V1 + 1; // addiu $v1, $v1, 0x1
                     c.V0 = c.V1 < 8u ? 1u : 0u; // sltiu $v0, $v1, 8
                     if (c.V0 == 0) break; // beq $v0, $zero
                     c.V0 = c.V1 + c.A3; // addu $v0, $v1, $a3
@@ -84,7 +84,7 @@ namespace Recompiled
                 }
                 c.V0 = (uint)(c.S4 + c.A1); // addu $v0, $s4, $a1
                 m.WriteU8(c.V0 + 10u, unchecked((byte)c.A0)); // sb $a0, 0xA($v0)
-                c.A1 = (uint)(c.A1 + 1); // addiu $a1, $a1, 0x1
+                c.A1 = c.A1 + 1; // addiu $a1, $a1, 0x1
                 Irq.Poll(c, m); // check if interrupt should be delivered
             }
             // The mode byte at output+0 fixes the two slot selectors at +0xA and +0xB. Mode 1
@@ -124,7 +124,7 @@ namespace Recompiled
             // S7 points at an 8-word table of code addresses at 0x80046BE4, indexed by the
             // selector. S2 holds 0x51EB851F; its product's high word shifted right by 5 divides by
             // 100.
-            c.S7 = (uint)(c.V0 + 27620u); // addiu $s7, $v0, 0x6BE4
+            c.S7 = c.V0 + 27620u; // addiu $s7, $v0, 0x6BE4
             c.S2 = 0x51EB0000u; // lui $s2, 0x51EB
             c.S2 = c.S2 | 34079u; // ori $s2, $s2, 0x851F
             c.S1 = c.S5; // move $s1, $s5
@@ -278,9 +278,9 @@ namespace Recompiled
                         m.WriteU32(c.S0 + 28u, c.V1); // sw $v1, 0x1C($s0)
                     }
                 }
-                c.S1 = (uint)(c.S1 + 1); // addiu $s1, $s1, 0x1
-                c.S0 = (uint)(c.S0 + 4); // addiu $s0, $s0, 0x4
-                c.S3 = (uint)(c.S3 + 1); // addiu $s3, $s3, 0x1
+                c.S1 = c.S1 + 1; // addiu $s1, $s1, 0x1
+                c.S0 = c.S0 + 4; // addiu $s0, $s0, 0x4
+                c.S3 = c.S3 + 1; // addiu $s3, $s3, 0x1
                 Irq.Poll(c, m); // check if interrupt should be delivered
             }
             // Calls 0x80034740 with the spec record and the fourth argument. Spec byte 0x2A is
@@ -296,17 +296,17 @@ namespace Recompiled
             c.V0 = c.V1 < c.S1 ? 1u : 0u; // slt $v0, $v1, $s1
             if (c.V0 != 0)
             {
-                c.S1 = (uint)(c.S1 + 1); // addiu $s1, $s1, 0x1
+                c.S1 = c.S1 + 1; // addiu $s1, $s1, 0x1
             }
             else
             {
-                c.S1 = (uint)(c.S1 + 1); // addiu $s1, $s1, 0x1
+                c.S1 = c.S1 + 1; // addiu $s1, $s1, 0x1
                 while ((c.V1 < c.S1 ? 1u : 0u) == 0)
                 {
-                    c.S1 = (uint)(c.S1 + 1);
+                    c.S1 = c.S1 + 1;
                     Irq.Poll(c, m);
                 }
-                c.S1 = (uint)(c.S1 + 1); // addiu $s1, $s1, 0x1
+                c.S1 = c.S1 + 1; // addiu $s1, $s1, 0x1
             }
             c.V0 = (uint)m.ReadU8(c.S4 + 2u); // lbu $v0, 0x2($s4)
             c.S1 = 0u; // move $s1, $zero
@@ -344,8 +344,8 @@ namespace Recompiled
                     c.T0 = c.LO; // mflo $t0
                     long mult61 = (int)c.V0 * (long)(int)c.A3; // mult $v0, $a3
                     c.LO = (uint)mult61; c.HI = (uint)(mult61 >> 32);
-                    c.S2 = (uint)(c.S2 + 2); // addiu $s2, $s2, 0x2
-                    c.S1 = (uint)(c.S1 + 1); // addiu $s1, $s1, 0x1
+                    c.S2 = c.S2 + 2; // addiu $s2, $s2, 0x2
+                    c.S1 = c.S1 + 1; // addiu $s1, $s1, 0x1
                     c.A3 = 0u; // move $a3, $zero
                     // The 64-bit product goes to 0x80086084 with the low word in A0 and the high
                     // word in A1, and 1,000,000 as a 64-bit value in A2/A3. The result is stored
@@ -361,10 +361,10 @@ namespace Recompiled
                     c.V0 = (uint)m.ReadU8(c.S4 + 2u); // lbu $v0, 0x2($s4)
                     c.V0 = c.V0 < c.S1 ? 1u : 0u; // slt $v0, $v0, $s1
                     if (c.V0 != 0) break; // bne $v0, $zero
-                    c.S0 = (uint)(c.S0 + 4); // addiu $s0, $s0, 0x4
+                    c.S0 = c.S0 + 4; // addiu $s0, $s0, 0x4
                     Irq.Poll(c, m); // check if interrupt should be delivered
                 }
-                c.S0 = (uint)(c.S0 + 4); // addiu $s0, $s0, 0x4
+                c.S0 = c.S0 + 4; // addiu $s0, $s0, 0x4
             }
             c.V0 = (uint)m.ReadU8(c.S4 + 2u); // lbu $v0, 0x2($s4)
             c.S1 = c.V0 + 1; // addiu $s1, $v0, 0x1
@@ -376,31 +376,31 @@ namespace Recompiled
             else
             {
                 c.A0 = c.S5; // move $a0, $s5
-                c.S1 = (uint)(c.S1 + 1); // addiu $s1, $s1, 0x1
+                c.S1 = c.S1 + 1; // addiu $s1, $s1, 0x1
                 while ((int)c.S1 < 8)
                 {
-                    c.S1 = (uint)(c.S1 + 1); // addiu $s1, $s1, 0x1
+                    c.S1 = c.S1 + 1; // addiu $s1, $s1, 0x1
                     Irq.Poll(c, m); // check if interrupt should be delivered
                 }
-                c.S1 = (uint)(c.S1 + 1); // addiu $s1, $s1, 0x1
-                c.S1 = (uint)(c.S1 - 1);
+                c.S1 = c.S1 + 1; // addiu $s1, $s1, 0x1
+                c.S1 = c.S1 - 1;
                 c.A0 = c.S5; // move $a0, $s5
             }
             c.A1 = 0u; // move $a1, $zero
             // Two calls to 0x80075FAC, for index 0 and index 1. Each gets the spec record and
             // three output pointers (+0x74/+0x7C/+0x80, then +0x76/+0x7E/+0x82), the third at
             // SP+16.
-            c.A2 = (uint)(c.S4 + 116u); // addiu $a2, $s4, 0x74
-            c.A3 = (uint)(c.S4 + 124u); // addiu $a3, $s4, 0x7C
-            c.V0 = (uint)(c.S4 + 128u); // addiu $v0, $s4, 0x80
+            c.A2 = c.S4 + 116u; // addiu $a2, $s4, 0x74
+            c.A3 = c.S4 + 124u; // addiu $a3, $s4, 0x7C
+            c.V0 = c.S4 + 128u; // addiu $v0, $s4, 0x80
             m.WriteU32(c.SP + 16u, c.V0); // sw $v0, 0x10($sp)
             c.RA = 0x80034C30; // jal 0x80075FAC
             Dispatcher.Call(c, m, 2147966892); // guest PC literal
             c.A0 = c.S5; // move $a0, $s5
             c.A1 = 1u; // li $a1, 1
-            c.A2 = (uint)(c.S4 + 118u); // addiu $a2, $s4, 0x76
-            c.A3 = (uint)(c.S4 + 126u); // addiu $a3, $s4, 0x7E
-            c.V0 = (uint)(c.S4 + 130u); // addiu $v0, $s4, 0x82
+            c.A2 = c.S4 + 118u; // addiu $a2, $s4, 0x76
+            c.A3 = c.S4 + 126u; // addiu $a3, $s4, 0x7E
+            c.V0 = c.S4 + 130u; // addiu $v0, $s4, 0x82
             m.WriteU32(c.SP + 16u, c.V0); // sw $v0, 0x10($sp)
             c.RA = 0x80034C4C; // jal 0x80075FAC
             Dispatcher.Call(c, m, 2147966892); // guest PC literal
@@ -426,7 +426,7 @@ namespace Recompiled
             c.S3 = 0u; // move $s3, $zero
             // The scratch pair at SP+24/SP+28 holds spec bytes 0x64 and 0x65 and is read again by
             // the later per-slot loop.
-            c.S1 = (uint)(c.SP + 24u); // addiu $s1, $sp, 0x18
+            c.S1 = c.SP + 24u; // addiu $s1, $sp, 0x18
             c.V0 = (uint)m.ReadU8(c.S5 + 100u); // lbu $v0, 0x64($s5)
             c.S2 = c.S4; // move $s2, $s4
             m.WriteU32(c.SP + 24u, c.V0); // sw $v0, 0x18($sp)
@@ -458,15 +458,15 @@ namespace Recompiled
                     Dispatcher.Call(c, m, 2147965532); // guest PC literal
                     m.WriteU16(c.S0 + 160u, unchecked((ushort)c.V0)); // sh $v0, 0xA0($s0)
                 }
-                c.S1 = (uint)(c.S1 + 4); // addiu $s1, $s1, 0x4
-                c.S2 = (uint)(c.S2 + 4); // addiu $s2, $s2, 0x4
-                c.S3 = (uint)(c.S3 + 1); // addiu $s3, $s3, 0x1
+                c.S1 = c.S1 + 4; // addiu $s1, $s1, 0x4
+                c.S2 = c.S2 + 4; // addiu $s2, $s2, 0x4
+                c.S3 = c.S3 + 1; // addiu $s3, $s3, 0x1
                 c.V0 = c.S3 < 2u ? 1u : 0u; // slti $v0, $s3, 2
                 if (c.V0 == 0) break; // beq $v0, $zero
-                c.S0 = (uint)(c.S0 + 2); // addiu $s0, $s0, 0x2
+                c.S0 = c.S0 + 2; // addiu $s0, $s0, 0x2
                 Irq.Poll(c, m); // check if interrupt should be delivered
             }
-            c.S0 = (uint)(c.S0 + 2); // addiu $s0, $s0, 0x2
+            c.S0 = c.S0 + 2; // addiu $s0, $s0, 0x2
             c.V0 = (uint)m.ReadU8(c.S5 + 43u); // lbu $v0, 0x2B($s5)
             c.V1 = 0x51EB0000u; // lui $v1, 0x51EB
             // The block is skipped when spec byte 0x2B is zero, so the divisor below is always 4
@@ -496,8 +496,8 @@ namespace Recompiled
             c.T0 = 0x10620000u; // lui $t0, 0x1062
             c.T0 = c.T0 | 19923u; // ori $t0, $t0, 0x4DD3
             c.A3 = c.S4; // move $a3, $s4
-            c.A0 = (uint)(c.SP + 32u); // addiu $a0, $sp, 0x20
-            c.A2 = (uint)(c.SP + 24u); // addiu $a2, $sp, 0x18
+            c.A0 = c.SP + 32u; // addiu $a0, $sp, 0x20
+            c.A2 = c.SP + 24u; // addiu $a2, $sp, 0x18
             // For i = 0..1, computes (spec byte 0x182+i times 16) times the signed halfword
             // spec+0x28. Only the low 32 bits are kept. That is divided by 1000, then scratch
             // value i times 32 is added. The result is written to SP+32+4i and to output+0x90+4i.
@@ -514,25 +514,25 @@ namespace Recompiled
                 c.V0 = c.LO; // mflo $v0
                 long mult48 = (int)c.V0 * (long)(int)c.T0; // mult $v0, $t0
                 c.LO = (uint)mult48; c.HI = (uint)(mult48 >> 32);
-                c.A1 = (uint)(c.A1 + 1); // addiu $a1, $a1, 0x1
+                c.A1 = c.A1 + 1; // addiu $a1, $a1, 0x1
                 c.V0 = (uint)((int)c.V0 >> 31); // sra $v0, $v0, 31
                 c.T2 = c.HI; // mfhi $t2
                 c.V1 = (uint)((int)c.T2 >> 6); // sra $v1, $t2, 6
                 c.V1 = (uint)(c.V1 - c.V0); // subu $v1, $v1, $v0
                 m.WriteU32(c.A0, c.V1); // sw $v1, 0x0($a0)
                 c.V0 = m.ReadU32(c.A2); // lw $v0, 0x0($a2)
-                c.A2 = (uint)(c.A2 + 4); // addiu $a2, $a2, 0x4
+                c.A2 = c.A2 + 4; // addiu $a2, $a2, 0x4
                 c.V0 = c.V0 << 5; // sll $v0, $v0, 5
                 c.V1 = (uint)(c.V1 + c.V0); // addu $v1, $v1, $v0
                 m.WriteU32(c.A0, c.V1); // sw $v1, 0x0($a0)
                 m.WriteU32(c.A3 + 144u, c.V1); // sw $v1, 0x90($a3)
-                c.A3 = (uint)(c.A3 + 4); // addiu $a3, $a3, 0x4
+                c.A3 = c.A3 + 4; // addiu $a3, $a3, 0x4
                 c.V0 = c.A1 < 2u ? 1u : 0u; // sltiu $v0, $a1, 2
                 if (c.V0 == 0) break; // beq $v0, $zero
                 c.A0 = c.A0 + 4; // addiu $a0, $a0, 0x4
                 Irq.Poll(c, m); // check if interrupt should be delivered
             }
-            c.A0 = (uint)(c.A0 + 4); // addiu $a0, $a0, 0x4
+            c.A0 = c.A0 + 4; // addiu $a0, $a0, 0x4
             // Output+0x98 gets 0x80075E90(0x1000, sum of the two values above, 0). S2 is cleared
             // to start the running maximum.
             c.A0 = 0x00001000u; // li $a0, 0x1000
@@ -577,8 +577,8 @@ namespace Recompiled
                 c.V1 = c.V0; // move $v1, $v0
                 c.V0 = (uint)((int)c.S2 < (int)c.V1 ? 1 : 0); // slt $v0, $s2, $v1
                 if (c.V0 != 0) c.S2 = c.V1; // move $s2, $v1
-                c.S0 = (uint)(c.S0 + 4); // addiu $s0, $s0, 0x4
-                c.S1 = (uint)(c.S1 + 1); // addiu $s1, $s1, 0x1
+                c.S0 = c.S0 + 4; // addiu $s0, $s0, 0x4
+                c.S1 = c.S1 + 1; // addiu $s1, $s1, 0x1
                 Irq.Poll(c, m); // check if interrupt should be delivered
             }
             // Output+0x86 = max * 15 / 10, rounded toward zero; for example, 200 gives 300.
@@ -625,7 +625,7 @@ namespace Recompiled
                 {
                     c.A2 = 0u; // move $a2, $zero
                     c.V0 = (uint)m.ReadU8(c.S4 + 3u); // lbu $v0, 0x3($s4)
-                    c.S1 = (uint)(c.S1 + 1); // addiu $s1, $s1, 0x1
+                    c.S1 = c.S1 + 1; // addiu $s1, $s1, 0x1
                     c.V0 = c.V0 << 1; // sll $v0, $v0, 1
                     c.V0 = (uint)(c.S4 + c.V0); // addu $v0, $s4, $v0
                     c.V0 = (uint)(short)m.ReadU16(c.V0 + 116u); // lh $v0, 0x74($v0)
@@ -646,10 +646,10 @@ namespace Recompiled
                     c.V0 = (uint)m.ReadU8(c.S4 + 2u); // lbu $v0, 0x2($s4)
                     c.V0 = (uint)((int)c.V0 < (int)c.S1 ? 1 : 0); // slt $v0, $v0, $s1
                     if (c.V0 != 0) break; // bne $v0, $zero
-                    c.S0 = (uint)(c.S0 + 4); // addiu $s0, $s0, 0x4
+                    c.S0 = c.S0 + 4; // addiu $s0, $s0, 0x4
                     Irq.Poll(c, m); // check if interrupt should be delivered
                 }
-                c.S0 = (uint)(c.S0 + 4); // addiu $s0, $s0, 0x4
+                c.S0 = c.S0 + 4; // addiu $s0, $s0, 0x4
             }
             c.A0 = (uint)m.ReadU8(c.S4 + 2u); // lbu $a0, 0x2($s4)
             c.V0 = 2u; // li $v0, 2
@@ -677,15 +677,15 @@ namespace Recompiled
                 // the zero-extended halfwords.
                 c.V0 = (uint)m.ReadU16(c.S4 + 36u); // lhu $v0, 0x24($s4)
                 c.V1 = (uint)m.ReadU16(c.S6 + 142u); // lhu $v1, 0x8E($s6)
-                c.V0 = (uint)(c.V0 - 500); // addiu $v0, $v0, -0x1F4
+                c.V0 = c.V0 - 500; // addiu $v0, $v0, -0x1F4
                 c.V0 = (uint)((int)c.V0 < (int)c.V1 ? 1 : 0); // slt $v0, $v0, $v1
                 if (c.V0 == 0)
                 {
-                    c.V0 = (uint)(c.V1 + 500); // addiu $v0, $v1, 0x1F4
+                    c.V0 = c.V1 + 500; // addiu $v0, $v1, 0x1F4
                 }
                 else
                 {
-                    c.V0 = (uint)(c.V1 + 500); // addiu $v0, $v1, 0x1F4
+                    c.V0 = c.V1 + 500; // addiu $v0, $v1, 0x1F4
                     m.WriteU16(c.S4 + 36u, unchecked((ushort)c.V0)); // sh $v0, 0x24($s4)
                 }
             }
@@ -718,13 +718,13 @@ namespace Recompiled
                             c.A2 = c.V1; // move $a2, $v1
                             c.A3 = c.A1; // move $a3, $a1
                         }
-                        c.A1 = (uint)(c.A1 + 1); // addiu $a1, $a1, 0x1
+                        c.A1 = c.A1 + 1; // addiu $a1, $a1, 0x1
                         c.V0 = (uint)((int)c.A1 < (int)c.T0 ? 1 : 0); // slt $v0, $a1, $t0
                         if (c.V0 == 0) break; // beq $v0, $zero
-                        c.A0 = (uint)(c.A0 + 4); // addiu $a0, $a0, 0x4
+                        c.A0 = c.A0 + 4; // addiu $a0, $a0, 0x4
                         Irq.Poll(c, m); // check if interrupt should be delivered
                     }
-                    c.A0 = (uint)(c.A0 + 4); // addiu $a0, $a0, 0x4
+                    c.A0 = c.A0 + 4; // addiu $a0, $a0, 0x4
                 }
                 c.V0 = (uint)(c.S5 + c.A3); // addu $v0, $s5, $a3
                 c.V1 = (uint)m.ReadU8(c.V0 + 52u); // lbu $v1, 0x34($v0)
@@ -743,7 +743,7 @@ namespace Recompiled
                 c.S6 = 0x88880000u; // lui $s6, 0x8888
                 c.S6 = c.S6 | 34953u; // ori $s6, $s6, 0x8889
                 c.S2 = 0u; // move $s2, $zero
-                c.S5 = (uint)(c.S4 + 4u); // addiu $s5, $s4, 0x4
+                c.S5 = c.S4 + 4u; // addiu $s5, $s4, 0x4
                 c.S3 = 8u; // li $s3, 8
                 // For i = 1..N-1, A = (output+0x26 * 4096)/60 via 0x88888889 (high word plus the
                 // value, shifted right by 5). B = 0x80075E90(table word i+1, table word i, 0). The
@@ -786,18 +786,18 @@ namespace Recompiled
                     if (c.V0 == 0)
                     {
                         c.V1 = (uint)(c.S4 + c.S2); // addu $v1, $s4, $s2
-                        c.V0 = (uint)(c.A1 + 500u); // addiu $v0, $a1, 0x1F4
+                        c.V0 = c.A1 + 500u; // addiu $v0, $a1, 0x1F4
                     }
                     else
                     {
                         c.V1 = (uint)(c.S4 + c.S2); // addu $v1, $s4, $s2
-                        c.V0 = (uint)(c.A0 - 500); // addiu $v0, $a0, -0x1F4
+                        c.V0 = c.A0 - 500; // addiu $v0, $a0, -0x1F4
                     }
                     m.WriteU16(c.V1 + 40u, unchecked((ushort)c.V0)); // sh $v0, 0x28($v1)
-                    c.S2 = (uint)(c.S2 + 2); // addiu $s2, $s2, 0x2
-                    c.S5 = (uint)(c.S5 + 4); // addiu $s5, $s5, 0x4
-                    c.S3 = (uint)(c.S3 + 4); // addiu $s3, $s3, 0x4
-                    c.S1 = (uint)(c.S1 + 1); // addiu $s1, $s1, 0x1
+                    c.S2 = c.S2 + 2; // addiu $s2, $s2, 0x2
+                    c.S5 = c.S5 + 4; // addiu $s5, $s5, 0x4
+                    c.S3 = c.S3 + 4; // addiu $s3, $s3, 0x4
+                    c.S1 = c.S1 + 1; // addiu $s1, $s1, 0x1
                     Irq.Poll(c, m); // check if interrupt should be delivered
                 }
             }

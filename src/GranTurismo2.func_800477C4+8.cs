@@ -15,14 +15,14 @@ namespace Recompiled {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_800477C4(CpuContext c, IMemory m) {
             c.V0 = 352;
-            m.WriteU16((uint)(c.A2 + 4), (ushort)c.V0);
-            m.WriteU16((uint)(c.A1 + 4), (ushort)c.V0);
+            m.WriteU16(c.A2 + 4, (ushort)c.V0);
+            m.WriteU16(c.A1 + 4, (ushort)c.V0);
             c.V0 = 480;
-            m.WriteU16((uint)(c.A2 + 6), (ushort)c.V0);
-            m.WriteU16((uint)(c.A1 + 6), (ushort)c.V0);
+            m.WriteU16(c.A2 + 6, (ushort)c.V0);
+            m.WriteU16(c.A1 + 6, (ushort)c.V0);
             // The mode is read as a signed byte. 2 and 3 shift along x and set y to 0. 0, 1,
             // negative values and 4 or more shift along y and set x to 0.
-            c.V1 = (uint)(sbyte)m.ReadU8((uint)(c.A0 + 530));
+            c.V1 = (uint)(sbyte)m.ReadU8(c.A0 + 530);
             c.V0 = 1;
             if (c.V1 == c.V0) {
                 c.V0 = (uint)((int)c.V1 < 2 ? 1 : 0);
@@ -49,11 +49,11 @@ namespace Recompiled {
                     goto L_800478F0;
                 }
                 c.V0 = 3;
-                m.WriteU16((uint)(c.A2 + 2), (ushort)(uint)0);
-                m.WriteU16((uint)(c.A1 + 2), (ushort)(uint)0);
+                m.WriteU16(c.A2 + 2, (ushort)(uint)0);
+                m.WriteU16(c.A1 + 2, (ushort)(uint)0);
                 // Mode 2 example with 8 at +529: A1 x = 8*200/16 = 100 and A2 x = (8-16)*100/16 =
                 // -50. Negative results are stored as their 16-bit two's-complement form.
-                c.V1 = (uint)(sbyte)m.ReadU8((uint)(c.A0 + 529));
+                c.V1 = (uint)(sbyte)m.ReadU8(c.A0 + 529);
                 c.V0 = c.V1 << 1;
                 c.V0 = (uint)unchecked((int)(int)c.V0 + (int)(int)c.V1);
                 c.V0 = c.V0 << 3;
@@ -64,7 +64,7 @@ namespace Recompiled {
                 if (unchecked((int)(int)c.V0 < 0)) c.V0 = (uint)unchecked((int)(int)c.V0 + 15);
                 c.V0 = (uint)unchecked((int)c.V0 >> 4);
                 m.WriteU16(c.A1, (ushort)c.V0);
-                c.V1 = (uint)(sbyte)m.ReadU8((uint)(c.A0 + 529));
+                c.V1 = (uint)(sbyte)m.ReadU8(c.A0 + 529);
                 c.V1 = c.V1 - 16;
                 c.V0 = c.V1 << 1;
                 c.V0 = (uint)unchecked((int)(int)c.V0 + (int)(int)c.V1);
@@ -78,9 +78,9 @@ namespace Recompiled {
             // Mode 3 mirrors mode 2. With 8 at +529, A2 x = (16-8)*100/16 = 50 and A1 x =
             // -8*200/16 = -100.
             L_80047874:
-                m.WriteU16((uint)(c.A2 + 2), (ushort)(uint)0);
-                m.WriteU16((uint)(c.A1 + 2), (ushort)(uint)0);
-                c.V0 = (uint)(sbyte)m.ReadU8((uint)(c.A0 + 529));
+                m.WriteU16(c.A2 + 2, (ushort)(uint)0);
+                m.WriteU16(c.A1 + 2, (ushort)(uint)0);
+                c.V0 = (uint)(sbyte)m.ReadU8(c.A0 + 529);
                 c.V1 = (uint)unchecked((int)(int)c.V1 - (int)(int)c.V0);
                 c.V0 = c.V1 << 1;
                 c.V0 = (uint)unchecked((int)(int)c.V0 + (int)(int)c.V1);
@@ -90,7 +90,7 @@ namespace Recompiled {
                 if (unchecked((int)(int)c.V0 < 0)) c.V0 = (uint)unchecked((int)(int)c.V0 + 15);
                 c.V0 = (uint)unchecked((int)c.V0 >> 4);
                 m.WriteU16(c.A2, (ushort)c.V0);
-                c.V1 = (uint)(sbyte)m.ReadU8((uint)(c.A0 + 529));
+                c.V1 = (uint)(sbyte)m.ReadU8(c.A0 + 529);
                 c.V1 = (uint)(0 - (int)(int)c.V1);
                 c.V0 = c.V1 << 1;
                 c.V0 = (uint)unchecked((int)(int)c.V0 + (int)(int)c.V1);
@@ -105,7 +105,7 @@ namespace Recompiled {
             L_ModeZero:
                 m.WriteU16(c.A2, (ushort)(uint)0);
                 m.WriteU16(c.A1, (ushort)(uint)0);
-                c.V1 = (uint)(sbyte)m.ReadU8((uint)(c.A0 + 529));
+                c.V1 = (uint)(sbyte)m.ReadU8(c.A0 + 529);
                 c.V0 = c.V1 << 1;
                 c.V0 = (uint)unchecked((int)(int)c.V0 + (int)(int)c.V1);
                 c.V0 = c.V0 << 3;
@@ -113,14 +113,14 @@ namespace Recompiled {
                 c.V0 = c.V0 << 3;
                 if (unchecked((int)(int)c.V0 < 0)) c.V0 = (uint)unchecked((int)(int)c.V0 + 15);
                 c.V0 = (uint)unchecked((int)c.V0 >> 4);
-                m.WriteU16((uint)(c.A1 + 2), (ushort)c.V0);
-                c.V1 = (uint)(sbyte)m.ReadU8((uint)(c.A0 + 529));
+                m.WriteU16(c.A1 + 2, (ushort)c.V0);
+                c.V1 = (uint)(sbyte)m.ReadU8(c.A0 + 529);
                 // This y offset is a plain multiply by 5, with no divide by 16. It can never
                 // round.
                 c.V1 = c.V1 - 16;
                 c.V0 = c.V1 << 2;
                 c.V0 = (uint)unchecked((int)(int)c.V0 + (int)(int)c.V1);
-                m.WriteU16((uint)(c.A2 + 2), (ushort)c.V0);
+                m.WriteU16(c.A2 + 2, (ushort)c.V0);
                 return;
             }
             // Mode 1 enters here. So do negative modes and modes 4 and above, via the label below.
@@ -128,13 +128,13 @@ namespace Recompiled {
             m.WriteU16(c.A2, (ushort)(uint)0);
         L_800478F0:
             m.WriteU16(c.A1, (ushort)(uint)0);
-            c.V0 = (uint)(sbyte)m.ReadU8((uint)(c.A0 + 529));
+            c.V0 = (uint)(sbyte)m.ReadU8(c.A0 + 529);
             c.V1 = 16;
             c.V1 = (uint)unchecked((int)(int)c.V1 - (int)(int)c.V0);
             c.V0 = c.V1 << 2;
             c.V0 = (uint)unchecked((int)(int)c.V0 + (int)(int)c.V1);
-            m.WriteU16((uint)(c.A2 + 2), (ushort)c.V0);
-            c.V1 = (uint)(sbyte)m.ReadU8((uint)(c.A0 + 529));
+            m.WriteU16(c.A2 + 2, (ushort)c.V0);
+            c.V1 = (uint)(sbyte)m.ReadU8(c.A0 + 529);
             c.V1 = (uint)(0 - (int)(int)c.V1);
             c.V0 = c.V1 << 1;
             c.V0 = (uint)unchecked((int)(int)c.V0 + (int)(int)c.V1);
@@ -143,7 +143,7 @@ namespace Recompiled {
             c.V0 = c.V0 << 3;
             if (unchecked((int)(int)c.V0 < 0)) c.V0 = (uint)unchecked((int)(int)c.V0 + 15);
             c.V0 = (uint)unchecked((int)c.V0 >> 4);
-            m.WriteU16((uint)(c.A1 + 2), (ushort)c.V0);
+            m.WriteU16(c.A1 + 2, (ushort)c.V0);
         }
 
 
@@ -156,12 +156,12 @@ namespace Recompiled {
         public static void func_800479AC(CpuContext c, IMemory m) {
             unchecked {
             c.SP -= 64;
-            m.WriteU32((uint)(c.SP + 44), c.S1);
+            m.WriteU32(c.SP + 44, c.S1);
             c.S1 = c.A0;
-            m.WriteU32((uint)(c.SP + 56), c.RA);
-            m.WriteU32((uint)(c.SP + 52), c.S3);
-            m.WriteU32((uint)(c.SP + 48), c.S2);
-            m.WriteU32((uint)(c.SP + 40), c.S0);
+            m.WriteU32(c.SP + 56, c.RA);
+            m.WriteU32(c.SP + 52, c.S3);
+            m.WriteU32(c.SP + 48, c.S2);
+            m.WriteU32(c.SP + 40, c.S0);
             c.RA = 0x800479CC;
             Dispatcher.Call(c, m, 0x80080D04);
             c.A0 = c.S1;
@@ -172,7 +172,7 @@ namespace Recompiled {
             c.A2 = c.S3;
             c.RA = 0x800479E0;
             Dispatcher.Call(c, m, 0x800477C4);
-            c.V0 = (uint)(sbyte)m.ReadU8((uint)(c.S1 + 529));
+            c.V0 = (uint)(sbyte)m.ReadU8(c.S1 + 529);
             // S2 = (+529 byte) * 128 / 16, rounded toward zero. That is 8 per unit, so 4 gives 32.
             c.A3 = c.V0 << 7;
             if ((int)c.A3 < 0) c.A3 = (uint)((int)c.A3 + 15);
@@ -188,7 +188,7 @@ namespace Recompiled {
                 c.A2 = c.S0;
                 c.A1 = m.ReadU32(c.S1 + 460u);
                 c.A3 = c.S2;
-                m.WriteU32((uint)(c.SP + 16), 0u);
+                m.WriteU32(c.SP + 16, 0u);
                 Dispatcher.Call(c, m, 0x80047024);
                 c.RA = 0x80047A28;
                 c.A0 = c.S0;
@@ -200,7 +200,7 @@ namespace Recompiled {
             c.S0 = c.S1 + 144u;
             c.A2 = c.S0;
             c.A3 = 128;
-            c.V0 = (uint)(sbyte)m.ReadU8((uint)(c.S1 + 528));
+            c.V0 = (uint)(sbyte)m.ReadU8(c.S1 + 528);
             // The two calls share 128 between them. With 4 at +529, the object at +160 gets 32 and
             // the one at +144 gets 96. A negative +529 byte gives the +144 call more than 128.
             c.A3 = (uint)unchecked((int)(int)c.A3 - (int)(int)c.S2);
@@ -210,31 +210,31 @@ namespace Recompiled {
             // negative value reads below the table.
             c.A1 = m.ReadU32(c.V0 + 464u);
             c.V0 = 1;
-            m.WriteU32((uint)(c.SP + 16), c.V0);
+            m.WriteU32(c.SP + 16, c.V0);
             Dispatcher.Call(c, m, 0x80047024);
             c.RA = 0x80047A64;
             c.A0 = c.S0;
             c.A1 = c.SP + 24;
             Dispatcher.Call(c, m, 0x8008034C);
             c.RA = 0x80047A70;
-            c.A0 = m.ReadU32((uint)(c.S1 + 184));
+            c.A0 = m.ReadU32(c.S1 + 184);
             c.A1 = 0;
             Dispatcher.Call(c, m, 0x8007D024);
             c.V1 = 352;
-            m.WriteU16((uint)(c.V0 + 4), (ushort)c.V1);
+            m.WriteU16(c.V0 + 4, (ushort)c.V1);
             c.V1 = 0x801F0000u;
             c.A0 = m.ReadU32(c.V1 + 1688);
             c.V1 = 480;
             m.WriteU16(c.V0, (ushort)(uint)0);
-            m.WriteU16((uint)(c.V0 + 2), (ushort)(uint)0);
-            m.WriteU16((uint)(c.V0 + 6), (ushort)c.V1);
+            m.WriteU16(c.V0 + 2, (ushort)(uint)0);
+            m.WriteU16(c.V0 + 6, (ushort)c.V1);
             // The word at 0x801F0698 is copied after the third rectangle is written.
-            m.WriteU32((uint)(c.S1 + 564), c.A0);
-            c.RA = m.ReadU32((uint)(c.SP + 56));
-            c.S3 = m.ReadU32((uint)(c.SP + 52));
-            c.S2 = m.ReadU32((uint)(c.SP + 48));
-            c.S1 = m.ReadU32((uint)(c.SP + 44));
-            c.S0 = m.ReadU32((uint)(c.SP + 40));
+            m.WriteU32(c.S1 + 564, c.A0);
+            c.RA = m.ReadU32(c.SP + 56);
+            c.S3 = m.ReadU32(c.SP + 52);
+            c.S2 = m.ReadU32(c.SP + 48);
+            c.S1 = m.ReadU32(c.SP + 44);
+            c.S0 = m.ReadU32(c.SP + 40);
             c.SP += 64;
             return;
             }
@@ -249,8 +249,8 @@ namespace Recompiled {
         public static void func_80047AB0(CpuContext c, IMemory m) {
             unchecked {
             c.SP -= 24;
-            m.WriteU32((uint)(c.SP + 16), c.S0);
-            m.WriteU32((uint)(c.SP + 20), c.RA);
+            m.WriteU32(c.SP + 16, c.S0);
+            m.WriteU32(c.SP + 20, c.RA);
             c.S0 = c.A0;
             c.RA = 0x80047AC4;
             Dispatcher.Call(c, m, 0x8007FEF0);
@@ -260,8 +260,8 @@ namespace Recompiled {
             c.A0 = c.S0 + 324u;
             c.RA = 0x80047AD4;
             Dispatcher.Call(c, m, 0x8007FB38);
-            c.RA = m.ReadU32((uint)(c.SP + 20));
-            c.S0 = m.ReadU32((uint)(c.SP + 16));
+            c.RA = m.ReadU32(c.SP + 20);
+            c.S0 = m.ReadU32(c.SP + 16);
             c.SP += 24;
             return;
             }
@@ -277,8 +277,8 @@ namespace Recompiled {
         public static void func_80047AE4(CpuContext c, IMemory m) {
             unchecked {
             c.SP -= 24;
-            m.WriteU32((uint)(c.SP + 16), c.S0);
-            m.WriteU32((uint)(c.SP + 20), c.RA);
+            m.WriteU32(c.SP + 16, c.S0);
+            m.WriteU32(c.SP + 20, c.RA);
             c.S0 = c.A0;
             c.RA = 0x80047AF8;
             Dispatcher.Call(c, m, 0x8007FE8C);
@@ -286,8 +286,8 @@ namespace Recompiled {
             c.V0 = c.V0 - 22604;
             m.WriteU32(c.S0, c.V0);
             c.V0 = c.S0;
-            c.RA = m.ReadU32((uint)(c.SP + 20));
-            c.S0 = m.ReadU32((uint)(c.SP + 16));
+            c.RA = m.ReadU32(c.SP + 20);
+            c.S0 = m.ReadU32(c.SP + 16);
             c.SP += 24;
             return;
             }
@@ -304,11 +304,11 @@ namespace Recompiled {
             c.SP -= 24;
             c.V0 = 0x80060000u;
             c.V0 = c.V0 - 22604;
-            m.WriteU32((uint)(c.SP + 16), c.RA);
+            m.WriteU32(c.SP + 16, c.RA);
             m.WriteU32(c.A0, c.V0);
             c.RA = 0x80047B30;
             Dispatcher.Call(c, m, 0x8007FEC8);
-            c.RA = m.ReadU32((uint)(c.SP + 16));
+            c.RA = m.ReadU32(c.SP + 16);
             c.SP += 24;
             return;
             }
@@ -323,12 +323,12 @@ namespace Recompiled {
         public static void func_80047B40(CpuContext c, IMemory m) {
             unchecked {
             c.SP -= 40;
-            m.WriteU32((uint)(c.SP + 24), c.S2);
+            m.WriteU32(c.SP + 24, c.S2);
             c.S2 = c.A0;
-            m.WriteU32((uint)(c.SP + 32), c.RA);
-            m.WriteU32((uint)(c.SP + 28), c.S3);
-            m.WriteU32((uint)(c.SP + 20), c.S1);
-            m.WriteU32((uint)(c.SP + 16), c.S0);
+            m.WriteU32(c.SP + 32, c.RA);
+            m.WriteU32(c.SP + 28, c.S3);
+            m.WriteU32(c.SP + 20, c.S1);
+            m.WriteU32(c.SP + 16, c.S0);
             c.RA = 0x80047B60;
             Dispatcher.Call(c, m, 0x800809B0);
             c.A0 = 13;
@@ -362,8 +362,8 @@ namespace Recompiled {
             c.V0 = 2;
             // The halfwords at +112 and +114 must be written before +112 is passed to 0x800800B4
             // below.
-            m.WriteU16((uint)(c.S2 + 112), (ushort)(uint)0);
-            m.WriteU16((uint)(c.S2 + 114), (ushort)c.V0);
+            m.WriteU16(c.S2 + 112, (ushort)(uint)0);
+            m.WriteU16(c.S2 + 114, (ushort)c.V0);
             c.RA = 0x80047BC4;
             Dispatcher.Call(c, m, 0x80080100);
             c.A0 = c.S0;
@@ -372,7 +372,7 @@ namespace Recompiled {
             Dispatcher.Call(c, m, 0x800800B4);
             // Only a zero byte at +135 sets up the member at +128. That is the same value that
             // selects the main drawing path in func_80047CAC.
-            c.V0 = (uint)(sbyte)m.ReadU8((uint)(c.S2 + 135));
+            c.V0 = (uint)(sbyte)m.ReadU8(c.S2 + 135);
             if (c.V0 != 0) {
                 c.S0 = c.S2 + 128u;
             } else {
@@ -399,15 +399,15 @@ namespace Recompiled {
             }
             // Clearing these rearms the one-time banner and 0x80046FB0 steps in func_80047CAC for
             // the next race.
-            m.WriteU8((uint)(c.S2 + 132), (byte)(uint)0);
-            m.WriteU8((uint)(c.S2 + 133), (byte)(uint)0);
-            m.WriteU8((uint)(c.S2 + 134), (byte)(uint)0);
-            m.WriteU16((uint)(c.S2 + 130), (ushort)(uint)0);
-            c.RA = m.ReadU32((uint)(c.SP + 32));
-            c.S3 = m.ReadU32((uint)(c.SP + 28));
-            c.S2 = m.ReadU32((uint)(c.SP + 24));
-            c.S1 = m.ReadU32((uint)(c.SP + 20));
-            c.S0 = m.ReadU32((uint)(c.SP + 16));
+            m.WriteU8(c.S2 + 132, (byte)(uint)0);
+            m.WriteU8(c.S2 + 133, (byte)(uint)0);
+            m.WriteU8(c.S2 + 134, (byte)(uint)0);
+            m.WriteU16(c.S2 + 130, (ushort)(uint)0);
+            c.RA = m.ReadU32(c.SP + 32);
+            c.S3 = m.ReadU32(c.SP + 28);
+            c.S2 = m.ReadU32(c.SP + 24);
+            c.S1 = m.ReadU32(c.SP + 20);
+            c.S0 = m.ReadU32(c.SP + 16);
             c.SP += 40;
             return;
             }
@@ -427,7 +427,7 @@ namespace Recompiled {
             c.V0 += c.V1;
             // The byte is read unsigned, so values of 128 and above fall in the "11 or more" case
             // and return 0.
-            c.V1 = (uint)m.ReadU8((uint)(c.V0 + 10));
+            c.V1 = (uint)m.ReadU8(c.V0 + 10);
             c.V0 = 1;
             if (c.V1 == c.V0) {
                 c.A0 = 0;
@@ -464,7 +464,7 @@ namespace Recompiled {
             c.V0 -= 26400;
             c.V1 = 49020;
             c.V0 += c.V1;
-            c.V0 = (uint)m.ReadU8((uint)(c.V0 + 10));
+            c.V0 = (uint)m.ReadU8(c.V0 + 10);
             c.V0 ^= 3;
             c.V0 = (uint)(c.V0 < 0x0001u ? 1 : 0);
             return;
@@ -480,11 +480,11 @@ namespace Recompiled {
         public static void func_80047CAC(CpuContext c, IMemory m) {
             unchecked {
             c.SP -= 56;
-            m.WriteU32((uint)(c.SP + 44), c.S1);
+            m.WriteU32(c.SP + 44, c.S1);
             c.S1 = c.A0;
-            m.WriteU32((uint)(c.SP + 48), c.RA);
-            m.WriteU32((uint)(c.SP + 40), c.S0);
-            c.V1 = (uint)(sbyte)m.ReadU8((uint)(c.S1 + 135));
+            m.WriteU32(c.SP + 48, c.RA);
+            m.WriteU32(c.SP + 40, c.S0);
+            c.V1 = (uint)(sbyte)m.ReadU8(c.S1 + 135);
             if (c.V1 == 0) {
                 c.V0 = 1;
             } else {
@@ -495,15 +495,15 @@ namespace Recompiled {
                 Dispatcher.Call(c, m, 0x8007E020);
                 c.A0 = c.SP + 16;
                 c.V0 = 0x200;
-                m.WriteU16((uint)(c.SP + 20), (ushort)c.V0);
+                m.WriteU16(c.SP + 20, (ushort)c.V0);
                 c.V0 = 0x140;
                 c.V1 = 0x100;
-                m.WriteU16((uint)(c.SP + 24), (ushort)c.V0);
+                m.WriteU16(c.SP + 24, (ushort)c.V0);
                 c.V0 = 0x40;
-                m.WriteU16((uint)(c.SP + 22), (ushort)(uint)0);
-                m.WriteU16((uint)(c.SP + 26), (ushort)c.V1);
-                m.WriteU16((uint)(c.SP + 28), (ushort)c.V0);
-                m.WriteU16((uint)(c.SP + 30), (ushort)c.V1);
+                m.WriteU16(c.SP + 22, (ushort)(uint)0);
+                m.WriteU16(c.SP + 26, (ushort)c.V1);
+                m.WriteU16(c.SP + 28, (ushort)c.V0);
+                m.WriteU16(c.SP + 30, (ushort)c.V1);
                 c.RA = 0x80047D10;
                 Dispatcher.Call(c, m, 0x800810F8);
                 c.RA = 0x80047D18;
@@ -512,19 +512,19 @@ namespace Recompiled {
             }
             // A nonzero +130 halfword skips both frame blocks, but the banner checks below still
             // run.
-            c.V0 = (uint)(short)m.ReadU16((uint)(c.S1 + 130));
+            c.V0 = (uint)(short)m.ReadU16(c.S1 + 130);
             if (c.V0 != 0) {
                 c.A0 = c.SP + 16;
             } else {
                 c.A0 = c.SP + 16;
                 c.V0 = 0xF0;
                 c.S0 = 0x140;
-                m.WriteU16((uint)(c.SP + 20), (ushort)(uint)0);
-                m.WriteU16((uint)(c.SP + 22), (ushort)(uint)0);
-                m.WriteU16((uint)(c.SP + 24), (ushort)(uint)0);
-                m.WriteU16((uint)(c.SP + 26), (ushort)c.V0);
-                m.WriteU16((uint)(c.SP + 28), (ushort)c.S0);
-                m.WriteU16((uint)(c.SP + 30), (ushort)c.V0);
+                m.WriteU16(c.SP + 20, (ushort)(uint)0);
+                m.WriteU16(c.SP + 22, (ushort)(uint)0);
+                m.WriteU16(c.SP + 24, (ushort)(uint)0);
+                m.WriteU16(c.SP + 26, (ushort)c.V0);
+                m.WriteU16(c.SP + 28, (ushort)c.S0);
+                m.WriteU16(c.SP + 30, (ushort)c.V0);
                 c.RA = 0x80047D54;
                 Dispatcher.Call(c, m, 0x800810F8);
                 c.RA = 0x80047D5C;
@@ -532,20 +532,20 @@ namespace Recompiled {
                 c.A0 = c.SP + 16;
                 c.V1 = 0x100;
                 c.V0 = 0x200;
-                m.WriteU16((uint)(c.SP + 24), (ushort)c.V0);
+                m.WriteU16(c.SP + 24, (ushort)c.V0);
                 c.V0 = 0x40;
-                m.WriteU16((uint)(c.SP + 20), (ushort)c.S0);
-                m.WriteU16((uint)(c.SP + 22), (ushort)c.V1);
-                m.WriteU16((uint)(c.SP + 26), (ushort)(uint)0);
-                m.WriteU16((uint)(c.SP + 28), (ushort)c.V0);
-                m.WriteU16((uint)(c.SP + 30), (ushort)c.V1);
+                m.WriteU16(c.SP + 20, (ushort)c.S0);
+                m.WriteU16(c.SP + 22, (ushort)c.V1);
+                m.WriteU16(c.SP + 26, (ushort)(uint)0);
+                m.WriteU16(c.SP + 28, (ushort)c.V0);
+                m.WriteU16(c.SP + 30, (ushort)c.V1);
                 c.RA = 0x80047D80;
                 Dispatcher.Call(c, m, 0x800810F8);
                 c.RA = 0x80047D88;
                 Dispatcher.Call(c, m, 0x8007AF30);
             }
-            c.V1 = (uint)(sbyte)m.ReadU8((uint)(c.S1 + 133));
-            c.V0 = (uint)(sbyte)m.ReadU8((uint)(c.S1 + 132));
+            c.V1 = (uint)(sbyte)m.ReadU8(c.S1 + 133);
+            c.V0 = (uint)(sbyte)m.ReadU8(c.S1 + 132);
             // The banner is drawn only while +133 is exactly 0 and +132 is above 0. Setting +133
             // to 1 afterwards keeps it to one draw per setup.
             c.V1 = (uint)(c.V1 < 0x0001u ? 1 : 0);
@@ -556,7 +556,7 @@ namespace Recompiled {
             } else {
                 c.V0 = 0x80190000u;
                 c.V1 = c.V0 - 5120;
-                c.V0 = m.ReadU32((uint)(c.V1 + 4));
+                c.V0 = m.ReadU32(c.V1 + 4);
                 c.V0 = c.V0 >> 3;
                 c.V0 = c.V0 & 1;
                 // If bit 3 of the word at base+4 is set, the word at base+8 is an offset from
@@ -565,31 +565,31 @@ namespace Recompiled {
                     c.A0 = c.V1 + 8u;
                 } else {
                     c.A0 = c.V1 + 8u;
-                    c.V0 = m.ReadU32((uint)(c.V1 + 8));
+                    c.V0 = m.ReadU32(c.V1 + 8);
                     c.A0 = (uint)unchecked((int)c.V0 + (int)c.A0);
                 }
                 // The destination x is 0x180 and y is 0. The width and height are taken from +8
                 // and +10 of the selected data.
                 c.V0 = 0x180;
-                m.WriteU16((uint)(c.SP + 32), (ushort)c.V0);
-                m.WriteU16((uint)(c.SP + 34), (ushort)(uint)0);
-                c.V0 = (uint)m.ReadU16((uint)(c.A0 + 8));
-                m.WriteU16((uint)(c.SP + 36), (ushort)c.V0);
-                c.V0 = (uint)m.ReadU16((uint)(c.A0 + 10));
+                m.WriteU16(c.SP + 32, (ushort)c.V0);
+                m.WriteU16(c.SP + 34, (ushort)(uint)0);
+                c.V0 = (uint)m.ReadU16(c.A0 + 8);
+                m.WriteU16(c.SP + 36, (ushort)c.V0);
+                c.V0 = (uint)m.ReadU16(c.A0 + 10);
                 c.A1 = c.SP + 32;
-                m.WriteU16((uint)(c.SP + 38), (ushort)c.V0);
+                m.WriteU16(c.SP + 38, (ushort)c.V0);
                 c.RA = 0x80047DFC;
                 Dispatcher.Call(c, m, 0x8007BBD4);
                 c.V0 = 1;
-                m.WriteU8((uint)(c.S1 + 133), (byte)c.V0);
+                m.WriteU8(c.S1 + 133, (byte)c.V0);
             }
             c.RA = 0x80047E0C;
             // Both checks below need +134 to be 0 and +132 to be 4 or more. The first check that
             // fires sets +134, so 0x80046FB0 runs at most once per setup.
             Dispatcher.Call(c, m, 0x80047C44);
             if (c.V0 != 0) {
-                c.V1 = (uint)(sbyte)m.ReadU8((uint)(c.S1 + 134));
-                c.V0 = (uint)(sbyte)m.ReadU8((uint)(c.S1 + 132));
+                c.V1 = (uint)(sbyte)m.ReadU8(c.S1 + 134);
+                c.V0 = (uint)(sbyte)m.ReadU8(c.S1 + 132);
                 c.V1 = (uint)(c.V1 < 0x0001u ? 1 : 0);
                 c.V0 = (uint)((int)c.V0 < 4 ? 1 : 0);
                 c.V0 = c.V0 ^ 1;
@@ -603,14 +603,14 @@ namespace Recompiled {
                     c.RA = 0x80047E40;
                     Dispatcher.Call(c, m, 0x80046FB0);
                     c.V0 = 1;
-                    m.WriteU8((uint)(c.S1 + 134), (byte)c.V0);
+                    m.WriteU8(c.S1 + 134, (byte)c.V0);
                 }
             }
             c.RA = 0x80047E50;
             Dispatcher.Call(c, m, 0x80047C88);
             if (c.V0 != 0) {
-                c.V1 = (uint)(sbyte)m.ReadU8((uint)(c.S1 + 134));
-                c.V0 = (uint)(sbyte)m.ReadU8((uint)(c.S1 + 132));
+                c.V1 = (uint)(sbyte)m.ReadU8(c.S1 + 134);
+                c.V0 = (uint)(sbyte)m.ReadU8(c.S1 + 132);
                 c.V1 = (uint)(c.V1 < 0x0001u ? 1 : 0);
                 c.V0 = (uint)((int)c.V0 < 4 ? 1 : 0);
                 c.V0 = c.V0 ^ 1;
@@ -624,13 +624,13 @@ namespace Recompiled {
                     c.RA = 0x80047E84;
                     Dispatcher.Call(c, m, 0x80046FB0);
                     c.V0 = 1;
-                    m.WriteU8((uint)(c.S1 + 134), (byte)c.V0);
+                    m.WriteU8(c.S1 + 134, (byte)c.V0);
                 }
             }
         L_Return:
-            c.RA = m.ReadU32((uint)(c.SP + 48));
-            c.S1 = m.ReadU32((uint)(c.SP + 44));
-            c.S0 = m.ReadU32((uint)(c.SP + 40));
+            c.RA = m.ReadU32(c.SP + 48);
+            c.S1 = m.ReadU32(c.SP + 44);
+            c.S0 = m.ReadU32(c.SP + 40);
             c.SP += 56;
             return;
             }

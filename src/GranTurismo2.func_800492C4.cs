@@ -56,13 +56,13 @@ namespace Recompiled
                 }
                 c.T0 = m.ReadU32(c.SP + 120);
                 if (c.T0 == 0) {
-                    c.A0 = (uint)(c.SP + 32);
+                    c.A0 = c.SP + 32;
                 } else {
-                    c.A0 = (uint)(c.SP + 32);
+                    c.A0 = c.SP + 32;
                     c.A1 = c.S6;
                     c.RA = 0x80049358;
                     Dispatcher.Call(c, m, 0x80068CA0);
-                    c.A0 = (uint)(c.SP + 32);
+                    c.A0 = c.SP + 32;
                     c.A1 = 0x801C0000;
                     c.A1 = c.A1 + 27783;
                     c.RA = 0x80049368;
@@ -73,7 +73,7 @@ namespace Recompiled
                         goto L1;
                     }
                     c.A0 = c.S3;
-                    c.A1 = (uint)(c.SP + 32);
+                    c.A1 = c.SP + 32;
                     c.A2 = (uint)(int)(short)m.ReadU16(c.S5 + 14);
                     c.A3 = 0;
                     c.RA = 0x80049380;
@@ -93,7 +93,7 @@ namespace Recompiled
                 c.A0 = c.S3;
                 c.A2 = (uint)(int)(short)m.ReadU16(c.S5 + 8);
                 c.A3 = (uint)(int)(short)m.ReadU16(c.S5 + 10);
-                c.A1 = (uint)(c.SP + 32);
+                c.A1 = c.SP + 32;
                 m.WriteU32(c.SP + 16, 0);
                 c.RA = 0x800493AC;
                 Dispatcher.Call(c, m, 0x8006B360);
@@ -154,7 +154,7 @@ namespace Recompiled
                             c.A0 = c.S3;
                         } else {
                             c.A0 = c.S3;
-                            c.A1 = (uint)(c.SP + 32);
+                            c.A1 = c.SP + 32;
                             // The two copies sit S2/2 either side of S4 on this path and S2/4
                             // either side on the other, so S2 = 80 puts them 40 or 20 away.
                             c.S1 = (uint)((int)c.S2 >> 1);
@@ -168,7 +168,7 @@ namespace Recompiled
                             c.RA = 0x80049450;
                             Dispatcher.Call(c, m, 0x8006B184);
                             c.A0 = c.S3;
-                            c.A1 = (uint)(c.SP + 32);
+                            c.A1 = c.SP + 32;
                             c.V0 = (uint)(int)(short)m.ReadU16(c.S5 + 14);
                             c.A3 = m.ReadU32(c.SP + 108);
                             c.A2 = c.S4 + c.S1;
@@ -180,7 +180,7 @@ namespace Recompiled
                             c.A0 = c.S5;
                             goto L2;
                         }
-                        c.A1 = (uint)(c.SP + 32);
+                        c.A1 = c.SP + 32;
                         c.V0 = (uint)(int)(short)m.ReadU16(c.S5 + 8);
                         c.A3 = m.ReadU32(c.SP + 108);
                         c.S0 = (uint)((int)c.S2 >> 2);
@@ -195,7 +195,7 @@ namespace Recompiled
                         c.A0 = c.S3;
                         c.V0 = (uint)(int)(short)m.ReadU16(c.S5 + 8);
                         c.A3 = m.ReadU32(c.SP + 108);
-                        c.A1 = (uint)(c.SP + 32);
+                        c.A1 = c.SP + 32;
                         m.WriteU32(c.SP + 16, c.V0);
                         c.V0 = (uint)(int)(short)m.ReadU16(c.S5 + 10);
                         c.A2 = c.S4 + c.S0;
@@ -233,7 +233,7 @@ namespace Recompiled
                     c.A0 = c.S3;
                 } else {
                     c.A0 = c.S3;
-                    c.A1 = (uint)(c.SP + 32);
+                    c.A1 = c.SP + 32;
                     c.A2 = c.S4;
                     c.A3 = m.ReadU32(c.SP + 108);
                     c.V1 = (uint)(int)(short)m.ReadU16(c.S5 + 14);
@@ -248,7 +248,7 @@ namespace Recompiled
                 }
                 c.V0 = (uint)(int)(short)m.ReadU16(c.S5 + 8);
                 c.A3 = m.ReadU32(c.SP + 108);
-                c.A1 = (uint)(c.SP + 32);
+                c.A1 = c.SP + 32;
                 m.WriteU32(c.SP + 16, c.V0);
                 c.V0 = (uint)(int)(short)m.ReadU16(c.S5 + 10);
                 c.A2 = c.S4;

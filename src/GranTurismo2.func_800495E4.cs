@@ -48,9 +48,9 @@ namespace Recompiled
             // The heading appears only when the signed halfword at A0 is positive. Its value is
             // formatted into the 256-byte buffer at SP+32.
             if ((int)c.A2 <= 0) {
-                c.A0 = (uint)(c.SP + 32);
+                c.A0 = c.SP + 32;
             } else {
-                c.A0 = (uint)(c.SP + 32);
+                c.A0 = c.SP + 32;
                 c.A1 = 0x80060000;
                 c.A1 = c.A1 - 22428;
                 c.RA = 0x80049674;
@@ -63,7 +63,7 @@ namespace Recompiled
                 c.RA = 0x8004968C;
                 Dispatcher.Call(c, m, 0x8006B548);
                 c.A0 = c.S3;
-                c.A1 = (uint)(c.SP + 32);
+                c.A1 = c.SP + 32;
                 c.A2 = c.S2;
                 c.A3 = c.S6;
                 m.WriteU32(c.S3 + 20, c.V0);
@@ -100,7 +100,7 @@ namespace Recompiled
                     Dispatcher.Call(c, m, 0x8005DD94);
                     c.A1 = c.V0;
                 }
-                c.A0 = (uint)(c.SP + 32);
+                c.A0 = c.SP + 32;
                 c.RA = 0x80049700;
                 Dispatcher.Call(c, m, 0x80068734);
                 c.T0 = 0x80060000;
@@ -111,7 +111,7 @@ namespace Recompiled
                 c.RA = 0x80049718;
                 Dispatcher.Call(c, m, 0x8006B548);
                 c.A0 = c.S3;
-                c.A1 = (uint)(c.SP + 32);
+                c.A1 = c.SP + 32;
                 c.A2 = c.S2;
                 c.A3 = c.S6;
                 m.WriteU32(c.S3 + 20, c.V0);

@@ -191,9 +191,9 @@ namespace Recompiled
                     c.S0 = c.V0;
                     // A zero result skips the quad but still advances the position, leaving a gap.
                     if (c.S0 == 0) {
-                        c.A0 = (uint)(c.SP + 16);
+                        c.A0 = c.SP + 16;
                     } else {
-                        c.A0 = (uint)(c.SP + 16);
+                        c.A0 = c.SP + 16;
                         c.A1 = c.SP + 84;
                         c.A2 = c.S7;
                         c.A3 = 0x80;

@@ -16,30 +16,30 @@ public static void func_8004AE08(CpuContext c, IMemory m)
 {
 // 136-byte frame. SP+16 and SP+32 are scratch buffers passed to callees, SP+88 holds the numbering
 // offset, and saved registers sit from SP+96 to SP+135.
-c.SP = (uint)(c.SP - 136);
+c.SP = c.SP - 136;
 c.V1 = 0x801D0000;
-c.V1 = (uint)(c.V1 - 26400);
+c.V1 = c.V1 - 26400;
 c.A1 = 49052;
 c.A1 = c.V1 + c.A1;
-m.WriteU32((uint)(c.SP + 104), c.S2);
+m.WriteU32(c.SP + 104, c.S2);
 c.S2 = 0;
 c.V0 = 0x801D0000;
-m.WriteU32((uint)(c.SP + 120), c.S6);
+m.WriteU32(c.SP + 120, c.S6);
 c.S6 = c.V0;
-m.WriteU32((uint)(c.SP + 124), c.S7);
+m.WriteU32(c.SP + 124, c.S7);
 c.S7 = c.SP + 32;
 c.V0 = 0x801D0000;
 c.A0 = m.ReadU32(c.S6 - 28512);
 c.A2 = m.ReadU32(c.V0 - 28508);
 c.V0 = 50600;
-m.WriteU32((uint)(c.SP + 116), c.S5);
+m.WriteU32(c.SP + 116, c.S5);
 c.S5 = c.V1 + c.V0;
-m.WriteU32((uint)(c.SP + 132), c.RA);
-m.WriteU32((uint)(c.SP + 128), c.FP);
-m.WriteU32((uint)(c.SP + 112), c.S4);
-m.WriteU32((uint)(c.SP + 108), c.S3);
-m.WriteU32((uint)(c.SP + 100), c.S1);
-m.WriteU32((uint)(c.SP + 96), c.S0);
+m.WriteU32(c.SP + 132, c.RA);
+m.WriteU32(c.SP + 128, c.FP);
+m.WriteU32(c.SP + 112, c.S4);
+m.WriteU32(c.SP + 108, c.S3);
+m.WriteU32(c.SP + 100, c.S1);
+m.WriteU32(c.SP + 96, c.S0);
 // Number of the current entry, compared against each entry's number in the loop.
 c.FP = (uint)(short)m.ReadU16(c.S5 + 6);
 c.A0 = c.A0 + 4;
@@ -51,7 +51,7 @@ c.A1 = 4294967295;
 c.A0 = c.V0 + 32;
 // Zeroes the item's +24 halfword, then calls 8006C4B0 on item+28 with -1. func_8004B19C repeats
 // this pattern at countdown 12 for the items at 696, 836, 920 and 1000.
-m.WriteU16((uint)(c.V0 + 28), (ushort)0);
+m.WriteU16(c.V0 + 28, (ushort)0);
 c.RA = 0x8004AE8C;
 Dispatcher.Call(c, m, 0x8006C4B0u);
 c.A0 = c.SP + 16;
@@ -60,13 +60,13 @@ Dispatcher.Call(c, m, 0x8004AC20u);
 c.V1 = m.ReadU32(c.S6 - 28512);
 c.V0 = (uint)(short)m.ReadU16(c.S5 + 4);
 c.S4 = 316;
-m.WriteU16((uint)(c.V1 + 312), (ushort)c.V0);
+m.WriteU16(c.V1 + 312, (ushort)c.V0);
 c.V1 = (uint)(short)m.ReadU16(c.S5 + 2);
 c.V0 = (uint)(short)m.ReadU16(c.S5 + 4);
 c.S3 = 8;
 // Numbering offset: halfword S5+2 minus halfword S5+4, added to each loop index.
 c.V1 = c.V1 - c.V0;
-m.WriteU32((uint)(c.SP + 88), c.V1);
+m.WriteU32(c.SP + 88, c.V1);
 while (true)
 {
 c.V0 = m.ReadU32(c.S6 - 28512);
@@ -314,17 +314,17 @@ c.SP = c.SP + 136;
     {
         c.V0 = 0x801D0000u;
         c.V0 = m.ReadU32(c.V0 - 28508u);
-        c.SP = (uint)(c.SP - 56);
-        m.WriteU32((uint)(c.SP + 44), c.S7);
+        c.SP = c.SP - 56;
+        m.WriteU32(c.SP + 44, c.S7);
         c.S7 = c.A0;
-        m.WriteU32((uint)(c.SP + 36), c.S5);
-        m.WriteU32((uint)(c.SP + 48), c.RA);
-        m.WriteU32((uint)(c.SP + 40), c.S6);
-        m.WriteU32((uint)(c.SP + 32), c.S4);
-        m.WriteU32((uint)(c.SP + 28), c.S3);
-        m.WriteU32((uint)(c.SP + 24), c.S2);
-        m.WriteU32((uint)(c.SP + 20), c.S1);
-        m.WriteU32((uint)(c.SP + 16), c.S0);
+        m.WriteU32(c.SP + 36, c.S5);
+        m.WriteU32(c.SP + 48, c.RA);
+        m.WriteU32(c.SP + 40, c.S6);
+        m.WriteU32(c.SP + 32, c.S4);
+        m.WriteU32(c.SP + 28, c.S3);
+        m.WriteU32(c.SP + 24, c.S2);
+        m.WriteU32(c.SP + 20, c.S1);
+        m.WriteU32(c.SP + 16, c.S0);
         c.S4 = m.ReadU32(c.V0 + 456);
         c.S6 = c.V0 + 424;
         c.V0 = (uint)(short)m.ReadU16(c.S4 + 20);
@@ -550,7 +550,7 @@ c.SP = c.SP + 136;
         c.S2 = m.ReadU32(c.SP + 24);
         c.S1 = m.ReadU32(c.SP + 20);
         c.S0 = m.ReadU32(c.SP + 16);
-        c.SP = (uint)(c.SP + 56);
+        c.SP = c.SP + 56;
     }
 
     /// <summary>

@@ -418,7 +418,7 @@ namespace Recompiled
             c.A3 = 0x15EU;
             c.V0 = 0x801D0000U;
             c.A0 = m.ReadU32(c.V0 -  0x6F60);
-            c.V0 = (uint)(c.SP + 0x20U);
+            c.V0 = c.SP + 0x20U;
             m.WriteU32(c.SP + 0X10U, c.V0);
             c.A0 = c.A0 +  0x344U;
             c.RA = 0x8004BA18;
@@ -597,7 +597,7 @@ namespace Recompiled
                     c.V0 = (uint)(short)m.ReadU16(c.S1 +  0x10U);
                     c.A3 = (uint)(c.S7 +  0x18U);
                     m.WriteU8(c.A0 +  0x20U, (byte)(c.V0));
-                    c.V0 = (uint)(c.SP + 0x18U);
+                    c.V0 = c.SP + 0x18U;
                     m.WriteU32(c.SP + 0X10U, c.V0);
                     c.RA = 0x8004BC38;
                     Dispatcher.Call(c, m, 0x8006C5DC);

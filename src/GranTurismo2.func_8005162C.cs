@@ -17,18 +17,18 @@ public static partial class GranTurismo2 {
         // return, so the caller sees them unchanged.
         c.SP = c.SP - 56u;
         c.V0 = 2149384192u;
-        m.WriteU32((uint)(c.SP + 36u), c.S5);
+        m.WriteU32(c.SP + 36u, c.S5);
         c.S5 = m.ReadU32(c.V0 - 28508u);
-        m.WriteU32((uint)(c.SP + 40u), c.S6);
+        m.WriteU32(c.SP + 40u, c.S6);
         c.S6 = c.A0;
-        m.WriteU32((uint)(c.SP + 28u), c.S3);
+        m.WriteU32(c.SP + 28u, c.S3);
         c.S3 = 0u;
-        m.WriteU32((uint)(c.SP + 48u), c.RA);
-        m.WriteU32((uint)(c.SP + 44u), c.S7);
-        m.WriteU32((uint)(c.SP + 32u), c.S4);
-        m.WriteU32((uint)(c.SP + 24u), c.S2);
-        m.WriteU32((uint)(c.SP + 20u), c.S1);
-        m.WriteU32((uint)(c.SP + 16u), c.S0);
+        m.WriteU32(c.SP + 48u, c.RA);
+        m.WriteU32(c.SP + 44u, c.S7);
+        m.WriteU32(c.SP + 32u, c.S4);
+        m.WriteU32(c.SP + 24u, c.S2);
+        m.WriteU32(c.SP + 20u, c.S1);
+        m.WriteU32(c.SP + 16u, c.S0);
         c.S4 = m.ReadU32(c.S5 + 456u);
         // The halfword at S4+24 is a hold flag. While it is nonzero, the frame counter at S4+20
         // does not advance.

@@ -68,11 +68,11 @@ namespace Recompiled
                     // retried.
                     if ((int)c.V0 < 0)
                     {
-                        c.A1 = (uint)(c.S1 + 4u);
+                        c.A1 = c.S1 + 4u;
                     }
                     else
                     {
-                        c.A1 = (uint)(c.S1 + 4u);
+                        c.A1 = c.S1 + 4u;
                         c.A0 = m.ReadU32(c.S5 + 0u);
                         c.A2 = c.S3;
                         c.A3 = c.S0;
@@ -85,36 +85,36 @@ namespace Recompiled
                 {
                     c.S1 = (uint)(c.V1 + c.V0);
                     c.A0 = m.ReadU32(c.S5 + 0u);
-                    c.A1 = (uint)(c.S1 + 4u);
+                    c.A1 = c.S1 + 4u;
                     c.S4 = 1u;
                     c.RA = 2147841912u;
                     Dispatcher.Call(c, m, 2147873808u);
                 }
                 if (c.S4 == 0u)
                 {
-                    c.A0 = (uint)(c.S1 + 4u);
+                    c.A0 = c.S1 + 4u;
                 }
                 else
                 {
                     // The three calls fill the entry in order: +4 feeds +200, +200 feeds +648, and
                     // then the halfword count at +658 is used with the regions from +660 on. The
                     // +756 and +916 regions are what func_80057910 and func_80057954 hand out.
-                    c.A0 = (uint)(c.S1 + 4u);
-                    c.S0 = (uint)(c.S1 + 200u);
+                    c.A0 = c.S1 + 4u;
+                    c.S0 = c.S1 + 200u;
                     c.A1 = c.S0;
                     c.RA = 2147841992u;
                     Dispatcher.Call(c, m, 2147971604u);
                     c.A0 = c.S0;
-                    c.A1 = (uint)(c.S1 + 648u);
+                    c.A1 = c.S1 + 648u;
                     c.RA = 2147842004u;
                     Dispatcher.Call(c, m, 2147965232u);
-                    c.A1 = (uint)(c.S1 + 660u);
-                    c.A2 = (uint)(c.S1 + 692u);
-                    c.A3 = (uint)(c.S1 + 724u);
+                    c.A1 = c.S1 + 660u;
+                    c.A2 = c.S1 + 692u;
+                    c.A3 = c.S1 + 724u;
                     c.A0 = (uint)m.ReadU16(c.S1 + 658u);
-                    c.V0 = (uint)(c.S1 + 756u);
+                    c.V0 = c.S1 + 756u;
                     m.WriteU32(c.SP + 16u, c.V0);
-                    c.V0 = (uint)(c.S1 + 916u);
+                    c.V0 = c.S1 + 916u;
                     m.WriteU32(c.SP + 20u, c.V0);
                     c.RA = 2147842040u;
                     Dispatcher.Call(c, m, 2147960988u);
@@ -179,11 +179,11 @@ namespace Recompiled
                 c.V0 = (uint)(sbyte)m.ReadU8(c.V0 + 10u);
                 if (c.V0 == 0u)
                 {
-                    c.A2 = (uint)(c.T0 + 648u);
+                    c.A2 = c.T0 + 648u;
                 }
                 else
                 {
-                    c.A2 = (uint)(c.T0 + 648u);
+                    c.A2 = c.T0 + 648u;
                     // Last element is the count at +658 minus 1, times 2, counted from +660. With
                     // a count of 3 this reads +664.
                     c.V0 = (uint)(m.ReadU16(c.A2 + 10u));

@@ -297,21 +297,21 @@ public static partial class GranTurismo2
         // before return.
         c.SP = c.SP - 40u;
         c.V1 = c.A0;
-        m.WriteU32((uint)(c.SP + 32u), c.S4);
+        m.WriteU32(c.SP + 32u, c.S4);
         c.S4 = c.A1;
-        m.WriteU32((uint)(c.SP + 28u), c.S3);
+        m.WriteU32(c.SP + 28u, c.S3);
         c.S3 = c.V1 & 31u;
         c.A0 = c.S3;
         c.V0 = c.V1 & 992u;
-        m.WriteU32((uint)(c.SP + 20u), c.S1);
+        m.WriteU32(c.SP + 20u, c.S1);
         c.S1 = c.V0 >> 5;
         c.A1 = c.S1;
         c.V1 = c.V1 & 31744u;
-        m.WriteU32((uint)(c.SP + 24u), c.S2);
+        m.WriteU32(c.SP + 24u, c.S2);
         c.S2 = c.V1 >> 10;
         c.A2 = c.S2;
-        m.WriteU32((uint)(c.SP + 36u), c.RA);
-        m.WriteU32((uint)(c.SP + 16u), c.S0);
+        m.WriteU32(c.SP + 36u, c.RA);
+        m.WriteU32(c.SP + 16u, c.S0);
         c.RA = 0x800100c0u;
         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80010000u);
         c.A0 = c.S3;
@@ -477,14 +477,14 @@ public static partial class GranTurismo2
         // saturation is 0.
         c.V0 = (uint)((int)c.A0 >> 5);
         m.WriteU16(c.S4, (ushort)c.V0);
-        m.WriteU16((uint)(c.S4 + 2u), (ushort)c.A2);
-        m.WriteU16((uint)(c.S4 + 4u), (ushort)c.S0);
-        c.RA = m.ReadU32((uint)(c.SP + 36u));
-        c.S4 = m.ReadU32((uint)(c.SP + 32u));
-        c.S3 = m.ReadU32((uint)(c.SP + 28u));
-        c.S2 = m.ReadU32((uint)(c.SP + 24u));
-        c.S1 = m.ReadU32((uint)(c.SP + 20u));
-        c.S0 = m.ReadU32((uint)(c.SP + 16u));
+        m.WriteU16(c.S4 + 2u, (ushort)c.A2);
+        m.WriteU16(c.S4 + 4u, (ushort)c.S0);
+        c.RA = m.ReadU32(c.SP + 36u);
+        c.S4 = m.ReadU32(c.SP + 32u);
+        c.S3 = m.ReadU32(c.SP + 28u);
+        c.S2 = m.ReadU32(c.SP + 24u);
+        c.S1 = m.ReadU32(c.SP + 20u);
+        c.S0 = m.ReadU32(c.SP + 16u);
         c.SP = c.SP + 40u;
     }
 
@@ -499,38 +499,38 @@ public static partial class GranTurismo2
     {
         c.SP = c.SP - 80u;
         c.V0 = 2148073472u;
-        c.V0 = m.ReadU32((uint)(c.V0 + 10360u));
+        c.V0 = m.ReadU32(c.V0 + 10360u);
         c.V1 = 2u;
-        m.WriteU32((uint)(c.SP + 76u), c.RA);
-        m.WriteU32((uint)(c.SP + 72u), c.FP);
-        m.WriteU32((uint)(c.SP + 68u), c.S7);
-        m.WriteU32((uint)(c.SP + 64u), c.S6);
-        m.WriteU32((uint)(c.SP + 60u), c.S5);
-        m.WriteU32((uint)(c.SP + 56u), c.S4);
-        m.WriteU32((uint)(c.SP + 52u), c.S3);
-        m.WriteU32((uint)(c.SP + 48u), c.S2);
-        m.WriteU32((uint)(c.SP + 44u), c.S1);
-        m.WriteU32((uint)(c.SP + 40u), c.S0);
-        m.WriteU32((uint)(c.SP + 80u), c.A0);
-        m.WriteU32((uint)(c.SP + 88u), c.A2);
+        m.WriteU32(c.SP + 76u, c.RA);
+        m.WriteU32(c.SP + 72u, c.FP);
+        m.WriteU32(c.SP + 68u, c.S7);
+        m.WriteU32(c.SP + 64u, c.S6);
+        m.WriteU32(c.SP + 60u, c.S5);
+        m.WriteU32(c.SP + 56u, c.S4);
+        m.WriteU32(c.SP + 52u, c.S3);
+        m.WriteU32(c.SP + 48u, c.S2);
+        m.WriteU32(c.SP + 44u, c.S1);
+        m.WriteU32(c.SP + 40u, c.S0);
+        m.WriteU32(c.SP + 80u, c.A0);
+        m.WriteU32(c.SP + 88u, c.A2);
         // When the word read above equals 2, the base comes from a second global plus 16 instead
         // of A1 + 256.
         if (c.V0 != c.V1)
         {
-            m.WriteU32((uint)(c.SP + 92u), c.A3);
+            m.WriteU32(c.SP + 92u, c.A3);
         }
         else
         {
-            m.WriteU32((uint)(c.SP + 92u), c.A3);
+            m.WriteU32(c.SP + 92u, c.A3);
             c.V0 = 2148073472u;
-            c.V0 = m.ReadU32((uint)(c.V0 + 10352u));
+            c.V0 = m.ReadU32(c.V0 + 10352u);
             c.V0 = c.V0 + 16u;
             goto L_8001023C;
         }
         c.V0 = c.A1 + 256u;
     L_8001023C:
         c.S7 = 64u;
-        c.A0 = m.ReadU32((uint)(c.SP + 88u));
+        c.A0 = m.ReadU32(c.SP + 88u);
         c.S4 = c.V0;
         c.RA = 0x80010230u;
         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80078138u);
@@ -547,7 +547,7 @@ public static partial class GranTurismo2
     L_80010290:
         c.S7 = c.S7 - 1u;
     L_80010294:
-        c.A0 = m.ReadU32((uint)(c.SP + 92u));
+        c.A0 = m.ReadU32(c.SP + 92u);
         c.RA = 0x80010254u;
         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80083ae0u);
         if (c.S6 != 0u)
@@ -558,10 +558,10 @@ public static partial class GranTurismo2
             c.HI = c.V0 % c.S6;
         }
         c.S0 = c.HI;
-        c.T0 = m.ReadU32((uint)(c.SP + 88u));
+        c.T0 = m.ReadU32(c.SP + 88u);
         c.V0 = c.S0 << 2;
         c.V0 = c.T0 + c.V0;
-        c.V0 = m.ReadU32((uint)(c.V0 + 4u));
+        c.V0 = m.ReadU32(c.V0 + 4u);
         c.A0 = c.S4;
         // The top 6 bits (0..63) are kept at SP+32 as a byte-table index, where 0 means pick from
         // a list later. The low 16 bits are a 1-based id, passed on as id - 1.
@@ -569,7 +569,7 @@ public static partial class GranTurismo2
         c.S5 = c.V0;
         c.S0 = c.S5 & 65535u;
         c.A1 = c.S0 - 1u;
-        m.WriteU16((uint)(c.SP + 32u), (ushort)c.T0);
+        m.WriteU16(c.SP + 32u, (ushort)c.T0);
         c.RA = 0x80010288u;
         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80078038u);
         c.A0 = m.ReadU32(c.V0);
@@ -588,9 +588,9 @@ public static partial class GranTurismo2
         c.S3 = c.S0;
         // FP is computed once per pass with S2 = 0, so it is 1 exactly while budget S7 is above 0.
         c.FP = (((int)(c.S2) < (int)(c.S7)) ? 1u : 0u);
-        c.S1 = m.ReadU32((uint)(c.SP + 96u));
+        c.S1 = m.ReadU32(c.SP + 96u);
     L_8001033c:
-        c.T0 = m.ReadU32((uint)(c.SP + 100u));
+        c.T0 = m.ReadU32(c.SP + 100u);
         c.V0 = (((int)(c.S2) < (int)(c.T0)) ? 1u : 0u);
         if (c.V0 == 0u)
         {
@@ -600,7 +600,7 @@ public static partial class GranTurismo2
         c.A0 = c.S4;
         // A record clashes if its halfword at +8 equals the id or its word at +0 equals the
         // resolved word.
-        c.S0 = (uint)((ushort)m.ReadU16((uint)(c.S1 + 8u)));
+        c.S0 = (uint)((ushort)m.ReadU16(c.S1 + 8u));
         c.A1 = c.S3 - 1u;
         c.S0 = c.S0 ^ c.S3;
         c.S0 = ((c.S0 < 1u) ? 1u : 0u);
@@ -613,7 +613,7 @@ public static partial class GranTurismo2
         c.S0 = c.S0 | c.V0;
         if (c.S0 != 0u)
         {
-            c.A0 = m.ReadU32((uint)(c.SP + 92u));
+            c.A0 = m.ReadU32(c.SP + 92u);
             c.RA = 0x80010300u;
             RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80083ae0u);
             c.V0 = c.V0 & 31u;
@@ -636,7 +636,7 @@ public static partial class GranTurismo2
         c.A1 = c.A1 - 1u;
         c.RA = 0x8001032cu;
         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80078038u);
-        c.V1 = (uint)((ushort)m.ReadU16((uint)(c.SP + 32u)));
+        c.V1 = (uint)((ushort)m.ReadU16(c.SP + 32u));
         c.S4 = m.ReadU32(c.V0);
         // Non-zero top bits index the signed byte table at offset 5664 directly. The unsigned byte
         // goes to +5 and the call's result goes to +6.
@@ -669,7 +669,7 @@ public static partial class GranTurismo2
         c.S3 = c.V0;
         c.S2 = 0u;
     L_80010430:
-        c.A0 = m.ReadU32((uint)(c.SP + 92u));
+        c.A0 = m.ReadU32(c.SP + 92u);
         c.RA = 0x80010388u;
         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80083ae0u);
         if (c.S3 != 0u)
@@ -678,7 +678,7 @@ public static partial class GranTurismo2
             c.HI = c.V0 % c.S3;
         }
         c.S0 = c.HI;
-        c.V0 = m.ReadU32((uint)(c.SP + 24u));
+        c.V0 = m.ReadU32(c.SP + 24u);
         c.S1 = c.S0 << 1;
         c.V0 = c.S1 + c.V0;
         c.A0 = (uint)((ushort)m.ReadU16(c.V0));
@@ -687,7 +687,7 @@ public static partial class GranTurismo2
         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80010078u);
         // Reads the saturation of the drawn colour. Below 6 it draws again, at most two draws in
         // total, and the second pick stands.
-        c.V0 = (uint)((short)m.ReadU16((uint)(c.SP + 18u)));
+        c.V0 = (uint)((short)m.ReadU16(c.SP + 18u));
         c.V0 = (((int)(c.V0) < 6) ? 1u : 0u);
         if (c.V0 == 0u)
         {
@@ -703,32 +703,32 @@ public static partial class GranTurismo2
         Irq.Poll(c, m);
         goto L_80010430;
     L_800104c0:
-        c.V0 = m.ReadU32((uint)(c.SP + 28u));
-        c.V1 = m.ReadU32((uint)(c.SP + 24u));
+        c.V0 = m.ReadU32(c.SP + 28u);
+        c.V1 = m.ReadU32(c.SP + 24u);
         // The byte and the halfword use the same index, so the two tables stay paired.
         c.V0 = c.V0 + c.S0;
         c.V1 = c.S1 + c.V1;
         c.S0 = (uint)((byte)m.ReadU8(c.V0));
         c.V1 = (uint)((ushort)m.ReadU16(c.V1));
     L_800104a4:
-        c.T0 = (uint)((ushort)m.ReadU16((uint)(c.SP + 32u)));
+        c.T0 = (uint)((ushort)m.ReadU16(c.SP + 32u));
         c.V0 = c.T0;
-        c.T0 = m.ReadU32((uint)(c.SP + 80u));
+        c.T0 = m.ReadU32(c.SP + 80u);
         m.WriteU32(c.T0, c.S4);
-        m.WriteU8((uint)(c.T0 + 5u), (byte)c.S0);
-        m.WriteU16((uint)(c.T0 + 6u), (ushort)c.V1);
-        m.WriteU16((uint)(c.T0 + 8u), (ushort)c.S5);
+        m.WriteU8(c.T0 + 5u, (byte)c.S0);
+        m.WriteU16(c.T0 + 6u, (ushort)c.V1);
+        m.WriteU16(c.T0 + 8u, (ushort)c.S5);
     L_800103ec:
-        c.RA = m.ReadU32((uint)(c.SP + 76u));
-        c.FP = m.ReadU32((uint)(c.SP + 72u));
-        c.S7 = m.ReadU32((uint)(c.SP + 68u));
-        c.S6 = m.ReadU32((uint)(c.SP + 64u));
-        c.S5 = m.ReadU32((uint)(c.SP + 60u));
-        c.S4 = m.ReadU32((uint)(c.SP + 56u));
-        c.S3 = m.ReadU32((uint)(c.SP + 52u));
-        c.S2 = m.ReadU32((uint)(c.SP + 48u));
-        c.S1 = m.ReadU32((uint)(c.SP + 44u));
-        c.S0 = m.ReadU32((uint)(c.SP + 40u));
+        c.RA = m.ReadU32(c.SP + 76u);
+        c.FP = m.ReadU32(c.SP + 72u);
+        c.S7 = m.ReadU32(c.SP + 68u);
+        c.S6 = m.ReadU32(c.SP + 64u);
+        c.S5 = m.ReadU32(c.SP + 60u);
+        c.S4 = m.ReadU32(c.SP + 56u);
+        c.S3 = m.ReadU32(c.SP + 52u);
+        c.S2 = m.ReadU32(c.SP + 48u);
+        c.S1 = m.ReadU32(c.SP + 44u);
+        c.S0 = m.ReadU32(c.SP + 40u);
         c.SP = c.SP + 80u;
     }
 
@@ -742,17 +742,17 @@ public static partial class GranTurismo2
     public static void func_80010434(CpuContext c, IMemory m)
     {
         c.SP = c.SP - 40u;
-        m.WriteU32((uint)(c.SP + 28u), c.S1);
+        m.WriteU32(c.SP + 28u, c.S1);
         c.S1 = c.A0;
         c.A0 = c.A1;
-        m.WriteU32((uint)(c.SP + 24u), c.S0);
+        m.WriteU32(c.SP + 24u, c.S0);
         c.S0 = c.A3;
         if (c.A2 == 0u)
         {
-            m.WriteU32((uint)(c.SP + 32u), c.RA);
+            m.WriteU32(c.SP + 32u, c.RA);
             goto L_800104c0;
         }
-        m.WriteU32((uint)(c.SP + 32u), c.RA);
+        m.WriteU32(c.SP + 32u, c.RA);
         c.V0 = 2148073472u;
         c.V0 = c.V0 + 5664u;
         c.V1 = c.A2 & 63u;
@@ -764,7 +764,7 @@ public static partial class GranTurismo2
         c.A1 = (uint)((int)c.A1 >> 24);
         c.RA = 0x8001047cu;
         RecompOne.Runtime.Dispatch.Dispatcher.Call(c, m, 0x80060d28u);
-        m.WriteU8((uint)(c.S1 + 5u), (byte)c.S0);
+        m.WriteU8(c.S1 + 5u, (byte)c.S0);
         goto L_800104e4;
     L_800104c0:
         c.A1 = c.SP + 16u;
@@ -781,19 +781,19 @@ public static partial class GranTurismo2
             c.HI = c.V0 % c.S0;
         }
         c.V1 = c.HI;
-        c.V0 = m.ReadU32((uint)(c.SP + 20u));
+        c.V0 = m.ReadU32(c.SP + 20u);
         c.V0 = c.V0 + c.V1;
         c.S0 = (uint)((byte)m.ReadU8(c.V0));
-        c.V0 = m.ReadU32((uint)(c.SP + 16u));
+        c.V0 = m.ReadU32(c.SP + 16u);
         c.V1 = c.V1 << 1;
         c.V1 = c.V1 + c.V0;
         c.V0 = (uint)((ushort)m.ReadU16(c.V1));
-        m.WriteU8((uint)(c.S1 + 5u), (byte)c.S0);
+        m.WriteU8(c.S1 + 5u, (byte)c.S0);
     L_800104e4:
-        m.WriteU16((uint)(c.S1 + 6u), (ushort)c.V0);
-        c.RA = m.ReadU32((uint)(c.SP + 32u));
-        c.S1 = m.ReadU32((uint)(c.SP + 28u));
-        c.S0 = m.ReadU32((uint)(c.SP + 24u));
+        m.WriteU16(c.S1 + 6u, (ushort)c.V0);
+        c.RA = m.ReadU32(c.SP + 32u);
+        c.S1 = m.ReadU32(c.SP + 28u);
+        c.S0 = m.ReadU32(c.SP + 24u);
         c.SP = c.SP + 40u;
     }
 }

@@ -16,7 +16,7 @@ public static partial class GranTurismo2
         // Sets up the descriptor word at 0x80120D30 on first use and always returns its address in
         // V0. The two setup calls run only when that word reads zero.
         c.V0 = 0x80120000u; // 2149515264 (4b)
-        c.V1 = m.ReadU32((uint)(c.V0 + 0xd30)); // lw $v1, 0x0d30($v0)
+        c.V1 = m.ReadU32(c.V0 + 0xd30); // lw $v1, 0x0d30($v0)
         c.SP = unchecked(c.SP - 0x18u); // addiu $sp, -0x18
         // S0 is saved because it carries the descriptor address across both calls; it is restored
         // before returning.
@@ -192,7 +192,7 @@ public static partial class GranTurismo2
     public static void gt2_flip_type_info(CpuContext c, IMemory m)
     {
         c.V0 = 0x80100000u; // lui $v0, 0x8010
-        c.V1 = m.ReadU32((uint)(c.V0 - 0x6BF8)); // lw $v1, -0x6bf8($v0)
+        c.V1 = m.ReadU32(c.V0 - 0x6BF8); // lw $v1, -0x6bf8($v0)
         c.SP = unchecked(c.SP - 0x18u); // addiu $sp, -0x18
         m.WriteU32(c.SP + 0x10, c.S0); // sw $s0, 0x0010($sp)
         c.S0 = unchecked(c.V0 - 0x6BF8); // addiu $s0, $v0, -0x6bf8
@@ -312,7 +312,7 @@ public static partial class GranTurismo2
                 c.V0 = unchecked(c.V0 + 0xAD4u); // addiu $v0, $v0, 0xad4
                 c.V1 = c.V1 >> (int)(c.T0 & 31); // srl $v1, $v1, $t0
                 c.V1 = unchecked(c.V1 + c.V0); // addu $v1, $v1, $v0
-                c.V0 = (uint) m.ReadU8((uint)(c.V1 + 0x0u)); // lbu $v0, 0x0000($v1)
+                c.V0 = (uint) m.ReadU8(c.V1 + 0x0u); // lbu $v0, 0x0000($v1)
                 c.A1 = 32u; // addiu $a1, $zero, 0x20
                 c.V0 = unchecked(c.V0 + c.T0); // addu $v0, $v0, $t0
                 c.A2 = unchecked(c.A1 - c.V0); // subu $a2, $a1, $v0
@@ -457,7 +457,7 @@ public static partial class GranTurismo2
                 c.V0 = unchecked(c.V0 + 0xAD4u); // addiu $v0, $v0, 0xad4
                 c.V1 = c.V1 >> (int)(c.A2 & 31); // srl $v1, $v1, $a2
                 c.V1 = unchecked(c.V1 + c.V0); // addu $v1, $v1, $v0
-                c.V0 = (uint) m.ReadU8((uint)(c.V1 + 0x0u)); // lbu $v0, 0x0000($v1)
+                c.V0 = (uint) m.ReadU8(c.V1 + 0x0u); // lbu $v0, 0x0000($v1)
                 c.V1 = 32u; // addiu $v1, $zero, 0x20
                 c.V0 = unchecked(c.V0 + c.A2); // addu $v0, $v0, $a2
                 c.A2 = unchecked(c.V1 - c.V0); // subu $a2, $v1, $v0
@@ -668,7 +668,7 @@ public static partial class GranTurismo2
                 c.V0 = unchecked(c.V0 + 0xAD4u); // addiu $v0, $v0, 0xad4
                 c.V1 = c.V1 >> (int)(c.A2 & 31); // srl $v1, $v1, $a2
                 c.V1 = unchecked(c.V1 + c.V0); // addu $v1, $v1, $v0
-                c.V0 = (uint) m.ReadU8((uint)(c.V1 + 0x0u)); // lbu $v0, 0x0000($v1)
+                c.V0 = (uint) m.ReadU8(c.V1 + 0x0u); // lbu $v0, 0x0000($v1)
                 c.V1 = 32u; // addiu $v1, $zero, 0x20
                 c.V0 = unchecked(c.V0 + c.A2); // addu $v0, $v0, $a2
                 c.A2 = unchecked(c.V1 - c.V0); // subu $a2, $v1, $v0

@@ -17,27 +17,27 @@ public static partial class GranTurismo2 {
         c.V0 = 2149384192;
         // A3 goes to the caller's argument slot so that L0 and the entry_ functions can reload the
         // block pointer from SP+36 after T0 is lost.
-        m.WriteU32((uint)(c.SP + 36), c.A3);
-        m.WriteU32((uint)(c.V0 - 27344), c.A3);
+        m.WriteU32(c.SP + 36, c.A3);
+        m.WriteU32(c.V0 - 27344, c.A3);
         c.V0 = 2149384192;
-        m.WriteU32((uint)(c.V0 - 27340), c.A2);
+        m.WriteU32(c.V0 - 27340, c.A2);
         c.V0 = 2148007936;
         c.V0 = c.V0 + 15164;
         c.T0 = c.A3;
-        m.WriteU32((uint)(c.SP + 16), c.RA);
-        m.WriteU32((uint)(c.T0 + 8), c.A0);
-        m.WriteU32((uint)(c.T0 + 12), c.A0);
+        m.WriteU32(c.SP + 16, c.RA);
+        m.WriteU32(c.T0 + 8, c.A0);
+        m.WriteU32(c.T0 + 12, c.A0);
         c.A0 = c.A0 - 1;
         m.WriteU32(c.T0, c.V0);
         c.V0 = 2148007936;
         c.V0 = c.V0 + 15228;
         c.V1 = c.T0 + 80;
-        m.WriteU32((uint)(c.T0 + 4), 0);
+        m.WriteU32(c.T0 + 4, 0);
         // V0 was just set to a nonzero constant, so only the else branch runs.
         if (c.V0 == 0) {
-            m.WriteU32((uint)(c.T0 + 16), c.A0);
+            m.WriteU32(c.T0 + 16, c.A0);
         } else {
-            m.WriteU32((uint)(c.T0 + 16), c.A0);
+            m.WriteU32(c.T0 + 16, c.A0);
             if (c.A2 != 0) {
                 c.A0 = 2149384192;
                 goto L0;
@@ -48,17 +48,17 @@ public static partial class GranTurismo2 {
         c.A2 = uint.MaxValue;
         c.A0 = 2149384192;
         L0:
-        c.T0 = m.ReadU32((uint)(c.SP + 36));
+        c.T0 = m.ReadU32(c.SP + 36);
         c.A0 = c.A0 - 27288;
-        m.WriteU32((uint)(c.T0 + 28), c.V0);
+        m.WriteU32(c.T0 + 28, c.V0);
         c.V0 = c.A1 + c.A2;
-        m.WriteU32((uint)(c.T0 + 40), c.V0);
+        m.WriteU32(c.T0 + 40, c.V0);
         // Offset 48 is 12288 bytes past offset 44, which holds T0 + 80.
         c.V0 = c.V1 + 12288;
-        m.WriteU32((uint)(c.T0 + 32), c.A1);
-        m.WriteU32((uint)(c.T0 + 36), c.A1);
-        m.WriteU32((uint)(c.T0 + 44), c.V1);
-        m.WriteU32((uint)(c.T0 + 48), c.V0);
+        m.WriteU32(c.T0 + 32, c.A1);
+        m.WriteU32(c.T0 + 36, c.A1);
+        m.WriteU32(c.T0 + 44, c.V1);
+        m.WriteU32(c.T0 + 48, c.V0);
         // RA equals the address in setjmp_resume_80083C60's name, and that function continues from
         // this point.
         c.RA = 2148023392;
@@ -72,7 +72,7 @@ public static partial class GranTurismo2 {
         } else {
             // On a zero result the stack moves to T0 + 16380, inside the block; V1 keeps the old
             // SP for the callee.
-            c.T0 = m.ReadU32((uint)(c.SP + 36));
+            c.T0 = m.ReadU32(c.SP + 36);
             c.V0 = c.T0 + 16380;
             c.V1 = c.SP;
             c.SP = c.V0;
@@ -82,7 +82,7 @@ public static partial class GranTurismo2 {
         // A result of 1 also ends here and returns 0.
         c.V0 = 0;
         L1:
-        c.RA = m.ReadU32((uint)(c.SP + 16));
+        c.RA = m.ReadU32(c.SP + 16);
         c.SP = c.SP + 24;
     }
 
@@ -95,16 +95,16 @@ public static partial class GranTurismo2 {
     public static void entry_80083C2C(CpuContext c, IMemory m) {
         c.A2 = uint.MaxValue;
         c.A0 = 2149384192;
-        c.T0 = m.ReadU32((uint)(c.SP + 36));
+        c.T0 = m.ReadU32(c.SP + 36);
         c.A0 = c.A0 - 27288;
-        m.WriteU32((uint)(c.T0 + 28), c.V0);
+        m.WriteU32(c.T0 + 28, c.V0);
         c.V0 = c.A1 + c.A2;
-        m.WriteU32((uint)(c.T0 + 40), c.V0);
+        m.WriteU32(c.T0 + 40, c.V0);
         c.V0 = c.V1 + 12288;
-        m.WriteU32((uint)(c.T0 + 32), c.A1);
-        m.WriteU32((uint)(c.T0 + 36), c.A1);
-        m.WriteU32((uint)(c.T0 + 44), c.V1);
-        m.WriteU32((uint)(c.T0 + 48), c.V0);
+        m.WriteU32(c.T0 + 32, c.A1);
+        m.WriteU32(c.T0 + 36, c.A1);
+        m.WriteU32(c.T0 + 44, c.V1);
+        m.WriteU32(c.T0 + 48, c.V0);
         c.RA = 2148023392;
         Dispatcher.Call(c, m, 2147986776);
         c.V1 = c.V0;
@@ -114,7 +114,7 @@ public static partial class GranTurismo2 {
                 goto L0;
             }
         } else {
-            c.T0 = m.ReadU32((uint)(c.SP + 36));
+            c.T0 = m.ReadU32(c.SP + 36);
             c.V0 = c.T0 + 16380;
             c.V1 = c.SP;
             c.SP = c.V0;
@@ -123,7 +123,7 @@ public static partial class GranTurismo2 {
         }
         c.V0 = 0;
         L0:
-        c.RA = m.ReadU32((uint)(c.SP + 16));
+        c.RA = m.ReadU32(c.SP + 16);
         c.SP = c.SP + 24;
     }
 
@@ -132,16 +132,16 @@ public static partial class GranTurismo2 {
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void entry_80083C34(CpuContext c, IMemory m) {
-        c.T0 = m.ReadU32((uint)(c.SP + 36));
+        c.T0 = m.ReadU32(c.SP + 36);
         c.A0 = c.A0 - 27288;
-        m.WriteU32((uint)(c.T0 + 28), c.V0);
+        m.WriteU32(c.T0 + 28, c.V0);
         c.V0 = c.A1 + c.A2;
-        m.WriteU32((uint)(c.T0 + 40), c.V0);
+        m.WriteU32(c.T0 + 40, c.V0);
         c.V0 = c.V1 + 12288;
-        m.WriteU32((uint)(c.T0 + 32), c.A1);
-        m.WriteU32((uint)(c.T0 + 36), c.A1);
-        m.WriteU32((uint)(c.T0 + 44), c.V1);
-        m.WriteU32((uint)(c.T0 + 48), c.V0);
+        m.WriteU32(c.T0 + 32, c.A1);
+        m.WriteU32(c.T0 + 36, c.A1);
+        m.WriteU32(c.T0 + 44, c.V1);
+        m.WriteU32(c.T0 + 48, c.V0);
         c.RA = 2148023392;
         Dispatcher.Call(c, m, 2147986776);
         c.V1 = c.V0;
@@ -151,7 +151,7 @@ public static partial class GranTurismo2 {
                 goto L0;
             }
         } else {
-            c.T0 = m.ReadU32((uint)(c.SP + 36));
+            c.T0 = m.ReadU32(c.SP + 36);
             c.V0 = c.T0 + 16380;
             c.V1 = c.SP;
             c.SP = c.V0;
@@ -160,7 +160,7 @@ public static partial class GranTurismo2 {
         }
         c.V0 = 0;
         L0:
-        c.RA = m.ReadU32((uint)(c.SP + 16));
+        c.RA = m.ReadU32(c.SP + 16);
         c.SP = c.SP + 24;
     }
 
@@ -177,7 +177,7 @@ public static partial class GranTurismo2 {
                 goto L0;
             }
         } else {
-            c.T0 = m.ReadU32((uint)(c.SP + 36));
+            c.T0 = m.ReadU32(c.SP + 36);
             c.V0 = c.T0 + 16380;
             c.V1 = c.SP;
             c.SP = c.V0;
@@ -186,7 +186,7 @@ public static partial class GranTurismo2 {
         }
         c.V0 = 0;
         L0:
-        c.RA = m.ReadU32((uint)(c.SP + 16));
+        c.RA = m.ReadU32(c.SP + 16);
         c.SP = c.SP + 24;
     }
 
@@ -195,14 +195,14 @@ public static partial class GranTurismo2 {
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void entry_80083C80(CpuContext c, IMemory m) {
-        c.T0 = m.ReadU32((uint)(c.SP + 36));
+        c.T0 = m.ReadU32(c.SP + 36);
         c.V0 = c.T0 + 16380;
         c.V1 = c.SP;
         c.SP = c.V0;
         c.RA = 2148023448;
         Dispatcher.Call(c, m, 2148023052);
         c.V0 = 0;
-        c.RA = m.ReadU32((uint)(c.SP + 16));
+        c.RA = m.ReadU32(c.SP + 16);
         c.SP = c.SP + 24;
     }
 
@@ -212,13 +212,13 @@ public static partial class GranTurismo2 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void entry_80083C98(CpuContext c, IMemory m) {
         c.V0 = 0;
-        c.RA = m.ReadU32((uint)(c.SP + 16));
+        c.RA = m.ReadU32(c.SP + 16);
         c.SP = c.SP + 24;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void entry_80083C9C(CpuContext c, IMemory m) {
-        c.RA = m.ReadU32((uint)(c.SP + 16));
+        c.RA = m.ReadU32(c.SP + 16);
         c.SP = c.SP + 24;
     }
 
@@ -230,12 +230,12 @@ public static partial class GranTurismo2 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void gt2_main_arcade_func7(CpuContext c, IMemory m) {
         c.V0 = 2149384192;
-        c.V0 = m.ReadU32((uint)(c.V0 - 27344));
+        c.V0 = m.ReadU32(c.V0 - 27344);
         c.SP = c.SP - 24;
         if (c.V0 == 0) {
-            m.WriteU32((uint)(c.SP + 16), c.RA);
+            m.WriteU32(c.SP + 16, c.RA);
         } else {
-            m.WriteU32((uint)(c.SP + 16), c.RA);
+            m.WriteU32(c.SP + 16, c.RA);
             c.A0 = 2149384192;
             c.A0 = c.A0 - 27288;
             c.RA = 2148023500;
@@ -261,7 +261,7 @@ public static partial class GranTurismo2 {
         }
         c.V0 = 1;
         L0:
-        c.RA = m.ReadU32((uint)(c.SP + 16));
+        c.RA = m.ReadU32(c.SP + 16);
         c.SP = c.SP + 24;
     }
 
@@ -290,7 +290,7 @@ public static partial class GranTurismo2 {
         Dispatcher.Call(c, m, 2147986832);
         c.V0 = 1;
         L0:
-        c.RA = m.ReadU32((uint)(c.SP + 16));
+        c.RA = m.ReadU32(c.SP + 16);
         c.SP = c.SP + 24;
     }
 
@@ -302,20 +302,20 @@ public static partial class GranTurismo2 {
         c.RA = 2148023544;
         Dispatcher.Call(c, m, 2147986832);
         c.V0 = 1;
-        c.RA = m.ReadU32((uint)(c.SP + 16));
+        c.RA = m.ReadU32(c.SP + 16);
         c.SP = c.SP + 24;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void entry_80083CF8(CpuContext c, IMemory m) {
         c.V0 = 1;
-        c.RA = m.ReadU32((uint)(c.SP + 16));
+        c.RA = m.ReadU32(c.SP + 16);
         c.SP = c.SP + 24;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void entry_80083CFC(CpuContext c, IMemory m) {
-        c.RA = m.ReadU32((uint)(c.SP + 16));
+        c.RA = m.ReadU32(c.SP + 16);
         c.SP = c.SP + 24;
     }
 
@@ -357,7 +357,7 @@ public static partial class GranTurismo2 {
                 // V1 now holds four source bytes, little-endian. Byte 0 is length minus 3 and byte
                 // 1 is the distance; bit 7 of byte 1 selects a 15-bit distance that also takes
                 // byte 2.
-                c.V1 = m.ReadWordLeft(c.V1, (uint)(c.A1 + 2));
+                c.V1 = m.ReadWordLeft(c.V1, c.A1 + 2);
                 c.A1 = c.A1 + 1;
                 c.T0 = c.V1 & 255;
                 c.A3 = c.V1 >> 8;
@@ -396,7 +396,7 @@ public static partial class GranTurismo2 {
                     if (c.V0 == 0) {
                         while (true) {
                             c.V1 = m.ReadWordRight(c.V1, c.T1);
-                            c.V1 = m.ReadWordLeft(c.V1, (uint)(c.T1 + 3));
+                            c.V1 = m.ReadWordLeft(c.V1, c.T1 + 3);
                             c.T0 = c.T0 - 4;
                             m.WriteWordRight(c.T2, c.V1);
                             m.WriteWordLeft(c.T2 + 3, c.V1);

@@ -46,10 +46,10 @@ public static partial class GranTurismo2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void gt2_main_func12(CpuContext c, IMemory m) {
         c.SP = c.SP - 24;
-        m.WriteU32((uint)(c.SP + 16), c.RA);
+        m.WriteU32(c.SP + 16, c.RA);
         c.RA = 0x80069038;
         Dispatcher.Call(c, m, 0x8008CEDC);
-        c.RA = m.ReadU32((uint)(c.SP + 16));
+        c.RA = m.ReadU32(c.SP + 16);
         c.SP = c.SP + 24;
     }
 
@@ -62,8 +62,8 @@ public static partial class GranTurismo2
     public static void gt2_main_race_func16_1419(CpuContext c, IMemory m) {
         c.SP = c.SP - 24;
         c.V1 = c.A0;
-        m.WriteU32((uint)(c.SP + 20), c.RA);
-        m.WriteU32((uint)(c.SP + 16), c.S0);
+        m.WriteU32(c.SP + 20, c.RA);
+        m.WriteU32(c.SP + 16, c.S0);
         c.V0 = (uint)(sbyte)m.ReadU8(c.V1 + 63);
         if (c.V0 == 0u) {
             c.S0 = c.A1;
@@ -89,8 +89,8 @@ public static partial class GranTurismo2
         c.RA = 0x800690A8;
         Dispatcher.Call(c, m, 0x8008CEDC);
         L0:;
-        c.RA = m.ReadU32((uint)(c.SP + 20));
-        c.S0 = m.ReadU32((uint)(c.SP + 16));
+        c.RA = m.ReadU32(c.SP + 20);
+        c.S0 = m.ReadU32(c.SP + 16);
         c.SP = c.SP + 24;
     }
 
@@ -101,11 +101,11 @@ public static partial class GranTurismo2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void gt2_main_race_func16_01(CpuContext c, IMemory m) {
         c.SP = c.SP - 32;
-        m.WriteU32((uint)(c.SP + 20), c.S1);
+        m.WriteU32(c.SP + 20, c.S1);
         c.S1 = c.A0;
-        m.WriteU32((uint)(c.SP + 16), c.S0);
+        m.WriteU32(c.SP + 16, c.S0);
         c.S0 = c.A1;
-        m.WriteU32((uint)(c.SP + 24), c.RA);
+        m.WriteU32(c.SP + 24, c.RA);
         c.A0 = c.S0;
         c.RA = 0x800690D8;
         Dispatcher.Call(c, m, 0x8008CFC4);
@@ -126,9 +126,9 @@ public static partial class GranTurismo2
         c.V0 = 63u;
         m.WriteU8(c.S1 + 63, (byte)c.V0);
         L0:;
-        c.RA = m.ReadU32((uint)(c.SP + 24));
-        c.S1 = m.ReadU32((uint)(c.SP + 20));
-        c.S0 = m.ReadU32((uint)(c.SP + 16));
+        c.RA = m.ReadU32(c.SP + 24);
+        c.S1 = m.ReadU32(c.SP + 20);
+        c.S0 = m.ReadU32(c.SP + 16);
         c.SP = c.SP + 32;
     }
 
@@ -141,12 +141,12 @@ public static partial class GranTurismo2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void gt2_main_func00(CpuContext c, IMemory m) {
         c.SP = c.SP - 32;
-        m.WriteU32((uint)(c.SP + 20), c.S1);
+        m.WriteU32(c.SP + 20, c.S1);
         c.S1 = c.A0;
-        m.WriteU32((uint)(c.SP + 24), c.S2);
+        m.WriteU32(c.SP + 24, c.S2);
         c.S2 = c.A1;
-        m.WriteU32((uint)(c.SP + 28), c.RA);
-        m.WriteU32((uint)(c.SP + 16), c.S0);
+        m.WriteU32(c.SP + 28, c.RA);
+        m.WriteU32(c.SP + 16, c.S0);
         c.RA = 0x8006913C;
         Dispatcher.Call(c, m, 0x8007D32Cu);
         c.A0 = c.S1;
@@ -191,10 +191,10 @@ public static partial class GranTurismo2
         m.WriteU16(c.S1 + 514, (ushort)c.S2);
         c.RA = 0x800691C4;
         Dispatcher.Call(c, m, 0x80068E2C);
-        c.RA = m.ReadU32((uint)(c.SP + 28));
-        c.S2 = m.ReadU32((uint)(c.SP + 24));
-        c.S1 = m.ReadU32((uint)(c.SP + 20));
-        c.S0 = m.ReadU32((uint)(c.SP + 16));
+        c.RA = m.ReadU32(c.SP + 28);
+        c.S2 = m.ReadU32(c.SP + 24);
+        c.S1 = m.ReadU32(c.SP + 20);
+        c.S0 = m.ReadU32(c.SP + 16);
         c.SP = c.SP + 32;
     }
 
@@ -207,11 +207,11 @@ public static partial class GranTurismo2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void gt2_main_func14(CpuContext c, IMemory m) {
         c.SP = c.SP - 32;
-        m.WriteU32((uint)(c.SP + 24), c.S2);
+        m.WriteU32(c.SP + 24, c.S2);
         c.S2 = c.A0;
-        m.WriteU32((uint)(c.SP + 28), c.RA);
-        m.WriteU32((uint)(c.SP + 20), c.S1);
-        m.WriteU32((uint)(c.SP + 16), c.S0);
+        m.WriteU32(c.SP + 28, c.RA);
+        m.WriteU32(c.SP + 20, c.S1);
+        m.WriteU32(c.SP + 16, c.S0);
         c.V0 = (uint)m.ReadU8(c.S2 + 3);
         c.S0 = (c.V0 < 16u) ? 1u : 0u;
         c.V0 = (c.V0 < 2u) ? 1u : 0u;
@@ -291,10 +291,10 @@ public static partial class GranTurismo2
         }
         c.V0 = c.S0;
         L2:;
-        c.RA = m.ReadU32((uint)(c.SP + 28));
-        c.S2 = m.ReadU32((uint)(c.SP + 24));
-        c.S1 = m.ReadU32((uint)(c.SP + 20));
-        c.S0 = m.ReadU32((uint)(c.SP + 16));
+        c.RA = m.ReadU32(c.SP + 28);
+        c.S2 = m.ReadU32(c.SP + 24);
+        c.S1 = m.ReadU32(c.SP + 20);
+        c.S0 = m.ReadU32(c.SP + 16);
         c.SP = c.SP + 32;
     }
 
@@ -315,8 +315,8 @@ public static partial class GranTurismo2
         c.V0 = c.V0 << 2;
         c.V1 = c.V0 + c.A0;
         c.V0 = c.V1;
-        m.WriteU32((uint)(c.SP + 20), c.RA);
-        m.WriteU32((uint)(c.SP + 16), c.S0);
+        m.WriteU32(c.SP + 20, c.RA);
+        m.WriteU32(c.SP + 16, c.S0);
         c.A1 = m.ReadU32(c.V0 + 2524);
         c.S0 = m.ReadU32(c.V1 + 2528);
         c.A0 = c.A2;
@@ -324,8 +324,8 @@ public static partial class GranTurismo2
         Dispatcher.Call(c, m, 0x80083178);
         c.S0 = c.S0 ^ c.V0;
         c.V0 = (c.S0 < 1u) ? 1u : 0u;
-        c.RA = m.ReadU32((uint)(c.SP + 20));
-        c.S0 = m.ReadU32((uint)(c.SP + 16));
+        c.RA = m.ReadU32(c.SP + 20);
+        c.S0 = m.ReadU32(c.SP + 16);
         c.SP = c.SP + 24;
     }
 
@@ -354,13 +354,13 @@ public static partial class GranTurismo2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void gt2_main_func130(CpuContext c, IMemory m) {
         c.SP = c.SP - 32;
-        m.WriteU32((uint)(c.SP + 24), c.S2);
+        m.WriteU32(c.SP + 24, c.S2);
         c.S2 = c.A0;
-        m.WriteU32((uint)(c.SP + 20), c.S1);
+        m.WriteU32(c.SP + 20, c.S1);
         c.S1 = c.A1;
-        m.WriteU32((uint)(c.SP + 16), c.S0);
+        m.WriteU32(c.SP + 16, c.S0);
         c.S0 = c.A2;
-        m.WriteU32((uint)(c.SP + 28), c.RA);
+        m.WriteU32(c.SP + 28, c.RA);
         c.A0 = c.S2 + 516;
         c.RA = 0x80069380;
         Dispatcher.Call(c, m, 0x80068FA8u);
@@ -392,10 +392,10 @@ public static partial class GranTurismo2
         L0:;
         c.V0 = c.V0 << 1;
         L1:;
-        c.RA = m.ReadU32((uint)(c.SP + 28));
-        c.S2 = m.ReadU32((uint)(c.SP + 24));
-        c.S1 = m.ReadU32((uint)(c.SP + 20));
-        c.S0 = m.ReadU32((uint)(c.SP + 16));
+        c.RA = m.ReadU32(c.SP + 28);
+        c.S2 = m.ReadU32(c.SP + 24);
+        c.S1 = m.ReadU32(c.SP + 20);
+        c.S0 = m.ReadU32(c.SP + 16);
         c.SP = c.SP + 32;
     }
 
@@ -407,15 +407,15 @@ public static partial class GranTurismo2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void gt2_main_func44(CpuContext c, IMemory m) {
         c.SP = c.SP - 24;
-        m.WriteU32((uint)(c.SP + 16), c.S0);
+        m.WriteU32(c.SP + 16, c.S0);
         c.S0 = c.A0;
-        m.WriteU32((uint)(c.SP + 20), c.RA);
+        m.WriteU32(c.SP + 20, c.RA);
         c.A1 = 5384u;
         c.RA = 0x80069404;
         Dispatcher.Call(c, m, 0x80083178);
         m.WriteU32(c.S0 + 5384, c.V0);
-        c.RA = m.ReadU32((uint)(c.SP + 20));
-        c.S0 = m.ReadU32((uint)(c.SP + 16));
+        c.RA = m.ReadU32(c.SP + 20);
+        c.S0 = m.ReadU32(c.SP + 16);
         c.SP = c.SP + 24;
     }
 
@@ -427,23 +427,23 @@ public static partial class GranTurismo2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void gt2_main_func13(CpuContext c, IMemory m) {
         c.SP = c.SP - 56;
-        m.WriteU32((uint)(c.SP + 24), c.S2);
+        m.WriteU32(c.SP + 24, c.S2);
         c.S2 = c.A0;
-        m.WriteU32((uint)(c.SP + 20), c.S1);
+        m.WriteU32(c.SP + 20, c.S1);
         c.S1 = c.A1;
-        m.WriteU32((uint)(c.SP + 44), c.S7);
+        m.WriteU32(c.SP + 44, c.S7);
         c.S7 = c.A2;
-        m.WriteU32((uint)(c.SP + 48), c.FP);
+        m.WriteU32(c.SP + 48, c.FP);
         c.FP = c.A3;
-        m.WriteU32((uint)(c.SP + 40), c.S6);
+        m.WriteU32(c.SP + 40, c.S6);
         c.S6 = 1u;
-        m.WriteU32((uint)(c.SP + 36), c.S5);
-        c.S5 = m.ReadU32((uint)(c.SP + 72));
-        m.WriteU32((uint)(c.SP + 32), c.S4);
-        c.S4 = m.ReadU32((uint)(c.SP + 76));
-        m.WriteU32((uint)(c.SP + 52), c.RA);
-        m.WriteU32((uint)(c.SP + 28), c.S3);
-        m.WriteU32((uint)(c.SP + 16), c.S0);
+        m.WriteU32(c.SP + 36, c.S5);
+        c.S5 = m.ReadU32(c.SP + 72);
+        m.WriteU32(c.SP + 32, c.S4);
+        c.S4 = m.ReadU32(c.SP + 76);
+        m.WriteU32(c.SP + 52, c.RA);
+        m.WriteU32(c.SP + 28, c.S3);
+        m.WriteU32(c.SP + 16, c.S0);
         // The pre-check gets block, index and size. Any nonzero result ends with 0 before anything
         // is written.
         c.A2 = c.S5;
@@ -561,16 +561,16 @@ public static partial class GranTurismo2
             c.V0 = 1u;
         }
         L1:;
-        c.RA = m.ReadU32((uint)(c.SP + 52));
-        c.FP = m.ReadU32((uint)(c.SP + 48));
-        c.S7 = m.ReadU32((uint)(c.SP + 44));
-        c.S6 = m.ReadU32((uint)(c.SP + 40));
-        c.S5 = m.ReadU32((uint)(c.SP + 36));
-        c.S4 = m.ReadU32((uint)(c.SP + 32));
-        c.S3 = m.ReadU32((uint)(c.SP + 28));
-        c.S2 = m.ReadU32((uint)(c.SP + 24));
-        c.S1 = m.ReadU32((uint)(c.SP + 20));
-        c.S0 = m.ReadU32((uint)(c.SP + 16));
+        c.RA = m.ReadU32(c.SP + 52);
+        c.FP = m.ReadU32(c.SP + 48);
+        c.S7 = m.ReadU32(c.SP + 44);
+        c.S6 = m.ReadU32(c.SP + 40);
+        c.S5 = m.ReadU32(c.SP + 36);
+        c.S4 = m.ReadU32(c.SP + 32);
+        c.S3 = m.ReadU32(c.SP + 28);
+        c.S2 = m.ReadU32(c.SP + 24);
+        c.S1 = m.ReadU32(c.SP + 20);
+        c.S0 = m.ReadU32(c.SP + 16);
         c.SP = c.SP + 56;
     }
 
@@ -582,18 +582,18 @@ public static partial class GranTurismo2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void gt2_main_func50(CpuContext c, IMemory m) {
         c.SP = c.SP - 32;
-        m.WriteU32((uint)(c.SP + 24), c.S2);
+        m.WriteU32(c.SP + 24, c.S2);
         c.S2 = c.A0;
-        m.WriteU32((uint)(c.SP + 20), c.S1);
+        m.WriteU32(c.SP + 20, c.S1);
         c.S1 = c.A1;
-        m.WriteU32((uint)(c.SP + 16), c.S0);
+        m.WriteU32(c.SP + 16, c.S0);
         c.S0 = c.S1 << 1;
         c.S0 = c.S0 + c.S1;
         c.S0 = c.S0 << 3;
         c.S0 = c.S0 - c.S1;
         c.S0 = c.S0 << 2;
         c.V0 = c.S0 + c.S2;
-        m.WriteU32((uint)(c.SP + 28), c.RA);
+        m.WriteU32(c.SP + 28, c.RA);
         c.A1 = (uint)(short)m.ReadU16(c.V0 + 2520);
         c.A0 = c.S2 + 516;
         c.RA = 0x8006961C;
@@ -645,10 +645,10 @@ public static partial class GranTurismo2
         c.V0 = (uint)m.ReadU8(c.S2 + 512);
         c.V0 = c.V0 - 1u;
         m.WriteU8(c.S2 + 512, (byte)c.V0);
-        c.RA = m.ReadU32((uint)(c.SP + 28));
-        c.S2 = m.ReadU32((uint)(c.SP + 24));
-        c.S1 = m.ReadU32((uint)(c.SP + 20));
-        c.S0 = m.ReadU32((uint)(c.SP + 16));
+        c.RA = m.ReadU32(c.SP + 28);
+        c.S2 = m.ReadU32(c.SP + 24);
+        c.S1 = m.ReadU32(c.SP + 20);
+        c.S0 = m.ReadU32(c.SP + 16);
         c.SP = c.SP + 32;
     }
 
@@ -657,11 +657,11 @@ public static partial class GranTurismo2
         c.SP = c.SP - 24;
         c.V0 = 0x80090000u;
         c.A0 = c.A1;
-        m.WriteU32((uint)(c.SP + 16), c.RA);
+        m.WriteU32(c.SP + 16, c.RA);
         c.A1 = c.V0 + 6840;
         c.RA = 0x800696DC;
         Dispatcher.Call(c, m, 0x8007D3E8);
-        c.RA = m.ReadU32((uint)(c.SP + 16));
+        c.RA = m.ReadU32(c.SP + 16);
         c.SP = c.SP + 24;
     }
 
@@ -669,7 +669,7 @@ public static partial class GranTurismo2
     public static void gt2_main_func60_replay(CpuContext c, IMemory m) {
         c.SP = c.SP - 24;
         c.V0 = 0x80090000u;
-        m.WriteU32((uint)(c.SP + 16), c.RA);
+        m.WriteU32(c.SP + 16, c.RA);
         // The length is byte +3 of the block at A0 times 8192: a value of 2 gives 16384.
         c.A2 = (uint)m.ReadU8(c.A0 + 3);
         c.A0 = c.A1;
@@ -677,7 +677,7 @@ public static partial class GranTurismo2
         c.A2 = c.A2 << 13;
         c.RA = 0x8006970C;
         Dispatcher.Call(c, m, 0x8007D428);
-        c.RA = m.ReadU32((uint)(c.SP + 16));
+        c.RA = m.ReadU32(c.SP + 16);
         c.SP = c.SP + 24;
     }
 
@@ -693,13 +693,13 @@ public static partial class GranTurismo2
         c.A2 = 0x80090000u;
         c.A0 = 7u;
         c.A2 = c.A2 + 6840;
-        m.WriteU32((uint)(c.SP + 32), c.RA);
-        m.WriteU32((uint)(c.SP + 16), 0u);
-        m.WriteU32((uint)(c.SP + 20), c.V0);
-        m.WriteU32((uint)(c.SP + 24), 0u);
+        m.WriteU32(c.SP + 32, c.RA);
+        m.WriteU32(c.SP + 16, 0u);
+        m.WriteU32(c.SP + 20, c.V0);
+        m.WriteU32(c.SP + 24, 0u);
         c.RA = 0x80069748;
         Dispatcher.Call(c, m, 0x8007D658);
-        c.RA = m.ReadU32((uint)(c.SP + 32));
+        c.RA = m.ReadU32(c.SP + 32);
         c.SP = c.SP + 40;
     }
 
@@ -709,23 +709,23 @@ public static partial class GranTurismo2
         c.T0 = c.A2;
         c.V0 = 5504u;
         // The caller's fifth argument (SP+56 after this 40-byte frame) is passed on plus 2.
-        c.V1 = m.ReadU32((uint)(c.SP + 56));
+        c.V1 = m.ReadU32(c.SP + 56);
         // Rounds A3 up to a multiple of 128: 300 becomes 384, and 256 stays 256.
         c.A3 = c.A3 + 127;
-        m.WriteU32((uint)(c.SP + 16), c.V0);
+        m.WriteU32(c.SP + 16, c.V0);
         c.V0 = 0xFFFFFF80u;
         c.A3 = c.A3 & c.V0;
         c.A2 = 0x80090000u;
         c.A0 = 7u;
         c.A2 = c.A2 + 6840;
-        m.WriteU32((uint)(c.SP + 20), c.A3);
+        m.WriteU32(c.SP + 20, c.A3);
         c.A3 = c.T0;
-        m.WriteU32((uint)(c.SP + 32), c.RA);
+        m.WriteU32(c.SP + 32, c.RA);
         c.V1 = c.V1 + 2;
-        m.WriteU32((uint)(c.SP + 24), c.V1);
+        m.WriteU32(c.SP + 24, c.V1);
         c.RA = 0x8006979C;
         Dispatcher.Call(c, m, 0x8007D658);
-        c.RA = m.ReadU32((uint)(c.SP + 32));
+        c.RA = m.ReadU32(c.SP + 32);
         c.SP = c.SP + 40;
     }
 }

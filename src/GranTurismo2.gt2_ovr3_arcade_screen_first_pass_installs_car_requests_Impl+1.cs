@@ -28,7 +28,7 @@ public static partial class GranTurismo2
             // sw       s1,0x44(sp)
             m.WriteU32(c.SP + 0x44, c.S1);
             // lbu      s1,-0x6720(v0)
-            c.S1 = m.ReadU8((uint)(c.V0 - 0x6720));
+            c.S1 = m.ReadU8(c.V0 - 0x6720);
             // sw       ra,0x64(sp)
             m.WriteU32(c.SP + 0x64, c.RA);
             // sw       fp,0x60(sp)
@@ -102,37 +102,37 @@ public static partial class GranTurismo2
             // addiu    v1,zero,0x118
             c.V1 = 0 + 0x118;
             // sh       v0,0x8c(t0)
-            m.WriteU16((uint)(c.T0 + 0x8C), unchecked((ushort)c.V0));
+            m.WriteU16(c.T0 + 0x8C, unchecked((ushort)c.V0));
             // addiu    v0,zero,0xc
             c.V0 = 0 + 0xC;
             // sh       v0,0x8e(t0)
-            m.WriteU16((uint)(c.T0 + 0x8E), unchecked((ushort)c.V0));
+            m.WriteU16(c.T0 + 0x8E, unchecked((ushort)c.V0));
             // sh       v0,0x9e(t0)
-            m.WriteU16((uint)(c.T0 + 0x9E), unchecked((ushort)c.V0));
+            m.WriteU16(c.T0 + 0x9E, unchecked((ushort)c.V0));
             // addiu    v0,zero,0x3
             c.V0 = 0 + 0x3;
             // sh       v0,0xbc(t0)
-            m.WriteU16((uint)(c.T0 + 0xBC), unchecked((ushort)c.V0));
+            m.WriteU16(c.T0 + 0xBC, unchecked((ushort)c.V0));
             // addiu    v0,zero,0x4
             c.V0 = 0 + 0x4;
             // sh       v0,0xcc(t0)
-            m.WriteU16((uint)(c.T0 + 0xCC), unchecked((ushort)c.V0));
+            m.WriteU16(c.T0 + 0xCC, unchecked((ushort)c.V0));
             // addiu    v0,zero,0x5
             c.V0 = 0 + 0x5;
             // sh       zero,0x7c(t0)
-            m.WriteU16((uint)(c.T0 + 0x7C), unchecked((ushort)0));
+            m.WriteU16(c.T0 + 0x7C, unchecked((ushort)0));
             // sh       a1,0x7e(t0)
-            m.WriteU16((uint)(c.T0 + 0x7E), unchecked((ushort)c.A1));
+            m.WriteU16(c.T0 + 0x7E, unchecked((ushort)c.A1));
             // sh       a1,0x9c(t0)
-            m.WriteU16((uint)(c.T0 + 0x9C), unchecked((ushort)c.A1));
+            m.WriteU16(c.T0 + 0x9C, unchecked((ushort)c.A1));
             // sh       v1,0xbe(t0)
-            m.WriteU16((uint)(c.T0 + 0xBE), unchecked((ushort)c.V1));
+            m.WriteU16(c.T0 + 0xBE, unchecked((ushort)c.V1));
             // sh       v1,0xce(t0)
-            m.WriteU16((uint)(c.T0 + 0xCE), unchecked((ushort)c.V1));
+            m.WriteU16(c.T0 + 0xCE, unchecked((ushort)c.V1));
             // sh       v0,0xac(t0)
-            m.WriteU16((uint)(c.T0 + 0xAC), unchecked((ushort)c.V0));
+            m.WriteU16(c.T0 + 0xAC, unchecked((ushort)c.V0));
             // sh       a1,0xae(t0)
-            m.WriteU16((uint)(c.T0 + 0xAE), unchecked((ushort)c.A1));
+            m.WriteU16(c.T0 + 0xAE, unchecked((ushort)c.A1));
             // jal      0x80080100
             c.RA = 0x80013CB8;
             // a1 is still 2 from the table setup above.
@@ -342,7 +342,7 @@ public static partial class GranTurismo2
             // lui      v1,0x8009
             c.V1 = 0x80090000;
             // sw       v0,0x2e6c(v1)
-            m.WriteU32((uint)(c.V1 + 0x2E6C), c.V0);
+            m.WriteU32(c.V1 + 0x2E6C, c.V0);
             // jal      0x800609f8
             c.RA = 0x80013E20;
             Dispatcher.Call(c, m, 0x800609F8);
@@ -365,7 +365,7 @@ public static partial class GranTurismo2
             // lui      a1,0x8012
             c.A1 = 0x80120000;
             // lhu      a0,0x4(s0)
-            c.A0 = m.ReadU16((uint)(c.S0 + 0x4));
+            c.A0 = m.ReadU16(c.S0 + 0x4);
             // addiu    a1,a1,0x3820
             c.A1 = unchecked(c.A1 + 0x3820);
             // jal      0x8005d92c
@@ -374,7 +374,7 @@ public static partial class GranTurismo2
             // lui      a1,0x8019
             c.A1 = 0x80190000;
             // lhu      a0,0x4(s0)
-            c.A0 = m.ReadU16((uint)(c.S0 + 0x4));
+            c.A0 = m.ReadU16(c.S0 + 0x4);
             // addiu    a1,a1,0x7e40
             c.A1 = unchecked(c.A1 + 0x7E40);
             // addiu    a0,a0,0x1
@@ -391,7 +391,7 @@ public static partial class GranTurismo2
             // addiu    a0,t0,0x224
             c.A0 = unchecked(c.T0 + 0x224);
             // sb       zero,0x70(t0)
-            m.WriteU8((uint)(c.T0 + 0x70), (byte)0);
+            m.WriteU8(c.T0 + 0x70, (byte)0);
             // jal      0x80015834
             c.RA = 0x80013E70;
             // The byte at base+0x70 is cleared before this call on base+0x224.
@@ -407,7 +407,7 @@ public static partial class GranTurismo2
             // addiu    a1,a1,0x3800
             c.A1 = unchecked(c.A1 + 0x3800);
             // sb       zero,0x226(t0)
-            m.WriteU8((uint)(c.T0 + 0x226), (byte)0);
+            m.WriteU8(c.T0 + 0x226, (byte)0);
             // jal      0x8001802c
             c.RA = 0x80013E8C;
             // The byte at base+0x226 is cleared before this call, which takes 0x80129850 and
@@ -462,7 +462,7 @@ public static partial class GranTurismo2
                 // sw       t0,0x34(sp)
                 m.WriteU32(c.SP + 0x34, c.T0);
                 // sw       fp,0x228(s0)
-                m.WriteU32((uint)(c.S0 + 0x228), c.FP);
+                m.WriteU32(c.S0 + 0x228, c.FP);
                 // addiu    fp,fp,0x448
                 c.FP = unchecked(c.FP + 0x448);
                 // addiu    s7,s7,0x1000
@@ -476,15 +476,15 @@ public static partial class GranTurismo2
                 // addiu    t0,t0,0x54d4
                 c.T0 = unchecked(c.T0 + 0x54D4);
                 // lhu      a3,0x54d6(v0)
-                c.A3 = m.ReadU16((uint)(c.V0 + 0x54D6));
+                c.A3 = m.ReadU16(c.V0 + 0x54D6);
                 // lhu      v0,0x8(t0)
-                c.V0 = m.ReadU16((uint)(c.T0 + 0x8));
+                c.V0 = m.ReadU16(c.T0 + 0x8);
                 // addiu    s3,s3,0x1
                 c.S3 = unchecked(c.S3 + 0x1);
                 // sw       v0,0x10(sp)
                 m.WriteU32(c.SP + 0x10, c.V0);
                 // lw       a0,0x228(s0)
-                c.A0 = m.ReadU32((uint)(c.S0 + 0x228));
+                c.A0 = m.ReadU32(c.S0 + 0x228);
                 // addiu    s0,s0,0x4
                 c.S0 = unchecked(c.S0 + 0x4);
                 // jal      0x80016234
@@ -587,7 +587,7 @@ public static partial class GranTurismo2
             // addiu    a1,zero,0x1e
             c.A1 = 0 + 0x1E;
             // sw       a0,0x1c4(t0)
-            m.WriteU32((uint)(c.T0 + 0x1C4), c.A0);
+            m.WriteU32(c.T0 + 0x1C4, c.A0);
             // jal      0x8006ac68
             c.RA = 0x80013FC0;
             // The pointer 0x800EFD38 is stored at base+0x1C4 before this call. It is read back
@@ -596,99 +596,99 @@ public static partial class GranTurismo2
             // lw       t0,0x68(sp)
             c.T0 = m.ReadU32(c.SP + 0x68);
             // lw       v1,0x1c4(t0)
-            c.V1 = m.ReadU32((uint)(c.T0 + 0x1C4));
+            c.V1 = m.ReadU32(c.T0 + 0x1C4);
             // addiu    v0,zero,0x1
             c.V0 = 0 + 0x1;
             // sb       v0,0x1c(v1)
-            m.WriteU8((uint)(c.V1 + 0x1C), (byte)c.V0);
+            m.WriteU8(c.V1 + 0x1C, (byte)c.V0);
             // lw       v0,0x4(s2)
-            c.V0 = m.ReadU32((uint)(c.S2 + 0x4));
+            c.V0 = m.ReadU32(c.S2 + 0x4);
             // lui      v1,0x8013
             c.V1 = 0x80130000;
             // addu     v0,s2,v0
             c.V0 = unchecked(c.S2 + c.V0);
             // sw       v0,-0x67d0(v1)
-            m.WriteU32((uint)(c.V1 - 0x67D0), c.V0);
+            m.WriteU32(c.V1 - 0x67D0, c.V0);
             // addiu    v1,v1,-0x67d0
             c.V1 = unchecked(c.V1 - 0x67D0);
             // lw       a0,0x8(s2)
-            c.A0 = m.ReadU32((uint)(c.S2 + 0x8));
+            c.A0 = m.ReadU32(c.S2 + 0x8);
             // addiu    v0,zero,0xc
             c.V0 = 0 + 0xC;
             // sb       v0,0x8(v1)
-            m.WriteU8((uint)(c.V1 + 0x8), (byte)c.V0);
+            m.WriteU8(c.V1 + 0x8, (byte)c.V0);
             // sb       zero,0x9(v1)
-            m.WriteU8((uint)(c.V1 + 0x9), (byte)0);
+            m.WriteU8(c.V1 + 0x9, (byte)0);
             // addu     a0,s2,a0
             c.A0 = unchecked(c.S2 + c.A0);
             // sw       a0,0x4(v1)
-            m.WriteU32((uint)(c.V1 + 0x4), c.A0);
+            m.WriteU32(c.V1 + 0x4, c.A0);
             // lw       v0,0xc(s2)
-            c.V0 = m.ReadU32((uint)(c.S2 + 0xC));
+            c.V0 = m.ReadU32(c.S2 + 0xC);
             // lui      v1,0x8013
             c.V1 = 0x80130000;
             // addu     v0,s2,v0
             c.V0 = unchecked(c.S2 + c.V0);
             // sw       v0,-0x67e0(v1)
-            m.WriteU32((uint)(c.V1 - 0x67E0), c.V0);
+            m.WriteU32(c.V1 - 0x67E0, c.V0);
             // addiu    v1,v1,-0x67e0
             c.V1 = unchecked(c.V1 - 0x67E0);
             // lw       a0,0x10(s2)
-            c.A0 = m.ReadU32((uint)(c.S2 + 0x10));
+            c.A0 = m.ReadU32(c.S2 + 0x10);
             // addiu    v0,zero,0x7
             c.V0 = 0 + 0x7;
             // sb       v0,0x8(v1)
-            m.WriteU8((uint)(c.V1 + 0x8), (byte)c.V0);
+            m.WriteU8(c.V1 + 0x8, (byte)c.V0);
             // sb       zero,0x9(v1)
-            m.WriteU8((uint)(c.V1 + 0x9), (byte)0);
+            m.WriteU8(c.V1 + 0x9, (byte)0);
             // addu     a0,s2,a0
             c.A0 = unchecked(c.S2 + c.A0);
             // sw       a0,0x4(v1)
-            m.WriteU32((uint)(c.V1 + 0x4), c.A0);
+            m.WriteU32(c.V1 + 0x4, c.A0);
             // lw       v0,0x14(s2)
-            c.V0 = m.ReadU32((uint)(c.S2 + 0x14));
+            c.V0 = m.ReadU32(c.S2 + 0x14);
             // lui      v1,0x8012
             c.V1 = 0x80120000;
             // addu     v0,s2,v0
             c.V0 = unchecked(c.S2 + c.V0);
             // sw       v0,0x3810(v1)
-            m.WriteU32((uint)(c.V1 + 0x3810), c.V0);
+            m.WriteU32(c.V1 + 0x3810, c.V0);
             // addiu    v1,v1,0x3810
             c.V1 = unchecked(c.V1 + 0x3810);
             // lw       a0,0x18(s2)
-            c.A0 = m.ReadU32((uint)(c.S2 + 0x18));
+            c.A0 = m.ReadU32(c.S2 + 0x18);
             // addiu    v0,zero,0x5
             c.V0 = 0 + 0x5;
             // sb       v0,0x8(v1)
-            m.WriteU8((uint)(c.V1 + 0x8), (byte)c.V0);
+            m.WriteU8(c.V1 + 0x8, (byte)c.V0);
             // sb       zero,0x9(v1)
-            m.WriteU8((uint)(c.V1 + 0x9), (byte)0);
+            m.WriteU8(c.V1 + 0x9, (byte)0);
             // addu     a0,s2,a0
             c.A0 = unchecked(c.S2 + c.A0);
             // sw       a0,0x4(v1)
-            m.WriteU32((uint)(c.V1 + 0x4), c.A0);
+            m.WriteU32(c.V1 + 0x4, c.A0);
             // lw       v0,0x1c(s2)
-            c.V0 = m.ReadU32((uint)(c.S2 + 0x1C));
+            c.V0 = m.ReadU32(c.S2 + 0x1C);
             // lui      v1,0x8013
             c.V1 = 0x80130000;
             // addu     v0,s2,v0
             c.V0 = unchecked(c.S2 + c.V0);
             // sw       v0,-0x67c0(v1)
-            m.WriteU32((uint)(c.V1 - 0x67C0), c.V0);
+            m.WriteU32(c.V1 - 0x67C0, c.V0);
             // addiu    v1,v1,-0x67c0
             c.V1 = unchecked(c.V1 - 0x67C0);
             // lw       a0,0x20(s2)
-            c.A0 = m.ReadU32((uint)(c.S2 + 0x20));
+            c.A0 = m.ReadU32(c.S2 + 0x20);
             // addiu    v0,zero,0x3
             c.V0 = 0 + 0x3;
             // sb       v0,0x8(v1)
-            m.WriteU8((uint)(c.V1 + 0x8), (byte)c.V0);
+            m.WriteU8(c.V1 + 0x8, (byte)c.V0);
             // sb       zero,0x9(v1)
-            m.WriteU8((uint)(c.V1 + 0x9), (byte)0);
+            m.WriteU8(c.V1 + 0x9, (byte)0);
             // addu     a0,s2,a0
             c.A0 = unchecked(c.S2 + c.A0);
             // sw       a0,0x4(v1)
-            m.WriteU32((uint)(c.V1 + 0x4), c.A0);
+            m.WriteU32(c.V1 + 0x4, c.A0);
             // jal      0x800257e8
             c.RA = 0x80014088;
             Dispatcher.Call(c, m, 0x800257E8);
@@ -755,7 +755,7 @@ public static partial class GranTurismo2
             // lui      v0,0x800b
             c.V0 = 0x800B0000;
             // sw       a0,-0x72a4(v0)
-            m.WriteU32((uint)(c.V0 - 0x72A4), c.A0);
+            m.WriteU32(c.V0 - 0x72A4, c.A0);
             // addiu    v0,zero,0x1e0
             c.V0 = 0 + 0x1E0;
             // sw       v0,0x10(sp)
@@ -781,7 +781,7 @@ public static partial class GranTurismo2
             // addiu    a0,a0,-0x2a8
             c.A0 = unchecked(c.A0 - 0x2A8);
             // sw       zero,0x238(t0)
-            m.WriteU32((uint)(c.T0 + 0x238), 0U);
+            m.WriteU32(c.T0 + 0x238, 0U);
             // jal      0x800136f0
             c.RA = 0x80014128;
             // base+0x238 is cleared before this call. base+0x1CC and base+0x212 are cleared after
@@ -790,29 +790,29 @@ public static partial class GranTurismo2
             // lw       t0,0x68(sp)
             c.T0 = m.ReadU32(c.SP + 0x68);
             // lb       v0,0x210(t0)
-            c.V0 = (uint)(sbyte)m.ReadU8((uint)(c.T0 + 0x210));
+            c.V0 = (uint)(sbyte)m.ReadU8(c.T0 + 0x210);
             // sw       zero,0x1cc(t0)
-            m.WriteU32((uint)(c.T0 + 0x1CC), 0U);
+            m.WriteU32(c.T0 + 0x1CC, 0U);
             // sh       zero,0x212(t0)
-            m.WriteU16((uint)(c.T0 + 0x212), (ushort)0);
+            m.WriteU16(c.T0 + 0x212, (ushort)0);
             // sll      v0,v0,0x2
             c.V0 = c.V0 << 2;
             // addu     v0,t0,v0
             c.V0 = unchecked(c.T0 + c.V0);
             // lw       v1,0x1d0(v0)
-            c.V1 = m.ReadU32((uint)(c.V0 + 0x1D0));
+            c.V1 = m.ReadU32(c.V0 + 0x1D0);
             // lb       v0,0x210(t0)
-            c.V0 = (uint)(sbyte)m.ReadU8((uint)(c.T0 + 0x210));
+            c.V0 = (uint)(sbyte)m.ReadU8(c.T0 + 0x210);
             // sll      v0,v0,0x2
             c.V0 = c.V0 << 2;
             // addu     v0,t0,v0
             c.V0 = unchecked(c.T0 + c.V0);
             // sw       v1,0x1c8(t0)
-            m.WriteU32((uint)(c.T0 + 0x1C8), c.V1);
+            m.WriteU32(c.T0 + 0x1C8, c.V1);
             // lw       v0,0x1d0(v0)
-            c.V0 = m.ReadU32((uint)(c.V0 + 0x1D0));
+            c.V0 = m.ReadU32(c.V0 + 0x1D0);
             // lw       v0,0x0(v0)
-            c.V0 = m.ReadU32((uint)(c.V0 + 0x0));
+            c.V0 = m.ReadU32(c.V0 + 0x0);
             if (c.V0 == 0)
             {
                 // move     a0,t0
@@ -834,7 +834,7 @@ public static partial class GranTurismo2
                 c.T0 = m.ReadU32(c.SP + 0x68);
             }
             // sw       zero,0x220(t0)
-            m.WriteU32((uint)(c.T0 + 0x220), 0U);
+            m.WriteU32(c.T0 + 0x220, 0U);
             // lw       ra,0x64(sp)
             c.RA = m.ReadU32(c.SP + 0x64);
             // lw       fp,0x60(sp)

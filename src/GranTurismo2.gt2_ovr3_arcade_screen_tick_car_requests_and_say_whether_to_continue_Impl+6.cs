@@ -20,22 +20,22 @@ public static partial class GranTurismo2
     gt2_ovr3_arcade_screen_tick_car_requests_and_say_whether_to_continue_Impl(CpuContext c, IMemory m)
     {
         c.SP -= 0x28;
-        m.WriteU32((uint)(c.SP + 0x18), c.S2);
+        m.WriteU32(c.SP + 0x18, c.S2);
         c.S2 = c.A0;
-        m.WriteU32((uint)(c.SP + 0x1C), c.S3);
+        m.WriteU32(c.SP + 0x1C, c.S3);
         c.S3 = 1;
-        m.WriteU32((uint)(c.SP + 0x20), c.RA);
-        m.WriteU32((uint)(c.SP + 0x14), c.S1);
-        m.WriteU32((uint)(c.SP + 0x10), c.S0);
+        m.WriteU32(c.SP + 0x20, c.RA);
+        m.WriteU32(c.SP + 0x14, c.S1);
+        m.WriteU32(c.SP + 0x10, c.S0);
         c.RA = 0x800141DC;
         Dispatcher.Call(c, m, 0x80080C9C);
         c.A0 = c.S2 + 0xE8;
         // Two frame counters are kept, +0x21C here and +0x220 below. Both are bumped once per tick
         // whichever branch is taken.
-        c.V0 = m.ReadU32((uint)(c.S2 + 0x21C));
+        c.V0 = m.ReadU32(c.S2 + 0x21C);
         c.A1 = c.S2 + 0x1A4;
         c.V0 += c.S3;
-        m.WriteU32((uint)(c.S2 + 0x21C), c.V0);
+        m.WriteU32(c.S2 + 0x21C, c.V0);
         c.RA = 0x800141F4;
         Dispatcher.Call(c, m, 0x80083998);
         c.A0 = c.S2 + 0x14C;
@@ -51,33 +51,33 @@ public static partial class GranTurismo2
         c.A1 = c.S2;
         c.RA = 0x8001421C;
         Dispatcher.Call(c, m, 0x800136F8);
-        m.WriteU32((uint)(c.S2 + 0x238), c.V0);
-        c.V0 = m.ReadU32((uint)(c.S2 + 0x220));
+        m.WriteU32(c.S2 + 0x238, c.V0);
+        c.V0 = m.ReadU32(c.S2 + 0x220);
         // The callback at +0x74 runs only while the signed byte at +0x70 is nonzero. It gets the
         // word at +0x78 with 1 and 1, and the low byte of its result becomes the new flag, so
         // returning 0 stops further calls.
-        c.V1 = (uint)((sbyte)m.ReadU8((uint)(c.S2 + 0x70)));
+        c.V1 = (uint)((sbyte)m.ReadU8(c.S2 + 0x70));
         c.V0 += c.S3;
         if (c.V1 == 0)
         {
-            m.WriteU32((uint)(c.S2 + 0x220), c.V0);
+            m.WriteU32(c.S2 + 0x220, c.V0);
         }
         else
         {
-            m.WriteU32((uint)(c.S2 + 0x220), c.V0);
+            m.WriteU32(c.S2 + 0x220, c.V0);
             c.A1 = c.S3;
-            c.A0 = m.ReadU32((uint)(c.S2 + 0x78));
-            c.V0 = m.ReadU32((uint)(c.S2 + 0x74));
+            c.A0 = m.ReadU32(c.S2 + 0x78);
+            c.V0 = m.ReadU32(c.S2 + 0x74);
             c.A2 = c.S3;
             // entry_8001424C starts at this return address and repeats the rest of this method.
             c.RA = 0x8001424C;
             Dispatcher.Call(c, m, c.V0);
-            m.WriteU8((uint)(c.S2 + 0x70), (byte)c.V0);
+            m.WriteU8(c.S2 + 0x70, (byte)c.V0);
         }
         // The countdown at +0x212 is read as a signed 16-bit value; zero or negative leaves it
         // untouched.
-        c.V0 = (uint)((short)m.ReadU16((uint)(c.S2 + 0x212)));
-        c.V1 = (uint)(m.ReadU16((uint)(c.S2 + 0x212)));
+        c.V0 = (uint)((short)m.ReadU16(c.S2 + 0x212));
+        c.V1 = (uint)(m.ReadU16(c.S2 + 0x212));
         if ((int)c.V0 <= 0)
         {
             c.V0 = c.V1 - 0x1;
@@ -85,7 +85,7 @@ public static partial class GranTurismo2
         else
         {
             c.V0 = c.V1 - 0x1;
-            m.WriteU16((uint)(c.S2 + 0x212), (ushort)c.V0);
+            m.WriteU16(c.S2 + 0x212, (ushort)c.V0);
             // Shifting left by 16 tests the decremented value as a signed 16-bit number. After a
             // reset to 16, the outgoing entry's hook runs on the next 15 ticks (counts 15 down to
             // 1) and not on the tick it reaches 0.
@@ -94,14 +94,14 @@ public static partial class GranTurismo2
             {
                 // +0x1C8 is set to whichever entry is about to run its hook: first the outgoing
                 // one from +0x1CC, then the current one below.
-                c.V0 = m.ReadU32((uint)(c.S2 + 0x1CC));
+                c.V0 = m.ReadU32(c.S2 + 0x1CC);
                 if (c.V0 == 0)
                 {
-                    m.WriteU32((uint)(c.S2 + 0x1C8), c.V0);
+                    m.WriteU32(c.S2 + 0x1C8, c.V0);
                 }
                 else
                 {
-                    m.WriteU32((uint)(c.S2 + 0x1C8), c.V0);
+                    m.WriteU32(c.S2 + 0x1C8, c.V0);
                     // A null +4 hook is skipped; A1 = 0 marks the entry as outgoing.
                     c.V0 = m.ReadU32(c.V0 + 0x4);
                     if (c.V0 == 0)
@@ -120,16 +120,16 @@ public static partial class GranTurismo2
         }
         // The signed byte at +0x210 indexes the 4-byte entry table at +0x1D0, so it must stay
         // non-negative and inside the table; index 2 reads +0x1D8.
-        c.V0 = (uint)((sbyte)m.ReadU8((uint)(c.S2 + 0x210)));
+        c.V0 = (uint)((sbyte)m.ReadU8(c.S2 + 0x210));
         c.V0 <<= 2;
         c.V0 = c.S2 + c.V0;
-        c.V1 = m.ReadU32((uint)(c.V0 + 0x1D0));
-        c.V0 = (uint)((sbyte)m.ReadU8((uint)(c.S2 + 0x210)));
+        c.V1 = m.ReadU32(c.V0 + 0x1D0);
+        c.V0 = (uint)((sbyte)m.ReadU8(c.S2 + 0x210));
         c.V0 <<= 2;
         c.V0 = c.S2 + c.V0;
-        m.WriteU32((uint)(c.S2 + 0x1C8), c.V1);
-        c.V0 = m.ReadU32((uint)(c.V0 + 0x1D0));
-        c.V0 = m.ReadU32((uint)(c.V0 + 0x4));
+        m.WriteU32(c.S2 + 0x1C8, c.V1);
+        c.V0 = m.ReadU32(c.V0 + 0x1D0);
+        c.V0 = m.ReadU32(c.V0 + 0x4);
         // The current entry's +4 hook runs with A1 = 1; a null hook counts as result 0.
         if (c.V0 == 0)
         {
@@ -178,16 +178,16 @@ public static partial class GranTurismo2
             Dispatcher.Call(c, m, c.V0);
             return;
             l13340:
-            c.V0 = (uint)((sbyte)m.ReadU8((uint)(c.S2 + 0x210)));
+            c.V0 = (uint)((sbyte)m.ReadU8(c.S2 + 0x210));
             c.V0 <<= 2;
             c.V0 = c.S2 + c.V0;
-            c.V1 = m.ReadU32((uint)(c.V0 + 0x1D0));
-            c.V0 = (uint)((sbyte)m.ReadU8((uint)(c.S2 + 0x210)));
+            c.V1 = m.ReadU32(c.V0 + 0x1D0);
+            c.V0 = (uint)((sbyte)m.ReadU8(c.S2 + 0x210));
             c.V0 <<= 2;
             c.V0 = c.S2 + c.V0;
-            m.WriteU32((uint)(c.S2 + 0x1C8), c.V1);
-            c.V0 = m.ReadU32((uint)(c.V0 + 0x1D0));
-            c.V0 = m.ReadU32((uint)(c.V0 + 0x0));
+            m.WriteU32(c.S2 + 0x1C8, c.V1);
+            c.V0 = m.ReadU32(c.V0 + 0x1D0);
+            c.V0 = m.ReadU32(c.V0 + 0x0);
             if (c.V0 == 0)
             {
                 c.A0 = c.S2;
@@ -200,8 +200,8 @@ public static partial class GranTurismo2
                 Dispatcher.Call(c, m, c.V0);
             }
             c.V0 = 0x10;
-            m.WriteU16((uint)(c.S2 + 0x212), (ushort)c.V0);
-            m.WriteU8((uint)(c.S2 + 0x214), (byte)0);
+            m.WriteU16(c.S2 + 0x212, (ushort)c.V0);
+            m.WriteU8(c.S2 + 0x214, (byte)0);
             goto l00013488;
             l13368:
             c.A0 = c.S2;
@@ -213,16 +213,16 @@ public static partial class GranTurismo2
                 goto l0001348C;
             }
             c.S0 = 0;
-            c.V0 = (uint)((sbyte)m.ReadU8((uint)(c.S2 + 0x210)));
+            c.V0 = (uint)((sbyte)m.ReadU8(c.S2 + 0x210));
             c.V0 <<= 2;
             c.V0 = c.S2 + c.V0;
-            c.V1 = m.ReadU32((uint)(c.V0 + 0x1D0));
-            c.V0 = (uint)((sbyte)m.ReadU8((uint)(c.S2 + 0x210)));
+            c.V1 = m.ReadU32(c.V0 + 0x1D0);
+            c.V0 = (uint)((sbyte)m.ReadU8(c.S2 + 0x210));
             c.V0 <<= 2;
             c.V0 = c.S2 + c.V0;
-            m.WriteU32((uint)(c.S2 + 0x1C8), c.V1);
-            c.V0 = m.ReadU32((uint)(c.V0 + 0x1D0));
-            c.V0 = m.ReadU32((uint)(c.V0 + 0x0));
+            m.WriteU32(c.S2 + 0x1C8, c.V1);
+            c.V0 = m.ReadU32(c.V0 + 0x1D0);
+            c.V0 = m.ReadU32(c.V0 + 0x0);
             if (c.V0 == 0)
             {
                 c.A0 = c.S2;
@@ -235,13 +235,13 @@ public static partial class GranTurismo2
                 Dispatcher.Call(c, m, c.V0);
             }
             c.V0 = 0x10;
-            m.WriteU16((uint)(c.S2 + 0x212), (ushort)c.V0);
+            m.WriteU16(c.S2 + 0x212, (ushort)c.V0);
             c.V0 = 0x1;
-            m.WriteU8((uint)(c.S2 + 0x214), (byte)c.V0);
+            m.WriteU8(c.S2 + 0x214, (byte)c.V0);
             goto l00013488;
             l13378:
             c.V0 = 0x801F0000;
-            m.WriteU8((uint)(c.V0 - 0xA0C), (byte)0);
+            m.WriteU8(c.V0 - 0xA0C, (byte)0);
             goto l00013458;
             l13448:
             c.V1 = 0x801F0000;
@@ -255,7 +255,7 @@ public static partial class GranTurismo2
             c.V1 = 0x801F0000;
             c.V0 = 0x3;
             l13450:
-            m.WriteU8((uint)(c.V1 - 0xA0C), (byte)c.V0);
+            m.WriteU8(c.V1 - 0xA0C, (byte)c.V0);
             l00013458:
             c.S3 = 0;
         }
@@ -286,7 +286,7 @@ public static partial class GranTurismo2
         // The words at +0x228 and +0x22C are passed in turn to 0x80016640.
         do
         {
-            c.A0 = m.ReadU32((uint)(c.S1 + 0x228));
+            c.A0 = m.ReadU32(c.S1 + 0x228);
             c.A1 = c.S2;
             c.S1 += 0x4;
             c.S0 += 0x1;
@@ -310,11 +310,11 @@ public static partial class GranTurismo2
         c.RA = 0x8001446C;
         Dispatcher.Call(c, m, 0x80018078);
         c.V0 = c.S3;
-        c.RA = m.ReadU32((uint)(c.SP + 0x20));
-        c.S3 = m.ReadU32((uint)(c.SP + 0x1C));
-        c.S2 = m.ReadU32((uint)(c.SP + 0x18));
-        c.S1 = m.ReadU32((uint)(c.SP + 0x14));
-        c.S0 = m.ReadU32((uint)(c.SP + 0x10));
+        c.RA = m.ReadU32(c.SP + 0x20);
+        c.S3 = m.ReadU32(c.SP + 0x1C);
+        c.S2 = m.ReadU32(c.SP + 0x18);
+        c.S1 = m.ReadU32(c.SP + 0x14);
+        c.S0 = m.ReadU32(c.SP + 0x10);
         c.SP += 0x28;
     }
 
@@ -328,9 +328,9 @@ public static partial class GranTurismo2
     public static void
     entry_8001424C(CpuContext c, IMemory m)
     {
-        m.WriteU8((uint)(c.S2 + 0x70), (byte)c.V0);
-        c.V0 = (uint)((short)m.ReadU16((uint)(c.S2 + 0x212)));
-        c.V1 = (uint)(m.ReadU16((uint)(c.S2 + 0x212)));
+        m.WriteU8(c.S2 + 0x70, (byte)c.V0);
+        c.V0 = (uint)((short)m.ReadU16(c.S2 + 0x212));
+        c.V1 = (uint)(m.ReadU16(c.S2 + 0x212));
         if ((int)c.V0 <= 0)
         {
             c.V0 = c.V1 - 0x1;
@@ -338,18 +338,18 @@ public static partial class GranTurismo2
         else
         {
             c.V0 = c.V1 - 0x1;
-            m.WriteU16((uint)(c.S2 + 0x212), (ushort)c.V0);
+            m.WriteU16(c.S2 + 0x212, (ushort)c.V0);
             c.V0 <<= 16;
             if ((int)c.V0 > 0)
             {
-                c.V0 = m.ReadU32((uint)(c.S2 + 0x1CC));
+                c.V0 = m.ReadU32(c.S2 + 0x1CC);
                 if (c.V0 == 0)
                 {
-                    m.WriteU32((uint)(c.S2 + 0x1C8), c.V0);
+                    m.WriteU32(c.S2 + 0x1C8, c.V0);
                 }
                 else
                 {
-                    m.WriteU32((uint)(c.S2 + 0x1C8), c.V0);
+                    m.WriteU32(c.S2 + 0x1C8, c.V0);
                     c.V0 = m.ReadU32(c.V0 + 0x4);
                     if (c.V0 == 0)
                     {
@@ -365,16 +365,16 @@ public static partial class GranTurismo2
                 }
             }
         }
-        c.V0 = (uint)((sbyte)m.ReadU8((uint)(c.S2 + 0x210)));
+        c.V0 = (uint)((sbyte)m.ReadU8(c.S2 + 0x210));
         c.V0 <<= 2;
         c.V0 = c.S2 + c.V0;
-        c.V1 = m.ReadU32((uint)(c.V0 + 0x1D0));
-        c.V0 = (uint)((sbyte)m.ReadU8((uint)(c.S2 + 0x210)));
+        c.V1 = m.ReadU32(c.V0 + 0x1D0);
+        c.V0 = (uint)((sbyte)m.ReadU8(c.S2 + 0x210));
         c.V0 <<= 2;
         c.V0 = c.S2 + c.V0;
-        m.WriteU32((uint)(c.S2 + 0x1C8), c.V1);
-        c.V0 = m.ReadU32((uint)(c.V0 + 0x1D0));
-        c.V0 = m.ReadU32((uint)(c.V0 + 0x4));
+        m.WriteU32(c.S2 + 0x1C8, c.V1);
+        c.V0 = m.ReadU32(c.V0 + 0x1D0);
+        c.V0 = m.ReadU32(c.V0 + 0x4);
         if (c.V0 == 0)
         {
             c.V1 = 0;
@@ -416,16 +416,16 @@ public static partial class GranTurismo2
             Dispatcher.Call(c, m, c.V0);
             return;
             l13340:
-            c.V0 = (uint)((sbyte)m.ReadU8((uint)(c.S2 + 0x210)));
+            c.V0 = (uint)((sbyte)m.ReadU8(c.S2 + 0x210));
             c.V0 <<= 2;
             c.V0 = c.S2 + c.V0;
-            c.V1 = m.ReadU32((uint)(c.V0 + 0x1D0));
-            c.V0 = (uint)((sbyte)m.ReadU8((uint)(c.S2 + 0x210)));
+            c.V1 = m.ReadU32(c.V0 + 0x1D0);
+            c.V0 = (uint)((sbyte)m.ReadU8(c.S2 + 0x210));
             c.V0 <<= 2;
             c.V0 = c.S2 + c.V0;
-            m.WriteU32((uint)(c.S2 + 0x1C8), c.V1);
-            c.V0 = m.ReadU32((uint)(c.V0 + 0x1D0));
-            c.V0 = m.ReadU32((uint)(c.V0 + 0x0));
+            m.WriteU32(c.S2 + 0x1C8, c.V1);
+            c.V0 = m.ReadU32(c.V0 + 0x1D0);
+            c.V0 = m.ReadU32(c.V0 + 0x0);
             if (c.V0 == 0)
             {
                 c.A0 = c.S2;
@@ -438,8 +438,8 @@ public static partial class GranTurismo2
                 Dispatcher.Call(c, m, c.V0);
             }
             c.V0 = 0x10;
-            m.WriteU16((uint)(c.S2 + 0x212), (ushort)c.V0);
-            m.WriteU8((uint)(c.S2 + 0x214), (byte)0);
+            m.WriteU16(c.S2 + 0x212, (ushort)c.V0);
+            m.WriteU8(c.S2 + 0x214, (byte)0);
             goto l00013488;
             l13368:
             c.A0 = c.S2;
@@ -451,16 +451,16 @@ public static partial class GranTurismo2
                 goto l0001348C;
             }
             c.S0 = 0;
-            c.V0 = (uint)((sbyte)m.ReadU8((uint)(c.S2 + 0x210)));
+            c.V0 = (uint)((sbyte)m.ReadU8(c.S2 + 0x210));
             c.V0 <<= 2;
             c.V0 = c.S2 + c.V0;
-            c.V1 = m.ReadU32((uint)(c.V0 + 0x1D0));
-            c.V0 = (uint)((sbyte)m.ReadU8((uint)(c.S2 + 0x210)));
+            c.V1 = m.ReadU32(c.V0 + 0x1D0);
+            c.V0 = (uint)((sbyte)m.ReadU8(c.S2 + 0x210));
             c.V0 <<= 2;
             c.V0 = c.S2 + c.V0;
-            m.WriteU32((uint)(c.S2 + 0x1C8), c.V1);
-            c.V0 = m.ReadU32((uint)(c.V0 + 0x1D0));
-            c.V0 = m.ReadU32((uint)(c.V0 + 0x0));
+            m.WriteU32(c.S2 + 0x1C8, c.V1);
+            c.V0 = m.ReadU32(c.V0 + 0x1D0);
+            c.V0 = m.ReadU32(c.V0 + 0x0);
             if (c.V0 == 0)
             {
                 c.A0 = c.S2;
@@ -473,13 +473,13 @@ public static partial class GranTurismo2
                 Dispatcher.Call(c, m, c.V0);
             }
             c.V0 = 0x10;
-            m.WriteU16((uint)(c.S2 + 0x212), (ushort)c.V0);
+            m.WriteU16(c.S2 + 0x212, (ushort)c.V0);
             c.V0 = 0x1;
-            m.WriteU8((uint)(c.S2 + 0x214), (byte)c.V0);
+            m.WriteU8(c.S2 + 0x214, (byte)c.V0);
             goto l00013488;
             l13378:
             c.V0 = 0x801F0000;
-            m.WriteU8((uint)(c.V0 - 0xA0C), (byte)0);
+            m.WriteU8(c.V0 - 0xA0C, (byte)0);
             goto l00013458;
             l13448:
             c.V1 = 0x801F0000;
@@ -493,7 +493,7 @@ public static partial class GranTurismo2
             c.V1 = 0x801F0000;
             c.V0 = 0x3;
             l00013450:
-            m.WriteU8((uint)(c.V1 - 0xA0C), (byte)c.V0);
+            m.WriteU8(c.V1 - 0xA0C, (byte)c.V0);
             l00013458:
             c.S3 = 0;
         }
@@ -521,7 +521,7 @@ public static partial class GranTurismo2
         c.S1 = c.S2;
         do
         {
-            c.A0 = m.ReadU32((uint)(c.S1 + 0x228));
+            c.A0 = m.ReadU32(c.S1 + 0x228);
             c.A1 = c.S2;
             c.S1 += 0x4;
             c.S0 += 0x1;
@@ -545,11 +545,11 @@ public static partial class GranTurismo2
         c.RA = 0x8001446C;
         Dispatcher.Call(c, m, 0x80018078);
         c.V0 = c.S3;
-        c.RA = m.ReadU32((uint)(c.SP + 0x20));
-        c.S3 = m.ReadU32((uint)(c.SP + 0x1C));
-        c.S2 = m.ReadU32((uint)(c.SP + 0x18));
-        c.S1 = m.ReadU32((uint)(c.SP + 0x14));
-        c.S0 = m.ReadU32((uint)(c.SP + 0x10));
+        c.RA = m.ReadU32(c.SP + 0x20);
+        c.S3 = m.ReadU32(c.SP + 0x1C);
+        c.S2 = m.ReadU32(c.SP + 0x18);
+        c.S1 = m.ReadU32(c.SP + 0x14);
+        c.S0 = m.ReadU32(c.SP + 0x10);
         c.SP += 0x28;
     }
 
@@ -563,12 +563,12 @@ public static partial class GranTurismo2
     func_8001448C(CpuContext c, IMemory m)
     {
         c.V0 = (uint)352;
-        m.WriteU16((uint)(c.A2 + 0x4), (ushort)c.V0);
-        m.WriteU16((uint)(c.A1 + 0x4), (ushort)c.V0);
+        m.WriteU16(c.A2 + 0x4, (ushort)c.V0);
+        m.WriteU16(c.A1 + 0x4, (ushort)c.V0);
         c.V0 = (uint)480;
-        m.WriteU16((uint)(c.A2 + 0x6), (ushort)c.V0);
-        m.WriteU16((uint)(c.A1 + 0x6), (ushort)c.V0);
-        c.V0 = (uint)((sbyte)m.ReadU8((uint)(c.A0 + 0x214)));
+        m.WriteU16(c.A2 + 0x6, (ushort)c.V0);
+        m.WriteU16(c.A1 + 0x6, (ushort)c.V0);
+        c.V0 = (uint)((sbyte)m.ReadU8(c.A0 + 0x214));
         if (c.V0 != 0)
         {
             c.V1 = (uint)16;
@@ -576,9 +576,9 @@ public static partial class GranTurismo2
         else
         {
             c.V1 = (uint)16;
-            m.WriteU16((uint)(c.A2 + 0x0), (ushort)0);
-            m.WriteU16((uint)(c.A1 + 0x0), (ushort)0);
-            c.V1 = (uint)((short)m.ReadU16((uint)(c.A0 + 0x212)));
+            m.WriteU16(c.A2 + 0x0, (ushort)0);
+            m.WriteU16(c.A1 + 0x0, (ushort)0);
+            c.V1 = (uint)((short)m.ReadU16(c.A0 + 0x212));
             // For direction 0, A1.y = 200*t/16 and A2.y = 5*(t-16), so t = 16 gives 200 and 0, and
             // t = 0 gives 0 and -80. The shifts and adds build 200*t as (3*t*8 + t)*8.
             c.V0 = c.V1 << 0x1;
@@ -593,24 +593,24 @@ public static partial class GranTurismo2
                 c.V0 = c.V0 + 0xF;
             }
             c.V0 = (uint)((int)c.V0 >> 4);
-            m.WriteU16((uint)(c.A1 + 0x2), (ushort)c.V0);
-            c.V1 = (uint)((short)m.ReadU16((uint)(c.A0 + 0x212)));
+            m.WriteU16(c.A1 + 0x2, (ushort)c.V0);
+            c.V1 = (uint)((short)m.ReadU16(c.A0 + 0x212));
             c.V1 = c.V1 - 16;
             c.V0 = c.V1 << 0x2;
             c.V0 += c.V1;
-            m.WriteU16((uint)(c.A2 + 0x2), (ushort)c.V0);
+            m.WriteU16(c.A2 + 0x2, (ushort)c.V0);
             return;
         }
-        m.WriteU16((uint)(c.A2 + 0x0), (ushort)0);
-        m.WriteU16((uint)(c.A1 + 0x0), (ushort)0);
+        m.WriteU16(c.A2 + 0x0, (ushort)0);
+        m.WriteU16(c.A1 + 0x0, (ushort)0);
         // For direction 1 the signs flip: A2.y = 5*(16-t) and A1.y = -200*t/16. So t = 16 gives 0
         // and -200, and t = 0 gives 80 and 0.
-        c.V0 = (uint)((short)m.ReadU16((uint)(c.A0 + 0x212)));
+        c.V0 = (uint)((short)m.ReadU16(c.A0 + 0x212));
         c.V1 = c.V1 - c.V0;
         c.V0 = c.V1 << 0x2;
         c.V0 += c.V1;
-        m.WriteU16((uint)(c.A2 + 0x2), (ushort)c.V0);
-        c.V1 = (uint)((short)m.ReadU16((uint)(c.A0 + 0x212)));
+        m.WriteU16(c.A2 + 0x2, (ushort)c.V0);
+        c.V1 = (uint)((short)m.ReadU16(c.A0 + 0x212));
         c.V1 = 0 - c.V1;
         c.V0 = c.V1 << 0x1;
         c.V0 += c.V1;
@@ -622,7 +622,7 @@ public static partial class GranTurismo2
             c.V0 = c.V0 + 0xF;
         }
         c.V0 = (uint)((int)c.V0 >> 4);
-        m.WriteU16((uint)(c.A1 + 0x2), (ushort)c.V0);
+        m.WriteU16(c.A1 + 0x2, (ushort)c.V0);
     }
 
     /// <summary>
@@ -635,12 +635,12 @@ public static partial class GranTurismo2
     func_80014560(CpuContext c, IMemory m)
     {
         c.SP -= 0x38;
-        m.WriteU32((uint)(c.SP + 0x24), c.S1);
+        m.WriteU32(c.SP + 0x24, c.S1);
         c.S1 = c.A0;
-        m.WriteU32((uint)(c.SP + 0x30), c.RA);
-        m.WriteU32((uint)(c.SP + 0x2C), c.S3);
-        m.WriteU32((uint)(c.SP + 0x28), c.S2);
-        m.WriteU32((uint)(c.SP + 0x20), c.S0);
+        m.WriteU32(c.SP + 0x30, c.RA);
+        m.WriteU32(c.SP + 0x2C, c.S3);
+        m.WriteU32(c.SP + 0x28, c.S2);
+        m.WriteU32(c.SP + 0x20, c.S0);
         c.RA = 0x80014580;
         Dispatcher.Call(c, m, 0x80080D04);
         c.A0 = c.S1;
@@ -649,7 +649,7 @@ public static partial class GranTurismo2
         c.A2 = c.S2;
         c.RA = 0x80014594;
         Dispatcher.Call(c, m, 0x8001448C);
-        c.V0 = (uint)((short)m.ReadU16((uint)(c.S1 + 0x212)));
+        c.V0 = (uint)((short)m.ReadU16(c.S1 + 0x212));
         // t*128/16, using the same round-toward-zero bias as the layout code.
         c.A3 = (uint)(c.V0 << 0x7);
         if ((int)c.A3 < 0)
@@ -666,7 +666,7 @@ public static partial class GranTurismo2
         {
             c.S3 = (uint)((int)c.A3 >> 4);
             c.A0 = c.S1;
-            c.A1 = m.ReadU32((uint)(c.S1 + 0x1cc));
+            c.A1 = m.ReadU32(c.S1 + 0x1cc);
             c.S0 = c.S1 + 0x9C;
             c.A2 = c.S0;
             c.A3 = c.S3;
@@ -680,11 +680,11 @@ public static partial class GranTurismo2
         c.A0 = c.S1;
         c.S0 = c.S1 + 0x8C;
         c.A2 = c.S0;
-        c.V0 = (uint)((sbyte)m.ReadU8((uint)(c.S1 + 0x210)));
+        c.V0 = (uint)((sbyte)m.ReadU8(c.S1 + 0x210));
         c.A3 = 128;
         c.V0 <<= 2;
         c.V0 = c.S1 + c.V0;
-        c.A1 = m.ReadU32((uint)(c.V0 + 0x1D0));
+        c.A1 = m.ReadU32(c.V0 + 0x1D0);
         c.A3 = c.A3 - c.S3;
         c.RA = 0x80014600;
         Dispatcher.Call(c, m, 0x80013844);
@@ -694,7 +694,7 @@ public static partial class GranTurismo2
         Dispatcher.Call(c, m, 0x8008034C);
         // The pointer returned by 0x8007D024 is filled with a full 352x480 rectangle at 0,0 before
         // 0x80018170 runs.
-        c.A0 = m.ReadU32((uint)(c.S1 + 0xb4));
+        c.A0 = m.ReadU32(c.S1 + 0xb4);
         c.A1 = 0;
         c.RA = 0x80014618;
         Dispatcher.Call(c, m, 0x8007D024);
@@ -702,22 +702,22 @@ public static partial class GranTurismo2
         c.A0 = c.A0 - 0x67B0;
         c.A1 = c.S1;
         c.V1 = (uint)352;
-        m.WriteU16((uint)(c.V0 + 0x4), (ushort)c.V1);
+        m.WriteU16(c.V0 + 0x4, (ushort)c.V1);
         c.V1 = (uint)480;
-        m.WriteU16((uint)(c.V0 + 0x0), (ushort)0);
-        m.WriteU16((uint)(c.V0 + 0x2), (ushort)0);
-        m.WriteU16((uint)(c.V0 + 0x6), (ushort)c.V1);
+        m.WriteU16(c.V0 + 0x0, (ushort)0);
+        m.WriteU16(c.V0 + 0x2, (ushort)0);
+        m.WriteU16(c.V0 + 0x6, (ushort)c.V1);
         c.RA = 0x80014640;
         Dispatcher.Call(c, m, 0x80018170);
         // +0x218 takes the word at 0x801F0698 only after drawing.
         c.V0 = 0x801F0000;
-        c.V0 = m.ReadU32((uint)(c.V0 + 0x698));
-        m.WriteU32((uint)(c.S1 + 0x218), c.V0);
-        c.RA = m.ReadU32((uint)(c.SP + 0x30));
-        c.S3 = m.ReadU32((uint)(c.SP + 0x2C));
-        c.S2 = m.ReadU32((uint)(c.SP + 0x28));
-        c.S1 = m.ReadU32((uint)(c.SP + 0x24));
-        c.S0 = m.ReadU32((uint)(c.SP + 0x20));
+        c.V0 = m.ReadU32(c.V0 + 0x698);
+        m.WriteU32(c.S1 + 0x218, c.V0);
+        c.RA = m.ReadU32(c.SP + 0x30);
+        c.S3 = m.ReadU32(c.SP + 0x2C);
+        c.S2 = m.ReadU32(c.SP + 0x28);
+        c.S1 = m.ReadU32(c.SP + 0x24);
+        c.S0 = m.ReadU32(c.SP + 0x20);
         c.SP += 0x38;
     }
 
@@ -730,8 +730,8 @@ public static partial class GranTurismo2
     func_8001466C(CpuContext c, IMemory m)
     {
         c.SP -= 0x18;
-        m.WriteU32((uint)(c.SP + 0x10), c.S0);
-        m.WriteU32((uint)(c.SP + 0x14), c.RA);
+        m.WriteU32(c.SP + 0x10, c.S0);
+        m.WriteU32(c.SP + 0x14, c.RA);
         c.S0 = c.A0;
         c.RA = 0x80014680;
         Dispatcher.Call(c, m, 0x8007FEF0);
@@ -754,8 +754,8 @@ public static partial class GranTurismo2
             // so it spins until the check passes.
             Irq.Poll(c, m);
         }
-        c.RA = m.ReadU32((uint)(c.SP + 0x14));
-        c.S0 = m.ReadU32((uint)(c.SP + 0x10));
+        c.RA = m.ReadU32(c.SP + 0x14);
+        c.S0 = m.ReadU32(c.SP + 0x10);
         c.SP += 0x18;
     }
 
@@ -774,15 +774,15 @@ public static partial class GranTurismo2
     func_800146B8(CpuContext c, IMemory m)
     {
         c.V0 = 0x80120000;
-        c.V1 = m.ReadU32((uint)(c.V0 + 0x3800));
+        c.V1 = m.ReadU32(c.V0 + 0x3800);
         c.SP -= 0x18;
-        m.WriteU32((uint)(c.SP + 0x10), c.S0);
+        m.WriteU32(c.SP + 0x10, c.S0);
         c.S0 = c.V0 + 0x3800;
         if (c.V1 != 0)
         {
-            m.WriteU32((uint)(c.SP + 0x14), c.RA);
+            m.WriteU32(c.SP + 0x14, c.RA);
         } else {
-            m.WriteU32((uint)(c.SP + 0x14), c.RA);
+            m.WriteU32(c.SP + 0x14, c.RA);
             c.RA = 0x800146DC;
             Dispatcher.Call(c, m, 0x80080038);
             c.A1 = 0x80020000;
@@ -794,8 +794,8 @@ public static partial class GranTurismo2
             Dispatcher.Call(c, m, 0x80085B3C);
         }
         c.V0 = c.S0;
-        c.RA = m.ReadU32((uint)(c.SP + 0x14));
-        c.S0 = m.ReadU32((uint)(c.SP + 0x10));
+        c.RA = m.ReadU32(c.SP + 0x14);
+        c.S0 = m.ReadU32(c.SP + 0x10);
         c.SP += 0x18;
     }
 }

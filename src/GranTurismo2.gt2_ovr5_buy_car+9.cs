@@ -17,13 +17,13 @@ public static partial class GranTurismo2
         // The 208-byte frame holds the saved registers, a scratch buffer at SP+32 and a word at
         // SP+168. Offsets 16 to 28 carry the fifth to eighth call arguments.
         c.SP -= (uint)208;
-        m.WriteU32((uint)(c.SP + 184), c.S2);
+        m.WriteU32(c.SP + 184, c.S2);
         c.S2 = c.A0;
-        m.WriteU32((uint)(c.SP + 196), c.S5);
+        m.WriteU32(c.SP + 196, c.S5);
         c.S5 = c.A1;
-        m.WriteU32((uint)(c.SP + 192), c.S4);
+        m.WriteU32(c.SP + 192, c.S4);
         c.S4 = c.A2;
-        c.A1 = (uint)(c.SP + 32);
+        c.A1 = c.SP + 32;
         // Slot base is this address plus 16424*index + 15476, built from shifts (513, 2052, 2053,
         // then 16424 times index). Example: index 1 gives +31900. The same formula recurs in every
         // routine here.
@@ -35,22 +35,22 @@ public static partial class GranTurismo2
         c.V0 = c.V0 + c.A3;
         c.V0 = c.V0 << 3;
         c.V0 = c.V0 + (uint)15476;
-        m.WriteU32((uint)(c.SP + 180), c.S1);
+        m.WriteU32(c.SP + 180, c.S1);
         c.S1 = c.V0 + c.V1;
-        m.WriteU32((uint)(c.SP + 200), c.RA);
-        m.WriteU32((uint)(c.SP + 188), c.S3);
-        m.WriteU32((uint)(c.SP + 176), c.S0);
+        m.WriteU32(c.SP + 200, c.RA);
+        m.WriteU32(c.SP + 188, c.S3);
+        m.WriteU32(c.SP + 176, c.S0);
         // The buffer at SP+32 is filled and the call at 2147579728 runs before the money test, so
         // both happen even when the purchase is then refused.
         c.RA = 2147580356;
         Call(c, m, 2147969364);
         c.A0 = c.S2;
-        c.A1 = (uint)(c.SP + 32);
+        c.A1 = c.SP + 32;
         c.RA = 2147580368;
         Call(c, m, 2147579728);
         // Money sits at slot base + 16404 and is compared as a signed int. Only money < price
         // refuses, so equal money is accepted and leaves 0.
-        c.V1 = m.ReadU32((uint)(c.S1 + 16404));
+        c.V1 = m.ReadU32(c.S1 + 16404);
         c.V1 = (uint)(((int)c.V1 < (int)c.S4) ?1:0);
         if (c.V1 == 0)
         {
@@ -66,20 +66,20 @@ public static partial class GranTurismo2
         c.RA = 2147580404;
         Call(c, m, 2147580132);
         c.A0 = c.S2;
-        c.A1 = (uint)(c.SP + 168);
+        c.A1 = c.SP + 168;
         c.S0 = c.V0;
         c.RA = 2147580420;
         Call(c, m, 2147579932);
         c.A0 = c.S1;
         c.A1 = c.S2;
         c.A2 = c.S5;
-        c.A3 = (uint)(c.SP + 32);
+        c.A3 = c.SP + 32;
         // MIPS o32 places arguments five to eight on the stack above the 16 bytes reserved for A0
         // to A3.
-        m.WriteU32((uint)(c.SP + 16), c.S4);
-        m.WriteU32((uint)(c.SP + 20), c.S3);
-        m.WriteU32((uint)(c.SP + 24), c.S0);
-        m.WriteU32((uint)(c.SP + 28), c.V0);
+        m.WriteU32(c.SP + 16, c.S4);
+        m.WriteU32(c.SP + 20, c.S3);
+        m.WriteU32(c.SP + 24, c.S0);
+        m.WriteU32(c.SP + 28, c.V0);
         c.RA = 2147580456;
         Call(c, m, 2147610232);
         // The XOR leaves zero only for a result of exactly 1. Any other value, including other
@@ -93,19 +93,19 @@ public static partial class GranTurismo2
         {
             c.V0 = 4294967294;
             // The deduction has no lower bound. It relies on the earlier money test.
-            c.V1 = m.ReadU32((uint)(c.S1 + 16404));
+            c.V1 = m.ReadU32(c.S1 + 16404);
             c.V0 = 1;
             c.V1 = c.V1 - c.S4;
-            m.WriteU32((uint)(c.S1 + 16404), c.V1);
+            m.WriteU32(c.S1 + 16404, c.V1);
         }
         L_80017A64:
-        c.RA = m.ReadU32((uint)(c.SP + 200));
-        c.S5 = m.ReadU32((uint)(c.SP + 196));
-        c.S4 = m.ReadU32((uint)(c.SP + 192));
-        c.S3 = m.ReadU32((uint)(c.SP + 188));
-        c.S2 = m.ReadU32((uint)(c.SP + 184));
-        c.S1 = m.ReadU32((uint)(c.SP + 180));
-        c.S0 = m.ReadU32((uint)(c.SP + 176));
+        c.RA = m.ReadU32(c.SP + 200);
+        c.S5 = m.ReadU32(c.SP + 196);
+        c.S4 = m.ReadU32(c.SP + 192);
+        c.S3 = m.ReadU32(c.SP + 188);
+        c.S2 = m.ReadU32(c.SP + 184);
+        c.S1 = m.ReadU32(c.SP + 180);
+        c.S0 = m.ReadU32(c.SP + 176);
         c.SP = c.SP + 208;
     }
 
@@ -126,7 +126,7 @@ public static partial class GranTurismo2
     public static void entry_80017A70(CpuContext c, IMemory m)
     {
         c.SP -= (uint)32;
-        m.WriteU32((uint)(c.SP + 16), c.S0);
+        m.WriteU32(c.SP + 16, c.S0);
         c.S0 = c.A0;
         c.V1 = 2149384192;
         c.V1 = c.V1 - (uint)26400;
@@ -136,7 +136,7 @@ public static partial class GranTurismo2
         c.V0 = c.V0 + c.A1;
         c.V0 = c.V0 << 3;
         c.V0 = c.V0 + (uint)15476;
-        m.WriteU32((uint)(c.SP + 20), c.S1);
+        m.WriteU32(c.SP + 20, c.S1);
         c.S1 = c.V0 + c.V1;
         // Records are 164 bytes apart (5, 40, 41, then 164 times index). Example: index 2 starts
         // 328 bytes past the slot base.
@@ -146,10 +146,10 @@ public static partial class GranTurismo2
         c.V0 = c.V0 + c.S0;
         c.V0 = c.V0 << 2;
         c.V0 = c.V0 + c.S1;
-        m.WriteU32((uint)(c.SP + 24), c.RA);
+        m.WriteU32(c.SP + 24, c.RA);
         // The word is read and converted before the call at 2147610028 receives the same slot and
         // index. The quarter therefore reflects the record as it stood on entry.
-        c.A0 = m.ReadU32((uint)(c.V0 + 4));
+        c.A0 = m.ReadU32(c.V0 + 4);
         c.RA = 2147580620;
         Call(c, m, 2147579860);
         c.A0 = c.S1;
@@ -171,9 +171,9 @@ public static partial class GranTurismo2
         c.A1 = (uint)((int)c.S0 >> 2);
         c.RA = 2147580656;
         Call(c, m, 2147870640);
-        c.RA = m.ReadU32((uint)(c.SP + 24));
-        c.S1 = m.ReadU32((uint)(c.SP + 20));
-        c.S0 = m.ReadU32((uint)(c.SP + 16));
+        c.RA = m.ReadU32(c.SP + 24);
+        c.S1 = m.ReadU32(c.SP + 20);
+        c.S0 = m.ReadU32(c.SP + 16);
         c.SP = c.SP + 32;
     }
 
@@ -185,12 +185,12 @@ public static partial class GranTurismo2
     public static void gt2_ovr5_get_part_price(CpuContext c, IMemory m)
     {
         c.SP -= (uint)32;
-        m.WriteU32((uint)(c.SP + 24), c.RA);
+        m.WriteU32(c.SP + 24, c.RA);
         c.V0 = c.A0;
         // The lookup takes the two arguments in swapped order, part first.
         c.A0 = c.A1;
         c.A1 = c.V0;
-        c.A2 = (uint)(c.SP + 16);
+        c.A2 = c.SP + 16;
         c.RA = 2147580704;
         Call(c, m, 2147968368);
         if ((int)c.V0  >= 0)
@@ -200,10 +200,10 @@ public static partial class GranTurismo2
         else
         {
             c.V0 = 4294967295;
-            m.WriteU32((uint)(c.SP + 16), c.V0);
+            m.WriteU32(c.SP + 16, c.V0);
         }
-        c.V0 = m.ReadU32((uint)(c.SP + 16));
-        c.RA = m.ReadU32((uint)(c.SP + 24));
+        c.V0 = m.ReadU32(c.SP + 16);
+        c.RA = m.ReadU32(c.SP + 24);
         c.SP = c.SP + 32;
     }
 
@@ -216,7 +216,7 @@ public static partial class GranTurismo2
     public static void gt2_ovr5_can_buy_part(CpuContext c, IMemory m)
     {
         c.SP -= (uint)40;
-        m.WriteU32((uint)(c.SP + 24), c.S2);
+        m.WriteU32(c.SP + 24, c.S2);
         c.S2 = c.A1;
         c.V0 = 2149384192;
         c.V0 = c.V0 - (uint)26400;
@@ -233,11 +233,11 @@ public static partial class GranTurismo2
         c.V0 = c.V0 + c.A0;
         c.V0 = c.V0 << 2;
         c.V0 = c.V0 + (uint)4;
-        m.WriteU32((uint)(c.SP + 16), c.S0);
+        m.WriteU32(c.SP + 16, c.S0);
         c.S0 = c.V1 + c.V0;
-        m.WriteU32((uint)(c.SP + 32), c.RA);
-        m.WriteU32((uint)(c.SP + 28), c.S3);
-        m.WriteU32((uint)(c.SP + 20), c.S1);
+        m.WriteU32(c.SP + 32, c.RA);
+        m.WriteU32(c.SP + 28, c.S3);
+        m.WriteU32(c.SP + 20, c.S1);
         c.A0 = m.ReadU32(c.S0);
         c.S3 = c.V1;
         c.RA = 2147580840;
@@ -258,7 +258,7 @@ public static partial class GranTurismo2
             c.V0 = 4294967288;
             // This is the same signed money test as in buy_car, with the price from
             // gt2_ovr5_get_part_price.
-            c.V0 = m.ReadU32((uint)(c.S3 + 16404));
+            c.V0 = m.ReadU32(c.S3 + 16404);
             c.V0 = (uint)(((int)c.V0 < (int)c.S1) ?1:0);
             if (c.V0 != 0)
             {
@@ -359,11 +359,11 @@ public static partial class GranTurismo2
             }
         }
         L_80018114:
-        c.RA = m.ReadU32((uint)(c.SP + 32));
-        c.S3 = m.ReadU32((uint)(c.SP + 28));
-        c.S2 = m.ReadU32((uint)(c.SP + 24));
-        c.S1 = m.ReadU32((uint)(c.SP + 20));
-        c.S0 = m.ReadU32((uint)(c.SP + 16));
+        c.RA = m.ReadU32(c.SP + 32);
+        c.S3 = m.ReadU32(c.SP + 28);
+        c.S2 = m.ReadU32(c.SP + 24);
+        c.S1 = m.ReadU32(c.SP + 20);
+        c.S0 = m.ReadU32(c.SP + 16);
         c.SP = c.SP + 40;
     }
 
@@ -375,10 +375,10 @@ public static partial class GranTurismo2
     public static void gt2_ovr5_buy_part(CpuContext c, IMemory m)
     {
         c.SP -= (uint)40;
-        m.WriteU32((uint)(c.SP + 16), c.S0);
+        m.WriteU32(c.SP + 16, c.S0);
         c.S0 = c.A0;
-        m.WriteU32((uint)(c.SP + 32), c.S4);
-        m.WriteU32((uint)(c.SP + 20), c.S1);
+        m.WriteU32(c.SP + 32, c.S4);
+        m.WriteU32(c.SP + 20, c.S1);
         c.S1 = c.A2;
         c.V1 = 2149384192;
         c.V1 = c.V1 - (uint)26400;
@@ -388,7 +388,7 @@ public static partial class GranTurismo2
         c.V0 = c.V0 + c.S1;
         c.V0 = c.V0 << 3;
         c.V0 = c.V0 + (uint)15476;
-        m.WriteU32((uint)(c.SP + 24), c.S2);
+        m.WriteU32(c.SP + 24, c.S2);
         c.S2 = c.V0 + c.V1;
         c.V0 = c.S0 << 2;
         c.V0 = c.V0 + c.S0;
@@ -396,9 +396,9 @@ public static partial class GranTurismo2
         c.V0 = c.V0 + c.S0;
         c.V0 = c.V0 << 2;
         c.V0 = c.V0 + (uint)4;
-        m.WriteU32((uint)(c.SP + 28), c.S3);
+        m.WriteU32(c.SP + 28, c.S3);
         c.S3 = c.S2 + c.V0;
-        m.WriteU32((uint)(c.SP + 36), c.RA);
+        m.WriteU32(c.SP + 36, c.RA);
         // The price is taken before the check. If it came back -1, the check repeats the same
         // lookup and returns -8, so the -1 is never deducted.
         c.A0 = m.ReadU32(c.S3);
@@ -427,17 +427,17 @@ public static partial class GranTurismo2
             Call(c, m, 2147870896);
             // The deducted amount is the price computed above, which is the same amount passed to
             // the fitting call.
-            c.V1 = m.ReadU32((uint)(c.S2 + 16404));
+            c.V1 = m.ReadU32(c.S2 + 16404);
             c.V0 = 1;
             c.V1 = c.V1 - c.S0;
-            m.WriteU32((uint)(c.S2 + 16404), c.V1);
+            m.WriteU32(c.S2 + 16404, c.V1);
         }
-        c.RA = m.ReadU32((uint)(c.SP + 36));
-        c.S4 = m.ReadU32((uint)(c.SP + 32));
-        c.S3 = m.ReadU32((uint)(c.SP + 28));
-        c.S2 = m.ReadU32((uint)(c.SP + 24));
-        c.S1 = m.ReadU32((uint)(c.SP + 20));
-        c.S0 = m.ReadU32((uint)(c.SP + 16));
+        c.RA = m.ReadU32(c.SP + 36);
+        c.S4 = m.ReadU32(c.SP + 32);
+        c.S3 = m.ReadU32(c.SP + 28);
+        c.S2 = m.ReadU32(c.SP + 24);
+        c.S1 = m.ReadU32(c.SP + 20);
+        c.S0 = m.ReadU32(c.SP + 16);
         c.SP = c.SP + 40;
     }
 
@@ -450,11 +450,11 @@ public static partial class GranTurismo2
     public static void entry_80017D6C_gt2_05(CpuContext c, IMemory m)
     {
         c.SP -= (uint)56;
-        m.WriteU32((uint)(c.SP + 36), c.S3);
+        m.WriteU32(c.SP + 36, c.S3);
         c.S3 = c.A0;
-        m.WriteU32((uint)(c.SP + 28), c.S1);
+        m.WriteU32(c.SP + 28, c.S1);
         c.S1 = c.A1;
-        m.WriteU32((uint)(c.SP + 44), c.S5);
+        m.WriteU32(c.SP + 44, c.S5);
         c.S5 = c.A3;
         c.V1 = 2149384192;
         c.V1 = c.V1 - (uint)26400;
@@ -464,7 +464,7 @@ public static partial class GranTurismo2
         c.V0 = c.V0 + c.A2;
         c.V0 = c.V0 << 3;
         c.V0 = c.V0 + (uint)15476;
-        m.WriteU32((uint)(c.SP + 40), c.S4);
+        m.WriteU32(c.SP + 40, c.S4);
         c.S4 = c.V0 + c.V1;
         c.V0 = c.S3 << 2;
         c.V0 = c.V0 + c.S3;
@@ -472,11 +472,11 @@ public static partial class GranTurismo2
         c.V0 = c.V0 + c.S3;
         c.V0 = c.V0 << 2;
         c.V0 = c.V0 + (uint)4;
-        m.WriteU32((uint)(c.SP + 32), c.S2);
+        m.WriteU32(c.SP + 32, c.S2);
         c.S2 = c.S4 + c.V0;
         c.A0 = c.S2;
-        m.WriteU32((uint)(c.SP + 48), c.RA);
-        m.WriteU32((uint)(c.SP + 24), c.S0);
+        m.WriteU32(c.SP + 48, c.RA);
+        m.WriteU32(c.SP + 24, c.S0);
         c.RA = 2147581408;
         Call(c, m, 2147870836);
         c.V0 = c.V0 ^ 1;
@@ -515,24 +515,24 @@ public static partial class GranTurismo2
                 c.S0 = c.S0 + 17552;
                 c.A0 = c.S0;
                 c.S1 = 2148204544;
-                c.A2 = (uint)SignExtend16(m.ReadU16((uint)(c.S1 + 23672)));
+                c.A2 = (uint)SignExtend16(m.ReadU16(c.S1 + 23672));
                 c.A1 = (uint)19;
                 c.RA = 2147581488;
                 Call(c, m, 2147871424);
                 // The halfword is read again rather than reusing A2, so the table index reflects
                 // any change made by the call.
-                c.V1 = (uint)SignExtend16(m.ReadU16((uint)(c.S1 + 23672)));
+                c.V1 = (uint)SignExtend16(m.ReadU16(c.S1 + 23672));
                 c.A0 = c.S2;
                 c.V0 = c.V1 << 3;
                 c.V0 = c.V0 - c.V1;
                 c.V0 = c.V0 << 2;
                 c.V0 = c.V0 + c.S0;
-                c.V0 = m.ReadU32((uint)(c.V0 + 5464));
+                c.V0 = m.ReadU32(c.V0 + 5464);
                 c.A1 = c.S0;
                 // A0 is the record address, which is 4 bytes past the record start. These stores
                 // land at record bytes 8 and 144.
-                m.WriteU32((uint)(c.A0 + 4), c.S5);
-                m.WriteU32((uint)(c.A0 + 140), c.V0);
+                m.WriteU32(c.A0 + 4, c.S5);
+                m.WriteU32(c.A0 + 140, c.V0);
                 goto L_800180D4;
             }
             if (c.V0 != 0)
@@ -578,13 +578,13 @@ public static partial class GranTurismo2
             }
             // All other parts take a pair of halfwords from 2147577964 and pass them as the field
             // and value.
-            c.A1 = (uint)(c.SP + 16);
+            c.A1 = c.SP + 16;
             c.RA = 2147581616;
             Call(c, m, 2147577964);
             c.S0 = 2148204544;
             c.S0 = c.S0 + 17552;
-            c.A1 = (uint)SignExtend16(m.ReadU16((uint)(c.SP + 16)));
-            c.A2 = (uint)SignExtend16(m.ReadU16((uint)(c.SP + 18)));
+            c.A1 = (uint)SignExtend16(m.ReadU16(c.SP + 16));
+            c.A2 = (uint)SignExtend16(m.ReadU16(c.SP + 18));
             c.A0 = c.S0;
             c.RA = 2147581640;
             Call(c, m, 2147871424);
@@ -604,13 +604,13 @@ public static partial class GranTurismo2
             c.V0 = (uint)1;
         }
         L_8001803C:
-        c.RA = m.ReadU32((uint)(c.SP + 48));
-        c.S5 = m.ReadU32((uint)(c.SP + 44));
-        c.S4 = m.ReadU32((uint)(c.SP + 40));
-        c.S3 = m.ReadU32((uint)(c.SP + 36));
-        c.S2 = m.ReadU32((uint)(c.SP + 32));
-        c.S1 = m.ReadU32((uint)(c.SP + 28));
-        c.S0 = m.ReadU32((uint)(c.SP + 24));
+        c.RA = m.ReadU32(c.SP + 48);
+        c.S5 = m.ReadU32(c.SP + 44);
+        c.S4 = m.ReadU32(c.SP + 40);
+        c.S3 = m.ReadU32(c.SP + 36);
+        c.S2 = m.ReadU32(c.SP + 32);
+        c.S1 = m.ReadU32(c.SP + 28);
+        c.S0 = m.ReadU32(c.SP + 24);
         c.SP = c.SP + 56;
     }
 
@@ -622,15 +622,15 @@ public static partial class GranTurismo2
     public static void entry_80017F18(CpuContext c, IMemory m)
     {
         c.SP -= (uint)48;
-        m.WriteU32((uint)(c.SP + 28), c.S1);
+        m.WriteU32(c.SP + 28, c.S1);
         c.S1 = c.A0;
-        m.WriteU32((uint)(c.SP + 32), c.S2);
+        m.WriteU32(c.SP + 32, c.S2);
         c.S2 = c.A1;
         c.V1 = c.A2;
-        m.WriteU32((uint)(c.SP + 40), c.S4);
+        m.WriteU32(c.SP + 40, c.S4);
         c.S4 = c.A3;
         c.V0 = 2148204544;
-        m.WriteU32((uint)(c.SP + 36), c.S3);
+        m.WriteU32(c.SP + 36, c.S3);
         c.S3 = c.V0 + 17552;
         c.A0 = c.S3;
         c.A1 = c.S4;
@@ -638,14 +638,14 @@ public static partial class GranTurismo2
         c.A3 = (uint)0;
         c.V0 = 2149384192;
         c.V0 = c.V0 - (uint)26400;
-        m.WriteU32((uint)(c.SP + 24), c.S0);
+        m.WriteU32(c.SP + 24, c.S0);
         c.S0 = c.V1 << 9;
         c.S0 = c.S0 + c.V1;
         c.S0 = c.S0 << 2;
         c.S0 = c.S0 + c.V1;
         c.S0 = c.S0 << 3;
         c.S0 = c.S0 + (uint)15476;
-        m.WriteU32((uint)(c.SP + 44), c.RA);
+        m.WriteU32(c.SP + 44, c.RA);
         c.S0 = c.S0 + c.V0;
         c.RA = 2147581828;
         Call(c, m, 2147872836);
@@ -656,7 +656,7 @@ public static partial class GranTurismo2
         c.V0 = c.V0 + c.S1;
         c.V0 = c.V0 << 2;
         c.V0 = c.V0 + c.S0;
-        c.A1 = m.ReadU32((uint)(c.V0 + 4));
+        c.A1 = m.ReadU32(c.V0 + 4);
         c.A2 = (uint)0;
         c.RA = 2147581868;
         Call(c, m, 2147968368);
@@ -680,23 +680,23 @@ public static partial class GranTurismo2
                 }
             }
             c.A0 = c.S2;
-            c.A1 = (uint)(c.SP + 16);
+            c.A1 = c.SP + 16;
             c.RA = 2147581904;
             Call(c, m, 2147577964);
             c.A0 = c.S3;
-            c.A2 = (uint)SignExtend16(m.ReadU16((uint)(c.SP + 16)));
-            c.A3 = (uint)SignExtend16(m.ReadU16((uint)(c.SP + 18)));
+            c.A2 = (uint)SignExtend16(m.ReadU16(c.SP + 16));
+            c.A3 = (uint)SignExtend16(m.ReadU16(c.SP + 18));
             c.A1 = c.S4;
             c.RA = 2147581924;
             Call(c, m, 2147872836);
         }
         L_80018054:
-        c.RA = m.ReadU32((uint)(c.SP + 44));
-        c.S4 = m.ReadU32((uint)(c.SP + 40));
-        c.S3 = m.ReadU32((uint)(c.SP + 36));
-        c.S2 = m.ReadU32((uint)(c.SP + 32));
-        c.S1 = m.ReadU32((uint)(c.SP + 28));
-        c.S0 = m.ReadU32((uint)(c.SP + 24));
+        c.RA = m.ReadU32(c.SP + 44);
+        c.S4 = m.ReadU32(c.SP + 40);
+        c.S3 = m.ReadU32(c.SP + 36);
+        c.S2 = m.ReadU32(c.SP + 32);
+        c.S1 = m.ReadU32(c.SP + 28);
+        c.S0 = m.ReadU32(c.SP + 24);
         c.SP = c.SP + 48;
     }
 
@@ -704,20 +704,20 @@ public static partial class GranTurismo2
     public static void gt2_ovr5_load_event_task1(CpuContext c, IMemory m)
     {
         c.SP -= (uint)32;
-        m.WriteU32((uint)(c.SP + 24), c.S2);
+        m.WriteU32(c.SP + 24, c.S2);
         c.S2 = c.A0;
-        m.WriteU32((uint)(c.SP + 20), c.S1);
+        m.WriteU32(c.SP + 20, c.S1);
         c.S1 = c.A2;
         c.V0 = 2149384192;
         c.V0 = c.V0 - (uint)26400;
-        m.WriteU32((uint)(c.SP + 16), c.S0);
+        m.WriteU32(c.SP + 16, c.S0);
         c.S0 = c.A1 << 9;
         c.S0 = c.S0 + c.A1;
         c.S0 = c.S0 << 2;
         c.S0 = c.S0 + c.A1;
         c.S0 = c.S0 << 3;
         c.S0 = c.S0 + (uint)15476;
-        m.WriteU32((uint)(c.SP + 28), c.RA);
+        m.WriteU32(c.SP + 28, c.RA);
         c.S0 = c.S0 + c.V0;
         c.RA = 2147582024;
         Call(c, m, 2147578856);
@@ -753,8 +753,8 @@ public static partial class GranTurismo2
         }
         c.V0 = 2148204544;
         c.S1 = c.V0 + 17552;
-        c.V0 = (uint)SignExtend16(m.ReadU16((uint)(c.S1 + 6070)));
-        c.V1 = (uint)SignExtend16(m.ReadU16((uint)(c.S1 + 6072)));
+        c.V0 = (uint)SignExtend16(m.ReadU16(c.S1 + 6070));
+        c.V1 = (uint)SignExtend16(m.ReadU16(c.S1 + 6072));
         // The reset runs when either sign-extended halfword at +6070 or +6072 equals 7.
         c.V0 = c.V0 ^ 7;
         c.V0 = (uint)((c.V0 < 1) ?1:0);
@@ -785,10 +785,10 @@ public static partial class GranTurismo2
             Call(c, m, 2147577616);
         }
         L_80018160:
-        c.RA = m.ReadU32((uint)(c.SP + 28));
-        c.S2 = m.ReadU32((uint)(c.SP + 24));
-        c.S1 = m.ReadU32((uint)(c.SP + 20));
-        c.S0 = m.ReadU32((uint)(c.SP + 16));
+        c.RA = m.ReadU32(c.SP + 28);
+        c.S2 = m.ReadU32(c.SP + 24);
+        c.S1 = m.ReadU32(c.SP + 20);
+        c.S0 = m.ReadU32(c.SP + 16);
         c.SP = c.SP + 32;
     }
 
@@ -800,11 +800,11 @@ public static partial class GranTurismo2
     public static void entry_80018100_gt2_05(CpuContext c, IMemory m)
     {
         c.SP -= (uint)40;
-        m.WriteU32((uint)(c.SP + 24), c.S2);
+        m.WriteU32(c.SP + 24, c.S2);
         c.S2 = c.A0;
-        m.WriteU32((uint)(c.SP + 16), c.S0);
+        m.WriteU32(c.SP + 16, c.S0);
         c.S0 = c.A1;
-        m.WriteU32((uint)(c.SP + 28), c.S3);
+        m.WriteU32(c.SP + 28, c.S3);
         c.S3 = c.A2;
         c.A1 = c.A3;
         c.A0 = c.S3;
@@ -816,8 +816,8 @@ public static partial class GranTurismo2
         c.V0 = c.V0 + c.A1;
         c.V0 = c.V0 << 3;
         c.V0 = c.V0 + (uint)15476;
-        m.WriteU32((uint)(c.SP + 20), c.S1);
-        m.WriteU32((uint)(c.SP + 32), c.RA);
+        m.WriteU32(c.SP + 20, c.S1);
+        m.WriteU32(c.SP + 32, c.RA);
         c.S1 = c.V0 + c.V1;
         c.RA = 2147582292;
         // The amount in A2 is first checked here with the slot, and only a result of exactly 1
@@ -852,16 +852,16 @@ public static partial class GranTurismo2
             c.RA = 2147582372;
             Call(c, m, 2147577616);
             // The same amount that passed the check is deducted from the slot's money at +16404.
-            c.V1 = m.ReadU32((uint)(c.S1 + 16404));
+            c.V1 = m.ReadU32(c.S1 + 16404);
             c.V0 = 1;
             c.V1 = c.V1 - c.S3;
-            m.WriteU32((uint)(c.S1 + 16404), c.V1);
+            m.WriteU32(c.S1 + 16404, c.V1);
         }
-        c.RA = m.ReadU32((uint)(c.SP + 32));
-        c.S3 = m.ReadU32((uint)(c.SP + 28));
-        c.S2 = m.ReadU32((uint)(c.SP + 24));
-        c.S1 = m.ReadU32((uint)(c.SP + 20));
-        c.S0 = m.ReadU32((uint)(c.SP + 16));
+        c.RA = m.ReadU32(c.SP + 32);
+        c.S3 = m.ReadU32(c.SP + 28);
+        c.S2 = m.ReadU32(c.SP + 24);
+        c.S1 = m.ReadU32(c.SP + 20);
+        c.S0 = m.ReadU32(c.SP + 16);
         c.SP = c.SP + 40;
     }
 

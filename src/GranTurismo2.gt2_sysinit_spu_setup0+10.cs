@@ -12,7 +12,7 @@ namespace Recompiled
         public static void gt2_sysinit_spu_setup0(CpuContext c, IMemory m)
         {
             c.A0 = 2149384192u;
-            c.A0 = (uint)(c.A0 - 27660u);
+            c.A0 = c.A0 - 27660u;
             c.V1 = 528482304u;
             c.V1 = (uint)(c.V1 | 7168u);
             c.V0 = (uint)m.ReadU16(c.V1 + 426u);
@@ -27,17 +27,17 @@ namespace Recompiled
             // Fills the manager block: +8 gets a code address, +12 gets 65536, and both pad slots
             // at +16 and +20 start empty.
             c.A0 = 2149515264u;
-            c.A0 = (uint)(c.A0 + 3184u);
-            c.SP = (uint)(c.SP - 24u);
+            c.A0 = c.A0 + 3184u;
+            c.SP = c.SP - 24u;
             c.A1 = c.A0;
             c.V0 = 2148007936u;
-            c.V0 = (uint)(c.V0 - 1672u);
+            c.V0 = c.V0 - 1672u;
             // RA is saved because each Dispatcher call overwrites it.
             m.WriteU32(c.SP + 16u, c.RA);
             m.WriteU32(c.A1 + 8u, c.V0);
             c.V0 = 65536u;
             c.A0 = 2149515264u;
-            c.A0 = (uint)(c.A0 + 1672u);
+            c.A0 = c.A0 + 1672u;
             m.WriteU32(c.A1 + 12u, c.V0);
             m.WriteU32(c.A1 + 16u, 0u);
             m.WriteU32(c.A1 + 20u, 0u);
@@ -46,7 +46,7 @@ namespace Recompiled
             c.RA = 2148006248u;
             Dispatcher.Call(c, m, 2148037112u);
             c.RA = m.ReadU32(c.SP + 16u);
-            c.SP = (uint)(c.SP + 24u);
+            c.SP = c.SP + 24u;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void gt2_main_read_both_pads_every_vblank(CpuContext c, IMemory m)
@@ -54,8 +54,8 @@ namespace Recompiled
             // Detects pad 1 and then pad 0, each followed by processing the reader in that pad's
             // slot: +20 for pad 1 and +16 for pad 0.
             c.A0 = 2149515264u;
-            c.A0 = (uint)(c.A0 + 3184u);
-            c.SP = (uint)(c.SP - 24u);
+            c.A0 = c.A0 + 3184u;
+            c.SP = c.SP - 24u;
             m.WriteU32(c.SP + 16u, c.S0);
             c.S0 = c.A0;
             m.WriteU32(c.SP + 20u, c.RA);
@@ -75,16 +75,16 @@ namespace Recompiled
             Dispatcher.Call(c, m, 2148006960u);
             c.RA = m.ReadU32(c.SP + 20u);
             c.S0 = m.ReadU32(c.SP + 16u);
-            c.SP = (uint)(c.SP + 24u);
+            c.SP = c.SP + 24u;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void gt2_main_detect_one_pads_presence_and_type(CpuContext c, IMemory m)
         {
             // Updates the 8-byte presence entry at A0+24+index*8 (pad 1 is at A0+32). Byte 1 holds
             // the state and byte 0 holds a sticky changed flag.
-            c.SP = (uint)(c.SP - 40u);
+            c.SP = c.SP - 40u;
             c.V0 = c.A1 << 3;
-            c.V0 = (uint)(c.V0 + 24u);
+            c.V0 = c.V0 + 24u;
             m.WriteU32(c.SP + 20u, c.S1);
             c.S1 = (uint)(c.A0 + c.V0);
             m.WriteU32(c.SP + 28u, c.S3);
@@ -147,14 +147,14 @@ mine_branchlikely_164:
             c.S2 = m.ReadU32(c.SP + 24u);
             c.S1 = m.ReadU32(c.SP + 20u);
             c.S0 = m.ReadU32(c.SP + 16u);
-            c.SP = (uint)(c.SP + 40u);
+            c.SP = c.SP + 40u;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void gt2_main_sharedovr_funcD1(CpuContext c, IMemory m)
         {
             // The slot address is A0+16+index*4, so pad 1's slot is at +20.
             c.V0 = c.A1 << 2;
-            c.V0 = (uint)(c.V0 + 16u);
+            c.V0 = c.V0 + 16u;
             // The unsigned compare accepts only index 0 or 1. Any other index returns 0 and writes
             // nothing.
             c.A1 = (uint)((c.A1 < 2u) ? 1 : 0);
@@ -176,7 +176,7 @@ branch_complete:
         public static void gt2_main_register_a_pad_reader_for_one_pad(CpuContext c, IMemory m)
         {
             // Initialises a reader record and puts it in the pad's slot.
-            c.SP = (uint)(c.SP - 32u);
+            c.SP = c.SP - 32u;
             m.WriteU32(c.SP + 16u, c.S0);
             c.S0 = c.A0;
             m.WriteU32(c.SP + 24u, c.S2);
@@ -184,14 +184,14 @@ branch_complete:
             m.WriteU32(c.SP + 20u, c.S1);
             c.S1 = c.A2;
             m.WriteU32(c.SP + 28u, c.RA);
-            c.A0 = (uint)(c.S0 + 12u);
+            c.A0 = c.S0 + 12u;
             c.RA = 2148006624u;
             Dispatcher.Call(c, m, 2148022376u);
             c.A0 = 2149515264u;
-            c.A0 = (uint)(c.A0 + 3184u);
+            c.A0 = c.A0 + 3184u;
             // Clears the four halfwords at +90 to +97, the same block the decoder clears when its
             // countdown expires.
-            c.V0 = (uint)(c.S0 + 90u);
+            c.V0 = c.S0 + 90u;
             m.WriteU16(c.S0 + 90u, 0);
             m.WriteU16(c.V0 + 2u, 0);
             m.WriteU16(c.V0 + 4u, 0);
@@ -212,18 +212,18 @@ branch_complete:
             c.S2 = m.ReadU32(c.SP + 24u);
             c.S1 = m.ReadU32(c.SP + 20u);
             c.S0 = m.ReadU32(c.SP + 16u);
-            c.SP = (uint)(c.SP + 32u);
+            c.SP = c.SP + 32u;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void gt2_main_sharedovr_funcE(CpuContext c, IMemory m)
         {
             // Takes a record out of its slot. Runs its entry's +8 handler if one is present, then
             // reinstalls the occupant saved at +8.
-            c.SP = (uint)(c.SP - 32u);
+            c.SP = c.SP - 32u;
             m.WriteU32(c.SP + 16u, c.S0);
             c.S0 = c.A0;
             c.A0 = 0u;
-            c.V0 = (uint)(c.S0 + 90u);
+            c.V0 = c.S0 + 90u;
             m.WriteU32(c.SP + 24u, c.RA);
             m.WriteU32(c.SP + 20u, c.S1);
             m.WriteU16(c.S0 + 90u, 0);
@@ -252,7 +252,7 @@ mine_branchlikely_1104:
 beq_2148006796:
             c.A1 = (uint)(short)m.ReadU16(c.S0);
             c.A2 = m.ReadU32(c.S0 + 8u);
-            c.A0 = (uint)(c.A0 + 3184u);
+            c.A0 = c.A0 + 3184u;
             c.RA = 2148006824u;
             Dispatcher.Call(c, m, 2148006544u);
             c.A0 = c.S1;
@@ -261,7 +261,7 @@ beq_2148006796:
             c.RA = m.ReadU32(c.SP + 24u);
             c.S1 = m.ReadU32(c.SP + 20u);
             c.S0 = m.ReadU32(c.SP + 16u);
-            c.SP = (uint)(c.SP + 32u);
+            c.SP = c.SP + 32u;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void gt2_main_task04_pad_config_task011(CpuContext c, IMemory m)
@@ -271,12 +271,12 @@ beq_2148006796:
             c.V1 = 2149515264u;
             c.A1 = m.ReadU32(c.A0 + 4u);
             c.A0 = (uint)(short)m.ReadU16(c.A0);
-            c.V1 = (uint)(c.V1 + 3184u);
+            c.V1 = c.V1 + 3184u;
             // The per-pad block stride is 34 bytes, computed as (i*16+i)*2: pad 1 sits at base+74.
             c.V0 = c.A0 << 4;
             c.V0 = (uint)(c.V0 + c.A0);
             c.V0 = c.V0 << 1;
-            c.V0 = (uint)(c.V0 + 40u);
+            c.V0 = c.V0 + 40u;
             c.V0 = (uint)(c.V0 + c.V1);
             c.V1 = (uint)m.ReadU8(c.V0 + 1u);
             c.V0 = (uint)m.ReadU8(c.V0);
@@ -296,13 +296,13 @@ L_800800e8:
             // terminator entry itself, and that entry's pointer is returned.
             if (c.V1 == c.V0) goto L_80080108;
             if (c.V0 == 0u) goto L_800800f4;
-            c.A1 = (uint)(c.A1 + 12u);
+            c.A1 = c.A1 + 12u;
             // Polls interrupts on every step, so a long table walk does not hold off pending
             // handlers.
             Irq.Poll(c, m);
             goto L_800800e8;
 L_800800f4:
-            c.A1 = (uint)(c.A1 + 12u);
+            c.A1 = c.A1 + 12u;
 L_800800f8:
             c.V0 = 0u;
             goto L_8008010c;
@@ -317,7 +317,7 @@ L_8008010c:
             // Decodes one pad's raw block into the record at A0 and calls the handlers registered
             // for the pad's current type. A null record goes straight to the epilogue. The 56-byte
             // frame holds S0–S3 and RA, and every exit must restore them.
-            c.SP = (uint)(c.SP - 56u);
+            c.SP = c.SP - 56u;
             m.WriteU32(c.SP + 40u, c.S2);
             c.S2 = c.A0;
             m.WriteU32(c.SP + 48u, c.RA);
@@ -327,11 +327,11 @@ L_8008010c:
             if (c.S2 == 0u) goto L_80080380;
             c.V0 = 2149515264u;
             c.A0 = (uint)(short)m.ReadU16(c.S2);
-            c.V0 = (uint)(c.V0 + 3184u);
+            c.V0 = c.V0 + 3184u;
             c.V1 = c.A0 << 4;
             c.V1 = (uint)(c.V1 + c.A0);
             c.V1 = c.V1 << 1;
-            c.V1 = (uint)(c.V1 + 40u);
+            c.V1 = c.V1 + 40u;
             c.V1 = (uint)(c.V1 + c.V0);
             c.A2 = (uint)m.ReadU8(c.V1 + 1u);
             c.A0 = (uint)m.ReadU8(c.V1);
@@ -343,8 +343,8 @@ mine_branchlikely_1616:
             c.A2 = 0u;
 mine_branchlikely_1624:
             c.S3 = 0u;
-            c.V0 = (uint)(c.SP + 16u);
-            c.A1 = (uint)(c.V1 + 2u);
+            c.V0 = c.SP + 16u;
+            c.A1 = c.V1 + 2u;
             c.A3 = c.A1;
             m.WriteU32(c.SP + 16u, 0u);
             m.WriteU32(c.V0 + 4u, 0u);
@@ -359,11 +359,11 @@ mine_branchlikely_1624:
             // gives 0x0001. When the status byte is nonzero, the buttons stay 0.
             c.S3 = c.V1 ^ 65535u;
 L_80080270:
-            c.V1 = (uint)(c.A2 - 1u);
+            c.V1 = c.A2 - 1u;
             c.V0 = (uint)((c.V1 < 14u) ? 1 : 0);
             if (c.V0 == 0u) goto L_800804a4;
             c.V0 = 2148073472u;
-            c.V0 = (uint)(c.V0 + 1528u);
+            c.V0 = c.V0 + 1528u;
             c.V1 = c.V1 << 2;
             c.V1 = (uint)(c.V1 + c.V0);
             c.V0 = m.ReadU32(c.V1);
@@ -448,7 +448,7 @@ L_80080504:
             goto L_80080548;
 L_80080530:
             c.A0 = c.S2;
-            c.A0 = (uint)(c.S2 + 12u);
+            c.A0 = c.S2 + 12u;
             c.A1 = 0u;
             c.RA = 2148007360u;
             Dispatcher.Call(c, m, 2148022452u);
@@ -456,7 +456,7 @@ L_80080530:
             goto L_80080568;
 L_80080548:
             c.A1 = c.S3;
-            c.A2 = (uint)(c.SP + 16u);
+            c.A2 = c.SP + 16u;
             c.A3 = c.S0;
             c.RA = 2148007384u;
             Dispatcher.Call(c, m, c.V1);
@@ -468,19 +468,19 @@ L_80080568:
 L_80080588:
             c.V0 = (uint)m.ReadU16(c.S2 + 96u);
             c.V1 = 4294967295u;
-            c.V0 = (uint)(c.V0 - 1u);
+            c.V0 = c.V0 - 1u;
             m.WriteU16(c.S2 + 96u, (ushort)c.V0);
             c.V0 = c.V0 << 16;
             c.V0 = (uint)((int)(c.V0)  >> 16);
             if (c.V0 != c.V1) goto L_800805b0;
-            c.V0 = (uint)(c.S2 + 90u);
+            c.V0 = c.S2 + 90u;
             m.WriteU16(c.S2 + 90u, 0);
             m.WriteU16(c.V0 + 2u, 0);
             m.WriteU16(c.V0 + 4u, 0);
             m.WriteU16(c.V0 + 6u, 0);
             goto L_800805c0;
 L_800805b0:
-            c.V0 = (uint)(c.S2 + 90u);
+            c.V0 = c.S2 + 90u;
 L_800805c0:
             ;
 L_80080380:
@@ -489,7 +489,7 @@ L_80080380:
             c.S2 = m.ReadU32(c.SP + 40u);
             c.S1 = m.ReadU32(c.SP + 36u);
             c.S0 = m.ReadU32(c.SP + 32u);
-            c.SP = (uint)(c.SP + 56u);
+            c.SP = c.SP + 56u;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void entry_8007FCEC(CpuContext c, IMemory m)
@@ -523,7 +523,7 @@ L_80080504:
             goto L_80080548;
 L_80080530:
             c.A0 = c.S2;
-            c.A0 = (uint)(c.S2 + 12u);
+            c.A0 = c.S2 + 12u;
             c.A1 = 0u;
             c.RA = 2148007360u;
             Dispatcher.Call(c, m, 2148022452u);
@@ -531,7 +531,7 @@ L_80080530:
             goto L_80080568;
 L_80080548:
             c.A1 = c.S3;
-            c.A2 = (uint)(c.SP + 16u);
+            c.A2 = c.SP + 16u;
             c.A3 = c.S0;
             c.RA = 2148007384u;
             Dispatcher.Call(c, m, c.V1);
@@ -543,26 +543,26 @@ L_80080568:
 L_80080588:
             c.V0 = (uint)m.ReadU16(c.S2 + 96u);
             c.V1 = 4294967295u;
-            c.V0 = (uint)(c.V0 - 1u);
+            c.V0 = c.V0 - 1u;
             m.WriteU16(c.S2 + 96u, (ushort)c.V0);
             c.V0 = c.V0 << 16;
             c.V0 = (uint)((int)(c.V0)  >> 16);
             if (c.V0 != c.V1) goto L_800805b0;
-            c.V0 = (uint)(c.S2 + 90u);
+            c.V0 = c.S2 + 90u;
             m.WriteU16(c.S2 + 90u, 0);
             m.WriteU16(c.V0 + 2u, 0);
             m.WriteU16(c.V0 + 4u, 0);
             m.WriteU16(c.V0 + 6u, 0);
             goto L_800805c0;
 L_800805b0:
-            c.V0 = (uint)(c.S2 + 90u);
+            c.V0 = c.S2 + 90u;
 L_800805c0:
             c.RA = m.ReadU32(c.SP + 48u);
             c.S3 = m.ReadU32(c.SP + 44u);
             c.S2 = m.ReadU32(c.SP + 40u);
             c.S1 = m.ReadU32(c.SP + 36u);
             c.S0 = m.ReadU32(c.SP + 32u);
-            c.SP = (uint)(c.SP + 56u);
+            c.SP = c.SP + 56u;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void entry_8007FD00(CpuContext c, IMemory m)
@@ -602,7 +602,7 @@ L_80080504:
             goto L_80080548;
 L_80080530:
             c.A0 = c.S2;
-            c.A0 = (uint)(c.S2 + 12u);
+            c.A0 = c.S2 + 12u;
             c.A1 = 0u;
             c.RA = 2148007360u;
             Dispatcher.Call(c, m, 2148022452u);
@@ -610,7 +610,7 @@ L_80080530:
             goto L_80080568;
 L_80080548:
             c.A1 = c.S3;
-            c.A2 = (uint)(c.SP + 16u);
+            c.A2 = c.SP + 16u;
             c.A3 = c.S0;
             c.RA = 2148007384u;
             Dispatcher.Call(c, m, c.V1);
@@ -622,26 +622,26 @@ L_80080568:
 L_80080588:
             c.V0 = (uint)m.ReadU16(c.S2 + 96u);
             c.V1 = 4294967295u;
-            c.V0 = (uint)(c.V0 - 1u);
+            c.V0 = c.V0 - 1u;
             m.WriteU16(c.S2 + 96u, (ushort)c.V0);
             c.V0 = c.V0 << 16;
             c.V0 = (uint)((int)(c.V0)  >> 16);
             if (c.V0 != c.V1) goto L_800805b0;
-            c.V0 = (uint)(c.S2 + 90u);
+            c.V0 = c.S2 + 90u;
             m.WriteU16(c.S2 + 90u, 0);
             m.WriteU16(c.V0 + 2u, 0);
             m.WriteU16(c.V0 + 4u, 0);
             m.WriteU16(c.V0 + 6u, 0);
             goto L_800805c0;
 L_800805b0:
-            c.V0 = (uint)(c.S2 + 90u);
+            c.V0 = c.S2 + 90u;
 L_800805c0:
             c.RA = m.ReadU32(c.SP + 48u);
             c.S3 = m.ReadU32(c.SP + 44u);
             c.S2 = m.ReadU32(c.SP + 40u);
             c.S1 = m.ReadU32(c.SP + 36u);
             c.S0 = m.ReadU32(c.SP + 32u);
-            c.SP = (uint)(c.SP + 56u);
+            c.SP = c.SP + 56u;
         }
     }
 }
