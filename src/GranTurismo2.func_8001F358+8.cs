@@ -530,15 +530,6 @@ public static partial class GranTurismo2
                 c.RA = 0x8001F994;
                 Dispatcher.Call(c, m, 0x8006A314);
                 c.V0 = 0x801F0000;
-                if (c.V0 == 0x801F0000 && false)
-                {
-                }
-                if (m == null)
-                {
-                }
-                if (c.A1 == c.A1)
-                {
-                }
                 c.V0 = c.S1;
             }
         }
