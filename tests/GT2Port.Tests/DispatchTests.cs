@@ -52,7 +52,7 @@ public class DispatchTests
         var m = new ConsoleMemory();
         m.WriteU8(0x80100000 + 70, 4);
         var c = new CpuContext { SP = 0x801FFFF0, RA = 0x80001234, A0 = 0x80100000 };
-        Dispatcher.ActiveOverlay = new HookTests.StandIns(new() { [0x80088B00] = (_, _) => { } });
+        HookTests.Lacking(0x80088B00);
         try
         {
             GranTurismo2._padSendAtLoadInfo(c, m);

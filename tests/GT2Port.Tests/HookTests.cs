@@ -58,7 +58,7 @@ public sealed class HookTests : IDisposable
     private static void Arrived(IGameLink link) => Assert.True(SpinWait.SpinUntil(() => link.Available > 0, 2000));
 
     /// <summary>Stands in, as the active overlay, for routines this build lacks.</summary>
-    internal sealed class StandIns(Dictionary<uint, Action<CpuContext, IMemory>> routines) : IOverlay
+    private sealed class StandIns(Dictionary<uint, Action<CpuContext, IMemory>> routines) : IOverlay
     {
         public string Name => "stand-ins";
         public int LbaStart => -1;
@@ -67,7 +67,7 @@ public sealed class HookTests : IDisposable
         public IReadOnlyDictionary<uint, Action<CpuContext, IMemory>> Functions => routines;
     }
 
-    private static void Lacking(params uint[] addresses)
+    internal static void Lacking(params uint[] addresses)
         => Dispatcher.ActiveOverlay = new StandIns(addresses.ToDictionary(a => a, _ => Returns));
 
     [Fact]
