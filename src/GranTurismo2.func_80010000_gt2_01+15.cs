@@ -142,8 +142,7 @@ namespace Recompiled
             c.S0 = c.A0;
             c.V0 = 1u;
             m.WriteU32(c.SP + 20u, c.RA);
-            // Fields +264..+266 and +271 are reset on every pass. func_800102D8 may set +271 again
-            // during the update, so it reflects only this pass.
+            // Fields +264..+266 and +271 are reset on every pass, so each reflects only this pass.
             m.WriteU8(c.S0 + 271u, (byte)(0u));
             m.WriteU8(c.S0 + 264u, (byte)(0u));
             m.WriteU8(c.S0 + 265u, (byte)(0u));
@@ -159,7 +158,8 @@ namespace Recompiled
             c.V0 = 2148204544u;
             m.WriteU8(c.S0 + 266u, (byte)(0u));
             c.V0 = (uint)(m.ReadU8(c.V0 - 27364u));
-            if (c.V0 == 0u) // BEQ
+            // BEQ to 0x80010158 when the byte is zero; a nonzero byte falls through to 0x800102D8.
+            if (c.V0 != 0u)
             {
                 c.RA = 2147549520u; // 0x80010150
                 Dispatcher.Call(c, m, 0x800102d8u);

@@ -77,6 +77,32 @@ public class OverlayTests
         }
     }
 
+    [Fact]
+    public void AnUpdatePassWithTheGlobalByteSetOnlyRebuildsTheViewport()
+    {
+        Boot.Register();
+        var m = new ConsoleMemory();
+        try
+        {
+            // gt2_01's pass at 0x800100F4: with the byte at 0x800B0000 - 27364 set, 0x800102D8
+            // rebuilds the viewport (320 by 240 at the record) and goes on to the resident drawer.
+            // The pad's bit 256, which 0x800109FC reads to halve the height, is not read.
+            Dispatcher.ActiveOverlay = Boot.Overlays[0];
+            m.WriteU8(0x800B0000 - 27364, 1);
+            m.WriteU32(0x80100000 + 156, 0x80101000);
+            m.WriteU32(0x80101000 + 108, 256);
+            var c = new CpuContext { SP = 0x801FFFF0, A0 = 0x80100000 };
+            Assert.Equal(0x8007B320u, Assert.Throws<MissingRoutineException>(
+                () => Dispatcher.Call(c, m, 0x800100F4)).Address);
+            Assert.Equal(320, m.ReadU16(0x80100004));
+            Assert.Equal(240, m.ReadU16(0x80100006));
+        }
+        finally
+        {
+            Dispatcher.ActiveOverlay = null;
+        }
+    }
+
     // The loader's own body goes on to routines this build lacks, after the hook has run.
     private static void Load(IMemory m, uint index, uint entry) =>
         Run(() => Dispatcher.Call(new CpuContext { SP = 0x801FFFF0, A0 = index, A1 = entry }, m, 0x8005DA7C));
